@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+using TrueSync;
+
+
+namespace SLGBattle {
+	[Logic,Event(false)]
+	public class ActorHp : IComponent {
+        public FP Hp;
+	}
+}

@@ -1,0 +1,16 @@
+using Entitas;
+using XLua;     
+namespace SLGBattle
+{
+     /// <summary>
+     /// Same fields as StatusDisappearComponent, but a separate component so add and remove events
+     /// stay apart.
+     /// </summary>
+     [Logic]
+    [Event(false)]
+    public class AddHeroStatusComponent : IComponent
+    {
+        public uint HeroInstanceId;
+        public SLGGame.RefData.Buff BuffInfo;
+    }
+}

@@ -1,0 +1,15 @@
+using Entitas;
+using XLua;
+namespace SLGBattle
+{
+    /// <summary>
+    /// Unique. It holds the current BattleProces value and notifies listeners on each replace.
+    /// </summary>
+    [Logic]
+    [Unique]
+    [Event(false)]
+    public class BattleProcesComponent : IComponent
+    {
+        public BattleProces BattleProceType;
+    }
+}

@@ -1,0 +1,17 @@
+using Entitas;
+using XLua;
+namespace SLGBattle
+{
+    /// <summary>
+    /// Unique. BattleState and Victory are replaced together, so listeners always see them as a
+    /// pair.
+    /// </summary>
+    [Unique]
+    [Logic]
+    [Event(false)]
+    public class BattleStateComponent : IComponent
+    {
+        public BattleState BattleState;
+        public bool Victory;
+    }
+}

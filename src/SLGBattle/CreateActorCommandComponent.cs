@@ -1,0 +1,10 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+
+namespace SLGBattle {
+	[Logic]
+	public class CreateActorCommandComponent : IComponent {
+		public ActorCreateInfo ActorCreateInfo;
+	}
+}

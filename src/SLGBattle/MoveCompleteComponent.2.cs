@@ -1,0 +1,13 @@
+using Entitas;
+using XLua;     
+namespace SLGBattle
+{
+     /// <summary>
+     /// Flag with Event(true), so only listeners bound to this entity are notified.
+     /// </summary>
+     [Logic]
+     [Event(true)]
+    public class MoveCompleteComponent : IComponent
+    {
+    }
+}

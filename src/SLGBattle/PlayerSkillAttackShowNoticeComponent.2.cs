@@ -1,0 +1,16 @@
+using Entitas;
+using XLua;
+namespace SLGBattle
+{
+    /// <summary>
+    /// Unique, so only one attack-side notice exists at once. Setting it again needs a replace.
+    /// </summary>
+    [Logic]
+    [Unique]
+    [Event(false)]
+    public class PlayerSkillAttackShowNoticeComponent : IComponent
+    {
+         public long PlayerID;
+         public int SkillID;
+    }
+}

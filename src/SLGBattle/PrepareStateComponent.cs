@@ -1,0 +1,15 @@
+using XLua;
+using Entitas;
+namespace SLGBattle
+{
+    /// <summary>
+    /// Unique prepare state. Only one entity in the context may carry it.
+    /// </summary>
+    [Logic]
+    [Unique]
+    [Event(false)]
+    public class PrepareStateComponent : IComponent
+    {
+        public PrepareState Prepare;
+    }
+}

@@ -1,0 +1,14 @@
+namespace SLGGame {
+    [WCGS(GC2GS.p010_GuildOp.GC2GSID.GUILD_PresidentOneKeyAgree_RES)]
+    public class GSSubDealer_010_030_GuildPresidentOneKeyAgreeRes : WCGSubDealer<GC2GS.p010_GuildOp.GC2GS_010_030_GuildPresidentOneKeyAgreeRes> {
+        protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS.p010_GuildOp.GC2GS_010_030_GuildPresidentOneKeyAgreeRes _msg) {
+            if (_msg.getResultCode() == 0) {
+                // Accept-all reaches GuildMgr only when the result code is 0. A failure shows a
+                // GuildError_ tip and GuildMgr is not called.
+                Singleton<GuildMgr>.instance.Recv_010_030_GuildPresidentOneKeyAgreeRes(_msg);
+            } else {
+                SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("GuildError_" + (GuildResEnum)_msg.getResultCode()));
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine.UI;
+
+namespace SLGGame
+{
+    //排行棋盘格子
+    public class GUIMonoArenaRankGrid : _TALUGUIMonoGridWnd<GUIMonoArenaRankGridItem>
+    {
+    }
+}

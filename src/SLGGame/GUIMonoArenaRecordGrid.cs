@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace SLGGame
+{
+    //战报记录棋盘格
+    public class GUIMonoArenaRecordGrid : _TALUGUIMonoGridWnd<GUIMonoArenaRecordGridItem>
+    {
+    }
+}

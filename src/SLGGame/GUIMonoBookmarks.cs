@@ -1,0 +1,40 @@
+namespace SLGGame
+{
+	using GarvaFen;
+	using UnityEngine;
+	using UnityEngine.EventSystems;
+	using UnityEngine.UI;
+
+	public class GUIMonoBookmarks : _AALBasicUIWndMono
+	{
+		#region 代码扫描需要自定义修改的 [Custom Tools Codegen]
+		public static string assetPath
+		{
+			get
+			{
+				return "ui/ui_game";
+			}
+		}
+
+		public static string objName
+        {
+			get
+			{
+				return "Win_Bookmarks";
+			}
+		}
+		#endregion
+
+		#region 代码扫描维护的[ Do not edit ] 
+		public GameObject btnClose;
+		public Text title;
+		public Text txtPos;
+		public InputField inputField;
+		public GameObject btnEdit;
+		public Toggle togCommon;
+		public Toggle togFriend;
+		public Toggle togEnemy;
+		public GameObject btnConfirm;
+		#endregion
+	}
+}

@@ -1,0 +1,8 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+    public partial class GUIMonoGuildApplyGrid : _TALUGUIMonoContainerWnd<GUIMonoGuildListItem>
+    {
+    }
+}

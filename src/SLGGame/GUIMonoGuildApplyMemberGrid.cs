@@ -1,0 +1,8 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+    public partial class GUIMonoGuildApplyMemberGrid : _TALUGUIMonoContainerWnd<GUIMonoGuildMemberItem>
+    {
+    }
+}

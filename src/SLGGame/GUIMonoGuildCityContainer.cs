@@ -1,0 +1,9 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+    public partial class GUIMonoGuildCityContainer : _TALUGUIMonoContainerWnd<GUIMonoGuildCityItem>
+    {
+        
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using GarvaFen;
+using UnityEngine.UI;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// UI_SLG GUIMonoGuildFlagContainer,来自模板GUIRadioboxContainer.txt ,工具自动生成 ,加入自己需要的功能逻辑
+    /// 请在Win_System里面【右键】此节点的向上按钮，添加此脚本，然后填好所有的组件
+    /// </summary>
+    public class GUIMonoGuildFlagContainer : _TALUGUIMonoContainerWnd<GUIMonoGuildFlagContainerItem>
+    {
+        /// <summary>
+        /// Unity lets only one Toggle registered with this group be on at a time.
+        /// </summary>
+        public ToggleGroup tgGroup;
+    }
+}

@@ -1,0 +1,7 @@
+using GarvaFen;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace SLGGame
+{
+}

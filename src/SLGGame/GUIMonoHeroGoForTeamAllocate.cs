@@ -1,0 +1,16 @@
+using GarvaFen;
+using FixMath.NET;
+using UnityEngine.UI;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One grid item carrying two GUIMonoTeamAllocateItem entries.
+    /// </summary>
+    public class GUIMonoHeroGoForTeamAllocate : _TALUGUIMonoGridItem
+    {
+        public GUIMonoTeamAllocateItem gUIMonoTeamAllocateItemHero1;
+        public GUIMonoTeamAllocateItem gUIMonoTeamAllocateItemHero2;
+    }
+
+}

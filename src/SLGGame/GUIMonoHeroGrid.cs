@@ -1,0 +1,13 @@
+using GarvaFen;
+using FixMath.NET;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Its entries are GUIMonoHeroSelectIcon, not GUIMonoHeroIconItem.
+    /// </summary>
+    public class GUIMonoHeroGrid : _TALUGUIMonoGridWnd<GUIMonoHeroSelectIcon>
+    {
+    }
+
+}

@@ -1,0 +1,140 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+namespace SLGGame.RefData
+{
+    /// <summary>
+    /// Static lookup over ActivityExchangeList.bytes. The instance exists only to hand this table
+    /// to CLRefDataModule.
+    /// </summary>
+    public class ActivityExchangeListTable : IRefData
+    {
+        static string dataFile = "ActivityExchangeList.bytes";
+        static ActivityExchangeListRefData _m_RefData;
+        static ActivityExchangeList _m_FakeData;
+        static Dictionary<int, ActivityExchangeList> _DataDic = new Dictionary<int, ActivityExchangeList>();
+        static bool isLoaded = false;
+        static ActivityExchangeListTable _m_instace;
+
+        public static bool IsLoaded
+        {
+            get
+            {
+                return isLoaded;
+            }
+        }
+
+        public static bool ContainsKey(int _key)
+        {
+            // Until LoadData succeeds the buffer is null, so every key reports absent.
+            if (_m_RefData.ByteBuffer == null)
+            {
+                return false;
+            }
+
+            return _DataDic.ContainsKey(_key);
+        }
+
+        public static ActivityExchangeList ActivityExchangeListsByKey(int _key)
+        {
+            if (_m_RefData.ByteBuffer != null)
+            {
+                if (_DataDic.ContainsKey(_key))
+                {
+                    return _DataDic[_key];
+                }
+            }
+
+            Debug.LogErrorFormat(" key = {0} 的数据不存在", _key);
+            return FakeData();
+        }
+
+        public static int Count
+        {
+            get
+            {
+                int _count = 0;
+
+                if (_m_RefData.ByteBuffer != null)
+                {
+                    _count = _m_RefData.ActivityExchangeListsLength;
+                }
+
+                return _count;
+            }
+        }
+
+        public static ActivityExchangeList ActivityExchangeLists(int _index)
+        {
+            if (_m_RefData.ByteBuffer != null && _index < _m_RefData.ActivityExchangeListsLength)
+            {
+                ActivityExchangeList ? _struct = _m_RefData.ActivityExchangeLists(_index);
+                if (_struct.HasValue)
+                { 
+                return _struct.Value;
+                }
+            }
+
+            Debug.LogErrorFormat(" 下标 = {0} 的数据不存在", _index);
+            return FakeData();
+        }
+
+        static ActivityExchangeList FakeData()
+        {
+            if (_m_FakeData.ByteBuffer != null)
+            {
+                return _m_FakeData;
+            }
+
+            ActivityExchangeList ? _struct = _m_RefData.ActivityExchangeLists(0);
+            _m_FakeData = _struct.Value;
+            return _struct.Value;
+        }
+
+        /// <summary>
+        /// Runs before the first scene loads, so the table is registered before scene objects
+        /// start.
+        /// </summary>
+        [UnityEngine.RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
+        public static void Register()
+        {
+            _m_instace = new ActivityExchangeListTable();
+            CLRefDataModule.AddRefData(_m_instace);
+        }
+
+        private static void LoadData()
+        {
+            byte[] _data = CLRefDataModule.GetFlatBuffersData(dataFile);
+
+            if (_data != null)
+            {
+                FlatBuffers.ByteBuffer _unpack = new FlatBuffers.ByteBuffer(_data);
+                // Count reads through _m_RefData, so this must be set before the loop.
+                _m_RefData = ActivityExchangeListRefData.GetRootAsActivityExchangeListRefData(_unpack);
+
+                int _count = Count;
+                for (int i = 0; i < _count; i++)
+                {
+                    ActivityExchangeList _doc = ActivityExchangeLists(i);
+                    // An entry without an id field reads as 0. For duplicate ids the first in file
+                    // order wins, and later ones are logged and skipped.
+                    if (_DataDic.ContainsKey(_doc.Id))
+                    {
+                        UnityEngine.Debug.LogFormat("{0} Key重复!", _doc.Id);
+                        continue;
+                    }
+
+                    _DataDic.Add(_doc.Id, _doc);
+                }
+
+                // Stays false when the file could not be read.
+                isLoaded = true;
+            }
+        }
+
+        public void Init()
+        {
+            LoadData();
+        }
+    }
+}

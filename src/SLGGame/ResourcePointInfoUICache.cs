@@ -1,0 +1,98 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using IBG;
+using XUPorterJSON;
+using LitJson;
+using DG.Tweening;
+using GarvaFen;
+using SLGEngine;
+using SLGCSV;
+using Msg.ClientMessage;
+using Msg.ClientDoc;
+using SLGModelInterface;
+using SLGGame;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Pool of resource-point labels, placed under the root shared through PointInfoCacheMgr.
+    /// </summary>
+    public class ResourcePointInfoUICache:_AALUICacheController<GUIWndResourcePointInfo, GUIMonoResourcePointInfo>, SLGResCacheInterface
+    {
+        Transform _m_tParentTrans = null;
+
+        public ResourcePointInfoUICache(int _minCount, int _maxCount):base(_minCount, _maxCount)
+        {
+            // Read once here; later clones go under this transform even if the shared root is
+            // replaced.
+            _m_tParentTrans = Singleton<PointInfoCacheMgr>.instance.PrefabRootGo.transform;
+            SLGGameResModule.instance.AddResCache(this);
+        }
+
+        protected override GUIWndResourcePointInfo _createItem(GUIMonoResourcePointInfo _template)
+        {
+            if (null == _template)
+            {
+                return null;
+            }
+
+            var instance = UnityEngine.Object.Instantiate(_template);
+            if (null == instance)
+            {
+                return null;
+            }
+
+            // SetParent keeps world placement by default, so local position and scale are reset to
+            // the parent's origin and unit scale.
+            instance.transform.SetParent(_m_tParentTrans);
+            instance.transform.localPosition = Vector3.zero;
+            instance.transform.localScale = Vector3.one;
+            
+            var result = new GUIWndResourcePointInfo(instance);
+            if (null == result)
+            {
+                ALCommon.releaseGameObj(instance);
+                return null;
+            }
+            return result;
+        }
+
+        protected override string _warningTxt
+        {
+            get { return "ResourcePointInfoUICache"; }
+        }
+
+        protected override void _discardItem(GUIWndResourcePointInfo _item)
+        {
+            if (null != _item)
+            {
+                _item.discard();
+            }
+        }
+
+        protected override void _onInit(GUIMonoResourcePointInfo _template)
+        {
+
+        }
+
+        /// <summary>
+        /// Hides rather than destroys, so the label can be handed out again.
+        /// </summary>
+        protected override void _resetItem(GUIWndResourcePointInfo _item)
+        {
+            if (null != _item)
+            {
+                _item.hideWnd();
+            }
+        }
+
+        /// <summary>
+        /// Explicit interface member; forwards to the pool's own discard().
+        /// </summary>
+        void SLGResCacheInterface.discard()
+        {
+            discard();
+        }
+    }
+}

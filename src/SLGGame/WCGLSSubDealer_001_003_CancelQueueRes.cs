@@ -1,0 +1,17 @@
+using UnityEngine;
+using WCGLS2GC.p001_BasicOp;
+using SLGGame;
+
+namespace SLGGame
+{
+    public class WCGLSSubDealer_001_003_CancelQueueRes : WCGSubDealer<WCGLS2GC_001_003_CancelQueueRes>
+    {
+
+        protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, WCGLS2GC_001_003_CancelQueueRes _msg)
+        {
+
+        }
+
+    }
+
+}
