@@ -58,7 +58,7 @@ namespace SLGGame
 
         void OnDestroy()
         {
-            instance = null;
+            if (instance == this) instance = null;
         }
 
         protected bool CheckInstance()
