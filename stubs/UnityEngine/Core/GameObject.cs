@@ -133,6 +133,14 @@ namespace UnityEngine
         }
 
 
+        public T GetComponentInParent<T>()
+        {
+            for (Transform t = m_transform; t != null; t = t.m_parent)
+                foreach (Component c in t.gameObject.m_components)
+                    if (c is T found) return found;
+            return default(T);
+        }
+
         // --- finding ---
         public static GameObject Find(string name)
         {
