@@ -67,7 +67,7 @@ namespace UnityEngine
         }
 
         // Fields Unity serializes: public or [SerializeField], not static, readonly or [NonSerialized].
-        static IEnumerable<FieldInfo> SerializedFields(Type type)
+        internal static IEnumerable<FieldInfo> SerializedFields(Type type)
         {
             for (Type t = type; t != null && t != typeof(Object) && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))

@@ -22,6 +22,7 @@ namespace UnityEngine
         static readonly List<Object> s_destroyQueue = new List<Object>();
         static readonly List<(Object obj, float at)> s_timedDestroys = new List<(Object, float)>();
         static readonly object s_nextFrame = new object();
+        static readonly List<AsyncOperation> s_operations = new List<AsyncOperation>();
         static bool s_inFrame, s_booted, s_quitSent;
         static List<MethodInfo> s_afterSceneLoad;
 
@@ -79,6 +80,7 @@ namespace UnityEngine
                     List<MethodInfo> run = s_afterSceneLoad; s_afterSceneLoad = null;
                     foreach (MethodInfo m in run) CallStatic(m);
                 }
+                foreach (AsyncOperation op in s_operations.ToArray()) { s_operations.Remove(op); op.Finish(); }
                 onFrameStart?.Invoke();
                 RunStarts();
                 foreach (MonoBehaviour mb in s_behaviours.ToArray())
@@ -147,7 +149,7 @@ namespace UnityEngine
                 if (go && go.m_transform.m_parent == null) go.DestroyNow();
             s_inFrame = inFrame;
             s_objects.Clear(); s_behaviours.Clear(); s_pendingStart.Clear(); s_coroutines.Clear();
-            s_invokes.Clear(); s_destroyQueue.Clear(); s_timedDestroys.Clear();
+            s_invokes.Clear(); s_destroyQueue.Clear(); s_timedDestroys.Clear(); s_operations.Clear();
             frameTime = 1f / 30f;
             quitRequested = false; s_quitSent = false;
             Time.ResetClock();
@@ -164,7 +166,10 @@ namespace UnityEngine
             if (!becomesRoot || !s_objects.Remove(go)) return;
             s_objects.Add(go);
         }
-        internal static Component ComponentWanted(GameObject go, Type type) { return null; }
+        internal static Component ComponentWanted(GameObject go, Type type) { return go.m_placeholder ? Placeholder.Carry(go, type) : null; }
+
+        /// <summary>The operation finishes at the start of the next frame.</summary>
+        internal static void FinishNextFrame(AsyncOperation op) { s_operations.Add(op); }
 
         internal static void DestroyAtFrameEnd(Object obj)
         {

@@ -13,15 +13,20 @@ namespace UnityEngine
         internal bool m_dontDestroyOnLoad;
         // A blank stand-in for a prefab or asset the engine has no data for: it carries whatever component is asked of it.
         internal bool m_placeholder;
+        internal bool m_isAsset;
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, new Type[0]) { }
-        public GameObject(string name, params Type[] components)
+        public GameObject(string name, params Type[] components) : this(name, false, components) { }
+
+        // An asset (a prefab loaded by name) is not part of the scene: no frame reaches it and no Find sees it.
+        internal GameObject(string name, bool asset, params Type[] components)
         {
             this.name = name;
+            m_isAsset = asset;
             Type transformType = components.FirstOrDefault(t => typeof(Transform).IsAssignableFrom(t)) ?? typeof(Transform);
             m_transform = (Transform)Attach(transformType);
-            EngineHost.Register(this);
+            if (!asset) EngineHost.Register(this);
             foreach (Type t in components)
                 if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
         }
@@ -35,7 +40,7 @@ namespace UnityEngine
         {
             get
             {
-                if (m_destroyed) return false;
+                if (m_destroyed || m_isAsset) return false;
                 for (Transform t = m_transform; t != null; t = t.m_parent)
                     if (!t.gameObject.m_activeSelf) return false;
                 return true;

@@ -1,0 +1,120 @@
+// Stand-in for the engine's prefabs and art, which are not here: an asset loaded by name is a blank placeholder. A placeholder GameObject
+// carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them) filled
+// with blank child objects, so that a window or view can open and show its data.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    internal static class Placeholder
+    {
+        /// <summary>How many blank children fill an array or list field.</summary>
+        internal const int ListLength = 8;
+        // The component types being filled: a field of one of them (a link back to an owner) stays empty.
+        static readonly HashSet<Type> s_filling = new HashSet<Type>();
+
+        /// <summary>A blank asset of the type asked for, named after its path's last part; null for a type that can't be blank.</summary>
+        internal static Object Make(string path, Type type)
+        {
+            string name = path.Replace('\\', '/');
+            name = name.Substring(name.LastIndexOf('/') + 1);
+            int dot = name.LastIndexOf('.');
+            if (dot > 0) name = name.Substring(0, dot);
+            if (type == null || type == typeof(Object) || type == typeof(GameObject))
+                return new GameObject(name, true) { m_placeholder = true };
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                var go = new GameObject(name, true) { m_placeholder = true };
+                return go.GetComponent(type);
+            }
+            if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract)
+            {
+                ScriptableObject so = ScriptableObject.CreateInstance(type);
+                so.name = name;
+                return so;
+            }
+            if (type == typeof(Sprite)) return Sprite.Create(new Texture2D(0, 0) { name = name }, new Rect(), new Vector2(0.5f, 0.5f));
+            if (type == typeof(Texture2D) || type == typeof(Texture)) return new Texture2D(0, 0) { name = name };
+            if (type == typeof(Material)) return new Material(Shader.Find(name)) { name = name };
+            if (type == typeof(Shader)) return Shader.Find(name);
+            if (type == typeof(Font)) return new Font(name);
+            if (typeof(Object).IsAssignableFrom(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
+            {
+                var o = (Object)Activator.CreateInstance(type);
+                o.name = name;
+                return o;
+            }
+            return null;
+        }
+
+        /// <summary>Adds the component a placeholder is asked for, filling its serialized fields before it wakes.</summary>
+        internal static Component Carry(GameObject go, Type type)
+        {
+            if (!typeof(Component).IsAssignableFrom(type) || type.IsAbstract || type.IsInterface || type.ContainsGenericParameters) return null;
+            if (!s_filling.Add(type)) return null;
+            Component c;
+            Lifecycle.s_suspended++;
+            try
+            {
+                c = go.AddComponent(type);
+                if (c != null) Fill(c);
+            }
+            finally { Lifecycle.s_suspended--; s_filling.Remove(type); }
+            if (c != null && go.activeInHierarchy) Lifecycle.Activate(go);
+            return c;
+        }
+
+        internal static void Fill(object target)
+        {
+            foreach (FieldInfo f in Cloner.SerializedFields(target.GetType()))
+            {
+                if (f.GetValue(target) != null && !(f.GetValue(target) is Object o && !o)) continue;
+                object value = Blank(target as Component, f.Name, f.FieldType);
+                if (value != null) f.SetValue(target, value);
+            }
+        }
+
+        // What Unity's serializer would hand a field with no data: blank objects for references, empty collections, new serializable classes.
+        static object Blank(Component owner, string name, Type type)
+        {
+            if (type == typeof(string)) return "";
+            if (IsSceneObject(type)) return owner != null ? Child(owner, name, type) : null;
+            if (type.IsArray)
+            {
+                Type element = type.GetElementType();
+                int n = owner != null && IsSceneObject(element) ? ListLength : 0;
+                Array array = Array.CreateInstance(element, n);
+                for (int i = 0; i < n; i++) array.SetValue(Child(owner, name + i, element), i);
+                return array;
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                Type element = type.GetGenericArguments()[0];
+                var list = (IList)Activator.CreateInstance(type);
+                if (owner != null && IsSceneObject(element))
+                    for (int i = 0; i < ListLength; i++) list.Add(Child(owner, name + i, element));
+                return list;
+            }
+            if (type.IsClass && !type.IsAbstract && !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
+                && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                return Activator.CreateInstance(type, true);
+            return null;
+        }
+
+        static bool IsSceneObject(Type t) { return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t); }
+
+        static object Child(Component owner, string name, Type type)
+        {
+            GameObject parent = owner.gameObject;
+            var child = parent.transform is RectTransform ? new GameObject(name, parent.m_isAsset, typeof(RectTransform)) : new GameObject(name, parent.m_isAsset);
+            child.m_placeholder = true;
+            child.m_transform.m_parent = parent.m_transform;
+            parent.m_transform.m_children.Add(child.m_transform);
+            if (type == typeof(GameObject)) return child;
+            if (type == typeof(Transform)) return child.transform;
+            return child.GetComponent(type);
+        }
+    }
+}
