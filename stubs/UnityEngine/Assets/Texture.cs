@@ -61,6 +61,8 @@ namespace UnityEngine
             return s;
         }
         public static int PropertyToID(string name) { return name.GetHashCode(); }
+        /// <summary>Every shader runs: nothing is drawn.</summary>
+        public bool isSupported { get { return true; } }
     }
 
     public class Material : Object
