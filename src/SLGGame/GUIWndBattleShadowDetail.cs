@@ -1,4 +1,3 @@
-using UnityEngine.UI.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using UnityEngine.UI.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -7,7 +7,6 @@ using HeroModule;
 using Msg.ClientMessage;
 using SLGGame.RefData;
 using UnityEngine.EventSystems;
-using UnityEngine.UI.Extensions;
 using XLua;
 
 namespace SLGGame
