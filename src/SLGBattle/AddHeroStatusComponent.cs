@@ -1,4 +1,5 @@
 using Entitas;
+using Entitas.CodeGeneration.Attributes;
 using XLua;     
 namespace SLGBattle
 {

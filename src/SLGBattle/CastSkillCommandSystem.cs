@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CMD.Commands;
 using Entitas;
 using SLGGame;
 using SLGGame.RefData;

@@ -10,15 +10,15 @@ namespace SLGBattle
        
         public static void AddCastSkillCommand(this LogicEntity logicEntity, CastSkillCommandComponent component)
         {
-			// Fixed component index. It has to match the CastSkillCommand entry in
-			// LogicComponentsLookup, because recording names each command by that index.
-			var index = 67;
+			// The CastSkillCommand entry in LogicComponentsLookup: recording names each command by
+			// its index.
+			var index = LogicComponentsLookup.CastSkillCommand;
             logicEntity.AddComponent(index, component);
         }
 
         public static void AddPlayerSkillCommand(this LogicEntity logicEntity, PlayerSkillCommandComponent component)
         {
-			var index = 97;
+			var index = LogicComponentsLookup.PlayerSkillCommand;
 			var skillID=BattleUtils.GetPlayerSkillID(component.SkillInfo.SkillType, component.SkillInfo.SkillLvl);
 			
 			// Marks the player skill as started with this skill's id. If it is already started,

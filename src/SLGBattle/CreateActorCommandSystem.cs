@@ -1,4 +1,3 @@
-using CMD.Commands;
 using Entitas;
 using SLGGame;
 using SLGGame.RefData;

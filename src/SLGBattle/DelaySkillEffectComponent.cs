@@ -1,4 +1,5 @@
 using Entitas;
+using Entitas.CodeGeneration.Attributes;
 using System.Collections.Generic;
 using TrueSync;
 using XLua;

@@ -1,5 +1,6 @@
 using TrueSync;
 using Entitas;
+using Entitas.CodeGeneration.Attributes;
 using XLua;
 namespace SLGBattle
 {

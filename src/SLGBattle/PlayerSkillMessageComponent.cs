@@ -1,6 +1,7 @@
 using System;
 using XLua;
 using Entitas;
+using Entitas.CodeGeneration.Attributes;
 using TrueSync;
 ///专门负责玩家技能消息
 namespace SLGBattle

@@ -1,5 +1,6 @@
 using XLua;
 using Entitas;
+using Entitas.CodeGeneration.Attributes;
 namespace SLGBattle
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Entitas;
-using Services;
 using SLGGame.RefData;
 
 namespace SLGBattle
@@ -59,7 +58,7 @@ namespace SLGBattle
             // The name comes from the generated lookup. ReplaySystem matches on this exact string
             // ("PlayerSkillCommand", "CastSkillCommand"), so renaming a component breaks replay.
             recordData.ComponentType = LogicComponentsLookup.componentNames[commandComponentIndex];
-            recordData.ComponentInfo = JsonService.ToJson(commandComponent);
+            recordData.ComponentInfo = Services.JsonService.ToJson(commandComponent);
             _m_recordDataList.Add(recordData);
             // Destroys the meta entity that raised the callback once its command is stored.
             entity.Destroy();

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using SLGGame;
 using XLua;
 using TrueSync;
-using WCGGame;
 using Entitas.CodeGeneration.Attributes;
 
 namespace SLGBattle

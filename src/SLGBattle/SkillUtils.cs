@@ -1,6 +1,5 @@
 using Entitas;
 using FlatBuffers;
-using Services;
 using SLGGame;
 using SLGGame.RefData;
 using System;
@@ -183,7 +182,7 @@ namespace SLGBattle
 							}
 						}
 					} else {
-						Debug.LogError("对应的效果没有找到id:" + listId);
+						Services.Debug.LogError("对应的效果没有找到id:" + listId);
 					}
 				}
 			}
@@ -808,7 +807,7 @@ namespace SLGBattle
 		public void EffectDealEffectList(int _skllID, int _effectID, Contexts _contexts, LogicEntity _caster, LogicEntity _target, float _delayTime, BRIDAVEXSpecialHurtTipType _hurtType, bool _isCastSkill)
 		{
 			if (!EffectTable.ContainsKey(_effectID)) {
-				Debug.LogError("对应的效果没有找到id:" + _effectID);
+				Services.Debug.LogError("对应的效果没有找到id:" + _effectID);
 				return;
 			}
 			var effectObj = EffectTable.EffectsByKey(_effectID);
@@ -837,7 +836,7 @@ namespace SLGBattle
 		public void HandleDealBUlletEffect(Contexts _contexts, int _skllID, LogicEntity _caster, LogicEntity _target, int _effectID, BRIDAVEXSpecialHurtTipType _hurtType, bool _isCastSkill)
 		{
 			if (!EffectTable.ContainsKey(_effectID)) {
-				Debug.LogError("对应的效果没有找到id:" + _effectID);
+				Services.Debug.LogError("对应的效果没有找到id:" + _effectID);
 				return;
 			}
 			var effect = EffectTable.EffectsByKey(_effectID);
@@ -1259,7 +1258,7 @@ namespace SLGBattle
 		{
 			var dotParameterList = new List<DotParameter>();
 			if (!EffectTable.ContainsKey(_effectID)) {
-				Debug.LogError("对应的效果没有找到id:" + _effectID);
+				Services.Debug.LogError("对应的效果没有找到id:" + _effectID);
 				return dotParameterList;
 			}
 			var effect = EffectTable.EffectsByKey(_effectID);

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
-using FixMath.NET;
 using SLGGame;
-using SLGGame.AsyncOperation;
 
 namespace SLGBattle.View
 {

@@ -1,4 +1,3 @@
-using FixMath.NET;
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
-using MetaData;
 using Entitas;
 using System.Collections.Generic;
 using GarvaFen;
-using SLGBattle.LogicDriver.Systems;
 
 namespace SLGBattle.View
 {

@@ -1,7 +1,5 @@
 using System;
-using MetaData;
 using Entitas;
-using SLGBattle.HelpStructs;
 using GarvaFen;
 using SLGGame;
 using UnityEngine;

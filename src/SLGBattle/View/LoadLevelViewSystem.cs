@@ -1,9 +1,6 @@
 using System;
-using MetaData;
 using Entitas;
-using SLGBattle.HelpStructs;
 using GarvaFen;
-using ALSFrameWork;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;

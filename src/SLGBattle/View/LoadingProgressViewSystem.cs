@@ -1,6 +1,4 @@
-using MetaData;
 using Entitas;
-using SLGBattle.HelpStructs;
 using GarvaFen;
 using SLGGame;
 

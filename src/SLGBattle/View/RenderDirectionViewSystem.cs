@@ -1,4 +1,3 @@
-using MetaData;
 using Entitas;
 
 namespace SLGBattle.View

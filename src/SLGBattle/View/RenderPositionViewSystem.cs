@@ -1,4 +1,3 @@
-using MetaData;
 using Entitas;
 using TrueSync;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GarvaFen;
-using ALSpineSample;
 using SLGGame;
 using UnityEngine;
 
