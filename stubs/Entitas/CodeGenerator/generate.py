@@ -3,9 +3,11 @@
 # the code Entitas generates for them to src/SLGBattle/Generated. Components whose file is not in
 # the build yet (src/Program.csproj's Compile Remove list) are left out until they come in.
 # Usage, from the checkout's root: python3 stubs/Entitas/CodeGenerator/generate.py
-import re, glob, os, functools, locale
+#   [--all] (take every component, in the build or not) [--out DIR] [--extra DIR (more component files)]
+import re, glob, os, functools, sys
 ROOT = 'src/SLGBattle'
-OUT = 'src/SLGBattle/Generated'
+OUT = sys.argv[sys.argv.index('--out') + 1] if '--out' in sys.argv else 'src/SLGBattle/Generated'
+EXTRA = sys.argv[sys.argv.index('--extra') + 1] if '--extra' in sys.argv else None
 CONTEXTS = ['Logic', 'Meta', 'View']
 
 def strip_comments(s):
@@ -30,7 +32,11 @@ comps = []
 custom_indices = []
 usings = set()
 removed = set('src/' + x for x in re.findall(r'<Compile Remove="([^"]+)" />', open('src/Program.csproj').read()))
+if '--all' in sys.argv:
+    removed = set(f for f in removed if re.search(r'\.2\.cs$', f))
 files = [f for f in glob.glob(ROOT + '/**/*.cs', recursive=True) if f not in removed and '/Generated/' not in f]
+if EXTRA:
+    files += glob.glob(EXTRA + '/*.cs')
 for f in sorted(files):
     s = strip_comments(open(f, encoding='utf-8-sig').read())
     file_usings = set(re.findall(r'^\s*using\s+([\w.]+)\s*;', s, re.M))
