@@ -497,15 +497,15 @@ public sealed class EventSystems : Feature {
 
     public EventSystems(Contexts contexts) {
         Add(new ActorDeadEventSystem(contexts)); // priority: 0
-        Add(new ActorHierarchyEventSystem(contexts)); // priority: 1
-        Add(new ActorHpEventSystem(contexts)); // priority: 2
-        Add(new ActorSpEventSystem(contexts)); // priority: 3
-        Add(new CityWallRemovedEventSystem(contexts)); // priority: 4
-        Add(new HealEventSystem(contexts)); // priority: 5
-        Add(new InformationEventSystem(contexts)); // priority: 6
-        Add(new PositionEventSystem(contexts)); // priority: 7
-        Add(new SoundManageEventSystem(contexts)); // priority: 38
-        Add(new ValocityEventSystem(contexts)); // priority: 39
+        Add(new ActorHierarchyEventSystem(contexts)); // priority: 0
+        Add(new ActorHpEventSystem(contexts)); // priority: 0
+        Add(new ActorSpEventSystem(contexts)); // priority: 0
+        Add(new CityWallRemovedEventSystem(contexts)); // priority: 0
+        Add(new HealEventSystem(contexts)); // priority: 0
+        Add(new InformationEventSystem(contexts)); // priority: 0
+        Add(new PositionEventSystem(contexts)); // priority: 0
+        Add(new SoundManageEventSystem(contexts)); // priority: 0
+        Add(new ValocityEventSystem(contexts)); // priority: 0
         Add(new RecordEventSystem(contexts)); // priority: 0
     }
 }

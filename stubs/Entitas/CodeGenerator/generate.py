@@ -423,7 +423,7 @@ def gen_events():
             systems.append((e['priority'], c, x['index'], sysname))
     systems.sort(key=lambda t: (t[0], CONTEXTS.index(t[1]), t[2]))
     o.append('public sealed class EventSystems : Feature {\n\n    public EventSystems(Contexts contexts) {\n')
-    for (_, _, _, s) in systems: o.append('        Add(new %s(contexts)); // priority: %d\n' % (s, _))
+    for (prio, _, _, sysname) in systems: o.append('        Add(new %s(contexts)); // priority: %d\n' % (sysname, prio))
     o.append('    }\n}\n')
     return ''.join(o)
 
