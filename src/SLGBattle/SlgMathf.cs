@@ -32,4 +32,13 @@ namespace SLGBattle
             z = _z;
         }
     }
+
+    /// <summary>
+    /// A float 2D point on the battle ground (x across, y along).
+    /// </summary>
+    public struct SLGVector2
+    {
+        public float x;
+        public float y;
+    }
 }
