@@ -1,5 +1,5 @@
 using Entitas;
-using FlatBuffers;
+using Google.FlatBuffers;
 using Services;
 using SLGGame;
 using SLGGame.RefData;

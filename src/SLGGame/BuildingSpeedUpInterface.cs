@@ -42,7 +42,7 @@ namespace SLGGame
         /// Level 0 returns the BuildingInfo row; otherwise the BuildingUpgrade row for the current
         /// level.
         /// </summary>
-        public override FlatBuffers.IFlatbufferObject GetRefData()
+        public override Google.FlatBuffers.IFlatbufferObject GetRefData()
         {
             if (currentInfo.Level > 0)
             {

@@ -206,7 +206,7 @@ namespace SLGGame
 			targetName = SLGLanguageSqlite.instance.GetLanguage("WallSpeedUp");
 		}
 
-		public override global::FlatBuffers.IFlatbufferObject GetRefData()
+		public override global::Google.FlatBuffers.IFlatbufferObject GetRefData()
 		{
 			return currentInfo.RefData;
 		}

@@ -1,6 +1,6 @@
 using GarvaFen;
 using Common.Utils;
-using FlatBuffers;
+using Google.FlatBuffers;
 using SLGGame.RefData;
 using System;
 

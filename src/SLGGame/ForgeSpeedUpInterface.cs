@@ -1,6 +1,6 @@
 namespace SLGGame
 {
-    using FlatBuffers;
+    using Google.FlatBuffers;
     using System;
 
     /// <summary>

@@ -288,7 +288,7 @@ namespace SLGGame
             switch (_type)
             {
                 case NoneGuildTogType.CreateGuild:
-                    GeneralTable general = GeneralTable.Instance;
+                    General general = GeneralTable.Instance;
                     string flag = string.Empty;
                     // The default flag is built from entry 0 of the frame, color and icon tables
                     // as "main:sub" pairs joined by ';'. For example, frame 1:2, color 3:4 and

@@ -279,7 +279,7 @@ namespace SLGGame
                 AstrologyTypeDoc tempAstrologyType = AstrologyTypeDocTable.AstrologyTypeDocsByKey(tempAstrologyDoc.PassiveType);
                 // The icon is always taken at the LevelB3 star score, whatever level the skill
                 // itself has.
-                skill1Icon.setTexture(tempAstrologyType.AstrologyIcon(EnumStarScoreType.LevelB3).Value.MainId, tempAstrologyType.AstrologyIcon(EnumStarScoreType.LevelB3).Value.SubId);
+                skill1Icon.setTexture(tempAstrologyType.AstrologyIcon((int)EnumStarScoreType.LevelB3).Value.MainId, tempAstrologyType.AstrologyIcon((int)EnumStarScoreType.LevelB3).Value.SubId);
                 ALUGUICommon.setLabelTxt(wnd.zhanxingNameTxt, SLGLanguageSqlite.instance.GetLanguage(tempAstrologyType.AstrologyName));
                 ALUGUICommon.setGameObjEnable(wnd.zhanxing1Go, true);
             }
@@ -292,7 +292,7 @@ namespace SLGGame
             {
                 AstrologyDoc tempAstrologyDoc = AstrologyDocTable.AstrologyDocsByKey(info.getSkillTwo());
                 AstrologyTypeDoc tempAstrologyType = AstrologyTypeDocTable.AstrologyTypeDocsByKey(tempAstrologyDoc.PassiveType);
-                skill2Icon.setTexture(tempAstrologyType.AstrologyIcon(EnumStarScoreType.LevelB3).Value.MainId, tempAstrologyType.AstrologyIcon(EnumStarScoreType.LevelB3).Value.SubId);
+                skill2Icon.setTexture(tempAstrologyType.AstrologyIcon((int)EnumStarScoreType.LevelB3).Value.MainId, tempAstrologyType.AstrologyIcon((int)EnumStarScoreType.LevelB3).Value.SubId);
                 ALUGUICommon.setLabelTxt(wnd.zhanxing2NameTxt, SLGLanguageSqlite.instance.GetLanguage(tempAstrologyType.AstrologyName));
                 ALUGUICommon.setGameObjEnable(wnd.zhanxing2Go, true);
             }

@@ -97,7 +97,7 @@ namespace SLGGame
             this._m_TeamID = _teamID;
             this._m_Slot = _solt;
             boHeroList = BizHero.GetDataHeroList();
-            GeneralTable generalTable = GeneralTable.Instance;
+            General generalTable = GeneralTable.Instance;
             int heroAttackType = generalTable.HeroAttackType(_solt);
             // The slot's attack type is cast through sbyte before it becomes the enum.
             this.FilterAttackTypes(boHeroList, (EnumHeroAttackType)((sbyte)heroAttackType), _type);
@@ -116,7 +116,7 @@ namespace SLGGame
             this._m_TeamID = _teamID;
             this._m_Slot = _solt;
             boHeroList = BizHero.GetDataHeroList();
-            GeneralTable generalTable = GeneralTable.Instance;
+            General generalTable = GeneralTable.Instance;
             int heroAttackType = generalTable.HeroAttackType(_solt);
             this.FilterAttackTypes(boHeroList, (EnumHeroAttackType)((sbyte)heroAttackType), _type);
 
@@ -147,7 +147,7 @@ namespace SLGGame
             for (int i = _boHeroList.Count - 1; i >= 0; i--)
             {
                 RefData.Actor actor = ActorTable.ActorsByKey(_boHeroList[i].hero_id);
-                if (actor.HeroAttackType != _attackType || ((_campType != EnumActorCampType.none) && (actor.ActorCampType != _campType)))
+                if (actor.HeroAttackType != _attackType || ((_campType != EnumActorCampType.None) && (actor.ActorCampType != _campType)))
                 {
                     _boHeroList.Remove(_boHeroList[i]);
                 }

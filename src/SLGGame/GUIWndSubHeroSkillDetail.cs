@@ -107,7 +107,7 @@ namespace SLGGame
 			}
 			else//被动技能详情
 			  {
-				GeneralTable _model = GeneralTable.Instance;
+				General _model = GeneralTable.Instance;
 				int rank = _model.StratocracySkillLimitByRank(_item.postionIndex);
 		   		// When the hero's rank stage is below the rank this slot requires, a red unlock
 		   		// hint showing that rank replaces the description.

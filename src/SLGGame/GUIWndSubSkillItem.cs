@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using FlatBuffers;
+using Google.FlatBuffers;
 using GarvaFen;
 using HeroModule;
 using Msg.ClientMessage;

@@ -409,11 +409,12 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Nothing to start here. The job only waits for CLRefDataModule.Inited.
+        /// Loads the table files and lets every registered table read them; the job is done once
+        /// CLRefDataModule.Inited.
         /// </summary>
         public void Init()
         {
-
+            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         }
     }
 

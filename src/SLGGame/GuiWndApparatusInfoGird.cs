@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GarvaFen;
-using FlatBuffers;
+using Google.FlatBuffers;
 using SLGGame.RefData;
 using UnityEngine.UI;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using SLGGame.RefData;
 using GarvaFen;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame
 {

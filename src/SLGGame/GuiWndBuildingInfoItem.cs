@@ -1,5 +1,5 @@
 using GarvaFen;
-using FlatBuffers;
+using Google.FlatBuffers;
 using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;

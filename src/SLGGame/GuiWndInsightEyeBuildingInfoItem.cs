@@ -1,6 +1,6 @@
 namespace SLGGame
 {
-    using FlatBuffers;
+    using Google.FlatBuffers;
     using UnityEngine.UI;
 
     public class GuiWndInsightEyeBuildingInfoItem : _BuildingInfoWndInterface

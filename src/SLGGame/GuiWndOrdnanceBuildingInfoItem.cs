@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using GarvaFen;
 using ALOper;
-using FlatBuffers;
+using Google.FlatBuffers;
 using SLGGame.RefData;
 
 //建筑信息一级界面-----科技研究院

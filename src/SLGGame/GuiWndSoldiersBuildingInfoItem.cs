@@ -16,7 +16,7 @@ namespace SLGGame {
 		/// by its ProductPram. For example, a limit of 1000 with ProductPram 4 shows 250. Any other
 		/// i, or a ProductPram of 0, leaves the label unchanged.
 		/// </summary>
-		public void setPartOneContentInfo(FlatBuffers.IFlatbufferObject data, UnityEngine.UI.Text contextTxt,int i,int index){
+		public void setPartOneContentInfo(Google.FlatBuffers.IFlatbufferObject data, UnityEngine.UI.Text contextTxt,int i,int index){
 			BuildingSoldiers buildingSoldiers = (BuildingSoldiers)data;
 			if(i == 0){
 				var soliderData = SoliderDocTable.SoliderDocsByKey(2011);
@@ -41,7 +41,7 @@ namespace SLGGame {
 			}
 		}
 
-		public void setPartTwoContentInfo(FlatBuffers.IFlatbufferObject data, UnityEngine.UI.Text contextTxt,int i){
+		public void setPartTwoContentInfo(Google.FlatBuffers.IFlatbufferObject data, UnityEngine.UI.Text contextTxt,int i){
 		}
 
 	}

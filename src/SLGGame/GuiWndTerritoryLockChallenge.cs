@@ -4,7 +4,7 @@ namespace SLGGame
     using DG.Tweening;
     using UnityEngine;
     using UnityEngine.UI;
-    using FlatBuffers;
+    using Google.FlatBuffers;
     using STParsingLanguage;
 
     /// <summary>

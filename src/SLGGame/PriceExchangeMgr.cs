@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using FlatBuffers;
+using Google.FlatBuffers;
 using SLGGame.RefData;
 using UnityEngine;
 using XLua;

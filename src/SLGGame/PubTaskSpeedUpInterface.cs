@@ -4,7 +4,7 @@ using SLGGame.RefData;
 using Entitas;
 using UnityEngine;
 using ALNetwork;
-using FlatBuffers;
+using Google.FlatBuffers;
 using LitJson;
 using SLGLog;
 using Object = System.Object;

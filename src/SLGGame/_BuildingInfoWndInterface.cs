@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using SLGGame;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 
 namespace SLGGame {

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct ActivityExchangeListDoc : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct ActivityExchangeListDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static ActivityExchangeListDoc GetRootAsActivityExchangeListDoc(ByteBuffer _bb) { return GetRootAsActivityExchangeListDoc(_bb, new ActivityExchangeListDoc()); }
   public static ActivityExchangeListDoc GetRootAsActivityExchangeListDoc(ByteBuffer _bb, ActivityExchangeListDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public ActivityExchangeListDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -29,7 +29,7 @@ public struct ActivityExchangeListDoc : IFlatbufferObject
       VectorOffset exchangeRewardOffset = default(VectorOffset),
       VectorOffset exchangePiecesOffset = default(VectorOffset),
       int exchangeTimes = 0) {
-    builder.StartObject(4);
+    builder.StartTable(4);
     ActivityExchangeListDoc.AddExchangeTimes(builder, exchangeTimes);
     ActivityExchangeListDoc.AddExchangePieces(builder, exchangePiecesOffset);
     ActivityExchangeListDoc.AddExchangeReward(builder, exchangeRewardOffset);
@@ -37,7 +37,7 @@ public struct ActivityExchangeListDoc : IFlatbufferObject
     return ActivityExchangeListDoc.EndActivityExchangeListDoc(builder);
   }
 
-  public static void StartActivityExchangeListDoc(FlatBufferBuilder builder) { builder.StartObject(4); }
+  public static void StartActivityExchangeListDoc(FlatBufferBuilder builder) { builder.StartTable(4); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddExchangeReward(FlatBufferBuilder builder, VectorOffset exchangeRewardOffset) { builder.AddOffset(1, exchangeRewardOffset.Value, 0); }
   public static void StartExchangeRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
@@ -45,7 +45,7 @@ public struct ActivityExchangeListDoc : IFlatbufferObject
   public static void StartExchangePiecesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddExchangeTimes(FlatBufferBuilder builder, int exchangeTimes) { builder.AddInt(3, exchangeTimes, 0); }
   public static Offset<ActivityExchangeListDoc> EndActivityExchangeListDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<ActivityExchangeListDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfActivityExchangeListDoc(FlatBufferBuilder builder, Offset<ActivityExchangeListDoc>[] offsets) {

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct ActivityExchangeListDocRefData : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct ActivityExchangeListDocRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static ActivityExchangeListDocRefData GetRootAsActivityExchangeListDocRefData(ByteBuffer _bb) { return GetRootAsActivityExchangeListDocRefData(_bb, new ActivityExchangeListDocRefData()); }
   public static ActivityExchangeListDocRefData GetRootAsActivityExchangeListDocRefData(ByteBuffer _bb, ActivityExchangeListDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public ActivityExchangeListDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public ActivityExchangeListDoc? ActivityExchangeListDocs(int j) { int o = __p.__offset(4); return o != 0 ? (ActivityExchangeListDoc?)(new ActivityExchangeListDoc()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -23,17 +23,17 @@ public struct ActivityExchangeListDocRefData : IFlatbufferObject
 
   public static Offset<ActivityExchangeListDocRefData> CreateActivityExchangeListDocRefData(FlatBufferBuilder builder,
       VectorOffset ActivityExchangeListDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     ActivityExchangeListDocRefData.AddActivityExchangeListDocs(builder, ActivityExchangeListDocsOffset);
     return ActivityExchangeListDocRefData.EndActivityExchangeListDocRefData(builder);
   }
 
-  public static void StartActivityExchangeListDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartActivityExchangeListDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddActivityExchangeListDocs(FlatBufferBuilder builder, VectorOffset ActivityExchangeListDocsOffset) { builder.AddOffset(0, ActivityExchangeListDocsOffset.Value, 0); }
   public static VectorOffset CreateActivityExchangeListDocsVector(FlatBufferBuilder builder, Offset<ActivityExchangeListDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartActivityExchangeListDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<ActivityExchangeListDocRefData> EndActivityExchangeListDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<ActivityExchangeListDocRefData>(o);
   }
   public static void FinishActivityExchangeListDocRefDataBuffer(FlatBufferBuilder builder, Offset<ActivityExchangeListDocRefData> offset) { builder.Finish(offset.Value); }

@@ -108,7 +108,7 @@ namespace SLGGame.RefData
 
             if (_data != null)
             {
-                FlatBuffers.ByteBuffer _unpack = new FlatBuffers.ByteBuffer(_data);
+                Google.FlatBuffers.ByteBuffer _unpack = new Google.FlatBuffers.ByteBuffer(_data);
                 // Count reads through _m_RefData, so this must be set before the loop.
                 _m_RefData = ActivityExchangeListDocRefData.GetRootAsActivityExchangeListDocRefData(_unpack);
 

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct ActivityExchangeListRefData : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct ActivityExchangeListRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static ActivityExchangeListRefData GetRootAsActivityExchangeListRefData(ByteBuffer _bb) { return GetRootAsActivityExchangeListRefData(_bb, new ActivityExchangeListRefData()); }
   public static ActivityExchangeListRefData GetRootAsActivityExchangeListRefData(ByteBuffer _bb, ActivityExchangeListRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public ActivityExchangeListRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public ActivityExchangeList? ActivityExchangeLists(int j) { int o = __p.__offset(4); return o != 0 ? (ActivityExchangeList?)(new ActivityExchangeList()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -23,17 +23,17 @@ public struct ActivityExchangeListRefData : IFlatbufferObject
 
   public static Offset<ActivityExchangeListRefData> CreateActivityExchangeListRefData(FlatBufferBuilder builder,
       VectorOffset ActivityExchangeListsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     ActivityExchangeListRefData.AddActivityExchangeLists(builder, ActivityExchangeListsOffset);
     return ActivityExchangeListRefData.EndActivityExchangeListRefData(builder);
   }
 
-  public static void StartActivityExchangeListRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartActivityExchangeListRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddActivityExchangeLists(FlatBufferBuilder builder, VectorOffset ActivityExchangeListsOffset) { builder.AddOffset(0, ActivityExchangeListsOffset.Value, 0); }
   public static VectorOffset CreateActivityExchangeListsVector(FlatBufferBuilder builder, Offset<ActivityExchangeList>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartActivityExchangeListsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<ActivityExchangeListRefData> EndActivityExchangeListRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<ActivityExchangeListRefData>(o);
   }
   public static void FinishActivityExchangeListRefDataBuffer(FlatBufferBuilder builder, Offset<ActivityExchangeListRefData> offset) { builder.Finish(offset.Value); }

@@ -1,6 +1,5 @@
-using FlatBuffers;
+using Google.FlatBuffers;
 using System.Collections.Generic;
-using RefData;
 using UnityEngine;
 
 namespace SLGGame.RefData
@@ -18,7 +17,7 @@ namespace SLGGame.RefData
 		/// The 4 bytes at Position hold the offset of the root table, counted from Position.
 		/// </summary>
 		public static ActivityResourceDocRefData GetRootAsActivityResourceDocRefData(ByteBuffer _bb, ActivityResourceDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public ActivityResourceDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		/// <summary>
@@ -35,12 +34,12 @@ namespace SLGGame.RefData
 		public static Offset<ActivityResourceDocRefData> CreateActivityResourceDocRefData(FlatBufferBuilder builder,
 		   VectorOffset ActivityResourceDocsOffset = default(VectorOffset))
 		{
-			builder.StartObject(1);
+			builder.StartTable(1);
 			AddActivityResourceDocs(builder, ActivityResourceDocsOffset);
 			return EndActivityResourceDocRefData(builder);
 		}
 
-		public static void StartActivityResourceDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+		public static void StartActivityResourceDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
 		public static void AddActivityResourceDocs(FlatBufferBuilder builder, VectorOffset ActivityResourceDocsOffset) { builder.AddOffset(0, ActivityResourceDocsOffset.Value, 0); }
 		/// <summary>
 		/// The builder fills from the back, so elements are added last to first to keep data[0]
@@ -49,7 +48,7 @@ namespace SLGGame.RefData
 		public static VectorOffset CreateActivityResourceDocsVector(FlatBufferBuilder builder, Offset<ActivityResourceDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
 		public static void StartActivityResourceDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<ActivityResourceDocRefData> EndActivityResourceDocRefData(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<ActivityResourceDocRefData>(o);
 		}
 

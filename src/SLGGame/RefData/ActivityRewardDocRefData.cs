@@ -1,7 +1,6 @@
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 using System.Collections.Generic;
-using RefData;
 using UnityEngine;
 
 namespace SLGGame.RefData
@@ -16,7 +15,7 @@ namespace SLGGame.RefData
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
 		public static ActivityRewardDoc GetRootAsActivityRewardDoc(ByteBuffer _bb) { return GetRootAsActivityRewardDoc(_bb, new ActivityRewardDoc()); }
 		public static ActivityRewardDoc GetRootAsActivityRewardDoc(ByteBuffer _bb, ActivityRewardDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public ActivityRewardDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		/// <summary>
@@ -56,7 +55,7 @@ namespace SLGGame.RefData
 		{
 			// The 7 must cover slots 0 to 6 used by the Add methods. Readers go through the
 			// vtable, so the order of the Add calls does not matter to them.
-			builder.StartObject(7);
+			builder.StartTable(7);
 			AddRankReward(builder, rankRewardOffset);
 			AddPointRank(builder, pointRank);
 			AddRewardList(builder, rewardListOffset);
@@ -67,7 +66,7 @@ namespace SLGGame.RefData
 			return EndActivityRewardDoc(builder);
 		}
 
-		public static void StartActivityRewardDoc(FlatBufferBuilder builder) { builder.StartObject(7); }
+		public static void StartActivityRewardDoc(FlatBufferBuilder builder) { builder.StartTable(7); }
 		public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
 		public static void AddRewardId(FlatBufferBuilder builder, int rewardId) { builder.AddInt(1, rewardId, 0); }
 		public static void AddCastleRank(FlatBufferBuilder builder, int castleRank) { builder.AddInt(2, castleRank, 0); }
@@ -87,7 +86,7 @@ namespace SLGGame.RefData
 		public static VectorOffset CreateRankRewardVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
 		public static void StartRankRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<ActivityRewardDoc> EndActivityRewardDoc(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<ActivityRewardDoc>(o);
 		}
 		public static VectorOffset CreateSortedVectorOfActivityRewardDoc(FlatBufferBuilder builder, Offset<ActivityRewardDoc>[] offsets) {
@@ -135,7 +134,7 @@ namespace SLGGame.RefData
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
 		public static ActivityRewardDocRefData GetRootAsActivityRewardDocRefData(ByteBuffer _bb) { return GetRootAsActivityRewardDocRefData(_bb, new ActivityRewardDocRefData()); }
 		public static ActivityRewardDocRefData GetRootAsActivityRewardDocRefData(ByteBuffer _bb, ActivityRewardDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public ActivityRewardDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public ActivityRewardDoc? ActivityRewardDocs(int j) { int o = __p.__offset(4); return o != 0 ? (ActivityRewardDoc?)(new ActivityRewardDoc()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -145,17 +144,17 @@ namespace SLGGame.RefData
 		public static Offset<ActivityRewardDocRefData> CreateActivityRewardDocRefData(FlatBufferBuilder builder,
 		   VectorOffset ActivityRewardDocsOffset = default(VectorOffset))
 		{
-			builder.StartObject(1);
+			builder.StartTable(1);
 			AddActivityRewardDocs(builder, ActivityRewardDocsOffset);
 			return EndActivityRewardDocRefData(builder);
 		}
 
-		public static void StartActivityRewardDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+		public static void StartActivityRewardDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
 		public static void AddActivityRewardDocs(FlatBufferBuilder builder, VectorOffset ActivityRewardDocsOffset) { builder.AddOffset(0, ActivityRewardDocsOffset.Value, 0); }
 		public static VectorOffset CreateActivityRewardDocsVector(FlatBufferBuilder builder, Offset<ActivityRewardDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
 		public static void StartActivityRewardDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<ActivityRewardDocRefData> EndActivityRewardDocRefData(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<ActivityRewardDocRefData>(o);
 		}
 

@@ -2,7 +2,7 @@ namespace SLGGame.RefData
 {
   using global::System;
   using global::System.Collections.Generic;
-  using global::FlatBuffers;
+  using global::Google.FlatBuffers;
 
 /// <summary>
 /// Read-only view of the root table of ActivityTypeDoc.bytes. Its single field is a vector of
@@ -18,7 +18,7 @@ public struct ActivityTypeDocRefData : IFlatbufferObject
   /// Position 0 and a stored 12, the table starts at byte 12.
   /// </summary>
   public static ActivityTypeDocRefData GetRootAsActivityTypeDocRefData(ByteBuffer _bb, ActivityTypeDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public ActivityTypeDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -31,12 +31,12 @@ public struct ActivityTypeDocRefData : IFlatbufferObject
 
   public static Offset<ActivityTypeDocRefData> CreateActivityTypeDocRefData(FlatBufferBuilder builder,
       VectorOffset ActivityTypeDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     ActivityTypeDocRefData.AddActivityTypeDocs(builder, ActivityTypeDocsOffset);
     return ActivityTypeDocRefData.EndActivityTypeDocRefData(builder);
   }
 
-  public static void StartActivityTypeDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartActivityTypeDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddActivityTypeDocs(FlatBufferBuilder builder, VectorOffset ActivityTypeDocsOffset) { builder.AddOffset(0, ActivityTypeDocsOffset.Value, 0); }
   /// <summary>
   /// Offsets are added back to front because the builder writes downward, so data[0] ends up first.
@@ -44,7 +44,7 @@ public struct ActivityTypeDocRefData : IFlatbufferObject
   public static VectorOffset CreateActivityTypeDocsVector(FlatBufferBuilder builder, Offset<ActivityTypeDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartActivityTypeDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<ActivityTypeDocRefData> EndActivityTypeDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<ActivityTypeDocRefData>(o);
   }
   public static void FinishActivityTypeDocRefDataBuffer(FlatBufferBuilder builder, Offset<ActivityTypeDocRefData> offset) { builder.Finish(offset.Value); }

@@ -2,7 +2,7 @@ namespace SLGGame.RefData
 {
   using global::System;
   using global::System.Collections.Generic;
-  using global::FlatBuffers;
+  using global::Google.FlatBuffers;
 
 /// <summary>
 /// One visit record. Fields use vtable slots 0–4, which are read at vtable offsets 4, 6, 8, 10 and
@@ -14,7 +14,7 @@ public struct ActivityVisitDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static ActivityVisitDoc GetRootAsActivityVisitDoc(ByteBuffer _bb) { return GetRootAsActivityVisitDoc(_bb, new ActivityVisitDoc()); }
   public static ActivityVisitDoc GetRootAsActivityVisitDoc(ByteBuffer _bb, ActivityVisitDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public ActivityVisitDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -42,7 +42,7 @@ public struct ActivityVisitDoc : IFlatbufferObject
       VectorOffset rewardIdOffset = default(VectorOffset)) {
     // Wider fields are added first to keep padding small. The slot numbers fix the layout readers
     // see, not the call order.
-    builder.StartObject(5);
+    builder.StartTable(5);
     ActivityVisitDoc.AddRewardId(builder, rewardIdOffset);
     ActivityVisitDoc.AddActivityId(builder, activityId);
     ActivityVisitDoc.AddId(builder, id);
@@ -51,7 +51,7 @@ public struct ActivityVisitDoc : IFlatbufferObject
     return ActivityVisitDoc.EndActivityVisitDoc(builder);
   }
 
-  public static void StartActivityVisitDoc(FlatBufferBuilder builder) { builder.StartObject(5); }
+  public static void StartActivityVisitDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddActivityId(FlatBufferBuilder builder, int activityId) { builder.AddInt(1, activityId, 0); }
   public static void AddType(FlatBufferBuilder builder, EnumActivityType type) { builder.AddSbyte(2, (sbyte)type, 0); }
@@ -60,7 +60,7 @@ public struct ActivityVisitDoc : IFlatbufferObject
   public static VectorOffset CreateRewardIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRewardIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<ActivityVisitDoc> EndActivityVisitDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<ActivityVisitDoc>(o);
   }
   /// <summary>

@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-using FlatBuffers;
+using Google.FlatBuffers;
 
 /// <summary>
 /// Root table of AudioHit.bytes. It reads the buffer in place and has one field, the vector of
@@ -16,7 +16,7 @@ public struct AudioHitRefData : IFlatbufferObject
   /// Position gives its absolute place.
   /// </summary>
   public static AudioHitRefData GetRootAsAudioHitRefData(ByteBuffer _bb, AudioHitRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public AudioHitRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -32,12 +32,12 @@ public struct AudioHitRefData : IFlatbufferObject
 
   public static Offset<AudioHitRefData> CreateAudioHitRefData(FlatBufferBuilder builder,
       VectorOffset AudioHitsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddAudioHits(builder, AudioHitsOffset);
     return EndAudioHitRefData(builder);
   }
 
-  public static void StartAudioHitRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartAudioHitRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddAudioHits(FlatBufferBuilder builder, VectorOffset AudioHitsOffset) { builder.AddOffset(0, AudioHitsOffset.Value, 0); }
   /// <summary>
   /// Elements are added last to first because the builder writes back to front, which leaves the
@@ -46,7 +46,7 @@ public struct AudioHitRefData : IFlatbufferObject
   public static VectorOffset CreateAudioHitsVector(FlatBufferBuilder builder, Offset<AudioHit>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartAudioHitsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<AudioHitRefData> EndAudioHitRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<AudioHitRefData>(o);
   }
   public static void FinishAudioHitRefDataBuffer(FlatBufferBuilder builder, Offset<AudioHitRefData> offset) { builder.Finish(offset.Value); }

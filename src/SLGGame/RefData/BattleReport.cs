@@ -2,7 +2,7 @@ namespace SLGGame.RefData
 {
 
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 /// <summary>
 /// One battle-report row read in place. Each getter finds its field through the vtable, and an
@@ -14,14 +14,14 @@ public struct BattleReport : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static BattleReport GetRootAsBattleReport(ByteBuffer _bb) { return GetRootAsBattleReport(_bb, new BattleReport()); }
   public static BattleReport GetRootAsBattleReport(ByteBuffer _bb, BattleReport obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public BattleReport __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
   /// Slot 4 is the key. The sort and __lookup_by_key both read Id from this same slot.
   /// </summary>
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public EnumBattleReport Type { get { int o = __p.__offset(6); return o != 0 ? (EnumBattleReport)__p.bb.GetSbyte(o + __p.bb_pos) : EnumBattleReport.战报_类型_邀请; } }
+  public EnumBattleReport Type { get { int o = __p.__offset(6); return o != 0 ? (EnumBattleReport)__p.bb.GetSbyte(o + __p.bb_pos) : EnumBattleReport.None; } }
   /// <summary>
   /// Icon is an inline struct, so it sits at the field position itself with no indirection.
   /// </summary>
@@ -40,7 +40,7 @@ public struct BattleReport : IFlatbufferObject
   public string MailContent { get { int o = __p.__offset(18); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
   public ArraySegment<byte>? GetMailContentBytes() { return __p.__vector_as_arraysegment(18); }
 
-  public static void StartBattleReport(FlatBufferBuilder builder) { builder.StartObject(8); }
+  public static void StartBattleReport(FlatBufferBuilder builder) { builder.StartTable(8); }
   /// <summary>
   /// A value equal to the given default is not written unless the builder forces defaults, and it
   /// reads back as that default.
@@ -55,7 +55,7 @@ public struct BattleReport : IFlatbufferObject
   public static void AddSubTitle(FlatBufferBuilder builder, StringOffset subTitleOffset) { builder.AddOffset(6, subTitleOffset.Value, 0); }
   public static void AddMailContent(FlatBufferBuilder builder, StringOffset mailContentOffset) { builder.AddOffset(7, mailContentOffset.Value, 0); }
   public static Offset<BattleReport> EndBattleReport(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<BattleReport>(o);
   }
   /// <summary>

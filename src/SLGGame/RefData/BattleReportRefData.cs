@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-using FlatBuffers;
+using Google.FlatBuffers;
 
 /// <summary>
 /// Root table of BattleReport.bytes. Its single field is the vector of BattleReport rows, read from
@@ -15,7 +15,7 @@ public struct BattleReportRefData : IFlatbufferObject
   /// The leading int at Position is the root table's offset relative to Position.
   /// </summary>
   public static BattleReportRefData GetRootAsBattleReportRefData(ByteBuffer _bb, BattleReportRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public BattleReportRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -31,12 +31,12 @@ public struct BattleReportRefData : IFlatbufferObject
 
   public static Offset<BattleReportRefData> CreateBattleReportRefData(FlatBufferBuilder builder,
       VectorOffset BattleReportsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddBattleReports(builder, BattleReportsOffset);
     return EndBattleReportRefData(builder);
   }
 
-  public static void StartBattleReportRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartBattleReportRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddBattleReports(FlatBufferBuilder builder, VectorOffset BattleReportsOffset) { builder.AddOffset(0, BattleReportsOffset.Value, 0); }
   /// <summary>
   /// Offsets go in from the last element because the builder grows backward, which keeps the array
@@ -45,7 +45,7 @@ public struct BattleReportRefData : IFlatbufferObject
   public static VectorOffset CreateBattleReportsVector(FlatBufferBuilder builder, Offset<BattleReport>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartBattleReportsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<BattleReportRefData> EndBattleReportRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<BattleReportRefData>(o);
   }
   public static void FinishBattleReportRefDataBuffer(FlatBufferBuilder builder, Offset<BattleReportRefData> offset) { builder.Finish(offset.Value); }

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using FlatBuffers;
+using Google.FlatBuffers;
 using UnityEngine;
 
 namespace SLGGame.RefData

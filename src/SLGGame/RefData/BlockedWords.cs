@@ -2,7 +2,7 @@ namespace SLGGame.RefData
 {
 
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 /// <summary>
 /// One blocked-words row read in place from the buffer. A missing Id reads as 0 and missing Words
@@ -14,7 +14,7 @@ public struct BlockedWords : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static BlockedWords GetRootAsBlockedWords(ByteBuffer _bb) { return GetRootAsBlockedWords(_bb, new BlockedWords()); }
   public static BlockedWords GetRootAsBlockedWords(ByteBuffer _bb, BlockedWords obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public BlockedWords __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -27,18 +27,18 @@ public struct BlockedWords : IFlatbufferObject
   public static Offset<BlockedWords> CreateBlockedWords(FlatBufferBuilder builder,
       int id = 0,
       StringOffset wordsOffset = default(StringOffset)) {
-    builder.StartObject(2);
+    builder.StartTable(2);
     // Each Add names its own slot, so adding Words before Id does not change what readers see.
     AddWords(builder, wordsOffset);
     AddId(builder, id);
     return EndBlockedWords(builder);
   }
 
-  public static void StartBlockedWords(FlatBufferBuilder builder) { builder.StartObject(2); }
+  public static void StartBlockedWords(FlatBufferBuilder builder) { builder.StartTable(2); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddWords(FlatBufferBuilder builder, StringOffset wordsOffset) { builder.AddOffset(1, wordsOffset.Value, 0); }
   public static Offset<BlockedWords> EndBlockedWords(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<BlockedWords>(o);
   }
   /// <summary>

@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-using FlatBuffers;
+using Google.FlatBuffers;
 
 /// <summary>
 /// Root table of BlockedWords.bytes, with one field: the vector of BlockedWords rows, read in
@@ -15,7 +15,7 @@ public struct BlockedWordsRefData : IFlatbufferObject
   /// The first int at Position is the root table's offset from Position.
   /// </summary>
   public static BlockedWordsRefData GetRootAsBlockedWordsRefData(ByteBuffer _bb, BlockedWordsRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public BlockedWordsRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -31,12 +31,12 @@ public struct BlockedWordsRefData : IFlatbufferObject
 
   public static Offset<BlockedWordsRefData> CreateBlockedWordsRefData(FlatBufferBuilder builder,
       VectorOffset BlockedWordssOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddBlockedWordss(builder, BlockedWordssOffset);
     return EndBlockedWordsRefData(builder);
   }
 
-  public static void StartBlockedWordsRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartBlockedWordsRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddBlockedWordss(FlatBufferBuilder builder, VectorOffset BlockedWordssOffset) { builder.AddOffset(0, BlockedWordssOffset.Value, 0); }
   /// <summary>
   /// Filled from the end because the builder writes backward, so element order matches the array.
@@ -44,7 +44,7 @@ public struct BlockedWordsRefData : IFlatbufferObject
   public static VectorOffset CreateBlockedWordssVector(FlatBufferBuilder builder, Offset<BlockedWords>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartBlockedWordssVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<BlockedWordsRefData> EndBlockedWordsRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<BlockedWordsRefData>(o);
   }
   public static void FinishBlockedWordsRefDataBuffer(FlatBufferBuilder builder, Offset<BlockedWordsRefData> offset) { builder.Finish(offset.Value); }

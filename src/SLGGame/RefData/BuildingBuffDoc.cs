@@ -1,7 +1,7 @@
 namespace SLGGame.RefData
 {
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Read-only view of one record inside a shared ByteBuffer. It holds only a position, and every
@@ -16,7 +16,7 @@ public struct BuildingBuffDoc : IFlatbufferObject
   /// The buffer starts with a 4-byte offset to the root table, counted from the current position.
   /// </summary>
   public static BuildingBuffDoc GetRootAsBuildingBuffDoc(ByteBuffer _bb, BuildingBuffDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public BuildingBuffDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -40,7 +40,7 @@ public struct BuildingBuffDoc : IFlatbufferObject
       int buffValue = 0) {
     // Four-byte fields are added before one-byte ones to limit padding. The slot number, not the
     // call order, decides where each field is read from.
-    builder.StartObject(5);
+    builder.StartTable(5);
     AddBuffValue(builder, buffValue);
     AddBuffType(builder, buffType);
     AddId(builder, id);
@@ -49,14 +49,14 @@ public struct BuildingBuffDoc : IFlatbufferObject
     return EndBuildingBuffDoc(builder);
   }
 
-  public static void StartBuildingBuffDoc(FlatBufferBuilder builder) { builder.StartObject(5); }
+  public static void StartBuildingBuffDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddBuildType(FlatBufferBuilder builder, EnumBuildBuffType buildType) { builder.AddSbyte(1, (sbyte)buildType, 0); }
   public static void AddBuffType(FlatBufferBuilder builder, EnumPassiveEffectType buffType) { builder.AddInt(2, (int)buffType, 0); }
   public static void AddBuffValueType(FlatBufferBuilder builder, EnumBuffValueType buffValueType) { builder.AddSbyte(3, (sbyte)buffValueType, 0); }
   public static void AddBuffValue(FlatBufferBuilder builder, int buffValue) { builder.AddInt(4, buffValue, 0); }
   public static Offset<BuildingBuffDoc> EndBuildingBuffDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<BuildingBuffDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfBuildingBuffDoc(FlatBufferBuilder builder, Offset<BuildingBuffDoc>[] offsets) {
@@ -106,7 +106,7 @@ public struct BuildingBuffDocRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static BuildingBuffDocRefData GetRootAsBuildingBuffDocRefData(ByteBuffer _bb) { return GetRootAsBuildingBuffDocRefData(_bb, new BuildingBuffDocRefData()); }
   public static BuildingBuffDocRefData GetRootAsBuildingBuffDocRefData(ByteBuffer _bb, BuildingBuffDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public BuildingBuffDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -118,12 +118,12 @@ public struct BuildingBuffDocRefData : IFlatbufferObject
 
   public static Offset<BuildingBuffDocRefData> CreateBuildingBuffDocRefData(FlatBufferBuilder builder,
       VectorOffset BuildingBuffDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddBuildingBuffDocs(builder, BuildingBuffDocsOffset);
     return EndBuildingBuffDocRefData(builder);
   }
 
-  public static void StartBuildingBuffDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartBuildingBuffDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddBuildingBuffDocs(FlatBufferBuilder builder, VectorOffset BuildingBuffDocsOffset) { builder.AddOffset(0, BuildingBuffDocsOffset.Value, 0); }
   /// <summary>
   /// The builder writes back to front, so adding in reverse leaves data[0] first.
@@ -131,7 +131,7 @@ public struct BuildingBuffDocRefData : IFlatbufferObject
   public static VectorOffset CreateBuildingBuffDocsVector(FlatBufferBuilder builder, Offset<BuildingBuffDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartBuildingBuffDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<BuildingBuffDocRefData> EndBuildingBuffDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<BuildingBuffDocRefData>(o);
   }
   public static void FinishBuildingBuffDocRefDataBuffer(FlatBufferBuilder builder, Offset<BuildingBuffDocRefData> offset) { builder.Finish(offset.Value); }

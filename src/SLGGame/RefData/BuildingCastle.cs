@@ -1,7 +1,7 @@
 namespace SLGGame.RefData
 {
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct BuildingCastle : IFlatbufferObject
 {
@@ -9,7 +9,7 @@ public struct BuildingCastle : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static BuildingCastle GetRootAsBuildingCastle(ByteBuffer _bb) { return GetRootAsBuildingCastle(_bb, new BuildingCastle()); }
   public static BuildingCastle GetRootAsBuildingCastle(ByteBuffer _bb, BuildingCastle obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public BuildingCastle __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -42,7 +42,7 @@ public struct BuildingCastle : IFlatbufferObject
       int castleAppointUnlock = 0,
       int guildHelpChance = 0,
       StringOffset castleAvatarOffset = default(StringOffset)) {
-    builder.StartObject(8);
+    builder.StartTable(8);
     AddCastleAvatar(builder, castleAvatarOffset);
     AddGuildHelpChance(builder, guildHelpChance);
     AddCastleAppointUnlock(builder, castleAppointUnlock);
@@ -54,7 +54,7 @@ public struct BuildingCastle : IFlatbufferObject
     return EndBuildingCastle(builder);
   }
 
-  public static void StartBuildingCastle(FlatBufferBuilder builder) { builder.StartObject(8); }
+  public static void StartBuildingCastle(FlatBufferBuilder builder) { builder.StartTable(8); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddMark(FlatBufferBuilder builder, StringOffset markOffset) { builder.AddOffset(1, markOffset.Value, 0); }
   public static void AddWarFeverTime(FlatBufferBuilder builder, int warFeverTime) { builder.AddInt(2, warFeverTime, 0); }
@@ -66,7 +66,7 @@ public struct BuildingCastle : IFlatbufferObject
   public static void AddGuildHelpChance(FlatBufferBuilder builder, int guildHelpChance) { builder.AddInt(6, guildHelpChance, 0); }
   public static void AddCastleAvatar(FlatBufferBuilder builder, StringOffset castleAvatarOffset) { builder.AddOffset(7, castleAvatarOffset.Value, 0); }
   public static Offset<BuildingCastle> EndBuildingCastle(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<BuildingCastle>(o);
   }
   public static VectorOffset CreateSortedVectorOfBuildingCastle(FlatBufferBuilder builder, Offset<BuildingCastle>[] offsets) {
@@ -106,7 +106,7 @@ public struct BuildingCastleRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static BuildingCastleRefData GetRootAsBuildingCastleRefData(ByteBuffer _bb) { return GetRootAsBuildingCastleRefData(_bb, new BuildingCastleRefData()); }
   public static BuildingCastleRefData GetRootAsBuildingCastleRefData(ByteBuffer _bb, BuildingCastleRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public BuildingCastleRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public BuildingCastle? BuildingCastles(int j) { int o = __p.__offset(4); return o != 0 ? (BuildingCastle?)(new BuildingCastle()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -115,17 +115,17 @@ public struct BuildingCastleRefData : IFlatbufferObject
 
   public static Offset<BuildingCastleRefData> CreateBuildingCastleRefData(FlatBufferBuilder builder,
       VectorOffset BuildingCastlesOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddBuildingCastles(builder, BuildingCastlesOffset);
     return EndBuildingCastleRefData(builder);
   }
 
-  public static void StartBuildingCastleRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartBuildingCastleRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddBuildingCastles(FlatBufferBuilder builder, VectorOffset BuildingCastlesOffset) { builder.AddOffset(0, BuildingCastlesOffset.Value, 0); }
   public static VectorOffset CreateBuildingCastlesVector(FlatBufferBuilder builder, Offset<BuildingCastle>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartBuildingCastlesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<BuildingCastleRefData> EndBuildingCastleRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<BuildingCastleRefData>(o);
   }
   public static void FinishBuildingCastleRefDataBuffer(FlatBufferBuilder builder, Offset<BuildingCastleRefData> offset) { builder.Finish(offset.Value); }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using FlatBuffers;
-using SLGGame.CLEntitas;
+using Google.FlatBuffers;
 using UnityEngine;
 
 namespace SLGGame.RefData

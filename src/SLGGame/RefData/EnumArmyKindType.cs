@@ -11,5 +11,6 @@ namespace SLGGame.RefData
 		Wing ,// = 3
 		Archer ,// = 4
 		Witch ,// = 5
+		ArmyAll ,// = 6
 	}
 }

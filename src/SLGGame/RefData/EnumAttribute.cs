@@ -49,5 +49,7 @@ namespace SLGGame.RefData
 		soldierCost ,// = 40
 		skillLevel ,// = 41
 		quality ,// = 42
+		determined ,// = 43
+		magicRestraintBounus ,// = 44
 	}
 }

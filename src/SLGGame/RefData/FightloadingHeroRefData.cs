@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct FightloadingHeroRefData : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct FightloadingHeroRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static FightloadingHeroRefData GetRootAsFightloadingHeroRefData(ByteBuffer _bb) { return GetRootAsFightloadingHeroRefData(_bb, new FightloadingHeroRefData()); }
   public static FightloadingHeroRefData GetRootAsFightloadingHeroRefData(ByteBuffer _bb, FightloadingHeroRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public FightloadingHeroRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public FightloadingHero? FightloadingHeros(int j) { int o = __p.__offset(4); return o != 0 ? (FightloadingHero?)(new FightloadingHero()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -23,17 +23,17 @@ public struct FightloadingHeroRefData : IFlatbufferObject
 
   public static Offset<FightloadingHeroRefData> CreateFightloadingHeroRefData(FlatBufferBuilder builder,
       VectorOffset FightloadingHerosOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     FightloadingHeroRefData.AddFightloadingHeros(builder, FightloadingHerosOffset);
     return FightloadingHeroRefData.EndFightloadingHeroRefData(builder);
   }
 
-  public static void StartFightloadingHeroRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartFightloadingHeroRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddFightloadingHeros(FlatBufferBuilder builder, VectorOffset FightloadingHerosOffset) { builder.AddOffset(0, FightloadingHerosOffset.Value, 0); }
   public static VectorOffset CreateFightloadingHerosVector(FlatBufferBuilder builder, Offset<FightloadingHero>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartFightloadingHerosVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<FightloadingHeroRefData> EndFightloadingHeroRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<FightloadingHeroRefData>(o);
   }
   public static void FinishFightloadingHeroRefDataBuffer(FlatBufferBuilder builder, Offset<FightloadingHeroRefData> offset) { builder.Finish(offset.Value); }

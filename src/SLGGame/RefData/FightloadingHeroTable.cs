@@ -90,7 +90,7 @@ namespace SLGGame.RefData
             var temData = CLRefDataModule.GetFlatBuffersData(dataFile);
             if (temData != null)
             {
-                var bytesbuf = new FlatBuffers.ByteBuffer(temData);
+                var bytesbuf = new Google.FlatBuffers.ByteBuffer(temData);
                 _m_RefData = FightloadingHeroRefData.GetRootAsFightloadingHeroRefData(bytesbuf);
                 // Count reads _m_RefData, so the root must be assigned before this line.
                 int _count = Count;

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct FunctionOpenDoc : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct FunctionOpenDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static FunctionOpenDoc GetRootAsFunctionOpenDoc(ByteBuffer _bb) { return GetRootAsFunctionOpenDoc(_bb, new FunctionOpenDoc()); }
   public static FunctionOpenDoc GetRootAsFunctionOpenDoc(ByteBuffer _bb, FunctionOpenDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public FunctionOpenDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -39,7 +39,7 @@ public struct FunctionOpenDoc : IFlatbufferObject
       EnumFunctionType functionType = EnumFunctionType.None,
       EnumLimitType limitType = EnumLimitType.None,
       int limitLevel = 1) {
-    builder.StartObject(7);
+    builder.StartTable(7);
     FunctionOpenDoc.AddLimitLevel(builder, limitLevel);
     FunctionOpenDoc.AddState(builder, state);
     FunctionOpenDoc.AddIcon(builder, iconOffset);
@@ -50,7 +50,7 @@ public struct FunctionOpenDoc : IFlatbufferObject
     return FunctionOpenDoc.EndFunctionOpenDoc(builder);
   }
 
-  public static void StartFunctionOpenDoc(FlatBufferBuilder builder) { builder.StartObject(7); }
+  public static void StartFunctionOpenDoc(FlatBufferBuilder builder) { builder.StartTable(7); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddDesc(FlatBufferBuilder builder, StringOffset descOffset) { builder.AddOffset(1, descOffset.Value, 0); }
   public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(2, iconOffset.Value, 0); }
@@ -60,7 +60,7 @@ public struct FunctionOpenDoc : IFlatbufferObject
   public static void AddLimitType(FlatBufferBuilder builder, EnumLimitType limitType) { builder.AddSbyte(5, (sbyte)limitType, (sbyte)0); }
   public static void AddLimitLevel(FlatBufferBuilder builder, int limitLevel) { builder.AddInt(6, limitLevel, 1); }
   public static Offset<FunctionOpenDoc> EndFunctionOpenDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<FunctionOpenDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfFunctionOpenDoc(FlatBufferBuilder builder, Offset<FunctionOpenDoc>[] offsets) {

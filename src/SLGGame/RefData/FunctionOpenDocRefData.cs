@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct FunctionOpenDocRefData : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct FunctionOpenDocRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static FunctionOpenDocRefData GetRootAsFunctionOpenDocRefData(ByteBuffer _bb) { return GetRootAsFunctionOpenDocRefData(_bb, new FunctionOpenDocRefData()); }
   public static FunctionOpenDocRefData GetRootAsFunctionOpenDocRefData(ByteBuffer _bb, FunctionOpenDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public FunctionOpenDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public FunctionOpenDoc? FunctionOpenDocs(int j) { int o = __p.__offset(4); return o != 0 ? (FunctionOpenDoc?)(new FunctionOpenDoc()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -23,17 +23,17 @@ public struct FunctionOpenDocRefData : IFlatbufferObject
 
   public static Offset<FunctionOpenDocRefData> CreateFunctionOpenDocRefData(FlatBufferBuilder builder,
       VectorOffset FunctionOpenDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     FunctionOpenDocRefData.AddFunctionOpenDocs(builder, FunctionOpenDocsOffset);
     return FunctionOpenDocRefData.EndFunctionOpenDocRefData(builder);
   }
 
-  public static void StartFunctionOpenDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartFunctionOpenDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddFunctionOpenDocs(FlatBufferBuilder builder, VectorOffset FunctionOpenDocsOffset) { builder.AddOffset(0, FunctionOpenDocsOffset.Value, 0); }
   public static VectorOffset CreateFunctionOpenDocsVector(FlatBufferBuilder builder, Offset<FunctionOpenDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartFunctionOpenDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<FunctionOpenDocRefData> EndFunctionOpenDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<FunctionOpenDocRefData>(o);
   }
   public static void FinishFunctionOpenDocRefDataBuffer(FlatBufferBuilder builder, Offset<FunctionOpenDocRefData> offset) { builder.Finish(offset.Value); }

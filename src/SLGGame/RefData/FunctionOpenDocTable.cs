@@ -92,7 +92,7 @@ namespace SLGGame.RefData
             var temData = CLRefDataModule.GetFlatBuffersData(dataFile);
             if (temData != null)
             {
-                var bytesbuf = new FlatBuffers.ByteBuffer(temData);
+                var bytesbuf = new Google.FlatBuffers.ByteBuffer(temData);
                 _m_RefData = FunctionOpenDocRefData.GetRootAsFunctionOpenDocRefData(bytesbuf);
                 // Count depends on _m_RefData, so this must come after the root is read.
                 int _count = Count;

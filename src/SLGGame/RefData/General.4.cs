@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public partial struct General : IFlatbufferObject
 {
@@ -87,7 +87,7 @@ public partial struct General : IFlatbufferObject
   public int VillageSpecialScienceLength { get { int o = __p.__offset(834); return o != 0 ? __p.__vector_len(o) : 0; } }
   public ArraySegment<byte>? GetVillageSpecialScienceBytes() { return __p.__vector_as_arraysegment(834); }
 
-  public static void StartGeneral(FlatBufferBuilder builder) { builder.StartObject(416); }
+  public static void StartGeneral(FlatBufferBuilder builder) { builder.StartTable(416); }
   public static void AddDamageFactor(FlatBufferBuilder builder, VectorOffset damageFactorOffset) { builder.AddOffset(0, damageFactorOffset.Value, 0); }
   public static VectorOffset CreateDamageFactorVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartDamageFactorVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }

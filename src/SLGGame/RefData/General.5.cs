@@ -2,78 +2,10 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public partial struct General : IFlatbufferObject
 {
-  /// <summary>
-  /// Each getter reads through the table's vtable. The vtable slot is 4 + 2 × field index, so 230 =
-  /// 4 + 2 × 113, which matches AddRestraintReductionCoefficient writing field 113. __offset
-  /// returns 0 when the field is absent, including buffers whose vtable is too short to reach this
-  /// slot. The getter then falls back to 0.0f, so a stored zero and a missing field read the same.
-  /// </summary>
-  public float RestraintReductionCoefficient { get { return this.__p.__offset(230) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(230) + this.__p.bb_pos) : 0.0f; } }
-  /// <summary>
-  /// Slot 234 is field 115. The slot skipped between 230 and 234 (232, field 114) holds the
-  /// HeroHpCondition vector, which has no scalar getter here.
-  /// </summary>
-  public float TestScenceBattleSpeed { get { return this.__p.__offset(234) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(234) + this.__p.bb_pos) : 0.0f; } }
-  public float TwiceBattleSpeed { get { return this.__p.__offset(236) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(236) + this.__p.bb_pos) : 0.0f; } }
-  public float BlackScreenFreezeTime { get { return this.__p.__offset(238) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(238) + this.__p.bb_pos) : 0.0f; } }
-  /// <summary>
-  /// The sfx, team and actor-id fields default to 0 when absent, so readers cannot tell "unset"
-  /// from an id of 0.
-  /// </summary>
-  public int HeroSkilllFlashSfx { get { return this.__p.__offset(240) != 0 ? this.__p.bb.GetInt(this.__p.__offset(240) + this.__p.bb_pos) : (int)0; } }
-  public int SkillShieldSfx { get { return this.__p.__offset(242) != 0 ? this.__p.bb.GetInt(this.__p.__offset(242) + this.__p.bb_pos) : (int)0; } }
-  public int TutorialAllyTeam { get { return this.__p.__offset(244) != 0 ? this.__p.bb.GetInt(this.__p.__offset(244) + this.__p.bb_pos) : (int)0; } }
-  public int TutorialEnemyTeam { get { return this.__p.__offset(246) != 0 ? this.__p.bb.GetInt(this.__p.__offset(246) + this.__p.bb_pos) : (int)0; } }
-  /// <summary>
-  /// Slot 250 is field 123. Slot 248 (field 122) is the PlayerBuffIdList vector, so it is skipped
-  /// in this run of scalar getters.
-  /// </summary>
-  public int FrozenPhysDmgReduction { get { return this.__p.__offset(250) != 0 ? this.__p.bb.GetInt(this.__p.__offset(250) + this.__p.bb_pos) : (int)0; } }
-  public int PetrifactionMagicDmgReduction { get { return this.__p.__offset(252) != 0 ? this.__p.bb.GetInt(this.__p.__offset(252) + this.__p.bb_pos) : (int)0; } }
-  /// <summary>
-  /// This is a 4-byte float read at slot 254 (field 125). The type here must match the AddFloat
-  /// used by the builder, or the bits are read as the wrong type.
-  /// </summary>
-  public float WallFinalDmgReductionCoefficient { get { return this.__p.__offset(254) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(254) + this.__p.bb_pos) : 0.0f; } }
-  public float MagicGunDamageAdditionCoefficient { get { return this.__p.__offset(256) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(256) + this.__p.bb_pos) : 0.0f; } }
-  public float RocketCarDamageAdditionCoefficient { get { return this.__p.__offset(258) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(258) + this.__p.bb_pos) : 0.0f; } }
-  public int ActorIdToMagicGun { get { return this.__p.__offset(260) != 0 ? this.__p.bb.GetInt(this.__p.__offset(260) + this.__p.bb_pos) : (int)0; } }
-  public int ActorIdToRocketCar { get { return this.__p.__offset(262) != 0 ? this.__p.bb.GetInt(this.__p.__offset(262) + this.__p.bb_pos) : (int)0; } }
-  public int ActorIdToMagicWheel { get { return this.__p.__offset(264) != 0 ? this.__p.bb.GetInt(this.__p.__offset(264) + this.__p.bb_pos) : (int)0; } }
-  public float HypnosisCompelTime { get { return this.__p.__offset(266) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(266) + this.__p.bb_pos) : 0.0f; } }
-  public int DispelSfx { get { return this.__p.__offset(268) != 0 ? this.__p.bb.GetInt(this.__p.__offset(268) + this.__p.bb_pos) : (int)0; } }
-  public int PurifySfx { get { return this.__p.__offset(270) != 0 ? this.__p.bb.GetInt(this.__p.__offset(270) + this.__p.bb_pos) : (int)0; } }
-  /// <summary>
-  /// Slot 276 is field 136. Slots 272 and 274 (fields 134 and 135) are the BartizanScienceIdList
-  /// and BartizanActorIdList vectors.
-  /// </summary>
-  public int InitialBartizanActorId { get { return this.__p.__offset(276) != 0 ? this.__p.bb.GetInt(this.__p.__offset(276) + this.__p.bb_pos) : (int)0; } }
-  public float AstrologyStartTime { get { return this.__p.__offset(278) != 0 ? this.__p.bb.GetFloat(this.__p.__offset(278) + this.__p.bb_pos) : 0.0f; } }
-  public int PurifyEachRoundLevel { get { return this.__p.__offset(280) != 0 ? this.__p.bb.GetInt(this.__p.__offset(280) + this.__p.bb_pos) : (int)0; } }
-  public int AddAngerByHPPercent { get { return this.__p.__offset(282) != 0 ? this.__p.bb.GetInt(this.__p.__offset(282) + this.__p.bb_pos) : (int)0; } }
-  public int AddAngerByHPPercentValue { get { return this.__p.__offset(284) != 0 ? this.__p.bb.GetInt(this.__p.__offset(284) + this.__p.bb_pos) : (int)0; } }
-  /// <summary>
-  /// Slot 298 is field 147. The slots from 286 to 296 (fields 141–146) are the five inline
-  /// StructGuildFlag icons and the StratocracySkillUnlockLevel vector.
-  /// </summary>
-  public int RePlayerName { get { return this.__p.__offset(298) != 0 ? this.__p.bb.GetInt(this.__p.__offset(298) + this.__p.bb_pos) : (int)0; } }
-  /// <summary>
-  /// Slot 302 is field 149. Slot 300 (field 148) is the MasterPassiveEffectSum string vector.
-  /// </summary>
-  public int CostReset { get { return this.__p.__offset(302) != 0 ? this.__p.bb.GetInt(this.__p.__offset(302) + this.__p.bb_pos) : (int)0; } }
-  /// <summary>
-  /// Slot 312 is field 154. Slots 304–310 (fields 150–153) are TestActor, TestArmyApparatus and the
-  /// two drummer-shop values. The name-length bounds are stored independently, and nothing here
-  /// checks that min ≤ max.
-  /// </summary>
-  public int MasterNameMin { get { return this.__p.__offset(312) != 0 ? this.__p.bb.GetInt(this.__p.__offset(312) + this.__p.bb_pos) : (int)0; } }
-  public int MasterNameMax { get { return this.__p.__offset(314) != 0 ? this.__p.bb.GetInt(this.__p.__offset(314) + this.__p.bb_pos) : (int)0; } }
-  public int RebirthPrice { get { return this.__p.__offset(316) != 0 ? this.__p.bb.GetInt(this.__p.__offset(316) + this.__p.bb_pos) : (int)0; } }
-
   /// <summary>
   /// Builder helpers take the field index, not the vtable slot. Field 66 lands at slot 4 + 2 × 66 =
   /// 136. They must be called between the builder's StartTable and EndTable for this table. With

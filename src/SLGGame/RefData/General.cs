@@ -2,7 +2,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public partial struct General : IFlatbufferObject
 {

@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-	using FlatBuffers;
+	using Google.FlatBuffers;
 
 	public partial struct General : IFlatbufferObject
 	{

@@ -3,7 +3,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Root table of GiftBundle.bytes. Its one field is the vector of GiftBundle tables, and it reads
@@ -18,7 +18,7 @@ public struct GiftBundleRefData : IFlatbufferObject
   /// The 4 bytes at Position hold the root table's offset, measured from Position.
   /// </summary>
   public static GiftBundleRefData GetRootAsGiftBundleRefData(ByteBuffer _bb, GiftBundleRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GiftBundleRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -34,12 +34,12 @@ public struct GiftBundleRefData : IFlatbufferObject
 
   public static Offset<GiftBundleRefData> CreateGiftBundleRefData(FlatBufferBuilder builder,
       VectorOffset GiftBundlesOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     GiftBundleRefData.AddGiftBundles(builder, GiftBundlesOffset);
     return GiftBundleRefData.EndGiftBundleRefData(builder);
   }
 
-  public static void StartGiftBundleRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartGiftBundleRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddGiftBundles(FlatBufferBuilder builder, VectorOffset GiftBundlesOffset) { builder.AddOffset(0, GiftBundlesOffset.Value, 0); }
   /// <summary>
   /// Elements are added last to first because the builder writes the buffer back to front. This
@@ -48,7 +48,7 @@ public struct GiftBundleRefData : IFlatbufferObject
   public static VectorOffset CreateGiftBundlesVector(FlatBufferBuilder builder, Offset<GiftBundle>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartGiftBundlesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<GiftBundleRefData> EndGiftBundleRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GiftBundleRefData>(o);
   }
   public static void FinishGiftBundleRefDataBuffer(FlatBufferBuilder builder, Offset<GiftBundleRefData> offset) { builder.Finish(offset.Value); }

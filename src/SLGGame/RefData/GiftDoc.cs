@@ -3,7 +3,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Read-only view of one gift offer table in the shared buffer. Each accessor looks up its vtable
@@ -15,7 +15,7 @@ public struct GiftDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static GiftDoc GetRootAsGiftDoc(ByteBuffer _bb) { return GetRootAsGiftDoc(_bb, new GiftDoc()); }
   public static GiftDoc GetRootAsGiftDoc(ByteBuffer _bb, GiftDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GiftDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -82,7 +82,7 @@ public struct GiftDoc : IFlatbufferObject
       VectorOffset DiscountLabelOffset = default(VectorOffset)) {
     // The 4-byte fields are added first and the 1-byte IsRight and Type last, which keeps
     // alignment padding down. The order does not change how fields are read.
-    builder.StartObject(18);
+    builder.StartTable(18);
     GiftDoc.AddDiscountLabel(builder, DiscountLabelOffset);
     GiftDoc.AddLabelTips(builder, labelTipsOffset);
     GiftDoc.AddPromotionLabel(builder, promotionLabelOffset);
@@ -104,7 +104,7 @@ public struct GiftDoc : IFlatbufferObject
     return GiftDoc.EndGiftDoc(builder);
   }
 
-  public static void StartGiftDoc(FlatBufferBuilder builder) { builder.StartObject(18); }
+  public static void StartGiftDoc(FlatBufferBuilder builder) { builder.StartTable(18); }
   /// <summary>
   /// An Add call leaves the field out when the value equals the given default, unless the builder
   /// forces defaults. Readers then return that same default.
@@ -137,7 +137,7 @@ public struct GiftDoc : IFlatbufferObject
   public static void AddDiscountLabel(FlatBufferBuilder builder, VectorOffset DiscountLabelOffset) { builder.AddOffset(17, DiscountLabelOffset.Value, 0); }
   public static void StartDiscountLabelVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static Offset<GiftDoc> EndGiftDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GiftDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfGiftDoc(FlatBufferBuilder builder, Offset<GiftDoc>[] offsets) {

@@ -3,7 +3,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Root table of GiftDoc.bytes. Its one field is the vector of GiftDoc tables.
@@ -17,7 +17,7 @@ public struct GiftDocRefData : IFlatbufferObject
   /// The 4 bytes at Position hold the root table's offset, measured from Position.
   /// </summary>
   public static GiftDocRefData GetRootAsGiftDocRefData(ByteBuffer _bb, GiftDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GiftDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -33,12 +33,12 @@ public struct GiftDocRefData : IFlatbufferObject
 
   public static Offset<GiftDocRefData> CreateGiftDocRefData(FlatBufferBuilder builder,
       VectorOffset GiftDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     GiftDocRefData.AddGiftDocs(builder, GiftDocsOffset);
     return GiftDocRefData.EndGiftDocRefData(builder);
   }
 
-  public static void StartGiftDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartGiftDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddGiftDocs(FlatBufferBuilder builder, VectorOffset GiftDocsOffset) { builder.AddOffset(0, GiftDocsOffset.Value, 0); }
   /// <summary>
   /// Elements are added last to first because the builder grows backwards. This keeps the array
@@ -47,7 +47,7 @@ public struct GiftDocRefData : IFlatbufferObject
   public static VectorOffset CreateGiftDocsVector(FlatBufferBuilder builder, Offset<GiftDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartGiftDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<GiftDocRefData> EndGiftDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GiftDocRefData>(o);
   }
   public static void FinishGiftDocRefDataBuffer(FlatBufferBuilder builder, Offset<GiftDocRefData> offset) { builder.Finish(offset.Value); }

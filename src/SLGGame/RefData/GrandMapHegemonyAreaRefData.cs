@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct GrandMapHegemonyAreaRefData : IFlatbufferObject
 {
@@ -20,7 +20,7 @@ public struct GrandMapHegemonyAreaRefData : IFlatbufferObject
 
   public static GrandMapHegemonyAreaRefData GetRootAsGrandMapHegemonyAreaRefData(ByteBuffer _bb) { return GetRootAsGrandMapHegemonyAreaRefData(_bb, new GrandMapHegemonyAreaRefData()); }
   public static GrandMapHegemonyAreaRefData GetRootAsGrandMapHegemonyAreaRefData(ByteBuffer _bb, GrandMapHegemonyAreaRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GrandMapHegemonyAreaRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public GrandMapHegemonyArea? GrandMapHegemonyAreas(int j) { int o = __p.__offset(4); return o != 0 ? (GrandMapHegemonyArea?)(new GrandMapHegemonyArea()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -29,12 +29,12 @@ public struct GrandMapHegemonyAreaRefData : IFlatbufferObject
 
   public static Offset<GrandMapHegemonyAreaRefData> CreateGrandMapHegemonyAreaRefData(FlatBufferBuilder builder,
       VectorOffset GrandMapHegemonyAreasOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     GrandMapHegemonyAreaRefData.AddGrandMapHegemonyAreas(builder, GrandMapHegemonyAreasOffset);
     return GrandMapHegemonyAreaRefData.EndGrandMapHegemonyAreaRefData(builder);
   }
 
-  public static void StartGrandMapHegemonyAreaRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartGrandMapHegemonyAreaRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddGrandMapHegemonyAreas(FlatBufferBuilder builder, VectorOffset GrandMapHegemonyAreasOffset) { builder.AddOffset(0, GrandMapHegemonyAreasOffset.Value, 0); }
   public static VectorOffset CreateGrandMapHegemonyAreasVector(FlatBufferBuilder builder, Offset<GrandMapHegemonyArea>[] data) {
     builder.StartVector(4, data.Length, 4);
@@ -43,7 +43,7 @@ public struct GrandMapHegemonyAreaRefData : IFlatbufferObject
   }
   public static void StartGrandMapHegemonyAreasVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<GrandMapHegemonyAreaRefData> EndGrandMapHegemonyAreaRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GrandMapHegemonyAreaRefData>(o);
   }
   public static void FinishGrandMapHegemonyAreaRefDataBuffer(FlatBufferBuilder builder, Offset<GrandMapHegemonyAreaRefData> offset) { builder.Finish(offset.Value); }

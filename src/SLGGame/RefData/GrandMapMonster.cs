@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct GrandMapMonster : IFlatbufferObject
 {
@@ -15,7 +15,7 @@ public struct GrandMapMonster : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static GrandMapMonster GetRootAsGrandMapMonster(ByteBuffer _bb) { return GetRootAsGrandMapMonster(_bb, new GrandMapMonster()); }
   public static GrandMapMonster GetRootAsGrandMapMonster(ByteBuffer _bb, GrandMapMonster obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GrandMapMonster __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -62,7 +62,7 @@ public struct GrandMapMonster : IFlatbufferObject
       int monsterTeamId = 0,
       int queueNum = 0,
       int huntGiftId = 0) {
-    builder.StartObject(15);
+    builder.StartTable(15);
     GrandMapMonster.AddHuntGiftId(builder, huntGiftId);
     GrandMapMonster.AddQueueNum(builder, queueNum);
     GrandMapMonster.AddMonsterTeamId(builder, monsterTeamId);
@@ -81,7 +81,7 @@ public struct GrandMapMonster : IFlatbufferObject
     return GrandMapMonster.EndGrandMapMonster(builder);
   }
 
-  public static void StartGrandMapMonster(FlatBufferBuilder builder) { builder.StartObject(15); }
+  public static void StartGrandMapMonster(FlatBufferBuilder builder) { builder.StartTable(15); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddType(FlatBufferBuilder builder, EnumMonsterType type) { builder.AddSbyte(1, (sbyte)type, 0); }
   public static void AddRank(FlatBufferBuilder builder, EnumMonsterRank rank) { builder.AddSbyte(2, (sbyte)rank, 0); }
@@ -100,7 +100,7 @@ public struct GrandMapMonster : IFlatbufferObject
   public static void AddQueueNum(FlatBufferBuilder builder, int queueNum) { builder.AddInt(13, queueNum, 0); }
   public static void AddHuntGiftId(FlatBufferBuilder builder, int huntGiftId) { builder.AddInt(14, huntGiftId, 0); }
   public static Offset<GrandMapMonster> EndGrandMapMonster(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GrandMapMonster>(o);
   }
   public static VectorOffset CreateSortedVectorOfGrandMapMonster(FlatBufferBuilder builder, Offset<GrandMapMonster>[] offsets) {

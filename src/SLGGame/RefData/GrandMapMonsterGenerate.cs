@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct GrandMapMonsterGenerate : IFlatbufferObject
 {
@@ -15,7 +15,7 @@ public struct GrandMapMonsterGenerate : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static GrandMapMonsterGenerate GetRootAsGrandMapMonsterGenerate(ByteBuffer _bb) { return GetRootAsGrandMapMonsterGenerate(_bb, new GrandMapMonsterGenerate()); }
   public static GrandMapMonsterGenerate GetRootAsGrandMapMonsterGenerate(ByteBuffer _bb, GrandMapMonsterGenerate obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GrandMapMonsterGenerate __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -27,20 +27,20 @@ public struct GrandMapMonsterGenerate : IFlatbufferObject
       int id = 0,
       VectorOffset resourceGenerateOffset = default(VectorOffset),
       int refreshTime = 0) {
-    builder.StartObject(3);
+    builder.StartTable(3);
     GrandMapMonsterGenerate.AddRefreshTime(builder, refreshTime);
     GrandMapMonsterGenerate.AddResourceGenerate(builder, resourceGenerateOffset);
     GrandMapMonsterGenerate.AddId(builder, id);
     return GrandMapMonsterGenerate.EndGrandMapMonsterGenerate(builder);
   }
 
-  public static void StartGrandMapMonsterGenerate(FlatBufferBuilder builder) { builder.StartObject(3); }
+  public static void StartGrandMapMonsterGenerate(FlatBufferBuilder builder) { builder.StartTable(3); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddResourceGenerate(FlatBufferBuilder builder, VectorOffset resourceGenerateOffset) { builder.AddOffset(1, resourceGenerateOffset.Value, 0); }
   public static void StartResourceGenerateVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddRefreshTime(FlatBufferBuilder builder, int refreshTime) { builder.AddInt(2, refreshTime, 0); }
   public static Offset<GrandMapMonsterGenerate> EndGrandMapMonsterGenerate(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GrandMapMonsterGenerate>(o);
   }
   public static VectorOffset CreateSortedVectorOfGrandMapMonsterGenerate(FlatBufferBuilder builder, Offset<GrandMapMonsterGenerate>[] offsets) {

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct GrandMapMonsterGenerateRefData : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct GrandMapMonsterGenerateRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static GrandMapMonsterGenerateRefData GetRootAsGrandMapMonsterGenerateRefData(ByteBuffer _bb) { return GetRootAsGrandMapMonsterGenerateRefData(_bb, new GrandMapMonsterGenerateRefData()); }
   public static GrandMapMonsterGenerateRefData GetRootAsGrandMapMonsterGenerateRefData(ByteBuffer _bb, GrandMapMonsterGenerateRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GrandMapMonsterGenerateRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public GrandMapMonsterGenerate? GrandMapMonsterGenerates(int j) { int o = __p.__offset(4); return o != 0 ? (GrandMapMonsterGenerate?)(new GrandMapMonsterGenerate()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -23,17 +23,17 @@ public struct GrandMapMonsterGenerateRefData : IFlatbufferObject
 
   public static Offset<GrandMapMonsterGenerateRefData> CreateGrandMapMonsterGenerateRefData(FlatBufferBuilder builder,
       VectorOffset GrandMapMonsterGeneratesOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     GrandMapMonsterGenerateRefData.AddGrandMapMonsterGenerates(builder, GrandMapMonsterGeneratesOffset);
     return GrandMapMonsterGenerateRefData.EndGrandMapMonsterGenerateRefData(builder);
   }
 
-  public static void StartGrandMapMonsterGenerateRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartGrandMapMonsterGenerateRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddGrandMapMonsterGenerates(FlatBufferBuilder builder, VectorOffset GrandMapMonsterGeneratesOffset) { builder.AddOffset(0, GrandMapMonsterGeneratesOffset.Value, 0); }
   public static VectorOffset CreateGrandMapMonsterGeneratesVector(FlatBufferBuilder builder, Offset<GrandMapMonsterGenerate>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartGrandMapMonsterGeneratesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<GrandMapMonsterGenerateRefData> EndGrandMapMonsterGenerateRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GrandMapMonsterGenerateRefData>(o);
   }
   public static void FinishGrandMapMonsterGenerateRefDataBuffer(FlatBufferBuilder builder, Offset<GrandMapMonsterGenerateRefData> offset) { builder.Finish(offset.Value); }

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
-using FlatBuffers;
+using Google.FlatBuffers;
 using UnityEngine;
 
 namespace SLGGame.RefData
 {
-public class GrandMapMonsterGenerateTable : global::IRefData
+public class GrandMapMonsterGenerateTable : IRefData
 {
     private static string dataFile = "GrandMapMonsterGenerate.bytes";
 	private static GrandMapMonsterGenerateRefData _m_RefData;

@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct GrandMapMonsterRefData : IFlatbufferObject
 {
@@ -20,7 +20,7 @@ public struct GrandMapMonsterRefData : IFlatbufferObject
 
   public static GrandMapMonsterRefData GetRootAsGrandMapMonsterRefData(ByteBuffer _bb) { return GetRootAsGrandMapMonsterRefData(_bb, new GrandMapMonsterRefData()); }
   public static GrandMapMonsterRefData GetRootAsGrandMapMonsterRefData(ByteBuffer _bb, GrandMapMonsterRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GrandMapMonsterRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public GrandMapMonster? GrandMapMonsters(int j) { int o = __p.__offset(4); return o != 0 ? (GrandMapMonster?)(new GrandMapMonster()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -29,12 +29,12 @@ public struct GrandMapMonsterRefData : IFlatbufferObject
 
   public static Offset<GrandMapMonsterRefData> CreateGrandMapMonsterRefData(FlatBufferBuilder builder,
       VectorOffset GrandMapMonstersOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     GrandMapMonsterRefData.AddGrandMapMonsters(builder, GrandMapMonstersOffset);
     return GrandMapMonsterRefData.EndGrandMapMonsterRefData(builder);
   }
 
-  public static void StartGrandMapMonsterRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartGrandMapMonsterRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddGrandMapMonsters(FlatBufferBuilder builder, VectorOffset GrandMapMonstersOffset) { builder.AddOffset(0, GrandMapMonstersOffset.Value, 0); }
   public static VectorOffset CreateGrandMapMonstersVector(FlatBufferBuilder builder, Offset<GrandMapMonster>[] data) {
     builder.StartVector(4, data.Length, 4);
@@ -43,7 +43,7 @@ public struct GrandMapMonsterRefData : IFlatbufferObject
   }
   public static void StartGrandMapMonstersVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<GrandMapMonsterRefData> EndGrandMapMonsterRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GrandMapMonsterRefData>(o);
   }
   public static void FinishGrandMapMonsterRefDataBuffer(FlatBufferBuilder builder, Offset<GrandMapMonsterRefData> offset) { builder.Finish(offset.Value); }

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct GrandMapObject : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct GrandMapObject : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static GrandMapObject GetRootAsGrandMapObject(ByteBuffer _bb) { return GetRootAsGrandMapObject(_bb, new GrandMapObject()); }
   public static GrandMapObject GetRootAsGrandMapObject(ByteBuffer _bb, GrandMapObject obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GrandMapObject __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -50,7 +50,7 @@ public struct GrandMapObject : IFlatbufferObject
       EnumMapElement mapElement = EnumMapElement.None,
       int level = 0,
       int relateId = 0) {
-    builder.StartObject(12);
+    builder.StartTable(12);
     GrandMapObject.AddRelateId(builder, relateId);
     GrandMapObject.AddLevel(builder, level);
     GrandMapObject.AddOffsetY(builder, offset_Y);
@@ -66,7 +66,7 @@ public struct GrandMapObject : IFlatbufferObject
     return GrandMapObject.EndGrandMapObject(builder);
   }
 
-  public static void StartGrandMapObject(FlatBufferBuilder builder) { builder.StartObject(12); }
+  public static void StartGrandMapObject(FlatBufferBuilder builder) { builder.StartTable(12); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddSpriteName(FlatBufferBuilder builder, VectorOffset spriteNameOffset) { builder.AddOffset(1, spriteNameOffset.Value, 0); }
   public static void StartSpriteNameVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
@@ -82,7 +82,7 @@ public struct GrandMapObject : IFlatbufferObject
   public static void AddLevel(FlatBufferBuilder builder, int level) { builder.AddInt(10, level, 0); }
   public static void AddRelateId(FlatBufferBuilder builder, int relateId) { builder.AddInt(11, relateId, 0); }
   public static Offset<GrandMapObject> EndGrandMapObject(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GrandMapObject>(o);
   }
   public static VectorOffset CreateSortedVectorOfGrandMapObject(FlatBufferBuilder builder, Offset<GrandMapObject>[] offsets) {
@@ -117,7 +117,7 @@ public struct GrandMapObjectRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static GrandMapObjectRefData GetRootAsGrandMapObjectRefData(ByteBuffer _bb) { return GetRootAsGrandMapObjectRefData(_bb, new GrandMapObjectRefData()); }
   public static GrandMapObjectRefData GetRootAsGrandMapObjectRefData(ByteBuffer _bb, GrandMapObjectRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public GrandMapObjectRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public GrandMapObject? GrandMapObjects(int j) { int o = __p.__offset(4); return o != 0 ? (GrandMapObject?)(new GrandMapObject()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -126,17 +126,17 @@ public struct GrandMapObjectRefData : IFlatbufferObject
 
   public static Offset<GrandMapObjectRefData> CreateGrandMapObjectRefData(FlatBufferBuilder builder,
       VectorOffset GrandMapObjectsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     GrandMapObjectRefData.AddGrandMapObjects(builder, GrandMapObjectsOffset);
     return GrandMapObjectRefData.EndGrandMapObjectRefData(builder);
   }
 
-  public static void StartGrandMapObjectRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartGrandMapObjectRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddGrandMapObjects(FlatBufferBuilder builder, VectorOffset GrandMapObjectsOffset) { builder.AddOffset(0, GrandMapObjectsOffset.Value, 0); }
   public static VectorOffset CreateGrandMapObjectsVector(FlatBufferBuilder builder, Offset<GrandMapObject>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartGrandMapObjectsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<GrandMapObjectRefData> EndGrandMapObjectRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<GrandMapObjectRefData>(o);
   }
   public static void FinishGrandMapObjectRefDataBuffer(FlatBufferBuilder builder, Offset<GrandMapObjectRefData> offset) { builder.Finish(offset.Value); }

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
-using FlatBuffers;
+using Google.FlatBuffers;
 using UnityEngine;
 
 namespace SLGGame.RefData
 {
-public class GrandMapObjectTable : global::IRefData
+public class GrandMapObjectTable : IRefData
 {
     private static string dataFile = "GrandMapObject.bytes";
     private static GrandMapObjectRefData _m_RefData;

@@ -1,7 +1,7 @@
 namespace SLGGame.RefData
 {
     using System;
-    using FlatBuffers;
+    using Google.FlatBuffers;
 
     /// <summary>
     /// View of one Item table. Every getter reads the buffer on each call.
@@ -12,7 +12,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static Item GetRootAsItem(ByteBuffer _bb) { return GetRootAsItem(_bb, new Item()); }
         public static Item GetRootAsItem(ByteBuffer _bb, Item obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public Item __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace SLGGame.RefData
         /// String and vector offsets must be created before this call, because nothing else can be
         /// built while a table is open.
         /// </summary>
-        public static FlatBuffers.Offset<Item> CreateItem(FlatBuffers.FlatBufferBuilder builder,
+        public static Google.FlatBuffers.Offset<Item> CreateItem(Google.FlatBuffers.FlatBufferBuilder builder,
             int id = 0,
             StringOffset itemNameOffset = default(StringOffset),
             EnumItemType itemType = EnumItemType.None,
@@ -78,7 +78,7 @@ namespace SLGGame.RefData
         {
             // Fields go in from 4-byte values down to 1-byte values to limit padding. The slot
             // number, not the call order, decides which field a value fills.
-            builder.StartObject(13);
+            builder.StartTable(13);
             Item.AddDiamondPrice(builder, diamondPrice);
             Item.AddProduceIdList(builder, produceIdListOffset);
             Item.AddItemButton(builder, ItemButtonOffset);
@@ -95,39 +95,39 @@ namespace SLGGame.RefData
             return Item.EndItem(builder);
         }
 
-        public static void StartItem(FlatBuffers.FlatBufferBuilder builder) { builder.StartObject(13); }
+        public static void StartItem(Google.FlatBuffers.FlatBufferBuilder builder) { builder.StartTable(13); }
         /// <summary>
         /// The third argument is the default. A value equal to it is skipped unless the builder
         /// forces defaults.
         /// </summary>
-        public static void AddId(FlatBuffers.FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-        public static void AddItemName(FlatBuffers.FlatBufferBuilder builder, StringOffset itemNameOffset) { builder.AddOffset(1, itemNameOffset.Value, 0); }
-        public static void AddItemType(FlatBuffers.FlatBufferBuilder builder, EnumItemType itemType) { builder.AddSbyte(2, (sbyte)itemType, 0); }
-        public static void AddQuality(FlatBuffers.FlatBufferBuilder builder, EnumQuality quality) { builder.AddSbyte(3, (sbyte)quality, 0); }
-        public static void AddPrice(FlatBuffers.FlatBufferBuilder builder, int price) { builder.AddInt(4, price, 0); }
-        public static void AddFrameable(FlatBuffers.FlatBufferBuilder builder, bool frameable) { builder.AddBool(5, frameable, false); }
-        public static void AddShowInBag(FlatBuffers.FlatBufferBuilder builder, bool showInBag) { builder.AddBool(6, showInBag, false); }
-        public static void AddNameKey(FlatBuffers.FlatBufferBuilder builder, StringOffset nameKeyOffset) { builder.AddOffset(7, nameKeyOffset.Value, 0); }
-        public static void AddIcon(FlatBuffers.FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(8, iconOffset.Value, 0); }
+        public static void AddId(Google.FlatBuffers.FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
+        public static void AddItemName(Google.FlatBuffers.FlatBufferBuilder builder, StringOffset itemNameOffset) { builder.AddOffset(1, itemNameOffset.Value, 0); }
+        public static void AddItemType(Google.FlatBuffers.FlatBufferBuilder builder, EnumItemType itemType) { builder.AddSbyte(2, (sbyte)itemType, 0); }
+        public static void AddQuality(Google.FlatBuffers.FlatBufferBuilder builder, EnumQuality quality) { builder.AddSbyte(3, (sbyte)quality, 0); }
+        public static void AddPrice(Google.FlatBuffers.FlatBufferBuilder builder, int price) { builder.AddInt(4, price, 0); }
+        public static void AddFrameable(Google.FlatBuffers.FlatBufferBuilder builder, bool frameable) { builder.AddBool(5, frameable, false); }
+        public static void AddShowInBag(Google.FlatBuffers.FlatBufferBuilder builder, bool showInBag) { builder.AddBool(6, showInBag, false); }
+        public static void AddNameKey(Google.FlatBuffers.FlatBufferBuilder builder, StringOffset nameKeyOffset) { builder.AddOffset(7, nameKeyOffset.Value, 0); }
+        public static void AddIcon(Google.FlatBuffers.FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(8, iconOffset.Value, 0); }
         /// <summary>
         /// Structs are written in place, 8 bytes each with 4-byte alignment. Push them in reverse
         /// order before ending the vector.
         /// </summary>
-        public static void StartIconVector(FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-        public static void AddDes(FlatBuffers.FlatBufferBuilder builder, StringOffset desOffset) { builder.AddOffset(9, desOffset.Value, 0); }
-        public static void AddItemButton(FlatBuffers.FlatBufferBuilder builder, VectorOffset ItemButtonOffset) { builder.AddOffset(10, ItemButtonOffset.Value, 0); }
-        public static VectorOffset CreateItemButtonVector(FlatBuffers.FlatBufferBuilder builder, EnumItemButton[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
-        public static void StartItemButtonVector(FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
-        public static void AddProduceIdList(FlatBuffers.FlatBufferBuilder builder, VectorOffset produceIdListOffset) { builder.AddOffset(11, produceIdListOffset.Value, 0); }
-        public static VectorOffset CreateProduceIdListVector(FlatBuffers.FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-        public static void StartProduceIdListVector(FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-        public static void AddDiamondPrice(FlatBuffers.FlatBufferBuilder builder, int diamondPrice) { builder.AddInt(12, diamondPrice, 0); }
-        public static Offset<Item> EndItem(FlatBuffers.FlatBufferBuilder builder)
+        public static void StartIconVector(Google.FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+        public static void AddDes(Google.FlatBuffers.FlatBufferBuilder builder, StringOffset desOffset) { builder.AddOffset(9, desOffset.Value, 0); }
+        public static void AddItemButton(Google.FlatBuffers.FlatBufferBuilder builder, VectorOffset ItemButtonOffset) { builder.AddOffset(10, ItemButtonOffset.Value, 0); }
+        public static VectorOffset CreateItemButtonVector(Google.FlatBuffers.FlatBufferBuilder builder, EnumItemButton[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
+        public static void StartItemButtonVector(Google.FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
+        public static void AddProduceIdList(Google.FlatBuffers.FlatBufferBuilder builder, VectorOffset produceIdListOffset) { builder.AddOffset(11, produceIdListOffset.Value, 0); }
+        public static VectorOffset CreateProduceIdListVector(Google.FlatBuffers.FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+        public static void StartProduceIdListVector(Google.FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+        public static void AddDiamondPrice(Google.FlatBuffers.FlatBufferBuilder builder, int diamondPrice) { builder.AddInt(12, diamondPrice, 0); }
+        public static Offset<Item> EndItem(Google.FlatBuffers.FlatBufferBuilder builder)
         {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<Item>(o);
         }
-        public static VectorOffset CreateSortedVectorOfItem(FlatBuffers.FlatBufferBuilder builder, Offset<Item>[] offsets)
+        public static VectorOffset CreateSortedVectorOfItem(Google.FlatBuffers.FlatBufferBuilder builder, Offset<Item>[] offsets)
         {
             // Sorts by the Id field (vtable slot 4) so __lookup_by_key can binary search.
             // Array.Sort is unstable, so duplicate Ids end up in no set order.

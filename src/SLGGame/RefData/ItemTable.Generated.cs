@@ -1,7 +1,7 @@
 namespace SLGGame.RefData
 {
     using System.Collections.Generic;
-    using FlatBuffers;
+    using Google.FlatBuffers;
     using UnityEngine;
 
     /// <summary>

@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct MasterSkillTypeDoc : IFlatbufferObject
 {
@@ -15,7 +15,7 @@ public struct MasterSkillTypeDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static MasterSkillTypeDoc GetRootAsMasterSkillTypeDoc(ByteBuffer _bb) { return GetRootAsMasterSkillTypeDoc(_bb, new MasterSkillTypeDoc()); }
   public static MasterSkillTypeDoc GetRootAsMasterSkillTypeDoc(ByteBuffer _bb, MasterSkillTypeDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public MasterSkillTypeDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -43,7 +43,7 @@ public struct MasterSkillTypeDoc : IFlatbufferObject
       VectorOffset ScienceIconOffset = default(VectorOffset),
       EnumMasterSkillType scienceType = EnumMasterSkillType.None,
       StringOffset scienceIntroduceOffset = default(StringOffset)) {
-    builder.StartObject(6);
+    builder.StartTable(6);
     AddScienceIntroduce(builder, scienceIntroduceOffset);
     AddScienceIcon(builder, ScienceIconOffset);
     AddScienceLvLimt(builder, scienceLvLimt);
@@ -53,7 +53,7 @@ public struct MasterSkillTypeDoc : IFlatbufferObject
     return EndMasterSkillTypeDoc(builder);
   }
 
-  public static void StartMasterSkillTypeDoc(FlatBufferBuilder builder) { builder.StartObject(6); }
+  public static void StartMasterSkillTypeDoc(FlatBufferBuilder builder) { builder.StartTable(6); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddScienceName(FlatBufferBuilder builder, StringOffset scienceNameOffset) { builder.AddOffset(1, scienceNameOffset.Value, 0); }
   public static void AddScienceLvLimt(FlatBufferBuilder builder, int scienceLvLimt) { builder.AddInt(2, scienceLvLimt, 0); }
@@ -62,7 +62,7 @@ public struct MasterSkillTypeDoc : IFlatbufferObject
   public static void AddScienceType(FlatBufferBuilder builder, EnumMasterSkillType scienceType) { builder.AddSbyte(4, (sbyte)scienceType, 0); }
   public static void AddScienceIntroduce(FlatBufferBuilder builder, StringOffset scienceIntroduceOffset) { builder.AddOffset(5, scienceIntroduceOffset.Value, 0); }
   public static Offset<MasterSkillTypeDoc> EndMasterSkillTypeDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<MasterSkillTypeDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfMasterSkillTypeDoc(FlatBufferBuilder builder, Offset<MasterSkillTypeDoc>[] offsets) {

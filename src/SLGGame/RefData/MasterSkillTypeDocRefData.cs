@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct MasterSkillTypeDocRefData : IFlatbufferObject
 {
@@ -15,7 +15,7 @@ public struct MasterSkillTypeDocRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static MasterSkillTypeDocRefData GetRootAsMasterSkillTypeDocRefData(ByteBuffer _bb) { return GetRootAsMasterSkillTypeDocRefData(_bb, new MasterSkillTypeDocRefData()); }
   public static MasterSkillTypeDocRefData GetRootAsMasterSkillTypeDocRefData(ByteBuffer _bb, MasterSkillTypeDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public MasterSkillTypeDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public MasterSkillTypeDoc? MasterSkillTypeDocs(int j) { int o = __p.__offset(4); return o != 0 ? (MasterSkillTypeDoc?)(new MasterSkillTypeDoc()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -24,17 +24,17 @@ public struct MasterSkillTypeDocRefData : IFlatbufferObject
 
   public static Offset<MasterSkillTypeDocRefData> CreateMasterSkillTypeDocRefData(FlatBufferBuilder builder,
       VectorOffset MasterSkillTypeDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddMasterSkillTypeDocs(builder, MasterSkillTypeDocsOffset);
     return EndMasterSkillTypeDocRefData(builder);
   }
 
-  public static void StartMasterSkillTypeDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartMasterSkillTypeDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddMasterSkillTypeDocs(FlatBufferBuilder builder, VectorOffset MasterSkillTypeDocsOffset) { builder.AddOffset(0, MasterSkillTypeDocsOffset.Value, 0); }
   public static VectorOffset CreateMasterSkillTypeDocsVector(FlatBufferBuilder builder, Offset<MasterSkillTypeDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartMasterSkillTypeDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<MasterSkillTypeDocRefData> EndMasterSkillTypeDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<MasterSkillTypeDocRefData>(o);
   }
   public static void FinishMasterSkillTypeDocRefDataBuffer(FlatBufferBuilder builder, Offset<MasterSkillTypeDocRefData> offset) { builder.Finish(offset.Value); }

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame.RefData
 {

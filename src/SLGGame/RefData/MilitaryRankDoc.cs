@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct MilitaryRankDoc : IFlatbufferObject
 {
@@ -15,7 +15,7 @@ public struct MilitaryRankDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static MilitaryRankDoc GetRootAsMilitaryRankDoc(ByteBuffer _bb) { return GetRootAsMilitaryRankDoc(_bb, new MilitaryRankDoc()); }
   public static MilitaryRankDoc GetRootAsMilitaryRankDoc(ByteBuffer _bb, MilitaryRankDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public MilitaryRankDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -57,7 +57,7 @@ public struct MilitaryRankDoc : IFlatbufferObject
       int FeatsPunish = 0,
       VectorOffset BuffAbilityOffset = default(VectorOffset),
       VectorOffset BuffEffectOffset = default(VectorOffset)) {
-    builder.StartObject(13);
+    builder.StartTable(13);
     AddBuffEffect(builder, BuffEffectOffset);
     AddBuffAbility(builder, BuffAbilityOffset);
     AddFeatsPunish(builder, FeatsPunish);
@@ -74,7 +74,7 @@ public struct MilitaryRankDoc : IFlatbufferObject
     return EndMilitaryRankDoc(builder);
   }
 
-  public static void StartMilitaryRankDoc(FlatBufferBuilder builder) { builder.StartObject(13); }
+  public static void StartMilitaryRankDoc(FlatBufferBuilder builder) { builder.StartTable(13); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddRankName(FlatBufferBuilder builder, StringOffset rankNameOffset) { builder.AddOffset(1, rankNameOffset.Value, 0); }
   public static void AddMilitaryRankIcon(FlatBufferBuilder builder, VectorOffset militaryRankIconOffset) { builder.AddOffset(2, militaryRankIconOffset.Value, 0); }
@@ -95,7 +95,7 @@ public struct MilitaryRankDoc : IFlatbufferObject
   public static void AddBuffEffect(FlatBufferBuilder builder, VectorOffset BuffEffectOffset) { builder.AddOffset(12, BuffEffectOffset.Value, 0); }
   public static void StartBuffEffectVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(12, numElems, 4); }
   public static Offset<MilitaryRankDoc> EndMilitaryRankDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<MilitaryRankDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfMilitaryRankDoc(FlatBufferBuilder builder, Offset<MilitaryRankDoc>[] offsets) {

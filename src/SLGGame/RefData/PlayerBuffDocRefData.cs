@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct PlayerBuffDoc : IFlatbufferObject
 {
@@ -15,7 +15,7 @@ public struct PlayerBuffDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static PlayerBuffDoc GetRootAsPlayerBuffDoc(ByteBuffer _bb) { return GetRootAsPlayerBuffDoc(_bb, new PlayerBuffDoc()); }
   public static PlayerBuffDoc GetRootAsPlayerBuffDoc(ByteBuffer _bb, PlayerBuffDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PlayerBuffDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -28,7 +28,7 @@ public struct PlayerBuffDoc : IFlatbufferObject
       EnumPassiveEffectType buffType = EnumPassiveEffectType.None,
       EnumBuffValueType buffValueType = EnumBuffValueType.None,
       int buffValue = 0) {
-    builder.StartObject(4);
+    builder.StartTable(4);
     PlayerBuffDoc.AddBuffValue(builder, buffValue);
     PlayerBuffDoc.AddBuffType(builder, buffType);
     PlayerBuffDoc.AddId(builder, id);
@@ -36,13 +36,13 @@ public struct PlayerBuffDoc : IFlatbufferObject
     return PlayerBuffDoc.EndPlayerBuffDoc(builder);
   }
 
-  public static void StartPlayerBuffDoc(FlatBufferBuilder builder) { builder.StartObject(4); }
+  public static void StartPlayerBuffDoc(FlatBufferBuilder builder) { builder.StartTable(4); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddBuffType(FlatBufferBuilder builder, EnumPassiveEffectType buffType) { builder.AddInt(1, (int)buffType, 0); }
   public static void AddBuffValueType(FlatBufferBuilder builder, EnumBuffValueType buffValueType) { builder.AddSbyte(2, (sbyte)buffValueType, 0); }
   public static void AddBuffValue(FlatBufferBuilder builder, int buffValue) { builder.AddInt(3, buffValue, 0); }
   public static Offset<PlayerBuffDoc> EndPlayerBuffDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<PlayerBuffDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfPlayerBuffDoc(FlatBufferBuilder builder, Offset<PlayerBuffDoc>[] offsets) {
@@ -77,7 +77,7 @@ public struct PlayerBuffDocRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static PlayerBuffDocRefData GetRootAsPlayerBuffDocRefData(ByteBuffer _bb) { return GetRootAsPlayerBuffDocRefData(_bb, new PlayerBuffDocRefData()); }
   public static PlayerBuffDocRefData GetRootAsPlayerBuffDocRefData(ByteBuffer _bb, PlayerBuffDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PlayerBuffDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public PlayerBuffDoc? PlayerBuffDocs(int j) { int o = __p.__offset(4); return o != 0 ? (PlayerBuffDoc?)(new PlayerBuffDoc()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -86,17 +86,17 @@ public struct PlayerBuffDocRefData : IFlatbufferObject
 
   public static Offset<PlayerBuffDocRefData> CreatePlayerBuffDocRefData(FlatBufferBuilder builder,
       VectorOffset PlayerBuffDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     PlayerBuffDocRefData.AddPlayerBuffDocs(builder, PlayerBuffDocsOffset);
     return PlayerBuffDocRefData.EndPlayerBuffDocRefData(builder);
   }
 
-  public static void StartPlayerBuffDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartPlayerBuffDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddPlayerBuffDocs(FlatBufferBuilder builder, VectorOffset PlayerBuffDocsOffset) { builder.AddOffset(0, PlayerBuffDocsOffset.Value, 0); }
   public static VectorOffset CreatePlayerBuffDocsVector(FlatBufferBuilder builder, Offset<PlayerBuffDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartPlayerBuffDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<PlayerBuffDocRefData> EndPlayerBuffDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<PlayerBuffDocRefData>(o);
   }
   public static void FinishPlayerBuffDocRefDataBuffer(FlatBufferBuilder builder, Offset<PlayerBuffDocRefData> offset) { builder.Finish(offset.Value); }

@@ -7,7 +7,7 @@ namespace SLGGame.RefData
 
 using global::System;
 using global::System.Collections.Generic;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct PlayerBuff : IFlatbufferObject
 {
@@ -15,7 +15,7 @@ public struct PlayerBuff : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static PlayerBuff GetRootAsPlayerBuff(ByteBuffer _bb) { return GetRootAsPlayerBuff(_bb, new PlayerBuff()); }
   public static PlayerBuff GetRootAsPlayerBuff(ByteBuffer _bb, PlayerBuff obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PlayerBuff __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -31,7 +31,7 @@ public struct PlayerBuff : IFlatbufferObject
       EnumPlayerBuffValueType buffValueType = EnumPlayerBuffValueType.None,
       int buffValue = 0,
       StringOffset desOffset = default(StringOffset)) {
-    builder.StartObject(5);
+    builder.StartTable(5);
     PlayerBuff.AddDes(builder, desOffset);
     PlayerBuff.AddBuffValue(builder, buffValue);
     PlayerBuff.AddBuffType(builder, buffType);
@@ -40,14 +40,14 @@ public struct PlayerBuff : IFlatbufferObject
     return PlayerBuff.EndPlayerBuff(builder);
   }
 
-  public static void StartPlayerBuff(FlatBufferBuilder builder) { builder.StartObject(5); }
+  public static void StartPlayerBuff(FlatBufferBuilder builder) { builder.StartTable(5); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddBuffType(FlatBufferBuilder builder, EnumPassiveEffectType buffType) { builder.AddInt(1, (int)buffType, 0); }
   public static void AddBuffValueType(FlatBufferBuilder builder, EnumPlayerBuffValueType buffValueType) { builder.AddSbyte(2, (sbyte)buffValueType, 0); }
   public static void AddBuffValue(FlatBufferBuilder builder, int buffValue) { builder.AddInt(3, buffValue, 0); }
   public static void AddDes(FlatBufferBuilder builder, StringOffset desOffset) { builder.AddOffset(4, desOffset.Value, 0); }
   public static Offset<PlayerBuff> EndPlayerBuff(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<PlayerBuff>(o);
   }
   public static VectorOffset CreateSortedVectorOfPlayerBuff(FlatBufferBuilder builder, Offset<PlayerBuff>[] offsets) {
@@ -82,7 +82,7 @@ public struct PlayerBuffRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static PlayerBuffRefData GetRootAsPlayerBuffRefData(ByteBuffer _bb) { return GetRootAsPlayerBuffRefData(_bb, new PlayerBuffRefData()); }
   public static PlayerBuffRefData GetRootAsPlayerBuffRefData(ByteBuffer _bb, PlayerBuffRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PlayerBuffRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public PlayerBuff? PlayerBuffs(int j) { int o = __p.__offset(4); return o != 0 ? (PlayerBuff?)(new PlayerBuff()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -91,17 +91,17 @@ public struct PlayerBuffRefData : IFlatbufferObject
 
   public static Offset<PlayerBuffRefData> CreatePlayerBuffRefData(FlatBufferBuilder builder,
       VectorOffset PlayerBuffsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     PlayerBuffRefData.AddPlayerBuffs(builder, PlayerBuffsOffset);
     return PlayerBuffRefData.EndPlayerBuffRefData(builder);
   }
 
-  public static void StartPlayerBuffRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartPlayerBuffRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddPlayerBuffs(FlatBufferBuilder builder, VectorOffset PlayerBuffsOffset) { builder.AddOffset(0, PlayerBuffsOffset.Value, 0); }
   public static VectorOffset CreatePlayerBuffsVector(FlatBufferBuilder builder, Offset<PlayerBuff>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartPlayerBuffsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<PlayerBuffRefData> EndPlayerBuffRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<PlayerBuffRefData>(o);
   }
   public static void FinishPlayerBuffRefDataBuffer(FlatBufferBuilder builder, Offset<PlayerBuffRefData> offset) { builder.Finish(offset.Value); }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame.RefData
 {

@@ -1,5 +1,5 @@
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame.RefData
 {
@@ -13,7 +13,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static PubTaskRandomDoc GetRootAsPubTaskRandomDoc(ByteBuffer _bb) { return GetRootAsPubTaskRandomDoc(_bb, new PubTaskRandomDoc()); }
         public static PubTaskRandomDoc GetRootAsPubTaskRandomDoc(ByteBuffer _bb, PubTaskRandomDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public PubTaskRandomDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : 0; } }
@@ -37,7 +37,7 @@ namespace SLGGame.RefData
             VectorOffset pubTaskRandomListOffset = default(VectorOffset))
         {
             // 4 field slots, matching indices 0 to 3 in the Add methods.
-            builder.StartObject(4);
+            builder.StartTable(4);
             // The list offset must already exist. It and the three ints are all 4 bytes wide, so
             // their order does not change padding.
             PubTaskRandomDoc.AddPubTaskRandomList(builder, pubTaskRandomListOffset);
@@ -47,7 +47,7 @@ namespace SLGGame.RefData
             return PubTaskRandomDoc.EndPubTaskRandomDoc(builder);
         }
 
-        public static void StartPubTaskRandomDoc(FlatBufferBuilder builder) { builder.StartObject(4); }
+        public static void StartPubTaskRandomDoc(FlatBufferBuilder builder) { builder.StartTable(4); }
         public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
         public static void AddPubTaskLevelMin(FlatBufferBuilder builder, int pubTaskLevelMin) { builder.AddInt(1, pubTaskLevelMin, 1); }
         public static void AddPubTaskLevelMax(FlatBufferBuilder builder, int pubTaskLevelMax) { builder.AddInt(2, pubTaskLevelMax, 1); }
@@ -58,7 +58,7 @@ namespace SLGGame.RefData
         public static void StartPubTaskRandomListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
         public static Offset<PubTaskRandomDoc> EndPubTaskRandomDoc(FlatBufferBuilder builder)
         {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<PubTaskRandomDoc>(o);
         }
 
@@ -111,7 +111,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static PubTaskRandomDocRefData GetRootAsPubTaskRandomDocRefData(ByteBuffer _bb) { return GetRootAsPubTaskRandomDocRefData(_bb, new PubTaskRandomDocRefData()); }
         public static PubTaskRandomDocRefData GetRootAsPubTaskRandomDocRefData(ByteBuffer _bb, PubTaskRandomDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public PubTaskRandomDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         public PubTaskRandomDoc? PubTaskRandomDocs(int j) { int o = __p.__offset(4); return o != 0 ? (PubTaskRandomDoc?)(new PubTaskRandomDoc()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -125,12 +125,12 @@ namespace SLGGame.RefData
         public static Offset<PubTaskRandomDocRefData> CreatePubTaskRandomDocRefData(FlatBufferBuilder builder,
             VectorOffset PubTaskRandomDocsOffset = default(VectorOffset))
         {
-            builder.StartObject(1);
+            builder.StartTable(1);
             PubTaskRandomDocRefData.AddPubTaskRandomDocs(builder, PubTaskRandomDocsOffset);
             return PubTaskRandomDocRefData.EndPubTaskRandomDocRefData(builder);
         }
 
-        public static void StartPubTaskRandomDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+        public static void StartPubTaskRandomDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
         public static void AddPubTaskRandomDocs(FlatBufferBuilder builder, VectorOffset PubTaskRandomDocsOffset) { builder.AddOffset(0, PubTaskRandomDocsOffset.Value, 0); }
         /// <summary>
         /// Pushed last to first so they read back in array order. They are not sorted.
@@ -139,7 +139,7 @@ namespace SLGGame.RefData
         public static void StartPubTaskRandomDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
         public static Offset<PubTaskRandomDocRefData> EndPubTaskRandomDocRefData(FlatBufferBuilder builder)
         {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<PubTaskRandomDocRefData>(o);
         }
         public static void FinishPubTaskRandomDocRefDataBuffer(FlatBufferBuilder builder, Offset<PubTaskRandomDocRefData> offset) { builder.Finish(offset.Value); }

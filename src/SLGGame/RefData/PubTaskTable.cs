@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame.RefData
 {
@@ -19,7 +19,7 @@ namespace SLGGame.RefData
         /// Position 0 holding 16 puts the table at 16.
         /// </summary>
         public static PubTaskDoc GetRootAsPubTaskDoc(ByteBuffer _bb, PubTaskDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public PubTaskDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace SLGGame.RefData
         {
             // 10 field slots, matching indices 0 to 9 in the Add methods below. A change to the
             // field count must change both.
-            builder.StartObject(10);
+            builder.StartTable(10);
             // Four-byte fields go in before the one-byte quality, so the larger values stay
             // aligned with less padding.
             PubTaskDoc.AddPubTaskGuildReward(builder, pubTaskGuildRewardOffset);
@@ -88,7 +88,7 @@ namespace SLGGame.RefData
             return PubTaskDoc.EndPubTaskDoc(builder);
         }
 
-        public static void StartPubTaskDoc(FlatBufferBuilder builder) { builder.StartObject(10); }
+        public static void StartPubTaskDoc(FlatBufferBuilder builder) { builder.StartTable(10); }
         public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
         public static void AddPubTaskName(FlatBufferBuilder builder, StringOffset pubTaskNameOffset) { builder.AddOffset(1, pubTaskNameOffset.Value, 0); }
         public static void AddPubTaskQuality(FlatBufferBuilder builder, EnumPubTaskQuality pubTaskQuality) { builder.AddSbyte(2, (sbyte)pubTaskQuality, 0); }
@@ -113,7 +113,7 @@ namespace SLGGame.RefData
         public static void StartPubTaskGuildRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
         public static Offset<PubTaskDoc> EndPubTaskDoc(FlatBufferBuilder builder)
         {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<PubTaskDoc>(o);
         }
 
@@ -168,7 +168,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static PubTaskDocRefData GetRootAsPubTaskDocRefData(ByteBuffer _bb) { return GetRootAsPubTaskDocRefData(_bb, new PubTaskDocRefData()); }
         public static PubTaskDocRefData GetRootAsPubTaskDocRefData(ByteBuffer _bb, PubTaskDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public PubTaskDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         /// <summary>
@@ -186,12 +186,12 @@ namespace SLGGame.RefData
         public static Offset<PubTaskDocRefData> CreatePubTaskDocRefData(FlatBufferBuilder builder,
             VectorOffset PubTaskDocsOffset = default(VectorOffset))
         {
-            builder.StartObject(1);
+            builder.StartTable(1);
             PubTaskDocRefData.AddPubTaskDocs(builder, PubTaskDocsOffset);
             return PubTaskDocRefData.EndPubTaskDocRefData(builder);
         }
 
-        public static void StartPubTaskDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+        public static void StartPubTaskDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
         public static void AddPubTaskDocs(FlatBufferBuilder builder, VectorOffset PubTaskDocsOffset) { builder.AddOffset(0, PubTaskDocsOffset.Value, 0); }
         /// <summary>
         /// This keeps the given order. Use CreateSortedVectorOfPubTaskDoc when PubTaskDocsByKey
@@ -201,7 +201,7 @@ namespace SLGGame.RefData
         public static void StartPubTaskDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
         public static Offset<PubTaskDocRefData> EndPubTaskDocRefData(FlatBufferBuilder builder)
         {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<PubTaskDocRefData>(o);
         }
         public static void FinishPubTaskDocRefDataBuffer(FlatBufferBuilder builder, Offset<PubTaskDocRefData> offset) { builder.Finish(offset.Value); }

@@ -1,5 +1,5 @@
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame.RefData
 {
@@ -9,7 +9,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static PushMessage GetRootAsPushMessage(ByteBuffer _bb) { return GetRootAsPushMessage(_bb, new PushMessage()); }
         public static PushMessage GetRootAsPushMessage(ByteBuffer _bb, PushMessage obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public PushMessage __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -138,7 +138,7 @@ namespace SLGGame.RefData
             StringOffset setLeaderMailOffset = default(StringOffset),
             StringOffset PushBeInvestigateOffset = default(StringOffset))
         {
-            builder.StartObject(19);
+            builder.StartTable(19);
             PushMessage.AddPushBeInvestigate(builder, PushBeInvestigateOffset);
             PushMessage.AddSetLeaderMail(builder, setLeaderMailOffset);
             PushMessage.AddSetPersonalMail(builder, setPersonalMailOffset);
@@ -161,7 +161,7 @@ namespace SLGGame.RefData
             return PushMessage.EndPushMessage(builder);
         }
 
-        public static void StartPushMessage(FlatBufferBuilder builder) { builder.StartObject(19); }
+        public static void StartPushMessage(FlatBufferBuilder builder) { builder.StartTable(19); }
         public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
         public static void AddLanguage(FlatBufferBuilder builder, EnumPushLag language) { builder.AddSbyte(1, (sbyte)language, (sbyte)0); }
         public static void AddSetBuildEnd(FlatBufferBuilder builder, StringOffset setBuildEndOffset) { builder.AddOffset(2, setBuildEndOffset.Value, 0); }
@@ -183,7 +183,7 @@ namespace SLGGame.RefData
         public static void AddPushBeInvestigate(FlatBufferBuilder builder, StringOffset PushBeInvestigateOffset) { builder.AddOffset(18, PushBeInvestigateOffset.Value, 0); }
         public static Offset<PushMessage> EndPushMessage(FlatBufferBuilder builder)
         {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<PushMessage>(o);
         }
         public static VectorOffset CreateSortedVectorOfPushMessage(FlatBufferBuilder builder, Offset<PushMessage>[] offsets)

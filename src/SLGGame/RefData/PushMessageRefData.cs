@@ -1,4 +1,4 @@
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame.RefData
 {
@@ -12,7 +12,7 @@ namespace SLGGame.RefData
         /// points there.
         /// </summary>
         public static PushMessageRefData GetRootAsPushMessageRefData(ByteBuffer _bb, PushMessageRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public PushMessageRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         /// <summary>
@@ -31,12 +31,12 @@ namespace SLGGame.RefData
             VectorOffset PushMessagesOffset = default(VectorOffset))
         {
             // The table has one field, the rows vector, in slot 0.
-            builder.StartObject(1);
+            builder.StartTable(1);
             PushMessageRefData.AddPushMessages(builder, PushMessagesOffset);
             return PushMessageRefData.EndPushMessageRefData(builder);
         }
 
-        public static void StartPushMessageRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+        public static void StartPushMessageRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
         /// <summary>
         /// A zero offset equals the default, so the field is omitted. PushMessagesLength then
         /// reports 0.
@@ -50,7 +50,7 @@ namespace SLGGame.RefData
         public static void StartPushMessagesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
         public static Offset<PushMessageRefData> EndPushMessageRefData(FlatBufferBuilder builder)
         {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<PushMessageRefData>(o);
         }
         public static void FinishPushMessageRefDataBuffer(FlatBufferBuilder builder, Offset<PushMessageRefData> offset) { builder.Finish(offset.Value); }

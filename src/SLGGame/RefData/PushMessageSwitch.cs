@@ -1,5 +1,5 @@
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame.RefData
 {
@@ -9,7 +9,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static PushMessageSwitch GetRootAsPushMessageSwitch(ByteBuffer _bb) { return GetRootAsPushMessageSwitch(_bb, new PushMessageSwitch()); }
         public static PushMessageSwitch GetRootAsPushMessageSwitch(ByteBuffer _bb, PushMessageSwitch obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public PushMessageSwitch __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -30,7 +30,7 @@ namespace SLGGame.RefData
             int Default = 0,
             EnumUIType uiType = EnumUIType.None)
         {
-            builder.StartObject(5);
+            builder.StartTable(5);
             PushMessageSwitch.AddDefault(builder, Default);
             PushMessageSwitch.AddKey(builder, keyOffset);
             PushMessageSwitch.AddId(builder, id);
@@ -39,7 +39,7 @@ namespace SLGGame.RefData
             return PushMessageSwitch.EndPushMessageSwitch(builder);
         }
 
-        public static void StartPushMessageSwitch(FlatBufferBuilder builder) { builder.StartObject(5); }
+        public static void StartPushMessageSwitch(FlatBufferBuilder builder) { builder.StartTable(5); }
         public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
         public static void AddType(FlatBufferBuilder builder, EnumPushType type) { builder.AddSbyte(1, (sbyte)type, (sbyte)0); }
         public static void AddKey(FlatBufferBuilder builder, StringOffset keyOffset) { builder.AddOffset(2, keyOffset.Value, 0); }
@@ -47,7 +47,7 @@ namespace SLGGame.RefData
         public static void AddUiType(FlatBufferBuilder builder, EnumUIType uiType) { builder.AddSbyte(4, (sbyte)uiType, (sbyte)0); }
         public static Offset<PushMessageSwitch> EndPushMessageSwitch(FlatBufferBuilder builder)
         {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<PushMessageSwitch>(o);
         }
         public static VectorOffset CreateSortedVectorOfPushMessageSwitch(FlatBufferBuilder builder, Offset<PushMessageSwitch>[] offsets)

@@ -4,7 +4,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Read-only view of the table file's root. It holds only a position in the buffer, so entries read
@@ -20,7 +20,7 @@ public struct PushMessageSwitchRefData : IFlatbufferObject
   /// position.
   /// </summary>
   public static PushMessageSwitchRefData GetRootAsPushMessageSwitchRefData(ByteBuffer _bb, PushMessageSwitchRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public PushMessageSwitchRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -34,12 +34,12 @@ public struct PushMessageSwitchRefData : IFlatbufferObject
   public static Offset<PushMessageSwitchRefData> CreatePushMessageSwitchRefData(FlatBufferBuilder builder,
       VectorOffset PushMessageSwitchsOffset = default(VectorOffset)) {
     // The root table has a single field: slot 0, the entries vector.
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddPushMessageSwitchs(builder, PushMessageSwitchsOffset);
     return EndPushMessageSwitchRefData(builder);
   }
 
-  public static void StartPushMessageSwitchRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartPushMessageSwitchRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   /// <summary>
   /// A zero offset equals the default and is not written, so readers see the field as absent and a
   /// length of 0.
@@ -52,7 +52,7 @@ public struct PushMessageSwitchRefData : IFlatbufferObject
   public static VectorOffset CreatePushMessageSwitchsVector(FlatBufferBuilder builder, Offset<PushMessageSwitch>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartPushMessageSwitchsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<PushMessageSwitchRefData> EndPushMessageSwitchRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<PushMessageSwitchRefData>(o);
   }
   public static void FinishPushMessageSwitchRefDataBuffer(FlatBufferBuilder builder, Offset<PushMessageSwitchRefData> offset) { builder.Finish(offset.Value); }

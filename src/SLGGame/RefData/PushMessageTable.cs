@@ -113,7 +113,7 @@ namespace SLGGame.RefData
             byte[] bytes = CLRefDataModule.GetFlatBuffersData(dataFile);
             if (bytes != null)
             {
-                FlatBuffers.ByteBuffer _buffer = new FlatBuffers.ByteBuffer(bytes);
+                Google.FlatBuffers.ByteBuffer _buffer = new Google.FlatBuffers.ByteBuffer(bytes);
                 _m_RefData = PushMessageRefData.GetRootAsPushMessageRefData(_buffer);
 
                 int _cnt = Count;

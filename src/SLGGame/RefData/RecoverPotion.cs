@@ -4,7 +4,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// One potion row: id, item type, restore amount and reward id, each read from the buffer on
@@ -16,7 +16,7 @@ public struct RecoverPotion : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static RecoverPotion GetRootAsRecoverPotion(ByteBuffer _bb) { return GetRootAsRecoverPotion(_bb, new RecoverPotion()); }
   public static RecoverPotion GetRootAsRecoverPotion(ByteBuffer _bb, RecoverPotion obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public RecoverPotion __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -39,7 +39,7 @@ public struct RecoverPotion : IFlatbufferObject
       int rewardId = 0) {
     // The 4-byte ints are added before the 1-byte type, which lets the table pack without padding
     // between fields.
-    builder.StartObject(4);
+    builder.StartTable(4);
     AddRewardId(builder, rewardId);
     AddRecoverPotionValue(builder, recoverPotionValue);
     AddId(builder, id);
@@ -47,13 +47,13 @@ public struct RecoverPotion : IFlatbufferObject
     return EndRecoverPotion(builder);
   }
 
-  public static void StartRecoverPotion(FlatBufferBuilder builder) { builder.StartObject(4); }
+  public static void StartRecoverPotion(FlatBufferBuilder builder) { builder.StartTable(4); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddRecoverPotionType(FlatBufferBuilder builder, EnumItemType recoverPotionType) { builder.AddSbyte(1, (sbyte)recoverPotionType, 0); }
   public static void AddRecoverPotionValue(FlatBufferBuilder builder, int recoverPotionValue) { builder.AddInt(2, recoverPotionValue, 0); }
   public static void AddRewardId(FlatBufferBuilder builder, int rewardId) { builder.AddInt(3, rewardId, 0); }
   public static Offset<RecoverPotion> EndRecoverPotion(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<RecoverPotion>(o);
   }
 

@@ -4,7 +4,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Root of the potion file: a single vector of RecoverPotion tables.
@@ -18,7 +18,7 @@ public struct RecoverPotionRefData : IFlatbufferObject
   /// The root offset is read from the first four bytes and is relative to the buffer's position.
   /// </summary>
   public static RecoverPotionRefData GetRootAsRecoverPotionRefData(ByteBuffer _bb, RecoverPotionRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public RecoverPotionRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -35,12 +35,12 @@ public struct RecoverPotionRefData : IFlatbufferObject
 
   public static Offset<RecoverPotionRefData> CreateRecoverPotionRefData(FlatBufferBuilder builder,
       VectorOffset RecoverPotionsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddRecoverPotions(builder, RecoverPotionsOffset);
     return EndRecoverPotionRefData(builder);
   }
 
-  public static void StartRecoverPotionRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartRecoverPotionRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   /// <summary>
   /// A zero offset is the default and is skipped, which leaves the vector absent (length 0).
   /// </summary>
@@ -51,7 +51,7 @@ public struct RecoverPotionRefData : IFlatbufferObject
   public static VectorOffset CreateRecoverPotionsVector(FlatBufferBuilder builder, Offset<RecoverPotion>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartRecoverPotionsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<RecoverPotionRefData> EndRecoverPotionRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<RecoverPotionRefData>(o);
   }
   public static void FinishRecoverPotionRefDataBuffer(FlatBufferBuilder builder, Offset<RecoverPotionRefData> offset) { builder.Finish(offset.Value); }

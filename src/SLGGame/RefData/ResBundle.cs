@@ -4,7 +4,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct ResBundle : IFlatbufferObject
 {
@@ -12,7 +12,7 @@ public struct ResBundle : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static ResBundle GetRootAsResBundle(ByteBuffer _bb) { return GetRootAsResBundle(_bb, new ResBundle()); }
   public static ResBundle GetRootAsResBundle(ByteBuffer _bb, ResBundle obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public ResBundle __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -35,7 +35,7 @@ public struct ResBundle : IFlatbufferObject
       VectorOffset resIconOffset = default(VectorOffset),
       int quantity = 0,
       int rewardId = 0) {
-    builder.StartObject(6);
+    builder.StartTable(6);
     AddRewardId(builder, rewardId);
     AddQuantity(builder, quantity);
     AddResIcon(builder, resIconOffset);
@@ -45,7 +45,7 @@ public struct ResBundle : IFlatbufferObject
     return EndResBundle(builder);
   }
 
-  public static void StartResBundle(FlatBufferBuilder builder) { builder.StartObject(6); }
+  public static void StartResBundle(FlatBufferBuilder builder) { builder.StartTable(6); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(1, nameOffset.Value, 0); }
   public static void AddItemType(FlatBufferBuilder builder, EnumItemType itemType) { builder.AddSbyte(2, (sbyte)itemType, 0); }
@@ -54,7 +54,7 @@ public struct ResBundle : IFlatbufferObject
   public static void AddQuantity(FlatBufferBuilder builder, int quantity) { builder.AddInt(4, quantity, 0); }
   public static void AddRewardId(FlatBufferBuilder builder, int rewardId) { builder.AddInt(5, rewardId, 0); }
   public static Offset<ResBundle> EndResBundle(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<ResBundle>(o);
   }
 

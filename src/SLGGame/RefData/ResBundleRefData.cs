@@ -4,7 +4,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 /// <summary>
 /// Root of the bundle file: one vector of ResBundle tables. Valid only as long as the buffer it
@@ -19,7 +19,7 @@ public struct ResBundleRefData : IFlatbufferObject
   /// The first four bytes give the root table offset, relative to the buffer's position.
   /// </summary>
   public static ResBundleRefData GetRootAsResBundleRefData(ByteBuffer _bb, ResBundleRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public ResBundleRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -36,12 +36,12 @@ public struct ResBundleRefData : IFlatbufferObject
 
   public static Offset<ResBundleRefData> CreateResBundleRefData(FlatBufferBuilder builder,
       VectorOffset ResBundlesOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     AddResBundles(builder, ResBundlesOffset);
     return EndResBundleRefData(builder);
   }
 
-  public static void StartResBundleRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartResBundleRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   /// <summary>
   /// A zero offset matches the default and is not stored, so the vector reads as absent.
   /// </summary>
@@ -52,7 +52,7 @@ public struct ResBundleRefData : IFlatbufferObject
   public static VectorOffset CreateResBundlesVector(FlatBufferBuilder builder, Offset<ResBundle>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartResBundlesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<ResBundleRefData> EndResBundleRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<ResBundleRefData>(o);
   }
   public static void FinishResBundleRefDataBuffer(FlatBufferBuilder builder, Offset<ResBundleRefData> offset) { builder.Finish(offset.Value); }

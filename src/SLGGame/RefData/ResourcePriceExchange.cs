@@ -1,13 +1,12 @@
 namespace SLGGame.RefData
 {
-	using FlatBuffers;
+	using Google.FlatBuffers;
 	using System;
 	using System.Collections.Generic;
 	using UnityEngine;
-	using GEConfig;
 
 	//市集兑换价格表
-	public struct	ResourcePriceExchange : FlatBuffers.IFlatbufferObject
+	public struct	ResourcePriceExchange : Google.FlatBuffers.IFlatbufferObject
 	{
 		private Table __p;
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
@@ -16,7 +15,7 @@ namespace SLGGame.RefData
 		/// The first int at Position is the root table's offset, relative to Position.
 		/// </summary>
 		public static ResourcePriceExchange GetRootAsResourcePriceExchange(ByteBuffer _bb, ResourcePriceExchange obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public ResourcePriceExchange __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -35,7 +34,7 @@ namespace SLGGame.RefData
 			int addUpValue = 0) {
 			// Call order between StartObject and End is free; the slot number picks the field.
 			// Slot n is read at vtable offset 4 + 2n, so AddUpValue in slot 5 is read at 14.
-			builder.StartObject(6);
+			builder.StartTable(6);
 			ResourcePriceExchange.AddAddUpValue(builder, addUpValue);
 			ResourcePriceExchange.AddPrice(builder, price);
 			ResourcePriceExchange.AddMaxValue(builder, maxValue);
@@ -45,7 +44,7 @@ namespace SLGGame.RefData
 			return ResourcePriceExchange.EndResourcePriceExchange(builder);
 		}
 
-		public static void StartResourcePriceExchange(FlatBufferBuilder builder) { builder.StartObject(6); }
+		public static void StartResourcePriceExchange(FlatBufferBuilder builder) { builder.StartTable(6); }
 		/// <summary>
 		/// A value equal to the default 0 is normally not written, and the getter then returns 0,
 		/// so 0 reads back unchanged.
@@ -57,7 +56,7 @@ namespace SLGGame.RefData
 		public static void AddPrice(FlatBufferBuilder builder, float price) { builder.AddFloat(4, price, 0.0); }
 		public static void AddAddUpValue(FlatBufferBuilder builder, int addUpValue) { builder.AddInt(5, addUpValue, 0); }
 		public static Offset<ResourcePriceExchange> EndResourcePriceExchange(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<ResourcePriceExchange>(o);
 		}
 		public static VectorOffset CreateSortedVectorOfResourcePriceExchange(FlatBufferBuilder builder, Offset<ResourcePriceExchange>[] offsets) {
@@ -96,13 +95,13 @@ namespace SLGGame.RefData
 		}
 	};
 
-	public struct ResourcePriceExchangeRefData : FlatBuffers.IFlatbufferObject
+	public struct ResourcePriceExchangeRefData : Google.FlatBuffers.IFlatbufferObject
 	{
 		private Table __p;
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
 		public static ResourcePriceExchangeRefData GetRootAsResourcePriceExchangeRefData(ByteBuffer _bb) { return GetRootAsResourcePriceExchangeRefData(_bb, new ResourcePriceExchangeRefData()); }
 		public static ResourcePriceExchangeRefData GetRootAsResourcePriceExchangeRefData(ByteBuffer _bb, ResourcePriceExchangeRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public ResourcePriceExchangeRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		/// <summary>
@@ -115,12 +114,12 @@ namespace SLGGame.RefData
 
 		public static Offset<ResourcePriceExchangeRefData> CreateResourcePriceExchangeRefData(FlatBufferBuilder builder,
 			VectorOffset ResourcePriceExchangesOffset = default(VectorOffset)) {
-			builder.StartObject(1);
+			builder.StartTable(1);
 			ResourcePriceExchangeRefData.AddResourcePriceExchanges(builder, ResourcePriceExchangesOffset);
 			return ResourcePriceExchangeRefData.EndResourcePriceExchangeRefData(builder);
 		}
 
-		public static void StartResourcePriceExchangeRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+		public static void StartResourcePriceExchangeRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
 		public static void AddResourcePriceExchanges(FlatBufferBuilder builder, VectorOffset ResourcePriceExchangesOffset) { builder.AddOffset(0, ResourcePriceExchangesOffset.Value, 0); }
 		/// <summary>
 		/// The builder writes back to front, so elements are added last-first to keep data[0] at
@@ -129,7 +128,7 @@ namespace SLGGame.RefData
 		public static VectorOffset CreateResourcePriceExchangesVector(FlatBufferBuilder builder, Offset<ResourcePriceExchange>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
 		public static void StartResourcePriceExchangesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<ResourcePriceExchangeRefData> EndResourcePriceExchangeRefData(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<ResourcePriceExchangeRefData>(o);
 		}
 		public static void FinishResourcePriceExchangeRefDataBuffer(FlatBufferBuilder builder, Offset<ResourcePriceExchangeRefData> offset) { builder.Finish(offset.Value); }

@@ -1,13 +1,11 @@
 namespace SLGGame.RefData
 {
-	using FlatBuffers;
+	using Google.FlatBuffers;
 	using System;
 	using System.Collections.Generic;
 	using UnityEngine;
-	using GEConfig;
-	using Config;
 
-	public struct	Reward : FlatBuffers.IFlatbufferObject
+	public struct	Reward : Google.FlatBuffers.IFlatbufferObject
 	{
 		private Table __p;
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
@@ -16,7 +14,7 @@ namespace SLGGame.RefData
 		/// The first int at Position is the root offset, relative to Position.
 		/// </summary>
 		public static Reward GetRootAsReward(ByteBuffer _bb, Reward obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public Reward __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -46,7 +44,7 @@ namespace SLGGame.RefData
 			VectorOffset rewardItemOffset = default(VectorOffset)) {
 			// The comment string and both vectors must be finished before StartObject, since a
 			// table cannot be built while a string or vector is open.
-			builder.StartObject(4);
+			builder.StartTable(4);
 			Reward.AddRewardItem(builder, rewardItemOffset);
 			Reward.AddRewardNum(builder, rewardNumOffset);
 			Reward.AddComment(builder, commentOffset);
@@ -54,7 +52,7 @@ namespace SLGGame.RefData
 			return Reward.EndReward(builder);
 		}
 
-		public static void StartReward(FlatBufferBuilder builder) { builder.StartObject(4); }
+		public static void StartReward(FlatBufferBuilder builder) { builder.StartTable(4); }
 		public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
 		public static void AddComment(FlatBufferBuilder builder, StringOffset commentOffset) { builder.AddOffset(1, commentOffset.Value, 0); }
 		public static void AddRewardNum(FlatBufferBuilder builder, VectorOffset rewardNumOffset) { builder.AddOffset(2, rewardNumOffset.Value, 0); }
@@ -70,7 +68,7 @@ namespace SLGGame.RefData
 		/// </summary>
 		public static void StartRewardItemVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(16, numElems, 4); }
 		public static Offset<Reward> EndReward(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<Reward>(o);
 		}
 		public static VectorOffset CreateSortedVectorOfReward(FlatBufferBuilder builder, Offset<Reward>[] offsets) {
@@ -105,13 +103,13 @@ namespace SLGGame.RefData
 		}
 	};
 
-	public struct RewardRefData : FlatBuffers.IFlatbufferObject
+	public struct RewardRefData : Google.FlatBuffers.IFlatbufferObject
 	{
 		private Table __p;
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
 		public static RewardRefData GetRootAsRewardRefData(ByteBuffer _bb) { return GetRootAsRewardRefData(_bb, new RewardRefData()); }
 		public static RewardRefData GetRootAsRewardRefData(ByteBuffer _bb, RewardRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public RewardRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public Reward? Rewards(int j) { int o = __p.__offset(4); return o != 0 ? (Reward?)(new Reward()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null;}
@@ -120,12 +118,12 @@ namespace SLGGame.RefData
 
 		public static Offset<RewardRefData> CreateRewardRefData(FlatBufferBuilder builder,
 			VectorOffset RewardsOffset = default(VectorOffset)) {
-			builder.StartObject(1);
+			builder.StartTable(1);
 			RewardRefData.AddRewards(builder, RewardsOffset);
 			return RewardRefData.EndRewardRefData(builder);
 		}
 
-		public static void StartRewardRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+		public static void StartRewardRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
 		public static void AddRewards(FlatBufferBuilder builder, VectorOffset RewardsOffset) { builder.AddOffset(0, RewardsOffset.Value, 0); }
 		/// <summary>
 		/// The builder writes back to front, so elements are added in reverse to keep data[0]
@@ -134,7 +132,7 @@ namespace SLGGame.RefData
 		public static VectorOffset CreateRewardsVector(FlatBufferBuilder builder, Offset<Reward>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
 		public static void StartRewardsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<RewardRefData> EndRewardRefData(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<RewardRefData>(o);
 		}
 		public static void FinishRewardRefDataBuffer(FlatBufferBuilder builder, Offset<RewardRefData> offset) { builder.Finish(offset.Value); }
@@ -267,11 +265,11 @@ namespace SLGGame.RefData
 	/// <summary>
 	/// This pairs RewardNum with RewardNumWeight and is read in place from the buffer.
 	/// </summary>
-	public struct StructRewardNum : FlatBuffers.IFlatbufferObject
+	public struct StructRewardNum : Google.FlatBuffers.IFlatbufferObject
 	{
 		private Struct __p;
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Struct(_i, _bb); }
 		public StructRewardNum __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public int RewardNum { get { return __p.bb.GetInt(__p.bb_pos + 0); } }
@@ -291,11 +289,11 @@ namespace SLGGame.RefData
 	/// This holds ItemList, an amount range ItemNumMin to ItemNumMax, and ItemWeight, read in
 	/// place.
 	/// </summary>
-	public struct StructRewardItem : FlatBuffers.IFlatbufferObject
+	public struct StructRewardItem : Google.FlatBuffers.IFlatbufferObject
 	{
 		private Struct __p;
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Struct(_i, _bb); }
 		public StructRewardItem __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public int ItemList { get { return __p.bb.GetInt(__p.bb_pos + 0); } }

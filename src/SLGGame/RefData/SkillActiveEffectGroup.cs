@@ -1,7 +1,7 @@
 namespace SLGGame.RefData
 {
 	using System;
-	using FlatBuffers;
+	using Google.FlatBuffers;
 
 	/// <summary>
 	/// Table of five int fields in vtable slots 4 to 12. An absent field reads as 0.
@@ -12,7 +12,7 @@ namespace SLGGame.RefData
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
 		public static SkillActiveEffectGroup GetRootAsSkillActiveEffectGroup(ByteBuffer _bb) { return GetRootAsSkillActiveEffectGroup(_bb, new SkillActiveEffectGroup()); }
 		public static SkillActiveEffectGroup GetRootAsSkillActiveEffectGroup(ByteBuffer _bb, SkillActiveEffectGroup obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public SkillActiveEffectGroup __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -30,7 +30,7 @@ namespace SLGGame.RefData
 		{
 			// Each Add call omits a field whose value equals its default of 0, and reading it back
 			// still yields 0.
-			builder.StartObject(5);
+			builder.StartTable(5);
 			SkillActiveEffectGroup.AddChance(builder, chance);
 			SkillActiveEffectGroup.AddTriggerTime(builder, trigger_time);
 			SkillActiveEffectGroup.AddGroupId(builder, group_id);
@@ -39,7 +39,7 @@ namespace SLGGame.RefData
 			return SkillActiveEffectGroup.EndSkillActiveEffectGroup(builder);
 		}
 
-		public static void StartSkillActiveEffectGroup(FlatBufferBuilder builder) { builder.StartObject(5); }
+		public static void StartSkillActiveEffectGroup(FlatBufferBuilder builder) { builder.StartTable(5); }
 		public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
 		public static void AddLevel(FlatBufferBuilder builder, int level) { builder.AddInt(1, level, 0); }
 		public static void AddGroupId(FlatBufferBuilder builder, int groupId) { builder.AddInt(2, groupId, 0); }
@@ -47,7 +47,7 @@ namespace SLGGame.RefData
 		public static void AddChance(FlatBufferBuilder builder, int chance) { builder.AddInt(4, chance, 0); }
 		public static Offset<SkillActiveEffectGroup> EndSkillActiveEffectGroup(FlatBufferBuilder builder)
 		{
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<SkillActiveEffectGroup>(o);
 		}
 		public static VectorOffset CreateSortedVectorOfSkillActiveEffectGroup(FlatBufferBuilder builder, Offset<SkillActiveEffectGroup>[] offsets)

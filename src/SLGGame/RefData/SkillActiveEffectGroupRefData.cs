@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-	using FlatBuffers;
+	using Google.FlatBuffers;
 
 	/// <summary>
 	/// Wraps the root table of SkillActiveEffectGroup.bytes, which holds one vector of
@@ -15,7 +15,7 @@ namespace SLGGame.RefData
 		/// The root offset is read as an int at the buffer's Position and added to it.
 		/// </summary>
 		public static SkillActiveEffectGroupRefData GetRootAsSkillActiveEffectGroupRefData(ByteBuffer _bb, SkillActiveEffectGroupRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public SkillActiveEffectGroupRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public SkillActiveEffectGroup? SkillActiveEffectGroups(int j)
@@ -38,12 +38,12 @@ namespace SLGGame.RefData
 		public static Offset<SkillActiveEffectGroupRefData> CreateSkillActiveEffectGroupRefData(FlatBufferBuilder builder,
 			VectorOffset SkillActiveEffectGroupsOffset = default(VectorOffset))
 		{
-			builder.StartObject(1);
+			builder.StartTable(1);
 			SkillActiveEffectGroupRefData.AddSkillActiveEffectGroups(builder, SkillActiveEffectGroupsOffset);
 			return SkillActiveEffectGroupRefData.EndSkillActiveEffectGroupRefData(builder);
 		}
 
-		public static void StartSkillActiveEffectGroupRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+		public static void StartSkillActiveEffectGroupRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
 		public static void AddSkillActiveEffectGroups(FlatBufferBuilder builder, VectorOffset SkillActiveEffectGroupsOffset) { builder.AddOffset(0, SkillActiveEffectGroupsOffset.Value, 0); }
 		/// <summary>
 		/// Keeps the caller's order, reversed during writing because the builder fills back to
@@ -53,7 +53,7 @@ namespace SLGGame.RefData
 		public static void StartSkillActiveEffectGroupsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<SkillActiveEffectGroupRefData> EndSkillActiveEffectGroupRefData(FlatBufferBuilder builder)
 		{
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<SkillActiveEffectGroupRefData>(o);
 		}
 		public static void FinishSkillActiveEffectGroupRefDataBuffer(FlatBufferBuilder builder, Offset<SkillActiveEffectGroupRefData> offset) { builder.Finish(offset.Value); }

@@ -114,7 +114,7 @@ namespace SLGGame.RefData
 			var _data = CLRefDataModule.GetFlatBuffersData(dataFile);
 			if (_data != null)
 			{
-				var _bb = new FlatBuffers.ByteBuffer(_data);
+				var _bb = new Google.FlatBuffers.ByteBuffer(_data);
 				_m_RefData = SkillActiveEffectGroupRefData.GetRootAsSkillActiveEffectGroupRefData(_bb);
 
 				// Count must be read after _m_RefData is set, or it returns 0.

@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-	using FlatBuffers;
+	using Google.FlatBuffers;
 
 	/// <summary>
 	/// Wraps the root table of SkillActiveEffect.bytes, whose only field is a vector of
@@ -16,7 +16,7 @@ namespace SLGGame.RefData
 		/// to that position.
 		/// </summary>
 		public static SkillActiveEffectRefData GetRootAsSkillActiveEffectRefData(ByteBuffer _bb, SkillActiveEffectRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public SkillActiveEffectRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		public SkillActiveEffect? SkillActiveEffects(int j)
@@ -39,12 +39,12 @@ namespace SLGGame.RefData
 		public static Offset<SkillActiveEffectRefData> CreateSkillActiveEffectRefData(FlatBufferBuilder builder,
 			VectorOffset SkillActiveEffectsOffset = default(VectorOffset))
 		{
-			builder.StartObject(1);
+			builder.StartTable(1);
 			SkillActiveEffectRefData.AddSkillActiveEffects(builder, SkillActiveEffectsOffset);
 			return SkillActiveEffectRefData.EndSkillActiveEffectRefData(builder);
 		}
 
-		public static void StartSkillActiveEffectRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+		public static void StartSkillActiveEffectRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
 		public static void AddSkillActiveEffects(FlatBufferBuilder builder, VectorOffset SkillActiveEffectsOffset) { builder.AddOffset(0, SkillActiveEffectsOffset.Value, 0); }
 		/// <summary>
 		/// The builder writes back to front, so elements are added in reverse to keep data[0] first
@@ -54,7 +54,7 @@ namespace SLGGame.RefData
 		public static void StartSkillActiveEffectsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<SkillActiveEffectRefData> EndSkillActiveEffectRefData(FlatBufferBuilder builder)
 		{
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<SkillActiveEffectRefData>(o);
 		}
 		public static void FinishSkillActiveEffectRefDataBuffer(FlatBufferBuilder builder, Offset<SkillActiveEffectRefData> offset) { builder.Finish(offset.Value); }

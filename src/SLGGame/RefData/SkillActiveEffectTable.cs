@@ -115,7 +115,7 @@ namespace SLGGame.RefData
 			var _data = CLRefDataModule.GetFlatBuffersData(dataFile);
 			if (_data != null)
 			{
-				var _bb = new FlatBuffers.ByteBuffer(_data);
+				var _bb = new Google.FlatBuffers.ByteBuffer(_data);
 				_m_RefData = SkillActiveEffectRefData.GetRootAsSkillActiveEffectRefData(_bb);
 
 				// Must come after _m_RefData is assigned, because Count reads the new buffer.

@@ -4,7 +4,7 @@ namespace SLGGame.RefData
 {
 
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 public struct TaskActivityBoxGroupDoc : IFlatbufferObject
 {
@@ -12,7 +12,7 @@ public struct TaskActivityBoxGroupDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static TaskActivityBoxGroupDoc GetRootAsTaskActivityBoxGroupDoc(ByteBuffer _bb) { return GetRootAsTaskActivityBoxGroupDoc(_bb, new TaskActivityBoxGroupDoc()); }
   public static TaskActivityBoxGroupDoc GetRootAsTaskActivityBoxGroupDoc(ByteBuffer _bb, TaskActivityBoxGroupDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public TaskActivityBoxGroupDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -35,14 +35,14 @@ public struct TaskActivityBoxGroupDoc : IFlatbufferObject
       int id = 0,
       VectorOffset playerLevelRangeOffset = default(VectorOffset),
       VectorOffset taskIdGroupOffset = default(VectorOffset)) {
-    builder.StartObject(3);
+    builder.StartTable(3);
     TaskActivityBoxGroupDoc.AddTaskIdGroup(builder, taskIdGroupOffset);
     TaskActivityBoxGroupDoc.AddPlayerLevelRange(builder, playerLevelRangeOffset);
     TaskActivityBoxGroupDoc.AddId(builder, id);
     return TaskActivityBoxGroupDoc.EndTaskActivityBoxGroupDoc(builder);
   }
 
-  public static void StartTaskActivityBoxGroupDoc(FlatBufferBuilder builder) { builder.StartObject(3); }
+  public static void StartTaskActivityBoxGroupDoc(FlatBufferBuilder builder) { builder.StartTable(3); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddPlayerLevelRange(FlatBufferBuilder builder, VectorOffset playerLevelRangeOffset) { builder.AddOffset(1, playerLevelRangeOffset.Value, 0); }
   public static VectorOffset CreatePlayerLevelRangeVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
@@ -51,7 +51,7 @@ public struct TaskActivityBoxGroupDoc : IFlatbufferObject
   public static VectorOffset CreateTaskIdGroupVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartTaskIdGroupVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<TaskActivityBoxGroupDoc> EndTaskActivityBoxGroupDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<TaskActivityBoxGroupDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfTaskActivityBoxGroupDoc(FlatBufferBuilder builder, Offset<TaskActivityBoxGroupDoc>[] offsets) {

@@ -2,7 +2,7 @@
 
 namespace SLGGame.RefData
 {
-using FlatBuffers;
+using Google.FlatBuffers;
 
 /// <summary>
 /// Root of TaskActivityBoxGroupDoc.bytes: a single table whose one field is the vector of group
@@ -17,7 +17,7 @@ public struct TaskActivityBoxGroupDocRefData : IFlatbufferObject
   /// The four bytes at Position hold the root table's offset, counted from Position.
   /// </summary>
   public static TaskActivityBoxGroupDocRefData GetRootAsTaskActivityBoxGroupDocRefData(ByteBuffer _bb, TaskActivityBoxGroupDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public TaskActivityBoxGroupDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -34,12 +34,12 @@ public struct TaskActivityBoxGroupDocRefData : IFlatbufferObject
 
   public static Offset<TaskActivityBoxGroupDocRefData> CreateTaskActivityBoxGroupDocRefData(FlatBufferBuilder builder,
       VectorOffset TaskActivityBoxGroupDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     TaskActivityBoxGroupDocRefData.AddTaskActivityBoxGroupDocs(builder, TaskActivityBoxGroupDocsOffset);
     return TaskActivityBoxGroupDocRefData.EndTaskActivityBoxGroupDocRefData(builder);
   }
 
-  public static void StartTaskActivityBoxGroupDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartTaskActivityBoxGroupDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddTaskActivityBoxGroupDocs(FlatBufferBuilder builder, VectorOffset TaskActivityBoxGroupDocsOffset) { builder.AddOffset(0, TaskActivityBoxGroupDocsOffset.Value, 0); }
   /// <summary>
   /// The builder writes back to front, so elements are added in reverse to keep data[0] first.
@@ -47,7 +47,7 @@ public struct TaskActivityBoxGroupDocRefData : IFlatbufferObject
   public static VectorOffset CreateTaskActivityBoxGroupDocsVector(FlatBufferBuilder builder, Offset<TaskActivityBoxGroupDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartTaskActivityBoxGroupDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<TaskActivityBoxGroupDocRefData> EndTaskActivityBoxGroupDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<TaskActivityBoxGroupDocRefData>(o);
   }
   /// <summary>

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace SLGGame.RefData
 {

@@ -4,7 +4,7 @@ namespace SLGGame.RefData
 {
 
 using System;
-using FlatBuffers;
+using Google.FlatBuffers;
 
 /// <summary>
 /// One reward row: Id, NeedActivity and a vector of inline StructRewardItemlList structs.
@@ -15,7 +15,7 @@ public struct TaskActivityBoxRewardDoc : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static TaskActivityBoxRewardDoc GetRootAsTaskActivityBoxRewardDoc(ByteBuffer _bb) { return GetRootAsTaskActivityBoxRewardDoc(_bb, new TaskActivityBoxRewardDoc()); }
   public static TaskActivityBoxRewardDoc GetRootAsTaskActivityBoxRewardDoc(ByteBuffer _bb, TaskActivityBoxRewardDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public TaskActivityBoxRewardDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -36,14 +36,14 @@ public struct TaskActivityBoxRewardDoc : IFlatbufferObject
       VectorOffset rewardItemOffset = default(VectorOffset)) {
     // The slot numbers, not the call order, fix each field's vtable position. The vector offset is
     // added first.
-    builder.StartObject(3);
+    builder.StartTable(3);
     TaskActivityBoxRewardDoc.AddRewardItem(builder, rewardItemOffset);
     TaskActivityBoxRewardDoc.AddNeedActivity(builder, needActivity);
     TaskActivityBoxRewardDoc.AddId(builder, id);
     return TaskActivityBoxRewardDoc.EndTaskActivityBoxRewardDoc(builder);
   }
 
-  public static void StartTaskActivityBoxRewardDoc(FlatBufferBuilder builder) { builder.StartObject(3); }
+  public static void StartTaskActivityBoxRewardDoc(FlatBufferBuilder builder) { builder.StartTable(3); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddNeedActivity(FlatBufferBuilder builder, int needActivity) { builder.AddInt(1, needActivity, 0); }
   public static void AddRewardItem(FlatBufferBuilder builder, VectorOffset rewardItemOffset) { builder.AddOffset(2, rewardItemOffset.Value, 0); }
@@ -53,7 +53,7 @@ public struct TaskActivityBoxRewardDoc : IFlatbufferObject
   /// </summary>
   public static void StartRewardItemVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static Offset<TaskActivityBoxRewardDoc> EndTaskActivityBoxRewardDoc(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<TaskActivityBoxRewardDoc>(o);
   }
   public static VectorOffset CreateSortedVectorOfTaskActivityBoxRewardDoc(FlatBufferBuilder builder, Offset<TaskActivityBoxRewardDoc>[] offsets) {

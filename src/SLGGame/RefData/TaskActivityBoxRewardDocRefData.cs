@@ -2,7 +2,7 @@
 
 namespace SLGGame.RefData
 {
-using FlatBuffers;
+using Google.FlatBuffers;
 
 /// <summary>
 /// Root of TaskActivityBoxRewardDoc.bytes: one table holding only the vector of reward rows.
@@ -16,7 +16,7 @@ public struct TaskActivityBoxRewardDocRefData : IFlatbufferObject
   /// The root offset is the int at Position, added to Position to find the table.
   /// </summary>
   public static TaskActivityBoxRewardDocRefData GetRootAsTaskActivityBoxRewardDocRefData(ByteBuffer _bb, TaskActivityBoxRewardDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public TaskActivityBoxRewardDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
@@ -33,12 +33,12 @@ public struct TaskActivityBoxRewardDocRefData : IFlatbufferObject
 
   public static Offset<TaskActivityBoxRewardDocRefData> CreateTaskActivityBoxRewardDocRefData(FlatBufferBuilder builder,
       VectorOffset TaskActivityBoxRewardDocsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     TaskActivityBoxRewardDocRefData.AddTaskActivityBoxRewardDocs(builder, TaskActivityBoxRewardDocsOffset);
     return TaskActivityBoxRewardDocRefData.EndTaskActivityBoxRewardDocRefData(builder);
   }
 
-  public static void StartTaskActivityBoxRewardDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartTaskActivityBoxRewardDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddTaskActivityBoxRewardDocs(FlatBufferBuilder builder, VectorOffset TaskActivityBoxRewardDocsOffset) { builder.AddOffset(0, TaskActivityBoxRewardDocsOffset.Value, 0); }
   /// <summary>
   /// Offsets are added last to first because the builder grows backward, which leaves data[0] at
@@ -47,7 +47,7 @@ public struct TaskActivityBoxRewardDocRefData : IFlatbufferObject
   public static VectorOffset CreateTaskActivityBoxRewardDocsVector(FlatBufferBuilder builder, Offset<TaskActivityBoxRewardDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartTaskActivityBoxRewardDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<TaskActivityBoxRewardDocRefData> EndTaskActivityBoxRewardDocRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<TaskActivityBoxRewardDocRefData>(o);
   }
   /// <summary>

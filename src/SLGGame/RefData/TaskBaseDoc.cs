@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using FlatBuffers;
+using Google.FlatBuffers;
 using SLGGame.RefData;
 using UnityEngine;
 
@@ -15,7 +15,7 @@ namespace SLGGame.RefData
 		/// that doesn't start at zero still resolves.
 		/// </summary>
 		public static TaskBaseDoc GetRootAsTaskBaseDoc(ByteBuffer _bb, TaskBaseDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public TaskBaseDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		/// <summary>
@@ -44,7 +44,7 @@ namespace SLGGame.RefData
 			VectorOffset taskIconOffset = default(VectorOffset)) {
 			// Fields are added in descending size, offsets and ints first and sbytes last, which
 			// keeps padding small; the slot indexes, not this order, fix where each field is read.
-			builder.StartObject(5);
+			builder.StartTable(5);
 			AddTaskIcon(builder, taskIconOffset);
 			AddTaskDes(builder, taskDesOffset);
 			AddTaskName(builder, taskNameOffset);
@@ -53,7 +53,7 @@ namespace SLGGame.RefData
 			return EndTaskBaseDoc(builder);
 		}
 
-		public static void StartTaskBaseDoc(FlatBufferBuilder builder) { builder.StartObject(5); }
+		public static void StartTaskBaseDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
 		/// <summary>
 		/// A value equal to the given default is not written, and the reader returns the same
 		/// default for it, so the two defaults must stay equal.
@@ -72,7 +72,7 @@ namespace SLGGame.RefData
 		/// </summary>
 		public static void StartTaskIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
 		public static Offset<TaskBaseDoc> EndTaskBaseDoc(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<TaskBaseDoc>(o);
 		}
  public static VectorOffset CreateSortedVectorOfTaskBaseDoc(FlatBufferBuilder builder, Offset<TaskBaseDoc>[] offsets) {
@@ -118,7 +118,7 @@ public struct TaskBaseDocRefData : IFlatbufferObject
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
 		public static TaskBaseDocRefData GetRootAsTaskBaseDocRefData(ByteBuffer _bb) { return GetRootAsTaskBaseDocRefData(_bb, new TaskBaseDocRefData()); }
 		public static TaskBaseDocRefData GetRootAsTaskBaseDocRefData(ByteBuffer _bb, TaskBaseDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public TaskBaseDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		/// <summary>
@@ -134,12 +134,12 @@ public struct TaskBaseDocRefData : IFlatbufferObject
 
 		public static Offset<TaskBaseDocRefData> CreateTaskBaseDocRefData(FlatBufferBuilder builder,
 			VectorOffset TaskBaseDocsOffset = default(VectorOffset)) {
-			builder.StartObject(1);
+			builder.StartTable(1);
 			AddTaskBaseDocs(builder, TaskBaseDocsOffset);
 			return EndTaskBaseDocRefData(builder);
 		}
 
-		public static void StartTaskBaseDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+		public static void StartTaskBaseDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
 		public static void AddTaskBaseDocs(FlatBufferBuilder builder, VectorOffset TaskBaseDocsOffset) { builder.AddOffset(0, TaskBaseDocsOffset.Value, 0); }
   /// <summary>
   /// The builder writes from back to front, so adding in reverse leaves data[0] first.
@@ -147,7 +147,7 @@ public struct TaskBaseDocRefData : IFlatbufferObject
   public static VectorOffset CreateTaskBaseDocsVector(FlatBufferBuilder builder, Offset<TaskBaseDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
 		public static void StartTaskBaseDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<TaskBaseDocRefData> EndTaskBaseDocRefData(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<TaskBaseDocRefData>(o);
 		}
 		/// <summary>

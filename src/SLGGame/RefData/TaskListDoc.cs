@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using FlatBuffers;
+using Google.FlatBuffers;
 using SLGGame.RefData;
 using UnityEngine;
 
@@ -14,7 +14,7 @@ namespace SLGGame.RefData
 		/// </summary>
 		public static TaskListDoc GetRootAsTaskListDoc(ByteBuffer _bb) { return GetRootAsTaskListDoc(_bb, new TaskListDoc()); }
 		public static TaskListDoc GetRootAsTaskListDoc(ByteBuffer _bb, TaskListDoc obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public TaskListDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		//任务编号
@@ -68,7 +68,7 @@ namespace SLGGame.RefData
 			VectorOffset rewardItemOffset = default(VectorOffset)) {
 			// Twelve slots. The vector offsets and ints go first and the four sbyte enums last, to
 			// keep padding small.
-			builder.StartObject(12);
+			builder.StartTable(12);
 			AddRewardItem(builder, rewardItemOffset);
 			AddVitalityNum(builder, vitalityNum);
 			AddUnlockTypeValue(builder, unlockTypeValue);
@@ -84,7 +84,7 @@ namespace SLGGame.RefData
 			return EndTaskListDoc(builder);
 		}
 
-		public static void StartTaskListDoc(FlatBufferBuilder builder) { builder.StartObject(12); }
+		public static void StartTaskListDoc(FlatBufferBuilder builder) { builder.StartTable(12); }
 		public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
 		/// <summary>
 		/// Enums are stored as one signed byte each, so values must fit -128..127.
@@ -116,7 +116,7 @@ namespace SLGGame.RefData
 		/// </summary>
 		public static void StartRewardItemVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
 		public static Offset<TaskListDoc> EndTaskListDoc(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<TaskListDoc>(o);
 		}
  public static VectorOffset CreateSortedVectorOfTaskListDoc(FlatBufferBuilder builder, Offset<TaskListDoc>[] offsets) {
@@ -158,7 +158,7 @@ public struct TaskListDocRefData : IFlatbufferObject
 		public ByteBuffer ByteBuffer { get { return __p.bb; } }
 		public static TaskListDocRefData GetRootAsTaskListDocRefData(ByteBuffer _bb) { return GetRootAsTaskListDocRefData(_bb, new TaskListDocRefData()); }
 		public static TaskListDocRefData GetRootAsTaskListDocRefData(ByteBuffer _bb, TaskListDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-		public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+		public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
 		public TaskListDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
 		/// <summary>
@@ -173,12 +173,12 @@ public struct TaskListDocRefData : IFlatbufferObject
 
 		public static Offset<TaskListDocRefData> CreateTaskListDocRefData(FlatBufferBuilder builder,
 			VectorOffset TaskListDocsOffset = default(VectorOffset)) {
-			builder.StartObject(1);
+			builder.StartTable(1);
 			AddTaskListDocs(builder, TaskListDocsOffset);
 			return EndTaskListDocRefData(builder);
 		}
 
-		public static void StartTaskListDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+		public static void StartTaskListDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
 		public static void AddTaskListDocs(FlatBufferBuilder builder, VectorOffset TaskListDocsOffset) { builder.AddOffset(0, TaskListDocsOffset.Value, 0); }
   /// <summary>
   /// Reverse order because the builder writes back to front.
@@ -186,7 +186,7 @@ public struct TaskListDocRefData : IFlatbufferObject
   public static VectorOffset CreateTaskListDocsVector(FlatBufferBuilder builder, Offset<TaskListDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
 		public static void StartTaskListDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
 		public static Offset<TaskListDocRefData> EndTaskListDocRefData(FlatBufferBuilder builder) {
-			int o = builder.EndObject();
+			int o = builder.EndTable();
 			return new Offset<TaskListDocRefData>(o);
 		}
 		public static void FinishTaskListDocRefDataBuffer(FlatBufferBuilder builder, Offset<TaskListDocRefData> offset) { builder.Finish(offset.Value); }

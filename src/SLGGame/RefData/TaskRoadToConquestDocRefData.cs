@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-    using FlatBuffers;
+    using Google.FlatBuffers;
 
     /// <summary>
     /// About the RefData Table
@@ -14,7 +14,7 @@ namespace SLGGame.RefData
         /// The root table sits at the position plus the 4-byte offset stored there.
         /// </summary>
         public static TaskRoadToConquestDocRefData GetRootAsTaskRoadToConquestDocRefData(ByteBuffer _bb, TaskRoadToConquestDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public TaskRoadToConquestDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
     
         /// <summary>
@@ -35,12 +35,12 @@ namespace SLGGame.RefData
     
         public static Offset<TaskRoadToConquestDocRefData> CreateTaskRoadToConquestDocRefData(FlatBufferBuilder builder,
             VectorOffset TaskRoadToConquestDocsOffset = default(VectorOffset)) {
-            builder.StartObject(1);
+            builder.StartTable(1);
             AddTaskRoadToConquestDocs(builder, TaskRoadToConquestDocsOffset);
             return EndTaskRoadToConquestDocRefData(builder);
         }
     
-        public static void StartTaskRoadToConquestDocRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+        public static void StartTaskRoadToConquestDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
         public static void AddTaskRoadToConquestDocs(FlatBufferBuilder builder, VectorOffset TaskRoadToConquestDocsOffset) { builder.AddOffset(0, TaskRoadToConquestDocsOffset.Value, 0); }
         public static VectorOffset CreateTaskRoadToConquestDocsVector(FlatBufferBuilder builder, Offset<TaskRoadToConquestDoc>[] data)
         {
@@ -55,7 +55,7 @@ namespace SLGGame.RefData
         }
         public static void StartTaskRoadToConquestDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
         public static Offset<TaskRoadToConquestDocRefData> EndTaskRoadToConquestDocRefData(FlatBufferBuilder builder) {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<TaskRoadToConquestDocRefData>(o);
         }
         public static void FinishTaskRoadToConquestDocRefDataBuffer(FlatBufferBuilder builder, Offset<TaskRoadToConquestDocRefData> offset) { builder.Finish(offset.Value); }

@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-    using FlatBuffers;
+    using Google.FlatBuffers;
 
     /// <summary>
     /// This is a read view of one Terrain1 row inside a shared ByteBuffer, with no fields copied
@@ -12,7 +12,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static Terrain1 GetRootAsTerrain1(ByteBuffer _bb) { return GetRootAsTerrain1(_bb, new Terrain1()); }
         public static Terrain1 GetRootAsTerrain1(ByteBuffer _bb, Terrain1 obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public Terrain1 __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         /// <summary>
@@ -32,14 +32,14 @@ namespace SLGGame.RefData
             int ySize = 0) {
             // The order of the Add calls does not matter. The slot index passed to AddInt decides
             // which getter reads the value.
-            builder.StartObject(3);
+            builder.StartTable(3);
             AddYSize(builder, ySize);
             AddXSize(builder, xSize);
             AddId(builder, id);
             return EndTerrain1(builder);
         }
 
-        public static void StartTerrain1(FlatBufferBuilder builder) { builder.StartObject(3); }
+        public static void StartTerrain1(FlatBufferBuilder builder) { builder.StartTable(3); }
         /// <summary>
         /// A value equal to the default 0 is not written unless the builder forces defaults. The
         /// getter returns 0 for it either way.
@@ -48,7 +48,7 @@ namespace SLGGame.RefData
         public static void AddXSize(FlatBufferBuilder builder, int xSize) { builder.AddInt(1, xSize, 0); }
         public static void AddYSize(FlatBufferBuilder builder, int ySize) { builder.AddInt(2, ySize, 0); }
         public static Offset<Terrain1> EndTerrain1(FlatBufferBuilder builder) {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<Terrain1>(o);
         }
         public static VectorOffset CreateSortedVectorOfTerrain1(FlatBufferBuilder builder, Offset<Terrain1>[] offsets) {
@@ -92,7 +92,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static Terrain1RefData GetRootAsTerrain1RefData(ByteBuffer _bb) { return GetRootAsTerrain1RefData(_bb, new Terrain1RefData()); }
         public static Terrain1RefData GetRootAsTerrain1RefData(ByteBuffer _bb, Terrain1RefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public Terrain1RefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
     
         /// <summary>
@@ -113,12 +113,12 @@ namespace SLGGame.RefData
     
         public static Offset<Terrain1RefData> CreateTerrain1RefData(FlatBufferBuilder builder,
             VectorOffset Terrain1sOffset = default(VectorOffset)) {
-            builder.StartObject(1);
+            builder.StartTable(1);
             AddTerrain1s(builder, Terrain1sOffset);
             return EndTerrain1RefData(builder);
         }
     
-        public static void StartTerrain1RefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+        public static void StartTerrain1RefData(FlatBufferBuilder builder) { builder.StartTable(1); }
         public static void AddTerrain1s(FlatBufferBuilder builder, VectorOffset Terrain1sOffset) { builder.AddOffset(0, Terrain1sOffset.Value, 0); }
         public static VectorOffset CreateTerrain1sVector(FlatBufferBuilder builder, Offset<Terrain1>[] data)
         {
@@ -133,7 +133,7 @@ namespace SLGGame.RefData
         }
         public static void StartTerrain1sVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
         public static Offset<Terrain1RefData> EndTerrain1RefData(FlatBufferBuilder builder) {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<Terrain1RefData>(o);
         }
         public static void FinishTerrain1RefDataBuffer(FlatBufferBuilder builder, Offset<Terrain1RefData> offset) { builder.Finish(offset.Value); }

@@ -2,7 +2,7 @@ namespace SLGGame.RefData
 {
     using System.Collections.Generic;
     using UnityEngine;
-    using FlatBuffers;
+    using Google.FlatBuffers;
     /// <summary>
     /// This class is a static cache over Terrain1.bytes. Register only hands the instance to the
     /// data module; rows are read when Init runs.

@@ -1,6 +1,6 @@
 namespace SLGGame.RefData
 {
-    using FlatBuffers;
+    using Google.FlatBuffers;
 
     /// <summary>
     /// This is a read view of one terrain row: a table position inside a shared ByteBuffer, with no
@@ -12,7 +12,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static Terrain GetRootAsTerrain(ByteBuffer _bb) { return GetRootAsTerrain(_bb, new Terrain()); }
         public static Terrain GetRootAsTerrain(ByteBuffer _bb, Terrain obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public Terrain __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
         /// <summary>
@@ -32,14 +32,14 @@ namespace SLGGame.RefData
             int ySize = 0) {
             // The order of the Add calls does not matter. The slot index passed to AddInt decides
             // which getter reads the value.
-            builder.StartObject(3);
+            builder.StartTable(3);
             AddYSize(builder, ySize);
             AddXSize(builder, xSize);
             AddId(builder, id);
             return EndTerrain(builder);
         }
 
-        public static void StartTerrain(FlatBufferBuilder builder) { builder.StartObject(3); }
+        public static void StartTerrain(FlatBufferBuilder builder) { builder.StartTable(3); }
         /// <summary>
         /// A value equal to the default 0 is not written unless the builder forces defaults. The
         /// getter returns 0 for it either way.
@@ -48,7 +48,7 @@ namespace SLGGame.RefData
         public static void AddXSize(FlatBufferBuilder builder, int xSize) { builder.AddInt(1, xSize, 0); }
         public static void AddYSize(FlatBufferBuilder builder, int ySize) { builder.AddInt(2, ySize, 0); }
         public static Offset<Terrain> EndTerrain(FlatBufferBuilder builder) {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<Terrain>(o);
         }
         public static VectorOffset CreateSortedVectorOfTerrain(FlatBufferBuilder builder, Offset<Terrain>[] offsets) {
@@ -95,7 +95,7 @@ namespace SLGGame.RefData
         public ByteBuffer ByteBuffer { get { return __p.bb; } }
         public static TerrainRefData GetRootAsTerrainRefData(ByteBuffer _bb) { return GetRootAsTerrainRefData(_bb, new TerrainRefData()); }
         public static TerrainRefData GetRootAsTerrainRefData(ByteBuffer _bb, TerrainRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-        public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+        public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
         public TerrainRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
     
         /// <summary>
@@ -116,12 +116,12 @@ namespace SLGGame.RefData
     
         public static Offset<TerrainRefData> CreateTerrainRefData(FlatBufferBuilder builder,
             VectorOffset TerrainsOffset = default(VectorOffset)) {
-            builder.StartObject(1);
+            builder.StartTable(1);
             AddTerrains(builder, TerrainsOffset);
             return EndTerrainRefData(builder);
         }
     
-        public static void StartTerrainRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+        public static void StartTerrainRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
         public static void AddTerrains(FlatBufferBuilder builder, VectorOffset TerrainsOffset) { builder.AddOffset(0, TerrainsOffset.Value, 0); }
         public static VectorOffset CreateTerrainsVector(FlatBufferBuilder builder, Offset<Terrain>[] data)
         {
@@ -136,7 +136,7 @@ namespace SLGGame.RefData
         }
         public static void StartTerrainsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
         public static Offset<TerrainRefData> EndTerrainRefData(FlatBufferBuilder builder) {
-            int o = builder.EndObject();
+            int o = builder.EndTable();
             return new Offset<TerrainRefData>(o);
         }
         public static void FinishTerrainRefDataBuffer(FlatBufferBuilder builder, Offset<TerrainRefData> offset) { builder.Finish(offset.Value); }

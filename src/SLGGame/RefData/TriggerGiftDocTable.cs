@@ -2,7 +2,7 @@ namespace SLGGame.RefData
 {
     using System.Collections.Generic;
     using UnityEngine;
-    using FlatBuffers;
+    using Google.FlatBuffers;
     using SLGGame;
 
     /// <summary>

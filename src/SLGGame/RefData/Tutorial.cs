@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct Tutorial : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct Tutorial : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static Tutorial GetRootAsTutorial(ByteBuffer _bb) { return GetRootAsTutorial(_bb, new Tutorial()); }
   public static Tutorial GetRootAsTutorial(ByteBuffer _bb, Tutorial obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public Tutorial __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -46,7 +46,7 @@ public struct Tutorial : IFlatbufferObject
       StringOffset tutorialInfoOffset = default(StringOffset),
       StringOffset endNodeIdOffset = default(StringOffset),
       int endId = 0) {
-    builder.StartObject(6);
+    builder.StartTable(6);
     Tutorial.AddEndId(builder, endId);
     Tutorial.AddEndNodeId(builder, endNodeIdOffset);
     Tutorial.AddTutorialInfo(builder, tutorialInfoOffset);
@@ -56,7 +56,7 @@ public struct Tutorial : IFlatbufferObject
     return Tutorial.EndTutorial(builder);
   }
 
-  public static void StartTutorial(FlatBufferBuilder builder) { builder.StartObject(6); }
+  public static void StartTutorial(FlatBufferBuilder builder) { builder.StartTable(6); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddIsDisenable(FlatBufferBuilder builder, int isDisenable) { builder.AddInt(1, isDisenable, 0); }
   public static void AddConditionGroupObj(FlatBufferBuilder builder, StringOffset conditionGroupObjOffset) { builder.AddOffset(2, conditionGroupObjOffset.Value, 0); }
@@ -64,7 +64,7 @@ public struct Tutorial : IFlatbufferObject
   public static void AddEndNodeId(FlatBufferBuilder builder, StringOffset endNodeIdOffset) { builder.AddOffset(4, endNodeIdOffset.Value, 0); }
   public static void AddEndId(FlatBufferBuilder builder, int endId) { builder.AddInt(5, endId, 0); }
   public static Offset<Tutorial> EndTutorial(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<Tutorial>(o);
   }
   public static VectorOffset CreateSortedVectorOfTutorial(FlatBufferBuilder builder, Offset<Tutorial>[] offsets) {

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct TutorialChapterTask : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct TutorialChapterTask : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static TutorialChapterTask GetRootAsTutorialChapterTask(ByteBuffer _bb) { return GetRootAsTutorialChapterTask(_bb, new TutorialChapterTask()); }
   public static TutorialChapterTask GetRootAsTutorialChapterTask(ByteBuffer _bb, TutorialChapterTask obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public TutorialChapterTask __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -48,7 +48,7 @@ public struct TutorialChapterTask : IFlatbufferObject
       StringOffset tutorialChapterDesOffset = default(StringOffset),
       int unlockCastleLevel = 1,
       VectorOffset tutorialChapterRewardItemOffset = default(VectorOffset)) {
-    builder.StartObject(6);
+    builder.StartTable(6);
     TutorialChapterTask.AddTutorialChapterRewardItem(builder, tutorialChapterRewardItemOffset);
     TutorialChapterTask.AddUnlockCastleLevel(builder, unlockCastleLevel);
     TutorialChapterTask.AddTutorialChapterDes(builder, tutorialChapterDesOffset);
@@ -58,7 +58,7 @@ public struct TutorialChapterTask : IFlatbufferObject
     return TutorialChapterTask.EndTutorialChapterTask(builder);
   }
 
-  public static void StartTutorialChapterTask(FlatBufferBuilder builder) { builder.StartObject(6); }
+  public static void StartTutorialChapterTask(FlatBufferBuilder builder) { builder.StartTable(6); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddTutorialTaskList(FlatBufferBuilder builder, VectorOffset tutorialTaskListOffset) { builder.AddOffset(1, tutorialTaskListOffset.Value, 0); }
   public static VectorOffset CreateTutorialTaskListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
@@ -69,7 +69,7 @@ public struct TutorialChapterTask : IFlatbufferObject
   public static void AddTutorialChapterRewardItem(FlatBufferBuilder builder, VectorOffset tutorialChapterRewardItemOffset) { builder.AddOffset(5, tutorialChapterRewardItemOffset.Value, 0); }
   public static void StartTutorialChapterRewardItemVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static Offset<TutorialChapterTask> EndTutorialChapterTask(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<TutorialChapterTask>(o);
   }
   public static VectorOffset CreateSortedVectorOfTutorialChapterTask(FlatBufferBuilder builder, Offset<TutorialChapterTask>[] offsets) {

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct TutorialChapterTaskRefData : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct TutorialChapterTaskRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static TutorialChapterTaskRefData GetRootAsTutorialChapterTaskRefData(ByteBuffer _bb) { return GetRootAsTutorialChapterTaskRefData(_bb, new TutorialChapterTaskRefData()); }
   public static TutorialChapterTaskRefData GetRootAsTutorialChapterTaskRefData(ByteBuffer _bb, TutorialChapterTaskRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public TutorialChapterTaskRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public TutorialChapterTask? TutorialChapterTasks(int j) { int o = __p.__offset(4); return o != 0 ? (TutorialChapterTask?)(new TutorialChapterTask().__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb)) : null; }
@@ -23,17 +23,17 @@ public struct TutorialChapterTaskRefData : IFlatbufferObject
 
   public static Offset<TutorialChapterTaskRefData> CreateTutorialChapterTaskRefData(FlatBufferBuilder builder,
       VectorOffset TutorialChapterTasksOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     TutorialChapterTaskRefData.AddTutorialChapterTasks(builder, TutorialChapterTasksOffset);
     return TutorialChapterTaskRefData.EndTutorialChapterTaskRefData(builder);
   }
 
-  public static void StartTutorialChapterTaskRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartTutorialChapterTaskRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddTutorialChapterTasks(FlatBufferBuilder builder, VectorOffset TutorialChapterTasksOffset) { builder.AddOffset(0, TutorialChapterTasksOffset.Value, 0); }
   public static VectorOffset CreateTutorialChapterTasksVector(FlatBufferBuilder builder, Offset<TutorialChapterTask>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartTutorialChapterTasksVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<TutorialChapterTaskRefData> EndTutorialChapterTaskRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<TutorialChapterTaskRefData>(o);
   }
   public static void FinishTutorialChapterTaskRefDataBuffer(FlatBufferBuilder builder, Offset<TutorialChapterTaskRefData> offset) { builder.Finish(offset.Value); }

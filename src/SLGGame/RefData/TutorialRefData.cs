@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 {
 
 using global::System;
-using global::FlatBuffers;
+using global::Google.FlatBuffers;
 
 public struct TutorialRefData : IFlatbufferObject
 {
@@ -14,7 +14,7 @@ public struct TutorialRefData : IFlatbufferObject
   public ByteBuffer ByteBuffer { get { return __p.bb; } }
   public static TutorialRefData GetRootAsTutorialRefData(ByteBuffer _bb) { return GetRootAsTutorialRefData(_bb, new TutorialRefData()); }
   public static TutorialRefData GetRootAsTutorialRefData(ByteBuffer _bb, TutorialRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+  public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
   public TutorialRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public Tutorial? Tutorials(int j) { int o = __p.__offset(4); return o != 0 ? (Tutorial?)(new Tutorial().__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb)) : null; }
@@ -23,17 +23,17 @@ public struct TutorialRefData : IFlatbufferObject
 
   public static Offset<TutorialRefData> CreateTutorialRefData(FlatBufferBuilder builder,
       VectorOffset TutorialsOffset = default(VectorOffset)) {
-    builder.StartObject(1);
+    builder.StartTable(1);
     TutorialRefData.AddTutorials(builder, TutorialsOffset);
     return TutorialRefData.EndTutorialRefData(builder);
   }
 
-  public static void StartTutorialRefData(FlatBufferBuilder builder) { builder.StartObject(1); }
+  public static void StartTutorialRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
   public static void AddTutorials(FlatBufferBuilder builder, VectorOffset TutorialsOffset) { builder.AddOffset(0, TutorialsOffset.Value, 0); }
   public static VectorOffset CreateTutorialsVector(FlatBufferBuilder builder, Offset<Tutorial>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartTutorialsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<TutorialRefData> EndTutorialRefData(FlatBufferBuilder builder) {
-    int o = builder.EndObject();
+    int o = builder.EndTable();
     return new Offset<TutorialRefData>(o);
   }
   public static void FinishTutorialRefDataBuffer(FlatBufferBuilder builder, Offset<TutorialRefData> offset) { builder.Finish(offset.Value); }

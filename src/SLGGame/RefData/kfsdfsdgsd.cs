@@ -8,17 +8,17 @@ namespace SLGGame.RefData
 /// Root of Buff.bytes: a single vector of Buff rows. Getters read straight from the shared
 /// ByteBuffer, and this struct holds only that buffer and a position.
 /// </summary>
-public struct BuffRefData : FlatBuffers.IFlatbufferObject
+public struct BuffRefData : Google.FlatBuffers.IFlatbufferObject
 {
-  private FlatBuffers.Table __p;
-  public FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static BuffRefData GetRootAsBuffRefData(FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffRefData(_bb, new BuffRefData()); }
+  private Google.FlatBuffers.Table __p;
+  public Google.FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
+  public static BuffRefData GetRootAsBuffRefData(Google.FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffRefData(_bb, new BuffRefData()); }
   /// <summary>
   /// The first int at Position is the root table's offset, counted from Position.
   /// </summary>
-  public static BuffRefData GetRootAsBuffRefData(FlatBuffers.ByteBuffer _bb, BuffRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, FlatBuffers.ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
-  public BuffRefData __assign(int _i, FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
+  public static BuffRefData GetRootAsBuffRefData(Google.FlatBuffers.ByteBuffer _bb, BuffRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+  public void __init(int _i, Google.FlatBuffers.ByteBuffer _bb) { __p = new Google.FlatBuffers.Table(_i, _bb); }
+  public BuffRefData __assign(int _i, Google.FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
   /// Each vector element is a 4-byte offset to a row, hence j * 4 followed by __indirect. Null when
@@ -34,32 +34,32 @@ public struct BuffRefData : FlatBuffers.IFlatbufferObject
   /// </summary>
   public SLGGame.RefData.Buff? BuffsByKey(int key) { int o = __p.__offset(4); return o != 0 ? SLGGame.RefData.Buff.__lookup_by_key(__p.__vector(o), key, __p.bb) : null; }
 
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffRefData> CreateBuffRefData(FlatBuffers.FlatBufferBuilder builder,
-      FlatBuffers.VectorOffset BuffsOffset = default(FlatBuffers.VectorOffset)) {
-    builder.StartObject(1);
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffRefData> CreateBuffRefData(Google.FlatBuffers.FlatBufferBuilder builder,
+      Google.FlatBuffers.VectorOffset BuffsOffset = default(Google.FlatBuffers.VectorOffset)) {
+    builder.StartTable(1);
     BuffRefData.AddBuffs(builder, BuffsOffset);
     return BuffRefData.EndBuffRefData(builder);
   }
 
-  public static void StartBuffRefData(FlatBuffers.FlatBufferBuilder builder) { builder.StartObject(1); }
-  public static void AddBuffs(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.VectorOffset BuffsOffset) { builder.AddOffset(0, BuffsOffset.Value, 0); }
+  public static void StartBuffRefData(Google.FlatBuffers.FlatBufferBuilder builder) { builder.StartTable(1); }
+  public static void AddBuffs(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.VectorOffset BuffsOffset) { builder.AddOffset(0, BuffsOffset.Value, 0); }
   /// <summary>
   /// Offsets are added last to first because the builder grows backwards; this keeps data[0] at
   /// index 0.
   /// </summary>
-  public static FlatBuffers.VectorOffset CreateBuffsVector(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<SLGGame.RefData.Buff>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+  public static Google.FlatBuffers.VectorOffset CreateBuffsVector(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<SLGGame.RefData.Buff>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   /// <summary>
   /// Element size 4 and alignment 4: one row offset per element.
   /// </summary>
-  public static void StartBuffsVector(FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffRefData> EndBuffRefData(FlatBuffers.FlatBufferBuilder builder) {
-    int o = builder.EndObject();
-    return new FlatBuffers.Offset<SLGGame.RefData.BuffRefData>(o);
+  public static void StartBuffsVector(Google.FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffRefData> EndBuffRefData(Google.FlatBuffers.FlatBufferBuilder builder) {
+    int o = builder.EndTable();
+    return new Google.FlatBuffers.Offset<SLGGame.RefData.BuffRefData>(o);
   }
   /// <summary>
   /// Finish writes the root offset that GetRootAsBuffRefData reads back.
   /// </summary>
-  public static void FinishBuffRefDataBuffer(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<SLGGame.RefData.BuffRefData> offset) { builder.Finish(offset.Value); }
+  public static void FinishBuffRefDataBuffer(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<SLGGame.RefData.BuffRefData> offset) { builder.Finish(offset.Value); }
 };
 
 
@@ -94,7 +94,7 @@ public class BuffTable : SLGGame.RefData.IRefData
         // ContainsKey returns false.
         if (bytes != null)
         {
-            FlatBuffers.ByteBuffer stream = new FlatBuffers.ByteBuffer(bytes);
+            Google.FlatBuffers.ByteBuffer stream = new Google.FlatBuffers.ByteBuffer(bytes);
             _m_RefData = BuffRefData.GetRootAsBuffRefData(stream);
             var len = Count;
             for (int k = 0; k < len; k++)
@@ -211,14 +211,14 @@ public class BuffTable : SLGGame.RefData.IRefData
 /// <summary>
 /// One BuffEffect row read in place from the buffer: Id, Name, a list of PlayerBuff ints and Time.
 /// </summary>
-public struct BuffEffect : FlatBuffers.IFlatbufferObject
+public struct BuffEffect : Google.FlatBuffers.IFlatbufferObject
 {
-  private FlatBuffers.Table __p;
-  public FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static BuffEffect GetRootAsBuffEffect(FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffEffect(_bb, new BuffEffect()); }
-  public static BuffEffect GetRootAsBuffEffect(FlatBuffers.ByteBuffer _bb, BuffEffect obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, FlatBuffers.ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
-  public BuffEffect __assign(int _i, FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
+  private Google.FlatBuffers.Table __p;
+  public Google.FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
+  public static BuffEffect GetRootAsBuffEffect(Google.FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffEffect(_bb, new BuffEffect()); }
+  public static BuffEffect GetRootAsBuffEffect(Google.FlatBuffers.ByteBuffer _bb, BuffEffect obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+  public void __init(int _i, Google.FlatBuffers.ByteBuffer _bb) { __p = new Google.FlatBuffers.Table(_i, _bb); }
+  public BuffEffect __assign(int _i, Google.FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   /// <summary>
   /// __offset returns 0 when the field is absent from the row's vtable, and the getter then returns
@@ -241,15 +241,15 @@ public struct BuffEffect : FlatBuffers.IFlatbufferObject
   public ArraySegment<byte>? GetPlayerBuffBytes() { return __p.__vector_as_arraysegment(8); }
   public int Time { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffEffect> CreateBuffEffect(FlatBuffers.FlatBufferBuilder builder,
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffEffect> CreateBuffEffect(Google.FlatBuffers.FlatBufferBuilder builder,
       int id = 0,
-      FlatBuffers.StringOffset nameOffset = default(FlatBuffers.StringOffset),
-      FlatBuffers.VectorOffset playerBuffOffset = default(FlatBuffers.VectorOffset),
+      Google.FlatBuffers.StringOffset nameOffset = default(Google.FlatBuffers.StringOffset),
+      Google.FlatBuffers.VectorOffset playerBuffOffset = default(Google.FlatBuffers.VectorOffset),
       int time = 0) {
     // Each Add call passes its own slot index, so call order only changes byte layout, not which
     // field is which. A value equal to its default of 0 is not written, and the reader returns 0
     // for it anyway.
-    builder.StartObject(4);
+    builder.StartTable(4);
     BuffEffect.AddTime(builder, time);
     BuffEffect.AddPlayerBuff(builder, playerBuffOffset);
     BuffEffect.AddName(builder, nameOffset);
@@ -257,20 +257,20 @@ public struct BuffEffect : FlatBuffers.IFlatbufferObject
     return BuffEffect.EndBuffEffect(builder);
   }
 
-  public static void StartBuffEffect(FlatBuffers.FlatBufferBuilder builder) { builder.StartObject(4); }
-  public static void AddId(FlatBuffers.FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-  public static void AddName(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.StringOffset nameOffset) { builder.AddOffset(1, nameOffset.Value, 0); }
-  public static void AddPlayerBuff(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.VectorOffset playerBuffOffset) { builder.AddOffset(2, playerBuffOffset.Value, 0); }
+  public static void StartBuffEffect(Google.FlatBuffers.FlatBufferBuilder builder) { builder.StartTable(4); }
+  public static void AddId(Google.FlatBuffers.FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
+  public static void AddName(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.StringOffset nameOffset) { builder.AddOffset(1, nameOffset.Value, 0); }
+  public static void AddPlayerBuff(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.VectorOffset playerBuffOffset) { builder.AddOffset(2, playerBuffOffset.Value, 0); }
   /// <summary>
   /// The builder writes back to front, so elements are added in reverse to leave data[0] at index
   /// 0.
   /// </summary>
-  public static FlatBuffers.VectorOffset CreatePlayerBuffVector(FlatBuffers.FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartPlayerBuffVector(FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddTime(FlatBuffers.FlatBufferBuilder builder, int time) { builder.AddInt(3, time, 0); }
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffEffect> EndBuffEffect(FlatBuffers.FlatBufferBuilder builder) {
-    int o = builder.EndObject();
-    return new FlatBuffers.Offset<SLGGame.RefData.BuffEffect>(o);
+  public static Google.FlatBuffers.VectorOffset CreatePlayerBuffVector(Google.FlatBuffers.FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static void StartPlayerBuffVector(Google.FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddTime(Google.FlatBuffers.FlatBufferBuilder builder, int time) { builder.AddInt(3, time, 0); }
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffEffect> EndBuffEffect(Google.FlatBuffers.FlatBufferBuilder builder) {
+    int o = builder.EndTable();
+    return new Google.FlatBuffers.Offset<SLGGame.RefData.BuffEffect>(o);
   }
 
   /// <summary>
@@ -278,8 +278,8 @@ public struct BuffEffect : FlatBuffers.IFlatbufferObject
   /// Every row must already be finished in this builder. BuffEffectsByKey only finds rows if the
   /// vector was built this way.
   /// </summary>
-  public static FlatBuffers.VectorOffset CreateSortedVectorOfBuffEffect(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<BuffEffect>[] offsets) {
-    Array.Sort(offsets, (FlatBuffers.Offset<BuffEffect> o1, FlatBuffers.Offset<BuffEffect> o2) => builder.DataBuffer.GetInt(FlatBuffers.Table.__offset(4, o1.Value, builder.DataBuffer)).CompareTo(builder.DataBuffer.GetInt(FlatBuffers.Table.__offset(4, o2.Value, builder.DataBuffer))));
+  public static Google.FlatBuffers.VectorOffset CreateSortedVectorOfBuffEffect(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<BuffEffect>[] offsets) {
+    Array.Sort(offsets, (Google.FlatBuffers.Offset<BuffEffect> o1, Google.FlatBuffers.Offset<BuffEffect> o2) => builder.DataBuffer.GetInt(Google.FlatBuffers.Table.__offset(4, o1.Value, builder.DataBuffer)).CompareTo(builder.DataBuffer.GetInt(Google.FlatBuffers.Table.__offset(4, o2.Value, builder.DataBuffer))));
     return builder.CreateVectorOfTables(offsets);
   }
 
@@ -288,7 +288,7 @@ public struct BuffEffect : FlatBuffers.IFlatbufferObject
   /// CreateSortedVectorOfBuffEffect builds it. In an unsorted vector, existing rows can be missed.
   /// Returns null when no row has the key.
   /// </summary>
-  public static SLGGame.RefData.BuffEffect? __lookup_by_key(int vectorLocation, int key, FlatBuffers.ByteBuffer bb) {
+  public static SLGGame.RefData.BuffEffect? __lookup_by_key(int vectorLocation, int key, Google.FlatBuffers.ByteBuffer bb) {
     // The vector length sits in the 4 bytes just before its first element. Example with ids 3, 7,
     // 9, 12, 20 and key 12: span 5 probes index 2 (9, too small), so start becomes 3 and span 2.
     // It then probes index 4 (20, too big), so span becomes 1. Finally it probes index 3, which
@@ -298,8 +298,8 @@ public struct BuffEffect : FlatBuffers.IFlatbufferObject
     while (span != 0) {
       int middle = span / 2;
       // Each element is a 4-byte offset, and __indirect follows it to the row table.
-      int tableOffset = FlatBuffers.Table.__indirect(vectorLocation + 4 * (start + middle), bb);
-      int comp = bb.GetInt(FlatBuffers.Table.__offset(4, bb.Length - tableOffset, bb)).CompareTo(key);
+      int tableOffset = Google.FlatBuffers.Table.__indirect(vectorLocation + 4 * (start + middle), bb);
+      int comp = bb.GetInt(Google.FlatBuffers.Table.__offset(4, bb.Length - tableOffset, bb)).CompareTo(key);
       if (comp > 0) {
         span = middle;
       } else if (comp < 0) {
@@ -319,35 +319,35 @@ public struct BuffEffect : FlatBuffers.IFlatbufferObject
 /// <summary>
 /// Root of BuffEffect.bytes: a single vector of BuffEffect rows.
 /// </summary>
-public struct BuffEffectRefData : FlatBuffers.IFlatbufferObject
+public struct BuffEffectRefData : Google.FlatBuffers.IFlatbufferObject
 {
-  private FlatBuffers.Table __p;
-  public FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static BuffEffectRefData GetRootAsBuffEffectRefData(FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffEffectRefData(_bb, new BuffEffectRefData()); }
-  public static BuffEffectRefData GetRootAsBuffEffectRefData(FlatBuffers.ByteBuffer _bb, BuffEffectRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, FlatBuffers.ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
-  public BuffEffectRefData __assign(int _i, FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
+  private Google.FlatBuffers.Table __p;
+  public Google.FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
+  public static BuffEffectRefData GetRootAsBuffEffectRefData(Google.FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffEffectRefData(_bb, new BuffEffectRefData()); }
+  public static BuffEffectRefData GetRootAsBuffEffectRefData(Google.FlatBuffers.ByteBuffer _bb, BuffEffectRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+  public void __init(int _i, Google.FlatBuffers.ByteBuffer _bb) { __p = new Google.FlatBuffers.Table(_i, _bb); }
+  public BuffEffectRefData __assign(int _i, Google.FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public SLGGame.RefData.BuffEffect? BuffEffects(int j) { int o = __p.__offset(4); return o != 0 ? (SLGGame.RefData.BuffEffect?)(new SLGGame.RefData.BuffEffect()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
   public int BuffEffectsLength { get { int o = __p.__offset(4); return o != 0 ? __p.__vector_len(o) : 0; } }
   public SLGGame.RefData.BuffEffect? BuffEffectsByKey(int key) { int o = __p.__offset(4); return o != 0 ? SLGGame.RefData.BuffEffect.__lookup_by_key(__p.__vector(o), key, __p.bb) : null; }
 
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffEffectRefData> CreateBuffEffectRefData(FlatBuffers.FlatBufferBuilder builder,
-      FlatBuffers.VectorOffset BuffEffectsOffset = default(FlatBuffers.VectorOffset)) {
-    builder.StartObject(1);
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffEffectRefData> CreateBuffEffectRefData(Google.FlatBuffers.FlatBufferBuilder builder,
+      Google.FlatBuffers.VectorOffset BuffEffectsOffset = default(Google.FlatBuffers.VectorOffset)) {
+    builder.StartTable(1);
     BuffEffectRefData.AddBuffEffects(builder, BuffEffectsOffset);
     return BuffEffectRefData.EndBuffEffectRefData(builder);
   }
 
-  public static void StartBuffEffectRefData(FlatBuffers.FlatBufferBuilder builder) { builder.StartObject(1); }
-  public static void AddBuffEffects(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.VectorOffset BuffEffectsOffset) { builder.AddOffset(0, BuffEffectsOffset.Value, 0); }
-  public static FlatBuffers.VectorOffset CreateBuffEffectsVector(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<SLGGame.RefData.BuffEffect>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
-  public static void StartBuffEffectsVector(FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffEffectRefData> EndBuffEffectRefData(FlatBuffers.FlatBufferBuilder builder) {
-    int o = builder.EndObject();
-    return new FlatBuffers.Offset<SLGGame.RefData.BuffEffectRefData>(o);
+  public static void StartBuffEffectRefData(Google.FlatBuffers.FlatBufferBuilder builder) { builder.StartTable(1); }
+  public static void AddBuffEffects(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.VectorOffset BuffEffectsOffset) { builder.AddOffset(0, BuffEffectsOffset.Value, 0); }
+  public static Google.FlatBuffers.VectorOffset CreateBuffEffectsVector(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<SLGGame.RefData.BuffEffect>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+  public static void StartBuffEffectsVector(Google.FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffEffectRefData> EndBuffEffectRefData(Google.FlatBuffers.FlatBufferBuilder builder) {
+    int o = builder.EndTable();
+    return new Google.FlatBuffers.Offset<SLGGame.RefData.BuffEffectRefData>(o);
   }
-  public static void FinishBuffEffectRefDataBuffer(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<SLGGame.RefData.BuffEffectRefData> offset) { builder.Finish(offset.Value); }
+  public static void FinishBuffEffectRefDataBuffer(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<SLGGame.RefData.BuffEffectRefData> offset) { builder.Finish(offset.Value); }
 };
 
 
@@ -376,7 +376,7 @@ public class BuffEffectTable : SLGGame.RefData.IRefData
         var bytes = CLRefDataModule.GetFlatBuffersData(dataFile);
         if (bytes != null)
         {
-            FlatBuffers.ByteBuffer stream = new FlatBuffers.ByteBuffer(bytes);
+            Google.FlatBuffers.ByteBuffer stream = new Google.FlatBuffers.ByteBuffer(bytes);
             _m_RefData = BuffEffectRefData.GetRootAsBuffEffectRefData(stream);
             var len = Count;
             for (int k = 0; k < len; k++)
@@ -471,14 +471,14 @@ public class BuffEffectTable : SLGGame.RefData.IRefData
 /// <summary>
 /// One BuffIcon row: Id, an addition type and an inline resource struct.
 /// </summary>
-public struct BuffIcon : FlatBuffers.IFlatbufferObject
+public struct BuffIcon : Google.FlatBuffers.IFlatbufferObject
 {
-  private FlatBuffers.Table __p;
-  public FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static BuffIcon GetRootAsBuffIcon(FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffIcon(_bb, new BuffIcon()); }
-  public static BuffIcon GetRootAsBuffIcon(FlatBuffers.ByteBuffer _bb, BuffIcon obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, FlatBuffers.ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
-  public BuffIcon __assign(int _i, FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
+  private Google.FlatBuffers.Table __p;
+  public Google.FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
+  public static BuffIcon GetRootAsBuffIcon(Google.FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffIcon(_bb, new BuffIcon()); }
+  public static BuffIcon GetRootAsBuffIcon(Google.FlatBuffers.ByteBuffer _bb, BuffIcon obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+  public void __init(int _i, Google.FlatBuffers.ByteBuffer _bb) { __p = new Google.FlatBuffers.Table(_i, _bb); }
+  public BuffIcon __assign(int _i, Google.FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   /// <summary>
@@ -491,24 +491,24 @@ public struct BuffIcon : FlatBuffers.IFlatbufferObject
   /// </summary>
   public SLGGame.RefData.StructCommonResource? BuffIconIndex { get { int o = __p.__offset(8); return o != 0 ? (SLGGame.RefData.StructCommonResource?)(new SLGGame.RefData.StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; } }
 
-  public static void StartBuffIcon(FlatBuffers.FlatBufferBuilder builder) { builder.StartObject(3); }
-  public static void AddId(FlatBuffers.FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-  public static void AddBuffIconAdditionType(FlatBuffers.FlatBufferBuilder builder, EnumBuffAdditionType buffIconAdditionType) { builder.AddSbyte(1, (sbyte)buffIconAdditionType, 0); }
+  public static void StartBuffIcon(Google.FlatBuffers.FlatBufferBuilder builder) { builder.StartTable(3); }
+  public static void AddId(Google.FlatBuffers.FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
+  public static void AddBuffIconAdditionType(Google.FlatBuffers.FlatBufferBuilder builder, EnumBuffAdditionType buffIconAdditionType) { builder.AddSbyte(1, (sbyte)buffIconAdditionType, 0); }
   /// <summary>
   /// The struct has to be written while this row is open, directly before this call, because
   /// structs live inside the row.
   /// </summary>
-  public static void AddBuffIconIndex(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<SLGGame.RefData.StructCommonResource> buffIconIndexOffset) { builder.AddStruct(2, buffIconIndexOffset.Value, 0); }
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffIcon> EndBuffIcon(FlatBuffers.FlatBufferBuilder builder) {
-    int o = builder.EndObject();
-    return new FlatBuffers.Offset<SLGGame.RefData.BuffIcon>(o);
+  public static void AddBuffIconIndex(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<SLGGame.RefData.StructCommonResource> buffIconIndexOffset) { builder.AddStruct(2, buffIconIndexOffset.Value, 0); }
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffIcon> EndBuffIcon(Google.FlatBuffers.FlatBufferBuilder builder) {
+    int o = builder.EndTable();
+    return new Google.FlatBuffers.Offset<SLGGame.RefData.BuffIcon>(o);
   }
 
   /// <summary>
   /// Same ordering rule as CreateSortedVectorOfBuffEffect; BuffIconsByKey relies on it.
   /// </summary>
-  public static FlatBuffers.VectorOffset CreateSortedVectorOfBuffIcon(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<BuffIcon>[] offsets) {
-    Array.Sort(offsets, (FlatBuffers.Offset<BuffIcon> o1, FlatBuffers.Offset<BuffIcon> o2) => builder.DataBuffer.GetInt(FlatBuffers.Table.__offset(4, o1.Value, builder.DataBuffer)).CompareTo(builder.DataBuffer.GetInt(FlatBuffers.Table.__offset(4, o2.Value, builder.DataBuffer))));
+  public static Google.FlatBuffers.VectorOffset CreateSortedVectorOfBuffIcon(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<BuffIcon>[] offsets) {
+    Array.Sort(offsets, (Google.FlatBuffers.Offset<BuffIcon> o1, Google.FlatBuffers.Offset<BuffIcon> o2) => builder.DataBuffer.GetInt(Google.FlatBuffers.Table.__offset(4, o1.Value, builder.DataBuffer)).CompareTo(builder.DataBuffer.GetInt(Google.FlatBuffers.Table.__offset(4, o2.Value, builder.DataBuffer))));
     return builder.CreateVectorOfTables(offsets);
   }
 
@@ -516,13 +516,13 @@ public struct BuffIcon : FlatBuffers.IFlatbufferObject
   /// Same search as BuffEffect.__lookup_by_key, and the rows must be sorted by Id ascending in the
   /// same way.
   /// </summary>
-  public static SLGGame.RefData.BuffIcon? __lookup_by_key(int vectorLocation, int key, FlatBuffers.ByteBuffer bb) {
+  public static SLGGame.RefData.BuffIcon? __lookup_by_key(int vectorLocation, int key, Google.FlatBuffers.ByteBuffer bb) {
     int span = bb.GetInt(vectorLocation - 4);
     int start = 0;
     while (span != 0) {
       int middle = span / 2;
-      int tableOffset = FlatBuffers.Table.__indirect(vectorLocation + 4 * (start + middle), bb);
-      int comp = bb.GetInt(FlatBuffers.Table.__offset(4, bb.Length - tableOffset, bb)).CompareTo(key);
+      int tableOffset = Google.FlatBuffers.Table.__indirect(vectorLocation + 4 * (start + middle), bb);
+      int comp = bb.GetInt(Google.FlatBuffers.Table.__offset(4, bb.Length - tableOffset, bb)).CompareTo(key);
       if (comp > 0) {
         span = middle;
       } else if (comp < 0) {
@@ -541,35 +541,35 @@ public struct BuffIcon : FlatBuffers.IFlatbufferObject
 /// <summary>
 /// Root of BuffIcon.bytes: a single vector of BuffIcon rows.
 /// </summary>
-public struct BuffIconRefData : FlatBuffers.IFlatbufferObject
+public struct BuffIconRefData : Google.FlatBuffers.IFlatbufferObject
 {
-  private FlatBuffers.Table __p;
-  public FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
-  public static BuffIconRefData GetRootAsBuffIconRefData(FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffIconRefData(_bb, new BuffIconRefData()); }
-  public static BuffIconRefData GetRootAsBuffIconRefData(FlatBuffers.ByteBuffer _bb, BuffIconRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-  public void __init(int _i, FlatBuffers.ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
-  public BuffIconRefData __assign(int _i, FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
+  private Google.FlatBuffers.Table __p;
+  public Google.FlatBuffers.ByteBuffer ByteBuffer { get { return __p.bb; } }
+  public static BuffIconRefData GetRootAsBuffIconRefData(Google.FlatBuffers.ByteBuffer _bb) { return GetRootAsBuffIconRefData(_bb, new BuffIconRefData()); }
+  public static BuffIconRefData GetRootAsBuffIconRefData(Google.FlatBuffers.ByteBuffer _bb, BuffIconRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+  public void __init(int _i, Google.FlatBuffers.ByteBuffer _bb) { __p = new Google.FlatBuffers.Table(_i, _bb); }
+  public BuffIconRefData __assign(int _i, Google.FlatBuffers.ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public SLGGame.RefData.BuffIcon? BuffIcons(int j) { int o = __p.__offset(4); return o != 0 ? (SLGGame.RefData.BuffIcon?)(new SLGGame.RefData.BuffIcon()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
   public int BuffIconsLength { get { int o = __p.__offset(4); return o != 0 ? __p.__vector_len(o) : 0; } }
   public SLGGame.RefData.BuffIcon? BuffIconsByKey(int key) { int o = __p.__offset(4); return o != 0 ? SLGGame.RefData.BuffIcon.__lookup_by_key(__p.__vector(o), key, __p.bb) : null; }
 
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffIconRefData> CreateBuffIconRefData(FlatBuffers.FlatBufferBuilder builder,
-      FlatBuffers.VectorOffset BuffIconsOffset = default(FlatBuffers.VectorOffset)) {
-    builder.StartObject(1);
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffIconRefData> CreateBuffIconRefData(Google.FlatBuffers.FlatBufferBuilder builder,
+      Google.FlatBuffers.VectorOffset BuffIconsOffset = default(Google.FlatBuffers.VectorOffset)) {
+    builder.StartTable(1);
     BuffIconRefData.AddBuffIcons(builder, BuffIconsOffset);
     return BuffIconRefData.EndBuffIconRefData(builder);
   }
 
-  public static void StartBuffIconRefData(FlatBuffers.FlatBufferBuilder builder) { builder.StartObject(1); }
-  public static void AddBuffIcons(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.VectorOffset BuffIconsOffset) { builder.AddOffset(0, BuffIconsOffset.Value, 0); }
-  public static FlatBuffers.VectorOffset CreateBuffIconsVector(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<SLGGame.RefData.BuffIcon>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
-  public static void StartBuffIconsVector(FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static FlatBuffers.Offset<SLGGame.RefData.BuffIconRefData> EndBuffIconRefData(FlatBuffers.FlatBufferBuilder builder) {
-    int o = builder.EndObject();
-    return new FlatBuffers.Offset<SLGGame.RefData.BuffIconRefData>(o);
+  public static void StartBuffIconRefData(Google.FlatBuffers.FlatBufferBuilder builder) { builder.StartTable(1); }
+  public static void AddBuffIcons(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.VectorOffset BuffIconsOffset) { builder.AddOffset(0, BuffIconsOffset.Value, 0); }
+  public static Google.FlatBuffers.VectorOffset CreateBuffIconsVector(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<SLGGame.RefData.BuffIcon>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+  public static void StartBuffIconsVector(Google.FlatBuffers.FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static Google.FlatBuffers.Offset<SLGGame.RefData.BuffIconRefData> EndBuffIconRefData(Google.FlatBuffers.FlatBufferBuilder builder) {
+    int o = builder.EndTable();
+    return new Google.FlatBuffers.Offset<SLGGame.RefData.BuffIconRefData>(o);
   }
-  public static void FinishBuffIconRefDataBuffer(FlatBuffers.FlatBufferBuilder builder, FlatBuffers.Offset<SLGGame.RefData.BuffIconRefData> offset) { builder.Finish(offset.Value); }
+  public static void FinishBuffIconRefDataBuffer(Google.FlatBuffers.FlatBufferBuilder builder, Google.FlatBuffers.Offset<SLGGame.RefData.BuffIconRefData> offset) { builder.Finish(offset.Value); }
 };
 
 
@@ -597,7 +597,7 @@ public class BuffIconTable : SLGGame.RefData.IRefData
         var bytes = CLRefDataModule.GetFlatBuffersData(dataFile);
         if (bytes != null)
         {
-            FlatBuffers.ByteBuffer stream = new FlatBuffers.ByteBuffer(bytes);
+            Google.FlatBuffers.ByteBuffer stream = new Google.FlatBuffers.ByteBuffer(bytes);
             _m_RefData = BuffIconRefData.GetRootAsBuffIconRefData(stream);
             var len = Count;
             for (int k = 0; k < len; k++)

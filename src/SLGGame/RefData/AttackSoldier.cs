@@ -1,0 +1,135 @@
+using System.Collections.Generic;
+using Google.FlatBuffers;
+using UnityEngine;
+
+namespace SLGGame.RefData
+{
+
+  public struct AttackSoldier : IFlatbufferObject
+  {
+    private Table __p;
+    public ByteBuffer ByteBuffer { get { return __p.bb; } }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+    public AttackSoldier __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+    public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int SoldierID { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+
+    public static Offset<AttackSoldier> CreateAttackSoldier(FlatBufferBuilder builder,
+        int Id = 0,
+        int SoldierID = 0) {
+      builder.StartTable(2);
+      AttackSoldier.AddSoldierID(builder, SoldierID);
+      AttackSoldier.AddId(builder, Id);
+      return AttackSoldier.EndAttackSoldier(builder);
+    }
+
+    public static void StartAttackSoldier(FlatBufferBuilder builder) { builder.StartTable(2); }
+    public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
+    public static void AddSoldierID(FlatBufferBuilder builder, int soldierID) { builder.AddInt(1, soldierID, 0); }
+    public static Offset<AttackSoldier> EndAttackSoldier(FlatBufferBuilder builder) {
+      int o = builder.EndTable();
+      return new Offset<AttackSoldier>(o);
+    }
+  };
+
+  public struct AttackSoldierRefData : IFlatbufferObject
+  {
+    private Table __p;
+    public ByteBuffer ByteBuffer { get { return __p.bb; } }
+    public static AttackSoldierRefData GetRootAsAttackSoldierRefData(ByteBuffer _bb) { return GetRootAsAttackSoldierRefData(_bb, new AttackSoldierRefData()); }
+    public static AttackSoldierRefData GetRootAsAttackSoldierRefData(ByteBuffer _bb, AttackSoldierRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+    public AttackSoldierRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+    public AttackSoldier? AttackSoldiers(int j) { int o = __p.__offset(4); return o != 0 ? (AttackSoldier?)(new AttackSoldier()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
+    public int AttackSoldiersLength { get { int o = __p.__offset(4); return o != 0 ? __p.__vector_len(o) : 0; } }
+
+    public static Offset<AttackSoldierRefData> CreateAttackSoldierRefData(FlatBufferBuilder builder,
+        VectorOffset AttackSoldiersOffset = default(VectorOffset)) {
+      builder.StartTable(1);
+      AttackSoldierRefData.AddAttackSoldiers(builder, AttackSoldiersOffset);
+      return AttackSoldierRefData.EndAttackSoldierRefData(builder);
+    }
+
+    public static void StartAttackSoldierRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
+    public static void AddAttackSoldiers(FlatBufferBuilder builder, VectorOffset AttackSoldiersOffset) { builder.AddOffset(0, AttackSoldiersOffset.Value, 0); }
+    public static VectorOffset CreateAttackSoldiersVector(FlatBufferBuilder builder, Offset<AttackSoldier>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+    public static void StartAttackSoldiersVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+    public static Offset<AttackSoldierRefData> EndAttackSoldierRefData(FlatBufferBuilder builder) {
+      int o = builder.EndTable();
+      return new Offset<AttackSoldierRefData>(o);
+    }
+    public static void FinishAttackSoldierRefDataBuffer(FlatBufferBuilder builder, Offset<AttackSoldierRefData> offset) { builder.Finish(offset.Value); }
+  };
+
+  /// <summary>
+  /// Static lookup over AttackSoldier.bytes. The instance exists only to hand this table to
+  /// CLRefDataModule, whose Init makes it read its rows.
+  /// </summary>
+  public class AttackSoldierTable : IRefData
+  {
+    static string dataFile = "AttackSoldier.bytes";
+    static AttackSoldierRefData _m_RefData;
+    static AttackSoldier _m_FakeData;
+    static AttackSoldierTable _m_instace;
+
+    public static int Count
+    {
+      get
+      {
+        if (_m_RefData.ByteBuffer != null)
+          return _m_RefData.AttackSoldiersLength;
+
+        return 0;
+      }
+    }
+
+    public static AttackSoldier AttackSoldiers(int _index)
+    {
+      if (_m_RefData.ByteBuffer != null && _index < _m_RefData.AttackSoldiersLength)
+      {
+        AttackSoldier? _struct = _m_RefData.AttackSoldiers(_index);
+        if (_struct.HasValue)
+          return _struct.Value;
+      }
+
+      Debug.LogErrorFormat(" 下标 = {0} 的数据不存在", _index);
+      return FakeData();
+    }
+
+    /// <summary>
+    /// Row 0 stands in for a missing row, as in the other tables.
+    /// </summary>
+    static AttackSoldier FakeData()
+    {
+      if (_m_FakeData.ByteBuffer != null)
+        return _m_FakeData;
+
+      _m_FakeData = _m_RefData.AttackSoldiers(0).Value;
+      return _m_FakeData;
+    }
+
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
+    public static void Register()
+    {
+      _m_instace = new AttackSoldierTable();
+      CLRefDataModule.AddRefData(_m_instace);
+    }
+
+    static void LoadData()
+    {
+      byte[] _data = CLRefDataModule.GetFlatBuffersData(dataFile);
+      if (_data != null)
+      {
+        _m_RefData = AttackSoldierRefData.GetRootAsAttackSoldierRefData(new ByteBuffer(_data));
+      }
+    }
+
+    public void Init()
+    {
+      LoadData();
+    }
+  }
+
+}

@@ -1,0 +1,10 @@
+namespace SLGGame.RefData
+{
+	public enum EnumETRelationType : sbyte
+	{
+		ALLY ,// = 0
+		ENEMY ,// = 1
+		SELF ,// = 2
+		SELFALLY ,// = 3
+	}
+}

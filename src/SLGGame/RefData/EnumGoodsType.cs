@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumGoodsType : sbyte
+	{
+		Other ,// = 0
+	}
+}

@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumGrandMapTitleType : sbyte
+	{
+		Personal ,// = 0
+	}
+}

@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumMapElement : sbyte
+	{
+		None ,// = 0
+	}
+}

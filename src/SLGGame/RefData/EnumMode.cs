@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumMode : sbyte
+	{
+		None ,// = 0
+	}
+}

@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumMonsterType : sbyte
+	{
+		None ,// = 0
+	}
+}

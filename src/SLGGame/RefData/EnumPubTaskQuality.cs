@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumPubTaskQuality : sbyte
+	{
+		None ,// = 0
+	}
+}

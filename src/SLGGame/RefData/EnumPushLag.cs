@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumPushLag : sbyte
+	{
+		None ,// = 0
+	}
+}

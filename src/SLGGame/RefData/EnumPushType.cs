@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumPushType : sbyte
+	{
+		None ,// = 0
+	}
+}

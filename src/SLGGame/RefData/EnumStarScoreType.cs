@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumStarScoreType : sbyte
+	{
+		LevelB3 ,// = 0
+	}
+}

@@ -1,0 +1,70 @@
+namespace SLGGame.RefData
+{
+	public enum EnumTaskType : sbyte
+	{
+		None ,// = 0
+		SingleBuildingUpgrade ,// = 1
+		OrdnanceStudy ,// = 2
+		AstrologyStudy ,// = 3
+		DevelopmentScience ,// = 4
+		PassLevel ,// = 5
+		SweepLevelTimes ,// = 6
+		MultipleBuildingsUpgrade ,// = 7
+		HeroGatherQuality ,// = 8
+		KillAssignWildMonsterTimes ,// = 9
+		PassLevelTimes ,// = 10
+		ResourceGather ,// = 11
+		GatherAssignWildResource ,// = 12
+		HeroShopBuy ,// = 13
+		RecruitSoldier ,// = 14
+		RecruitMagicSoldier ,// = 15
+		DiamondDraw ,// = 16
+		EquipmentQuality ,// = 17
+		TreasureQuality ,// = 18
+		WearEquipment ,// = 19
+		HeroGather ,// = 20
+		HeroUpgrade ,// = 21
+		HeroRiseStar ,// = 22
+		HeroRiseStage ,// = 23
+		ForgeMaster ,// = 24
+		EquipmentResonanceLevel ,// = 25
+		MosaicRune ,// = 26
+		KillWildMonsterTimes ,// = 27
+		AttackPlayerCity ,// = 28
+		GatherWildResource ,// = 29
+		GatherAssignWildResourceFrequency ,// = 30
+		GatherCityResource ,// = 31
+		CureSoldier ,// = 32
+		CastleAppointment ,// = 33
+		ArenaChallenge ,// = 34
+		ArenaRanking ,// = 35
+		JoinLegion ,// = 36
+		PubTask ,// = 37
+		PubTaskFrequency ,// = 38
+		RefreshPubTask ,// = 39
+		Legiondonate ,// = 40
+		HelpAccelerate ,// = 41
+		AttackCity ,// = 42
+		EconomicsTalentUp ,// = 43
+		StrategyTalentUp ,// = 44
+		MovedCity ,// = 45
+		PowerfulMax ,// = 46
+		EudallordBuff ,// = 47
+		StrengthMax ,// = 48
+		HeroLineUp ,// = 49
+		GarrisonWall ,// = 50
+		CheckBattlefieldReport ,// = 51
+		UseArmisticeItem ,// = 52
+		KillLevelWildMonsterTimes ,// = 53
+		ArbitrarilyOrdnanceStudy ,// = 54
+		ArbitrarilyAstrologyStudy ,// = 55
+		WearAstrology ,// = 56
+		UnlockGround ,// = 57
+		SpecialBuildingUpgrade ,// = 58
+		RecruitAllSoldier ,// = 59
+		VisitTimes ,// = 60
+		CaptureVillage ,// = 61
+		CaptureTown ,// = 62
+		FortifiedArmsToLevelTwo ,// = 63
+	}
+}

@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumUIType : sbyte
+	{
+		None ,// = 0
+	}
+}

@@ -1,0 +1,7 @@
+namespace SLGGame.RefData
+{
+	public enum EnumUnlockType : sbyte
+	{
+		None ,// = 0
+	}
+}

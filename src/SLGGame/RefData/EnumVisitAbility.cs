@@ -1,0 +1,6 @@
+namespace SLGGame.RefData
+{
+	public enum EnumVisitAbility : sbyte
+	{
+	}
+}

@@ -1,0 +1,72 @@
+using Google.FlatBuffers;
+
+namespace SLGGame.RefData
+{
+
+  public struct MasterSkillDoc : IFlatbufferObject
+  {
+    private Table __p;
+    public ByteBuffer ByteBuffer { get { return __p.bb; } }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+    public MasterSkillDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+    public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int ScienceId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int ScienceLv { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public EnumSciencePlusType SciencePlusType { get { int o = __p.__offset(10); return o != 0 ? (EnumSciencePlusType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumSciencePlusType.None; } }
+
+    public static Offset<MasterSkillDoc> CreateMasterSkillDoc(FlatBufferBuilder builder,
+        int Id = 0,
+        int ScienceId = 0,
+        int ScienceLv = 0,
+        EnumSciencePlusType SciencePlusType = EnumSciencePlusType.None) {
+      builder.StartTable(4);
+      MasterSkillDoc.AddScienceLv(builder, ScienceLv);
+      MasterSkillDoc.AddScienceId(builder, ScienceId);
+      MasterSkillDoc.AddId(builder, Id);
+      MasterSkillDoc.AddSciencePlusType(builder, SciencePlusType);
+      return MasterSkillDoc.EndMasterSkillDoc(builder);
+    }
+
+    public static void StartMasterSkillDoc(FlatBufferBuilder builder) { builder.StartTable(4); }
+    public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
+    public static void AddScienceId(FlatBufferBuilder builder, int scienceId) { builder.AddInt(1, scienceId, 0); }
+    public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(2, scienceLv, 0); }
+    public static void AddSciencePlusType(FlatBufferBuilder builder, EnumSciencePlusType sciencePlusType) { builder.AddSbyte(3, (sbyte)sciencePlusType, 0); }
+    public static Offset<MasterSkillDoc> EndMasterSkillDoc(FlatBufferBuilder builder) {
+      int o = builder.EndTable();
+      return new Offset<MasterSkillDoc>(o);
+    }
+  };
+
+  public struct MasterSkillDocRefData : IFlatbufferObject
+  {
+    private Table __p;
+    public ByteBuffer ByteBuffer { get { return __p.bb; } }
+    public static MasterSkillDocRefData GetRootAsMasterSkillDocRefData(ByteBuffer _bb) { return GetRootAsMasterSkillDocRefData(_bb, new MasterSkillDocRefData()); }
+    public static MasterSkillDocRefData GetRootAsMasterSkillDocRefData(ByteBuffer _bb, MasterSkillDocRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+    public MasterSkillDocRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+    public MasterSkillDoc? MasterSkillDocs(int j) { int o = __p.__offset(4); return o != 0 ? (MasterSkillDoc?)(new MasterSkillDoc()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
+    public int MasterSkillDocsLength { get { int o = __p.__offset(4); return o != 0 ? __p.__vector_len(o) : 0; } }
+
+    public static Offset<MasterSkillDocRefData> CreateMasterSkillDocRefData(FlatBufferBuilder builder,
+        VectorOffset MasterSkillDocsOffset = default(VectorOffset)) {
+      builder.StartTable(1);
+      MasterSkillDocRefData.AddMasterSkillDocs(builder, MasterSkillDocsOffset);
+      return MasterSkillDocRefData.EndMasterSkillDocRefData(builder);
+    }
+
+    public static void StartMasterSkillDocRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
+    public static void AddMasterSkillDocs(FlatBufferBuilder builder, VectorOffset MasterSkillDocsOffset) { builder.AddOffset(0, MasterSkillDocsOffset.Value, 0); }
+    public static VectorOffset CreateMasterSkillDocsVector(FlatBufferBuilder builder, Offset<MasterSkillDoc>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+    public static void StartMasterSkillDocsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+    public static Offset<MasterSkillDocRefData> EndMasterSkillDocRefData(FlatBufferBuilder builder) {
+      int o = builder.EndTable();
+      return new Offset<MasterSkillDocRefData>(o);
+    }
+    public static void FinishMasterSkillDocRefDataBuffer(FlatBufferBuilder builder, Offset<MasterSkillDocRefData> offset) { builder.Finish(offset.Value); }
+  };
+
+}

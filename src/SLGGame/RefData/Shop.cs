@@ -1,0 +1,162 @@
+using System.Collections.Generic;
+using Google.FlatBuffers;
+using UnityEngine;
+
+namespace SLGGame.RefData
+{
+
+  public struct Shop : IFlatbufferObject
+  {
+    private Table __p;
+    public ByteBuffer ByteBuffer { get { return __p.bb; } }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+    public Shop __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+    public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public string Name { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+    public EnumShopType ShopType { get { int o = __p.__offset(8); return o != 0 ? (EnumShopType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumShopType.Mystery; } }
+
+    public static Offset<Shop> CreateShop(FlatBufferBuilder builder,
+        int Id = 0,
+        StringOffset NameOffset = default(StringOffset),
+        EnumShopType ShopType = EnumShopType.Mystery) {
+      builder.StartTable(3);
+      Shop.AddName(builder, NameOffset);
+      Shop.AddId(builder, Id);
+      Shop.AddShopType(builder, ShopType);
+      return Shop.EndShop(builder);
+    }
+
+    public static void StartShop(FlatBufferBuilder builder) { builder.StartTable(3); }
+    public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(1, NameOffset.Value, 0); }
+    public static void AddShopType(FlatBufferBuilder builder, EnumShopType shopType) { builder.AddSbyte(2, (sbyte)shopType, 0); }
+    public static Offset<Shop> EndShop(FlatBufferBuilder builder) {
+      int o = builder.EndTable();
+      return new Offset<Shop>(o);
+    }
+  };
+
+  public struct ShopRefData : IFlatbufferObject
+  {
+    private Table __p;
+    public ByteBuffer ByteBuffer { get { return __p.bb; } }
+    public static ShopRefData GetRootAsShopRefData(ByteBuffer _bb) { return GetRootAsShopRefData(_bb, new ShopRefData()); }
+    public static ShopRefData GetRootAsShopRefData(ByteBuffer _bb, ShopRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+    public ShopRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+    public Shop? Shops(int j) { int o = __p.__offset(4); return o != 0 ? (Shop?)(new Shop()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
+    public int ShopsLength { get { int o = __p.__offset(4); return o != 0 ? __p.__vector_len(o) : 0; } }
+
+    public static Offset<ShopRefData> CreateShopRefData(FlatBufferBuilder builder,
+        VectorOffset ShopsOffset = default(VectorOffset)) {
+      builder.StartTable(1);
+      ShopRefData.AddShops(builder, ShopsOffset);
+      return ShopRefData.EndShopRefData(builder);
+    }
+
+    public static void StartShopRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
+    public static void AddShops(FlatBufferBuilder builder, VectorOffset ShopsOffset) { builder.AddOffset(0, ShopsOffset.Value, 0); }
+    public static VectorOffset CreateShopsVector(FlatBufferBuilder builder, Offset<Shop>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+    public static void StartShopsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+    public static Offset<ShopRefData> EndShopRefData(FlatBufferBuilder builder) {
+      int o = builder.EndTable();
+      return new Offset<ShopRefData>(o);
+    }
+    public static void FinishShopRefDataBuffer(FlatBufferBuilder builder, Offset<ShopRefData> offset) { builder.Finish(offset.Value); }
+  };
+
+  /// <summary>
+  /// Static lookup over Shop.bytes. The instance exists only to hand this table to
+  /// CLRefDataModule, whose Init makes it read its rows.
+  /// </summary>
+  public class ShopTable : IRefData
+  {
+    static string dataFile = "Shop.bytes";
+    static ShopRefData _m_RefData;
+    static Shop _m_FakeData;
+    static Dictionary<int, Shop> _DataDic = new Dictionary<int, Shop>();
+    static ShopTable _m_instace;
+
+    public static Shop ShopsByKey(int _key)
+    {
+      if (_m_RefData.ByteBuffer != null && _DataDic.ContainsKey(_key))
+        return _DataDic[_key];
+
+      Debug.LogErrorFormat(" key = {0} 的数据不存在", _key);
+      return FakeData();
+    }
+
+    public static int Count
+    {
+      get
+      {
+        if (_m_RefData.ByteBuffer != null)
+          return _m_RefData.ShopsLength;
+
+        return 0;
+      }
+    }
+
+    public static Shop Shops(int _index)
+    {
+      if (_m_RefData.ByteBuffer != null && _index < _m_RefData.ShopsLength)
+      {
+        Shop? _struct = _m_RefData.Shops(_index);
+        if (_struct.HasValue)
+          return _struct.Value;
+      }
+
+      Debug.LogErrorFormat(" 下标 = {0} 的数据不存在", _index);
+      return FakeData();
+    }
+
+    /// <summary>
+    /// Row 0 stands in for a missing row, as in the other tables.
+    /// </summary>
+    static Shop FakeData()
+    {
+      if (_m_FakeData.ByteBuffer != null)
+        return _m_FakeData;
+
+      _m_FakeData = _m_RefData.Shops(0).Value;
+      return _m_FakeData;
+    }
+
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
+    public static void Register()
+    {
+      _m_instace = new ShopTable();
+      CLRefDataModule.AddRefData(_m_instace);
+    }
+
+    static void LoadData()
+    {
+      byte[] _data = CLRefDataModule.GetFlatBuffersData(dataFile);
+      if (_data != null)
+      {
+        _m_RefData = ShopRefData.GetRootAsShopRefData(new ByteBuffer(_data));
+        int _count = Count;
+        for (int i = 0; i < _count; i++)
+        {
+          Shop _doc = Shops(i);
+          // For duplicate keys the first row in file order wins.
+          if (_DataDic.ContainsKey(_doc.Id))
+          {
+            Debug.LogFormat("{0} Key重复!", _doc.Id);
+            continue;
+          }
+
+          _DataDic.Add(_doc.Id, _doc);
+        }
+      }
+    }
+
+    public void Init()
+    {
+      LoadData();
+    }
+  }
+
+}

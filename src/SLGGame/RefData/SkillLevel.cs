@@ -1,0 +1,207 @@
+using System.Collections.Generic;
+using Google.FlatBuffers;
+using UnityEngine;
+
+namespace SLGGame.RefData
+{
+
+  public struct SkillLevel : IFlatbufferObject
+  {
+    private Table __p;
+    public ByteBuffer ByteBuffer { get { return __p.bb; } }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+    public SkillLevel __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+    public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public float ActionTime { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+    public float CastDistance { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+    public string Desc { get { int o = __p.__offset(10); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+    public string DescArgs(int j) { int o = __p.__offset(12); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
+    public int DescArgsLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public string GrowthDesc { get { int o = __p.__offset(14); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+    public StructCommonResource? Icon(int j) { int o = __p.__offset(16); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+    public int IconLength { get { int o = __p.__offset(16); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public int IntoSkillTriggerEffect(int j) { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+    public int IntoSkillTriggerEffectLength { get { int o = __p.__offset(18); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public int Level { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public string Name { get { int o = __p.__offset(22); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+
+    public static Offset<SkillLevel> CreateSkillLevel(FlatBufferBuilder builder,
+        int Id = 0,
+        float ActionTime = 0.0f,
+        float CastDistance = 0.0f,
+        StringOffset DescOffset = default(StringOffset),
+        VectorOffset DescArgsOffset = default(VectorOffset),
+        StringOffset GrowthDescOffset = default(StringOffset),
+        VectorOffset IconOffset = default(VectorOffset),
+        VectorOffset IntoSkillTriggerEffectOffset = default(VectorOffset),
+        int Level = 0,
+        StringOffset NameOffset = default(StringOffset)) {
+      builder.StartTable(10);
+      SkillLevel.AddName(builder, NameOffset);
+      SkillLevel.AddLevel(builder, Level);
+      SkillLevel.AddIntoSkillTriggerEffect(builder, IntoSkillTriggerEffectOffset);
+      SkillLevel.AddIcon(builder, IconOffset);
+      SkillLevel.AddGrowthDesc(builder, GrowthDescOffset);
+      SkillLevel.AddDescArgs(builder, DescArgsOffset);
+      SkillLevel.AddDesc(builder, DescOffset);
+      SkillLevel.AddCastDistance(builder, CastDistance);
+      SkillLevel.AddActionTime(builder, ActionTime);
+      SkillLevel.AddId(builder, Id);
+      return SkillLevel.EndSkillLevel(builder);
+    }
+
+    public static void StartSkillLevel(FlatBufferBuilder builder) { builder.StartTable(10); }
+    public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
+    public static void AddActionTime(FlatBufferBuilder builder, float actionTime) { builder.AddFloat(1, actionTime, 0.0f); }
+    public static void AddCastDistance(FlatBufferBuilder builder, float castDistance) { builder.AddFloat(2, castDistance, 0.0f); }
+    public static void AddDesc(FlatBufferBuilder builder, StringOffset DescOffset) { builder.AddOffset(3, DescOffset.Value, 0); }
+    public static void AddDescArgs(FlatBufferBuilder builder, VectorOffset DescArgsOffset) { builder.AddOffset(4, DescArgsOffset.Value, 0); }
+    public static VectorOffset CreateDescArgsVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+    public static void StartDescArgsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+    public static void AddGrowthDesc(FlatBufferBuilder builder, StringOffset GrowthDescOffset) { builder.AddOffset(5, GrowthDescOffset.Value, 0); }
+    public static void AddIcon(FlatBufferBuilder builder, VectorOffset IconOffset) { builder.AddOffset(6, IconOffset.Value, 0); }
+    public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+    public static void AddIntoSkillTriggerEffect(FlatBufferBuilder builder, VectorOffset IntoSkillTriggerEffectOffset) { builder.AddOffset(7, IntoSkillTriggerEffectOffset.Value, 0); }
+    public static VectorOffset CreateIntoSkillTriggerEffectVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+    public static void StartIntoSkillTriggerEffectVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+    public static void AddLevel(FlatBufferBuilder builder, int level) { builder.AddInt(8, level, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(9, NameOffset.Value, 0); }
+    public static Offset<SkillLevel> EndSkillLevel(FlatBufferBuilder builder) {
+      int o = builder.EndTable();
+      return new Offset<SkillLevel>(o);
+    }
+  };
+
+  public struct SkillLevelRefData : IFlatbufferObject
+  {
+    private Table __p;
+    public ByteBuffer ByteBuffer { get { return __p.bb; } }
+    public static SkillLevelRefData GetRootAsSkillLevelRefData(ByteBuffer _bb) { return GetRootAsSkillLevelRefData(_bb, new SkillLevelRefData()); }
+    public static SkillLevelRefData GetRootAsSkillLevelRefData(ByteBuffer _bb, SkillLevelRefData obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
+    public SkillLevelRefData __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
+
+    public SkillLevel? SkillLevels(int j) { int o = __p.__offset(4); return o != 0 ? (SkillLevel?)(new SkillLevel()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
+    public int SkillLevelsLength { get { int o = __p.__offset(4); return o != 0 ? __p.__vector_len(o) : 0; } }
+
+    public static Offset<SkillLevelRefData> CreateSkillLevelRefData(FlatBufferBuilder builder,
+        VectorOffset SkillLevelsOffset = default(VectorOffset)) {
+      builder.StartTable(1);
+      SkillLevelRefData.AddSkillLevels(builder, SkillLevelsOffset);
+      return SkillLevelRefData.EndSkillLevelRefData(builder);
+    }
+
+    public static void StartSkillLevelRefData(FlatBufferBuilder builder) { builder.StartTable(1); }
+    public static void AddSkillLevels(FlatBufferBuilder builder, VectorOffset SkillLevelsOffset) { builder.AddOffset(0, SkillLevelsOffset.Value, 0); }
+    public static VectorOffset CreateSkillLevelsVector(FlatBufferBuilder builder, Offset<SkillLevel>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+    public static void StartSkillLevelsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+    public static Offset<SkillLevelRefData> EndSkillLevelRefData(FlatBufferBuilder builder) {
+      int o = builder.EndTable();
+      return new Offset<SkillLevelRefData>(o);
+    }
+    public static void FinishSkillLevelRefDataBuffer(FlatBufferBuilder builder, Offset<SkillLevelRefData> offset) { builder.Finish(offset.Value); }
+  };
+
+  /// <summary>
+  /// Static lookup over SkillLevel.bytes. The instance exists only to hand this table to
+  /// CLRefDataModule, whose Init makes it read its rows.
+  /// </summary>
+  public class SkillLevelTable : IRefData
+  {
+    static string dataFile = "SkillLevel.bytes";
+    static SkillLevelRefData _m_RefData;
+    static SkillLevel _m_FakeData;
+    static Dictionary<int, SkillLevel> _DataDic = new Dictionary<int, SkillLevel>();
+    static SkillLevelTable _m_instace;
+
+    public static bool ContainsKey(int _key)
+    {
+      // Until LoadData succeeds the buffer is null, so every key reports absent.
+      if (_m_RefData.ByteBuffer == null)
+        return false;
+
+      return _DataDic.ContainsKey(_key);
+    }
+
+    public static SkillLevel SkillLevelsByKey(int _key)
+    {
+      if (_m_RefData.ByteBuffer != null && _DataDic.ContainsKey(_key))
+        return _DataDic[_key];
+
+      Debug.LogErrorFormat(" key = {0} 的数据不存在", _key);
+      return FakeData();
+    }
+
+    public static int Count
+    {
+      get
+      {
+        if (_m_RefData.ByteBuffer != null)
+          return _m_RefData.SkillLevelsLength;
+
+        return 0;
+      }
+    }
+
+    public static SkillLevel SkillLevels(int _index)
+    {
+      if (_m_RefData.ByteBuffer != null && _index < _m_RefData.SkillLevelsLength)
+      {
+        SkillLevel? _struct = _m_RefData.SkillLevels(_index);
+        if (_struct.HasValue)
+          return _struct.Value;
+      }
+
+      Debug.LogErrorFormat(" 下标 = {0} 的数据不存在", _index);
+      return FakeData();
+    }
+
+    /// <summary>
+    /// Row 0 stands in for a missing row, as in the other tables.
+    /// </summary>
+    static SkillLevel FakeData()
+    {
+      if (_m_FakeData.ByteBuffer != null)
+        return _m_FakeData;
+
+      _m_FakeData = _m_RefData.SkillLevels(0).Value;
+      return _m_FakeData;
+    }
+
+    [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
+    public static void Register()
+    {
+      _m_instace = new SkillLevelTable();
+      CLRefDataModule.AddRefData(_m_instace);
+    }
+
+    static void LoadData()
+    {
+      byte[] _data = CLRefDataModule.GetFlatBuffersData(dataFile);
+      if (_data != null)
+      {
+        _m_RefData = SkillLevelRefData.GetRootAsSkillLevelRefData(new ByteBuffer(_data));
+        int _count = Count;
+        for (int i = 0; i < _count; i++)
+        {
+          SkillLevel _doc = SkillLevels(i);
+          // For duplicate keys the first row in file order wins.
+          if (_DataDic.ContainsKey(_doc.Id))
+          {
+            Debug.LogFormat("{0} Key重复!", _doc.Id);
+            continue;
+          }
+
+          _DataDic.Add(_doc.Id, _doc);
+        }
+      }
+    }
+
+    public void Init()
+    {
+      LoadData();
+    }
+  }
+
+}
