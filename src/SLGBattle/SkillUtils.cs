@@ -1,5 +1,5 @@
 using Entitas;
-using FlatBuffers;
+using Google.FlatBuffers;
 using SLGGame;
 using SLGGame.RefData;
 using System;
