@@ -1,0 +1,388 @@
+// Generated-style delegate bridges that the first commit calls but does not hold (the Imp numbers
+// missing from DelegateBridge*.cs): signatures from DelegateBridge.37.cs and the hotfix call sites.
+using System;
+using LuaAPI = XLua.LuaDLL.Lua;
+
+namespace XLua
+{
+    public partial class DelegateBridge : DelegateBridgeBase
+    {
+        public void __Gen_Delegate_Imp0()
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public double __Gen_Delegate_Imp1(double p0, double p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushnumber(L, p0);
+                LuaAPI.lua_pushnumber(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                double __gen_ret = LuaAPI.lua_tonumber(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public int __Gen_Delegate_Imp2(int p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.xlua_pushinteger(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                int __gen_ret = LuaAPI.xlua_tointeger(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public string __Gen_Delegate_Imp3()
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                string __gen_ret = LuaAPI.lua_tostring(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public object __Gen_Delegate_Imp5()
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                object __gen_ret = (object)translator.GetObject(L, errFunc + 1, typeof(object));
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public void __Gen_Delegate_Imp6(object p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.PushAny(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp7(int p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.xlua_pushinteger(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp8(bool p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushboolean(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp9(string p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushstring(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp10(double p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushnumber(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp11(float p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushnumber(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public bool __Gen_Delegate_Imp14(int p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.xlua_pushinteger(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                bool __gen_ret = LuaAPI.lua_toboolean(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public int __Gen_Delegate_Imp15(int p0, int p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.xlua_pushinteger(L, p0);
+                LuaAPI.xlua_pushinteger(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                int __gen_ret = LuaAPI.xlua_tointeger(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public void __Gen_Delegate_Imp24(int p0, int p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.xlua_pushinteger(L, p0);
+                LuaAPI.xlua_pushinteger(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public byte[] __Gen_Delegate_Imp26(ref string p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushstring(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 2, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                p0 = LuaAPI.lua_tostring(L, errFunc + 2);
+                byte[] __gen_ret = LuaAPI.lua_tobytes(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public int __Gen_Delegate_Imp27(System.IntPtr p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushlightuserdata(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                int __gen_ret = LuaAPI.xlua_tointeger(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public void __Gen_Delegate_Imp30(System.IAsyncResult p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp32(bool p0, string p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushboolean(L, p0);
+                LuaAPI.lua_pushstring(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public bool __Gen_Delegate_Imp93()
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                bool __gen_ret = LuaAPI.lua_toboolean(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public void __Gen_Delegate_Imp95(byte[] p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp410(object p0, bool p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.PushAny(L, p0);
+                LuaAPI.lua_pushboolean(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+    }
+}
