@@ -80,6 +80,24 @@ namespace XLua
             }
         }
         
+        public UnityEngine.GameObject __Gen_Delegate_Imp4()
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                UnityEngine.GameObject __gen_ret = (UnityEngine.GameObject)translator.GetObject(L, errFunc + 1, typeof(UnityEngine.GameObject));
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
         public object __Gen_Delegate_Imp5()
         {
             lock (luaEnv.luaEnvLock)
@@ -200,6 +218,40 @@ namespace XLua
             }
         }
         
+        public void __Gen_Delegate_Imp12(UnityEngine.Vector2 p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.PushUnityEngineVector2(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp13(UnityEngine.GameObject p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
         public bool __Gen_Delegate_Imp14(int p0)
         {
             lock (luaEnv.luaEnvLock)
@@ -236,6 +288,23 @@ namespace XLua
                 int __gen_ret = LuaAPI.xlua_tointeger(L, errFunc + 1);
                 LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
+            }
+        }
+        
+        public void __Gen_Delegate_Imp16(UnityEngine.Object p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         

@@ -121,6 +121,21 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushUnityEngineColor(RealStatePtr L, UnityEngine.Color val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushUnityEngineVector2(RealStatePtr L, UnityEngine.Vector2 val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushUnityEngineVector3(RealStatePtr L, UnityEngine.Vector3 val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushXLuaGenFlag(RealStatePtr L, GenFlag val)
         {
             PushAny(L, val);

@@ -67,7 +67,7 @@ namespace XLua
         readonly Dictionary<object, int> enumIds = new Dictionary<object, int>();
         readonly Dictionary<Type, int> typeMetaRefs = new Dictionary<Type, int>();
         readonly Dictionary<Type, int> classRefs = new Dictionary<Type, int>();
-        readonly Dictionary<Type, lua_CSFunction> delayWraps = new Dictionary<Type, lua_CSFunction>();
+        readonly Dictionary<Type, Action<IntPtr>> delayWraps = new Dictionary<Type, Action<IntPtr>>();
         readonly Dictionary<Type, Func<int, LuaEnv, LuaBase>> interfaceBridgeCreators = new Dictionary<Type, Func<int, LuaEnv, LuaBase>>();
         readonly Dictionary<int, WeakReference<DelegateBridge>> bridges = new Dictionary<int, WeakReference<DelegateBridge>>();
         int nextBridgeId = 1;
@@ -302,7 +302,7 @@ namespace XLua
 
         bool LoadDelayWrap(IntPtr L, Type type)
         {
-            lua_CSFunction loader;
+            Action<IntPtr> loader;
             if (!delayWraps.TryGetValue(type, out loader))
                 return false;
             delayWraps.Remove(type);
@@ -525,7 +525,7 @@ namespace XLua
 
         // ---- wraps, bridges ----
 
-        public void DelayWrapLoader(Type type, lua_CSFunction loader)
+        public void DelayWrapLoader(Type type, Action<IntPtr> loader)
         {
             delayWraps[type] = loader;
         }
@@ -662,6 +662,8 @@ namespace XLua
                 case LuaTypes.LUA_TLIGHTUSERDATA:
                     return LuaAPI.lua_touserdata(L, index);
                 case LuaTypes.LUA_TFUNCTION:
+                    if (typeof(DelegateBridgeBase).IsAssignableFrom(type))
+                        return GetBridge(L, index);
                     if (typeof(Delegate).IsAssignableFrom(type) && type != typeof(Delegate))
                         return CreateDelegateBridge(L, type, index);
                     LuaAPI.lua_pushvalue(L, index);
@@ -711,7 +713,7 @@ namespace XLua
                 case LuaTypes.LUA_TLIGHTUSERDATA:
                     return type == typeof(IntPtr);
                 case LuaTypes.LUA_TFUNCTION:
-                    return typeof(Delegate).IsAssignableFrom(type) && type != typeof(Delegate) || type == typeof(LuaFunction) || type == typeof(LuaBase);
+                    return typeof(Delegate).IsAssignableFrom(type) && type != typeof(Delegate) || type == typeof(LuaFunction) || type == typeof(LuaBase) || typeof(DelegateBridgeBase).IsAssignableFrom(type);
                 case LuaTypes.LUA_TTABLE:
                     return type == typeof(LuaTable) || type == typeof(LuaBase) || type.IsInterface && interfaceBridgeCreators.ContainsKey(type)
                         || type == typeof(Type) && GetClassType(L, index) != null;

@@ -1,0 +1,92 @@
+using System;
+using UnityEngine;
+using Xunit;
+using XLua;
+using XLua.CSObjectWrap;
+
+/// <summary>Lua to C# through the generated wraps and reflection, C# to Lua through DelegateBridge, hotfix bridges.</summary>
+public class LuaBindingTests
+{
+    static bool registered;
+
+    static LuaEnv NewEnv()
+    {
+        // What XLua_Gen_Initer_Register__ does for every type, for the wrap under test.
+        if (!registered)
+        {
+            registered = true;
+            LuaEnv.AddIniter((env, translator) => translator.DelayWrapLoader(typeof(LuaTypes), XLuaLuaTypesWrap.__Register));
+        }
+        return new LuaEnv();
+    }
+
+    [Fact]
+    public void LuaReadsSetsAndCallsCSharp()
+    {
+        EngineHost.Reset();
+        using (LuaEnv env = NewEnv())
+        {
+            object[] r = env.DoString(@"
+                local T = CS.XLua.LuaTypes
+                local go = CS.UnityEngine.GameObject('first')
+                go.name = 'renamed'
+                go:SetActive(false)
+                return T.LUA_TSTRING, T.__CastFrom('LUA_TTABLE') == T.LUA_TTABLE, T.__CastFrom(6), go.name, go.activeSelf, go");
+            Assert.Equal(LuaTypes.LUA_TSTRING, r[0]);
+            Assert.Equal(true, r[1]);
+            Assert.Equal(LuaTypes.LUA_TFUNCTION, r[2]);
+            Assert.Equal("renamed", r[3]);
+            Assert.Equal(false, r[4]);
+            Assert.Equal("renamed", ((GameObject)r[5]).name);
+
+            LuaException e = Assert.Throws<LuaException>(() => env.DoString("CS.XLua.LuaTypes.__CastFrom('number')"));
+            Assert.Contains("invalid string for XLua.LuaTypes", e.Message);
+            e = Assert.Throws<LuaException>(() => env.DoString("CS.UnityEngine.GameObject('x'):SetActive('yes')"));
+            Assert.Contains("invalid arguments", e.Message);
+            // A C# exception comes back to Lua as an error that pcall catches, and the state stays usable.
+            r = env.DoString("return pcall(CS.System.Int32.Parse, 'x'), 1 + 1");
+            Assert.Equal(false, r[0]);
+            Assert.Equal(2L, r[1]);
+        }
+    }
+
+    [Fact]
+    public void CSharpCallsLuaThroughDelegateBridge()
+    {
+        using (LuaEnv env = NewEnv())
+        {
+            env.DoString("function add(a, b) return a + b end function fail() error('boom') end");
+            DelegateBridge bridge = env.Global.Get<DelegateBridge>("add");
+            bridge.InvokeSessionStart();
+            bridge.InParam(2);
+            bridge.InParam(3);
+            bridge.Invoke(1);
+            Assert.Equal(5, bridge.InvokeSessionEndWithResult<int>());
+
+            Func<int, int, int> add = env.Global.Get<Func<int, int, int>>("add");
+            Assert.Equal(9, add(4, 5));
+            Assert.Same(add, env.Global.Get<Func<int, int, int>>("add"));
+
+            Action fail = env.Global.Get<Action>("fail");
+            LuaException e = Assert.Throws<LuaException>(() => fail());
+            Assert.Contains("boom", e.Message);
+            Assert.Equal(7L, env.DoString("return add(3, 4)")[0]);
+        }
+    }
+
+    [Fact]
+    public void HotfixBridgeSetFromLuaRunsInstead()
+    {
+        using (LuaEnv env = NewEnv())
+        {
+            env.DoString("xlua.hotfix(CS.SLGGame.GUIMonoBlankMask, '.ctor', function(self) constructed = self end)");
+            SLGGame.GUIMonoBlankMask mask = new SLGGame.GUIMonoBlankMask();
+            Assert.Same(mask, env.Global.Get<object>("constructed"));
+
+            env.DoString("constructed = nil xlua.hotfix(CS.SLGGame.GUIMonoBlankMask, '.ctor', nil)");
+            new SLGGame.GUIMonoBlankMask();
+            Assert.Null(env.Global.Get<object>("constructed"));
+            Assert.Throws<LuaException>(() => env.DoString("xlua.hotfix(CS.SLGGame.GUIMonoBlankMask, 'nothing', function() end)"));
+        }
+    }
+}
