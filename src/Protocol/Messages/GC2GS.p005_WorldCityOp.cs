@@ -1,0 +1,390 @@
+// The game protocol's messages in GC2GS.p005_WorldCityOp: ids, fields, getters and setters, and their binary form (ALProtocolBuf).
+using System.Collections.Generic;
+using ALBasicProtocolPack;
+
+namespace GC2GS.p005_WorldCityOp
+{
+    public class GC2GS_005_001_LoadWorldCity : _AALProtocolStructure
+    {
+        public GC2GS_005_001_LoadWorldCity() : base(5, 1) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_002_MoveMyCity : _AALProtocolStructure
+    {
+        public GC2GS_005_002_MoveMyCity() : base(5, 2) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_003_MarchCollection : _AALProtocolStructure
+    {
+        public GC2GS_005_003_MarchCollection() : base(5, 3) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_008_MarchCancle : _AALProtocolStructure
+    {
+        public GC2GS_005_008_MarchCancle() : base(5, 8) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_009_MarchAccelerate : _AALProtocolStructure
+    {
+        public GC2GS_005_009_MarchAccelerate() : base(5, 9) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_010_MarchMoveCityRandom : _AALProtocolStructure
+    {
+        public GC2GS_005_010_MarchMoveCityRandom() : base(5, 10) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_010_MarchMoveCityRandomRes : _AALProtocolStructure
+    {
+        public GC2GS_005_010_MarchMoveCityRandomRes() : base(5, 10) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_011_MarchMonster : _AALProtocolStructure
+    {
+        public GC2GS_005_011_MarchMonster() : base(5, 11) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_017_MarchHitCastle : _AALProtocolStructure
+    {
+        public GC2GS_005_017_MarchHitCastle() : base(5, 17) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_018_MarchGarrison : _AALProtocolStructure
+    {
+        public GC2GS_005_018_MarchGarrison() : base(5, 18) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_019_MarchDetection : _AALProtocolStructure
+    {
+        public GC2GS_005_019_MarchDetection() : base(5, 19) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_024_CityGridAttack : _AALProtocolStructure
+    {
+        public GC2GS_005_024_CityGridAttack() : base(5, 24) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_025_CityGridGarrison : _AALProtocolStructure
+    {
+        public GC2GS_005_025_CityGridGarrison() : base(5, 25) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_026_GetCityGridInfo : _AALProtocolStructure
+    {
+        public GC2GS_005_026_GetCityGridInfo() : base(5, 26) { }
+        private int _m_citySid;
+        public int getCitySid() { return _m_citySid; }
+        public void setCitySid(int _value) { _m_citySid = _value; }
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_citySid); _buf.field(ref _m_index); }
+    }
+
+    public class GC2GS_005_026_GetCityGridInfoRes : _AALProtocolStructure
+    {
+        public GC2GS_005_026_GetCityGridInfoRes() : base(5, 26) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        private string _m_guildName;
+        public string getGuildName() { return _m_guildName; }
+        public void setGuildName(string _value) { _m_guildName = _value; }
+        private string _m_guildCode;
+        public string getGuildCode() { return _m_guildCode; }
+        public void setGuildCode(string _value) { _m_guildCode = _value; }
+        private int _m_npcRemain;
+        public int getNpcRemain() { return _m_npcRemain; }
+        public void setNpcRemain(int _value) { _m_npcRemain = _value; }
+        private List<global::GC2GS.GC2GS_WorldCityGridGarrisonUser> _m_garrisonList = new List<global::GC2GS.GC2GS_WorldCityGridGarrisonUser>();
+        public List<global::GC2GS.GC2GS_WorldCityGridGarrisonUser> getGarrisonList() { return _m_garrisonList; }
+        public void setGarrisonList(List<global::GC2GS.GC2GS_WorldCityGridGarrisonUser> _value) { _m_garrisonList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); _buf.field(ref _m_guildName); _buf.field(ref _m_guildCode); _buf.field(ref _m_npcRemain); _buf.field(ref _m_garrisonList); }
+    }
+
+    public class GC2GS_005_027_CityGridInfoNotice : _AALProtocolStructure
+    {
+        public GC2GS_005_027_CityGridInfoNotice() : base(5, 27) { }
+        private long _m_ownGuildId;
+        public long getOwnGuildId() { return _m_ownGuildId; }
+        public void setOwnGuildId(long _value) { _m_ownGuildId = _value; }
+        private int _m_garrisonCount;
+        public int getGarrisonCount() { return _m_garrisonCount; }
+        public void setGarrisonCount(int _value) { _m_garrisonCount = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_ownGuildId); _buf.field(ref _m_garrisonCount); }
+    }
+
+    public class GC2GS_005_029_CityStateNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_005_029_CityStateNoticeRes() : base(5, 29) { }
+        private int _m_state;
+        public int getState() { return _m_state; }
+        public void setState(int _value) { _m_state = _value; }
+        private int _m_remainSec;
+        public int getRemainSec() { return _m_remainSec; }
+        public void setRemainSec(int _value) { _m_remainSec = _value; }
+        private long _m_ownGuildId;
+        public long getOwnGuildId() { return _m_ownGuildId; }
+        public void setOwnGuildId(long _value) { _m_ownGuildId = _value; }
+        private string _m_guildCode;
+        public string getGuildCode() { return _m_guildCode; }
+        public void setGuildCode(string _value) { _m_guildCode = _value; }
+        private string _m_guildName;
+        public string getGuildName() { return _m_guildName; }
+        public void setGuildName(string _value) { _m_guildName = _value; }
+        private int _m_cityLevel;
+        public int getCityLevel() { return _m_cityLevel; }
+        public void setCityLevel(int _value) { _m_cityLevel = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_state); _buf.field(ref _m_remainSec); _buf.field(ref _m_ownGuildId); _buf.field(ref _m_guildCode); _buf.field(ref _m_guildName); _buf.field(ref _m_cityLevel); }
+    }
+
+    public class GC2GS_005_036_GetResouceInfo : _AALProtocolStructure
+    {
+        public GC2GS_005_036_GetResouceInfo() : base(5, 36) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_037_GetCityInfo : _AALProtocolStructure
+    {
+        public GC2GS_005_037_GetCityInfo() : base(5, 37) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_038_GetMarchedFutureList : _AALProtocolStructure
+    {
+        public GC2GS_005_038_GetMarchedFutureList() : base(5, 38) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_039_GetCityInfoList : _AALProtocolStructure
+    {
+        public GC2GS_005_039_GetCityInfoList() : base(5, 39) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_040_GetCityFirstDamageRank : _AALProtocolStructure
+    {
+        public GC2GS_005_040_GetCityFirstDamageRank() : base(5, 40) { }
+        private int _m_cityId;
+        public int getCityId() { return _m_cityId; }
+        public void setCityId(int _value) { _m_cityId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_cityId); }
+    }
+
+    public class GC2GS_005_040_GetCityFirstDamageRankRes : _AALProtocolStructure
+    {
+        public GC2GS_005_040_GetCityFirstDamageRankRes() : base(5, 40) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        private string _m_guildCode;
+        public string getGuildCode() { return _m_guildCode; }
+        public void setGuildCode(string _value) { _m_guildCode = _value; }
+        private string _m_guildName;
+        public string getGuildName() { return _m_guildName; }
+        public void setGuildName(string _value) { _m_guildName = _value; }
+        private List<global::GC2GS.GC2GS_RampartRankInfo> _m_rampartRanks = new List<global::GC2GS.GC2GS_RampartRankInfo>();
+        public List<global::GC2GS.GC2GS_RampartRankInfo> getRampartRanks() { return _m_rampartRanks; }
+        public void setRampartRanks(List<global::GC2GS.GC2GS_RampartRankInfo> _value) { _m_rampartRanks = _value; }
+        private List<global::GC2GS.GC2GS_NpcRankInfo> _m_npcRanks = new List<global::GC2GS.GC2GS_NpcRankInfo>();
+        public List<global::GC2GS.GC2GS_NpcRankInfo> getNpcRanks() { return _m_npcRanks; }
+        public void setNpcRanks(List<global::GC2GS.GC2GS_NpcRankInfo> _value) { _m_npcRanks = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); _buf.field(ref _m_guildCode); _buf.field(ref _m_guildName); _buf.field(ref _m_rampartRanks); _buf.field(ref _m_npcRanks); }
+    }
+
+    public class GC2GS_005_041_GetCityCommonInfo : _AALProtocolStructure
+    {
+        public GC2GS_005_041_GetCityCommonInfo() : base(5, 41) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_041_GetCityCommonInfoRes : _AALProtocolStructure
+    {
+        public GC2GS_005_041_GetCityCommonInfoRes() : base(5, 41) { }
+        private int _m_capitalState;
+        public int getCapitalState() { return _m_capitalState; }
+        public void setCapitalState(int _value) { _m_capitalState = _value; }
+        private long _m_stateCD;
+        public long getStateCD() { return _m_stateCD; }
+        public void setStateCD(long _value) { _m_stateCD = _value; }
+        private List<global::GC2GS.GC2GS_WorldCityInfo> _m_cityList = new List<global::GC2GS.GC2GS_WorldCityInfo>();
+        public List<global::GC2GS.GC2GS_WorldCityInfo> getCityList() { return _m_cityList; }
+        public void setCityList(List<global::GC2GS.GC2GS_WorldCityInfo> _value) { _m_cityList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_capitalState); _buf.field(ref _m_stateCD); _buf.field(ref _m_cityList); }
+    }
+
+    public class GC2GS_005_042_WorldCityAwardInfo : _AALProtocolStructure
+    {
+        public GC2GS_005_042_WorldCityAwardInfo() : base(5, 42) { }
+        private int _m_serverId;
+        public int getServerId() { return _m_serverId; }
+        public void setServerId(int _value) { _m_serverId = _value; }
+        private int _m_cityId;
+        public int getCityId() { return _m_cityId; }
+        public void setCityId(int _value) { _m_cityId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_serverId); _buf.field(ref _m_cityId); }
+    }
+
+    public class GC2GS_005_043_WorldCityGiveAward : _AALProtocolStructure
+    {
+        public GC2GS_005_043_WorldCityGiveAward() : base(5, 43) { }
+        private int _m_serverId;
+        public int getServerId() { return _m_serverId; }
+        public void setServerId(int _value) { _m_serverId = _value; }
+        private int _m_cityId;
+        public int getCityId() { return _m_cityId; }
+        public void setCityId(int _value) { _m_cityId = _value; }
+        private int _m_awardIndex;
+        public int getAwardIndex() { return _m_awardIndex; }
+        public void setAwardIndex(int _value) { _m_awardIndex = _value; }
+        private List<long> _m_uidList = new List<long>();
+        public List<long> getUidList() { return _m_uidList; }
+        public void setUidList(List<long> _value) { _m_uidList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_serverId); _buf.field(ref _m_cityId); _buf.field(ref _m_awardIndex); _buf.field(ref _m_uidList); }
+    }
+
+    public class GC2GS_005_044_GetCityVisitInfo : _AALProtocolStructure
+    {
+        public GC2GS_005_044_GetCityVisitInfo() : base(5, 44) { }
+        private int _m_citySid;
+        public int getCitySid() { return _m_citySid; }
+        public void setCitySid(int _value) { _m_citySid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_citySid); }
+    }
+
+    public class GC2GS_005_044_GetCityVisitInfoRes : _AALProtocolStructure
+    {
+        public GC2GS_005_044_GetCityVisitInfoRes() : base(5, 44) { }
+        private int _m_myCurVisitTeamCount;
+        public int getMyCurVisitTeamCount() { return _m_myCurVisitTeamCount; }
+        public void setMyCurVisitTeamCount(int _value) { _m_myCurVisitTeamCount = _value; }
+        private string _m_selfGuildVisit;
+        public string getSelfGuildVisit() { return _m_selfGuildVisit; }
+        public void setSelfGuildVisit(string _value) { _m_selfGuildVisit = _value; }
+        private string _m_otherGuildVisit;
+        public string getOtherGuildVisit() { return _m_otherGuildVisit; }
+        public void setOtherGuildVisit(string _value) { _m_otherGuildVisit = _value; }
+        private int _m_maxVisitSec;
+        public int getMaxVisitSec() { return _m_maxVisitSec; }
+        public void setMaxVisitSec(int _value) { _m_maxVisitSec = _value; }
+        private int _m_myVisitCount;
+        public int getMyVisitCount() { return _m_myVisitCount; }
+        public void setMyVisitCount(int _value) { _m_myVisitCount = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_myCurVisitTeamCount); _buf.field(ref _m_selfGuildVisit); _buf.field(ref _m_otherGuildVisit); _buf.field(ref _m_maxVisitSec); _buf.field(ref _m_myVisitCount); }
+    }
+
+    public class GC2GS_005_045_GetCityVisitList : _AALProtocolStructure
+    {
+        public GC2GS_005_045_GetCityVisitList() : base(5, 45) { }
+        private int _m_citySid;
+        public int getCitySid() { return _m_citySid; }
+        public void setCitySid(int _value) { _m_citySid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_citySid); }
+    }
+
+    public class GC2GS_005_045_GetCityVisitListRes : _AALProtocolStructure
+    {
+        public GC2GS_005_045_GetCityVisitListRes() : base(5, 45) { }
+        private List<global::GC2GS.GC2GS_WorldCityVisitTeamInfo> _m_visitTeams = new List<global::GC2GS.GC2GS_WorldCityVisitTeamInfo>();
+        public List<global::GC2GS.GC2GS_WorldCityVisitTeamInfo> getVisitTeams() { return _m_visitTeams; }
+        public void setVisitTeams(List<global::GC2GS.GC2GS_WorldCityVisitTeamInfo> _value) { _m_visitTeams = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_visitTeams); }
+    }
+
+    public class GC2GS_005_046_MarchCityVisit : _AALProtocolStructure
+    {
+        public GC2GS_005_046_MarchCityVisit() : base(5, 46) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_047_SimulationHitMonster : _AALProtocolStructure
+    {
+        public GC2GS_005_047_SimulationHitMonster() : base(5, 47) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_048_SimulationCollection : _AALProtocolStructure
+    {
+        public GC2GS_005_048_SimulationCollection() : base(5, 48) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_049_TaskCheckMonster : _AALProtocolStructure
+    {
+        public GC2GS_005_049_TaskCheckMonster() : base(5, 49) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_053_GetCityHegemonyState : _AALProtocolStructure
+    {
+        public GC2GS_005_053_GetCityHegemonyState() : base(5, 53) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_053_GetCityHegemonyStateRes : _AALProtocolStructure
+    {
+        public GC2GS_005_053_GetCityHegemonyStateRes() : base(5, 53) { }
+        private List<int> _m_stateList = new List<int>();
+        public List<int> getStateList() { return _m_stateList; }
+        public void setStateList(List<int> _value) { _m_stateList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_stateList); }
+    }
+
+    public class GC2GS_005_054_GetArenaOpenGift : _AALProtocolStructure
+    {
+        public GC2GS_005_054_GetArenaOpenGift() : base(5, 54) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_054_GetArenaOpenGiftRes : _AALProtocolStructure
+    {
+        public GC2GS_005_054_GetArenaOpenGiftRes() : base(5, 54) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_areanId;
+        public int getAreanId() { return _m_areanId; }
+        public void setAreanId(int _value) { _m_areanId = _value; }
+        private List<int> _m_itemList = new List<int>();
+        public List<int> getItemList() { return _m_itemList; }
+        public void setItemList(List<int> _value) { _m_itemList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_areanId); _buf.field(ref _m_itemList); }
+    }
+
+    public class GC2GS_005_055_GetWorldGoldMineInfo : _AALProtocolStructure
+    {
+        public GC2GS_005_055_GetWorldGoldMineInfo() : base(5, 55) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_056_GetWorldCityRecord : _AALProtocolStructure
+    {
+        public GC2GS_005_056_GetWorldCityRecord() : base(5, 56) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_005_058_WorldAreaOpenNotify : _AALProtocolStructure
+    {
+        public GC2GS_005_058_WorldAreaOpenNotify() : base(5, 58) { }
+        private int _m_areaId;
+        public int getAreaId() { return _m_areaId; }
+        public void setAreaId(int _value) { _m_areaId = _value; }
+        private int _m_state;
+        public int getState() { return _m_state; }
+        public void setState(int _value) { _m_state = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); _buf.field(ref _m_state); }
+    }
+}

@@ -1,0 +1,24 @@
+// The game protocol's messages in GC2GS.p027_AltarOp: ids, fields, getters and setters, and their binary form (ALProtocolBuf).
+using System.Collections.Generic;
+using ALBasicProtocolPack;
+
+namespace GC2GS.p027_AltarOp
+{
+    public class GC2GS_027_001_AltarInfo : _AALProtocolStructure
+    {
+        public GC2GS_027_001_AltarInfo() : base(27, 1) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_027_002_AltarHero : _AALProtocolStructure
+    {
+        public GC2GS_027_002_AltarHero() : base(27, 2) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_027_003_AltarFetch : _AALProtocolStructure
+    {
+        public GC2GS_027_003_AltarFetch() : base(27, 3) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+}
