@@ -155,6 +155,7 @@ namespace GarvaFen
             if (_m_eStat != ClientStat.NONE && _m_eStat != ClientStat.DISCONNECTED)
                 return;
             _m_eStat = ClientStat.INIT;
+            ALBasicClientMono.ensure();
             int _t_serial = ++_m_iSerial;
             lock (_g_clients)
             {
@@ -348,6 +349,31 @@ namespace GarvaFen
                 }
                 _post(_serial, () => receiveMes(_t_mes));
             }
+        }
+    }
+}
+
+namespace GarvaFen
+{
+    /// <summary>
+    /// 在帧循环中处理各连接收到的协议与连接事件（第一次登录时创建，切换场景不销毁）
+    /// </summary>
+    public class ALBasicClientMono : UnityEngine.MonoBehaviour
+    {
+        private static ALBasicClientMono _g_instance;
+
+        public static void ensure()
+        {
+            if (_g_instance != null)
+                return;
+            UnityEngine.GameObject _t_go = new UnityEngine.GameObject("ALBasicClientMono");
+            UnityEngine.Object.DontDestroyOnLoad(_t_go);
+            _g_instance = _t_go.AddComponent<ALBasicClientMono>();
+        }
+
+        private void Update()
+        {
+            _AALBasicClient.dealAllClients();
         }
     }
 }

@@ -1,6 +1,4 @@
 using ALBasicProtocolPack;
-using GC2GS.p026_Arena;
-using SLGGame.Protocol;
 using UnityEngine;
 
 namespace SLGGame

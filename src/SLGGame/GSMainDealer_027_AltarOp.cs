@@ -1,6 +1,5 @@
 using ALBasicProtocolPack;
 using GC2GS.p027_AltarOp;
-using SLGGame.Protocol;
 using UnityEngine;
 
 namespace SLGGame

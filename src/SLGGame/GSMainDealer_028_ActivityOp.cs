@@ -1,6 +1,5 @@
 using ALBasicProtocolPack;
 using GC2GS.p028_ActivityOp;
-using SLGGame.Protocol;
 using UnityEngine;
 
 namespace SLGGame

@@ -1,6 +1,5 @@
 using ALBasicProtocolPack;
 using GC2GS.p029_JPushOp;
-using SLGGame.Protocol;
 using UnityEngine;
 
 namespace SLGGame

@@ -1,6 +1,5 @@
 using ALBasicProtocolPack;
 using GC2GS.p030_GiftOp;
-using SLGGame.Protocol;
 using UnityEngine;
 
 namespace SLGGame

@@ -1,6 +1,5 @@
 using ALBasicProtocolPack;
 using GC2GS.p032_SettingOp;
-using SLGGame.Protocol;
 using UnityEngine;
 
 namespace SLGGame

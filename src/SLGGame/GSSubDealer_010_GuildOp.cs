@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ALBasicProtocolPack;
-using Protocol;
 using SLGSDK;
 
 namespace SLGGame

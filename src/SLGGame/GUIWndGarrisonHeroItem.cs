@@ -1,6 +1,5 @@
 using UnityEngine;
 using GarvaFen;
-using Protocol;
 using GC2GS;
 using SLGGame.RefData;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using GarvaFen;
 using GC2GS.p005_WorldCityOp;
-using GC2GS.p016_CityHegemonyOp;
 
 namespace SLGGame
 {

@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using SLGGame.RefData;
-using GC2GS.p013_GalleryOwnOp;
 using GarvaFen;
-using GC2GS.p006_GlobalMapOp;
 
 namespace SLGGame
 {

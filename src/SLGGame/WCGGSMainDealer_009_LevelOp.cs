@@ -1,5 +1,4 @@
 using ALBasicProtocolPack;
-using GC2GS.p009_LevelOp;
 namespace SLGGame
 {
     public class WCGGSMainDealer_009_LevelOp :

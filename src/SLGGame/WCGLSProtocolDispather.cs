@@ -1,5 +1,4 @@
 using UnityEngine;
-using WCGLS2GC.p000_BasicOp;
 using WCGLS2GC.p001_BasicOp;
 using WCGLS2GC.p001_LoginOp;
 using ALBasicProtocolPack;

@@ -1,5 +1,4 @@
 using ALBasicProtocolPack;
-using GC2GS.p006_MailOp;
 
 namespace SLGGame
 {

@@ -1,6 +1,5 @@
 using ALBasicProtocolPack;
 using GC2GS.p100_NoticeOp;
-using SLGGame.Protocol;
 
 namespace SLGGame
 {

@@ -106,9 +106,9 @@ namespace GC2GS
         private int _m_soldierType;
         public int getSoldierType() { return _m_soldierType; }
         public void setSoldierType(int _value) { _m_soldierType = _value; }
-        private string _m_soldierLevel;
-        public string getSoldierLevel() { return _m_soldierLevel; }
-        public void setSoldierLevel(string _value) { _m_soldierLevel = _value; }
+        private int _m_soldierLevel;
+        public int getSoldierLevel() { return _m_soldierLevel; }
+        public void setSoldierLevel(int _value) { _m_soldierLevel = _value; }
         private int _m_soldierNum;
         public int getSoldierNum() { return _m_soldierNum; }
         public void setSoldierNum(int _value) { _m_soldierNum = _value; }
@@ -176,22 +176,6 @@ namespace GC2GS
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_eName); _buf.field(ref _m_eLevel); _buf.field(ref _m_tm); _buf.field(ref _m_rankChange); _buf.field(ref _m_eIcon); _buf.field(ref _m_eUid); _buf.field(ref _m_win); _buf.field(ref _m_attack); _buf.field(ref _m_id); _buf.field(ref _m_fightId); }
     }
 
-    public class GC2GS_Astrology_Feature : _AALProtocolStructure
-    {
-        private List<int> _m_skill = new List<int>();
-        public List<int> getSkill() { return _m_skill; }
-        public void setSkill(List<int> _value) { _m_skill = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_skill); }
-    }
-
-    public class GC2GS_Barracks_Feature : _AALProtocolStructure
-    {
-        private global::GC2GS.GC2GS_RecruitingInfo _m_recruitingInfo;
-        public global::GC2GS.GC2GS_RecruitingInfo getRecruitingInfo() { return _m_recruitingInfo; }
-        public void setRecruitingInfo(global::GC2GS.GC2GS_RecruitingInfo _value) { _m_recruitingInfo = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_recruitingInfo); }
-    }
-
     public class GC2GS_BldgInfo : _AALProtocolStructure
     {
         protected override void _fields(ALProtocolBuf _buf) { }
@@ -212,20 +196,6 @@ namespace GC2GS
         public string getName() { return _m_name; }
         public void setName(string _value) { _m_name = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_type); _buf.field(ref _m_pos); _buf.field(ref _m_bId); _buf.field(ref _m_name); }
-    }
-
-    public class GC2GS_Castle_Feature : _AALProtocolStructure
-    {
-        private int _m_prosperity;
-        public int getProsperity() { return _m_prosperity; }
-        public void setProsperity(int _value) { _m_prosperity = _value; }
-        private int _m_maxProsperity;
-        public int getMaxProsperity() { return _m_maxProsperity; }
-        public void setMaxProsperity(int _value) { _m_maxProsperity = _value; }
-        private long _m_remainTm;
-        public long getRemainTm() { return _m_remainTm; }
-        public void setRemainTm(long _value) { _m_remainTm = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_prosperity); _buf.field(ref _m_maxProsperity); _buf.field(ref _m_remainTm); }
     }
 
     public class GC2GS_ChapterTaskInfo : _AALProtocolStructure
@@ -274,17 +244,6 @@ namespace GC2GS
         public string getGuildCode() { return _m_guildCode; }
         public void setGuildCode(string _value) { _m_guildCode = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_cityId); _buf.field(ref _m_level); _buf.field(ref _m_guildName); _buf.field(ref _m_guildCode); }
-    }
-
-    public class GC2GS_CityWall_Feature : _AALProtocolStructure
-    {
-        private int _m_wallBlood;
-        public int getWallBlood() { return _m_wallBlood; }
-        public void setWallBlood(int _value) { _m_wallBlood = _value; }
-        private int _m_towerId;
-        public int getTowerId() { return _m_towerId; }
-        public void setTowerId(int _value) { _m_towerId = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_wallBlood); _buf.field(ref _m_towerId); }
     }
 
     public class GC2GS_EquipInfo : _AALProtocolStructure
@@ -867,22 +826,6 @@ namespace GC2GS
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_atkIcon); _buf.field(ref _m_atkName); _buf.field(ref _m_atkVipLvl); _buf.field(ref _m_atkGuildCode); _buf.field(ref _m_atkGuildName); _buf.field(ref _m_atkLvl); _buf.field(ref _m_defIcon); _buf.field(ref _m_defName); _buf.field(ref _m_defVipLvl); _buf.field(ref _m_defGuildCode); _buf.field(ref _m_defGuildName); _buf.field(ref _m_defLvl); }
     }
 
-    public class GC2GS_Hospital_Feature : _AALProtocolStructure
-    {
-        private List<global::GC2GS.GC2GS_SoldierInfo> _m_curingWoundedInfo = new List<global::GC2GS.GC2GS_SoldierInfo>();
-        public List<global::GC2GS.GC2GS_SoldierInfo> getCuringWoundedInfo() { return _m_curingWoundedInfo; }
-        public void setCuringWoundedInfo(List<global::GC2GS.GC2GS_SoldierInfo> _value) { _m_curingWoundedInfo = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_curingWoundedInfo); }
-    }
-
-    public class GC2GS_Institute_Feature : _AALProtocolStructure
-    {
-        private List<int> _m_sciences = new List<int>();
-        public List<int> getSciences() { return _m_sciences; }
-        public void setSciences(List<int> _value) { _m_sciences = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_sciences); }
-    }
-
     public class GC2GS_ItemGroup : _AALProtocolStructure
     {
         private List<int> _m_itemList = new List<int>();
@@ -1135,14 +1078,6 @@ namespace GC2GS
         public int getDamage() { return _m_damage; }
         public void setDamage(int _value) { _m_damage = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_rank); _buf.field(ref _m_playerName); _buf.field(ref _m_damage); }
-    }
-
-    public class GC2GS_Ordnance_Feature : _AALProtocolStructure
-    {
-        private List<int> _m_apparatuses = new List<int>();
-        public List<int> getApparatuses() { return _m_apparatuses; }
-        public void setApparatuses(List<int> _value) { _m_apparatuses = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_apparatuses); }
     }
 
     public class GC2GS_PCAtkedBattle_Lose_Content : _AALProtocolStructure
@@ -1539,15 +1474,15 @@ namespace GC2GS
 
     public class GC2GS_PositionInfo : _AALProtocolStructure
     {
-        private string _m_x;
-        public string getX() { return _m_x; }
-        public void setX(string _value) { _m_x = _value; }
+        private int _m_x;
+        public int getX() { return _m_x; }
+        public void setX(int _value) { _m_x = _value; }
         private int _m_y;
         public int getY() { return _m_y; }
         public void setY(int _value) { _m_y = _value; }
-        private string _m_serverId;
-        public string getServerId() { return _m_serverId; }
-        public void setServerId(string _value) { _m_serverId = _value; }
+        private int _m_serverId;
+        public int getServerId() { return _m_serverId; }
+        public void setServerId(int _value) { _m_serverId = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_x); _buf.field(ref _m_y); _buf.field(ref _m_serverId); }
     }
 
@@ -1636,14 +1571,6 @@ namespace GC2GS
         public List<int> getFetchState() { return _m_fetchState; }
         public void setFetchState(List<int> _value) { _m_fetchState = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_chapterId); _buf.field(ref _m_dungeonsType); _buf.field(ref _m_fetchState); }
-    }
-
-    public class GC2GS_RsBldg_Feature : _AALProtocolStructure
-    {
-        private float _m_preRs;
-        public float getPreRs() { return _m_preRs; }
-        public void setPreRs(float _value) { _m_preRs = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_preRs); }
     }
 
     public class GC2GS_RuneInfo : _AALProtocolStructure
@@ -2083,9 +2010,9 @@ namespace GC2GS
         private int _m_hadVisitSec;
         public int getHadVisitSec() { return _m_hadVisitSec; }
         public void setHadVisitSec(int _value) { _m_hadVisitSec = _value; }
-        private string _m_curProgress;
-        public string getCurProgress() { return _m_curProgress; }
-        public void setCurProgress(string _value) { _m_curProgress = _value; }
+        private float _m_curProgress;
+        public float getCurProgress() { return _m_curProgress; }
+        public void setCurProgress(float _value) { _m_curProgress = _value; }
         private float _m_expectProgress;
         public float getExpectProgress() { return _m_expectProgress; }
         public void setExpectProgress(float _value) { _m_expectProgress = _value; }

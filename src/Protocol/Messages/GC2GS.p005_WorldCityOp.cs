@@ -271,12 +271,12 @@ namespace GC2GS.p005_WorldCityOp
         private int _m_myCurVisitTeamCount;
         public int getMyCurVisitTeamCount() { return _m_myCurVisitTeamCount; }
         public void setMyCurVisitTeamCount(int _value) { _m_myCurVisitTeamCount = _value; }
-        private string _m_selfGuildVisit;
-        public string getSelfGuildVisit() { return _m_selfGuildVisit; }
-        public void setSelfGuildVisit(string _value) { _m_selfGuildVisit = _value; }
-        private string _m_otherGuildVisit;
-        public string getOtherGuildVisit() { return _m_otherGuildVisit; }
-        public void setOtherGuildVisit(string _value) { _m_otherGuildVisit = _value; }
+        private int _m_selfGuildVisit;
+        public int getSelfGuildVisit() { return _m_selfGuildVisit; }
+        public void setSelfGuildVisit(int _value) { _m_selfGuildVisit = _value; }
+        private int _m_otherGuildVisit;
+        public int getOtherGuildVisit() { return _m_otherGuildVisit; }
+        public void setOtherGuildVisit(int _value) { _m_otherGuildVisit = _value; }
         private int _m_maxVisitSec;
         public int getMaxVisitSec() { return _m_maxVisitSec; }
         public void setMaxVisitSec(int _value) { _m_maxVisitSec = _value; }

@@ -150,7 +150,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_017_GuildNameUpdate : _AALProtocolStructure
     {
         public GC2GS_010_017_GuildNameUpdate() : base(10, 17) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private string _m_name;
+        public string getName() { return _m_name; }
+        public void setName(string _value) { _m_name = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_name); }
     }
 
     public class GC2GS_010_017_GuildNameUpdateRes : _AALProtocolStructure
@@ -159,7 +162,10 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private string _m_name;
+        public string getName() { return _m_name; }
+        public void setName(string _value) { _m_name = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_name); }
     }
 
     public class GC2GS_010_018_GuildCodeUpdate : _AALProtocolStructure

@@ -1,0 +1,336 @@
+// Stand-in for the game's login server and game server: the state they keep (accounts, login
+// tokens and keys, the login queue, guilds, each player's city) and their answers to the requests
+// the client sends.
+using System;
+using System.Collections.Generic;
+using ALBasicProtocolPack;
+using GC2GS.p001_BasicOp;
+using GC2GS.p010_GuildOp;
+using GC2GS.p013_MainCityOp;
+using GC2GS.p014_EquipOp;
+using WCGGC2GS.p001_BasicOp;
+using WCGGC2LS.p001_BasicOp;
+using WCGGS2GC.p001_BasicOp;
+using WCGLS2GC.p001_BasicOp;
+using WCGLS2GC.p001_LoginOp;
+
+namespace GameServerStandIn
+{
+    public class Account
+    {
+        public long uid;
+        public string userName;
+        public string password;
+        public string name;
+        public int renameTimes;
+        public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
+        public long guildId;
+        public bool wallGarrisoned;
+        /// <summary>Seconds left on the equipment being forged; 0 when nothing is forged.</summary>
+        public int forgeSecondsLeft;
+    }
+
+    public class Guild
+    {
+        public long id;
+        public string name;
+        public long presidentUid;
+    }
+
+    /// <summary>What the two servers share. Every access holds the lock on this object.</summary>
+    public class GameWorld
+    {
+        public readonly Dictionary<string, Account> accountsByUser = new Dictionary<string, Account>();
+        public readonly Dictionary<long, Account> accountsByUid = new Dictionary<long, Account>();
+        public readonly Dictionary<string, long> loginTokens = new Dictionary<string, long>();
+        public readonly Dictionary<string, long> gameLoginKeys = new Dictionary<string, long>();
+        public readonly Dictionary<long, Guild> guilds = new Dictionary<long, Guild>();
+        /// <summary>Players the game server takes at once; the rest wait in the login server's queue.</summary>
+        public int capacity = 100;
+        public int online;
+        /// <summary>Keys handed out to admitted players who have not logged in to the game server yet.</summary>
+        public int admitted;
+        public readonly List<ServerSession> queue = new List<ServerSession>();
+        public int nextTicket = 1;
+        public string gameServerIp;
+        public int gameServerPort;
+        private long _nextId = 10001;
+        private readonly Random _random = new Random();
+
+        public long newId() { return _nextId++; }
+
+        public string newKey()
+        {
+            byte[] _b = new byte[16];
+            _random.NextBytes(_b);
+            return Convert.ToBase64String(_b);
+        }
+
+        public Account createAccount(string _userName, string _password)
+        {
+            Account _a = new Account { uid = newId(), userName = _userName, password = _password, name = "Lord" + _nextId };
+            accountsByUser[_userName] = _a;
+            accountsByUid[_a.uid] = _a;
+            return _a;
+        }
+
+        public Guild createGuild(Account _president, string _name)
+        {
+            Guild _g = new Guild { id = newId(), name = _name, presidentUid = _president.uid };
+            guilds[_g.id] = _g;
+            _president.guildId = _g.id;
+            return _g;
+        }
+    }
+
+    /// <summary>The login server: accounts and tokens, then entry to the game server through the queue.</summary>
+    public class LoginServer : ProtocolServer
+    {
+        public LoginServer(GameWorld _world) : base(_world)
+        {
+            on<WCGGC2LS_001_001_ReqBasicInfo>((s, m) =>
+            {
+                WCGLS2GC_001_001_RetBasicInfo _r = new WCGLS2GC_001_001_RetBasicInfo();
+                _r.setUid(s.account.uid);
+                s.sendMes(_r);
+            });
+            on<WCGGC2LS_001_002_EnterGame>((s, m) =>
+            {
+                if (s.queueTicket != 0)
+                    return;
+                if (world.queue.Count == 0 && world.online + world.admitted < world.capacity)
+                {
+                    _admit(s);
+                    return;
+                }
+                s.queueTicket = world.nextTicket++;
+                world.queue.Add(s);
+                WCGLS2GC_001_004_EnterQueue _r = new WCGLS2GC_001_004_EnterQueue();
+                _r.setQueueIdx(s.queueTicket);
+                s.sendMes(_r);
+            });
+            on<WCGGC2LS_001_003_CancelQueue>((s, m) =>
+            {
+                world.queue.Remove(s);
+                s.queueTicket = 0;
+                s.sendMes(new WCGLS2GC_001_003_CancelQueueRes());
+            });
+            on<WCGGC2LS_001_005_ReqQueueHeadIdx>((s, m) => s.sendMes(_headIdx()));
+        }
+
+        protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)
+        {
+            Account _a;
+            // 2 and 6: a token from an earlier login (user is the uid)
+            if (_clientType == 2 || _clientType == 6)
+            {
+                long _uid;
+                if (!world.loginTokens.TryGetValue(_password ?? string.Empty, out _uid) || _uid.ToString() != _userName)
+                    return null;
+                _a = world.accountsByUid[_uid];
+            }
+            else
+            {
+                if (string.IsNullOrEmpty(_userName))
+                    return null;
+                if (!world.accountsByUser.TryGetValue(_userName, out _a))
+                    _a = world.createAccount(_userName, _password);
+                else if (_a.password != _password)
+                    return null;
+            }
+            _session.clientType = _clientType;
+            _session.userName = _userName;
+            _session.account = _a;
+            string _token = world.newKey();
+            world.loginTokens[_token] = _a.uid;
+            return _token;
+        }
+
+        protected override void onClosed(ServerSession _session)
+        {
+            if (world.queue.Remove(_session))
+                admitFromQueue();
+        }
+
+        /// <summary>Lets queued players in while the game server has room.</summary>
+        public void admitFromQueue()
+        {
+            bool _moved = false;
+            while (world.queue.Count > 0 && world.online + world.admitted < world.capacity)
+            {
+                ServerSession _s = world.queue[0];
+                world.queue.RemoveAt(0);
+                _s.queueTicket = 0;
+                _admit(_s);
+                _moved = true;
+            }
+            if (!_moved)
+                return;
+            WCGLS2GC_001_005_RetQueueHeadIdx _head = _headIdx();
+            foreach (ServerSession _s in world.queue)
+                _s.sendMes(_head);
+        }
+
+        private WCGLS2GC_001_005_RetQueueHeadIdx _headIdx()
+        {
+            WCGLS2GC_001_005_RetQueueHeadIdx _r = new WCGLS2GC_001_005_RetQueueHeadIdx();
+            _r.setQueueHeadIdx(world.queue.Count > 0 ? world.queue[0].queueTicket : world.nextTicket);
+            return _r;
+        }
+
+        private void _admit(ServerSession _s)
+        {
+            string _key = world.newKey();
+            world.gameLoginKeys[_key] = _s.account.uid;
+            world.admitted++;
+            WCGLS2GC_001_002_RetEnterGame _r = new WCGLS2GC_001_002_RetEnterGame();
+            _r.setGsIp(world.gameServerIp);
+            _r.setGsPort(world.gameServerPort);
+            _r.setLoginKey(_key);
+            _s.sendMes(_r);
+        }
+    }
+
+    /// <summary>The game server: login with the key from the login server, then the game's requests.</summary>
+    public class GameServer : ProtocolServer
+    {
+        /// <summary>Called when a player leaves, so the login server can let the next one in.</summary>
+        public Action onPlayerLeft;
+
+        public GameServer(GameWorld _world) : base(_world)
+        {
+            on<WCGGC2GS_001_001_ReqBasicInfo>((s, m) =>
+            {
+                WCGGS2GC_001_001_RetBasicInfo _r = new WCGGS2GC_001_001_RetBasicInfo();
+                _r.setUid(s.account.uid);
+                _r.setServerTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+                s.sendMes(_r);
+            });
+            on<WCGGC2GS_001_002_HeartPack>((s, m) => { });
+            on<GC2GS_001_002_GetMyUserInfo>((s, m) =>
+            {
+                Account _a = s.account;
+                GC2GS_001_002_GetMyUserInfoRes _r = new GC2GS_001_002_GetMyUserInfoRes();
+                _r.setGold(_a.gold);
+                _r.setWood(_a.wood);
+                _r.setStone(_a.stone);
+                _r.setIron(_a.iron);
+                _r.setGrain(_a.grain);
+                _r.setDiamondFree(_a.diamondFree);
+                _r.setEnergy(_a.energy);
+                s.sendMes(_r);
+            });
+            on<GC2GS_001_012_UserName>((s, m) =>
+            {
+                GC2GS_001_012_UserNameRes _r = new GC2GS_001_012_UserNameRes();
+                if (string.IsNullOrWhiteSpace(m.getName()))
+                    _r.setResultCode(1);
+                else
+                {
+                    s.account.name = m.getName();
+                    s.account.renameTimes++;
+                }
+                _r.setNewName(s.account.name);
+                _r.setRenameTimes(s.account.renameTimes);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_017_GuildNameUpdate>((s, m) =>
+            {
+                GC2GS_010_017_GuildNameUpdateRes _r = new GC2GS_010_017_GuildNameUpdateRes();
+                Guild _g;
+                if (!world.guilds.TryGetValue(s.account.guildId, out _g))
+                    _r.setResultCode(1);
+                else if (_g.presidentUid != s.account.uid)
+                    _r.setResultCode(2);
+                else if (string.IsNullOrWhiteSpace(m.getName()))
+                    _r.setResultCode(3);
+                else
+                    _g.name = m.getName();
+                _r.setName(_g != null ? _g.name : null);
+                s.sendMes(_r);
+            });
+            on<GC2GS_013_006_GarrisonWall>((s, m) =>
+            {
+                GC2GS_013_006_GarrisonWallRes _r = new GC2GS_013_006_GarrisonWallRes();
+                if (s.account.wallGarrisoned)
+                    _r.setResultCode(1);
+                else
+                    s.account.wallGarrisoned = true;
+                s.sendMes(_r);
+            });
+            on<GC2GS_013_007_WithdrawGarrisonWall>((s, m) =>
+            {
+                GC2GS_013_007_WithdrawGarrisonWallRes _r = new GC2GS_013_007_WithdrawGarrisonWallRes();
+                if (!s.account.wallGarrisoned)
+                    _r.setResultCode(1);
+                else
+                    s.account.wallGarrisoned = false;
+                s.sendMes(_r);
+            });
+            on<GC2GS_014_013_EquipForgeFreeTime>((s, m) =>
+            {
+                // the free speed-up finishes a forge of at most five minutes
+                GC2GS_014_013_EquipForgeFreeTimeRes _r = new GC2GS_014_013_EquipForgeFreeTimeRes();
+                if (s.account.forgeSecondsLeft <= 0)
+                    _r.setResultCode(1);
+                else if (s.account.forgeSecondsLeft > 300)
+                    _r.setResultCode(2);
+                else
+                    s.account.forgeSecondsLeft = 0;
+                s.sendMes(_r);
+            });
+        }
+
+        protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)
+        {
+            long _uid;
+            if (!world.gameLoginKeys.TryGetValue(_password ?? string.Empty, out _uid))
+                return null;
+            world.gameLoginKeys.Remove(_password);
+            world.admitted--;
+            world.online++;
+            _session.clientType = _clientType;
+            _session.userName = _userName;
+            _session.account = world.accountsByUid[_uid];
+            return string.Empty;
+        }
+
+        protected override void onClosed(ServerSession _session)
+        {
+            if (_session.account == null)
+                return;
+            world.online--;
+            onPlayerLeft?.Invoke();
+        }
+    }
+
+    /// <summary>
+    /// Starts both servers on the address and ports the client's settings name (127.0.0.1; port 0
+    /// takes a free one). The login server hands out the game server's address.
+    /// </summary>
+    public class GameServerHost : IDisposable
+    {
+        public readonly GameWorld world = new GameWorld();
+        public readonly LoginServer loginServer;
+        public readonly GameServer gameServer;
+
+        public GameServerHost(string _ip, int _loginPort, int _gamePort)
+        {
+            loginServer = new LoginServer(world);
+            gameServer = new GameServer(world);
+            gameServer.onPlayerLeft = loginServer.admitFromQueue;
+            gameServer.start(_ip, _gamePort);
+            world.gameServerIp = _ip;
+            world.gameServerPort = gameServer.port;
+            loginServer.start(_ip, _loginPort);
+        }
+
+        public int loginPort { get { return loginServer.port; } }
+
+        public void Dispose()
+        {
+            loginServer.stop();
+            gameServer.stop();
+        }
+    }
+}
