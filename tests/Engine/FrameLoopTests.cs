@@ -40,4 +40,28 @@ public class FrameLoopTests
         Assert.False(copy.HideGoList[0].activeSelf);
         Assert.True(part.activeSelf);
     }
+
+    [Fact]
+    public void HeartBeatPulsesOverFramesAndSettlesBack()
+    {
+        EngineHost.Reset();
+        var icon = new GameObject("icon");
+        icon.transform.localScale = new Vector3(2f, 2f, 2f);
+        var beat = icon.AddComponent<HeartBeatScale>();
+        EngineHost.RunFrame();
+
+        beat.Trigger(1.5f, 0.5f);
+        for (int i = 0; i < 7; i++) EngineHost.RunFrame();   // about 0.23 s: near the peak
+        Assert.True(icon.transform.localScale.x > 2.8f);
+
+        for (int i = 0; i < 10; i++) EngineHost.RunFrame();  // past 0.5 s: back to the authored scale
+        Assert.Equal(2f, icon.transform.localScale.x);
+
+        beat.Trigger(1.5f, 0.5f);
+        EngineHost.RunFrame();
+        icon.SetActive(false);                               // OnDisable stops the pulse
+        icon.SetActive(true);                                // OnEnable drops the enlargement
+        EngineHost.RunFrame();
+        Assert.Equal(2f, icon.transform.localScale.x);
+    }
 }

@@ -7,7 +7,7 @@ using UnityEngine;
 namespace Unity.Networking
 {
     public enum BackgroundDownloadStatus { Downloading = 0, Done = 1, Failed = 2 }
-    public enum BackgroundDownloadPolicy { UnrestrictedOnly = 0, AllowMetered = 1, AlwaysAllow = 2 }
+    public enum BackgroundDownloadPolicy { Default = 0, UnrestrictedOnly = 1, AllowMetered = 2, AlwaysAllow = 3 }
 
     public struct BackgroundDownloadConfig
     {

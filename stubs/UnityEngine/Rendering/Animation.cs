@@ -8,6 +8,7 @@ namespace UnityEngine
 {
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
 
     public class AnimationClip : Object
     {
@@ -112,6 +113,7 @@ namespace UnityEngine
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public float speed { get; set; } = 1f;
+        public AnimatorUpdateMode updateMode { get; set; }
 
         public void SetBool(string name, bool value) { m_parameters[name] = value; }
         public bool GetBool(string name) { return m_parameters.TryGetValue(name, out object v) && v is bool b && b; }
