@@ -12,6 +12,9 @@ namespace UnityEngine
         static Dictionary<string, string> s_values;
         static string s_loadedFrom;
 
+        // EngineHost.Reset forgets what was read; the file stays, as it stays on a device between runs.
+        static PlayerPrefs() { EngineHost.onReset += () => s_values = null; }
+
         static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"); } }
 
         // One line a key: key TAB value, both escaped so that tabs and newlines survive.

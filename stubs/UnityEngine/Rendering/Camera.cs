@@ -67,4 +67,13 @@ namespace UnityEngine
         public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
         public Vector3 GetPoint(float distance) { return m_Origin + m_Direction * distance; }
     }
+
+    public struct Ray2D
+    {
+        Vector2 m_Origin, m_Direction;
+        public Ray2D(Vector2 origin, Vector2 direction) { m_Origin = origin; m_Direction = direction.normalized; }
+        public Vector2 origin { get { return m_Origin; } set { m_Origin = value; } }
+        public Vector2 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
+        public Vector2 GetPoint(float distance) { return m_Origin + m_Direction * distance; }
+    }
 }

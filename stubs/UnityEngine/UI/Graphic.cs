@@ -64,6 +64,17 @@ namespace UnityEngine.UI
         public bool maskable { get { return m_Maskable; } set { m_Maskable = value; } }
     }
 
+    /// <summary>A text's font settings.</summary>
+    [Serializable]
+    public class FontData
+    {
+        public static FontData defaultFontData { get { return new FontData { fontSize = 14 }; } }
+        public Font font { get; set; }
+        public int fontSize { get; set; }
+        public FontStyle fontStyle { get; set; }
+        public TextAnchor alignment { get; set; }
+    }
+
     public class Text : MaskableGraphic
     {
         [SerializeField] string m_Text = "";
