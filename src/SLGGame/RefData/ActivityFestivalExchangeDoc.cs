@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int ItemId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<ActivityFestivalExchangeDoc> CreateActivityFestivalExchangeDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int ItemId = 0) {
+        int id = 0,
+        int itemId = 0) {
       builder.StartTable(2);
-      ActivityFestivalExchangeDoc.AddItemId(builder, ItemId);
-      ActivityFestivalExchangeDoc.AddId(builder, Id);
+      ActivityFestivalExchangeDoc.AddItemId(builder, itemId);
+      ActivityFestivalExchangeDoc.AddId(builder, id);
       return ActivityFestivalExchangeDoc.EndActivityFestivalExchangeDoc(builder);
     }
 

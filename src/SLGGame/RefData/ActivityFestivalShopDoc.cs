@@ -21,27 +21,27 @@ namespace SLGGame.RefData
     public int GoodsIdLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<ActivityFestivalShopDoc> CreateActivityFestivalShopDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset BackgroundOffset = default(VectorOffset),
-        int CoinId = 0,
-        StringOffset ExplainOffset = default(StringOffset),
-        VectorOffset GoodsIdOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset backgroundOffset = default(VectorOffset),
+        int coinId = 0,
+        StringOffset explainOffset = default(StringOffset),
+        VectorOffset goodsIdOffset = default(VectorOffset)) {
       builder.StartTable(5);
-      ActivityFestivalShopDoc.AddGoodsId(builder, GoodsIdOffset);
-      ActivityFestivalShopDoc.AddExplain(builder, ExplainOffset);
-      ActivityFestivalShopDoc.AddCoinId(builder, CoinId);
-      ActivityFestivalShopDoc.AddBackground(builder, BackgroundOffset);
-      ActivityFestivalShopDoc.AddId(builder, Id);
+      ActivityFestivalShopDoc.AddGoodsId(builder, goodsIdOffset);
+      ActivityFestivalShopDoc.AddExplain(builder, explainOffset);
+      ActivityFestivalShopDoc.AddCoinId(builder, coinId);
+      ActivityFestivalShopDoc.AddBackground(builder, backgroundOffset);
+      ActivityFestivalShopDoc.AddId(builder, id);
       return ActivityFestivalShopDoc.EndActivityFestivalShopDoc(builder);
     }
 
     public static void StartActivityFestivalShopDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddBackground(FlatBufferBuilder builder, VectorOffset BackgroundOffset) { builder.AddOffset(1, BackgroundOffset.Value, 0); }
+    public static void AddBackground(FlatBufferBuilder builder, VectorOffset backgroundOffset) { builder.AddOffset(1, backgroundOffset.Value, 0); }
     public static void StartBackgroundVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddCoinId(FlatBufferBuilder builder, int coinId) { builder.AddInt(2, coinId, 0); }
-    public static void AddExplain(FlatBufferBuilder builder, StringOffset ExplainOffset) { builder.AddOffset(3, ExplainOffset.Value, 0); }
-    public static void AddGoodsId(FlatBufferBuilder builder, VectorOffset GoodsIdOffset) { builder.AddOffset(4, GoodsIdOffset.Value, 0); }
+    public static void AddExplain(FlatBufferBuilder builder, StringOffset explainOffset) { builder.AddOffset(3, explainOffset.Value, 0); }
+    public static void AddGoodsId(FlatBufferBuilder builder, VectorOffset goodsIdOffset) { builder.AddOffset(4, goodsIdOffset.Value, 0); }
     public static VectorOffset CreateGoodsIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartGoodsIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<ActivityFestivalShopDoc> EndActivityFestivalShopDoc(FlatBufferBuilder builder) {

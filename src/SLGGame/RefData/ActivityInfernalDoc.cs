@@ -17,17 +17,17 @@ namespace SLGGame.RefData
     public int SourceLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<ActivityInfernalDoc> CreateActivityInfernalDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset SourceOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset sourceOffset = default(VectorOffset)) {
       builder.StartTable(2);
-      ActivityInfernalDoc.AddSource(builder, SourceOffset);
-      ActivityInfernalDoc.AddId(builder, Id);
+      ActivityInfernalDoc.AddSource(builder, sourceOffset);
+      ActivityInfernalDoc.AddId(builder, id);
       return ActivityInfernalDoc.EndActivityInfernalDoc(builder);
     }
 
     public static void StartActivityInfernalDoc(FlatBufferBuilder builder) { builder.StartTable(2); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddSource(FlatBufferBuilder builder, VectorOffset SourceOffset) { builder.AddOffset(1, SourceOffset.Value, 0); }
+    public static void AddSource(FlatBufferBuilder builder, VectorOffset sourceOffset) { builder.AddOffset(1, sourceOffset.Value, 0); }
     public static VectorOffset CreateSourceVector(FlatBufferBuilder builder, EnumSource[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
     public static void StartSourceVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
     public static Offset<ActivityInfernalDoc> EndActivityInfernalDoc(FlatBufferBuilder builder) {

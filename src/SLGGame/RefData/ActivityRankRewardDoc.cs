@@ -18,15 +18,15 @@ namespace SLGGame.RefData
     public int RankMin { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<ActivityRankRewardDoc> CreateActivityRankRewardDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int NormalRewadId = 0,
-        int RankMax = 0,
-        int RankMin = 0) {
+        int id = 0,
+        int normalRewadId = 0,
+        int rankMax = 0,
+        int rankMin = 0) {
       builder.StartTable(4);
-      ActivityRankRewardDoc.AddRankMin(builder, RankMin);
-      ActivityRankRewardDoc.AddRankMax(builder, RankMax);
-      ActivityRankRewardDoc.AddNormalRewadId(builder, NormalRewadId);
-      ActivityRankRewardDoc.AddId(builder, Id);
+      ActivityRankRewardDoc.AddRankMin(builder, rankMin);
+      ActivityRankRewardDoc.AddRankMax(builder, rankMax);
+      ActivityRankRewardDoc.AddNormalRewadId(builder, normalRewadId);
+      ActivityRankRewardDoc.AddId(builder, id);
       return ActivityRankRewardDoc.EndActivityRankRewardDoc(builder);
     }
 

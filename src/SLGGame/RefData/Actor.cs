@@ -55,7 +55,7 @@ namespace SLGGame.RefData
     public static void AddArmyKindtype(FlatBufferBuilder builder, EnumArmyKindType armyKindtype) { builder.AddSbyte(9, (sbyte)armyKindtype, 0); }
     public static void AddArmyNum(FlatBufferBuilder builder, int armyNum) { builder.AddInt(10, armyNum, 0); }
     public static void AddArmyType(FlatBufferBuilder builder, int armyType) { builder.AddInt(11, armyType, 0); }
-    public static void AddAttackActorType(FlatBufferBuilder builder, VectorOffset AttackActorTypeOffset) { builder.AddOffset(12, AttackActorTypeOffset.Value, 0); }
+    public static void AddAttackActorType(FlatBufferBuilder builder, VectorOffset attackActorTypeOffset) { builder.AddOffset(12, attackActorTypeOffset.Value, 0); }
     public static VectorOffset CreateAttackActorTypeVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartAttackActorTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddAttackInterval(FlatBufferBuilder builder, float attackInterval) { builder.AddFloat(13, attackInterval, 0.0f); }
@@ -69,7 +69,7 @@ namespace SLGGame.RefData
     public static void AddIcon(FlatBufferBuilder builder, Offset<StructCommonResource> iconOffset) { builder.AddStruct(21, iconOffset.Value, 0); }
     public static void AddIgnoreCollide(FlatBufferBuilder builder, bool ignoreCollide) { builder.AddBool(22, ignoreCollide, false); }
     public static void AddModelType(FlatBufferBuilder builder, EnumHeroModelType modelType) { builder.AddSbyte(23, (sbyte)modelType, 0); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(24, NameOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(24, nameOffset.Value, 0); }
     public static void AddRadius(FlatBufferBuilder builder, int radius) { builder.AddInt(25, radius, 0); }
     public static void AddSilhouetteTime(FlatBufferBuilder builder, float silhouetteTime) { builder.AddFloat(26, silhouetteTime, 0.0f); }
     public static void AddHeroQuality(FlatBufferBuilder builder, EnumHeroQuality heroQuality) { builder.AddSbyte(27, (sbyte)heroQuality, 0); }

@@ -27,38 +27,38 @@ namespace SLGGame.RefData
     public int ShowInBattleLength { get { int o = __p.__offset(16); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<ActorEffect> CreateActorEffect(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset EffectOffset = default(VectorOffset),
-        VectorOffset ParentOffset = default(VectorOffset),
-        VectorOffset PositionOffset = default(VectorOffset),
-        VectorOffset RotationOffset = default(VectorOffset),
-        VectorOffset ScaleOffset = default(VectorOffset),
-        VectorOffset ShowInBattleOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset effectOffset = default(VectorOffset),
+        VectorOffset parentOffset = default(VectorOffset),
+        VectorOffset positionOffset = default(VectorOffset),
+        VectorOffset rotationOffset = default(VectorOffset),
+        VectorOffset scaleOffset = default(VectorOffset),
+        VectorOffset showInBattleOffset = default(VectorOffset)) {
       builder.StartTable(7);
-      ActorEffect.AddShowInBattle(builder, ShowInBattleOffset);
-      ActorEffect.AddScale(builder, ScaleOffset);
-      ActorEffect.AddRotation(builder, RotationOffset);
-      ActorEffect.AddPosition(builder, PositionOffset);
-      ActorEffect.AddParent(builder, ParentOffset);
-      ActorEffect.AddEffect(builder, EffectOffset);
-      ActorEffect.AddId(builder, Id);
+      ActorEffect.AddShowInBattle(builder, showInBattleOffset);
+      ActorEffect.AddScale(builder, scaleOffset);
+      ActorEffect.AddRotation(builder, rotationOffset);
+      ActorEffect.AddPosition(builder, positionOffset);
+      ActorEffect.AddParent(builder, parentOffset);
+      ActorEffect.AddEffect(builder, effectOffset);
+      ActorEffect.AddId(builder, id);
       return ActorEffect.EndActorEffect(builder);
     }
 
     public static void StartActorEffect(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddEffect(FlatBufferBuilder builder, VectorOffset EffectOffset) { builder.AddOffset(1, EffectOffset.Value, 0); }
+    public static void AddEffect(FlatBufferBuilder builder, VectorOffset effectOffset) { builder.AddOffset(1, effectOffset.Value, 0); }
     public static void StartEffectVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddParent(FlatBufferBuilder builder, VectorOffset ParentOffset) { builder.AddOffset(2, ParentOffset.Value, 0); }
+    public static void AddParent(FlatBufferBuilder builder, VectorOffset parentOffset) { builder.AddOffset(2, parentOffset.Value, 0); }
     public static VectorOffset CreateParentVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
     public static void StartParentVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddPosition(FlatBufferBuilder builder, VectorOffset PositionOffset) { builder.AddOffset(3, PositionOffset.Value, 0); }
+    public static void AddPosition(FlatBufferBuilder builder, VectorOffset positionOffset) { builder.AddOffset(3, positionOffset.Value, 0); }
     public static void StartPositionVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(12, numElems, 4); }
-    public static void AddRotation(FlatBufferBuilder builder, VectorOffset RotationOffset) { builder.AddOffset(4, RotationOffset.Value, 0); }
+    public static void AddRotation(FlatBufferBuilder builder, VectorOffset rotationOffset) { builder.AddOffset(4, rotationOffset.Value, 0); }
     public static void StartRotationVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(12, numElems, 4); }
-    public static void AddScale(FlatBufferBuilder builder, VectorOffset ScaleOffset) { builder.AddOffset(5, ScaleOffset.Value, 0); }
+    public static void AddScale(FlatBufferBuilder builder, VectorOffset scaleOffset) { builder.AddOffset(5, scaleOffset.Value, 0); }
     public static void StartScaleVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(12, numElems, 4); }
-    public static void AddShowInBattle(FlatBufferBuilder builder, VectorOffset ShowInBattleOffset) { builder.AddOffset(6, ShowInBattleOffset.Value, 0); }
+    public static void AddShowInBattle(FlatBufferBuilder builder, VectorOffset showInBattleOffset) { builder.AddOffset(6, showInBattleOffset.Value, 0); }
     public static VectorOffset CreateShowInBattleVector(FlatBufferBuilder builder, bool[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddBool(data[i]); return builder.EndVector(); }
     public static void StartShowInBattleVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
     public static Offset<ActorEffect> EndActorEffect(FlatBufferBuilder builder) {

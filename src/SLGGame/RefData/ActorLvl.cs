@@ -80,7 +80,7 @@ namespace SLGGame.RefData
 
     public static void StartActorLvl(FlatBufferBuilder builder) { builder.StartTable(60); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddActiveSkillId(FlatBufferBuilder builder, VectorOffset ActiveSkillIdOffset) { builder.AddOffset(1, ActiveSkillIdOffset.Value, 0); }
+    public static void AddActiveSkillId(FlatBufferBuilder builder, VectorOffset activeSkillIdOffset) { builder.AddOffset(1, activeSkillIdOffset.Value, 0); }
     public static VectorOffset CreateActiveSkillIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartActiveSkillIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddAiId(FlatBufferBuilder builder, int aiId) { builder.AddInt(2, aiId, 0); }
@@ -95,7 +95,7 @@ namespace SLGGame.RefData
     public static void AddDeathSkillId(FlatBufferBuilder builder, int deathSkillId) { builder.AddInt(11, deathSkillId, 0); }
     public static void AddDefenceAiId(FlatBufferBuilder builder, int defenceAiId) { builder.AddInt(12, defenceAiId, 0); }
     public static void AddDodgeValue(FlatBufferBuilder builder, float dodgeValue) { builder.AddFloat(13, dodgeValue, 0.0f); }
-    public static void AddFateId(FlatBufferBuilder builder, VectorOffset FateIdOffset) { builder.AddOffset(14, FateIdOffset.Value, 0); }
+    public static void AddFateId(FlatBufferBuilder builder, VectorOffset fateIdOffset) { builder.AddOffset(14, fateIdOffset.Value, 0); }
     public static VectorOffset CreateFateIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartFateIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddFinalDmgBounus(FlatBufferBuilder builder, float finalDmgBounus) { builder.AddFloat(15, finalDmgBounus, 0.0f); }
@@ -127,10 +127,10 @@ namespace SLGGame.RefData
     public static void AddPolitics(FlatBufferBuilder builder, float politics) { builder.AddFloat(41, politics, 0.0f); }
     public static void AddSkillDmgBounus(FlatBufferBuilder builder, float skillDmgBounus) { builder.AddFloat(42, skillDmgBounus, 0.0f); }
     public static void AddSkillDmgReduction(FlatBufferBuilder builder, float skillDmgReduction) { builder.AddFloat(43, skillDmgReduction, 0.0f); }
-    public static void AddSkillIdList(FlatBufferBuilder builder, VectorOffset SkillIdListOffset) { builder.AddOffset(44, SkillIdListOffset.Value, 0); }
+    public static void AddSkillIdList(FlatBufferBuilder builder, VectorOffset skillIdListOffset) { builder.AddOffset(44, skillIdListOffset.Value, 0); }
     public static VectorOffset CreateSkillIdListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartSkillIdListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddSkillInfoList(FlatBufferBuilder builder, VectorOffset SkillInfoListOffset) { builder.AddOffset(45, SkillInfoListOffset.Value, 0); }
+    public static void AddSkillInfoList(FlatBufferBuilder builder, VectorOffset skillInfoListOffset) { builder.AddOffset(45, skillInfoListOffset.Value, 0); }
     public static void StartSkillInfoListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddSoldierGrowHP(FlatBufferBuilder builder, float soldierGrowHP) { builder.AddFloat(46, soldierGrowHP, 0.0f); }
     public static void AddSoldierGrowMagAtk(FlatBufferBuilder builder, float soldierGrowMagAtk) { builder.AddFloat(47, soldierGrowMagAtk, 0.0f); }
@@ -143,7 +143,7 @@ namespace SLGGame.RefData
     public static void AddSoldierPhyAtk(FlatBufferBuilder builder, float soldierPhyAtk) { builder.AddFloat(54, soldierPhyAtk, 0.0f); }
     public static void AddSoldierPhyDef(FlatBufferBuilder builder, float soldierPhyDef) { builder.AddFloat(55, soldierPhyDef, 0.0f); }
     public static void AddSoldierWeight(FlatBufferBuilder builder, float soldierWeight) { builder.AddFloat(56, soldierWeight, 0.0f); }
-    public static void AddStratocracySkillList(FlatBufferBuilder builder, VectorOffset StratocracySkillListOffset) { builder.AddOffset(57, StratocracySkillListOffset.Value, 0); }
+    public static void AddStratocracySkillList(FlatBufferBuilder builder, VectorOffset stratocracySkillListOffset) { builder.AddOffset(57, stratocracySkillListOffset.Value, 0); }
     public static VectorOffset CreateStratocracySkillListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartStratocracySkillListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddStrength(FlatBufferBuilder builder, float strength) { builder.AddFloat(58, strength, 0.0f); }

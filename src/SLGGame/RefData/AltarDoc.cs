@@ -22,27 +22,27 @@ namespace SLGGame.RefData
     public float RewardPoint { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<AltarDoc> CreateAltarDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset AltarLibraryListOffset = default(VectorOffset),
-        int Item1oncePrice = 0,
-        int Item1tenTimesPrice = 0,
-        int Item2oncePrice = 0,
-        int Item2tenTimesPrice = 0,
-        float RewardPoint = 0.0f) {
+        int id = 0,
+        VectorOffset altarLibraryListOffset = default(VectorOffset),
+        int item1oncePrice = 0,
+        int item1tenTimesPrice = 0,
+        int item2oncePrice = 0,
+        int item2tenTimesPrice = 0,
+        float rewardPoint = 0.0f) {
       builder.StartTable(7);
-      AltarDoc.AddRewardPoint(builder, RewardPoint);
-      AltarDoc.AddItem2tenTimesPrice(builder, Item2tenTimesPrice);
-      AltarDoc.AddItem2oncePrice(builder, Item2oncePrice);
-      AltarDoc.AddItem1tenTimesPrice(builder, Item1tenTimesPrice);
-      AltarDoc.AddItem1oncePrice(builder, Item1oncePrice);
-      AltarDoc.AddAltarLibraryList(builder, AltarLibraryListOffset);
-      AltarDoc.AddId(builder, Id);
+      AltarDoc.AddRewardPoint(builder, rewardPoint);
+      AltarDoc.AddItem2tenTimesPrice(builder, item2tenTimesPrice);
+      AltarDoc.AddItem2oncePrice(builder, item2oncePrice);
+      AltarDoc.AddItem1tenTimesPrice(builder, item1tenTimesPrice);
+      AltarDoc.AddItem1oncePrice(builder, item1oncePrice);
+      AltarDoc.AddAltarLibraryList(builder, altarLibraryListOffset);
+      AltarDoc.AddId(builder, id);
       return AltarDoc.EndAltarDoc(builder);
     }
 
     public static void StartAltarDoc(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddAltarLibraryList(FlatBufferBuilder builder, VectorOffset AltarLibraryListOffset) { builder.AddOffset(1, AltarLibraryListOffset.Value, 0); }
+    public static void AddAltarLibraryList(FlatBufferBuilder builder, VectorOffset altarLibraryListOffset) { builder.AddOffset(1, altarLibraryListOffset.Value, 0); }
     public static VectorOffset CreateAltarLibraryListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartAltarLibraryListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddItem1oncePrice(FlatBufferBuilder builder, int item1oncePrice) { builder.AddInt(2, item1oncePrice, 0); }

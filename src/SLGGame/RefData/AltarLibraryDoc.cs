@@ -17,17 +17,17 @@ namespace SLGGame.RefData
     public int ItemListLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<AltarLibraryDoc> CreateAltarLibraryDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset ItemListOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset itemListOffset = default(VectorOffset)) {
       builder.StartTable(2);
-      AltarLibraryDoc.AddItemList(builder, ItemListOffset);
-      AltarLibraryDoc.AddId(builder, Id);
+      AltarLibraryDoc.AddItemList(builder, itemListOffset);
+      AltarLibraryDoc.AddId(builder, id);
       return AltarLibraryDoc.EndAltarLibraryDoc(builder);
     }
 
     public static void StartAltarLibraryDoc(FlatBufferBuilder builder) { builder.StartTable(2); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddItemList(FlatBufferBuilder builder, VectorOffset ItemListOffset) { builder.AddOffset(1, ItemListOffset.Value, 0); }
+    public static void AddItemList(FlatBufferBuilder builder, VectorOffset itemListOffset) { builder.AddOffset(1, itemListOffset.Value, 0); }
     public static void StartItemListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<AltarLibraryDoc> EndAltarLibraryDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();

@@ -18,19 +18,19 @@ namespace SLGGame.RefData
     public int Arena1Reward { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<Arena1RankRewardDoc> CreateArena1RankRewardDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset Arena1PlayerRankingOffset = default(VectorOffset),
-        int Arena1Reward = 0) {
+        int id = 0,
+        VectorOffset arena1PlayerRankingOffset = default(VectorOffset),
+        int arena1Reward = 0) {
       builder.StartTable(3);
-      Arena1RankRewardDoc.AddArena1Reward(builder, Arena1Reward);
-      Arena1RankRewardDoc.AddArena1PlayerRanking(builder, Arena1PlayerRankingOffset);
-      Arena1RankRewardDoc.AddId(builder, Id);
+      Arena1RankRewardDoc.AddArena1Reward(builder, arena1Reward);
+      Arena1RankRewardDoc.AddArena1PlayerRanking(builder, arena1PlayerRankingOffset);
+      Arena1RankRewardDoc.AddId(builder, id);
       return Arena1RankRewardDoc.EndArena1RankRewardDoc(builder);
     }
 
     public static void StartArena1RankRewardDoc(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddArena1PlayerRanking(FlatBufferBuilder builder, VectorOffset Arena1PlayerRankingOffset) { builder.AddOffset(1, Arena1PlayerRankingOffset.Value, 0); }
+    public static void AddArena1PlayerRanking(FlatBufferBuilder builder, VectorOffset arena1PlayerRankingOffset) { builder.AddOffset(1, arena1PlayerRankingOffset.Value, 0); }
     public static VectorOffset CreateArena1PlayerRankingVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartArena1PlayerRankingVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddArena1Reward(FlatBufferBuilder builder, int arena1Reward) { builder.AddInt(2, arena1Reward, 0); }

@@ -24,36 +24,36 @@ namespace SLGGame.RefData
     public int CostTypeLength { get { int o = __p.__offset(18); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<ArmyApparatus> CreateArmyApparatus(FlatBufferBuilder builder,
-        int Id = 0,
-        int ActorId = 0,
-        VectorOffset AppAttributeOffset = default(VectorOffset),
-        int AppLv = 0,
-        StringOffset AppnameOffset = default(StringOffset),
-        int AppQuality = 0,
-        EnumAppType AppType = EnumAppType.None,
-        VectorOffset CostTypeOffset = default(VectorOffset)) {
+        int id = 0,
+        int actorId = 0,
+        VectorOffset appAttributeOffset = default(VectorOffset),
+        int appLv = 0,
+        StringOffset appnameOffset = default(StringOffset),
+        int appQuality = 0,
+        EnumAppType appType = EnumAppType.None,
+        VectorOffset costTypeOffset = default(VectorOffset)) {
       builder.StartTable(8);
-      ArmyApparatus.AddCostType(builder, CostTypeOffset);
-      ArmyApparatus.AddAppQuality(builder, AppQuality);
-      ArmyApparatus.AddAppname(builder, AppnameOffset);
-      ArmyApparatus.AddAppLv(builder, AppLv);
-      ArmyApparatus.AddAppAttribute(builder, AppAttributeOffset);
-      ArmyApparatus.AddActorId(builder, ActorId);
-      ArmyApparatus.AddId(builder, Id);
-      ArmyApparatus.AddAppType(builder, AppType);
+      ArmyApparatus.AddCostType(builder, costTypeOffset);
+      ArmyApparatus.AddAppQuality(builder, appQuality);
+      ArmyApparatus.AddAppname(builder, appnameOffset);
+      ArmyApparatus.AddAppLv(builder, appLv);
+      ArmyApparatus.AddAppAttribute(builder, appAttributeOffset);
+      ArmyApparatus.AddActorId(builder, actorId);
+      ArmyApparatus.AddId(builder, id);
+      ArmyApparatus.AddAppType(builder, appType);
       return ArmyApparatus.EndArmyApparatus(builder);
     }
 
     public static void StartArmyApparatus(FlatBufferBuilder builder) { builder.StartTable(8); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddActorId(FlatBufferBuilder builder, int actorId) { builder.AddInt(1, actorId, 0); }
-    public static void AddAppAttribute(FlatBufferBuilder builder, VectorOffset AppAttributeOffset) { builder.AddOffset(2, AppAttributeOffset.Value, 0); }
+    public static void AddAppAttribute(FlatBufferBuilder builder, VectorOffset appAttributeOffset) { builder.AddOffset(2, appAttributeOffset.Value, 0); }
     public static void StartAppAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddAppLv(FlatBufferBuilder builder, int appLv) { builder.AddInt(3, appLv, 0); }
-    public static void AddAppname(FlatBufferBuilder builder, StringOffset AppnameOffset) { builder.AddOffset(4, AppnameOffset.Value, 0); }
+    public static void AddAppname(FlatBufferBuilder builder, StringOffset appnameOffset) { builder.AddOffset(4, appnameOffset.Value, 0); }
     public static void AddAppQuality(FlatBufferBuilder builder, int appQuality) { builder.AddInt(5, appQuality, 0); }
     public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(6, (sbyte)appType, 0); }
-    public static void AddCostType(FlatBufferBuilder builder, VectorOffset CostTypeOffset) { builder.AddOffset(7, CostTypeOffset.Value, 0); }
+    public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(7, costTypeOffset.Value, 0); }
     public static void StartCostTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<ArmyApparatus> EndArmyApparatus(FlatBufferBuilder builder) {
       int o = builder.EndTable();

@@ -18,20 +18,20 @@ namespace SLGGame.RefData
     public int AcessIdListLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<ArtifactAccessDoc> CreateArtifactAccessDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int Access = 0,
-        VectorOffset AcessIdListOffset = default(VectorOffset)) {
+        int id = 0,
+        int access = 0,
+        VectorOffset acessIdListOffset = default(VectorOffset)) {
       builder.StartTable(3);
-      ArtifactAccessDoc.AddAcessIdList(builder, AcessIdListOffset);
-      ArtifactAccessDoc.AddAccess(builder, Access);
-      ArtifactAccessDoc.AddId(builder, Id);
+      ArtifactAccessDoc.AddAcessIdList(builder, acessIdListOffset);
+      ArtifactAccessDoc.AddAccess(builder, access);
+      ArtifactAccessDoc.AddId(builder, id);
       return ArtifactAccessDoc.EndArtifactAccessDoc(builder);
     }
 
     public static void StartArtifactAccessDoc(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddAccess(FlatBufferBuilder builder, int access) { builder.AddInt(1, access, 0); }
-    public static void AddAcessIdList(FlatBufferBuilder builder, VectorOffset AcessIdListOffset) { builder.AddOffset(2, AcessIdListOffset.Value, 0); }
+    public static void AddAcessIdList(FlatBufferBuilder builder, VectorOffset acessIdListOffset) { builder.AddOffset(2, acessIdListOffset.Value, 0); }
     public static VectorOffset CreateAcessIdListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartAcessIdListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<ArtifactAccessDoc> EndArtifactAccessDoc(FlatBufferBuilder builder) {

@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public float CostTime { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<ArtifactUpDoc> CreateArtifactUpDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        float CostTime = 0.0f) {
+        int id = 0,
+        float costTime = 0.0f) {
       builder.StartTable(2);
-      ArtifactUpDoc.AddCostTime(builder, CostTime);
-      ArtifactUpDoc.AddId(builder, Id);
+      ArtifactUpDoc.AddCostTime(builder, costTime);
+      ArtifactUpDoc.AddId(builder, id);
       return ArtifactUpDoc.EndArtifactUpDoc(builder);
     }
 

@@ -22,28 +22,28 @@ namespace SLGGame.RefData
     public int SfxPlayTime { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<AstrologyDoc> CreateAstrologyDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int AstrologySfx = 0,
-        VectorOffset BulletDeviationXYZOffset = default(VectorOffset),
-        VectorOffset CostTypeOffset = default(VectorOffset),
-        int PassiveType = 0,
-        int SfxPlayTime = 0) {
+        int id = 0,
+        int astrologySfx = 0,
+        VectorOffset bulletDeviationXYZOffset = default(VectorOffset),
+        VectorOffset costTypeOffset = default(VectorOffset),
+        int passiveType = 0,
+        int sfxPlayTime = 0) {
       builder.StartTable(6);
-      AstrologyDoc.AddSfxPlayTime(builder, SfxPlayTime);
-      AstrologyDoc.AddPassiveType(builder, PassiveType);
-      AstrologyDoc.AddCostType(builder, CostTypeOffset);
-      AstrologyDoc.AddBulletDeviationXYZ(builder, BulletDeviationXYZOffset);
-      AstrologyDoc.AddAstrologySfx(builder, AstrologySfx);
-      AstrologyDoc.AddId(builder, Id);
+      AstrologyDoc.AddSfxPlayTime(builder, sfxPlayTime);
+      AstrologyDoc.AddPassiveType(builder, passiveType);
+      AstrologyDoc.AddCostType(builder, costTypeOffset);
+      AstrologyDoc.AddBulletDeviationXYZ(builder, bulletDeviationXYZOffset);
+      AstrologyDoc.AddAstrologySfx(builder, astrologySfx);
+      AstrologyDoc.AddId(builder, id);
       return AstrologyDoc.EndAstrologyDoc(builder);
     }
 
     public static void StartAstrologyDoc(FlatBufferBuilder builder) { builder.StartTable(6); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddAstrologySfx(FlatBufferBuilder builder, int astrologySfx) { builder.AddInt(1, astrologySfx, 0); }
-    public static void AddBulletDeviationXYZ(FlatBufferBuilder builder, VectorOffset BulletDeviationXYZOffset) { builder.AddOffset(2, BulletDeviationXYZOffset.Value, 0); }
+    public static void AddBulletDeviationXYZ(FlatBufferBuilder builder, VectorOffset bulletDeviationXYZOffset) { builder.AddOffset(2, bulletDeviationXYZOffset.Value, 0); }
     public static void StartBulletDeviationXYZVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(12, numElems, 4); }
-    public static void AddCostType(FlatBufferBuilder builder, VectorOffset CostTypeOffset) { builder.AddOffset(3, CostTypeOffset.Value, 0); }
+    public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(3, costTypeOffset.Value, 0); }
     public static void StartCostTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(4, passiveType, 0); }
     public static void AddSfxPlayTime(FlatBufferBuilder builder, int sfxPlayTime) { builder.AddInt(5, sfxPlayTime, 0); }

@@ -20,25 +20,25 @@ namespace SLGGame.RefData
     public int SkillReleaseTime { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<AstrologyTypeDoc> CreateAstrologyTypeDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset AstrologyIconOffset = default(VectorOffset),
-        StringOffset AstrologyNameOffset = default(StringOffset),
-        int SkillLvMax = 0,
-        int SkillReleaseTime = 0) {
+        int id = 0,
+        VectorOffset astrologyIconOffset = default(VectorOffset),
+        StringOffset astrologyNameOffset = default(StringOffset),
+        int skillLvMax = 0,
+        int skillReleaseTime = 0) {
       builder.StartTable(5);
-      AstrologyTypeDoc.AddSkillReleaseTime(builder, SkillReleaseTime);
-      AstrologyTypeDoc.AddSkillLvMax(builder, SkillLvMax);
-      AstrologyTypeDoc.AddAstrologyName(builder, AstrologyNameOffset);
-      AstrologyTypeDoc.AddAstrologyIcon(builder, AstrologyIconOffset);
-      AstrologyTypeDoc.AddId(builder, Id);
+      AstrologyTypeDoc.AddSkillReleaseTime(builder, skillReleaseTime);
+      AstrologyTypeDoc.AddSkillLvMax(builder, skillLvMax);
+      AstrologyTypeDoc.AddAstrologyName(builder, astrologyNameOffset);
+      AstrologyTypeDoc.AddAstrologyIcon(builder, astrologyIconOffset);
+      AstrologyTypeDoc.AddId(builder, id);
       return AstrologyTypeDoc.EndAstrologyTypeDoc(builder);
     }
 
     public static void StartAstrologyTypeDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddAstrologyIcon(FlatBufferBuilder builder, VectorOffset AstrologyIconOffset) { builder.AddOffset(1, AstrologyIconOffset.Value, 0); }
+    public static void AddAstrologyIcon(FlatBufferBuilder builder, VectorOffset astrologyIconOffset) { builder.AddOffset(1, astrologyIconOffset.Value, 0); }
     public static void StartAstrologyIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddAstrologyName(FlatBufferBuilder builder, StringOffset AstrologyNameOffset) { builder.AddOffset(2, AstrologyNameOffset.Value, 0); }
+    public static void AddAstrologyName(FlatBufferBuilder builder, StringOffset astrologyNameOffset) { builder.AddOffset(2, astrologyNameOffset.Value, 0); }
     public static void AddSkillLvMax(FlatBufferBuilder builder, int skillLvMax) { builder.AddInt(3, skillLvMax, 0); }
     public static void AddSkillReleaseTime(FlatBufferBuilder builder, int skillReleaseTime) { builder.AddInt(4, skillReleaseTime, 0); }
     public static Offset<AstrologyTypeDoc> EndAstrologyTypeDoc(FlatBufferBuilder builder) {

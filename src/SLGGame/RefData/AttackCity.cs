@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int AttackDelay { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<AttackCity> CreateAttackCity(FlatBufferBuilder builder,
-        int Id = 0,
-        int AttackDelay = 0) {
+        int id = 0,
+        int attackDelay = 0) {
       builder.StartTable(2);
-      AttackCity.AddAttackDelay(builder, AttackDelay);
-      AttackCity.AddId(builder, Id);
+      AttackCity.AddAttackDelay(builder, attackDelay);
+      AttackCity.AddId(builder, id);
       return AttackCity.EndAttackCity(builder);
     }
 

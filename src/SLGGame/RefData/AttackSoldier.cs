@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int SoldierID { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<AttackSoldier> CreateAttackSoldier(FlatBufferBuilder builder,
-        int Id = 0,
-        int SoldierID = 0) {
+        int id = 0,
+        int soldierID = 0) {
       builder.StartTable(2);
-      AttackSoldier.AddSoldierID(builder, SoldierID);
-      AttackSoldier.AddId(builder, Id);
+      AttackSoldier.AddSoldierID(builder, soldierID);
+      AttackSoldier.AddId(builder, id);
       return AttackSoldier.EndAttackSoldier(builder);
     }
 

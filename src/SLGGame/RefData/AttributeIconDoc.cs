@@ -17,17 +17,17 @@ namespace SLGGame.RefData
     public int IconLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<AttributeIconDoc> CreateAttributeIconDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset IconOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset iconOffset = default(VectorOffset)) {
       builder.StartTable(2);
-      AttributeIconDoc.AddIcon(builder, IconOffset);
-      AttributeIconDoc.AddId(builder, Id);
+      AttributeIconDoc.AddIcon(builder, iconOffset);
+      AttributeIconDoc.AddId(builder, id);
       return AttributeIconDoc.EndAttributeIconDoc(builder);
     }
 
     public static void StartAttributeIconDoc(FlatBufferBuilder builder) { builder.StartTable(2); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddIcon(FlatBufferBuilder builder, VectorOffset IconOffset) { builder.AddOffset(1, IconOffset.Value, 0); }
+    public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(1, iconOffset.Value, 0); }
     public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<AttributeIconDoc> EndAttributeIconDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();

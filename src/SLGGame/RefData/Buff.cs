@@ -25,29 +25,29 @@ namespace SLGGame.RefData
     public EnumShieldValueType ShieldValueType { get { int o = __p.__offset(24); return o != 0 ? (EnumShieldValueType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumShieldValueType.NONE; } }
 
     public static Offset<Buff> CreateBuff(FlatBufferBuilder builder,
-        int Id = 0,
-        EnumBuffAdditionType BuffAdditionType = EnumBuffAdditionType.NONE,
-        EnumBuffEffectType BuffEffectType = EnumBuffEffectType.NONE,
-        EnumBuffSuperpositionRule BuffSuperpositionRule = EnumBuffSuperpositionRule.NONE,
-        EnumBuffType BuffType = EnumBuffType.NONE,
-        int GroupLevel = 0,
-        VectorOffset ImmunityControlOffset = default(VectorOffset),
-        float IntervalCheckTime = 0.0f,
-        int IntervalEffect = 0,
-        VectorOffset PropertyOffset = default(VectorOffset),
-        EnumShieldValueType ShieldValueType = EnumShieldValueType.NONE) {
+        int id = 0,
+        EnumBuffAdditionType buffAdditionType = EnumBuffAdditionType.NONE,
+        EnumBuffEffectType buffEffectType = EnumBuffEffectType.NONE,
+        EnumBuffSuperpositionRule buffSuperpositionRule = EnumBuffSuperpositionRule.NONE,
+        EnumBuffType buffType = EnumBuffType.NONE,
+        int groupLevel = 0,
+        VectorOffset immunityControlOffset = default(VectorOffset),
+        float intervalCheckTime = 0.0f,
+        int intervalEffect = 0,
+        VectorOffset propertyOffset = default(VectorOffset),
+        EnumShieldValueType shieldValueType = EnumShieldValueType.NONE) {
       builder.StartTable(11);
-      Buff.AddProperty(builder, PropertyOffset);
-      Buff.AddIntervalEffect(builder, IntervalEffect);
-      Buff.AddIntervalCheckTime(builder, IntervalCheckTime);
-      Buff.AddImmunityControl(builder, ImmunityControlOffset);
-      Buff.AddGroupLevel(builder, GroupLevel);
-      Buff.AddId(builder, Id);
-      Buff.AddShieldValueType(builder, ShieldValueType);
-      Buff.AddBuffType(builder, BuffType);
-      Buff.AddBuffSuperpositionRule(builder, BuffSuperpositionRule);
-      Buff.AddBuffEffectType(builder, BuffEffectType);
-      Buff.AddBuffAdditionType(builder, BuffAdditionType);
+      Buff.AddProperty(builder, propertyOffset);
+      Buff.AddIntervalEffect(builder, intervalEffect);
+      Buff.AddIntervalCheckTime(builder, intervalCheckTime);
+      Buff.AddImmunityControl(builder, immunityControlOffset);
+      Buff.AddGroupLevel(builder, groupLevel);
+      Buff.AddId(builder, id);
+      Buff.AddShieldValueType(builder, shieldValueType);
+      Buff.AddBuffType(builder, buffType);
+      Buff.AddBuffSuperpositionRule(builder, buffSuperpositionRule);
+      Buff.AddBuffEffectType(builder, buffEffectType);
+      Buff.AddBuffAdditionType(builder, buffAdditionType);
       return Buff.EndBuff(builder);
     }
 
@@ -58,12 +58,12 @@ namespace SLGGame.RefData
     public static void AddBuffSuperpositionRule(FlatBufferBuilder builder, EnumBuffSuperpositionRule buffSuperpositionRule) { builder.AddSbyte(3, (sbyte)buffSuperpositionRule, 0); }
     public static void AddBuffType(FlatBufferBuilder builder, EnumBuffType buffType) { builder.AddSbyte(4, (sbyte)buffType, 0); }
     public static void AddGroupLevel(FlatBufferBuilder builder, int groupLevel) { builder.AddInt(5, groupLevel, 0); }
-    public static void AddImmunityControl(FlatBufferBuilder builder, VectorOffset ImmunityControlOffset) { builder.AddOffset(6, ImmunityControlOffset.Value, 0); }
+    public static void AddImmunityControl(FlatBufferBuilder builder, VectorOffset immunityControlOffset) { builder.AddOffset(6, immunityControlOffset.Value, 0); }
     public static VectorOffset CreateImmunityControlVector(FlatBufferBuilder builder, EnumBuffEffectType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
     public static void StartImmunityControlVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
     public static void AddIntervalCheckTime(FlatBufferBuilder builder, float intervalCheckTime) { builder.AddFloat(7, intervalCheckTime, 0.0f); }
     public static void AddIntervalEffect(FlatBufferBuilder builder, int intervalEffect) { builder.AddInt(8, intervalEffect, 0); }
-    public static void AddProperty(FlatBufferBuilder builder, VectorOffset PropertyOffset) { builder.AddOffset(9, PropertyOffset.Value, 0); }
+    public static void AddProperty(FlatBufferBuilder builder, VectorOffset propertyOffset) { builder.AddOffset(9, propertyOffset.Value, 0); }
     public static void StartPropertyVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddShieldValueType(FlatBufferBuilder builder, EnumShieldValueType shieldValueType) { builder.AddSbyte(10, (sbyte)shieldValueType, 0); }
     public static Offset<Buff> EndBuff(FlatBufferBuilder builder) {

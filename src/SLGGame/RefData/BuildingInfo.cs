@@ -27,29 +27,29 @@ namespace SLGGame.RefData
     public bool UpdateAble { get { int o = __p.__offset(24); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
 
     public static Offset<BuildingInfo> CreateBuildingInfo(FlatBufferBuilder builder,
-        int Id = 0,
-        bool BuildAble = false,
-        EnumBuildAttributeType BuildAttributeType = (EnumBuildAttributeType)0,
-        VectorOffset BuildingCostOffset = default(VectorOffset),
-        StringOffset BuildingNameOffset = default(StringOffset),
-        EnumBuildingType BuildingType = EnumBuildingType.Castle,
-        bool LimitShow = false,
-        int OrderId = 0,
-        EnumRequireType RequireType = EnumRequireType.MainCityLevel,
-        VectorOffset RequireValueOffset = default(VectorOffset),
-        bool UpdateAble = false) {
+        int id = 0,
+        bool buildAble = false,
+        EnumBuildAttributeType buildAttributeType = (EnumBuildAttributeType)0,
+        VectorOffset buildingCostOffset = default(VectorOffset),
+        StringOffset buildingNameOffset = default(StringOffset),
+        EnumBuildingType buildingType = EnumBuildingType.Castle,
+        bool limitShow = false,
+        int orderId = 0,
+        EnumRequireType requireType = EnumRequireType.MainCityLevel,
+        VectorOffset requireValueOffset = default(VectorOffset),
+        bool updateAble = false) {
       builder.StartTable(11);
-      BuildingInfo.AddRequireValue(builder, RequireValueOffset);
-      BuildingInfo.AddOrderId(builder, OrderId);
-      BuildingInfo.AddBuildingName(builder, BuildingNameOffset);
-      BuildingInfo.AddBuildingCost(builder, BuildingCostOffset);
-      BuildingInfo.AddId(builder, Id);
-      BuildingInfo.AddUpdateAble(builder, UpdateAble);
-      BuildingInfo.AddRequireType(builder, RequireType);
-      BuildingInfo.AddLimitShow(builder, LimitShow);
-      BuildingInfo.AddBuildingType(builder, BuildingType);
-      BuildingInfo.AddBuildAttributeType(builder, BuildAttributeType);
-      BuildingInfo.AddBuildAble(builder, BuildAble);
+      BuildingInfo.AddRequireValue(builder, requireValueOffset);
+      BuildingInfo.AddOrderId(builder, orderId);
+      BuildingInfo.AddBuildingName(builder, buildingNameOffset);
+      BuildingInfo.AddBuildingCost(builder, buildingCostOffset);
+      BuildingInfo.AddId(builder, id);
+      BuildingInfo.AddUpdateAble(builder, updateAble);
+      BuildingInfo.AddRequireType(builder, requireType);
+      BuildingInfo.AddLimitShow(builder, limitShow);
+      BuildingInfo.AddBuildingType(builder, buildingType);
+      BuildingInfo.AddBuildAttributeType(builder, buildAttributeType);
+      BuildingInfo.AddBuildAble(builder, buildAble);
       return BuildingInfo.EndBuildingInfo(builder);
     }
 
@@ -57,14 +57,14 @@ namespace SLGGame.RefData
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddBuildAble(FlatBufferBuilder builder, bool buildAble) { builder.AddBool(1, buildAble, false); }
     public static void AddBuildAttributeType(FlatBufferBuilder builder, EnumBuildAttributeType buildAttributeType) { builder.AddSbyte(2, (sbyte)buildAttributeType, 0); }
-    public static void AddBuildingCost(FlatBufferBuilder builder, VectorOffset BuildingCostOffset) { builder.AddOffset(3, BuildingCostOffset.Value, 0); }
+    public static void AddBuildingCost(FlatBufferBuilder builder, VectorOffset buildingCostOffset) { builder.AddOffset(3, buildingCostOffset.Value, 0); }
     public static void StartBuildingCostVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddBuildingName(FlatBufferBuilder builder, StringOffset BuildingNameOffset) { builder.AddOffset(4, BuildingNameOffset.Value, 0); }
+    public static void AddBuildingName(FlatBufferBuilder builder, StringOffset buildingNameOffset) { builder.AddOffset(4, buildingNameOffset.Value, 0); }
     public static void AddBuildingType(FlatBufferBuilder builder, EnumBuildingType buildingType) { builder.AddSbyte(5, (sbyte)buildingType, 0); }
     public static void AddLimitShow(FlatBufferBuilder builder, bool limitShow) { builder.AddBool(6, limitShow, false); }
     public static void AddOrderId(FlatBufferBuilder builder, int orderId) { builder.AddInt(7, orderId, 0); }
     public static void AddRequireType(FlatBufferBuilder builder, EnumRequireType requireType) { builder.AddSbyte(8, (sbyte)requireType, 0); }
-    public static void AddRequireValue(FlatBufferBuilder builder, VectorOffset RequireValueOffset) { builder.AddOffset(9, RequireValueOffset.Value, 0); }
+    public static void AddRequireValue(FlatBufferBuilder builder, VectorOffset requireValueOffset) { builder.AddOffset(9, requireValueOffset.Value, 0); }
     public static VectorOffset CreateRequireValueVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartRequireValueVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddUpdateAble(FlatBufferBuilder builder, bool updateAble) { builder.AddBool(10, updateAble, false); }

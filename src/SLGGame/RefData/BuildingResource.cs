@@ -17,13 +17,13 @@ namespace SLGGame.RefData
     public float ProductionSpeed { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<BuildingResource> CreateBuildingResource(FlatBufferBuilder builder,
-        int Id = 0,
-        int Capacity = 0,
-        float ProductionSpeed = 0.0f) {
+        int id = 0,
+        int capacity = 0,
+        float productionSpeed = 0.0f) {
       builder.StartTable(3);
-      BuildingResource.AddProductionSpeed(builder, ProductionSpeed);
-      BuildingResource.AddCapacity(builder, Capacity);
-      BuildingResource.AddId(builder, Id);
+      BuildingResource.AddProductionSpeed(builder, productionSpeed);
+      BuildingResource.AddCapacity(builder, capacity);
+      BuildingResource.AddId(builder, id);
       return BuildingResource.EndBuildingResource(builder);
     }
 

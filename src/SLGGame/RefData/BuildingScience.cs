@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public float ScienceSpeedUp { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<BuildingScience> CreateBuildingScience(FlatBufferBuilder builder,
-        int Id = 0,
-        float ScienceSpeedUp = 0.0f) {
+        int id = 0,
+        float scienceSpeedUp = 0.0f) {
       builder.StartTable(2);
-      BuildingScience.AddScienceSpeedUp(builder, ScienceSpeedUp);
-      BuildingScience.AddId(builder, Id);
+      BuildingScience.AddScienceSpeedUp(builder, scienceSpeedUp);
+      BuildingScience.AddId(builder, id);
       return BuildingScience.EndBuildingScience(builder);
     }
 

@@ -17,13 +17,13 @@ namespace SLGGame.RefData
     public float ProductionSpeed { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<BuildingScout> CreateBuildingScout(FlatBufferBuilder builder,
-        int Id = 0,
-        int Capacity = 0,
-        float ProductionSpeed = 0.0f) {
+        int id = 0,
+        int capacity = 0,
+        float productionSpeed = 0.0f) {
       builder.StartTable(3);
-      BuildingScout.AddProductionSpeed(builder, ProductionSpeed);
-      BuildingScout.AddCapacity(builder, Capacity);
-      BuildingScout.AddId(builder, Id);
+      BuildingScout.AddProductionSpeed(builder, productionSpeed);
+      BuildingScout.AddCapacity(builder, capacity);
+      BuildingScout.AddId(builder, id);
       return BuildingScout.EndBuildingScout(builder);
     }
 

@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int ProductionMaxLimit { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<BuildingSoldiers> CreateBuildingSoldiers(FlatBufferBuilder builder,
-        int Id = 0,
-        int ProductionMaxLimit = 0) {
+        int id = 0,
+        int productionMaxLimit = 0) {
       builder.StartTable(2);
-      BuildingSoldiers.AddProductionMaxLimit(builder, ProductionMaxLimit);
-      BuildingSoldiers.AddId(builder, Id);
+      BuildingSoldiers.AddProductionMaxLimit(builder, productionMaxLimit);
+      BuildingSoldiers.AddId(builder, id);
       return BuildingSoldiers.EndBuildingSoldiers(builder);
     }
 

@@ -23,32 +23,32 @@ namespace SLGGame.RefData
     public int Score { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<BuildingUpgrade> CreateBuildingUpgrade(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset BuildingUpgradeCostOffset = default(VectorOffset),
-        int CostTime = 0,
-        int PlayerExp = 0,
-        int Prosperity = 0,
-        VectorOffset RequireIdOffset = default(VectorOffset),
-        int Score = 0) {
+        int id = 0,
+        VectorOffset buildingUpgradeCostOffset = default(VectorOffset),
+        int costTime = 0,
+        int playerExp = 0,
+        int prosperity = 0,
+        VectorOffset requireIdOffset = default(VectorOffset),
+        int score = 0) {
       builder.StartTable(7);
-      BuildingUpgrade.AddScore(builder, Score);
-      BuildingUpgrade.AddRequireId(builder, RequireIdOffset);
-      BuildingUpgrade.AddProsperity(builder, Prosperity);
-      BuildingUpgrade.AddPlayerExp(builder, PlayerExp);
-      BuildingUpgrade.AddCostTime(builder, CostTime);
-      BuildingUpgrade.AddBuildingUpgradeCost(builder, BuildingUpgradeCostOffset);
-      BuildingUpgrade.AddId(builder, Id);
+      BuildingUpgrade.AddScore(builder, score);
+      BuildingUpgrade.AddRequireId(builder, requireIdOffset);
+      BuildingUpgrade.AddProsperity(builder, prosperity);
+      BuildingUpgrade.AddPlayerExp(builder, playerExp);
+      BuildingUpgrade.AddCostTime(builder, costTime);
+      BuildingUpgrade.AddBuildingUpgradeCost(builder, buildingUpgradeCostOffset);
+      BuildingUpgrade.AddId(builder, id);
       return BuildingUpgrade.EndBuildingUpgrade(builder);
     }
 
     public static void StartBuildingUpgrade(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddBuildingUpgradeCost(FlatBufferBuilder builder, VectorOffset BuildingUpgradeCostOffset) { builder.AddOffset(1, BuildingUpgradeCostOffset.Value, 0); }
+    public static void AddBuildingUpgradeCost(FlatBufferBuilder builder, VectorOffset buildingUpgradeCostOffset) { builder.AddOffset(1, buildingUpgradeCostOffset.Value, 0); }
     public static void StartBuildingUpgradeCostVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddCostTime(FlatBufferBuilder builder, int costTime) { builder.AddInt(2, costTime, 0); }
     public static void AddPlayerExp(FlatBufferBuilder builder, int playerExp) { builder.AddInt(3, playerExp, 0); }
     public static void AddProsperity(FlatBufferBuilder builder, int prosperity) { builder.AddInt(4, prosperity, 0); }
-    public static void AddRequireId(FlatBufferBuilder builder, VectorOffset RequireIdOffset) { builder.AddOffset(5, RequireIdOffset.Value, 0); }
+    public static void AddRequireId(FlatBufferBuilder builder, VectorOffset requireIdOffset) { builder.AddOffset(5, requireIdOffset.Value, 0); }
     public static VectorOffset CreateRequireIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartRequireIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddScore(FlatBufferBuilder builder, int score) { builder.AddInt(6, score, 0); }

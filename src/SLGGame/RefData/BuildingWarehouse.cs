@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int Capacity { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<BuildingWarehouse> CreateBuildingWarehouse(FlatBufferBuilder builder,
-        int Id = 0,
-        int Capacity = 0) {
+        int id = 0,
+        int capacity = 0) {
       builder.StartTable(2);
-      BuildingWarehouse.AddCapacity(builder, Capacity);
-      BuildingWarehouse.AddId(builder, Id);
+      BuildingWarehouse.AddCapacity(builder, capacity);
+      BuildingWarehouse.AddId(builder, id);
       return BuildingWarehouse.EndBuildingWarehouse(builder);
     }
 

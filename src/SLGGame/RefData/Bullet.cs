@@ -23,33 +23,33 @@ namespace SLGGame.RefData
     public float Speed { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<Bullet> CreateBullet(FlatBufferBuilder builder,
-        int Id = 0,
-        float ActiveEffectDelayTime = 0.0f,
-        VectorOffset ActiveEffectListOffset = default(VectorOffset),
-        EnumBulletType BulletType = EnumBulletType.NONE,
-        int HitSfxId = 0,
-        VectorOffset SfxIdOffset = default(VectorOffset),
-        float Speed = 0.0f) {
+        int id = 0,
+        float activeEffectDelayTime = 0.0f,
+        VectorOffset activeEffectListOffset = default(VectorOffset),
+        EnumBulletType bulletType = EnumBulletType.NONE,
+        int hitSfxId = 0,
+        VectorOffset sfxIdOffset = default(VectorOffset),
+        float speed = 0.0f) {
       builder.StartTable(7);
-      Bullet.AddSpeed(builder, Speed);
-      Bullet.AddSfxId(builder, SfxIdOffset);
-      Bullet.AddHitSfxId(builder, HitSfxId);
-      Bullet.AddActiveEffectList(builder, ActiveEffectListOffset);
-      Bullet.AddActiveEffectDelayTime(builder, ActiveEffectDelayTime);
-      Bullet.AddId(builder, Id);
-      Bullet.AddBulletType(builder, BulletType);
+      Bullet.AddSpeed(builder, speed);
+      Bullet.AddSfxId(builder, sfxIdOffset);
+      Bullet.AddHitSfxId(builder, hitSfxId);
+      Bullet.AddActiveEffectList(builder, activeEffectListOffset);
+      Bullet.AddActiveEffectDelayTime(builder, activeEffectDelayTime);
+      Bullet.AddId(builder, id);
+      Bullet.AddBulletType(builder, bulletType);
       return Bullet.EndBullet(builder);
     }
 
     public static void StartBullet(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddActiveEffectDelayTime(FlatBufferBuilder builder, float activeEffectDelayTime) { builder.AddFloat(1, activeEffectDelayTime, 0.0f); }
-    public static void AddActiveEffectList(FlatBufferBuilder builder, VectorOffset ActiveEffectListOffset) { builder.AddOffset(2, ActiveEffectListOffset.Value, 0); }
+    public static void AddActiveEffectList(FlatBufferBuilder builder, VectorOffset activeEffectListOffset) { builder.AddOffset(2, activeEffectListOffset.Value, 0); }
     public static VectorOffset CreateActiveEffectListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartActiveEffectListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddBulletType(FlatBufferBuilder builder, EnumBulletType bulletType) { builder.AddSbyte(3, (sbyte)bulletType, 0); }
     public static void AddHitSfxId(FlatBufferBuilder builder, int hitSfxId) { builder.AddInt(4, hitSfxId, 0); }
-    public static void AddSfxId(FlatBufferBuilder builder, VectorOffset SfxIdOffset) { builder.AddOffset(5, SfxIdOffset.Value, 0); }
+    public static void AddSfxId(FlatBufferBuilder builder, VectorOffset sfxIdOffset) { builder.AddOffset(5, sfxIdOffset.Value, 0); }
     public static VectorOffset CreateSfxIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartSfxIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddSpeed(FlatBufferBuilder builder, float speed) { builder.AddFloat(6, speed, 0.0f); }

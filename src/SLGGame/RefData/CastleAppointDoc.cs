@@ -20,27 +20,27 @@ namespace SLGGame.RefData
     public string Name { get { int o = __p.__offset(12); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
     public static Offset<CastleAppointDoc> CreateCastleAppointDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset AttributeOffset = default(VectorOffset),
-        int CastleLevel = 0,
-        int Level = 0,
-        StringOffset NameOffset = default(StringOffset)) {
+        int id = 0,
+        VectorOffset attributeOffset = default(VectorOffset),
+        int castleLevel = 0,
+        int level = 0,
+        StringOffset nameOffset = default(StringOffset)) {
       builder.StartTable(5);
-      CastleAppointDoc.AddName(builder, NameOffset);
-      CastleAppointDoc.AddLevel(builder, Level);
-      CastleAppointDoc.AddCastleLevel(builder, CastleLevel);
-      CastleAppointDoc.AddAttribute(builder, AttributeOffset);
-      CastleAppointDoc.AddId(builder, Id);
+      CastleAppointDoc.AddName(builder, nameOffset);
+      CastleAppointDoc.AddLevel(builder, level);
+      CastleAppointDoc.AddCastleLevel(builder, castleLevel);
+      CastleAppointDoc.AddAttribute(builder, attributeOffset);
+      CastleAppointDoc.AddId(builder, id);
       return CastleAppointDoc.EndCastleAppointDoc(builder);
     }
 
     public static void StartCastleAppointDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddAttribute(FlatBufferBuilder builder, VectorOffset AttributeOffset) { builder.AddOffset(1, AttributeOffset.Value, 0); }
+    public static void AddAttribute(FlatBufferBuilder builder, VectorOffset attributeOffset) { builder.AddOffset(1, attributeOffset.Value, 0); }
     public static void StartAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddCastleLevel(FlatBufferBuilder builder, int castleLevel) { builder.AddInt(2, castleLevel, 0); }
     public static void AddLevel(FlatBufferBuilder builder, int level) { builder.AddInt(3, level, 0); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(4, NameOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(4, nameOffset.Value, 0); }
     public static Offset<CastleAppointDoc> EndCastleAppointDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<CastleAppointDoc>(o);

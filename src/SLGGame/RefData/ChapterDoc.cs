@@ -29,21 +29,21 @@ namespace SLGGame.RefData
 
     public static void StartChapterDoc(FlatBufferBuilder builder) { builder.StartTable(9); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddChapterHeroReward(FlatBufferBuilder builder, VectorOffset ChapterHeroRewardOffset) { builder.AddOffset(1, ChapterHeroRewardOffset.Value, 0); }
+    public static void AddChapterHeroReward(FlatBufferBuilder builder, VectorOffset chapterHeroRewardOffset) { builder.AddOffset(1, chapterHeroRewardOffset.Value, 0); }
     public static VectorOffset CreateChapterHeroRewardVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartChapterHeroRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddChapterNormalReward(FlatBufferBuilder builder, VectorOffset ChapterNormalRewardOffset) { builder.AddOffset(2, ChapterNormalRewardOffset.Value, 0); }
+    public static void AddChapterNormalReward(FlatBufferBuilder builder, VectorOffset chapterNormalRewardOffset) { builder.AddOffset(2, chapterNormalRewardOffset.Value, 0); }
     public static VectorOffset CreateChapterNormalRewardVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartChapterNormalRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddHeroStages(FlatBufferBuilder builder, VectorOffset HeroStagesOffset) { builder.AddOffset(3, HeroStagesOffset.Value, 0); }
+    public static void AddHeroStages(FlatBufferBuilder builder, VectorOffset heroStagesOffset) { builder.AddOffset(3, heroStagesOffset.Value, 0); }
     public static VectorOffset CreateHeroStagesVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartHeroStagesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(4, NameOffset.Value, 0); }
-    public static void AddNormalStages(FlatBufferBuilder builder, VectorOffset NormalStagesOffset) { builder.AddOffset(5, NormalStagesOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(4, nameOffset.Value, 0); }
+    public static void AddNormalStages(FlatBufferBuilder builder, VectorOffset normalStagesOffset) { builder.AddOffset(5, normalStagesOffset.Value, 0); }
     public static VectorOffset CreateNormalStagesVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartNormalStagesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddSceneChapter(FlatBufferBuilder builder, Offset<StructCommonResource> sceneChapterOffset) { builder.AddStruct(6, sceneChapterOffset.Value, 0); }
-    public static void AddSceneFight(FlatBufferBuilder builder, VectorOffset SceneFightOffset) { builder.AddOffset(7, SceneFightOffset.Value, 0); }
+    public static void AddSceneFight(FlatBufferBuilder builder, VectorOffset sceneFightOffset) { builder.AddOffset(7, sceneFightOffset.Value, 0); }
     public static void StartSceneFightVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddUnlockLevel(FlatBufferBuilder builder, int unlockLevel) { builder.AddInt(8, unlockLevel, 0); }
     public static Offset<ChapterDoc> EndChapterDoc(FlatBufferBuilder builder) {

@@ -31,15 +31,15 @@ namespace SLGGame.RefData
     public static void AddBossPos(FlatBufferBuilder builder, Offset<StructBulletPos> bossPosOffset) { builder.AddStruct(1, bossPosOffset.Value, 0); }
     public static void AddCameraPos(FlatBufferBuilder builder, Offset<StructBulletPos> cameraPosOffset) { builder.AddStruct(2, cameraPosOffset.Value, 0); }
     public static void AddFileName(FlatBufferBuilder builder, Offset<StructCommonResource> fileNameOffset) { builder.AddStruct(3, fileNameOffset.Value, 0); }
-    public static void AddGo(FlatBufferBuilder builder, StringOffset GoOffset) { builder.AddOffset(4, GoOffset.Value, 0); }
+    public static void AddGo(FlatBufferBuilder builder, StringOffset goOffset) { builder.AddOffset(4, goOffset.Value, 0); }
     public static void AddMainCtiyLevel(FlatBufferBuilder builder, int mainCtiyLevel) { builder.AddInt(5, mainCtiyLevel, 0); }
-    public static void AddMapTag(FlatBufferBuilder builder, StringOffset MapTagOffset) { builder.AddOffset(6, MapTagOffset.Value, 0); }
+    public static void AddMapTag(FlatBufferBuilder builder, StringOffset mapTagOffset) { builder.AddOffset(6, mapTagOffset.Value, 0); }
     public static void AddMonsterPower(FlatBufferBuilder builder, int monsterPower) { builder.AddInt(7, monsterPower, 0); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(8, NameOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(8, nameOffset.Value, 0); }
     public static void AddPlayerLevel(FlatBufferBuilder builder, int playerLevel) { builder.AddInt(9, playerLevel, 0); }
     public static void AddRankId(FlatBufferBuilder builder, int rankId) { builder.AddInt(10, rankId, 0); }
-    public static void AddTalk(FlatBufferBuilder builder, StringOffset TalkOffset) { builder.AddOffset(11, TalkOffset.Value, 0); }
-    public static void AddTitle(FlatBufferBuilder builder, StringOffset TitleOffset) { builder.AddOffset(12, TitleOffset.Value, 0); }
+    public static void AddTalk(FlatBufferBuilder builder, StringOffset talkOffset) { builder.AddOffset(11, talkOffset.Value, 0); }
+    public static void AddTitle(FlatBufferBuilder builder, StringOffset titleOffset) { builder.AddOffset(12, titleOffset.Value, 0); }
     public static Offset<CityMap> EndCityMap(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<CityMap>(o);

@@ -17,13 +17,13 @@ namespace SLGGame.RefData
     public int ScienceValue { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<CityScienceDoc> CreateCityScienceDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        EnumSciencePlusType SciencePlusType = EnumSciencePlusType.None,
-        int ScienceValue = 0) {
+        int id = 0,
+        EnumSciencePlusType sciencePlusType = EnumSciencePlusType.None,
+        int scienceValue = 0) {
       builder.StartTable(3);
-      CityScienceDoc.AddScienceValue(builder, ScienceValue);
-      CityScienceDoc.AddId(builder, Id);
-      CityScienceDoc.AddSciencePlusType(builder, SciencePlusType);
+      CityScienceDoc.AddScienceValue(builder, scienceValue);
+      CityScienceDoc.AddId(builder, id);
+      CityScienceDoc.AddSciencePlusType(builder, sciencePlusType);
       return CityScienceDoc.EndCityScienceDoc(builder);
     }
 

@@ -20,27 +20,27 @@ namespace SLGGame.RefData
     public string ScienceName { get { int o = __p.__offset(12); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
     public static Offset<CityScienceTypeDoc> CreateCityScienceTypeDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset PassiveEffectTypeNameOffset = default(StringOffset),
-        VectorOffset ScienceIconOffset = default(VectorOffset),
-        StringOffset ScienceIntroduceOffset = default(StringOffset),
-        StringOffset ScienceNameOffset = default(StringOffset)) {
+        int id = 0,
+        StringOffset passiveEffectTypeNameOffset = default(StringOffset),
+        VectorOffset scienceIconOffset = default(VectorOffset),
+        StringOffset scienceIntroduceOffset = default(StringOffset),
+        StringOffset scienceNameOffset = default(StringOffset)) {
       builder.StartTable(5);
-      CityScienceTypeDoc.AddScienceName(builder, ScienceNameOffset);
-      CityScienceTypeDoc.AddScienceIntroduce(builder, ScienceIntroduceOffset);
-      CityScienceTypeDoc.AddScienceIcon(builder, ScienceIconOffset);
-      CityScienceTypeDoc.AddPassiveEffectTypeName(builder, PassiveEffectTypeNameOffset);
-      CityScienceTypeDoc.AddId(builder, Id);
+      CityScienceTypeDoc.AddScienceName(builder, scienceNameOffset);
+      CityScienceTypeDoc.AddScienceIntroduce(builder, scienceIntroduceOffset);
+      CityScienceTypeDoc.AddScienceIcon(builder, scienceIconOffset);
+      CityScienceTypeDoc.AddPassiveEffectTypeName(builder, passiveEffectTypeNameOffset);
+      CityScienceTypeDoc.AddId(builder, id);
       return CityScienceTypeDoc.EndCityScienceTypeDoc(builder);
     }
 
     public static void StartCityScienceTypeDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddPassiveEffectTypeName(FlatBufferBuilder builder, StringOffset PassiveEffectTypeNameOffset) { builder.AddOffset(1, PassiveEffectTypeNameOffset.Value, 0); }
-    public static void AddScienceIcon(FlatBufferBuilder builder, VectorOffset ScienceIconOffset) { builder.AddOffset(2, ScienceIconOffset.Value, 0); }
+    public static void AddPassiveEffectTypeName(FlatBufferBuilder builder, StringOffset passiveEffectTypeNameOffset) { builder.AddOffset(1, passiveEffectTypeNameOffset.Value, 0); }
+    public static void AddScienceIcon(FlatBufferBuilder builder, VectorOffset scienceIconOffset) { builder.AddOffset(2, scienceIconOffset.Value, 0); }
     public static void StartScienceIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddScienceIntroduce(FlatBufferBuilder builder, StringOffset ScienceIntroduceOffset) { builder.AddOffset(3, ScienceIntroduceOffset.Value, 0); }
-    public static void AddScienceName(FlatBufferBuilder builder, StringOffset ScienceNameOffset) { builder.AddOffset(4, ScienceNameOffset.Value, 0); }
+    public static void AddScienceIntroduce(FlatBufferBuilder builder, StringOffset scienceIntroduceOffset) { builder.AddOffset(3, scienceIntroduceOffset.Value, 0); }
+    public static void AddScienceName(FlatBufferBuilder builder, StringOffset scienceNameOffset) { builder.AddOffset(4, scienceNameOffset.Value, 0); }
     public static Offset<CityScienceTypeDoc> EndCityScienceTypeDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<CityScienceTypeDoc>(o);

@@ -23,32 +23,32 @@ namespace SLGGame.RefData
     public int DialogueTypeLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<DialogueDoc> CreateDialogueDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset DialogueAudioListOffset = default(VectorOffset),
-        VectorOffset DialogueCardOffset = default(VectorOffset),
-        VectorOffset DialogueListOffset = default(VectorOffset),
-        VectorOffset DialogueTypeOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset dialogueAudioListOffset = default(VectorOffset),
+        VectorOffset dialogueCardOffset = default(VectorOffset),
+        VectorOffset dialogueListOffset = default(VectorOffset),
+        VectorOffset dialogueTypeOffset = default(VectorOffset)) {
       builder.StartTable(5);
-      DialogueDoc.AddDialogueType(builder, DialogueTypeOffset);
-      DialogueDoc.AddDialogueList(builder, DialogueListOffset);
-      DialogueDoc.AddDialogueCard(builder, DialogueCardOffset);
-      DialogueDoc.AddDialogueAudioList(builder, DialogueAudioListOffset);
-      DialogueDoc.AddId(builder, Id);
+      DialogueDoc.AddDialogueType(builder, dialogueTypeOffset);
+      DialogueDoc.AddDialogueList(builder, dialogueListOffset);
+      DialogueDoc.AddDialogueCard(builder, dialogueCardOffset);
+      DialogueDoc.AddDialogueAudioList(builder, dialogueAudioListOffset);
+      DialogueDoc.AddId(builder, id);
       return DialogueDoc.EndDialogueDoc(builder);
     }
 
     public static void StartDialogueDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddDialogueAudioList(FlatBufferBuilder builder, VectorOffset DialogueAudioListOffset) { builder.AddOffset(1, DialogueAudioListOffset.Value, 0); }
+    public static void AddDialogueAudioList(FlatBufferBuilder builder, VectorOffset dialogueAudioListOffset) { builder.AddOffset(1, dialogueAudioListOffset.Value, 0); }
     public static VectorOffset CreateDialogueAudioListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartDialogueAudioListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddDialogueCard(FlatBufferBuilder builder, VectorOffset DialogueCardOffset) { builder.AddOffset(2, DialogueCardOffset.Value, 0); }
+    public static void AddDialogueCard(FlatBufferBuilder builder, VectorOffset dialogueCardOffset) { builder.AddOffset(2, dialogueCardOffset.Value, 0); }
     public static VectorOffset CreateDialogueCardVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartDialogueCardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddDialogueList(FlatBufferBuilder builder, VectorOffset DialogueListOffset) { builder.AddOffset(3, DialogueListOffset.Value, 0); }
+    public static void AddDialogueList(FlatBufferBuilder builder, VectorOffset dialogueListOffset) { builder.AddOffset(3, dialogueListOffset.Value, 0); }
     public static VectorOffset CreateDialogueListVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
     public static void StartDialogueListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddDialogueType(FlatBufferBuilder builder, VectorOffset DialogueTypeOffset) { builder.AddOffset(4, DialogueTypeOffset.Value, 0); }
+    public static void AddDialogueType(FlatBufferBuilder builder, VectorOffset dialogueTypeOffset) { builder.AddOffset(4, dialogueTypeOffset.Value, 0); }
     public static VectorOffset CreateDialogueTypeVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartDialogueTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<DialogueDoc> EndDialogueDoc(FlatBufferBuilder builder) {

@@ -34,63 +34,63 @@ namespace SLGGame.RefData
     public bool WithoutTarget { get { int o = __p.__offset(32); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
 
     public static Offset<Effect> CreateEffect(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset DmgFixImmuneStateTypeOffset = default(VectorOffset),
-        VectorOffset DmgFixSoldierTypeOffset = default(VectorOffset),
-        int DmgFixSoldierValue = 0,
-        VectorOffset DmgFixStateTypeOffset = default(VectorOffset),
-        int DmgFixStateValue = 0,
-        float EffectDelayTime = 0.0f,
-        StringOffset EffectInfoListOffset = default(StringOffset),
-        int EffectTargetCount = 0,
-        VectorOffset EffectTriggerProbabilityOffset = default(VectorOffset),
-        EnumRangePos RangePos = EnumRangePos.NONE,
-        EnumRangeType RangeType = EnumRangeType.NONE,
-        EnumETRelationType RelationType = EnumETRelationType.ALLY,
-        VectorOffset TarInfoListOffset = default(VectorOffset),
-        bool WithoutTarget = false) {
+        int id = 0,
+        VectorOffset dmgFixImmuneStateTypeOffset = default(VectorOffset),
+        VectorOffset dmgFixSoldierTypeOffset = default(VectorOffset),
+        int dmgFixSoldierValue = 0,
+        VectorOffset dmgFixStateTypeOffset = default(VectorOffset),
+        int dmgFixStateValue = 0,
+        float effectDelayTime = 0.0f,
+        StringOffset effectInfoListOffset = default(StringOffset),
+        int effectTargetCount = 0,
+        VectorOffset effectTriggerProbabilityOffset = default(VectorOffset),
+        EnumRangePos rangePos = EnumRangePos.NONE,
+        EnumRangeType rangeType = EnumRangeType.NONE,
+        EnumETRelationType relationType = EnumETRelationType.ALLY,
+        VectorOffset tarInfoListOffset = default(VectorOffset),
+        bool withoutTarget = false) {
       builder.StartTable(15);
-      Effect.AddTarInfoList(builder, TarInfoListOffset);
-      Effect.AddEffectTriggerProbability(builder, EffectTriggerProbabilityOffset);
-      Effect.AddEffectTargetCount(builder, EffectTargetCount);
-      Effect.AddEffectInfoList(builder, EffectInfoListOffset);
-      Effect.AddEffectDelayTime(builder, EffectDelayTime);
-      Effect.AddDmgFixStateValue(builder, DmgFixStateValue);
-      Effect.AddDmgFixStateType(builder, DmgFixStateTypeOffset);
-      Effect.AddDmgFixSoldierValue(builder, DmgFixSoldierValue);
-      Effect.AddDmgFixSoldierType(builder, DmgFixSoldierTypeOffset);
-      Effect.AddDmgFixImmuneStateType(builder, DmgFixImmuneStateTypeOffset);
-      Effect.AddId(builder, Id);
-      Effect.AddWithoutTarget(builder, WithoutTarget);
-      Effect.AddRelationType(builder, RelationType);
-      Effect.AddRangeType(builder, RangeType);
-      Effect.AddRangePos(builder, RangePos);
+      Effect.AddTarInfoList(builder, tarInfoListOffset);
+      Effect.AddEffectTriggerProbability(builder, effectTriggerProbabilityOffset);
+      Effect.AddEffectTargetCount(builder, effectTargetCount);
+      Effect.AddEffectInfoList(builder, effectInfoListOffset);
+      Effect.AddEffectDelayTime(builder, effectDelayTime);
+      Effect.AddDmgFixStateValue(builder, dmgFixStateValue);
+      Effect.AddDmgFixStateType(builder, dmgFixStateTypeOffset);
+      Effect.AddDmgFixSoldierValue(builder, dmgFixSoldierValue);
+      Effect.AddDmgFixSoldierType(builder, dmgFixSoldierTypeOffset);
+      Effect.AddDmgFixImmuneStateType(builder, dmgFixImmuneStateTypeOffset);
+      Effect.AddId(builder, id);
+      Effect.AddWithoutTarget(builder, withoutTarget);
+      Effect.AddRelationType(builder, relationType);
+      Effect.AddRangeType(builder, rangeType);
+      Effect.AddRangePos(builder, rangePos);
       return Effect.EndEffect(builder);
     }
 
     public static void StartEffect(FlatBufferBuilder builder) { builder.StartTable(15); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddDmgFixImmuneStateType(FlatBufferBuilder builder, VectorOffset DmgFixImmuneStateTypeOffset) { builder.AddOffset(1, DmgFixImmuneStateTypeOffset.Value, 0); }
+    public static void AddDmgFixImmuneStateType(FlatBufferBuilder builder, VectorOffset dmgFixImmuneStateTypeOffset) { builder.AddOffset(1, dmgFixImmuneStateTypeOffset.Value, 0); }
     public static VectorOffset CreateDmgFixImmuneStateTypeVector(FlatBufferBuilder builder, EnumImmuneEffectType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
     public static void StartDmgFixImmuneStateTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
-    public static void AddDmgFixSoldierType(FlatBufferBuilder builder, VectorOffset DmgFixSoldierTypeOffset) { builder.AddOffset(2, DmgFixSoldierTypeOffset.Value, 0); }
+    public static void AddDmgFixSoldierType(FlatBufferBuilder builder, VectorOffset dmgFixSoldierTypeOffset) { builder.AddOffset(2, dmgFixSoldierTypeOffset.Value, 0); }
     public static VectorOffset CreateDmgFixSoldierTypeVector(FlatBufferBuilder builder, EnumArmyKindType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
     public static void StartDmgFixSoldierTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
     public static void AddDmgFixSoldierValue(FlatBufferBuilder builder, int dmgFixSoldierValue) { builder.AddInt(3, dmgFixSoldierValue, 0); }
-    public static void AddDmgFixStateType(FlatBufferBuilder builder, VectorOffset DmgFixStateTypeOffset) { builder.AddOffset(4, DmgFixStateTypeOffset.Value, 0); }
+    public static void AddDmgFixStateType(FlatBufferBuilder builder, VectorOffset dmgFixStateTypeOffset) { builder.AddOffset(4, dmgFixStateTypeOffset.Value, 0); }
     public static VectorOffset CreateDmgFixStateTypeVector(FlatBufferBuilder builder, EnumBuffEffectType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
     public static void StartDmgFixStateTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
     public static void AddDmgFixStateValue(FlatBufferBuilder builder, int dmgFixStateValue) { builder.AddInt(5, dmgFixStateValue, 0); }
     public static void AddEffectDelayTime(FlatBufferBuilder builder, float effectDelayTime) { builder.AddFloat(6, effectDelayTime, 0.0f); }
-    public static void AddEffectInfoList(FlatBufferBuilder builder, StringOffset EffectInfoListOffset) { builder.AddOffset(7, EffectInfoListOffset.Value, 0); }
+    public static void AddEffectInfoList(FlatBufferBuilder builder, StringOffset effectInfoListOffset) { builder.AddOffset(7, effectInfoListOffset.Value, 0); }
     public static void AddEffectTargetCount(FlatBufferBuilder builder, int effectTargetCount) { builder.AddInt(8, effectTargetCount, 0); }
-    public static void AddEffectTriggerProbability(FlatBufferBuilder builder, VectorOffset EffectTriggerProbabilityOffset) { builder.AddOffset(9, EffectTriggerProbabilityOffset.Value, 0); }
+    public static void AddEffectTriggerProbability(FlatBufferBuilder builder, VectorOffset effectTriggerProbabilityOffset) { builder.AddOffset(9, effectTriggerProbabilityOffset.Value, 0); }
     public static VectorOffset CreateEffectTriggerProbabilityVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartEffectTriggerProbabilityVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddRangePos(FlatBufferBuilder builder, EnumRangePos rangePos) { builder.AddSbyte(10, (sbyte)rangePos, 0); }
     public static void AddRangeType(FlatBufferBuilder builder, EnumRangeType rangeType) { builder.AddSbyte(11, (sbyte)rangeType, 0); }
     public static void AddRelationType(FlatBufferBuilder builder, EnumETRelationType relationType) { builder.AddSbyte(12, (sbyte)relationType, 0); }
-    public static void AddTarInfoList(FlatBufferBuilder builder, VectorOffset TarInfoListOffset) { builder.AddOffset(13, TarInfoListOffset.Value, 0); }
+    public static void AddTarInfoList(FlatBufferBuilder builder, VectorOffset tarInfoListOffset) { builder.AddOffset(13, tarInfoListOffset.Value, 0); }
     public static void StartTarInfoListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddWithoutTarget(FlatBufferBuilder builder, bool withoutTarget) { builder.AddBool(14, withoutTarget, false); }
     public static Offset<Effect> EndEffect(FlatBufferBuilder builder) {

@@ -17,13 +17,13 @@ namespace SLGGame.RefData
     public int CostGold { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<EquipChip> CreateEquipChip(FlatBufferBuilder builder,
-        int Id = 0,
-        int ChipCount = 0,
-        int CostGold = 0) {
+        int id = 0,
+        int chipCount = 0,
+        int costGold = 0) {
       builder.StartTable(3);
-      EquipChip.AddCostGold(builder, CostGold);
-      EquipChip.AddChipCount(builder, ChipCount);
-      EquipChip.AddId(builder, Id);
+      EquipChip.AddCostGold(builder, costGold);
+      EquipChip.AddChipCount(builder, chipCount);
+      EquipChip.AddId(builder, id);
       return EquipChip.EndEquipChip(builder);
     }
 

@@ -26,41 +26,41 @@ namespace SLGGame.RefData
     public int UpValueLength { get { int o = __p.__offset(20); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<EquipInfo> CreateEquipInfo(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset BaseValueOffset = default(VectorOffset),
-        EnumItemType EquipType = EnumItemType.None,
-        int PromotedId = 0,
-        int RequireId = 0,
-        int SeriesId = 0,
-        VectorOffset SkillIDOffset = default(VectorOffset),
-        EnumEquipSlot Slot = EnumEquipSlot.Head,
-        VectorOffset UpValueOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset baseValueOffset = default(VectorOffset),
+        EnumItemType equipType = EnumItemType.None,
+        int promotedId = 0,
+        int requireId = 0,
+        int seriesId = 0,
+        VectorOffset skillIDOffset = default(VectorOffset),
+        EnumEquipSlot slot = EnumEquipSlot.Head,
+        VectorOffset upValueOffset = default(VectorOffset)) {
       builder.StartTable(9);
-      EquipInfo.AddUpValue(builder, UpValueOffset);
-      EquipInfo.AddSkillID(builder, SkillIDOffset);
-      EquipInfo.AddSeriesId(builder, SeriesId);
-      EquipInfo.AddRequireId(builder, RequireId);
-      EquipInfo.AddPromotedId(builder, PromotedId);
-      EquipInfo.AddBaseValue(builder, BaseValueOffset);
-      EquipInfo.AddId(builder, Id);
-      EquipInfo.AddSlot(builder, Slot);
-      EquipInfo.AddEquipType(builder, EquipType);
+      EquipInfo.AddUpValue(builder, upValueOffset);
+      EquipInfo.AddSkillID(builder, skillIDOffset);
+      EquipInfo.AddSeriesId(builder, seriesId);
+      EquipInfo.AddRequireId(builder, requireId);
+      EquipInfo.AddPromotedId(builder, promotedId);
+      EquipInfo.AddBaseValue(builder, baseValueOffset);
+      EquipInfo.AddId(builder, id);
+      EquipInfo.AddSlot(builder, slot);
+      EquipInfo.AddEquipType(builder, equipType);
       return EquipInfo.EndEquipInfo(builder);
     }
 
     public static void StartEquipInfo(FlatBufferBuilder builder) { builder.StartTable(9); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddBaseValue(FlatBufferBuilder builder, VectorOffset BaseValueOffset) { builder.AddOffset(1, BaseValueOffset.Value, 0); }
+    public static void AddBaseValue(FlatBufferBuilder builder, VectorOffset baseValueOffset) { builder.AddOffset(1, baseValueOffset.Value, 0); }
     public static void StartBaseValueVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddEquipType(FlatBufferBuilder builder, EnumItemType equipType) { builder.AddSbyte(2, (sbyte)equipType, 0); }
     public static void AddPromotedId(FlatBufferBuilder builder, int promotedId) { builder.AddInt(3, promotedId, 0); }
     public static void AddRequireId(FlatBufferBuilder builder, int requireId) { builder.AddInt(4, requireId, 0); }
     public static void AddSeriesId(FlatBufferBuilder builder, int seriesId) { builder.AddInt(5, seriesId, 0); }
-    public static void AddSkillID(FlatBufferBuilder builder, VectorOffset SkillIDOffset) { builder.AddOffset(6, SkillIDOffset.Value, 0); }
+    public static void AddSkillID(FlatBufferBuilder builder, VectorOffset skillIDOffset) { builder.AddOffset(6, skillIDOffset.Value, 0); }
     public static VectorOffset CreateSkillIDVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartSkillIDVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddSlot(FlatBufferBuilder builder, EnumEquipSlot slot) { builder.AddSbyte(7, (sbyte)slot, 0); }
-    public static void AddUpValue(FlatBufferBuilder builder, VectorOffset UpValueOffset) { builder.AddOffset(8, UpValueOffset.Value, 0); }
+    public static void AddUpValue(FlatBufferBuilder builder, VectorOffset upValueOffset) { builder.AddOffset(8, upValueOffset.Value, 0); }
     public static void StartUpValueVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<EquipInfo> EndEquipInfo(FlatBufferBuilder builder) {
       int o = builder.EndTable();

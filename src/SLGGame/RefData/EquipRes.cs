@@ -18,19 +18,19 @@ namespace SLGGame.RefData
     public int MinLv { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<EquipRes> CreateEquipRes(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset BuffabilityOffset = default(VectorOffset),
-        int MinLv = 0) {
+        int id = 0,
+        VectorOffset buffabilityOffset = default(VectorOffset),
+        int minLv = 0) {
       builder.StartTable(3);
-      EquipRes.AddMinLv(builder, MinLv);
-      EquipRes.AddBuffability(builder, BuffabilityOffset);
-      EquipRes.AddId(builder, Id);
+      EquipRes.AddMinLv(builder, minLv);
+      EquipRes.AddBuffability(builder, buffabilityOffset);
+      EquipRes.AddId(builder, id);
       return EquipRes.EndEquipRes(builder);
     }
 
     public static void StartEquipRes(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddBuffability(FlatBufferBuilder builder, VectorOffset BuffabilityOffset) { builder.AddOffset(1, BuffabilityOffset.Value, 0); }
+    public static void AddBuffability(FlatBufferBuilder builder, VectorOffset buffabilityOffset) { builder.AddOffset(1, buffabilityOffset.Value, 0); }
     public static void StartBuffabilityVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddMinLv(FlatBufferBuilder builder, int minLv) { builder.AddInt(2, minLv, 0); }
     public static Offset<EquipRes> EndEquipRes(FlatBufferBuilder builder) {

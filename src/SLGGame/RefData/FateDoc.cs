@@ -20,24 +20,24 @@ namespace SLGGame.RefData
     public int ScienceValue { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<FateDoc> CreateFateDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset FateNameOffset = default(StringOffset),
-        VectorOffset HeroIdOffset = default(VectorOffset),
-        EnumSciencePlusType SciencePlusType = EnumSciencePlusType.None,
-        int ScienceValue = 0) {
+        int id = 0,
+        StringOffset fateNameOffset = default(StringOffset),
+        VectorOffset heroIdOffset = default(VectorOffset),
+        EnumSciencePlusType sciencePlusType = EnumSciencePlusType.None,
+        int scienceValue = 0) {
       builder.StartTable(5);
-      FateDoc.AddScienceValue(builder, ScienceValue);
-      FateDoc.AddHeroId(builder, HeroIdOffset);
-      FateDoc.AddFateName(builder, FateNameOffset);
-      FateDoc.AddId(builder, Id);
-      FateDoc.AddSciencePlusType(builder, SciencePlusType);
+      FateDoc.AddScienceValue(builder, scienceValue);
+      FateDoc.AddHeroId(builder, heroIdOffset);
+      FateDoc.AddFateName(builder, fateNameOffset);
+      FateDoc.AddId(builder, id);
+      FateDoc.AddSciencePlusType(builder, sciencePlusType);
       return FateDoc.EndFateDoc(builder);
     }
 
     public static void StartFateDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddFateName(FlatBufferBuilder builder, StringOffset FateNameOffset) { builder.AddOffset(1, FateNameOffset.Value, 0); }
-    public static void AddHeroId(FlatBufferBuilder builder, VectorOffset HeroIdOffset) { builder.AddOffset(2, HeroIdOffset.Value, 0); }
+    public static void AddFateName(FlatBufferBuilder builder, StringOffset fateNameOffset) { builder.AddOffset(1, fateNameOffset.Value, 0); }
+    public static void AddHeroId(FlatBufferBuilder builder, VectorOffset heroIdOffset) { builder.AddOffset(2, heroIdOffset.Value, 0); }
     public static VectorOffset CreateHeroIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartHeroIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddSciencePlusType(FlatBufferBuilder builder, EnumSciencePlusType sciencePlusType) { builder.AddSbyte(3, (sbyte)sciencePlusType, 0); }

@@ -19,21 +19,21 @@ namespace SLGGame.RefData
     public int Times { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<FestivalShopDoc> CreateFestivalShopDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset GoodsOffset = default(VectorOffset),
-        int Price = 0,
-        int Times = 0) {
+        int id = 0,
+        VectorOffset goodsOffset = default(VectorOffset),
+        int price = 0,
+        int times = 0) {
       builder.StartTable(4);
-      FestivalShopDoc.AddTimes(builder, Times);
-      FestivalShopDoc.AddPrice(builder, Price);
-      FestivalShopDoc.AddGoods(builder, GoodsOffset);
-      FestivalShopDoc.AddId(builder, Id);
+      FestivalShopDoc.AddTimes(builder, times);
+      FestivalShopDoc.AddPrice(builder, price);
+      FestivalShopDoc.AddGoods(builder, goodsOffset);
+      FestivalShopDoc.AddId(builder, id);
       return FestivalShopDoc.EndFestivalShopDoc(builder);
     }
 
     public static void StartFestivalShopDoc(FlatBufferBuilder builder) { builder.StartTable(4); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddGoods(FlatBufferBuilder builder, VectorOffset GoodsOffset) { builder.AddOffset(1, GoodsOffset.Value, 0); }
+    public static void AddGoods(FlatBufferBuilder builder, VectorOffset goodsOffset) { builder.AddOffset(1, goodsOffset.Value, 0); }
     public static void StartGoodsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddPrice(FlatBufferBuilder builder, int price) { builder.AddInt(2, price, 0); }
     public static void AddTimes(FlatBufferBuilder builder, int times) { builder.AddInt(3, times, 0); }

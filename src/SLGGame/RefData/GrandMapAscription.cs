@@ -19,17 +19,17 @@ namespace SLGGame.RefData
     public float RValue { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<GrandMapAscription> CreateGrandMapAscription(FlatBufferBuilder builder,
-        int Id = 0,
-        float BValue = 0.0f,
-        int CountyId = 0,
-        float GValue = 0.0f,
-        float RValue = 0.0f) {
+        int id = 0,
+        float bValue = 0.0f,
+        int countyId = 0,
+        float gValue = 0.0f,
+        float rValue = 0.0f) {
       builder.StartTable(5);
-      GrandMapAscription.AddRValue(builder, RValue);
-      GrandMapAscription.AddGValue(builder, GValue);
-      GrandMapAscription.AddCountyId(builder, CountyId);
-      GrandMapAscription.AddBValue(builder, BValue);
-      GrandMapAscription.AddId(builder, Id);
+      GrandMapAscription.AddRValue(builder, rValue);
+      GrandMapAscription.AddGValue(builder, gValue);
+      GrandMapAscription.AddCountyId(builder, countyId);
+      GrandMapAscription.AddBValue(builder, bValue);
+      GrandMapAscription.AddId(builder, id);
       return GrandMapAscription.EndGrandMapAscription(builder);
     }
 

@@ -35,66 +35,66 @@ namespace SLGGame.RefData
     public int VisitRewardsLength { get { int o = __p.__offset(34); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<GrandMapCity> CreateGrandMapCity(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset CityScienceOffset = default(VectorOffset),
-        EnumCityType CityType = EnumCityType.village,
-        int DefaultLevel = 0,
-        int GuildLevelLimit = 0,
-        StringOffset NameOffset = default(StringOffset),
-        int Occupy = 0,
-        float OffsetX = 0.0f,
-        float OffsetY = 0.0f,
-        int PosX = 0,
-        int PosY = 0,
-        int PowerValue = 0,
-        VectorOffset SpriteNameOffset = default(VectorOffset),
-        VectorOffset SubCityIdOffset = default(VectorOffset),
-        VectorOffset VisitAbilityOffset = default(VectorOffset),
-        VectorOffset VisitRewardsOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset cityScienceOffset = default(VectorOffset),
+        EnumCityType cityType = EnumCityType.village,
+        int defaultLevel = 0,
+        int guildLevelLimit = 0,
+        StringOffset nameOffset = default(StringOffset),
+        int occupy = 0,
+        float offsetX = 0.0f,
+        float offsetY = 0.0f,
+        int posX = 0,
+        int posY = 0,
+        int powerValue = 0,
+        VectorOffset spriteNameOffset = default(VectorOffset),
+        VectorOffset subCityIdOffset = default(VectorOffset),
+        VectorOffset visitAbilityOffset = default(VectorOffset),
+        VectorOffset visitRewardsOffset = default(VectorOffset)) {
       builder.StartTable(16);
-      GrandMapCity.AddVisitRewards(builder, VisitRewardsOffset);
-      GrandMapCity.AddVisitAbility(builder, VisitAbilityOffset);
-      GrandMapCity.AddSubCityId(builder, SubCityIdOffset);
-      GrandMapCity.AddSpriteName(builder, SpriteNameOffset);
-      GrandMapCity.AddPowerValue(builder, PowerValue);
-      GrandMapCity.AddPosY(builder, PosY);
-      GrandMapCity.AddPosX(builder, PosX);
-      GrandMapCity.AddOffsetY(builder, OffsetY);
-      GrandMapCity.AddOffsetX(builder, OffsetX);
-      GrandMapCity.AddOccupy(builder, Occupy);
-      GrandMapCity.AddName(builder, NameOffset);
-      GrandMapCity.AddGuildLevelLimit(builder, GuildLevelLimit);
-      GrandMapCity.AddDefaultLevel(builder, DefaultLevel);
-      GrandMapCity.AddCityScience(builder, CityScienceOffset);
-      GrandMapCity.AddId(builder, Id);
-      GrandMapCity.AddCityType(builder, CityType);
+      GrandMapCity.AddVisitRewards(builder, visitRewardsOffset);
+      GrandMapCity.AddVisitAbility(builder, visitAbilityOffset);
+      GrandMapCity.AddSubCityId(builder, subCityIdOffset);
+      GrandMapCity.AddSpriteName(builder, spriteNameOffset);
+      GrandMapCity.AddPowerValue(builder, powerValue);
+      GrandMapCity.AddPosY(builder, posY);
+      GrandMapCity.AddPosX(builder, posX);
+      GrandMapCity.AddOffsetY(builder, offsetY);
+      GrandMapCity.AddOffsetX(builder, offsetX);
+      GrandMapCity.AddOccupy(builder, occupy);
+      GrandMapCity.AddName(builder, nameOffset);
+      GrandMapCity.AddGuildLevelLimit(builder, guildLevelLimit);
+      GrandMapCity.AddDefaultLevel(builder, defaultLevel);
+      GrandMapCity.AddCityScience(builder, cityScienceOffset);
+      GrandMapCity.AddId(builder, id);
+      GrandMapCity.AddCityType(builder, cityType);
       return GrandMapCity.EndGrandMapCity(builder);
     }
 
     public static void StartGrandMapCity(FlatBufferBuilder builder) { builder.StartTable(16); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddCityScience(FlatBufferBuilder builder, VectorOffset CityScienceOffset) { builder.AddOffset(1, CityScienceOffset.Value, 0); }
+    public static void AddCityScience(FlatBufferBuilder builder, VectorOffset cityScienceOffset) { builder.AddOffset(1, cityScienceOffset.Value, 0); }
     public static VectorOffset CreateCityScienceVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartCityScienceVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddCityType(FlatBufferBuilder builder, EnumCityType cityType) { builder.AddSbyte(2, (sbyte)cityType, 0); }
     public static void AddDefaultLevel(FlatBufferBuilder builder, int defaultLevel) { builder.AddInt(3, defaultLevel, 0); }
     public static void AddGuildLevelLimit(FlatBufferBuilder builder, int guildLevelLimit) { builder.AddInt(4, guildLevelLimit, 0); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(5, NameOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(5, nameOffset.Value, 0); }
     public static void AddOccupy(FlatBufferBuilder builder, int occupy) { builder.AddInt(6, occupy, 0); }
     public static void AddOffsetX(FlatBufferBuilder builder, float offsetX) { builder.AddFloat(7, offsetX, 0.0f); }
     public static void AddOffsetY(FlatBufferBuilder builder, float offsetY) { builder.AddFloat(8, offsetY, 0.0f); }
     public static void AddPosX(FlatBufferBuilder builder, int posX) { builder.AddInt(9, posX, 0); }
     public static void AddPosY(FlatBufferBuilder builder, int posY) { builder.AddInt(10, posY, 0); }
     public static void AddPowerValue(FlatBufferBuilder builder, int powerValue) { builder.AddInt(11, powerValue, 0); }
-    public static void AddSpriteName(FlatBufferBuilder builder, VectorOffset SpriteNameOffset) { builder.AddOffset(12, SpriteNameOffset.Value, 0); }
+    public static void AddSpriteName(FlatBufferBuilder builder, VectorOffset spriteNameOffset) { builder.AddOffset(12, spriteNameOffset.Value, 0); }
     public static void StartSpriteNameVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddSubCityId(FlatBufferBuilder builder, VectorOffset SubCityIdOffset) { builder.AddOffset(13, SubCityIdOffset.Value, 0); }
+    public static void AddSubCityId(FlatBufferBuilder builder, VectorOffset subCityIdOffset) { builder.AddOffset(13, subCityIdOffset.Value, 0); }
     public static VectorOffset CreateSubCityIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartSubCityIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddVisitAbility(FlatBufferBuilder builder, VectorOffset VisitAbilityOffset) { builder.AddOffset(14, VisitAbilityOffset.Value, 0); }
+    public static void AddVisitAbility(FlatBufferBuilder builder, VectorOffset visitAbilityOffset) { builder.AddOffset(14, visitAbilityOffset.Value, 0); }
     public static VectorOffset CreateVisitAbilityVector(FlatBufferBuilder builder, EnumAttribute[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
     public static void StartVisitAbilityVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
-    public static void AddVisitRewards(FlatBufferBuilder builder, VectorOffset VisitRewardsOffset) { builder.AddOffset(15, VisitRewardsOffset.Value, 0); }
+    public static void AddVisitRewards(FlatBufferBuilder builder, VectorOffset visitRewardsOffset) { builder.AddOffset(15, visitRewardsOffset.Value, 0); }
     public static VectorOffset CreateVisitRewardsVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartVisitRewardsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<GrandMapCity> EndGrandMapCity(FlatBufferBuilder builder) {

@@ -19,17 +19,17 @@ namespace SLGGame.RefData
     public int PlayerTeam { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<GrandMapCityLevelInfo> CreateGrandMapCityLevelInfo(FlatBufferBuilder builder,
-        int Id = 0,
-        int Army = 0,
-        int ArmyPower = 0,
-        int Hp = 0,
-        int PlayerTeam = 0) {
+        int id = 0,
+        int army = 0,
+        int armyPower = 0,
+        int hp = 0,
+        int playerTeam = 0) {
       builder.StartTable(5);
-      GrandMapCityLevelInfo.AddPlayerTeam(builder, PlayerTeam);
-      GrandMapCityLevelInfo.AddHp(builder, Hp);
-      GrandMapCityLevelInfo.AddArmyPower(builder, ArmyPower);
-      GrandMapCityLevelInfo.AddArmy(builder, Army);
-      GrandMapCityLevelInfo.AddId(builder, Id);
+      GrandMapCityLevelInfo.AddPlayerTeam(builder, playerTeam);
+      GrandMapCityLevelInfo.AddHp(builder, hp);
+      GrandMapCityLevelInfo.AddArmyPower(builder, armyPower);
+      GrandMapCityLevelInfo.AddArmy(builder, army);
+      GrandMapCityLevelInfo.AddId(builder, id);
       return GrandMapCityLevelInfo.EndGrandMapCityLevelInfo(builder);
     }
 

@@ -16,20 +16,20 @@ namespace SLGGame.RefData
     public int ContainCityListLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<GrandMapHegemonyArea> CreateGrandMapHegemonyArea(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset AreaNameOffset = default(StringOffset),
-        VectorOffset ContainCityListOffset = default(VectorOffset)) {
+        int id = 0,
+        StringOffset areaNameOffset = default(StringOffset),
+        VectorOffset containCityListOffset = default(VectorOffset)) {
       builder.StartTable(3);
-      GrandMapHegemonyArea.AddContainCityList(builder, ContainCityListOffset);
-      GrandMapHegemonyArea.AddAreaName(builder, AreaNameOffset);
-      GrandMapHegemonyArea.AddId(builder, Id);
+      GrandMapHegemonyArea.AddContainCityList(builder, containCityListOffset);
+      GrandMapHegemonyArea.AddAreaName(builder, areaNameOffset);
+      GrandMapHegemonyArea.AddId(builder, id);
       return GrandMapHegemonyArea.EndGrandMapHegemonyArea(builder);
     }
 
     public static void StartGrandMapHegemonyArea(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddAreaName(FlatBufferBuilder builder, StringOffset AreaNameOffset) { builder.AddOffset(1, AreaNameOffset.Value, 0); }
-    public static void AddContainCityList(FlatBufferBuilder builder, VectorOffset ContainCityListOffset) { builder.AddOffset(2, ContainCityListOffset.Value, 0); }
+    public static void AddAreaName(FlatBufferBuilder builder, StringOffset areaNameOffset) { builder.AddOffset(1, areaNameOffset.Value, 0); }
+    public static void AddContainCityList(FlatBufferBuilder builder, VectorOffset containCityListOffset) { builder.AddOffset(2, containCityListOffset.Value, 0); }
     public static VectorOffset CreateContainCityListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartContainCityListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<GrandMapHegemonyArea> EndGrandMapHegemonyArea(FlatBufferBuilder builder) {

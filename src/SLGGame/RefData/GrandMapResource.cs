@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int ResouceType { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<GrandMapResource> CreateGrandMapResource(FlatBufferBuilder builder,
-        int Id = 0,
-        int ResouceType = 0) {
+        int id = 0,
+        int resouceType = 0) {
       builder.StartTable(2);
-      GrandMapResource.AddResouceType(builder, ResouceType);
-      GrandMapResource.AddId(builder, Id);
+      GrandMapResource.AddResouceType(builder, resouceType);
+      GrandMapResource.AddId(builder, id);
       return GrandMapResource.EndGrandMapResource(builder);
     }
 

@@ -20,17 +20,17 @@ namespace SLGGame.RefData
     public int SpriteNameLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<GrandMapSurface> CreateGrandMapSurface(FlatBufferBuilder builder,
-        int Id = 0,
-        bool IsPlace = false,
-        EnumMapElement MapElement = EnumMapElement.None,
-        StringOffset NameOffset = default(StringOffset),
-        VectorOffset SpriteNameOffset = default(VectorOffset)) {
+        int id = 0,
+        bool isPlace = false,
+        EnumMapElement mapElement = EnumMapElement.None,
+        StringOffset nameOffset = default(StringOffset),
+        VectorOffset spriteNameOffset = default(VectorOffset)) {
       builder.StartTable(5);
-      GrandMapSurface.AddSpriteName(builder, SpriteNameOffset);
-      GrandMapSurface.AddName(builder, NameOffset);
-      GrandMapSurface.AddId(builder, Id);
-      GrandMapSurface.AddMapElement(builder, MapElement);
-      GrandMapSurface.AddIsPlace(builder, IsPlace);
+      GrandMapSurface.AddSpriteName(builder, spriteNameOffset);
+      GrandMapSurface.AddName(builder, nameOffset);
+      GrandMapSurface.AddId(builder, id);
+      GrandMapSurface.AddMapElement(builder, mapElement);
+      GrandMapSurface.AddIsPlace(builder, isPlace);
       return GrandMapSurface.EndGrandMapSurface(builder);
     }
 
@@ -38,8 +38,8 @@ namespace SLGGame.RefData
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddIsPlace(FlatBufferBuilder builder, bool isPlace) { builder.AddBool(1, isPlace, false); }
     public static void AddMapElement(FlatBufferBuilder builder, EnumMapElement mapElement) { builder.AddSbyte(2, (sbyte)mapElement, 0); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(3, NameOffset.Value, 0); }
-    public static void AddSpriteName(FlatBufferBuilder builder, VectorOffset SpriteNameOffset) { builder.AddOffset(4, SpriteNameOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(3, nameOffset.Value, 0); }
+    public static void AddSpriteName(FlatBufferBuilder builder, VectorOffset spriteNameOffset) { builder.AddOffset(4, spriteNameOffset.Value, 0); }
     public static void StartSpriteNameVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<GrandMapSurface> EndGrandMapSurface(FlatBufferBuilder builder) {
       int o = builder.EndTable();

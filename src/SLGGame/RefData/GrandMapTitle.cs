@@ -22,29 +22,29 @@ namespace SLGGame.RefData
     public EnumGrandMapTitleType Type { get { int o = __p.__offset(14); return o != 0 ? (EnumGrandMapTitleType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumGrandMapTitleType.Personal; } }
 
     public static Offset<GrandMapTitle> CreateGrandMapTitle(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset IconOffset = default(VectorOffset),
-        bool IsBuff = false,
-        StringOffset NameKeyOffset = default(StringOffset),
-        VectorOffset TitleBuffIdListOffset = default(VectorOffset),
-        EnumGrandMapTitleType Type = EnumGrandMapTitleType.Personal) {
+        int id = 0,
+        VectorOffset iconOffset = default(VectorOffset),
+        bool isBuff = false,
+        StringOffset nameKeyOffset = default(StringOffset),
+        VectorOffset titleBuffIdListOffset = default(VectorOffset),
+        EnumGrandMapTitleType type = EnumGrandMapTitleType.Personal) {
       builder.StartTable(6);
-      GrandMapTitle.AddTitleBuffIdList(builder, TitleBuffIdListOffset);
-      GrandMapTitle.AddNameKey(builder, NameKeyOffset);
-      GrandMapTitle.AddIcon(builder, IconOffset);
-      GrandMapTitle.AddId(builder, Id);
-      GrandMapTitle.AddType(builder, Type);
-      GrandMapTitle.AddIsBuff(builder, IsBuff);
+      GrandMapTitle.AddTitleBuffIdList(builder, titleBuffIdListOffset);
+      GrandMapTitle.AddNameKey(builder, nameKeyOffset);
+      GrandMapTitle.AddIcon(builder, iconOffset);
+      GrandMapTitle.AddId(builder, id);
+      GrandMapTitle.AddType(builder, type);
+      GrandMapTitle.AddIsBuff(builder, isBuff);
       return GrandMapTitle.EndGrandMapTitle(builder);
     }
 
     public static void StartGrandMapTitle(FlatBufferBuilder builder) { builder.StartTable(6); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddIcon(FlatBufferBuilder builder, VectorOffset IconOffset) { builder.AddOffset(1, IconOffset.Value, 0); }
+    public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(1, iconOffset.Value, 0); }
     public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddIsBuff(FlatBufferBuilder builder, bool isBuff) { builder.AddBool(2, isBuff, false); }
-    public static void AddNameKey(FlatBufferBuilder builder, StringOffset NameKeyOffset) { builder.AddOffset(3, NameKeyOffset.Value, 0); }
-    public static void AddTitleBuffIdList(FlatBufferBuilder builder, VectorOffset TitleBuffIdListOffset) { builder.AddOffset(4, TitleBuffIdListOffset.Value, 0); }
+    public static void AddNameKey(FlatBufferBuilder builder, StringOffset nameKeyOffset) { builder.AddOffset(3, nameKeyOffset.Value, 0); }
+    public static void AddTitleBuffIdList(FlatBufferBuilder builder, VectorOffset titleBuffIdListOffset) { builder.AddOffset(4, titleBuffIdListOffset.Value, 0); }
     public static void StartTitleBuffIdListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddType(FlatBufferBuilder builder, EnumGrandMapTitleType type) { builder.AddSbyte(5, (sbyte)type, 0); }
     public static Offset<GrandMapTitle> EndGrandMapTitle(FlatBufferBuilder builder) {

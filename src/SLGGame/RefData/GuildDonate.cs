@@ -22,27 +22,27 @@ namespace SLGGame.RefData
     public int GuildLiveness { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<GuildDonate> CreateGuildDonate(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset DonateCostOffset = default(VectorOffset),
-        VectorOffset DonateRewardOffset = default(VectorOffset),
-        int GuildContribution = 0,
-        int GuildExp = 0,
-        int GuildLiveness = 0) {
+        int id = 0,
+        VectorOffset donateCostOffset = default(VectorOffset),
+        VectorOffset donateRewardOffset = default(VectorOffset),
+        int guildContribution = 0,
+        int guildExp = 0,
+        int guildLiveness = 0) {
       builder.StartTable(6);
-      GuildDonate.AddGuildLiveness(builder, GuildLiveness);
-      GuildDonate.AddGuildExp(builder, GuildExp);
-      GuildDonate.AddGuildContribution(builder, GuildContribution);
-      GuildDonate.AddDonateReward(builder, DonateRewardOffset);
-      GuildDonate.AddDonateCost(builder, DonateCostOffset);
-      GuildDonate.AddId(builder, Id);
+      GuildDonate.AddGuildLiveness(builder, guildLiveness);
+      GuildDonate.AddGuildExp(builder, guildExp);
+      GuildDonate.AddGuildContribution(builder, guildContribution);
+      GuildDonate.AddDonateReward(builder, donateRewardOffset);
+      GuildDonate.AddDonateCost(builder, donateCostOffset);
+      GuildDonate.AddId(builder, id);
       return GuildDonate.EndGuildDonate(builder);
     }
 
     public static void StartGuildDonate(FlatBufferBuilder builder) { builder.StartTable(6); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddDonateCost(FlatBufferBuilder builder, VectorOffset DonateCostOffset) { builder.AddOffset(1, DonateCostOffset.Value, 0); }
+    public static void AddDonateCost(FlatBufferBuilder builder, VectorOffset donateCostOffset) { builder.AddOffset(1, donateCostOffset.Value, 0); }
     public static void StartDonateCostVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddDonateReward(FlatBufferBuilder builder, VectorOffset DonateRewardOffset) { builder.AddOffset(2, DonateRewardOffset.Value, 0); }
+    public static void AddDonateReward(FlatBufferBuilder builder, VectorOffset donateRewardOffset) { builder.AddOffset(2, donateRewardOffset.Value, 0); }
     public static void StartDonateRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddGuildContribution(FlatBufferBuilder builder, int guildContribution) { builder.AddInt(3, guildContribution, 0); }
     public static void AddGuildExp(FlatBufferBuilder builder, int guildExp) { builder.AddInt(4, guildExp, 0); }

@@ -17,17 +17,17 @@ namespace SLGGame.RefData
     public int GuildGoalsRequireListLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<GuildGoals> CreateGuildGoals(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset GuildGoalsRequireListOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset guildGoalsRequireListOffset = default(VectorOffset)) {
       builder.StartTable(2);
-      GuildGoals.AddGuildGoalsRequireList(builder, GuildGoalsRequireListOffset);
-      GuildGoals.AddId(builder, Id);
+      GuildGoals.AddGuildGoalsRequireList(builder, guildGoalsRequireListOffset);
+      GuildGoals.AddId(builder, id);
       return GuildGoals.EndGuildGoals(builder);
     }
 
     public static void StartGuildGoals(FlatBufferBuilder builder) { builder.StartTable(2); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddGuildGoalsRequireList(FlatBufferBuilder builder, VectorOffset GuildGoalsRequireListOffset) { builder.AddOffset(1, GuildGoalsRequireListOffset.Value, 0); }
+    public static void AddGuildGoalsRequireList(FlatBufferBuilder builder, VectorOffset guildGoalsRequireListOffset) { builder.AddOffset(1, guildGoalsRequireListOffset.Value, 0); }
     public static VectorOffset CreateGuildGoalsRequireListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartGuildGoalsRequireListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<GuildGoals> EndGuildGoals(FlatBufferBuilder builder) {

@@ -23,25 +23,25 @@ namespace SLGGame.RefData
     public bool ReleaseRecruit { get { int o = __p.__offset(20); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
 
     public static Offset<GuildJurisdictionDoc> CreateGuildJurisdictionDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        bool AuditApplication = false,
-        bool ChangeCode = false,
-        bool ChangeFlag = false,
-        bool ChangeInternalRep = false,
-        bool ChangeLanguage = false,
-        bool ChangeName = false,
-        bool ChangePublicRep = false,
-        bool ReleaseRecruit = false) {
+        int id = 0,
+        bool auditApplication = false,
+        bool changeCode = false,
+        bool changeFlag = false,
+        bool changeInternalRep = false,
+        bool changeLanguage = false,
+        bool changeName = false,
+        bool changePublicRep = false,
+        bool releaseRecruit = false) {
       builder.StartTable(9);
-      GuildJurisdictionDoc.AddId(builder, Id);
-      GuildJurisdictionDoc.AddReleaseRecruit(builder, ReleaseRecruit);
-      GuildJurisdictionDoc.AddChangePublicRep(builder, ChangePublicRep);
-      GuildJurisdictionDoc.AddChangeName(builder, ChangeName);
-      GuildJurisdictionDoc.AddChangeLanguage(builder, ChangeLanguage);
-      GuildJurisdictionDoc.AddChangeInternalRep(builder, ChangeInternalRep);
-      GuildJurisdictionDoc.AddChangeFlag(builder, ChangeFlag);
-      GuildJurisdictionDoc.AddChangeCode(builder, ChangeCode);
-      GuildJurisdictionDoc.AddAuditApplication(builder, AuditApplication);
+      GuildJurisdictionDoc.AddId(builder, id);
+      GuildJurisdictionDoc.AddReleaseRecruit(builder, releaseRecruit);
+      GuildJurisdictionDoc.AddChangePublicRep(builder, changePublicRep);
+      GuildJurisdictionDoc.AddChangeName(builder, changeName);
+      GuildJurisdictionDoc.AddChangeLanguage(builder, changeLanguage);
+      GuildJurisdictionDoc.AddChangeInternalRep(builder, changeInternalRep);
+      GuildJurisdictionDoc.AddChangeFlag(builder, changeFlag);
+      GuildJurisdictionDoc.AddChangeCode(builder, changeCode);
+      GuildJurisdictionDoc.AddAuditApplication(builder, auditApplication);
       return GuildJurisdictionDoc.EndGuildJurisdictionDoc(builder);
     }
 

@@ -17,20 +17,20 @@ namespace SLGGame.RefData
     public string GuildLanguage { get { int o = __p.__offset(8); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
     public static Offset<GuildLanguageIndex> CreateGuildLanguageIndex(FlatBufferBuilder builder,
-        int Id = 0,
-        int AudioFirstId = 0,
-        StringOffset GuildLanguageOffset = default(StringOffset)) {
+        int id = 0,
+        int audioFirstId = 0,
+        StringOffset guildLanguageOffset = default(StringOffset)) {
       builder.StartTable(3);
-      GuildLanguageIndex.AddGuildLanguage(builder, GuildLanguageOffset);
-      GuildLanguageIndex.AddAudioFirstId(builder, AudioFirstId);
-      GuildLanguageIndex.AddId(builder, Id);
+      GuildLanguageIndex.AddGuildLanguage(builder, guildLanguageOffset);
+      GuildLanguageIndex.AddAudioFirstId(builder, audioFirstId);
+      GuildLanguageIndex.AddId(builder, id);
       return GuildLanguageIndex.EndGuildLanguageIndex(builder);
     }
 
     public static void StartGuildLanguageIndex(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddAudioFirstId(FlatBufferBuilder builder, int audioFirstId) { builder.AddInt(1, audioFirstId, 0); }
-    public static void AddGuildLanguage(FlatBufferBuilder builder, StringOffset GuildLanguageOffset) { builder.AddOffset(2, GuildLanguageOffset.Value, 0); }
+    public static void AddGuildLanguage(FlatBufferBuilder builder, StringOffset guildLanguageOffset) { builder.AddOffset(2, guildLanguageOffset.Value, 0); }
     public static Offset<GuildLanguageIndex> EndGuildLanguageIndex(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<GuildLanguageIndex>(o);

@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int Member { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<GuildLevel> CreateGuildLevel(FlatBufferBuilder builder,
-        int Id = 0,
-        int Member = 0) {
+        int id = 0,
+        int member = 0) {
       builder.StartTable(2);
-      GuildLevel.AddMember(builder, Member);
-      GuildLevel.AddId(builder, Id);
+      GuildLevel.AddMember(builder, member);
+      GuildLevel.AddId(builder, id);
       return GuildLevel.EndGuildLevel(builder);
     }
 

@@ -23,12 +23,12 @@ namespace SLGGame.RefData
 
     public static void StartHaloDoc(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddHaloAttribute(FlatBufferBuilder builder, VectorOffset HaloAttributeOffset) { builder.AddOffset(1, HaloAttributeOffset.Value, 0); }
+    public static void AddHaloAttribute(FlatBufferBuilder builder, VectorOffset haloAttributeOffset) { builder.AddOffset(1, haloAttributeOffset.Value, 0); }
     public static void StartHaloAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddHaloCamp(FlatBufferBuilder builder, EnumActorCampType haloCamp) { builder.AddSbyte(2, (sbyte)haloCamp, 0); }
     public static void AddHaloIcon(FlatBufferBuilder builder, Offset<StructCommonResource> haloIconOffset) { builder.AddStruct(3, haloIconOffset.Value, 0); }
-    public static void AddHaloIntroduce(FlatBufferBuilder builder, StringOffset HaloIntroduceOffset) { builder.AddOffset(4, HaloIntroduceOffset.Value, 0); }
-    public static void AddHaloName(FlatBufferBuilder builder, StringOffset HaloNameOffset) { builder.AddOffset(5, HaloNameOffset.Value, 0); }
+    public static void AddHaloIntroduce(FlatBufferBuilder builder, StringOffset haloIntroduceOffset) { builder.AddOffset(4, haloIntroduceOffset.Value, 0); }
+    public static void AddHaloName(FlatBufferBuilder builder, StringOffset haloNameOffset) { builder.AddOffset(5, haloNameOffset.Value, 0); }
     public static void AddHaloNum(FlatBufferBuilder builder, int haloNum) { builder.AddInt(6, haloNum, 0); }
     public static Offset<HaloDoc> EndHaloDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();

@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int ActorId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<HeroCard> CreateHeroCard(FlatBufferBuilder builder,
-        int Id = 0,
-        int ActorId = 0) {
+        int id = 0,
+        int actorId = 0) {
       builder.StartTable(2);
-      HeroCard.AddActorId(builder, ActorId);
-      HeroCard.AddId(builder, Id);
+      HeroCard.AddActorId(builder, actorId);
+      HeroCard.AddId(builder, id);
       return HeroCard.EndHeroCard(builder);
     }
 

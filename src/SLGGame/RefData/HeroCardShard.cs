@@ -17,13 +17,13 @@ namespace SLGGame.RefData
     public int NeedShard { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<HeroCardShard> CreateHeroCardShard(FlatBufferBuilder builder,
-        int Id = 0,
-        int CardId = 0,
-        int NeedShard = 0) {
+        int id = 0,
+        int cardId = 0,
+        int needShard = 0) {
       builder.StartTable(3);
-      HeroCardShard.AddNeedShard(builder, NeedShard);
-      HeroCardShard.AddCardId(builder, CardId);
-      HeroCardShard.AddId(builder, Id);
+      HeroCardShard.AddNeedShard(builder, needShard);
+      HeroCardShard.AddCardId(builder, cardId);
+      HeroCardShard.AddId(builder, id);
       return HeroCardShard.EndHeroCardShard(builder);
     }
 

@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int Exp { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<HeroExp> CreateHeroExp(FlatBufferBuilder builder,
-        int Id = 0,
-        int Exp = 0) {
+        int id = 0,
+        int exp = 0) {
       builder.StartTable(2);
-      HeroExp.AddExp(builder, Exp);
-      HeroExp.AddId(builder, Id);
+      HeroExp.AddExp(builder, exp);
+      HeroExp.AddId(builder, id);
       return HeroExp.EndHeroExp(builder);
     }
 

@@ -19,21 +19,21 @@ namespace SLGGame.RefData
     public int IconLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<HeroRune> CreateHeroRune(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset AttributeTypeOffset = default(VectorOffset),
-        VectorOffset IconOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset attributeTypeOffset = default(VectorOffset),
+        VectorOffset iconOffset = default(VectorOffset)) {
       builder.StartTable(3);
-      HeroRune.AddIcon(builder, IconOffset);
-      HeroRune.AddAttributeType(builder, AttributeTypeOffset);
-      HeroRune.AddId(builder, Id);
+      HeroRune.AddIcon(builder, iconOffset);
+      HeroRune.AddAttributeType(builder, attributeTypeOffset);
+      HeroRune.AddId(builder, id);
       return HeroRune.EndHeroRune(builder);
     }
 
     public static void StartHeroRune(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddAttributeType(FlatBufferBuilder builder, VectorOffset AttributeTypeOffset) { builder.AddOffset(1, AttributeTypeOffset.Value, 0); }
+    public static void AddAttributeType(FlatBufferBuilder builder, VectorOffset attributeTypeOffset) { builder.AddOffset(1, attributeTypeOffset.Value, 0); }
     public static void StartAttributeTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddIcon(FlatBufferBuilder builder, VectorOffset IconOffset) { builder.AddOffset(2, IconOffset.Value, 0); }
+    public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(2, iconOffset.Value, 0); }
     public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<HeroRune> EndHeroRune(FlatBufferBuilder builder) {
       int o = builder.EndTable();

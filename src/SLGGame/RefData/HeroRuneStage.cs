@@ -24,34 +24,34 @@ namespace SLGGame.RefData
     public int RankTalListLength { get { int o = __p.__offset(16); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<HeroRuneStage> CreateHeroRuneStage(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset AttributeTypeOffset = default(VectorOffset),
-        int CostGold = 0,
-        int HeroLevelLimit = 0,
-        VectorOffset IconOffset = default(VectorOffset),
-        StringOffset NameOffset = default(StringOffset),
-        VectorOffset RankTalListOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset attributeTypeOffset = default(VectorOffset),
+        int costGold = 0,
+        int heroLevelLimit = 0,
+        VectorOffset iconOffset = default(VectorOffset),
+        StringOffset nameOffset = default(StringOffset),
+        VectorOffset rankTalListOffset = default(VectorOffset)) {
       builder.StartTable(7);
-      HeroRuneStage.AddRankTalList(builder, RankTalListOffset);
-      HeroRuneStage.AddName(builder, NameOffset);
-      HeroRuneStage.AddIcon(builder, IconOffset);
-      HeroRuneStage.AddHeroLevelLimit(builder, HeroLevelLimit);
-      HeroRuneStage.AddCostGold(builder, CostGold);
-      HeroRuneStage.AddAttributeType(builder, AttributeTypeOffset);
-      HeroRuneStage.AddId(builder, Id);
+      HeroRuneStage.AddRankTalList(builder, rankTalListOffset);
+      HeroRuneStage.AddName(builder, nameOffset);
+      HeroRuneStage.AddIcon(builder, iconOffset);
+      HeroRuneStage.AddHeroLevelLimit(builder, heroLevelLimit);
+      HeroRuneStage.AddCostGold(builder, costGold);
+      HeroRuneStage.AddAttributeType(builder, attributeTypeOffset);
+      HeroRuneStage.AddId(builder, id);
       return HeroRuneStage.EndHeroRuneStage(builder);
     }
 
     public static void StartHeroRuneStage(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddAttributeType(FlatBufferBuilder builder, VectorOffset AttributeTypeOffset) { builder.AddOffset(1, AttributeTypeOffset.Value, 0); }
+    public static void AddAttributeType(FlatBufferBuilder builder, VectorOffset attributeTypeOffset) { builder.AddOffset(1, attributeTypeOffset.Value, 0); }
     public static void StartAttributeTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddCostGold(FlatBufferBuilder builder, int costGold) { builder.AddInt(2, costGold, 0); }
     public static void AddHeroLevelLimit(FlatBufferBuilder builder, int heroLevelLimit) { builder.AddInt(3, heroLevelLimit, 0); }
-    public static void AddIcon(FlatBufferBuilder builder, VectorOffset IconOffset) { builder.AddOffset(4, IconOffset.Value, 0); }
+    public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(4, iconOffset.Value, 0); }
     public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(5, NameOffset.Value, 0); }
-    public static void AddRankTalList(FlatBufferBuilder builder, VectorOffset RankTalListOffset) { builder.AddOffset(6, RankTalListOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(5, nameOffset.Value, 0); }
+    public static void AddRankTalList(FlatBufferBuilder builder, VectorOffset rankTalListOffset) { builder.AddOffset(6, rankTalListOffset.Value, 0); }
     public static VectorOffset CreateRankTalListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartRankTalListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<HeroRuneStage> EndHeroRuneStage(FlatBufferBuilder builder) {

@@ -22,23 +22,23 @@ namespace SLGGame.RefData
     public float Troops { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<HeroStar> CreateHeroStar(FlatBufferBuilder builder,
-        int Id = 0,
-        float Anger = 0.0f,
-        float CritResistValue = 0.0f,
-        float CritValue = 0.0f,
-        float DodgeValue = 0.0f,
-        float PercisionValue = 0.0f,
-        int StarLv = 0,
-        float Troops = 0.0f) {
+        int id = 0,
+        float anger = 0.0f,
+        float critResistValue = 0.0f,
+        float critValue = 0.0f,
+        float dodgeValue = 0.0f,
+        float percisionValue = 0.0f,
+        int starLv = 0,
+        float troops = 0.0f) {
       builder.StartTable(8);
-      HeroStar.AddTroops(builder, Troops);
-      HeroStar.AddStarLv(builder, StarLv);
-      HeroStar.AddPercisionValue(builder, PercisionValue);
-      HeroStar.AddDodgeValue(builder, DodgeValue);
-      HeroStar.AddCritValue(builder, CritValue);
-      HeroStar.AddCritResistValue(builder, CritResistValue);
-      HeroStar.AddAnger(builder, Anger);
-      HeroStar.AddId(builder, Id);
+      HeroStar.AddTroops(builder, troops);
+      HeroStar.AddStarLv(builder, starLv);
+      HeroStar.AddPercisionValue(builder, percisionValue);
+      HeroStar.AddDodgeValue(builder, dodgeValue);
+      HeroStar.AddCritValue(builder, critValue);
+      HeroStar.AddCritResistValue(builder, critResistValue);
+      HeroStar.AddAnger(builder, anger);
+      HeroStar.AddId(builder, id);
       return HeroStar.EndHeroStar(builder);
     }
 

@@ -30,33 +30,33 @@ namespace SLGGame.RefData
     public int FirstRewardLength { get { int o = __p.__offset(28); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<LevelDoc> CreateLevelDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        EnumDungeonsType DungeonsType = EnumDungeonsType.None,
-        int Energy = 0,
-        StringOffset IntroOffset = default(StringOffset),
-        int LevelBoss = 0,
-        int LevelNum = 0,
-        VectorOffset MonsterIdsListOffset = default(VectorOffset),
-        StringOffset NameOffset = default(StringOffset),
-        VectorOffset PreLevelIDOffset = default(VectorOffset),
-        int RecommendedTroops = 0,
-        int Reward = 0,
-        int SceneChapterId = 0,
-        VectorOffset FirstRewardOffset = default(VectorOffset)) {
+        int id = 0,
+        EnumDungeonsType dungeonsType = EnumDungeonsType.None,
+        int energy = 0,
+        StringOffset introOffset = default(StringOffset),
+        int levelBoss = 0,
+        int levelNum = 0,
+        VectorOffset monsterIdsListOffset = default(VectorOffset),
+        StringOffset nameOffset = default(StringOffset),
+        VectorOffset preLevelIDOffset = default(VectorOffset),
+        int recommendedTroops = 0,
+        int reward = 0,
+        int sceneChapterId = 0,
+        VectorOffset firstRewardOffset = default(VectorOffset)) {
       builder.StartTable(13);
-      LevelDoc.AddFirstReward(builder, FirstRewardOffset);
-      LevelDoc.AddSceneChapterId(builder, SceneChapterId);
-      LevelDoc.AddReward(builder, Reward);
-      LevelDoc.AddRecommendedTroops(builder, RecommendedTroops);
-      LevelDoc.AddPreLevelID(builder, PreLevelIDOffset);
-      LevelDoc.AddName(builder, NameOffset);
-      LevelDoc.AddMonsterIdsList(builder, MonsterIdsListOffset);
-      LevelDoc.AddLevelNum(builder, LevelNum);
-      LevelDoc.AddLevelBoss(builder, LevelBoss);
-      LevelDoc.AddIntro(builder, IntroOffset);
-      LevelDoc.AddEnergy(builder, Energy);
-      LevelDoc.AddId(builder, Id);
-      LevelDoc.AddDungeonsType(builder, DungeonsType);
+      LevelDoc.AddFirstReward(builder, firstRewardOffset);
+      LevelDoc.AddSceneChapterId(builder, sceneChapterId);
+      LevelDoc.AddReward(builder, reward);
+      LevelDoc.AddRecommendedTroops(builder, recommendedTroops);
+      LevelDoc.AddPreLevelID(builder, preLevelIDOffset);
+      LevelDoc.AddName(builder, nameOffset);
+      LevelDoc.AddMonsterIdsList(builder, monsterIdsListOffset);
+      LevelDoc.AddLevelNum(builder, levelNum);
+      LevelDoc.AddLevelBoss(builder, levelBoss);
+      LevelDoc.AddIntro(builder, introOffset);
+      LevelDoc.AddEnergy(builder, energy);
+      LevelDoc.AddId(builder, id);
+      LevelDoc.AddDungeonsType(builder, dungeonsType);
       return LevelDoc.EndLevelDoc(builder);
     }
 
@@ -64,20 +64,20 @@ namespace SLGGame.RefData
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddDungeonsType(FlatBufferBuilder builder, EnumDungeonsType dungeonsType) { builder.AddSbyte(1, (sbyte)dungeonsType, 0); }
     public static void AddEnergy(FlatBufferBuilder builder, int energy) { builder.AddInt(2, energy, 0); }
-    public static void AddIntro(FlatBufferBuilder builder, StringOffset IntroOffset) { builder.AddOffset(3, IntroOffset.Value, 0); }
+    public static void AddIntro(FlatBufferBuilder builder, StringOffset introOffset) { builder.AddOffset(3, introOffset.Value, 0); }
     public static void AddLevelBoss(FlatBufferBuilder builder, int levelBoss) { builder.AddInt(4, levelBoss, 0); }
     public static void AddLevelNum(FlatBufferBuilder builder, int levelNum) { builder.AddInt(5, levelNum, 0); }
-    public static void AddMonsterIdsList(FlatBufferBuilder builder, VectorOffset MonsterIdsListOffset) { builder.AddOffset(6, MonsterIdsListOffset.Value, 0); }
+    public static void AddMonsterIdsList(FlatBufferBuilder builder, VectorOffset monsterIdsListOffset) { builder.AddOffset(6, monsterIdsListOffset.Value, 0); }
     public static VectorOffset CreateMonsterIdsListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartMonsterIdsListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(7, NameOffset.Value, 0); }
-    public static void AddPreLevelID(FlatBufferBuilder builder, VectorOffset PreLevelIDOffset) { builder.AddOffset(8, PreLevelIDOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(7, nameOffset.Value, 0); }
+    public static void AddPreLevelID(FlatBufferBuilder builder, VectorOffset preLevelIDOffset) { builder.AddOffset(8, preLevelIDOffset.Value, 0); }
     public static VectorOffset CreatePreLevelIDVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartPreLevelIDVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddRecommendedTroops(FlatBufferBuilder builder, int recommendedTroops) { builder.AddInt(9, recommendedTroops, 0); }
     public static void AddReward(FlatBufferBuilder builder, int reward) { builder.AddInt(10, reward, 0); }
     public static void AddSceneChapterId(FlatBufferBuilder builder, int sceneChapterId) { builder.AddInt(11, sceneChapterId, 0); }
-    public static void AddFirstReward(FlatBufferBuilder builder, VectorOffset FirstRewardOffset) { builder.AddOffset(12, FirstRewardOffset.Value, 0); }
+    public static void AddFirstReward(FlatBufferBuilder builder, VectorOffset firstRewardOffset) { builder.AddOffset(12, firstRewardOffset.Value, 0); }
     public static void StartFirstRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<LevelDoc> EndLevelDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();

@@ -15,9 +15,9 @@ namespace SLGGame.RefData
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<MasterLevelDoc> CreateMasterLevelDoc(FlatBufferBuilder builder,
-        int Id = 0) {
+        int id = 0) {
       builder.StartTable(1);
-      MasterLevelDoc.AddId(builder, Id);
+      MasterLevelDoc.AddId(builder, id);
       return MasterLevelDoc.EndMasterLevelDoc(builder);
     }
 

@@ -16,15 +16,15 @@ namespace SLGGame.RefData
     public EnumSciencePlusType SciencePlusType { get { int o = __p.__offset(10); return o != 0 ? (EnumSciencePlusType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumSciencePlusType.None; } }
 
     public static Offset<MasterSkillDoc> CreateMasterSkillDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int ScienceId = 0,
-        int ScienceLv = 0,
-        EnumSciencePlusType SciencePlusType = EnumSciencePlusType.None) {
+        int id = 0,
+        int scienceId = 0,
+        int scienceLv = 0,
+        EnumSciencePlusType sciencePlusType = EnumSciencePlusType.None) {
       builder.StartTable(4);
-      MasterSkillDoc.AddScienceLv(builder, ScienceLv);
-      MasterSkillDoc.AddScienceId(builder, ScienceId);
-      MasterSkillDoc.AddId(builder, Id);
-      MasterSkillDoc.AddSciencePlusType(builder, SciencePlusType);
+      MasterSkillDoc.AddScienceLv(builder, scienceLv);
+      MasterSkillDoc.AddScienceId(builder, scienceId);
+      MasterSkillDoc.AddId(builder, id);
+      MasterSkillDoc.AddSciencePlusType(builder, sciencePlusType);
       return MasterSkillDoc.EndMasterSkillDoc(builder);
     }
 

@@ -17,13 +17,13 @@ namespace SLGGame.RefData
     public int Level { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<Monster> CreateMonster(FlatBufferBuilder builder,
-        int Id = 0,
-        int ActorId = 0,
-        int Level = 0) {
+        int id = 0,
+        int actorId = 0,
+        int level = 0) {
       builder.StartTable(3);
-      Monster.AddLevel(builder, Level);
-      Monster.AddActorId(builder, ActorId);
-      Monster.AddId(builder, Id);
+      Monster.AddLevel(builder, level);
+      Monster.AddActorId(builder, actorId);
+      Monster.AddId(builder, id);
       return Monster.EndMonster(builder);
     }
 

@@ -19,21 +19,21 @@ namespace SLGGame.RefData
     public int OrdnanceLevel { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<MonsterTeam> CreateMonsterTeam(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset MonsterIdOffset = default(VectorOffset),
-        int Ordnance = 0,
-        int OrdnanceLevel = 0) {
+        int id = 0,
+        VectorOffset monsterIdOffset = default(VectorOffset),
+        int ordnance = 0,
+        int ordnanceLevel = 0) {
       builder.StartTable(4);
-      MonsterTeam.AddOrdnanceLevel(builder, OrdnanceLevel);
-      MonsterTeam.AddOrdnance(builder, Ordnance);
-      MonsterTeam.AddMonsterId(builder, MonsterIdOffset);
-      MonsterTeam.AddId(builder, Id);
+      MonsterTeam.AddOrdnanceLevel(builder, ordnanceLevel);
+      MonsterTeam.AddOrdnance(builder, ordnance);
+      MonsterTeam.AddMonsterId(builder, monsterIdOffset);
+      MonsterTeam.AddId(builder, id);
       return MonsterTeam.EndMonsterTeam(builder);
     }
 
     public static void StartMonsterTeam(FlatBufferBuilder builder) { builder.StartTable(4); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddMonsterId(FlatBufferBuilder builder, VectorOffset MonsterIdOffset) { builder.AddOffset(1, MonsterIdOffset.Value, 0); }
+    public static void AddMonsterId(FlatBufferBuilder builder, VectorOffset monsterIdOffset) { builder.AddOffset(1, monsterIdOffset.Value, 0); }
     public static VectorOffset CreateMonsterIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartMonsterIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddOrdnance(FlatBufferBuilder builder, int ordnance) { builder.AddInt(2, ordnance, 0); }

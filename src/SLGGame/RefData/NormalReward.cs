@@ -17,17 +17,17 @@ namespace SLGGame.RefData
     public int RewardLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<NormalReward> CreateNormalReward(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset RewardOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset rewardOffset = default(VectorOffset)) {
       builder.StartTable(2);
-      NormalReward.AddReward(builder, RewardOffset);
-      NormalReward.AddId(builder, Id);
+      NormalReward.AddReward(builder, rewardOffset);
+      NormalReward.AddId(builder, id);
       return NormalReward.EndNormalReward(builder);
     }
 
     public static void StartNormalReward(FlatBufferBuilder builder) { builder.StartTable(2); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddReward(FlatBufferBuilder builder, VectorOffset RewardOffset) { builder.AddOffset(1, RewardOffset.Value, 0); }
+    public static void AddReward(FlatBufferBuilder builder, VectorOffset rewardOffset) { builder.AddOffset(1, rewardOffset.Value, 0); }
     public static void StartRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<NormalReward> EndNormalReward(FlatBufferBuilder builder) {
       int o = builder.EndTable();

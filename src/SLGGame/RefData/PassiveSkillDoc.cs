@@ -18,15 +18,15 @@ namespace SLGGame.RefData
     public int Value { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<PassiveSkillDoc> CreatePassiveSkillDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        EnumBuffValueType BuffValueType = EnumBuffValueType.None,
-        int SkillType = 0,
-        int Value = 0) {
+        int id = 0,
+        EnumBuffValueType buffValueType = EnumBuffValueType.None,
+        int skillType = 0,
+        int value = 0) {
       builder.StartTable(4);
-      PassiveSkillDoc.AddValue(builder, Value);
-      PassiveSkillDoc.AddSkillType(builder, SkillType);
-      PassiveSkillDoc.AddId(builder, Id);
-      PassiveSkillDoc.AddBuffValueType(builder, BuffValueType);
+      PassiveSkillDoc.AddValue(builder, value);
+      PassiveSkillDoc.AddSkillType(builder, skillType);
+      PassiveSkillDoc.AddId(builder, id);
+      PassiveSkillDoc.AddBuffValueType(builder, buffValueType);
       return PassiveSkillDoc.EndPassiveSkillDoc(builder);
     }
 

@@ -21,19 +21,19 @@ namespace SLGGame.RefData
     public int PlayerUpgradeRewardLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<PlayerExp> CreatePlayerExp(FlatBufferBuilder builder,
-        int Id = 0,
-        int EquipMax = 0,
-        int Exp = 0,
-        int HeroLv = 0,
-        int QuitGuildPunishment = 0,
-        VectorOffset PlayerUpgradeRewardOffset = default(VectorOffset)) {
+        int id = 0,
+        int equipMax = 0,
+        int exp = 0,
+        int heroLv = 0,
+        int quitGuildPunishment = 0,
+        VectorOffset playerUpgradeRewardOffset = default(VectorOffset)) {
       builder.StartTable(6);
-      PlayerExp.AddPlayerUpgradeReward(builder, PlayerUpgradeRewardOffset);
-      PlayerExp.AddQuitGuildPunishment(builder, QuitGuildPunishment);
-      PlayerExp.AddHeroLv(builder, HeroLv);
-      PlayerExp.AddExp(builder, Exp);
-      PlayerExp.AddEquipMax(builder, EquipMax);
-      PlayerExp.AddId(builder, Id);
+      PlayerExp.AddPlayerUpgradeReward(builder, playerUpgradeRewardOffset);
+      PlayerExp.AddQuitGuildPunishment(builder, quitGuildPunishment);
+      PlayerExp.AddHeroLv(builder, heroLv);
+      PlayerExp.AddExp(builder, exp);
+      PlayerExp.AddEquipMax(builder, equipMax);
+      PlayerExp.AddId(builder, id);
       return PlayerExp.EndPlayerExp(builder);
     }
 
@@ -43,7 +43,7 @@ namespace SLGGame.RefData
     public static void AddExp(FlatBufferBuilder builder, int exp) { builder.AddInt(2, exp, 0); }
     public static void AddHeroLv(FlatBufferBuilder builder, int heroLv) { builder.AddInt(3, heroLv, 0); }
     public static void AddQuitGuildPunishment(FlatBufferBuilder builder, int quitGuildPunishment) { builder.AddInt(4, quitGuildPunishment, 0); }
-    public static void AddPlayerUpgradeReward(FlatBufferBuilder builder, VectorOffset PlayerUpgradeRewardOffset) { builder.AddOffset(5, PlayerUpgradeRewardOffset.Value, 0); }
+    public static void AddPlayerUpgradeReward(FlatBufferBuilder builder, VectorOffset playerUpgradeRewardOffset) { builder.AddOffset(5, playerUpgradeRewardOffset.Value, 0); }
     public static void StartPlayerUpgradeRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<PlayerExp> EndPlayerExp(FlatBufferBuilder builder) {
       int o = builder.EndTable();

@@ -17,20 +17,20 @@ namespace SLGGame.RefData
     public string Name3 { get { int o = __p.__offset(8); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
     public static Offset<PlayerName> CreatePlayerName(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset Name1Offset = default(StringOffset),
-        StringOffset Name3Offset = default(StringOffset)) {
+        int id = 0,
+        StringOffset name1Offset = default(StringOffset),
+        StringOffset name3Offset = default(StringOffset)) {
       builder.StartTable(3);
-      PlayerName.AddName3(builder, Name3Offset);
-      PlayerName.AddName1(builder, Name1Offset);
-      PlayerName.AddId(builder, Id);
+      PlayerName.AddName3(builder, name3Offset);
+      PlayerName.AddName1(builder, name1Offset);
+      PlayerName.AddId(builder, id);
       return PlayerName.EndPlayerName(builder);
     }
 
     public static void StartPlayerName(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddName1(FlatBufferBuilder builder, StringOffset Name1Offset) { builder.AddOffset(1, Name1Offset.Value, 0); }
-    public static void AddName3(FlatBufferBuilder builder, StringOffset Name3Offset) { builder.AddOffset(2, Name3Offset.Value, 0); }
+    public static void AddName1(FlatBufferBuilder builder, StringOffset name1Offset) { builder.AddOffset(1, name1Offset.Value, 0); }
+    public static void AddName3(FlatBufferBuilder builder, StringOffset name3Offset) { builder.AddOffset(2, name3Offset.Value, 0); }
     public static Offset<PlayerName> EndPlayerName(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<PlayerName>(o);

@@ -18,15 +18,15 @@ namespace SLGGame.RefData
     public float PhysicWeight { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<PowerCalculateWeightDoc> CreatePowerCalculateWeightDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int CalculateType = 0,
-        float MagicWeight = 0.0f,
-        float PhysicWeight = 0.0f) {
+        int id = 0,
+        int calculateType = 0,
+        float magicWeight = 0.0f,
+        float physicWeight = 0.0f) {
       builder.StartTable(4);
-      PowerCalculateWeightDoc.AddPhysicWeight(builder, PhysicWeight);
-      PowerCalculateWeightDoc.AddMagicWeight(builder, MagicWeight);
-      PowerCalculateWeightDoc.AddCalculateType(builder, CalculateType);
-      PowerCalculateWeightDoc.AddId(builder, Id);
+      PowerCalculateWeightDoc.AddPhysicWeight(builder, physicWeight);
+      PowerCalculateWeightDoc.AddMagicWeight(builder, magicWeight);
+      PowerCalculateWeightDoc.AddCalculateType(builder, calculateType);
+      PowerCalculateWeightDoc.AddId(builder, id);
       return PowerCalculateWeightDoc.EndPowerCalculateWeightDoc(builder);
     }
 

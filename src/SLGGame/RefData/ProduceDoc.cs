@@ -16,21 +16,21 @@ namespace SLGGame.RefData
     public EnumFunctionType FunctionType { get { int o = __p.__offset(10); return o != 0 ? (EnumFunctionType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumFunctionType.None; } }
 
     public static Offset<ProduceDoc> CreateProduceDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset DescOffset = default(StringOffset),
-        EnumProduceType ProduceType = EnumProduceType.None,
-        EnumFunctionType FunctionType = EnumFunctionType.None) {
+        int id = 0,
+        StringOffset descOffset = default(StringOffset),
+        EnumProduceType produceType = EnumProduceType.None,
+        EnumFunctionType functionType = EnumFunctionType.None) {
       builder.StartTable(4);
-      ProduceDoc.AddDesc(builder, DescOffset);
-      ProduceDoc.AddId(builder, Id);
-      ProduceDoc.AddFunctionType(builder, FunctionType);
-      ProduceDoc.AddProduceType(builder, ProduceType);
+      ProduceDoc.AddDesc(builder, descOffset);
+      ProduceDoc.AddId(builder, id);
+      ProduceDoc.AddFunctionType(builder, functionType);
+      ProduceDoc.AddProduceType(builder, produceType);
       return ProduceDoc.EndProduceDoc(builder);
     }
 
     public static void StartProduceDoc(FlatBufferBuilder builder) { builder.StartTable(4); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddDesc(FlatBufferBuilder builder, StringOffset DescOffset) { builder.AddOffset(1, DescOffset.Value, 0); }
+    public static void AddDesc(FlatBufferBuilder builder, StringOffset descOffset) { builder.AddOffset(1, descOffset.Value, 0); }
     public static void AddProduceType(FlatBufferBuilder builder, EnumProduceType produceType) { builder.AddSbyte(2, (sbyte)produceType, 0); }
     public static void AddFunctionType(FlatBufferBuilder builder, EnumFunctionType functionType) { builder.AddSbyte(3, (sbyte)functionType, 0); }
     public static Offset<ProduceDoc> EndProduceDoc(FlatBufferBuilder builder) {

@@ -17,17 +17,17 @@ namespace SLGGame.RefData
     public int RulekeyLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<RuleDoc> CreateRuleDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset RulekeyOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset rulekeyOffset = default(VectorOffset)) {
       builder.StartTable(2);
-      RuleDoc.AddRulekey(builder, RulekeyOffset);
-      RuleDoc.AddId(builder, Id);
+      RuleDoc.AddRulekey(builder, rulekeyOffset);
+      RuleDoc.AddId(builder, id);
       return RuleDoc.EndRuleDoc(builder);
     }
 
     public static void StartRuleDoc(FlatBufferBuilder builder) { builder.StartTable(2); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddRulekey(FlatBufferBuilder builder, VectorOffset RulekeyOffset) { builder.AddOffset(1, RulekeyOffset.Value, 0); }
+    public static void AddRulekey(FlatBufferBuilder builder, VectorOffset rulekeyOffset) { builder.AddOffset(1, rulekeyOffset.Value, 0); }
     public static VectorOffset CreateRulekeyVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
     public static void StartRulekeyVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<RuleDoc> EndRuleDoc(FlatBufferBuilder builder) {

@@ -22,27 +22,27 @@ namespace SLGGame.RefData
     public int Score { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<ScienceDoc> CreateScienceDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset CostTypeOffset = default(VectorOffset),
-        int ScienceId = 0,
-        int ScienceLv = 0,
-        EnumSciencePlusType SciencePlusType = EnumSciencePlusType.None,
-        EnumScienceType ScienceType = EnumScienceType.None,
-        int Score = 0) {
+        int id = 0,
+        VectorOffset costTypeOffset = default(VectorOffset),
+        int scienceId = 0,
+        int scienceLv = 0,
+        EnumSciencePlusType sciencePlusType = EnumSciencePlusType.None,
+        EnumScienceType scienceType = EnumScienceType.None,
+        int score = 0) {
       builder.StartTable(7);
-      ScienceDoc.AddScore(builder, Score);
-      ScienceDoc.AddScienceLv(builder, ScienceLv);
-      ScienceDoc.AddScienceId(builder, ScienceId);
-      ScienceDoc.AddCostType(builder, CostTypeOffset);
-      ScienceDoc.AddId(builder, Id);
-      ScienceDoc.AddScienceType(builder, ScienceType);
-      ScienceDoc.AddSciencePlusType(builder, SciencePlusType);
+      ScienceDoc.AddScore(builder, score);
+      ScienceDoc.AddScienceLv(builder, scienceLv);
+      ScienceDoc.AddScienceId(builder, scienceId);
+      ScienceDoc.AddCostType(builder, costTypeOffset);
+      ScienceDoc.AddId(builder, id);
+      ScienceDoc.AddScienceType(builder, scienceType);
+      ScienceDoc.AddSciencePlusType(builder, sciencePlusType);
       return ScienceDoc.EndScienceDoc(builder);
     }
 
     public static void StartScienceDoc(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddCostType(FlatBufferBuilder builder, VectorOffset CostTypeOffset) { builder.AddOffset(1, CostTypeOffset.Value, 0); }
+    public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(1, costTypeOffset.Value, 0); }
     public static void StartCostTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddScienceId(FlatBufferBuilder builder, int scienceId) { builder.AddInt(2, scienceId, 0); }
     public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(3, scienceLv, 0); }

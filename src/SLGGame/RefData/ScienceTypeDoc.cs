@@ -19,26 +19,26 @@ namespace SLGGame.RefData
     public string ScienceName { get { int o = __p.__offset(12); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
     public static Offset<ScienceTypeDoc> CreateScienceTypeDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        bool LevelUpDes = false,
-        StringOffset ScienceIntroduceOffset = default(StringOffset),
-        int ScienceLvLimt = 0,
-        StringOffset ScienceNameOffset = default(StringOffset)) {
+        int id = 0,
+        bool levelUpDes = false,
+        StringOffset scienceIntroduceOffset = default(StringOffset),
+        int scienceLvLimt = 0,
+        StringOffset scienceNameOffset = default(StringOffset)) {
       builder.StartTable(5);
-      ScienceTypeDoc.AddScienceName(builder, ScienceNameOffset);
-      ScienceTypeDoc.AddScienceLvLimt(builder, ScienceLvLimt);
-      ScienceTypeDoc.AddScienceIntroduce(builder, ScienceIntroduceOffset);
-      ScienceTypeDoc.AddId(builder, Id);
-      ScienceTypeDoc.AddLevelUpDes(builder, LevelUpDes);
+      ScienceTypeDoc.AddScienceName(builder, scienceNameOffset);
+      ScienceTypeDoc.AddScienceLvLimt(builder, scienceLvLimt);
+      ScienceTypeDoc.AddScienceIntroduce(builder, scienceIntroduceOffset);
+      ScienceTypeDoc.AddId(builder, id);
+      ScienceTypeDoc.AddLevelUpDes(builder, levelUpDes);
       return ScienceTypeDoc.EndScienceTypeDoc(builder);
     }
 
     public static void StartScienceTypeDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddLevelUpDes(FlatBufferBuilder builder, bool levelUpDes) { builder.AddBool(1, levelUpDes, false); }
-    public static void AddScienceIntroduce(FlatBufferBuilder builder, StringOffset ScienceIntroduceOffset) { builder.AddOffset(2, ScienceIntroduceOffset.Value, 0); }
+    public static void AddScienceIntroduce(FlatBufferBuilder builder, StringOffset scienceIntroduceOffset) { builder.AddOffset(2, scienceIntroduceOffset.Value, 0); }
     public static void AddScienceLvLimt(FlatBufferBuilder builder, int scienceLvLimt) { builder.AddInt(3, scienceLvLimt, 0); }
-    public static void AddScienceName(FlatBufferBuilder builder, StringOffset ScienceNameOffset) { builder.AddOffset(4, ScienceNameOffset.Value, 0); }
+    public static void AddScienceName(FlatBufferBuilder builder, StringOffset scienceNameOffset) { builder.AddOffset(4, scienceNameOffset.Value, 0); }
     public static Offset<ScienceTypeDoc> EndScienceTypeDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<ScienceTypeDoc>(o);

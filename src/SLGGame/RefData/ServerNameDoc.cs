@@ -16,17 +16,17 @@ namespace SLGGame.RefData
     public string ServerName { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
     public static Offset<ServerNameDoc> CreateServerNameDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset ServerNameOffset = default(StringOffset)) {
+        int id = 0,
+        StringOffset serverNameOffset = default(StringOffset)) {
       builder.StartTable(2);
-      ServerNameDoc.AddServerName(builder, ServerNameOffset);
-      ServerNameDoc.AddId(builder, Id);
+      ServerNameDoc.AddServerName(builder, serverNameOffset);
+      ServerNameDoc.AddId(builder, id);
       return ServerNameDoc.EndServerNameDoc(builder);
     }
 
     public static void StartServerNameDoc(FlatBufferBuilder builder) { builder.StartTable(2); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddServerName(FlatBufferBuilder builder, StringOffset ServerNameOffset) { builder.AddOffset(1, ServerNameOffset.Value, 0); }
+    public static void AddServerName(FlatBufferBuilder builder, StringOffset serverNameOffset) { builder.AddOffset(1, serverNameOffset.Value, 0); }
     public static Offset<ServerNameDoc> EndServerNameDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<ServerNameDoc>(o);

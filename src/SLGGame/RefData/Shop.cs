@@ -17,19 +17,19 @@ namespace SLGGame.RefData
     public EnumShopType ShopType { get { int o = __p.__offset(8); return o != 0 ? (EnumShopType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumShopType.Mystery; } }
 
     public static Offset<Shop> CreateShop(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset NameOffset = default(StringOffset),
-        EnumShopType ShopType = EnumShopType.Mystery) {
+        int id = 0,
+        StringOffset nameOffset = default(StringOffset),
+        EnumShopType shopType = EnumShopType.Mystery) {
       builder.StartTable(3);
-      Shop.AddName(builder, NameOffset);
-      Shop.AddId(builder, Id);
-      Shop.AddShopType(builder, ShopType);
+      Shop.AddName(builder, nameOffset);
+      Shop.AddId(builder, id);
+      Shop.AddShopType(builder, shopType);
       return Shop.EndShop(builder);
     }
 
     public static void StartShop(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(1, NameOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(1, nameOffset.Value, 0); }
     public static void AddShopType(FlatBufferBuilder builder, EnumShopType shopType) { builder.AddSbyte(2, (sbyte)shopType, 0); }
     public static Offset<Shop> EndShop(FlatBufferBuilder builder) {
       int o = builder.EndTable();

@@ -19,21 +19,21 @@ namespace SLGGame.RefData
     public int IdleOnlyLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<SkeletonEffect> CreateSkeletonEffect(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset EffectOffset = default(VectorOffset),
-        VectorOffset IdleOnlyOffset = default(VectorOffset)) {
+        int id = 0,
+        VectorOffset effectOffset = default(VectorOffset),
+        VectorOffset idleOnlyOffset = default(VectorOffset)) {
       builder.StartTable(3);
-      SkeletonEffect.AddIdleOnly(builder, IdleOnlyOffset);
-      SkeletonEffect.AddEffect(builder, EffectOffset);
-      SkeletonEffect.AddId(builder, Id);
+      SkeletonEffect.AddIdleOnly(builder, idleOnlyOffset);
+      SkeletonEffect.AddEffect(builder, effectOffset);
+      SkeletonEffect.AddId(builder, id);
       return SkeletonEffect.EndSkeletonEffect(builder);
     }
 
     public static void StartSkeletonEffect(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddEffect(FlatBufferBuilder builder, VectorOffset EffectOffset) { builder.AddOffset(1, EffectOffset.Value, 0); }
+    public static void AddEffect(FlatBufferBuilder builder, VectorOffset effectOffset) { builder.AddOffset(1, effectOffset.Value, 0); }
     public static void StartEffectVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddIdleOnly(FlatBufferBuilder builder, VectorOffset IdleOnlyOffset) { builder.AddOffset(2, IdleOnlyOffset.Value, 0); }
+    public static void AddIdleOnly(FlatBufferBuilder builder, VectorOffset idleOnlyOffset) { builder.AddOffset(2, idleOnlyOffset.Value, 0); }
     public static VectorOffset CreateIdleOnlyVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartIdleOnlyVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<SkeletonEffect> EndSkeletonEffect(FlatBufferBuilder builder) {

@@ -21,33 +21,33 @@ namespace SLGGame.RefData
     public int TargetSfxIdLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<SkillActiveEffect> CreateSkillActiveEffect(FlatBufferBuilder builder,
-        int Id = 0,
-        float ActiveEffectDelayTime = 0.0f,
-        VectorOffset ActiveEffectListOffset = default(VectorOffset),
-        int BulletId = 0,
-        VectorOffset SelfSfxIdOffset = default(VectorOffset),
-        VectorOffset TargetSfxIdOffset = default(VectorOffset)) {
+        int id = 0,
+        float activeEffectDelayTime = 0.0f,
+        VectorOffset activeEffectListOffset = default(VectorOffset),
+        int bulletId = 0,
+        VectorOffset selfSfxIdOffset = default(VectorOffset),
+        VectorOffset targetSfxIdOffset = default(VectorOffset)) {
       builder.StartTable(6);
-      SkillActiveEffect.AddTargetSfxId(builder, TargetSfxIdOffset);
-      SkillActiveEffect.AddSelfSfxId(builder, SelfSfxIdOffset);
-      SkillActiveEffect.AddBulletId(builder, BulletId);
-      SkillActiveEffect.AddActiveEffectList(builder, ActiveEffectListOffset);
-      SkillActiveEffect.AddActiveEffectDelayTime(builder, ActiveEffectDelayTime);
-      SkillActiveEffect.AddId(builder, Id);
+      SkillActiveEffect.AddTargetSfxId(builder, targetSfxIdOffset);
+      SkillActiveEffect.AddSelfSfxId(builder, selfSfxIdOffset);
+      SkillActiveEffect.AddBulletId(builder, bulletId);
+      SkillActiveEffect.AddActiveEffectList(builder, activeEffectListOffset);
+      SkillActiveEffect.AddActiveEffectDelayTime(builder, activeEffectDelayTime);
+      SkillActiveEffect.AddId(builder, id);
       return SkillActiveEffect.EndSkillActiveEffect(builder);
     }
 
     public static void StartSkillActiveEffect(FlatBufferBuilder builder) { builder.StartTable(6); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddActiveEffectDelayTime(FlatBufferBuilder builder, float activeEffectDelayTime) { builder.AddFloat(1, activeEffectDelayTime, 0.0f); }
-    public static void AddActiveEffectList(FlatBufferBuilder builder, VectorOffset ActiveEffectListOffset) { builder.AddOffset(2, ActiveEffectListOffset.Value, 0); }
+    public static void AddActiveEffectList(FlatBufferBuilder builder, VectorOffset activeEffectListOffset) { builder.AddOffset(2, activeEffectListOffset.Value, 0); }
     public static VectorOffset CreateActiveEffectListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartActiveEffectListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddBulletId(FlatBufferBuilder builder, int bulletId) { builder.AddInt(3, bulletId, 0); }
-    public static void AddSelfSfxId(FlatBufferBuilder builder, VectorOffset SelfSfxIdOffset) { builder.AddOffset(4, SelfSfxIdOffset.Value, 0); }
+    public static void AddSelfSfxId(FlatBufferBuilder builder, VectorOffset selfSfxIdOffset) { builder.AddOffset(4, selfSfxIdOffset.Value, 0); }
     public static VectorOffset CreateSelfSfxIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartSelfSfxIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddTargetSfxId(FlatBufferBuilder builder, VectorOffset TargetSfxIdOffset) { builder.AddOffset(5, TargetSfxIdOffset.Value, 0); }
+    public static void AddTargetSfxId(FlatBufferBuilder builder, VectorOffset targetSfxIdOffset) { builder.AddOffset(5, targetSfxIdOffset.Value, 0); }
     public static VectorOffset CreateTargetSfxIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartTargetSfxIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<SkillActiveEffect> EndSkillActiveEffect(FlatBufferBuilder builder) {

@@ -27,27 +27,27 @@ namespace SLGGame.RefData
     public string Name { get { int o = __p.__offset(22); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
     public static Offset<SkillLevel> CreateSkillLevel(FlatBufferBuilder builder,
-        int Id = 0,
-        float ActionTime = 0.0f,
-        float CastDistance = 0.0f,
-        StringOffset DescOffset = default(StringOffset),
-        VectorOffset DescArgsOffset = default(VectorOffset),
-        StringOffset GrowthDescOffset = default(StringOffset),
-        VectorOffset IconOffset = default(VectorOffset),
-        VectorOffset IntoSkillTriggerEffectOffset = default(VectorOffset),
-        int Level = 0,
-        StringOffset NameOffset = default(StringOffset)) {
+        int id = 0,
+        float actionTime = 0.0f,
+        float castDistance = 0.0f,
+        StringOffset descOffset = default(StringOffset),
+        VectorOffset descArgsOffset = default(VectorOffset),
+        StringOffset growthDescOffset = default(StringOffset),
+        VectorOffset iconOffset = default(VectorOffset),
+        VectorOffset intoSkillTriggerEffectOffset = default(VectorOffset),
+        int level = 0,
+        StringOffset nameOffset = default(StringOffset)) {
       builder.StartTable(10);
-      SkillLevel.AddName(builder, NameOffset);
-      SkillLevel.AddLevel(builder, Level);
-      SkillLevel.AddIntoSkillTriggerEffect(builder, IntoSkillTriggerEffectOffset);
-      SkillLevel.AddIcon(builder, IconOffset);
-      SkillLevel.AddGrowthDesc(builder, GrowthDescOffset);
-      SkillLevel.AddDescArgs(builder, DescArgsOffset);
-      SkillLevel.AddDesc(builder, DescOffset);
-      SkillLevel.AddCastDistance(builder, CastDistance);
-      SkillLevel.AddActionTime(builder, ActionTime);
-      SkillLevel.AddId(builder, Id);
+      SkillLevel.AddName(builder, nameOffset);
+      SkillLevel.AddLevel(builder, level);
+      SkillLevel.AddIntoSkillTriggerEffect(builder, intoSkillTriggerEffectOffset);
+      SkillLevel.AddIcon(builder, iconOffset);
+      SkillLevel.AddGrowthDesc(builder, growthDescOffset);
+      SkillLevel.AddDescArgs(builder, descArgsOffset);
+      SkillLevel.AddDesc(builder, descOffset);
+      SkillLevel.AddCastDistance(builder, castDistance);
+      SkillLevel.AddActionTime(builder, actionTime);
+      SkillLevel.AddId(builder, id);
       return SkillLevel.EndSkillLevel(builder);
     }
 
@@ -55,18 +55,18 @@ namespace SLGGame.RefData
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddActionTime(FlatBufferBuilder builder, float actionTime) { builder.AddFloat(1, actionTime, 0.0f); }
     public static void AddCastDistance(FlatBufferBuilder builder, float castDistance) { builder.AddFloat(2, castDistance, 0.0f); }
-    public static void AddDesc(FlatBufferBuilder builder, StringOffset DescOffset) { builder.AddOffset(3, DescOffset.Value, 0); }
-    public static void AddDescArgs(FlatBufferBuilder builder, VectorOffset DescArgsOffset) { builder.AddOffset(4, DescArgsOffset.Value, 0); }
+    public static void AddDesc(FlatBufferBuilder builder, StringOffset descOffset) { builder.AddOffset(3, descOffset.Value, 0); }
+    public static void AddDescArgs(FlatBufferBuilder builder, VectorOffset descArgsOffset) { builder.AddOffset(4, descArgsOffset.Value, 0); }
     public static VectorOffset CreateDescArgsVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
     public static void StartDescArgsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddGrowthDesc(FlatBufferBuilder builder, StringOffset GrowthDescOffset) { builder.AddOffset(5, GrowthDescOffset.Value, 0); }
-    public static void AddIcon(FlatBufferBuilder builder, VectorOffset IconOffset) { builder.AddOffset(6, IconOffset.Value, 0); }
+    public static void AddGrowthDesc(FlatBufferBuilder builder, StringOffset growthDescOffset) { builder.AddOffset(5, growthDescOffset.Value, 0); }
+    public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(6, iconOffset.Value, 0); }
     public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddIntoSkillTriggerEffect(FlatBufferBuilder builder, VectorOffset IntoSkillTriggerEffectOffset) { builder.AddOffset(7, IntoSkillTriggerEffectOffset.Value, 0); }
+    public static void AddIntoSkillTriggerEffect(FlatBufferBuilder builder, VectorOffset intoSkillTriggerEffectOffset) { builder.AddOffset(7, intoSkillTriggerEffectOffset.Value, 0); }
     public static VectorOffset CreateIntoSkillTriggerEffectVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartIntoSkillTriggerEffectVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddLevel(FlatBufferBuilder builder, int level) { builder.AddInt(8, level, 0); }
-    public static void AddName(FlatBufferBuilder builder, StringOffset NameOffset) { builder.AddOffset(9, NameOffset.Value, 0); }
+    public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(9, nameOffset.Value, 0); }
     public static Offset<SkillLevel> EndSkillLevel(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<SkillLevel>(o);

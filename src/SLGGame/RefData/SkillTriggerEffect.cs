@@ -20,24 +20,24 @@ namespace SLGGame.RefData
     public EnumSkillTriggerType TriggerType { get { int o = __p.__offset(10); return o != 0 ? (EnumSkillTriggerType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumSkillTriggerType.BE_HIT_SUC; } }
 
     public static Offset<SkillTriggerEffect> CreateSkillTriggerEffect(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset PlaySfxIdListOffset = default(VectorOffset),
-        VectorOffset TriggerEffectListOffset = default(VectorOffset),
-        EnumSkillTriggerType TriggerType = EnumSkillTriggerType.BE_HIT_SUC) {
+        int id = 0,
+        VectorOffset playSfxIdListOffset = default(VectorOffset),
+        VectorOffset triggerEffectListOffset = default(VectorOffset),
+        EnumSkillTriggerType triggerType = EnumSkillTriggerType.BE_HIT_SUC) {
       builder.StartTable(4);
-      SkillTriggerEffect.AddTriggerEffectList(builder, TriggerEffectListOffset);
-      SkillTriggerEffect.AddPlaySfxIdList(builder, PlaySfxIdListOffset);
-      SkillTriggerEffect.AddId(builder, Id);
-      SkillTriggerEffect.AddTriggerType(builder, TriggerType);
+      SkillTriggerEffect.AddTriggerEffectList(builder, triggerEffectListOffset);
+      SkillTriggerEffect.AddPlaySfxIdList(builder, playSfxIdListOffset);
+      SkillTriggerEffect.AddId(builder, id);
+      SkillTriggerEffect.AddTriggerType(builder, triggerType);
       return SkillTriggerEffect.EndSkillTriggerEffect(builder);
     }
 
     public static void StartSkillTriggerEffect(FlatBufferBuilder builder) { builder.StartTable(4); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddPlaySfxIdList(FlatBufferBuilder builder, VectorOffset PlaySfxIdListOffset) { builder.AddOffset(1, PlaySfxIdListOffset.Value, 0); }
+    public static void AddPlaySfxIdList(FlatBufferBuilder builder, VectorOffset playSfxIdListOffset) { builder.AddOffset(1, playSfxIdListOffset.Value, 0); }
     public static VectorOffset CreatePlaySfxIdListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartPlaySfxIdListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddTriggerEffectList(FlatBufferBuilder builder, VectorOffset TriggerEffectListOffset) { builder.AddOffset(2, TriggerEffectListOffset.Value, 0); }
+    public static void AddTriggerEffectList(FlatBufferBuilder builder, VectorOffset triggerEffectListOffset) { builder.AddOffset(2, triggerEffectListOffset.Value, 0); }
     public static VectorOffset CreateTriggerEffectListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartTriggerEffectListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddTriggerType(FlatBufferBuilder builder, EnumSkillTriggerType triggerType) { builder.AddSbyte(3, (sbyte)triggerType, 0); }

@@ -26,27 +26,27 @@ namespace SLGGame.RefData
     public int ProductPram { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<SoliderDoc> CreateSoliderDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int AtkStar = 0,
-        EnumBarracksType BarracksType = EnumBarracksType.None,
-        VectorOffset CruitCostOffset = default(VectorOffset),
-        VectorOffset CureCostOffset = default(VectorOffset),
-        int HpStar = 0,
-        int LevelScienceId = 0,
-        int MagDefStar = 0,
-        int PhyDefStar = 0,
-        int ProductPram = 0) {
+        int id = 0,
+        int atkStar = 0,
+        EnumBarracksType barracksType = EnumBarracksType.None,
+        VectorOffset cruitCostOffset = default(VectorOffset),
+        VectorOffset cureCostOffset = default(VectorOffset),
+        int hpStar = 0,
+        int levelScienceId = 0,
+        int magDefStar = 0,
+        int phyDefStar = 0,
+        int productPram = 0) {
       builder.StartTable(10);
-      SoliderDoc.AddProductPram(builder, ProductPram);
-      SoliderDoc.AddPhyDefStar(builder, PhyDefStar);
-      SoliderDoc.AddMagDefStar(builder, MagDefStar);
-      SoliderDoc.AddLevelScienceId(builder, LevelScienceId);
-      SoliderDoc.AddHpStar(builder, HpStar);
-      SoliderDoc.AddCureCost(builder, CureCostOffset);
-      SoliderDoc.AddCruitCost(builder, CruitCostOffset);
-      SoliderDoc.AddAtkStar(builder, AtkStar);
-      SoliderDoc.AddId(builder, Id);
-      SoliderDoc.AddBarracksType(builder, BarracksType);
+      SoliderDoc.AddProductPram(builder, productPram);
+      SoliderDoc.AddPhyDefStar(builder, phyDefStar);
+      SoliderDoc.AddMagDefStar(builder, magDefStar);
+      SoliderDoc.AddLevelScienceId(builder, levelScienceId);
+      SoliderDoc.AddHpStar(builder, hpStar);
+      SoliderDoc.AddCureCost(builder, cureCostOffset);
+      SoliderDoc.AddCruitCost(builder, cruitCostOffset);
+      SoliderDoc.AddAtkStar(builder, atkStar);
+      SoliderDoc.AddId(builder, id);
+      SoliderDoc.AddBarracksType(builder, barracksType);
       return SoliderDoc.EndSoliderDoc(builder);
     }
 
@@ -54,9 +54,9 @@ namespace SLGGame.RefData
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddAtkStar(FlatBufferBuilder builder, int atkStar) { builder.AddInt(1, atkStar, 0); }
     public static void AddBarracksType(FlatBufferBuilder builder, EnumBarracksType barracksType) { builder.AddSbyte(2, (sbyte)barracksType, 0); }
-    public static void AddCruitCost(FlatBufferBuilder builder, VectorOffset CruitCostOffset) { builder.AddOffset(3, CruitCostOffset.Value, 0); }
+    public static void AddCruitCost(FlatBufferBuilder builder, VectorOffset cruitCostOffset) { builder.AddOffset(3, cruitCostOffset.Value, 0); }
     public static void StartCruitCostVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddCureCost(FlatBufferBuilder builder, VectorOffset CureCostOffset) { builder.AddOffset(4, CureCostOffset.Value, 0); }
+    public static void AddCureCost(FlatBufferBuilder builder, VectorOffset cureCostOffset) { builder.AddOffset(4, cureCostOffset.Value, 0); }
     public static void StartCureCostVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddHpStar(FlatBufferBuilder builder, int hpStar) { builder.AddInt(5, hpStar, 0); }
     public static void AddLevelScienceId(FlatBufferBuilder builder, int levelScienceId) { builder.AddInt(6, levelScienceId, 0); }

@@ -17,13 +17,13 @@ namespace SLGGame.RefData
     public float Time { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<SpeedUp> CreateSpeedUp(FlatBufferBuilder builder,
-        int Id = 0,
-        EnumSpeedUpType SpeedUpType = EnumSpeedUpType.General,
-        float Time = 0.0f) {
+        int id = 0,
+        EnumSpeedUpType speedUpType = EnumSpeedUpType.General,
+        float time = 0.0f) {
       builder.StartTable(3);
-      SpeedUp.AddTime(builder, Time);
-      SpeedUp.AddId(builder, Id);
-      SpeedUp.AddSpeedUpType(builder, SpeedUpType);
+      SpeedUp.AddTime(builder, time);
+      SpeedUp.AddId(builder, id);
+      SpeedUp.AddSpeedUpType(builder, speedUpType);
       return SpeedUp.EndSpeedUp(builder);
     }
 

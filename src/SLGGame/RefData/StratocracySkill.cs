@@ -19,29 +19,29 @@ namespace SLGGame.RefData
     public EnumSciencePlusType SciencePlusType { get { int o = __p.__offset(14); return o != 0 ? (EnumSciencePlusType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumSciencePlusType.None; } }
 
     public static Offset<StratocracySkill> CreateStratocracySkill(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset ScienceIconOffset = default(VectorOffset),
-        StringOffset ScienceIntroduceOffset = default(StringOffset),
-        int ScienceLvLimt = 0,
-        StringOffset ScienceNameOffset = default(StringOffset),
-        EnumSciencePlusType SciencePlusType = EnumSciencePlusType.None) {
+        int id = 0,
+        VectorOffset scienceIconOffset = default(VectorOffset),
+        StringOffset scienceIntroduceOffset = default(StringOffset),
+        int scienceLvLimt = 0,
+        StringOffset scienceNameOffset = default(StringOffset),
+        EnumSciencePlusType sciencePlusType = EnumSciencePlusType.None) {
       builder.StartTable(6);
-      StratocracySkill.AddScienceName(builder, ScienceNameOffset);
-      StratocracySkill.AddScienceLvLimt(builder, ScienceLvLimt);
-      StratocracySkill.AddScienceIntroduce(builder, ScienceIntroduceOffset);
-      StratocracySkill.AddScienceIcon(builder, ScienceIconOffset);
-      StratocracySkill.AddId(builder, Id);
-      StratocracySkill.AddSciencePlusType(builder, SciencePlusType);
+      StratocracySkill.AddScienceName(builder, scienceNameOffset);
+      StratocracySkill.AddScienceLvLimt(builder, scienceLvLimt);
+      StratocracySkill.AddScienceIntroduce(builder, scienceIntroduceOffset);
+      StratocracySkill.AddScienceIcon(builder, scienceIconOffset);
+      StratocracySkill.AddId(builder, id);
+      StratocracySkill.AddSciencePlusType(builder, sciencePlusType);
       return StratocracySkill.EndStratocracySkill(builder);
     }
 
     public static void StartStratocracySkill(FlatBufferBuilder builder) { builder.StartTable(6); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddScienceIcon(FlatBufferBuilder builder, VectorOffset ScienceIconOffset) { builder.AddOffset(1, ScienceIconOffset.Value, 0); }
+    public static void AddScienceIcon(FlatBufferBuilder builder, VectorOffset scienceIconOffset) { builder.AddOffset(1, scienceIconOffset.Value, 0); }
     public static void StartScienceIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-    public static void AddScienceIntroduce(FlatBufferBuilder builder, StringOffset ScienceIntroduceOffset) { builder.AddOffset(2, ScienceIntroduceOffset.Value, 0); }
+    public static void AddScienceIntroduce(FlatBufferBuilder builder, StringOffset scienceIntroduceOffset) { builder.AddOffset(2, scienceIntroduceOffset.Value, 0); }
     public static void AddScienceLvLimt(FlatBufferBuilder builder, int scienceLvLimt) { builder.AddInt(3, scienceLvLimt, 0); }
-    public static void AddScienceName(FlatBufferBuilder builder, StringOffset ScienceNameOffset) { builder.AddOffset(4, ScienceNameOffset.Value, 0); }
+    public static void AddScienceName(FlatBufferBuilder builder, StringOffset scienceNameOffset) { builder.AddOffset(4, scienceNameOffset.Value, 0); }
     public static void AddSciencePlusType(FlatBufferBuilder builder, EnumSciencePlusType sciencePlusType) { builder.AddSbyte(5, (sbyte)sciencePlusType, 0); }
     public static Offset<StratocracySkill> EndStratocracySkill(FlatBufferBuilder builder) {
       int o = builder.EndTable();

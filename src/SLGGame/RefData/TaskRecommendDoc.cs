@@ -16,11 +16,11 @@ namespace SLGGame.RefData
     public int TaskId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<TaskRecommendDoc> CreateTaskRecommendDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int TaskId = 0) {
+        int id = 0,
+        int taskId = 0) {
       builder.StartTable(2);
-      TaskRecommendDoc.AddTaskId(builder, TaskId);
-      TaskRecommendDoc.AddId(builder, Id);
+      TaskRecommendDoc.AddTaskId(builder, taskId);
+      TaskRecommendDoc.AddId(builder, id);
       return TaskRecommendDoc.EndTaskRecommendDoc(builder);
     }
 

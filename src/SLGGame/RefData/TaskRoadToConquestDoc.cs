@@ -16,20 +16,20 @@ namespace SLGGame.RefData
     public int RoadToConquestSpiteLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<TaskRoadToConquestDoc> CreateTaskRoadToConquestDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset RoadToConquestDesOffset = default(StringOffset),
-        VectorOffset RoadToConquestSpiteOffset = default(VectorOffset)) {
+        int id = 0,
+        StringOffset roadToConquestDesOffset = default(StringOffset),
+        VectorOffset roadToConquestSpiteOffset = default(VectorOffset)) {
       builder.StartTable(3);
-      TaskRoadToConquestDoc.AddRoadToConquestSpite(builder, RoadToConquestSpiteOffset);
-      TaskRoadToConquestDoc.AddRoadToConquestDes(builder, RoadToConquestDesOffset);
-      TaskRoadToConquestDoc.AddId(builder, Id);
+      TaskRoadToConquestDoc.AddRoadToConquestSpite(builder, roadToConquestSpiteOffset);
+      TaskRoadToConquestDoc.AddRoadToConquestDes(builder, roadToConquestDesOffset);
+      TaskRoadToConquestDoc.AddId(builder, id);
       return TaskRoadToConquestDoc.EndTaskRoadToConquestDoc(builder);
     }
 
     public static void StartTaskRoadToConquestDoc(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddRoadToConquestDes(FlatBufferBuilder builder, StringOffset RoadToConquestDesOffset) { builder.AddOffset(1, RoadToConquestDesOffset.Value, 0); }
-    public static void AddRoadToConquestSpite(FlatBufferBuilder builder, VectorOffset RoadToConquestSpiteOffset) { builder.AddOffset(2, RoadToConquestSpiteOffset.Value, 0); }
+    public static void AddRoadToConquestDes(FlatBufferBuilder builder, StringOffset roadToConquestDesOffset) { builder.AddOffset(1, roadToConquestDesOffset.Value, 0); }
+    public static void AddRoadToConquestSpite(FlatBufferBuilder builder, VectorOffset roadToConquestSpiteOffset) { builder.AddOffset(2, roadToConquestSpiteOffset.Value, 0); }
     public static void StartRoadToConquestSpiteVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<TaskRoadToConquestDoc> EndTaskRoadToConquestDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();

@@ -19,17 +19,17 @@ namespace SLGGame.RefData
     public float Price { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<TimePriceExchange> CreateTimePriceExchange(FlatBufferBuilder builder,
-        int Id = 0,
-        int AddUpValue = 0,
-        int MaxValue = 0,
-        float MinValue = 0.0f,
-        float Price = 0.0f) {
+        int id = 0,
+        int addUpValue = 0,
+        int maxValue = 0,
+        float minValue = 0.0f,
+        float price = 0.0f) {
       builder.StartTable(5);
-      TimePriceExchange.AddPrice(builder, Price);
-      TimePriceExchange.AddMinValue(builder, MinValue);
-      TimePriceExchange.AddMaxValue(builder, MaxValue);
-      TimePriceExchange.AddAddUpValue(builder, AddUpValue);
-      TimePriceExchange.AddId(builder, Id);
+      TimePriceExchange.AddPrice(builder, price);
+      TimePriceExchange.AddMinValue(builder, minValue);
+      TimePriceExchange.AddMaxValue(builder, maxValue);
+      TimePriceExchange.AddAddUpValue(builder, addUpValue);
+      TimePriceExchange.AddId(builder, id);
       return TimePriceExchange.EndTimePriceExchange(builder);
     }
 

@@ -30,39 +30,39 @@ namespace SLGGame.RefData
     public int VipWarTokenLimit { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<Vip> CreateVip(FlatBufferBuilder builder,
-        int Id = 0,
-        VectorOffset IconOffset = default(VectorOffset),
-        int VipEliteLevelTimeMax = 0,
-        int VipEnergyLimit = 0,
-        int VipExp = 0,
-        int VipHuntTokenLimit = 0,
-        int VipLevelTimeMax = 0,
-        int VipLv = 0,
-        int VipMarchSpeedUpTimes = 0,
-        StringOffset VipNameOffset = default(StringOffset),
-        VectorOffset VipPrivilegeTypeOffset = default(VectorOffset),
-        VectorOffset VipPrivilegeValueOffset = default(VectorOffset),
-        int VipWarTokenLimit = 0) {
+        int id = 0,
+        VectorOffset iconOffset = default(VectorOffset),
+        int vipEliteLevelTimeMax = 0,
+        int vipEnergyLimit = 0,
+        int vipExp = 0,
+        int vipHuntTokenLimit = 0,
+        int vipLevelTimeMax = 0,
+        int vipLv = 0,
+        int vipMarchSpeedUpTimes = 0,
+        StringOffset vipNameOffset = default(StringOffset),
+        VectorOffset vipPrivilegeTypeOffset = default(VectorOffset),
+        VectorOffset vipPrivilegeValueOffset = default(VectorOffset),
+        int vipWarTokenLimit = 0) {
       builder.StartTable(13);
-      Vip.AddVipWarTokenLimit(builder, VipWarTokenLimit);
-      Vip.AddVipPrivilegeValue(builder, VipPrivilegeValueOffset);
-      Vip.AddVipPrivilegeType(builder, VipPrivilegeTypeOffset);
-      Vip.AddVipName(builder, VipNameOffset);
-      Vip.AddVipMarchSpeedUpTimes(builder, VipMarchSpeedUpTimes);
-      Vip.AddVipLv(builder, VipLv);
-      Vip.AddVipLevelTimeMax(builder, VipLevelTimeMax);
-      Vip.AddVipHuntTokenLimit(builder, VipHuntTokenLimit);
-      Vip.AddVipExp(builder, VipExp);
-      Vip.AddVipEnergyLimit(builder, VipEnergyLimit);
-      Vip.AddVipEliteLevelTimeMax(builder, VipEliteLevelTimeMax);
-      Vip.AddIcon(builder, IconOffset);
-      Vip.AddId(builder, Id);
+      Vip.AddVipWarTokenLimit(builder, vipWarTokenLimit);
+      Vip.AddVipPrivilegeValue(builder, vipPrivilegeValueOffset);
+      Vip.AddVipPrivilegeType(builder, vipPrivilegeTypeOffset);
+      Vip.AddVipName(builder, vipNameOffset);
+      Vip.AddVipMarchSpeedUpTimes(builder, vipMarchSpeedUpTimes);
+      Vip.AddVipLv(builder, vipLv);
+      Vip.AddVipLevelTimeMax(builder, vipLevelTimeMax);
+      Vip.AddVipHuntTokenLimit(builder, vipHuntTokenLimit);
+      Vip.AddVipExp(builder, vipExp);
+      Vip.AddVipEnergyLimit(builder, vipEnergyLimit);
+      Vip.AddVipEliteLevelTimeMax(builder, vipEliteLevelTimeMax);
+      Vip.AddIcon(builder, iconOffset);
+      Vip.AddId(builder, id);
       return Vip.EndVip(builder);
     }
 
     public static void StartVip(FlatBufferBuilder builder) { builder.StartTable(13); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddIcon(FlatBufferBuilder builder, VectorOffset IconOffset) { builder.AddOffset(1, IconOffset.Value, 0); }
+    public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(1, iconOffset.Value, 0); }
     public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddVipEliteLevelTimeMax(FlatBufferBuilder builder, int vipEliteLevelTimeMax) { builder.AddInt(2, vipEliteLevelTimeMax, 0); }
     public static void AddVipEnergyLimit(FlatBufferBuilder builder, int vipEnergyLimit) { builder.AddInt(3, vipEnergyLimit, 0); }
@@ -71,11 +71,11 @@ namespace SLGGame.RefData
     public static void AddVipLevelTimeMax(FlatBufferBuilder builder, int vipLevelTimeMax) { builder.AddInt(6, vipLevelTimeMax, 0); }
     public static void AddVipLv(FlatBufferBuilder builder, int vipLv) { builder.AddInt(7, vipLv, 0); }
     public static void AddVipMarchSpeedUpTimes(FlatBufferBuilder builder, int vipMarchSpeedUpTimes) { builder.AddInt(8, vipMarchSpeedUpTimes, 0); }
-    public static void AddVipName(FlatBufferBuilder builder, StringOffset VipNameOffset) { builder.AddOffset(9, VipNameOffset.Value, 0); }
-    public static void AddVipPrivilegeType(FlatBufferBuilder builder, VectorOffset VipPrivilegeTypeOffset) { builder.AddOffset(10, VipPrivilegeTypeOffset.Value, 0); }
+    public static void AddVipName(FlatBufferBuilder builder, StringOffset vipNameOffset) { builder.AddOffset(9, vipNameOffset.Value, 0); }
+    public static void AddVipPrivilegeType(FlatBufferBuilder builder, VectorOffset vipPrivilegeTypeOffset) { builder.AddOffset(10, vipPrivilegeTypeOffset.Value, 0); }
     public static VectorOffset CreateVipPrivilegeTypeVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
     public static void StartVipPrivilegeTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-    public static void AddVipPrivilegeValue(FlatBufferBuilder builder, VectorOffset VipPrivilegeValueOffset) { builder.AddOffset(11, VipPrivilegeValueOffset.Value, 0); }
+    public static void AddVipPrivilegeValue(FlatBufferBuilder builder, VectorOffset vipPrivilegeValueOffset) { builder.AddOffset(11, vipPrivilegeValueOffset.Value, 0); }
     public static VectorOffset CreateVipPrivilegeValueVector(FlatBufferBuilder builder, float[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddFloat(data[i]); return builder.EndVector(); }
     public static void StartVipPrivilegeValueVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddVipWarTokenLimit(FlatBufferBuilder builder, int vipWarTokenLimit) { builder.AddInt(12, vipWarTokenLimit, 0); }

@@ -21,21 +21,21 @@ namespace SLGGame.RefData
     public int WallDur { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<WallDoc> CreateWallDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        int CoopNum = 0,
-        float CrystalMax = 0.0f,
-        int GarNum = 0,
-        int Recrystal = 0,
-        int ReWallDur = 0,
-        int WallDur = 0) {
+        int id = 0,
+        int coopNum = 0,
+        float crystalMax = 0.0f,
+        int garNum = 0,
+        int recrystal = 0,
+        int reWallDur = 0,
+        int wallDur = 0) {
       builder.StartTable(7);
-      WallDoc.AddWallDur(builder, WallDur);
-      WallDoc.AddReWallDur(builder, ReWallDur);
-      WallDoc.AddRecrystal(builder, Recrystal);
-      WallDoc.AddGarNum(builder, GarNum);
-      WallDoc.AddCrystalMax(builder, CrystalMax);
-      WallDoc.AddCoopNum(builder, CoopNum);
-      WallDoc.AddId(builder, Id);
+      WallDoc.AddWallDur(builder, wallDur);
+      WallDoc.AddReWallDur(builder, reWallDur);
+      WallDoc.AddRecrystal(builder, recrystal);
+      WallDoc.AddGarNum(builder, garNum);
+      WallDoc.AddCrystalMax(builder, crystalMax);
+      WallDoc.AddCoopNum(builder, coopNum);
+      WallDoc.AddId(builder, id);
       return WallDoc.EndWallDoc(builder);
     }
 

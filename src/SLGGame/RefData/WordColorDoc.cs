@@ -16,17 +16,17 @@ namespace SLGGame.RefData
     public string RgbValue { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
     public static Offset<WordColorDoc> CreateWordColorDoc(FlatBufferBuilder builder,
-        int Id = 0,
-        StringOffset RgbValueOffset = default(StringOffset)) {
+        int id = 0,
+        StringOffset rgbValueOffset = default(StringOffset)) {
       builder.StartTable(2);
-      WordColorDoc.AddRgbValue(builder, RgbValueOffset);
-      WordColorDoc.AddId(builder, Id);
+      WordColorDoc.AddRgbValue(builder, rgbValueOffset);
+      WordColorDoc.AddId(builder, id);
       return WordColorDoc.EndWordColorDoc(builder);
     }
 
     public static void StartWordColorDoc(FlatBufferBuilder builder) { builder.StartTable(2); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-    public static void AddRgbValue(FlatBufferBuilder builder, StringOffset RgbValueOffset) { builder.AddOffset(1, RgbValueOffset.Value, 0); }
+    public static void AddRgbValue(FlatBufferBuilder builder, StringOffset rgbValueOffset) { builder.AddOffset(1, rgbValueOffset.Value, 0); }
     public static Offset<WordColorDoc> EndWordColorDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<WordColorDoc>(o);
