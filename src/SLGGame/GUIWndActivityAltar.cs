@@ -14,7 +14,7 @@ namespace SLGGame
     {
         public GUIWndActivityAltar() : base(EALUIWndLayer.NORMAL)
         {
-            selectDoorType = (int)RefData.AltarType.BasicDoor;
+            selectDoorType = (int)RefData.EnumAltarType.Normal;
         }
 
         // rt
@@ -30,7 +30,7 @@ namespace SLGGame
         private List<ItemReward> itemList = new List<ItemReward>(); // 英雄列表
         private DateTime serverTime; // 服务器时间
         private int seconds; // 剩余时间
-        private int nextDoorType = (int)RefData.AltarType.BasicDoor; // 下一个门
+        private int nextDoorType = (int)RefData.EnumAltarType.Normal; // 下一个门
         private bool existNextDoor = false; // 是否存在下一个门
         private List<ActivityAltar> tempAltarList = new List<ActivityAltar>();
 
@@ -196,17 +196,17 @@ namespace SLGGame
         private void SetDynamic()
         {
             // 单抽 金砖数量
-            AltarDoc drawDocOnce = AltarDocTable.AltarDocsByKey((int)RefData.AltarType.SeniorDoor);
+            AltarDoc drawDocOnce = AltarDocTable.AltarDocsByKey((int)RefData.EnumAltarType.Senior);
             // All four prices come from the SeniorDoor row, whichever door is selected.
             int drawReelNumOnce = drawDocOnce.Item1oncePrice;
             // 十连抽 金砖数量
-            AltarDoc drawDocTen = AltarDocTable.AltarDocsByKey((int)RefData.AltarType.SeniorDoor);
+            AltarDoc drawDocTen = AltarDocTable.AltarDocsByKey((int)RefData.EnumAltarType.Senior);
             int drawReelNumTen = drawDocTen.Item1tenTimesPrice;
             // 单抽 钻石数量
-            SLGGame.RefData.AltarDoc secltarDocOnce = RefData.AltarDocTable.AltarDocsByKey((int)RefData.AltarType.SeniorDoor);
+            SLGGame.RefData.AltarDoc secltarDocOnce = RefData.AltarDocTable.AltarDocsByKey((int)RefData.EnumAltarType.Senior);
             int drawDiamondNumOnce = secltarDocOnce.Item2oncePrice;
             // 十连抽 钻石数量
-            SLGGame.RefData.AltarDoc secltarDocTen = RefData.AltarDocTable.AltarDocsByKey((int)RefData.AltarType.SeniorDoor);
+            SLGGame.RefData.AltarDoc secltarDocTen = RefData.AltarDocTable.AltarDocsByKey((int)RefData.EnumAltarType.Senior);
             int drawDiamondNumTen = secltarDocTen.Item2tenTimesPrice;
 
             // Single and ten-pull are decided separately. With prices 1 and 10 and 3 reels held,
@@ -268,7 +268,7 @@ namespace SLGGame
         {
             // Reset on every call so a stale next door never survives. Only a drawDoorType of 0
             // searches for one.
-            nextDoorType = (int)RefData.AltarType.BasicDoor;
+            nextDoorType = (int)RefData.EnumAltarType.Normal;
             existNextDoor = false;
             if (Singleton<ActivityMgr>.instance.drawDoorType == 0)
             {

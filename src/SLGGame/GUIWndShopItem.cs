@@ -2,7 +2,6 @@ using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;
 using SLGGame.RefData;
-using Attr = SLGGame.RefData.Attr;
 using System.Collections.Generic;
 using ATSDK;
 
