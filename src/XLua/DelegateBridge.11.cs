@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using RealStatePtr = System.IntPtr;
-using LuaDLL = XLua.LuaDLL.Lua;
+using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua
 {
@@ -25,21 +25,21 @@ namespace XLua
                 // values already on the stack, errFunc is 4, the function sits at 5, the arguments
                 // start at 6, and after the call the results start at 5. errFunc - 1 (3 here) is
                 // the height on entry, which both the error path and the normal path return to.
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 // The function must be directly above the handler and below its arguments, because
                 // lua_pcall finds the function just under the pushed arguments.
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 // Parameters typed as object go through PushAny, which chooses the Lua
                 // representation from the runtime type of the value.
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
                 translator.PushSLGBattlePlayerSkillState(L, p2);
-                LuaDLL.xlua_pushinteger(L, p3);
+                LuaAPI.xlua_pushinteger(L, p3);
                 
                 // The argument count passed here must equal the number of pushes above (four). A
                 // mismatch would make the call treat the wrong slot as the function.
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
                 // On a script error the handler's result replaces the function and arguments. The
                 // exception is raised with the entry height so the stack can be brought back
                 // before control leaves.
@@ -47,7 +47,7 @@ namespace XLua
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // Drops the handler and anything the call left behind, so the stack is exactly as
                 // it was on entry. Any result must be read before this line.
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -56,17 +56,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
-                LuaDLL.xlua_pushinteger(L, p1);
+                LuaAPI.xlua_pushinteger(L, p1);
                 translator.PushSLGBattleComp(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -75,19 +75,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
-                LuaDLL.xlua_pushinteger(L, p1);
+                LuaAPI.xlua_pushinteger(L, p1);
                 // The float goes over as a plain Lua number. Unlike the fixed-point parameters
                 // elsewhere in this file, it is not wrapped.
-                LuaDLL.lua_pushnumber(L, p2);
+                LuaAPI.lua_pushnumber(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -96,20 +96,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
                 // A dedicated unsigned push is used. Casting to int first would turn values above
                 // int.MaxValue negative.
-                LuaDLL.xlua_pushuint(L, p2);
+                LuaAPI.xlua_pushuint(L, p2);
                 translator.Push(L, p3);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -118,21 +118,21 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
-                LuaDLL.xlua_pushuint(L, p2);
+                LuaAPI.xlua_pushuint(L, p2);
                 // The long uses the 64-bit push rather than a number push. As a double it would be
                 // exact only up to 2^53.
-                LuaDLL.lua_pushint64(L, p3);
-                LuaDLL.lua_pushboolean(L, p4);
+                LuaAPI.lua_pushint64(L, p3);
+                LuaAPI.lua_pushboolean(L, p4);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 5, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 5, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -141,18 +141,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
-                LuaDLL.xlua_pushuint(L, p2);
-                LuaDLL.lua_pushboolean(L, p3);
+                LuaAPI.xlua_pushuint(L, p2);
+                LuaAPI.lua_pushboolean(L, p3);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -161,20 +161,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
-                LuaDLL.xlua_pushuint(L, p2);
-                LuaDLL.xlua_pushuint(L, p3);
-                LuaDLL.lua_pushint64(L, p4);
-                LuaDLL.lua_pushboolean(L, p5);
+                LuaAPI.xlua_pushuint(L, p2);
+                LuaAPI.xlua_pushuint(L, p3);
+                LuaAPI.lua_pushint64(L, p4);
+                LuaAPI.lua_pushboolean(L, p5);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 6, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 6, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -183,24 +183,24 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
                 translator.PushAny(L, p2);
                 translator.Push(L, p3);
-                LuaDLL.lua_pushboolean(L, p4);
+                LuaAPI.lua_pushboolean(L, p4);
                 
                 // One result is requested. Lua pads with nil if the script returns nothing and
                 // drops any extra values, so the result slot always exists.
-                int __gen_error = LuaDLL.lua_pcall(L, 5, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 5, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The first result lands at errFunc + 1, where the function used to be. It is
                 // converted to the declared return type before the stack is cut back.
                 SLGGame.WCGSfxMono __gen_ret = (SLGGame.WCGSfxMono)translator.GetObject(L, errFunc + 1, typeof(SLGGame.WCGSfxMono));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -210,17 +210,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
-                LuaDLL.xlua_pushuint(L, p1);
+                LuaAPI.xlua_pushuint(L, p1);
                 translator.Push(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -229,18 +229,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
-                LuaDLL.xlua_pushuint(L, p1);
+                LuaAPI.xlua_pushuint(L, p1);
                 translator.Push(L, p2);
                 translator.PushAny(L, p3);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -249,21 +249,21 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushSLGBattleComp(L, p1);
-                LuaDLL.xlua_pushinteger(L, p2);
+                LuaAPI.xlua_pushinteger(L, p2);
                 translator.PushSLGBattleBRIDAVEXSpecialHurtTipType(L, p3);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The returned string is taken from the first result slot, which must happen
                 // before the stack is restored.
-                string __gen_ret = LuaDLL.lua_tostring(L, errFunc + 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                string __gen_ret = LuaAPI.lua_tostring(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -273,21 +273,21 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
-                LuaDLL.xlua_pushuint(L, p2);
+                LuaAPI.xlua_pushuint(L, p2);
                 // The fixed-point value is pushed through the translator instead of
                 // lua_pushnumber, so the script receives the TrueSync.FP value itself rather than
                 // a float.
                 translator.Push(L, p3);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -296,17 +296,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
-                LuaDLL.xlua_pushuint(L, p2);
+                LuaAPI.xlua_pushuint(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -315,18 +315,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
-                LuaDLL.xlua_pushuint(L, p2);
-                LuaDLL.xlua_pushuint(L, p3);
+                LuaAPI.xlua_pushuint(L, p2);
+                LuaAPI.xlua_pushuint(L, p3);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -339,26 +339,26 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
                 translator.Push(L, p2);
-                LuaDLL.xlua_pushinteger(L, p3);
+                LuaAPI.xlua_pushinteger(L, p3);
                 translator.Push(L, p4);
-                LuaDLL.xlua_pushuint(L, p5);
-                LuaDLL.xlua_pushuint(L, p6);
-                LuaDLL.xlua_pushinteger(L, p7);
+                LuaAPI.xlua_pushuint(L, p5);
+                LuaAPI.xlua_pushuint(L, p6);
+                LuaAPI.xlua_pushinteger(L, p7);
                 translator.PushSLGBattleBRIDAVEXSpecialHurtTipType(L, p8);
                 translator.PushBRIDAVEXDmgType(L, p9);
                 
                 // Ten pushed values: two objects, FP, int, Effect, two uints, int and the two enum
                 // values.
-                int __gen_error = LuaDLL.lua_pcall(L, 10, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 10, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -367,20 +367,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.Push(L, p1);
                 translator.Push(L, p2);
                 translator.PushBRIDAVEXRelationType(L, p3);
-                LuaDLL.lua_pushnumber(L, p4);
-                LuaDLL.lua_pushnumber(L, p5);
+                LuaAPI.lua_pushnumber(L, p4);
+                LuaAPI.lua_pushnumber(L, p5);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 6, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 6, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -389,21 +389,21 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushSLGBattleComp(L, p1);
-                LuaDLL.xlua_pushinteger(L, p2);
+                LuaAPI.xlua_pushinteger(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The fixed-point result is read through Get with an out parameter, as a value
                 // type, rather than through GetObject and a cast.
                 TrueSync.FP __gen_ret;
                 translator.Get(L, errFunc + 1, out __gen_ret);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -417,9 +417,9 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 // The current list is pushed as the second argument so the script can read or
                 // change it.
@@ -428,13 +428,13 @@ namespace XLua
                 
                 // One result is requested even though the method returns void. That result is the
                 // new value for the ref parameter.
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // Assigned from the first result slot, so a script that returns a different list
                 // redirects the caller's variable to it.
                 p1 = (System.Collections.Generic.List<int>)translator.GetObject(L, errFunc + 1, typeof(System.Collections.Generic.List<int>));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -443,18 +443,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
-                LuaDLL.lua_pushboolean(L, p2);
+                LuaAPI.lua_pushboolean(L, p2);
                 translator.Push(L, p3);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -463,22 +463,22 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushUnityEngineVector2(L, p1);
                 translator.PushUnityEngineVector2(L, p2);
                 translator.PushUnityEngineVector2(L, p3);
                 translator.PushUnityEngineVector2(L, p4);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 5, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 5, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // lua_toboolean yields false only for nil and false. A script that returns nothing
                 // therefore reads as false, and any other value, including 0, reads as true.
-                bool __gen_ret = LuaDLL.lua_toboolean(L, errFunc + 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                bool __gen_ret = LuaAPI.lua_toboolean(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -488,17 +488,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
-                LuaDLL.lua_pushboolean(L, p1);
-                LuaDLL.lua_pushnumber(L, p2);
+                LuaAPI.lua_pushboolean(L, p1);
+                LuaAPI.lua_pushnumber(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -507,20 +507,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
-                LuaDLL.xlua_pushinteger(L, p1);
+                LuaAPI.xlua_pushinteger(L, p1);
                 translator.Push(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 TrueSync.TSVector2 __gen_ret;
                 // The vector result is filled through Get before the stack is restored.
                 translator.Get(L, errFunc + 1, out __gen_ret);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -530,18 +530,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
                 // No arguments are pushed, so only the function sits above the handler and the
                 // call passes 0.
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 UnityEngine.Touch __gen_ret;
                 translator.Get(L, errFunc + 1, out __gen_ret);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -551,20 +551,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
                 // Two results are requested. The first is the boolean return value and the second
                 // is the out Touch, so the script must return them in that order.
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 2, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 2, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The out value comes from the second result slot. Both slots are read before the
                 // stack is restored, so the order of these two reads does not matter.
                 translator.Get(L, errFunc + 2, out p0);
-                bool __gen_ret = LuaDLL.lua_toboolean(L, errFunc + 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                bool __gen_ret = LuaAPI.lua_toboolean(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -574,19 +574,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
                 translator.Push(L, p2);
                 translator.Push(L, p3);
                 translator.Push(L, p4);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 5, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 5, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -595,19 +595,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
                 translator.Push(L, p2);
                 translator.Push(L, p3);
                 translator.Push(L, p4);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 5, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 5, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -620,23 +620,23 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushUnityEngineVector3(L, p0);
                 // p2 is the second and last argument, so the call passes 2 arguments and not 3.
                 translator.PushSLGBattleComp(L, p2);
                 
                 // Two results are requested: the direction first, then the value for the out flag.
-                int __gen_error = LuaDLL.lua_pcall(L, 2, 2, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 2, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The flag follows Lua truthiness. If the script returns only one value, the
                 // padded nil makes it false.
-                p1 = LuaDLL.lua_toboolean(L, errFunc + 2);
+                p1 = LuaAPI.lua_toboolean(L, errFunc + 2);
                 BRIDAVEXAnimDirection __gen_ret;
                 translator.Get(L, errFunc + 1, out __gen_ret);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -646,19 +646,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 2, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The script's first result is converted to the declared model type. The cast is
                 // applied to whatever GetObject produces for that slot.
                 SLGGame.WCGActorModel __gen_ret = (SLGGame.WCGActorModel)translator.GetObject(L, errFunc + 1, typeof(SLGGame.WCGActorModel));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -668,17 +668,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 2, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 SLGGame.WCGActorRace __gen_ret = (SLGGame.WCGActorRace)translator.GetObject(L, errFunc + 1, typeof(SLGGame.WCGActorRace));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -688,17 +688,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.Push(L, p1);
                 translator.PushAny(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -707,18 +707,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
-                LuaDLL.xlua_pushinteger(L, p1);
-                LuaDLL.xlua_pushinteger(L, p2);
+                LuaAPI.xlua_pushinteger(L, p1);
+                LuaAPI.xlua_pushinteger(L, p2);
                 translator.PushAny(L, p3);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 0, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
             }
         }
         
@@ -727,20 +727,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.PushAny(L, p1);
-                LuaDLL.lua_pushboolean(L, p2);
+                LuaAPI.lua_pushboolean(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The returned GameObject is read from the first result slot before the stack is
                 // cut back.
                 UnityEngine.GameObject __gen_ret = (UnityEngine.GameObject)translator.GetObject(L, errFunc + 1, typeof(UnityEngine.GameObject));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -750,22 +750,22 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
                 translator.Push(L, p1);
                 
                 // Two arguments and two results: the boolean return first, then the value for the
                 // out effect.
-                int __gen_error = LuaDLL.lua_pcall(L, 2, 2, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 2, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The out parameter is taken from the second result slot, and the return value
                 // from the first.
                 p2 = (SLGGame.WCGSfxMono)translator.GetObject(L, errFunc + 2, typeof(SLGGame.WCGSfxMono));
-                bool __gen_ret = LuaDLL.lua_toboolean(L, errFunc + 1);
-                LuaDLL.lua_settop(L, errFunc - 1);
+                bool __gen_ret = LuaAPI.lua_toboolean(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -775,19 +775,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
                 RealStatePtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 translator.PushAny(L, p0);
-                LuaDLL.xlua_pushinteger(L, p1);
-                LuaDLL.xlua_pushinteger(L, p2);
+                LuaAPI.xlua_pushinteger(L, p1);
+                LuaAPI.xlua_pushinteger(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 // The first result is converted to the effect type before the stack is restored.
                 SLGGame.WCGSfxMono __gen_ret = (SLGGame.WCGSfxMono)translator.GetObject(L, errFunc + 1, typeof(SLGGame.WCGSfxMono));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }

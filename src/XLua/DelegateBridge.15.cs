@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using LuaDLL = XLua.LuaDLL.Lua;
+using LuaAPI = XLua.LuaDLL.Lua;
 
 
 namespace XLua
@@ -25,20 +25,20 @@ namespace XLua
                 // sits above it: the function at errFunc + 1, then the arguments. For example, if
                 // the stack top is 5 on entry, the handler lands at 6, the function at 7 and p0
                 // and p1 at 8 and 9.
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
                 // The function must be pushed before its arguments, because lua_pcall looks for it
                 // directly below the nargs values it consumes.
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.xlua_pushinteger(L, p0);
-				LuaDLL.xlua_pushinteger(L, p1);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.xlua_pushinteger(L, p0);
+				LuaAPI.xlua_pushinteger(L, p1);
                 
                 // The second argument, 2, must equal the number of values pushed after the
                 // function. Asking for exactly one result means one value sits at errFunc + 1
                 // afterwards, whether the script returned nothing (nil is filled in) or several
                 // values (the extras are dropped).
-                int __gen_error = LuaDLL.lua_pcall(L, 2, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
                 // errFunc - 1 is the stack height on entry. It is the same value the normal path
                 // restores with lua_settop below.
                 if (__gen_error != 0)
@@ -51,7 +51,7 @@ namespace XLua
 				GC2GS.p008_TeamOp.GC2GS_008_004_TeamOutBattle __gen_ret = (GC2GS.p008_TeamOp.GC2GS_008_004_TeamOutBattle)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p008_TeamOp.GC2GS_008_004_TeamOutBattle));
                 // This drops the handler and the result, returning the stack to its height on
                 // entry. Leaving them would add two values to the stack on every call.
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -61,25 +61,25 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				// Push order is the script's parameter order: p0 is its first argument, p2 its
 				// third. Swapping two pushes of the same type compiles and runs but hands the
 				// script different values.
-				LuaDLL.xlua_pushinteger(L, p0);
-				LuaDLL.xlua_pushinteger(L, p1);
-				LuaDLL.xlua_pushinteger(L, p2);
+				LuaAPI.xlua_pushinteger(L, p0);
+				LuaAPI.xlua_pushinteger(L, p1);
+				LuaAPI.xlua_pushinteger(L, p2);
                 
                 // There are three integers, so the count is 3. Adding or removing a parameter
                 // means changing both the pushes and this number.
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange __gen_ret = (GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -89,23 +89,23 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.xlua_pushinteger(L, p0);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.xlua_pushinteger(L, p0);
 				// A bool is pushed as a Lua boolean, so the script receives true or false rather
 				// than 1 or 0.
-				LuaDLL.lua_pushboolean(L, p1);
+				LuaAPI.lua_pushboolean(L, p1);
                 
                 // The count is 2: one integer and one boolean. The kind of each value does not
                 // affect the count.
-                int __gen_error = LuaDLL.lua_pcall(L, 2, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p008_TeamOp.GC2GS_008_008_TeamAutoAllocation __gen_ret = (GC2GS.p008_TeamOp.GC2GS_008_008_TeamAutoAllocation)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p008_TeamOp.GC2GS_008_008_TeamAutoAllocation));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -115,20 +115,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.xlua_pushinteger(L, p0);
-				LuaDLL.xlua_pushinteger(L, p1);
-				LuaDLL.xlua_pushinteger(L, p2);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.xlua_pushinteger(L, p0);
+				LuaAPI.xlua_pushinteger(L, p1);
+				LuaAPI.xlua_pushinteger(L, p2);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 3, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p008_TeamOp.GC2GS_008_010_TeamPutOnSkill __gen_ret = (GC2GS.p008_TeamOp.GC2GS_008_010_TeamPutOnSkill)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p008_TeamOp.GC2GS_008_010_TeamPutOnSkill));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -138,19 +138,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.xlua_pushinteger(L, p0);
-				LuaDLL.xlua_pushinteger(L, p1);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.xlua_pushinteger(L, p0);
+				LuaAPI.xlua_pushinteger(L, p1);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 2, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p008_TeamOp.GC2GS_008_011_TeamPutDownSkill __gen_ret = (GC2GS.p008_TeamOp.GC2GS_008_011_TeamPutDownSkill)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p008_TeamOp.GC2GS_008_011_TeamPutDownSkill));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -163,19 +163,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
                 // With nargs 0 the result still lands at errFunc + 1, so the read and restore
                 // steps are unchanged.
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p009_BookmarkOp.GC2GS_009_001_BookmarkList __gen_ret = (GC2GS.p009_BookmarkOp.GC2GS_009_001_BookmarkList)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p009_BookmarkOp.GC2GS_009_001_BookmarkList));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -185,21 +185,21 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				// An object argument goes through PushAny, which chooses the Lua representation
 				// from the value's runtime type, not from the declared object type.
 				translator.PushAny(L, p0);
                 
                 // Only one value is pushed after the function, so the count is 1.
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p009_BookmarkOp.GC2GS_009_002_BookmarkAdd __gen_ret = (GC2GS.p009_BookmarkOp.GC2GS_009_002_BookmarkAdd)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p009_BookmarkOp.GC2GS_009_002_BookmarkAdd));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -209,18 +209,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				translator.PushAny(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p009_BookmarkOp.GC2GS_009_003_BookmarkUpdate __gen_ret = (GC2GS.p009_BookmarkOp.GC2GS_009_003_BookmarkUpdate)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p009_BookmarkOp.GC2GS_009_003_BookmarkUpdate));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -230,21 +230,21 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				// A long is pushed with lua_pushint64 so all 64 bits reach the script.
 				// xlua_pushinteger takes an int, so a long could only be passed to it after
 				// narrowing.
-				LuaDLL.lua_pushint64(L, p0);
+				LuaAPI.lua_pushint64(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p009_BookmarkOp.GC2GS_009_004_BookmarkDelete __gen_ret = (GC2GS.p009_BookmarkOp.GC2GS_009_004_BookmarkDelete)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p009_BookmarkOp.GC2GS_009_004_BookmarkDelete));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -254,10 +254,10 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				// Five object values are pushed in order through PushAny, and then the int p5. The
 				// script receives six positional arguments in this order.
 				translator.PushAny(L, p0);
@@ -265,16 +265,16 @@ namespace XLua
 				translator.PushAny(L, p2);
 				translator.PushAny(L, p3);
 				translator.PushAny(L, p4);
-				LuaDLL.xlua_pushinteger(L, p5);
+				LuaAPI.xlua_pushinteger(L, p5);
                 
                 // 5 object arguments plus 1 integer gives a count of 6. A mismatch would shift
                 // which stack slot lua_pcall treats as the function.
-                int __gen_error = LuaDLL.lua_pcall(L, 6, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 6, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_001_GuildCreate __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_001_GuildCreate)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_001_GuildCreate));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -284,24 +284,24 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				// The arguments mix three kinds: an int, two objects through PushAny, then a bool.
 				// Each uses the push call matching its declared C# type.
-				LuaDLL.xlua_pushinteger(L, p0);
+				LuaAPI.xlua_pushinteger(L, p0);
 				translator.PushAny(L, p1);
 				translator.PushAny(L, p2);
-				LuaDLL.lua_pushboolean(L, p3);
+				LuaAPI.lua_pushboolean(L, p3);
                 
                 // 1 integer + 2 objects + 1 boolean gives a count of 4.
-                int __gen_error = LuaDLL.lua_pcall(L, 4, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_002_GuildList __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_002_GuildList)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_002_GuildList));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -311,20 +311,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				// The long identifier goes through lua_pushint64 for the same reason as in the
 				// bookmark delete call: xlua_pushinteger would need it narrowed to an int first.
-				LuaDLL.lua_pushint64(L, p0);
+				LuaAPI.lua_pushint64(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_003_GuildMemberApply __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_003_GuildMemberApply)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_003_GuildMemberApply));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -334,19 +334,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
                 // This is another call with no arguments. The stack holds only the handler and the
                 // function before lua_pcall.
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_004_GuildMemberApplyList __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_004_GuildMemberApplyList)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_004_GuildMemberApplyList));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -356,18 +356,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.lua_pushint64(L, p0);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.lua_pushint64(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_005_GuildMemberCancelApply __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_005_GuildMemberCancelApply)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_005_GuildMemberCancelApply));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -377,17 +377,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_006_GuildMemberInviteList __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_006_GuildMemberInviteList)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_006_GuildMemberInviteList));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -397,18 +397,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.lua_pushint64(L, p0);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.lua_pushint64(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_007_GuildMemberRefuseInvite __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_007_GuildMemberRefuseInvite)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_007_GuildMemberRefuseInvite));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -418,18 +418,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.lua_pushint64(L, p0);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.lua_pushint64(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_008_GuildMemberJoin __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_008_GuildMemberJoin)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_008_GuildMemberJoin));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -439,18 +439,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.lua_pushint64(L, p0);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.lua_pushint64(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_009_GuildPresidentInvite __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_009_GuildPresidentInvite)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_009_GuildPresidentInvite));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -460,17 +460,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_010_GuildMemberInfoList __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_010_GuildMemberInfoList)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_010_GuildMemberInfoList));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -480,17 +480,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_011_GuildPresidentApplyList __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_011_GuildPresidentApplyList)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_011_GuildPresidentApplyList));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -500,18 +500,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.lua_pushint64(L, p0);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.lua_pushint64(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_012_GuildPresidentAgreeApply __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_012_GuildPresidentAgreeApply)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_012_GuildPresidentAgreeApply));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -521,18 +521,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
-				LuaDLL.lua_pushint64(L, p0);
+                LuaAPI.lua_getref(L, luaReference);
+				LuaAPI.lua_pushint64(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_013_GuildPresidentRefuseApply __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_013_GuildPresidentRefuseApply)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_013_GuildPresidentRefuseApply));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -542,17 +542,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_014_GuildMemberLeave __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_014_GuildMemberLeave)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_014_GuildMemberLeave));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -562,17 +562,17 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 0, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 0, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_015_GuildInfo __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_015_GuildInfo)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_015_GuildInfo));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -582,19 +582,19 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				// A single int goes through xlua_pushinteger, and the count below is 1.
-				LuaDLL.xlua_pushinteger(L, p0);
+				LuaAPI.xlua_pushinteger(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_016_GuildApplyModeUpdate __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_016_GuildApplyModeUpdate)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_016_GuildApplyModeUpdate));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -604,20 +604,20 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				// A single object goes through PushAny. Its Lua form depends on the runtime type
 				// of p0.
 				translator.PushAny(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_017_GuildNameUpdate __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_017_GuildNameUpdate)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_017_GuildNameUpdate));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -627,18 +627,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				translator.PushAny(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_018_GuildCodeUpdate __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_018_GuildCodeUpdate)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_018_GuildCodeUpdate));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
@@ -648,18 +648,18 @@ namespace XLua
             lock (luaEnv.luaEnvLock)
             {
 				System.IntPtr L = luaEnv.rawL;
-                int errFunc = LuaDLL.load_error_func(L, errorFuncRef);
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
                 ObjectTranslator translator = luaEnv.translator;
                 
-                LuaDLL.lua_getref(L, luaReference);
+                LuaAPI.lua_getref(L, luaReference);
 				translator.PushAny(L, p0);
                 
-                int __gen_error = LuaDLL.lua_pcall(L, 1, 1, errFunc);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
 				
 				GC2GS.p010_GuildOp.GC2GS_010_019_GuildFlagInfoUpdate __gen_ret = (GC2GS.p010_GuildOp.GC2GS_010_019_GuildFlagInfoUpdate)translator.GetObject(L, errFunc + 1, typeof(GC2GS.p010_GuildOp.GC2GS_010_019_GuildFlagInfoUpdate));
-                LuaDLL.lua_settop(L, errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
                 return __gen_ret;
             }
         }
