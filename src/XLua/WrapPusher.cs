@@ -6,6 +6,61 @@ namespace XLua
 {
     public partial class ObjectTranslator
     {
+        public void PushBRIDAVEXDmgType(RealStatePtr L, BRIDAVEXDmgType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXJudgeChar(RealStatePtr L, BRIDAVEXJudgeChar val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenClientStat(RealStatePtr L, GarvaFen.ClientStat val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenDisconnectReason(RealStatePtr L, GarvaFen.DisconnectReason val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGBattleBRIDAVEXSpecialHurtTipType(RealStatePtr L, SLGBattle.BRIDAVEXSpecialHurtTipType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGBattleBattleProces(RealStatePtr L, SLGBattle.BattleProces val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGBattleBattleState(RealStatePtr L, SLGBattle.BattleState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGBattleComp(RealStatePtr L, SLGBattle.Comp val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGBattleHeroSkillState(RealStatePtr L, SLGBattle.HeroSkillState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGBattlePlayerSkillState(RealStatePtr L, SLGBattle.PlayerSkillState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGBattlePrepareState(RealStatePtr L, SLGBattle.PrepareState val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumActivityAltarType(RealStatePtr L, SLGGame.RefData.EnumActivityAltarType val)
         {
             PushAny(L, val);
@@ -66,6 +121,171 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumBuffValueType(RealStatePtr L, SLGGame.RefData.EnumBuffValueType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumBuildAttributeType(RealStatePtr L, SLGGame.RefData.EnumBuildAttributeType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumBuildBuffType(RealStatePtr L, SLGGame.RefData.EnumBuildBuffType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumBuildingType(RealStatePtr L, SLGGame.RefData.EnumBuildingType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumDungeonsType(RealStatePtr L, SLGGame.RefData.EnumDungeonsType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumEquipSlot(RealStatePtr L, SLGGame.RefData.EnumEquipSlot val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumFunctionType(RealStatePtr L, SLGGame.RefData.EnumFunctionType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumGoodsType(RealStatePtr L, SLGGame.RefData.EnumGoodsType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumGuildJob(RealStatePtr L, SLGGame.RefData.EnumGuildJob val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumHegemonyAreaType(RealStatePtr L, SLGGame.RefData.EnumHegemonyAreaType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumHeroAttackType(RealStatePtr L, SLGGame.RefData.EnumHeroAttackType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumHeroScoreType(RealStatePtr L, SLGGame.RefData.EnumHeroScoreType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumHeroType(RealStatePtr L, SLGGame.RefData.EnumHeroType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumItemButton(RealStatePtr L, SLGGame.RefData.EnumItemButton val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumItemType(RealStatePtr L, SLGGame.RefData.EnumItemType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumLimitType(RealStatePtr L, SLGGame.RefData.EnumLimitType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumMasterSkillType(RealStatePtr L, SLGGame.RefData.EnumMasterSkillType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumMonsterRank(RealStatePtr L, SLGGame.RefData.EnumMonsterRank val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumMonsterType(RealStatePtr L, SLGGame.RefData.EnumMonsterType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumMoveType(RealStatePtr L, SLGGame.RefData.EnumMoveType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumPassiveEffectType(RealStatePtr L, SLGGame.RefData.EnumPassiveEffectType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumProduceType(RealStatePtr L, SLGGame.RefData.EnumProduceType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumPubTaskRequire(RealStatePtr L, SLGGame.RefData.EnumPubTaskRequire val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumQuality(RealStatePtr L, SLGGame.RefData.EnumQuality val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumSciencePlusType(RealStatePtr L, SLGGame.RefData.EnumSciencePlusType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumShopType(RealStatePtr L, SLGGame.RefData.EnumShopType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumSignType(RealStatePtr L, SLGGame.RefData.EnumSignType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumSkillCamp(RealStatePtr L, SLGGame.RefData.EnumSkillCamp val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumSkillRange(RealStatePtr L, SLGGame.RefData.EnumSkillRange val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumSkillScene(RealStatePtr L, SLGGame.RefData.EnumSkillScene val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumSkillTarget(RealStatePtr L, SLGGame.RefData.EnumSkillTarget val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumSource(RealStatePtr L, SLGGame.RefData.EnumSource val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumUnitType(RealStatePtr L, SLGGame.RefData.EnumUnitType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameSlgMsgType(RealStatePtr L, SLGGame.SlgMsgType val)
         {
             PushAny(L, val);
@@ -121,7 +341,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushUnityEngineBounds(RealStatePtr L, UnityEngine.Bounds val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushUnityEngineColor(RealStatePtr L, UnityEngine.Color val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushUnityEngineRay(RealStatePtr L, UnityEngine.Ray val)
         {
             PushAny(L, val);
         }
@@ -132,6 +362,16 @@ namespace XLua
         }
         
         public void PushUnityEngineVector3(RealStatePtr L, UnityEngine.Vector3 val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushUnityNetworkingBackgroundDownloadPolicy(RealStatePtr L, Unity.Networking.BackgroundDownloadPolicy val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushUnityNetworkingBackgroundDownloadStatus(RealStatePtr L, Unity.Networking.BackgroundDownloadStatus val)
         {
             PushAny(L, val);
         }
