@@ -400,6 +400,98 @@ namespace XLua
             }
         }
         
+        public void __Gen_Delegate_Imp83(Entitas.IEntity p0, int p1, Entitas.IComponent p2)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                LuaAPI.xlua_pushinteger(L, p1);
+                translator.Push(L, p2);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp84(Entitas.IEntity p0, int p1, Entitas.IComponent p2, Entitas.IComponent p3)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                LuaAPI.xlua_pushinteger(L, p1);
+                translator.Push(L, p2);
+                translator.Push(L, p3);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 4, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp85(Entitas.IEntity p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp86(Entitas.IContext p0, Entitas.IEntity p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                translator.Push(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp87(Entitas.IContext p0, Entitas.IGroup p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                translator.Push(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
         public bool __Gen_Delegate_Imp93()
         {
             lock (luaEnv.luaEnvLock)
