@@ -300,15 +300,34 @@ namespace XLua
             LuaAPI.lua_getref(L, reference);
         }
 
+        readonly HashSet<Type> wrapsLookedUp = new HashSet<Type>();
+
         bool LoadDelayWrap(IntPtr L, Type type)
         {
             Action<IntPtr> loader;
-            if (!delayWraps.TryGetValue(type, out loader))
+            if (!delayWraps.TryGetValue(type, out loader) && !FindWrap(type, out loader))
                 return false;
             delayWraps.Remove(type);
             int top = LuaAPI.lua_gettop(L);
             loader(L);
             LuaAPI.lua_settop(L, top);
+            return true;
+        }
+
+        /// <summary>
+        /// The generated wrap of type by its name (XLua.CSObjectWrap.NamespaceTypeWrap), for the types
+        /// that no initer registered: the wraps reach Lua while XLua_Gen_Initer_Register__ is not built.
+        /// </summary>
+        bool FindWrap(Type type, out Action<IntPtr> loader)
+        {
+            loader = null;
+            if (type.IsGenericType || !wrapsLookedUp.Add(type) || typeMetaRefs.ContainsKey(type) || classRefs.ContainsKey(type))
+                return false;
+            Type wrap = typeof(ObjectTranslator).Assembly.GetType("XLua.CSObjectWrap." + type.FullName.Replace(".", "").Replace("+", "") + "Wrap");
+            System.Reflection.MethodInfo register = wrap == null ? null : wrap.GetMethod("__Register", new[] { typeof(IntPtr) });
+            if (register == null || !register.IsStatic)
+                return false;
+            loader = (Action<IntPtr>)Delegate.CreateDelegate(typeof(Action<IntPtr>), register);
             return true;
         }
 

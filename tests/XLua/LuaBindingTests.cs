@@ -2,29 +2,15 @@ using System;
 using UnityEngine;
 using Xunit;
 using XLua;
-using XLua.CSObjectWrap;
 
 /// <summary>Lua to C# through the generated wraps and reflection, C# to Lua through DelegateBridge, hotfix bridges.</summary>
 public class LuaBindingTests
 {
-    static bool registered;
-
-    static LuaEnv NewEnv()
-    {
-        // What XLua_Gen_Initer_Register__ does for every type, for the wrap under test.
-        if (!registered)
-        {
-            registered = true;
-            LuaEnv.AddIniter((env, translator) => translator.DelayWrapLoader(typeof(LuaTypes), XLuaLuaTypesWrap.__Register));
-        }
-        return new LuaEnv();
-    }
-
     [Fact]
     public void LuaReadsSetsAndCallsCSharp()
     {
         EngineHost.Reset();
-        using (LuaEnv env = NewEnv())
+        using (LuaEnv env = new LuaEnv())
         {
             object[] r = env.DoString(@"
                 local T = CS.XLua.LuaTypes
@@ -53,7 +39,7 @@ public class LuaBindingTests
     [Fact]
     public void CSharpCallsLuaThroughDelegateBridge()
     {
-        using (LuaEnv env = NewEnv())
+        using (LuaEnv env = new LuaEnv())
         {
             env.DoString("function add(a, b) return a + b end function fail() error('boom') end");
             DelegateBridge bridge = env.Global.Get<DelegateBridge>("add");
@@ -77,7 +63,7 @@ public class LuaBindingTests
     [Fact]
     public void HotfixBridgeSetFromLuaRunsInstead()
     {
-        using (LuaEnv env = NewEnv())
+        using (LuaEnv env = new LuaEnv())
         {
             env.DoString("xlua.hotfix(CS.SLGGame.GUIMonoBlankMask, '.ctor', function(self) constructed = self end)");
             SLGGame.GUIMonoBlankMask mask = new SLGGame.GUIMonoBlankMask();
