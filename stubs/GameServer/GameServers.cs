@@ -121,13 +121,15 @@ namespace GameServerStandIn
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)
         {
             Account _a;
-            // 2 and 6: a token from an earlier login (user is the uid)
-            if (_clientType == 2 || _clientType == 6)
+            // a token from an earlier login, for the user name it was saved with
+            if (_clientType == (int)EWCGLSGameClientType.USER_CHECK_CODE || _clientType == (int)EWCGLSGameClientType.USER_CHECK_CODE_W_LIST)
             {
                 long _uid;
-                if (!world.loginTokens.TryGetValue(_password ?? string.Empty, out _uid) || _uid.ToString() != _userName)
+                if (!world.loginTokens.TryGetValue(_password ?? string.Empty, out _uid))
                     return null;
                 _a = world.accountsByUid[_uid];
+                if (_a.userName != _userName)
+                    return null;
             }
             else
             {

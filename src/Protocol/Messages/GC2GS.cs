@@ -292,14 +292,17 @@ namespace GC2GS
         private int _m_soldiersMax;
         public int getSoldiersMax() { return _m_soldiersMax; }
         public void setSoldiersMax(int _value) { _m_soldiersMax = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_soldiers); _buf.field(ref _m_actorItemId); _buf.field(ref _m_grade); _buf.field(ref _m_level); _buf.field(ref _m_starLevel); _buf.field(ref _m_soldierType); _buf.field(ref _m_soldierLevel); _buf.field(ref _m_soldiersMax); }
+        private int _m_pos;
+        public int getPos() { return _m_pos; }
+        public void setPos(int _value) { _m_pos = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_soldiers); _buf.field(ref _m_actorItemId); _buf.field(ref _m_grade); _buf.field(ref _m_level); _buf.field(ref _m_starLevel); _buf.field(ref _m_soldierType); _buf.field(ref _m_soldierLevel); _buf.field(ref _m_soldiersMax); _buf.field(ref _m_pos); }
     }
 
     public class GC2GS_GarrisonUserInfo : _AALProtocolStructure
     {
-        private List<int> _m_garrisonTeam = new List<int>();
-        public List<int> getGarrisonTeam() { return _m_garrisonTeam; }
-        public void setGarrisonTeam(List<int> _value) { _m_garrisonTeam = _value; }
+        private List<global::GC2GS.GC2GS_GarrisonActorInfo> _m_garrisonTeam = new List<global::GC2GS.GC2GS_GarrisonActorInfo>();
+        public List<global::GC2GS.GC2GS_GarrisonActorInfo> getGarrisonTeam() { return _m_garrisonTeam; }
+        public void setGarrisonTeam(List<global::GC2GS.GC2GS_GarrisonActorInfo> _value) { _m_garrisonTeam = _value; }
         private int _m_ordnanceType;
         public int getOrdnanceType() { return _m_ordnanceType; }
         public void setOrdnanceType(int _value) { _m_ordnanceType = _value; }
@@ -850,12 +853,12 @@ namespace GC2GS
         private int _m_refId;
         public int getRefId() { return _m_refId; }
         public void setRefId(int _value) { _m_refId = _value; }
-        private int _m_star;
-        public int getStar() { return _m_star; }
-        public void setStar(int _value) { _m_star = _value; }
-        private int _m_useTime;
-        public int getUseTime() { return _m_useTime; }
-        public void setUseTime(int _value) { _m_useTime = _value; }
+        private float _m_star;
+        public float getStar() { return _m_star; }
+        public void setStar(float _value) { _m_star = _value; }
+        private float _m_useTime;
+        public float getUseTime() { return _m_useTime; }
+        public void setUseTime(float _value) { _m_useTime = _value; }
         private int _m_attempts;
         public int getAttempts() { return _m_attempts; }
         public void setAttempts(int _value) { _m_attempts = _value; }
@@ -1009,27 +1012,27 @@ namespace GC2GS
 
     public class GC2GS_MyWorldMarchInfo : _AALProtocolStructure
     {
-        private int _m_targetX;
-        public int getTargetX() { return _m_targetX; }
-        public void setTargetX(int _value) { _m_targetX = _value; }
-        private int _m_targetY;
-        public int getTargetY() { return _m_targetY; }
-        public void setTargetY(int _value) { _m_targetY = _value; }
+        private float _m_targetX;
+        public float getTargetX() { return _m_targetX; }
+        public void setTargetX(float _value) { _m_targetX = _value; }
+        private float _m_targetY;
+        public float getTargetY() { return _m_targetY; }
+        public void setTargetY(float _value) { _m_targetY = _value; }
         private int _m_stageType;
         public int getStageType() { return _m_stageType; }
         public void setStageType(int _value) { _m_stageType = _value; }
-        private int _m_cityX;
-        public int getCityX() { return _m_cityX; }
-        public void setCityX(int _value) { _m_cityX = _value; }
-        private int _m_cityY;
-        public int getCityY() { return _m_cityY; }
-        public void setCityY(int _value) { _m_cityY = _value; }
-        private int _m_stageStartX;
-        public int getStageStartX() { return _m_stageStartX; }
-        public void setStageStartX(int _value) { _m_stageStartX = _value; }
-        private int _m_stageStartY;
-        public int getStageStartY() { return _m_stageStartY; }
-        public void setStageStartY(int _value) { _m_stageStartY = _value; }
+        private float _m_cityX;
+        public float getCityX() { return _m_cityX; }
+        public void setCityX(float _value) { _m_cityX = _value; }
+        private float _m_cityY;
+        public float getCityY() { return _m_cityY; }
+        public void setCityY(float _value) { _m_cityY = _value; }
+        private float _m_stageStartX;
+        public float getStageStartX() { return _m_stageStartX; }
+        public void setStageStartX(float _value) { _m_stageStartX = _value; }
+        private float _m_stageStartY;
+        public float getStageStartY() { return _m_stageStartY; }
+        public void setStageStartY(float _value) { _m_stageStartY = _value; }
         private long _m_stageStartTm;
         public long getStageStartTm() { return _m_stageStartTm; }
         public void setStageStartTm(long _value) { _m_stageStartTm = _value; }
@@ -1993,12 +1996,12 @@ namespace GC2GS
         private int _m_castleLevel;
         public int getCastleLevel() { return _m_castleLevel; }
         public void setCastleLevel(int _value) { _m_castleLevel = _value; }
-        private int _m_posX;
-        public int getPosX() { return _m_posX; }
-        public void setPosX(int _value) { _m_posX = _value; }
-        private int _m_posY;
-        public int getPosY() { return _m_posY; }
-        public void setPosY(int _value) { _m_posY = _value; }
+        private float _m_posX;
+        public float getPosX() { return _m_posX; }
+        public void setPosX(float _value) { _m_posX = _value; }
+        private float _m_posY;
+        public float getPosY() { return _m_posY; }
+        public void setPosY(float _value) { _m_posY = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); _buf.field(ref _m_guildCode); _buf.field(ref _m_name); _buf.field(ref _m_uid); _buf.field(ref _m_castleLevel); _buf.field(ref _m_posX); _buf.field(ref _m_posY); }
     }
 

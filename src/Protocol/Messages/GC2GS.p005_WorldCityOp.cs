@@ -4,6 +4,23 @@ using ALBasicProtocolPack;
 
 namespace GC2GS.p005_WorldCityOp
 {
+    public class CityHegemonyState : _AALProtocolStructure
+    {
+        private int _m_areaType;
+        public int getAreaType() { return _m_areaType; }
+        public void setAreaType(int _value) { _m_areaType = _value; }
+        private int _m_cityState;
+        public int getCityState() { return _m_cityState; }
+        public void setCityState(int _value) { _m_cityState = _value; }
+        private int _m_remainCD;
+        public int getRemainCD() { return _m_remainCD; }
+        public void setRemainCD(int _value) { _m_remainCD = _value; }
+        private bool _m_hasGift;
+        public bool getHasGift() { return _m_hasGift; }
+        public void setHasGift(bool _value) { _m_hasGift = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaType); _buf.field(ref _m_cityState); _buf.field(ref _m_remainCD); _buf.field(ref _m_hasGift); }
+    }
+
     public class GC2GS_005_001_LoadWorldCity : _AALProtocolStructure
     {
         public GC2GS_005_001_LoadWorldCity() : base(5, 1) { }
@@ -337,9 +354,9 @@ namespace GC2GS.p005_WorldCityOp
     public class GC2GS_005_053_GetCityHegemonyStateRes : _AALProtocolStructure
     {
         public GC2GS_005_053_GetCityHegemonyStateRes() : base(5, 53) { }
-        private List<int> _m_stateList = new List<int>();
-        public List<int> getStateList() { return _m_stateList; }
-        public void setStateList(List<int> _value) { _m_stateList = _value; }
+        private List<global::GC2GS.p005_WorldCityOp.CityHegemonyState> _m_stateList = new List<global::GC2GS.p005_WorldCityOp.CityHegemonyState>();
+        public List<global::GC2GS.p005_WorldCityOp.CityHegemonyState> getStateList() { return _m_stateList; }
+        public void setStateList(List<global::GC2GS.p005_WorldCityOp.CityHegemonyState> _value) { _m_stateList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_stateList); }
     }
 
@@ -386,5 +403,31 @@ namespace GC2GS.p005_WorldCityOp
         public int getState() { return _m_state; }
         public void setState(int _value) { _m_state = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); _buf.field(ref _m_state); }
+    }
+
+    public class WorldCityRecordInfo : _AALProtocolStructure
+    {
+        private string _m_opGuildFlag;
+        public string getOpGuildFlag() { return _m_opGuildFlag; }
+        public void setOpGuildFlag(string _value) { _m_opGuildFlag = _value; }
+        private int _m_cityId;
+        public int getCityId() { return _m_cityId; }
+        public void setCityId(int _value) { _m_cityId = _value; }
+        private string _m_opGuildCode;
+        public string getOpGuildCode() { return _m_opGuildCode; }
+        public void setOpGuildCode(string _value) { _m_opGuildCode = _value; }
+        private int _m_opType;
+        public int getOpType() { return _m_opType; }
+        public void setOpType(int _value) { _m_opType = _value; }
+        private int _m_cityLevel;
+        public int getCityLevel() { return _m_cityLevel; }
+        public void setCityLevel(int _value) { _m_cityLevel = _value; }
+        private int _m_opInfo;
+        public int getOpInfo() { return _m_opInfo; }
+        public void setOpInfo(int _value) { _m_opInfo = _value; }
+        private int _m_timeSecs;
+        public int getTimeSecs() { return _m_timeSecs; }
+        public void setTimeSecs(int _value) { _m_timeSecs = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_opGuildFlag); _buf.field(ref _m_cityId); _buf.field(ref _m_opGuildCode); _buf.field(ref _m_opType); _buf.field(ref _m_cityLevel); _buf.field(ref _m_opInfo); _buf.field(ref _m_timeSecs); }
     }
 }

@@ -46,12 +46,12 @@ namespace GC2GS.p031_SpyOp
     public class GC2GS_031_005_SelectSpyTargetRes : _AALProtocolStructure
     {
         public GC2GS_031_005_SelectSpyTargetRes() : base(31, 5) { }
-        private int _m_x;
-        public int getX() { return _m_x; }
-        public void setX(int _value) { _m_x = _value; }
-        private int _m_y;
-        public int getY() { return _m_y; }
-        public void setY(int _value) { _m_y = _value; }
+        private float _m_x;
+        public float getX() { return _m_x; }
+        public void setX(float _value) { _m_x = _value; }
+        private float _m_y;
+        public float getY() { return _m_y; }
+        public void setY(float _value) { _m_y = _value; }
         private bool _m_isShieldOpen;
         public bool getIsShieldOpen() { return _m_isShieldOpen; }
         public void setIsShieldOpen(bool _value) { _m_isShieldOpen = _value; }
