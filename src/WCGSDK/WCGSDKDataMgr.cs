@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// SDK的共享数据：签名密钥、游戏与渠道信息、登录与支付平台表、当前登录状态
+/// </summary>
+public class WCGSDKDataMgr
+{
+    private readonly List<WCGSDKLoginPlatformInfo> _m_lLoginPlatformList = new List<WCGSDKLoginPlatformInfo>();
+    private readonly List<WCGSDKPayPlatformInfo> _m_lPayPlatformList = new List<WCGSDKPayPlatformInfo>();
+
+    public WCGSDKDataMgr()
+    {
+        nowLoginType = BRIDAVEXAppLoginPlatformType.NONE;
+    }
+
+    public string loginSignKey { get { return KeyUtils.SignKey; } }
+    public string rsaPublickey { get { return KeyUtils.RSAPublicKey; } }
+    public string rechargeOrderSignKey { get { return KeyUtils.RechargeOrderSignKey; } }
+
+    /// <summary>
+    /// 游戏ID，取自PHP配置；没有配置或不是数字时为0
+    /// </summary>
+    public int gameId
+    {
+        get
+        {
+            int _id = 0;
+            WCGPHPUrlForLoginConfig _config = LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig;
+            if (_config != null)
+                int.TryParse(_config.gameId, out _id);
+            return _id;
+        }
+    }
+
+    public string carrier
+    {
+        get
+        {
+            WCGPHPUrlForLoginConfig _config = LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig;
+            return _config == null ? string.Empty : _config.carrier;
+        }
+    }
+
+    public string channel
+    {
+        get
+        {
+            WCGPHPUrlForLoginConfig _config = LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig;
+            return _config == null ? string.Empty : _config.channel;
+        }
+    }
+
+    /// <summary>
+    /// 当前成功登录的平台
+    /// </summary>
+    public BRIDAVEXAppLoginPlatformType nowLoginType { get; set; }
+
+    /// <summary>
+    /// 当前游客账号是否已绑定
+    /// </summary>
+    public bool isBindGuest { get; set; }
+
+    public List<WCGSDKLoginPlatformInfo> sdkLoginPlatformList { get { return _m_lLoginPlatformList; } }
+
+    /// <summary>
+    /// 使用SDK登录：SDK的登录平台表已读入
+    /// </summary>
+    public bool isSDKLogin()
+    {
+        return _m_lLoginPlatformList.Count > 0;
+    }
+
+    /// <summary>
+    /// 读入SDK的平台表，替换之前的内容
+    /// </summary>
+    public void setSDKRefData(List<WCGSDKLoginPlatformInfo> _loginList, List<WCGSDKPayPlatformInfo> _payList)
+    {
+        _m_lLoginPlatformList.Clear();
+        _m_lLoginPlatformList.AddRange(_loginList);
+        _m_lPayPlatformList.Clear();
+        _m_lPayPlatformList.AddRange(_payList);
+    }
+
+    public WCGSDKLoginPlatformInfo getSDKLoginPlatformInfo(BRIDAVEXAppLoginPlatformType _loginType)
+    {
+        for (int i = 0; i < _m_lLoginPlatformList.Count; i++)
+        {
+            if (_m_lLoginPlatformList[i].loginType == _loginType)
+                return _m_lLoginPlatformList[i];
+        }
+        return null;
+    }
+
+    public WCGSDKPayPlatformInfo getSDKPayPlatformInfo(BRIDAVEXAppPayPlatformType _payType)
+    {
+        for (int i = 0; i < _m_lPayPlatformList.Count; i++)
+        {
+            if (_m_lPayPlatformList[i].payType == _payType)
+                return _m_lPayPlatformList[i];
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// 此渠道是否用游戏token自动登录；没有该平台时为 false
+    /// </summary>
+    public bool isUseGameTokenLogin(BRIDAVEXAppLoginPlatformType _loginType)
+    {
+        WCGSDKLoginPlatformInfo _info = getSDKLoginPlatformInfo(_loginType);
+        return _info != null && _info.isUseGameTokenAutoLogin;
+    }
+}
