@@ -1,10 +1,8 @@
 // Entitas generated code: Contexts, the contexts' entity indices and their lookups, written as the Entitas code generator shapes it from the components in src/SLGBattle.
-using Entitas;
-using SLGBattle;
-using SLGBattle.View;
-using SLGGame.RefData;
 using System.Collections.Generic;
+using Entitas;
 using TrueSync;
+using SLGGame.RefData;
 
 public partial class Contexts : Entitas.IContexts {
 
@@ -46,6 +44,7 @@ public partial class Contexts : Entitas.IContexts {
     public const string ActorRangeType = "ActorRangeType";
     public const string ActorType = "ActorType";
     public const string Attacktarget = "Attacktarget";
+    public const string BulletInstance = "BulletInstance";
     public const string Information = "Information";
     public const string Summoner = "Summoner";
 
@@ -66,6 +65,10 @@ public partial class Contexts : Entitas.IContexts {
             Attacktarget,
             logic.GetGroup(LogicMatcher.Attacktarget),
             (e, c) => ((global::SLGBattle.AttacktargetComponent)(c ?? e.attacktarget)).AttackTargetId));
+        logic.AddEntityIndex(new Entitas.PrimaryEntityIndex<LogicEntity, int>(
+            BulletInstance,
+            logic.GetGroup(LogicMatcher.BulletInstance),
+            (e, c) => ((global::SLGBattle.BulletInstanceComponent)(c ?? e.bulletInstance)).InstanceId));
         logic.AddEntityIndex(new Entitas.EntityIndex<LogicEntity, uint>(
             Information,
             logic.GetGroup(LogicMatcher.Information),
@@ -93,6 +96,10 @@ public static class ContextsExtensions {
 
     public static System.Collections.Generic.HashSet<LogicEntity> GetEntitiesWithAttacktarget(this LogicContext context, uint AttackTargetId) {
         return ((Entitas.EntityIndex<LogicEntity, uint>)context.GetEntityIndex(Contexts.Attacktarget)).GetEntities(AttackTargetId);
+    }
+
+    public static LogicEntity GetEntityWithBulletInstance(this LogicContext context, int InstanceId) {
+        return ((Entitas.PrimaryEntityIndex<LogicEntity, int>)context.GetEntityIndex(Contexts.BulletInstance)).GetEntity(InstanceId);
     }
 
     public static System.Collections.Generic.HashSet<LogicEntity> GetEntitiesWithInformation(this LogicContext context, uint InstanceId) {

@@ -1,10 +1,8 @@
 // Entitas generated code: the Logic context, its entities, matchers, component lookup and attribute, written as the Entitas code generator shapes it from the components in src/SLGBattle.
-using Entitas;
-using SLGBattle;
-using SLGBattle.View;
-using SLGGame.RefData;
 using System.Collections.Generic;
+using Entitas;
 using TrueSync;
+using SLGGame.RefData;
 
 public sealed class LogicAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
 
@@ -18,86 +16,220 @@ public static class LogicComponentsLookup {
     public const int ActorHierarchyListener = 1;
     public const int ActorHpListener = 2;
     public const int ActorSpListener = 3;
-    public const int CityWallRemovedListener = 4;
-    public const int HealListener = 5;
-    public const int InformationListener = 6;
-    public const int PositionListener = 7;
-    public const int ActorDead = 8;
-    public const int ActorHierarchy = 9;
-    public const int ActorHp = 10;
-    public const int ActorMark = 11;
-    public const int ActorRangeType = 12;
-    public const int ActorSp = 13;
-    public const int ActorType = 14;
-    public const int Attacktarget = 15;
-    public const int CastSkillCommand = 16;
-    public const int CityWall = 17;
-    public const int DestroyComplete = 18;
-    public const int Follow = 19;
-    public const int ForceAttack = 20;
-    public const int Heal = 21;
-    public const int HPLimit = 22;
-    public const int Information = 23;
-    public const int Move = 24;
-    public const int Mover = 25;
-    public const int MoveTarget = 26;
-    public const int NeedDestroy = 27;
-    public const int Position = 28;
-    public const int RVOMove = 29;
-    public const int ShieldManage = 30;
-    public const int SkillCooldown = 31;
-    public const int SkillDamageAllInfo = 32;
-    public const int SoundManage = 33;
-    public const int Subordinate = 34;
-    public const int Summoner = 35;
-    public const int Time = 36;
-    public const int Valocity = 37;
-    public const int SoundManageListener = 38;
-    public const int ValocityListener = 39;
+    public const int ActorStateListener = 4;
+    public const int AddHeroStatusListener = 5;
+    public const int AngerSkillChgListener = 6;
+    public const int AttackerGSSwitchListener = 7;
+    public const int BattleGroundStateListener = 8;
+    public const int BattleProcesListener = 9;
+    public const int BattleStateListener = 10;
+    public const int BuffAddNoticeListener = 11;
+    public const int BuffDisappearNoticeListener = 12;
+    public const int CityWallRemovedListener = 13;
+    public const int DefenderGSSwitchListener = 14;
+    public const int DirectionListener = 15;
+    public const int DodgeNoticeListener = 16;
+    public const int DotChgListener = 17;
+    public const int EnemySkillStateListener = 18;
+    public const int HealListener = 19;
+    public const int HeroSkillStateListener = 20;
+    public const int ImmuneNoticeListener = 21;
+    public const int InformationListener = 22;
+    public const int MoveCompleteListener = 23;
+    public const int PlayerSkillAttackShowNoticeListener = 24;
+    public const int PlayerSkillDefenceShowNoticeListener = 25;
+    public const int PlayerSkillExhibitionListener = 26;
+    public const int PlayerSkillStateListener = 27;
+    public const int PositionListener = 28;
+    public const int PrepareStateListener = 29;
+    public const int ShieldChgListener = 30;
+    public const int SkillEffectListener = 31;
+    public const int SkillReleaseSwitchListener = 32;
+    public const int ActorDead = 33;
+    public const int ActorHierarchy = 34;
+    public const int ActorHp = 35;
+    public const int ActorMark = 36;
+    public const int ActorOnPlaceMark = 37;
+    public const int ActorRangeType = 38;
+    public const int ActorSp = 39;
+    public const int ActorState = 40;
+    public const int ActorType = 41;
+    public const int AddHeroStatus = 42;
+    public const int AiEnable = 43;
+    public const int AngerSkillChg = 44;
+    public const int AstrologyBulletInstance = 45;
+    public const int AttackerGSSwitch = 46;
+    public const int Attacktarget = 47;
+    public const int AutoFight = 48;
+    public const int BattleGroundState = 49;
+    public const int BattleProces = 50;
+    public const int BattleState = 51;
+    public const int BuffAddNotice = 52;
+    public const int BuffDisappearNotice = 53;
+    public const int BulletInstance = 54;
+    public const int CastSkillCommand = 55;
+    public const int CityWall = 56;
+    public const int DefenderGSSwitch = 57;
+    public const int DestroyComplete = 58;
+    public const int Direction = 59;
+    public const int DodgeNotice = 60;
+    public const int DotChg = 61;
+    public const int EnemySkillState = 62;
+    public const int FightGlobalSkill = 63;
+    public const int Fighting = 64;
+    public const int Follow = 65;
+    public const int ForceAttack = 66;
+    public const int Heal = 67;
+    public const int HeroSkill = 68;
+    public const int HeroSkillState = 69;
+    public const int HPLimit = 70;
+    public const int ImmuneNotice = 71;
+    public const int Information = 72;
+    public const int LoadActors = 73;
+    public const int Loading = 74;
+    public const int LoadLevel = 75;
+    public const int MoveComplete = 76;
+    public const int Move = 77;
+    public const int Mover = 78;
+    public const int MoveTarget = 79;
+    public const int NeedDestroy = 80;
+    public const int PlayerSkillAttackShowNotice = 81;
+    public const int PlayerSkillDefenceShowNotice = 82;
+    public const int PlayerSkillExhibition = 83;
+    public const int PlayerSkillMessage = 84;
+    public const int PlayerSkillState = 85;
+    public const int Position = 86;
+    public const int PrepareState = 87;
+    public const int RVOMove = 88;
+    public const int ShieldChg = 89;
+    public const int ShieldManage = 90;
+    public const int SkillCooldown = 91;
+    public const int SkillDamageAllInfo = 92;
+    public const int SkillEffect = 93;
+    public const int SkillInfo = 94;
+    public const int SkillReleaseSwitch = 95;
+    public const int SoundManage = 96;
+    public const int StatusDisappear = 97;
+    public const int Subordinate = 98;
+    public const int Summoner = 99;
+    public const int Time = 100;
+    public const int Valocity = 101;
+    public const int VictoryPos = 102;
+    public const int SoundManageListener = 103;
+    public const int StatusDisappearListener = 104;
+    public const int ValocityListener = 105;
+    public const int VictoryPosListener = 106;
 
-    public const int TotalComponents = 40;
+    public const int TotalComponents = 107;
 
     public static readonly string[] componentNames = {
         "ActorDeadListener",
         "ActorHierarchyListener",
         "ActorHpListener",
         "ActorSpListener",
+        "ActorStateListener",
+        "AddHeroStatusListener",
+        "AngerSkillChgListener",
+        "AttackerGSSwitchListener",
+        "BattleGroundStateListener",
+        "BattleProcesListener",
+        "BattleStateListener",
+        "BuffAddNoticeListener",
+        "BuffDisappearNoticeListener",
         "CityWallRemovedListener",
+        "DefenderGSSwitchListener",
+        "DirectionListener",
+        "DodgeNoticeListener",
+        "DotChgListener",
+        "EnemySkillStateListener",
         "HealListener",
+        "HeroSkillStateListener",
+        "ImmuneNoticeListener",
         "InformationListener",
+        "MoveCompleteListener",
+        "PlayerSkillAttackShowNoticeListener",
+        "PlayerSkillDefenceShowNoticeListener",
+        "PlayerSkillExhibitionListener",
+        "PlayerSkillStateListener",
         "PositionListener",
+        "PrepareStateListener",
+        "ShieldChgListener",
+        "SkillEffectListener",
+        "SkillReleaseSwitchListener",
         "ActorDead",
         "ActorHierarchy",
         "ActorHp",
         "ActorMark",
+        "ActorOnPlaceMark",
         "ActorRangeType",
         "ActorSp",
+        "ActorState",
         "ActorType",
+        "AddHeroStatus",
+        "AiEnable",
+        "AngerSkillChg",
+        "AstrologyBulletInstance",
+        "AttackerGSSwitch",
         "Attacktarget",
+        "AutoFight",
+        "BattleGroundState",
+        "BattleProces",
+        "BattleState",
+        "BuffAddNotice",
+        "BuffDisappearNotice",
+        "BulletInstance",
         "CastSkillCommand",
         "CityWall",
+        "DefenderGSSwitch",
         "DestroyComplete",
+        "Direction",
+        "DodgeNotice",
+        "DotChg",
+        "EnemySkillState",
+        "FightGlobalSkill",
+        "Fighting",
         "Follow",
         "ForceAttack",
         "Heal",
+        "HeroSkill",
+        "HeroSkillState",
         "HPLimit",
+        "ImmuneNotice",
         "Information",
+        "LoadActors",
+        "Loading",
+        "LoadLevel",
+        "MoveComplete",
         "Move",
         "Mover",
         "MoveTarget",
         "NeedDestroy",
+        "PlayerSkillAttackShowNotice",
+        "PlayerSkillDefenceShowNotice",
+        "PlayerSkillExhibition",
+        "PlayerSkillMessage",
+        "PlayerSkillState",
         "Position",
+        "PrepareState",
         "RVOMove",
+        "ShieldChg",
         "ShieldManage",
         "SkillCooldown",
         "SkillDamageAllInfo",
+        "SkillEffect",
+        "SkillInfo",
+        "SkillReleaseSwitch",
         "SoundManage",
+        "StatusDisappear",
         "Subordinate",
         "Summoner",
         "Time",
         "Valocity",
+        "VictoryPos",
         "SoundManageListener",
+        "StatusDisappearListener",
         "ValocityListener",
+        "VictoryPosListener",
     };
 
     public static readonly System.Type[] componentTypes = {
@@ -105,42 +237,109 @@ public static class LogicComponentsLookup {
         typeof(global::ActorHierarchyListenerComponent),
         typeof(global::ActorHpListenerComponent),
         typeof(global::ActorSpListenerComponent),
+        typeof(global::ActorStateListenerComponent),
+        typeof(global::AddHeroStatusListenerComponent),
+        typeof(global::AngerSkillChgListenerComponent),
+        typeof(global::AttackerGSSwitchListenerComponent),
+        typeof(global::BattleGroundStateListenerComponent),
+        typeof(global::BattleProcesListenerComponent),
+        typeof(global::BattleStateListenerComponent),
+        typeof(global::BuffAddNoticeListenerComponent),
+        typeof(global::BuffDisappearNoticeListenerComponent),
         typeof(global::CityWallRemovedListenerComponent),
+        typeof(global::DefenderGSSwitchListenerComponent),
+        typeof(global::DirectionListenerComponent),
+        typeof(global::DodgeNoticeListenerComponent),
+        typeof(global::DotChgListenerComponent),
+        typeof(global::EnemySkillStateListenerComponent),
         typeof(global::HealListenerComponent),
+        typeof(global::HeroSkillStateListenerComponent),
+        typeof(global::ImmuneNoticeListenerComponent),
         typeof(global::InformationListenerComponent),
+        typeof(global::MoveCompleteListenerComponent),
+        typeof(global::PlayerSkillAttackShowNoticeListenerComponent),
+        typeof(global::PlayerSkillDefenceShowNoticeListenerComponent),
+        typeof(global::PlayerSkillExhibitionListenerComponent),
+        typeof(global::PlayerSkillStateListenerComponent),
         typeof(global::PositionListenerComponent),
+        typeof(global::PrepareStateListenerComponent),
+        typeof(global::ShieldChgListenerComponent),
+        typeof(global::SkillEffectListenerComponent),
+        typeof(global::SkillReleaseSwitchListenerComponent),
         typeof(global::SLGBattle.ActorDeadComponent),
         typeof(global::SLGBattle.ActorHierarchyComponent),
         typeof(global::SLGBattle.ActorHp),
         typeof(global::SLGBattle.ActorMarkComponent),
+        typeof(global::SLGBattle.ActorOnPlaceMarkComponent),
         typeof(global::SLGBattle.ActorRangeTypeComponent),
         typeof(global::SLGBattle.ActorSp),
+        typeof(global::SLGBattle.ActorStateComponent),
         typeof(global::SLGBattle.ActorTypeComponent),
+        typeof(global::SLGBattle.AddHeroStatusComponent),
+        typeof(global::SLGBattle.AiEnableComponent),
+        typeof(global::SLGBattle.AngerSkillChgComponent),
+        typeof(global::SLGBattle.AstrologyBulletInstanceComponent),
+        typeof(global::SLGBattle.AttackerGSSwitchComponent),
         typeof(global::SLGBattle.AttacktargetComponent),
+        typeof(global::SLGBattle.AutoFightComponent),
+        typeof(global::SLGBattle.BattleGroundStateComponent),
+        typeof(global::SLGBattle.BattleProcesComponent),
+        typeof(global::SLGBattle.BattleStateComponent),
+        typeof(global::SLGBattle.BuffAddNoticeComponent),
+        typeof(global::SLGBattle.BuffDisappearNoticeComponent),
+        typeof(global::SLGBattle.BulletInstanceComponent),
         typeof(global::SLGBattle.CastSkillCommandComponent),
         typeof(global::SLGBattle.CityWallComponent),
+        typeof(global::SLGBattle.DefenderGSSwitchComponent),
         typeof(global::SLGBattle.DestroyCompleteComponent),
+        typeof(global::SLGBattle.DirectionComponent),
+        typeof(global::SLGBattle.DodgeNoticeComponent),
+        typeof(global::SLGBattle.DotChgComponent),
+        typeof(global::SLGBattle.EnemySkillStateComponent),
+        typeof(global::SLGBattle.FightGlobalSkillComponent),
+        typeof(global::SLGBattle.FightingComponent),
         typeof(global::SLGBattle.FollowComponent),
         typeof(global::SLGBattle.ForceAttackComponent),
         typeof(global::SLGBattle.HealComponent),
+        typeof(global::SLGBattle.HeroSkillComponent),
+        typeof(global::SLGBattle.HeroSkillStateComponent),
         typeof(global::SLGBattle.HPLimitComponent),
+        typeof(global::SLGBattle.ImmuneNoticeComponent),
         typeof(global::SLGBattle.InformationComponent),
+        typeof(global::SLGBattle.LoadActorsComponent),
+        typeof(global::SLGBattle.LoadingComponent),
+        typeof(global::SLGBattle.LoadLevelComponent),
+        typeof(global::SLGBattle.MoveCompleteComponent),
         typeof(global::SLGBattle.MoveComponent),
         typeof(global::SLGBattle.MoverComponent),
         typeof(global::SLGBattle.MoveTargetComponent),
         typeof(global::SLGBattle.NeedDestroyComponent),
+        typeof(global::SLGBattle.PlayerSkillAttackShowNoticeComponent),
+        typeof(global::SLGBattle.PlayerSkillDefenceShowNoticeComponent),
+        typeof(global::SLGBattle.PlayerSkillExhibitionComponent),
+        typeof(global::SLGBattle.PlayerSkillMessageComponent),
+        typeof(global::SLGBattle.PlayerSkillStateComponent),
         typeof(global::SLGBattle.PositionComponent),
+        typeof(global::SLGBattle.PrepareStateComponent),
         typeof(global::SLGBattle.RVOMoveComponent),
+        typeof(global::SLGBattle.ShieldChgComponent),
         typeof(global::SLGBattle.ShieldManageComponent),
         typeof(global::SLGBattle.SkillCooldownComponent),
         typeof(global::SLGBattle.SkillDamageAllInfoComponent),
+        typeof(global::SLGBattle.SkillEffectComponent),
+        typeof(global::SLGBattle.SkillInfo),
+        typeof(global::SLGBattle.SkillReleaseSwitchComponent),
         typeof(global::SLGBattle.SoundManageComponent),
+        typeof(global::SLGBattle.StatusDisappearComponent),
         typeof(global::SLGBattle.SubordinateComponent),
         typeof(global::SLGBattle.SummonerComponent),
         typeof(global::SLGBattle.TimeComponent),
         typeof(global::SLGBattle.ValocityComponent),
+        typeof(global::SLGBattle.VictoryPosComponent),
         typeof(global::SoundManageListenerComponent),
+        typeof(global::StatusDisappearListenerComponent),
         typeof(global::ValocityListenerComponent),
+        typeof(global::VictoryPosListenerComponent),
     };
 }
 
@@ -186,6 +385,141 @@ public sealed partial class LogicContext : Entitas.Context<LogicEntity> {
         actorHierarchyEntity.Destroy();
     }
 
+    public LogicEntity attackerGSSwitchEntity { get { return GetGroup(LogicMatcher.AttackerGSSwitch).GetSingleEntity(); } }
+    public global::SLGBattle.AttackerGSSwitchComponent attackerGSSwitch { get { return attackerGSSwitchEntity.attackerGSSwitch; } }
+    public bool hasAttackerGSSwitch { get { return attackerGSSwitchEntity != null; } }
+
+    public LogicEntity SetAttackerGSSwitch(bool newIsAttackerGSOpen, FP newAttackerOpenTime) {
+        if (hasAttackerGSSwitch) {
+            throw new Entitas.EntitasException("Could not set AttackerGSSwitch!\n" + this + " already has an entity with AttackerGSSwitchComponent!",
+                "You should check if the context already has a attackerGSSwitchEntity before setting it or use context.ReplaceAttackerGSSwitch().");
+        }
+        var entity = CreateEntity();
+        entity.AddAttackerGSSwitch(newIsAttackerGSOpen, newAttackerOpenTime);
+        return entity;
+    }
+
+    public void ReplaceAttackerGSSwitch(bool newIsAttackerGSOpen, FP newAttackerOpenTime) {
+        var entity = attackerGSSwitchEntity;
+        if (entity == null) {
+            entity = SetAttackerGSSwitch(newIsAttackerGSOpen, newAttackerOpenTime);
+        } else {
+            entity.ReplaceAttackerGSSwitch(newIsAttackerGSOpen, newAttackerOpenTime);
+        }
+    }
+
+    public void RemoveAttackerGSSwitch() {
+        attackerGSSwitchEntity.Destroy();
+    }
+
+    public LogicEntity autoFightEntity { get { return GetGroup(LogicMatcher.AutoFight).GetSingleEntity(); } }
+    public global::SLGBattle.AutoFightComponent autoFight { get { return autoFightEntity.autoFight; } }
+    public bool hasAutoFight { get { return autoFightEntity != null; } }
+
+    public LogicEntity SetAutoFight(bool newIsAutoFight) {
+        if (hasAutoFight) {
+            throw new Entitas.EntitasException("Could not set AutoFight!\n" + this + " already has an entity with AutoFightComponent!",
+                "You should check if the context already has a autoFightEntity before setting it or use context.ReplaceAutoFight().");
+        }
+        var entity = CreateEntity();
+        entity.AddAutoFight(newIsAutoFight);
+        return entity;
+    }
+
+    public void ReplaceAutoFight(bool newIsAutoFight) {
+        var entity = autoFightEntity;
+        if (entity == null) {
+            entity = SetAutoFight(newIsAutoFight);
+        } else {
+            entity.ReplaceAutoFight(newIsAutoFight);
+        }
+    }
+
+    public void RemoveAutoFight() {
+        autoFightEntity.Destroy();
+    }
+
+    public LogicEntity battleGroundStateEntity { get { return GetGroup(LogicMatcher.BattleGroundState).GetSingleEntity(); } }
+    public global::SLGBattle.BattleGroundStateComponent battleGroundState { get { return battleGroundStateEntity.battleGroundState; } }
+    public bool hasBattleGroundState { get { return battleGroundStateEntity != null; } }
+
+    public LogicEntity SetBattleGroundState(int newCurBattleGround) {
+        if (hasBattleGroundState) {
+            throw new Entitas.EntitasException("Could not set BattleGroundState!\n" + this + " already has an entity with BattleGroundStateComponent!",
+                "You should check if the context already has a battleGroundStateEntity before setting it or use context.ReplaceBattleGroundState().");
+        }
+        var entity = CreateEntity();
+        entity.AddBattleGroundState(newCurBattleGround);
+        return entity;
+    }
+
+    public void ReplaceBattleGroundState(int newCurBattleGround) {
+        var entity = battleGroundStateEntity;
+        if (entity == null) {
+            entity = SetBattleGroundState(newCurBattleGround);
+        } else {
+            entity.ReplaceBattleGroundState(newCurBattleGround);
+        }
+    }
+
+    public void RemoveBattleGroundState() {
+        battleGroundStateEntity.Destroy();
+    }
+
+    public LogicEntity battleProcesEntity { get { return GetGroup(LogicMatcher.BattleProces).GetSingleEntity(); } }
+    public global::SLGBattle.BattleProcesComponent battleProces { get { return battleProcesEntity.battleProces; } }
+    public bool hasBattleProces { get { return battleProcesEntity != null; } }
+
+    public LogicEntity SetBattleProces(global::SLGBattle.BattleProces newBattleProceType) {
+        if (hasBattleProces) {
+            throw new Entitas.EntitasException("Could not set BattleProces!\n" + this + " already has an entity with BattleProcesComponent!",
+                "You should check if the context already has a battleProcesEntity before setting it or use context.ReplaceBattleProces().");
+        }
+        var entity = CreateEntity();
+        entity.AddBattleProces(newBattleProceType);
+        return entity;
+    }
+
+    public void ReplaceBattleProces(global::SLGBattle.BattleProces newBattleProceType) {
+        var entity = battleProcesEntity;
+        if (entity == null) {
+            entity = SetBattleProces(newBattleProceType);
+        } else {
+            entity.ReplaceBattleProces(newBattleProceType);
+        }
+    }
+
+    public void RemoveBattleProces() {
+        battleProcesEntity.Destroy();
+    }
+
+    public LogicEntity battleStateEntity { get { return GetGroup(LogicMatcher.BattleState).GetSingleEntity(); } }
+    public global::SLGBattle.BattleStateComponent battleState { get { return battleStateEntity.battleState; } }
+    public bool hasBattleState { get { return battleStateEntity != null; } }
+
+    public LogicEntity SetBattleState(global::SLGBattle.BattleState newBattleState, bool newVictory) {
+        if (hasBattleState) {
+            throw new Entitas.EntitasException("Could not set BattleState!\n" + this + " already has an entity with BattleStateComponent!",
+                "You should check if the context already has a battleStateEntity before setting it or use context.ReplaceBattleState().");
+        }
+        var entity = CreateEntity();
+        entity.AddBattleState(newBattleState, newVictory);
+        return entity;
+    }
+
+    public void ReplaceBattleState(global::SLGBattle.BattleState newBattleState, bool newVictory) {
+        var entity = battleStateEntity;
+        if (entity == null) {
+            entity = SetBattleState(newBattleState, newVictory);
+        } else {
+            entity.ReplaceBattleState(newBattleState, newVictory);
+        }
+    }
+
+    public void RemoveBattleState() {
+        battleStateEntity.Destroy();
+    }
+
     public LogicEntity cityWallEntity { get { return GetGroup(LogicMatcher.CityWall).GetSingleEntity(); } }
     public global::SLGBattle.CityWallComponent cityWall { get { return cityWallEntity.cityWall; } }
     public bool hasCityWall { get { return cityWallEntity != null; } }
@@ -213,11 +547,351 @@ public sealed partial class LogicContext : Entitas.Context<LogicEntity> {
         cityWallEntity.Destroy();
     }
 
+    public LogicEntity defenderGSSwitchEntity { get { return GetGroup(LogicMatcher.DefenderGSSwitch).GetSingleEntity(); } }
+    public global::SLGBattle.DefenderGSSwitchComponent defenderGSSwitch { get { return defenderGSSwitchEntity.defenderGSSwitch; } }
+    public bool hasDefenderGSSwitch { get { return defenderGSSwitchEntity != null; } }
+
+    public LogicEntity SetDefenderGSSwitch(bool newIsDefenderGSOpen, FP newDefenderOpenTime) {
+        if (hasDefenderGSSwitch) {
+            throw new Entitas.EntitasException("Could not set DefenderGSSwitch!\n" + this + " already has an entity with DefenderGSSwitchComponent!",
+                "You should check if the context already has a defenderGSSwitchEntity before setting it or use context.ReplaceDefenderGSSwitch().");
+        }
+        var entity = CreateEntity();
+        entity.AddDefenderGSSwitch(newIsDefenderGSOpen, newDefenderOpenTime);
+        return entity;
+    }
+
+    public void ReplaceDefenderGSSwitch(bool newIsDefenderGSOpen, FP newDefenderOpenTime) {
+        var entity = defenderGSSwitchEntity;
+        if (entity == null) {
+            entity = SetDefenderGSSwitch(newIsDefenderGSOpen, newDefenderOpenTime);
+        } else {
+            entity.ReplaceDefenderGSSwitch(newIsDefenderGSOpen, newDefenderOpenTime);
+        }
+    }
+
+    public void RemoveDefenderGSSwitch() {
+        defenderGSSwitchEntity.Destroy();
+    }
+
+    public LogicEntity enemySkillStateEntity { get { return GetGroup(LogicMatcher.EnemySkillState).GetSingleEntity(); } }
+    public global::SLGBattle.EnemySkillStateComponent enemySkillState { get { return enemySkillStateEntity.enemySkillState; } }
+    public bool hasEnemySkillState { get { return enemySkillStateEntity != null; } }
+
+    public LogicEntity SetEnemySkillState(global::SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+        if (hasEnemySkillState) {
+            throw new Entitas.EntitasException("Could not set EnemySkillState!\n" + this + " already has an entity with EnemySkillStateComponent!",
+                "You should check if the context already has a enemySkillStateEntity before setting it or use context.ReplaceEnemySkillState().");
+        }
+        var entity = CreateEntity();
+        entity.AddEnemySkillState(newPlayerSkillStatus, newSkillID);
+        return entity;
+    }
+
+    public void ReplaceEnemySkillState(global::SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+        var entity = enemySkillStateEntity;
+        if (entity == null) {
+            entity = SetEnemySkillState(newPlayerSkillStatus, newSkillID);
+        } else {
+            entity.ReplaceEnemySkillState(newPlayerSkillStatus, newSkillID);
+        }
+    }
+
+    public void RemoveEnemySkillState() {
+        enemySkillStateEntity.Destroy();
+    }
+
+    public LogicEntity fightGlobalSkillEntity { get { return GetGroup(LogicMatcher.FightGlobalSkill).GetSingleEntity(); } }
+    public global::SLGBattle.FightGlobalSkillComponent fightGlobalSkill { get { return fightGlobalSkillEntity.fightGlobalSkill; } }
+    public bool hasFightGlobalSkill { get { return fightGlobalSkillEntity != null; } }
+
+    public LogicEntity SetFightGlobalSkill(bool newIsAttackerGSkillInRelease, FP newAttackerInReleaseTime, bool newIsDefenderGSkillInRelease, FP newDefenderInReleaseTime) {
+        if (hasFightGlobalSkill) {
+            throw new Entitas.EntitasException("Could not set FightGlobalSkill!\n" + this + " already has an entity with FightGlobalSkillComponent!",
+                "You should check if the context already has a fightGlobalSkillEntity before setting it or use context.ReplaceFightGlobalSkill().");
+        }
+        var entity = CreateEntity();
+        entity.AddFightGlobalSkill(newIsAttackerGSkillInRelease, newAttackerInReleaseTime, newIsDefenderGSkillInRelease, newDefenderInReleaseTime);
+        return entity;
+    }
+
+    public void ReplaceFightGlobalSkill(bool newIsAttackerGSkillInRelease, FP newAttackerInReleaseTime, bool newIsDefenderGSkillInRelease, FP newDefenderInReleaseTime) {
+        var entity = fightGlobalSkillEntity;
+        if (entity == null) {
+            entity = SetFightGlobalSkill(newIsAttackerGSkillInRelease, newAttackerInReleaseTime, newIsDefenderGSkillInRelease, newDefenderInReleaseTime);
+        } else {
+            entity.ReplaceFightGlobalSkill(newIsAttackerGSkillInRelease, newAttackerInReleaseTime, newIsDefenderGSkillInRelease, newDefenderInReleaseTime);
+        }
+    }
+
+    public void RemoveFightGlobalSkill() {
+        fightGlobalSkillEntity.Destroy();
+    }
+
+    public LogicEntity heroSkillStateEntity { get { return GetGroup(LogicMatcher.HeroSkillState).GetSingleEntity(); } }
+    public global::SLGBattle.HeroSkillStateComponent heroSkillState { get { return heroSkillStateEntity.heroSkillState; } }
+    public bool hasHeroSkillState { get { return heroSkillStateEntity != null; } }
+
+    public LogicEntity SetHeroSkillState(global::SLGBattle.HeroSkillState newHeroSkillStatus, uint newHeroInstanceID) {
+        if (hasHeroSkillState) {
+            throw new Entitas.EntitasException("Could not set HeroSkillState!\n" + this + " already has an entity with HeroSkillStateComponent!",
+                "You should check if the context already has a heroSkillStateEntity before setting it or use context.ReplaceHeroSkillState().");
+        }
+        var entity = CreateEntity();
+        entity.AddHeroSkillState(newHeroSkillStatus, newHeroInstanceID);
+        return entity;
+    }
+
+    public void ReplaceHeroSkillState(global::SLGBattle.HeroSkillState newHeroSkillStatus, uint newHeroInstanceID) {
+        var entity = heroSkillStateEntity;
+        if (entity == null) {
+            entity = SetHeroSkillState(newHeroSkillStatus, newHeroInstanceID);
+        } else {
+            entity.ReplaceHeroSkillState(newHeroSkillStatus, newHeroInstanceID);
+        }
+    }
+
+    public void RemoveHeroSkillState() {
+        heroSkillStateEntity.Destroy();
+    }
+
+    public LogicEntity loadActorsEntity { get { return GetGroup(LogicMatcher.LoadActors).GetSingleEntity(); } }
+
+    public bool isLoadActors {
+        get { return loadActorsEntity != null; }
+        set {
+            var entity = loadActorsEntity;
+            if (value != (entity != null)) {
+                if (value) {
+                    CreateEntity().isLoadActors = true;
+                } else {
+                    entity.Destroy();
+                }
+            }
+        }
+    }
+
+    public LogicEntity loadingEntity { get { return GetGroup(LogicMatcher.Loading).GetSingleEntity(); } }
+    public global::SLGBattle.LoadingComponent loading { get { return loadingEntity.loading; } }
+    public bool hasLoading { get { return loadingEntity != null; } }
+
+    public LogicEntity SetLoading(float newProgress, bool newIsDone) {
+        if (hasLoading) {
+            throw new Entitas.EntitasException("Could not set Loading!\n" + this + " already has an entity with LoadingComponent!",
+                "You should check if the context already has a loadingEntity before setting it or use context.ReplaceLoading().");
+        }
+        var entity = CreateEntity();
+        entity.AddLoading(newProgress, newIsDone);
+        return entity;
+    }
+
+    public void ReplaceLoading(float newProgress, bool newIsDone) {
+        var entity = loadingEntity;
+        if (entity == null) {
+            entity = SetLoading(newProgress, newIsDone);
+        } else {
+            entity.ReplaceLoading(newProgress, newIsDone);
+        }
+    }
+
+    public void RemoveLoading() {
+        loadingEntity.Destroy();
+    }
+
+    public LogicEntity loadLevelEntity { get { return GetGroup(LogicMatcher.LoadLevel).GetSingleEntity(); } }
+    public global::SLGBattle.LoadLevelComponent loadLevel { get { return loadLevelEntity.loadLevel; } }
+    public bool hasLoadLevel { get { return loadLevelEntity != null; } }
+
+    public LogicEntity SetLoadLevel(int newLevelId) {
+        if (hasLoadLevel) {
+            throw new Entitas.EntitasException("Could not set LoadLevel!\n" + this + " already has an entity with LoadLevelComponent!",
+                "You should check if the context already has a loadLevelEntity before setting it or use context.ReplaceLoadLevel().");
+        }
+        var entity = CreateEntity();
+        entity.AddLoadLevel(newLevelId);
+        return entity;
+    }
+
+    public void ReplaceLoadLevel(int newLevelId) {
+        var entity = loadLevelEntity;
+        if (entity == null) {
+            entity = SetLoadLevel(newLevelId);
+        } else {
+            entity.ReplaceLoadLevel(newLevelId);
+        }
+    }
+
+    public void RemoveLoadLevel() {
+        loadLevelEntity.Destroy();
+    }
+
+    public LogicEntity playerSkillAttackShowNoticeEntity { get { return GetGroup(LogicMatcher.PlayerSkillAttackShowNotice).GetSingleEntity(); } }
+    public global::SLGBattle.PlayerSkillAttackShowNoticeComponent playerSkillAttackShowNotice { get { return playerSkillAttackShowNoticeEntity.playerSkillAttackShowNotice; } }
+    public bool hasPlayerSkillAttackShowNotice { get { return playerSkillAttackShowNoticeEntity != null; } }
+
+    public LogicEntity SetPlayerSkillAttackShowNotice(long newPlayerID, int newSkillID) {
+        if (hasPlayerSkillAttackShowNotice) {
+            throw new Entitas.EntitasException("Could not set PlayerSkillAttackShowNotice!\n" + this + " already has an entity with PlayerSkillAttackShowNoticeComponent!",
+                "You should check if the context already has a playerSkillAttackShowNoticeEntity before setting it or use context.ReplacePlayerSkillAttackShowNotice().");
+        }
+        var entity = CreateEntity();
+        entity.AddPlayerSkillAttackShowNotice(newPlayerID, newSkillID);
+        return entity;
+    }
+
+    public void ReplacePlayerSkillAttackShowNotice(long newPlayerID, int newSkillID) {
+        var entity = playerSkillAttackShowNoticeEntity;
+        if (entity == null) {
+            entity = SetPlayerSkillAttackShowNotice(newPlayerID, newSkillID);
+        } else {
+            entity.ReplacePlayerSkillAttackShowNotice(newPlayerID, newSkillID);
+        }
+    }
+
+    public void RemovePlayerSkillAttackShowNotice() {
+        playerSkillAttackShowNoticeEntity.Destroy();
+    }
+
+    public LogicEntity playerSkillDefenceShowNoticeEntity { get { return GetGroup(LogicMatcher.PlayerSkillDefenceShowNotice).GetSingleEntity(); } }
+    public global::SLGBattle.PlayerSkillDefenceShowNoticeComponent playerSkillDefenceShowNotice { get { return playerSkillDefenceShowNoticeEntity.playerSkillDefenceShowNotice; } }
+    public bool hasPlayerSkillDefenceShowNotice { get { return playerSkillDefenceShowNoticeEntity != null; } }
+
+    public LogicEntity SetPlayerSkillDefenceShowNotice(long newPlayerID, int newSkillID) {
+        if (hasPlayerSkillDefenceShowNotice) {
+            throw new Entitas.EntitasException("Could not set PlayerSkillDefenceShowNotice!\n" + this + " already has an entity with PlayerSkillDefenceShowNoticeComponent!",
+                "You should check if the context already has a playerSkillDefenceShowNoticeEntity before setting it or use context.ReplacePlayerSkillDefenceShowNotice().");
+        }
+        var entity = CreateEntity();
+        entity.AddPlayerSkillDefenceShowNotice(newPlayerID, newSkillID);
+        return entity;
+    }
+
+    public void ReplacePlayerSkillDefenceShowNotice(long newPlayerID, int newSkillID) {
+        var entity = playerSkillDefenceShowNoticeEntity;
+        if (entity == null) {
+            entity = SetPlayerSkillDefenceShowNotice(newPlayerID, newSkillID);
+        } else {
+            entity.ReplacePlayerSkillDefenceShowNotice(newPlayerID, newSkillID);
+        }
+    }
+
+    public void RemovePlayerSkillDefenceShowNotice() {
+        playerSkillDefenceShowNoticeEntity.Destroy();
+    }
+
+    public LogicEntity playerSkillExhibitionEntity { get { return GetGroup(LogicMatcher.PlayerSkillExhibition).GetSingleEntity(); } }
+    public global::SLGBattle.PlayerSkillExhibitionComponent playerSkillExhibition { get { return playerSkillExhibitionEntity.playerSkillExhibition; } }
+    public bool hasPlayerSkillExhibition { get { return playerSkillExhibitionEntity != null; } }
+
+    public LogicEntity SetPlayerSkillExhibition(Dictionary<int, List<uint>> newSkillExhibition) {
+        if (hasPlayerSkillExhibition) {
+            throw new Entitas.EntitasException("Could not set PlayerSkillExhibition!\n" + this + " already has an entity with PlayerSkillExhibitionComponent!",
+                "You should check if the context already has a playerSkillExhibitionEntity before setting it or use context.ReplacePlayerSkillExhibition().");
+        }
+        var entity = CreateEntity();
+        entity.AddPlayerSkillExhibition(newSkillExhibition);
+        return entity;
+    }
+
+    public void ReplacePlayerSkillExhibition(Dictionary<int, List<uint>> newSkillExhibition) {
+        var entity = playerSkillExhibitionEntity;
+        if (entity == null) {
+            entity = SetPlayerSkillExhibition(newSkillExhibition);
+        } else {
+            entity.ReplacePlayerSkillExhibition(newSkillExhibition);
+        }
+    }
+
+    public void RemovePlayerSkillExhibition() {
+        playerSkillExhibitionEntity.Destroy();
+    }
+
+    public LogicEntity playerSkillMessageEntity { get { return GetGroup(LogicMatcher.PlayerSkillMessage).GetSingleEntity(); } }
+    public global::SLGBattle.PlayerSkillMessageComponent playerSkillMessage { get { return playerSkillMessageEntity.playerSkillMessage; } }
+    public bool hasPlayerSkillMessage { get { return playerSkillMessageEntity != null; } }
+
+    public LogicEntity SetPlayerSkillMessage(global::SLGBattle.PlayerBaseInfo newAttacker, global::SLGBattle.PlayerBaseInfo newDefender) {
+        if (hasPlayerSkillMessage) {
+            throw new Entitas.EntitasException("Could not set PlayerSkillMessage!\n" + this + " already has an entity with PlayerSkillMessageComponent!",
+                "You should check if the context already has a playerSkillMessageEntity before setting it or use context.ReplacePlayerSkillMessage().");
+        }
+        var entity = CreateEntity();
+        entity.AddPlayerSkillMessage(newAttacker, newDefender);
+        return entity;
+    }
+
+    public void ReplacePlayerSkillMessage(global::SLGBattle.PlayerBaseInfo newAttacker, global::SLGBattle.PlayerBaseInfo newDefender) {
+        var entity = playerSkillMessageEntity;
+        if (entity == null) {
+            entity = SetPlayerSkillMessage(newAttacker, newDefender);
+        } else {
+            entity.ReplacePlayerSkillMessage(newAttacker, newDefender);
+        }
+    }
+
+    public void RemovePlayerSkillMessage() {
+        playerSkillMessageEntity.Destroy();
+    }
+
+    public LogicEntity playerSkillStateEntity { get { return GetGroup(LogicMatcher.PlayerSkillState).GetSingleEntity(); } }
+    public global::SLGBattle.PlayerSkillStateComponent playerSkillState { get { return playerSkillStateEntity.playerSkillState; } }
+    public bool hasPlayerSkillState { get { return playerSkillStateEntity != null; } }
+
+    public LogicEntity SetPlayerSkillState(global::SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+        if (hasPlayerSkillState) {
+            throw new Entitas.EntitasException("Could not set PlayerSkillState!\n" + this + " already has an entity with PlayerSkillStateComponent!",
+                "You should check if the context already has a playerSkillStateEntity before setting it or use context.ReplacePlayerSkillState().");
+        }
+        var entity = CreateEntity();
+        entity.AddPlayerSkillState(newPlayerSkillStatus, newSkillID);
+        return entity;
+    }
+
+    public void ReplacePlayerSkillState(global::SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+        var entity = playerSkillStateEntity;
+        if (entity == null) {
+            entity = SetPlayerSkillState(newPlayerSkillStatus, newSkillID);
+        } else {
+            entity.ReplacePlayerSkillState(newPlayerSkillStatus, newSkillID);
+        }
+    }
+
+    public void RemovePlayerSkillState() {
+        playerSkillStateEntity.Destroy();
+    }
+
+    public LogicEntity prepareStateEntity { get { return GetGroup(LogicMatcher.PrepareState).GetSingleEntity(); } }
+    public global::SLGBattle.PrepareStateComponent prepareState { get { return prepareStateEntity.prepareState; } }
+    public bool hasPrepareState { get { return prepareStateEntity != null; } }
+
+    public LogicEntity SetPrepareState(global::SLGBattle.PrepareState newPrepare) {
+        if (hasPrepareState) {
+            throw new Entitas.EntitasException("Could not set PrepareState!\n" + this + " already has an entity with PrepareStateComponent!",
+                "You should check if the context already has a prepareStateEntity before setting it or use context.ReplacePrepareState().");
+        }
+        var entity = CreateEntity();
+        entity.AddPrepareState(newPrepare);
+        return entity;
+    }
+
+    public void ReplacePrepareState(global::SLGBattle.PrepareState newPrepare) {
+        var entity = prepareStateEntity;
+        if (entity == null) {
+            entity = SetPrepareState(newPrepare);
+        } else {
+            entity.ReplacePrepareState(newPrepare);
+        }
+    }
+
+    public void RemovePrepareState() {
+        prepareStateEntity.Destroy();
+    }
+
     public LogicEntity skillDamageAllInfoEntity { get { return GetGroup(LogicMatcher.SkillDamageAllInfo).GetSingleEntity(); } }
     public global::SLGBattle.SkillDamageAllInfoComponent skillDamageAllInfo { get { return skillDamageAllInfoEntity.skillDamageAllInfo; } }
     public bool hasSkillDamageAllInfo { get { return skillDamageAllInfoEntity != null; } }
 
-    public LogicEntity SetSkillDamageAllInfo(Dictionary<uint, SkillDamageInfo> newDicSkillDamageAllInfo) {
+    public LogicEntity SetSkillDamageAllInfo(Dictionary<uint, global::SLGBattle.SkillDamageInfo> newDicSkillDamageAllInfo) {
         if (hasSkillDamageAllInfo) {
             throw new Entitas.EntitasException("Could not set SkillDamageAllInfo!\n" + this + " already has an entity with SkillDamageAllInfoComponent!",
                 "You should check if the context already has a skillDamageAllInfoEntity before setting it or use context.ReplaceSkillDamageAllInfo().");
@@ -227,7 +901,7 @@ public sealed partial class LogicContext : Entitas.Context<LogicEntity> {
         return entity;
     }
 
-    public void ReplaceSkillDamageAllInfo(Dictionary<uint, SkillDamageInfo> newDicSkillDamageAllInfo) {
+    public void ReplaceSkillDamageAllInfo(Dictionary<uint, global::SLGBattle.SkillDamageInfo> newDicSkillDamageAllInfo) {
         var entity = skillDamageAllInfoEntity;
         if (entity == null) {
             entity = SetSkillDamageAllInfo(newDicSkillDamageAllInfo);
@@ -238,6 +912,33 @@ public sealed partial class LogicContext : Entitas.Context<LogicEntity> {
 
     public void RemoveSkillDamageAllInfo() {
         skillDamageAllInfoEntity.Destroy();
+    }
+
+    public LogicEntity skillReleaseSwitchEntity { get { return GetGroup(LogicMatcher.SkillReleaseSwitch).GetSingleEntity(); } }
+    public global::SLGBattle.SkillReleaseSwitchComponent skillReleaseSwitch { get { return skillReleaseSwitchEntity.skillReleaseSwitch; } }
+    public bool hasSkillReleaseSwitch { get { return skillReleaseSwitchEntity != null; } }
+
+    public LogicEntity SetSkillReleaseSwitch(bool newIsCanCastSkill) {
+        if (hasSkillReleaseSwitch) {
+            throw new Entitas.EntitasException("Could not set SkillReleaseSwitch!\n" + this + " already has an entity with SkillReleaseSwitchComponent!",
+                "You should check if the context already has a skillReleaseSwitchEntity before setting it or use context.ReplaceSkillReleaseSwitch().");
+        }
+        var entity = CreateEntity();
+        entity.AddSkillReleaseSwitch(newIsCanCastSkill);
+        return entity;
+    }
+
+    public void ReplaceSkillReleaseSwitch(bool newIsCanCastSkill) {
+        var entity = skillReleaseSwitchEntity;
+        if (entity == null) {
+            entity = SetSkillReleaseSwitch(newIsCanCastSkill);
+        } else {
+            entity.ReplaceSkillReleaseSwitch(newIsCanCastSkill);
+        }
+    }
+
+    public void RemoveSkillReleaseSwitch() {
+        skillReleaseSwitchEntity.Destroy();
     }
 
     public LogicEntity soundManageEntity { get { return GetGroup(LogicMatcher.SoundManage).GetSingleEntity(); } }
@@ -292,6 +993,33 @@ public sealed partial class LogicContext : Entitas.Context<LogicEntity> {
 
     public void RemoveTime() {
         timeEntity.Destroy();
+    }
+
+    public LogicEntity victoryPosEntity { get { return GetGroup(LogicMatcher.VictoryPos).GetSingleEntity(); } }
+    public global::SLGBattle.VictoryPosComponent victoryPos { get { return victoryPosEntity.victoryPos; } }
+    public bool hasVictoryPos { get { return victoryPosEntity != null; } }
+
+    public LogicEntity SetVictoryPos(TSVector newVictoryPos) {
+        if (hasVictoryPos) {
+            throw new Entitas.EntitasException("Could not set VictoryPos!\n" + this + " already has an entity with VictoryPosComponent!",
+                "You should check if the context already has a victoryPosEntity before setting it or use context.ReplaceVictoryPos().");
+        }
+        var entity = CreateEntity();
+        entity.AddVictoryPos(newVictoryPos);
+        return entity;
+    }
+
+    public void ReplaceVictoryPos(TSVector newVictoryPos) {
+        var entity = victoryPosEntity;
+        if (entity == null) {
+            entity = SetVictoryPos(newVictoryPos);
+        } else {
+            entity.ReplaceVictoryPos(newVictoryPos);
+        }
+    }
+
+    public void RemoveVictoryPos() {
+        victoryPosEntity.Destroy();
     }
 }
 
@@ -381,6 +1109,195 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.ActorSpListener);
     }
 
+    public global::ActorStateListenerComponent actorStateListener { get { return (global::ActorStateListenerComponent)GetComponent(LogicComponentsLookup.ActorStateListener); } }
+    public bool hasActorStateListener { get { return HasComponent(LogicComponentsLookup.ActorStateListener); } }
+
+    public void AddActorStateListener(System.Collections.Generic.List<IActorStateListener> newValue) {
+        var index = LogicComponentsLookup.ActorStateListener;
+        var component = (global::ActorStateListenerComponent)CreateComponent(index, typeof(global::ActorStateListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceActorStateListener(System.Collections.Generic.List<IActorStateListener> newValue) {
+        var index = LogicComponentsLookup.ActorStateListener;
+        var component = (global::ActorStateListenerComponent)CreateComponent(index, typeof(global::ActorStateListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveActorStateListener() {
+        RemoveComponent(LogicComponentsLookup.ActorStateListener);
+    }
+
+    public global::AddHeroStatusListenerComponent addHeroStatusListener { get { return (global::AddHeroStatusListenerComponent)GetComponent(LogicComponentsLookup.AddHeroStatusListener); } }
+    public bool hasAddHeroStatusListener { get { return HasComponent(LogicComponentsLookup.AddHeroStatusListener); } }
+
+    public void AddAddHeroStatusListener(System.Collections.Generic.List<IAddHeroStatusListener> newValue) {
+        var index = LogicComponentsLookup.AddHeroStatusListener;
+        var component = (global::AddHeroStatusListenerComponent)CreateComponent(index, typeof(global::AddHeroStatusListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAddHeroStatusListener(System.Collections.Generic.List<IAddHeroStatusListener> newValue) {
+        var index = LogicComponentsLookup.AddHeroStatusListener;
+        var component = (global::AddHeroStatusListenerComponent)CreateComponent(index, typeof(global::AddHeroStatusListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAddHeroStatusListener() {
+        RemoveComponent(LogicComponentsLookup.AddHeroStatusListener);
+    }
+
+    public global::AngerSkillChgListenerComponent angerSkillChgListener { get { return (global::AngerSkillChgListenerComponent)GetComponent(LogicComponentsLookup.AngerSkillChgListener); } }
+    public bool hasAngerSkillChgListener { get { return HasComponent(LogicComponentsLookup.AngerSkillChgListener); } }
+
+    public void AddAngerSkillChgListener(System.Collections.Generic.List<IAngerSkillChgListener> newValue) {
+        var index = LogicComponentsLookup.AngerSkillChgListener;
+        var component = (global::AngerSkillChgListenerComponent)CreateComponent(index, typeof(global::AngerSkillChgListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAngerSkillChgListener(System.Collections.Generic.List<IAngerSkillChgListener> newValue) {
+        var index = LogicComponentsLookup.AngerSkillChgListener;
+        var component = (global::AngerSkillChgListenerComponent)CreateComponent(index, typeof(global::AngerSkillChgListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAngerSkillChgListener() {
+        RemoveComponent(LogicComponentsLookup.AngerSkillChgListener);
+    }
+
+    public global::AttackerGSSwitchListenerComponent attackerGSSwitchListener { get { return (global::AttackerGSSwitchListenerComponent)GetComponent(LogicComponentsLookup.AttackerGSSwitchListener); } }
+    public bool hasAttackerGSSwitchListener { get { return HasComponent(LogicComponentsLookup.AttackerGSSwitchListener); } }
+
+    public void AddAttackerGSSwitchListener(System.Collections.Generic.List<IAttackerGSSwitchListener> newValue) {
+        var index = LogicComponentsLookup.AttackerGSSwitchListener;
+        var component = (global::AttackerGSSwitchListenerComponent)CreateComponent(index, typeof(global::AttackerGSSwitchListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAttackerGSSwitchListener(System.Collections.Generic.List<IAttackerGSSwitchListener> newValue) {
+        var index = LogicComponentsLookup.AttackerGSSwitchListener;
+        var component = (global::AttackerGSSwitchListenerComponent)CreateComponent(index, typeof(global::AttackerGSSwitchListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAttackerGSSwitchListener() {
+        RemoveComponent(LogicComponentsLookup.AttackerGSSwitchListener);
+    }
+
+    public global::BattleGroundStateListenerComponent battleGroundStateListener { get { return (global::BattleGroundStateListenerComponent)GetComponent(LogicComponentsLookup.BattleGroundStateListener); } }
+    public bool hasBattleGroundStateListener { get { return HasComponent(LogicComponentsLookup.BattleGroundStateListener); } }
+
+    public void AddBattleGroundStateListener(System.Collections.Generic.List<IBattleGroundStateListener> newValue) {
+        var index = LogicComponentsLookup.BattleGroundStateListener;
+        var component = (global::BattleGroundStateListenerComponent)CreateComponent(index, typeof(global::BattleGroundStateListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBattleGroundStateListener(System.Collections.Generic.List<IBattleGroundStateListener> newValue) {
+        var index = LogicComponentsLookup.BattleGroundStateListener;
+        var component = (global::BattleGroundStateListenerComponent)CreateComponent(index, typeof(global::BattleGroundStateListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBattleGroundStateListener() {
+        RemoveComponent(LogicComponentsLookup.BattleGroundStateListener);
+    }
+
+    public global::BattleProcesListenerComponent battleProcesListener { get { return (global::BattleProcesListenerComponent)GetComponent(LogicComponentsLookup.BattleProcesListener); } }
+    public bool hasBattleProcesListener { get { return HasComponent(LogicComponentsLookup.BattleProcesListener); } }
+
+    public void AddBattleProcesListener(System.Collections.Generic.List<IBattleProcesListener> newValue) {
+        var index = LogicComponentsLookup.BattleProcesListener;
+        var component = (global::BattleProcesListenerComponent)CreateComponent(index, typeof(global::BattleProcesListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBattleProcesListener(System.Collections.Generic.List<IBattleProcesListener> newValue) {
+        var index = LogicComponentsLookup.BattleProcesListener;
+        var component = (global::BattleProcesListenerComponent)CreateComponent(index, typeof(global::BattleProcesListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBattleProcesListener() {
+        RemoveComponent(LogicComponentsLookup.BattleProcesListener);
+    }
+
+    public global::BattleStateListenerComponent battleStateListener { get { return (global::BattleStateListenerComponent)GetComponent(LogicComponentsLookup.BattleStateListener); } }
+    public bool hasBattleStateListener { get { return HasComponent(LogicComponentsLookup.BattleStateListener); } }
+
+    public void AddBattleStateListener(System.Collections.Generic.List<IBattleStateListener> newValue) {
+        var index = LogicComponentsLookup.BattleStateListener;
+        var component = (global::BattleStateListenerComponent)CreateComponent(index, typeof(global::BattleStateListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBattleStateListener(System.Collections.Generic.List<IBattleStateListener> newValue) {
+        var index = LogicComponentsLookup.BattleStateListener;
+        var component = (global::BattleStateListenerComponent)CreateComponent(index, typeof(global::BattleStateListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBattleStateListener() {
+        RemoveComponent(LogicComponentsLookup.BattleStateListener);
+    }
+
+    public global::BuffAddNoticeListenerComponent buffAddNoticeListener { get { return (global::BuffAddNoticeListenerComponent)GetComponent(LogicComponentsLookup.BuffAddNoticeListener); } }
+    public bool hasBuffAddNoticeListener { get { return HasComponent(LogicComponentsLookup.BuffAddNoticeListener); } }
+
+    public void AddBuffAddNoticeListener(System.Collections.Generic.List<IBuffAddNoticeListener> newValue) {
+        var index = LogicComponentsLookup.BuffAddNoticeListener;
+        var component = (global::BuffAddNoticeListenerComponent)CreateComponent(index, typeof(global::BuffAddNoticeListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBuffAddNoticeListener(System.Collections.Generic.List<IBuffAddNoticeListener> newValue) {
+        var index = LogicComponentsLookup.BuffAddNoticeListener;
+        var component = (global::BuffAddNoticeListenerComponent)CreateComponent(index, typeof(global::BuffAddNoticeListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBuffAddNoticeListener() {
+        RemoveComponent(LogicComponentsLookup.BuffAddNoticeListener);
+    }
+
+    public global::BuffDisappearNoticeListenerComponent buffDisappearNoticeListener { get { return (global::BuffDisappearNoticeListenerComponent)GetComponent(LogicComponentsLookup.BuffDisappearNoticeListener); } }
+    public bool hasBuffDisappearNoticeListener { get { return HasComponent(LogicComponentsLookup.BuffDisappearNoticeListener); } }
+
+    public void AddBuffDisappearNoticeListener(System.Collections.Generic.List<IBuffDisappearNoticeListener> newValue) {
+        var index = LogicComponentsLookup.BuffDisappearNoticeListener;
+        var component = (global::BuffDisappearNoticeListenerComponent)CreateComponent(index, typeof(global::BuffDisappearNoticeListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBuffDisappearNoticeListener(System.Collections.Generic.List<IBuffDisappearNoticeListener> newValue) {
+        var index = LogicComponentsLookup.BuffDisappearNoticeListener;
+        var component = (global::BuffDisappearNoticeListenerComponent)CreateComponent(index, typeof(global::BuffDisappearNoticeListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBuffDisappearNoticeListener() {
+        RemoveComponent(LogicComponentsLookup.BuffDisappearNoticeListener);
+    }
+
     public global::CityWallRemovedListenerComponent cityWallRemovedListener { get { return (global::CityWallRemovedListenerComponent)GetComponent(LogicComponentsLookup.CityWallRemovedListener); } }
     public bool hasCityWallRemovedListener { get { return HasComponent(LogicComponentsLookup.CityWallRemovedListener); } }
 
@@ -400,6 +1317,111 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveCityWallRemovedListener() {
         RemoveComponent(LogicComponentsLookup.CityWallRemovedListener);
+    }
+
+    public global::DefenderGSSwitchListenerComponent defenderGSSwitchListener { get { return (global::DefenderGSSwitchListenerComponent)GetComponent(LogicComponentsLookup.DefenderGSSwitchListener); } }
+    public bool hasDefenderGSSwitchListener { get { return HasComponent(LogicComponentsLookup.DefenderGSSwitchListener); } }
+
+    public void AddDefenderGSSwitchListener(System.Collections.Generic.List<IDefenderGSSwitchListener> newValue) {
+        var index = LogicComponentsLookup.DefenderGSSwitchListener;
+        var component = (global::DefenderGSSwitchListenerComponent)CreateComponent(index, typeof(global::DefenderGSSwitchListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDefenderGSSwitchListener(System.Collections.Generic.List<IDefenderGSSwitchListener> newValue) {
+        var index = LogicComponentsLookup.DefenderGSSwitchListener;
+        var component = (global::DefenderGSSwitchListenerComponent)CreateComponent(index, typeof(global::DefenderGSSwitchListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDefenderGSSwitchListener() {
+        RemoveComponent(LogicComponentsLookup.DefenderGSSwitchListener);
+    }
+
+    public global::DirectionListenerComponent directionListener { get { return (global::DirectionListenerComponent)GetComponent(LogicComponentsLookup.DirectionListener); } }
+    public bool hasDirectionListener { get { return HasComponent(LogicComponentsLookup.DirectionListener); } }
+
+    public void AddDirectionListener(System.Collections.Generic.List<IDirectionListener> newValue) {
+        var index = LogicComponentsLookup.DirectionListener;
+        var component = (global::DirectionListenerComponent)CreateComponent(index, typeof(global::DirectionListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDirectionListener(System.Collections.Generic.List<IDirectionListener> newValue) {
+        var index = LogicComponentsLookup.DirectionListener;
+        var component = (global::DirectionListenerComponent)CreateComponent(index, typeof(global::DirectionListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDirectionListener() {
+        RemoveComponent(LogicComponentsLookup.DirectionListener);
+    }
+
+    public global::DodgeNoticeListenerComponent dodgeNoticeListener { get { return (global::DodgeNoticeListenerComponent)GetComponent(LogicComponentsLookup.DodgeNoticeListener); } }
+    public bool hasDodgeNoticeListener { get { return HasComponent(LogicComponentsLookup.DodgeNoticeListener); } }
+
+    public void AddDodgeNoticeListener(System.Collections.Generic.List<IDodgeNoticeListener> newValue) {
+        var index = LogicComponentsLookup.DodgeNoticeListener;
+        var component = (global::DodgeNoticeListenerComponent)CreateComponent(index, typeof(global::DodgeNoticeListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDodgeNoticeListener(System.Collections.Generic.List<IDodgeNoticeListener> newValue) {
+        var index = LogicComponentsLookup.DodgeNoticeListener;
+        var component = (global::DodgeNoticeListenerComponent)CreateComponent(index, typeof(global::DodgeNoticeListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDodgeNoticeListener() {
+        RemoveComponent(LogicComponentsLookup.DodgeNoticeListener);
+    }
+
+    public global::DotChgListenerComponent dotChgListener { get { return (global::DotChgListenerComponent)GetComponent(LogicComponentsLookup.DotChgListener); } }
+    public bool hasDotChgListener { get { return HasComponent(LogicComponentsLookup.DotChgListener); } }
+
+    public void AddDotChgListener(System.Collections.Generic.List<IDotChgListener> newValue) {
+        var index = LogicComponentsLookup.DotChgListener;
+        var component = (global::DotChgListenerComponent)CreateComponent(index, typeof(global::DotChgListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDotChgListener(System.Collections.Generic.List<IDotChgListener> newValue) {
+        var index = LogicComponentsLookup.DotChgListener;
+        var component = (global::DotChgListenerComponent)CreateComponent(index, typeof(global::DotChgListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDotChgListener() {
+        RemoveComponent(LogicComponentsLookup.DotChgListener);
+    }
+
+    public global::EnemySkillStateListenerComponent enemySkillStateListener { get { return (global::EnemySkillStateListenerComponent)GetComponent(LogicComponentsLookup.EnemySkillStateListener); } }
+    public bool hasEnemySkillStateListener { get { return HasComponent(LogicComponentsLookup.EnemySkillStateListener); } }
+
+    public void AddEnemySkillStateListener(System.Collections.Generic.List<IEnemySkillStateListener> newValue) {
+        var index = LogicComponentsLookup.EnemySkillStateListener;
+        var component = (global::EnemySkillStateListenerComponent)CreateComponent(index, typeof(global::EnemySkillStateListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceEnemySkillStateListener(System.Collections.Generic.List<IEnemySkillStateListener> newValue) {
+        var index = LogicComponentsLookup.EnemySkillStateListener;
+        var component = (global::EnemySkillStateListenerComponent)CreateComponent(index, typeof(global::EnemySkillStateListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveEnemySkillStateListener() {
+        RemoveComponent(LogicComponentsLookup.EnemySkillStateListener);
     }
 
     public global::HealListenerComponent healListener { get { return (global::HealListenerComponent)GetComponent(LogicComponentsLookup.HealListener); } }
@@ -423,6 +1445,48 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.HealListener);
     }
 
+    public global::HeroSkillStateListenerComponent heroSkillStateListener { get { return (global::HeroSkillStateListenerComponent)GetComponent(LogicComponentsLookup.HeroSkillStateListener); } }
+    public bool hasHeroSkillStateListener { get { return HasComponent(LogicComponentsLookup.HeroSkillStateListener); } }
+
+    public void AddHeroSkillStateListener(System.Collections.Generic.List<IHeroSkillStateListener> newValue) {
+        var index = LogicComponentsLookup.HeroSkillStateListener;
+        var component = (global::HeroSkillStateListenerComponent)CreateComponent(index, typeof(global::HeroSkillStateListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceHeroSkillStateListener(System.Collections.Generic.List<IHeroSkillStateListener> newValue) {
+        var index = LogicComponentsLookup.HeroSkillStateListener;
+        var component = (global::HeroSkillStateListenerComponent)CreateComponent(index, typeof(global::HeroSkillStateListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveHeroSkillStateListener() {
+        RemoveComponent(LogicComponentsLookup.HeroSkillStateListener);
+    }
+
+    public global::ImmuneNoticeListenerComponent immuneNoticeListener { get { return (global::ImmuneNoticeListenerComponent)GetComponent(LogicComponentsLookup.ImmuneNoticeListener); } }
+    public bool hasImmuneNoticeListener { get { return HasComponent(LogicComponentsLookup.ImmuneNoticeListener); } }
+
+    public void AddImmuneNoticeListener(System.Collections.Generic.List<IImmuneNoticeListener> newValue) {
+        var index = LogicComponentsLookup.ImmuneNoticeListener;
+        var component = (global::ImmuneNoticeListenerComponent)CreateComponent(index, typeof(global::ImmuneNoticeListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceImmuneNoticeListener(System.Collections.Generic.List<IImmuneNoticeListener> newValue) {
+        var index = LogicComponentsLookup.ImmuneNoticeListener;
+        var component = (global::ImmuneNoticeListenerComponent)CreateComponent(index, typeof(global::ImmuneNoticeListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveImmuneNoticeListener() {
+        RemoveComponent(LogicComponentsLookup.ImmuneNoticeListener);
+    }
+
     public global::InformationListenerComponent informationListener { get { return (global::InformationListenerComponent)GetComponent(LogicComponentsLookup.InformationListener); } }
     public bool hasInformationListener { get { return HasComponent(LogicComponentsLookup.InformationListener); } }
 
@@ -444,6 +1508,111 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.InformationListener);
     }
 
+    public global::MoveCompleteListenerComponent moveCompleteListener { get { return (global::MoveCompleteListenerComponent)GetComponent(LogicComponentsLookup.MoveCompleteListener); } }
+    public bool hasMoveCompleteListener { get { return HasComponent(LogicComponentsLookup.MoveCompleteListener); } }
+
+    public void AddMoveCompleteListener(System.Collections.Generic.List<IMoveCompleteListener> newValue) {
+        var index = LogicComponentsLookup.MoveCompleteListener;
+        var component = (global::MoveCompleteListenerComponent)CreateComponent(index, typeof(global::MoveCompleteListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceMoveCompleteListener(System.Collections.Generic.List<IMoveCompleteListener> newValue) {
+        var index = LogicComponentsLookup.MoveCompleteListener;
+        var component = (global::MoveCompleteListenerComponent)CreateComponent(index, typeof(global::MoveCompleteListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveMoveCompleteListener() {
+        RemoveComponent(LogicComponentsLookup.MoveCompleteListener);
+    }
+
+    public global::PlayerSkillAttackShowNoticeListenerComponent playerSkillAttackShowNoticeListener { get { return (global::PlayerSkillAttackShowNoticeListenerComponent)GetComponent(LogicComponentsLookup.PlayerSkillAttackShowNoticeListener); } }
+    public bool hasPlayerSkillAttackShowNoticeListener { get { return HasComponent(LogicComponentsLookup.PlayerSkillAttackShowNoticeListener); } }
+
+    public void AddPlayerSkillAttackShowNoticeListener(System.Collections.Generic.List<IPlayerSkillAttackShowNoticeListener> newValue) {
+        var index = LogicComponentsLookup.PlayerSkillAttackShowNoticeListener;
+        var component = (global::PlayerSkillAttackShowNoticeListenerComponent)CreateComponent(index, typeof(global::PlayerSkillAttackShowNoticeListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillAttackShowNoticeListener(System.Collections.Generic.List<IPlayerSkillAttackShowNoticeListener> newValue) {
+        var index = LogicComponentsLookup.PlayerSkillAttackShowNoticeListener;
+        var component = (global::PlayerSkillAttackShowNoticeListenerComponent)CreateComponent(index, typeof(global::PlayerSkillAttackShowNoticeListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillAttackShowNoticeListener() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillAttackShowNoticeListener);
+    }
+
+    public global::PlayerSkillDefenceShowNoticeListenerComponent playerSkillDefenceShowNoticeListener { get { return (global::PlayerSkillDefenceShowNoticeListenerComponent)GetComponent(LogicComponentsLookup.PlayerSkillDefenceShowNoticeListener); } }
+    public bool hasPlayerSkillDefenceShowNoticeListener { get { return HasComponent(LogicComponentsLookup.PlayerSkillDefenceShowNoticeListener); } }
+
+    public void AddPlayerSkillDefenceShowNoticeListener(System.Collections.Generic.List<IPlayerSkillDefenceShowNoticeListener> newValue) {
+        var index = LogicComponentsLookup.PlayerSkillDefenceShowNoticeListener;
+        var component = (global::PlayerSkillDefenceShowNoticeListenerComponent)CreateComponent(index, typeof(global::PlayerSkillDefenceShowNoticeListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillDefenceShowNoticeListener(System.Collections.Generic.List<IPlayerSkillDefenceShowNoticeListener> newValue) {
+        var index = LogicComponentsLookup.PlayerSkillDefenceShowNoticeListener;
+        var component = (global::PlayerSkillDefenceShowNoticeListenerComponent)CreateComponent(index, typeof(global::PlayerSkillDefenceShowNoticeListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillDefenceShowNoticeListener() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillDefenceShowNoticeListener);
+    }
+
+    public global::PlayerSkillExhibitionListenerComponent playerSkillExhibitionListener { get { return (global::PlayerSkillExhibitionListenerComponent)GetComponent(LogicComponentsLookup.PlayerSkillExhibitionListener); } }
+    public bool hasPlayerSkillExhibitionListener { get { return HasComponent(LogicComponentsLookup.PlayerSkillExhibitionListener); } }
+
+    public void AddPlayerSkillExhibitionListener(System.Collections.Generic.List<IPlayerSkillExhibitionListener> newValue) {
+        var index = LogicComponentsLookup.PlayerSkillExhibitionListener;
+        var component = (global::PlayerSkillExhibitionListenerComponent)CreateComponent(index, typeof(global::PlayerSkillExhibitionListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillExhibitionListener(System.Collections.Generic.List<IPlayerSkillExhibitionListener> newValue) {
+        var index = LogicComponentsLookup.PlayerSkillExhibitionListener;
+        var component = (global::PlayerSkillExhibitionListenerComponent)CreateComponent(index, typeof(global::PlayerSkillExhibitionListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillExhibitionListener() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillExhibitionListener);
+    }
+
+    public global::PlayerSkillStateListenerComponent playerSkillStateListener { get { return (global::PlayerSkillStateListenerComponent)GetComponent(LogicComponentsLookup.PlayerSkillStateListener); } }
+    public bool hasPlayerSkillStateListener { get { return HasComponent(LogicComponentsLookup.PlayerSkillStateListener); } }
+
+    public void AddPlayerSkillStateListener(System.Collections.Generic.List<IPlayerSkillStateListener> newValue) {
+        var index = LogicComponentsLookup.PlayerSkillStateListener;
+        var component = (global::PlayerSkillStateListenerComponent)CreateComponent(index, typeof(global::PlayerSkillStateListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillStateListener(System.Collections.Generic.List<IPlayerSkillStateListener> newValue) {
+        var index = LogicComponentsLookup.PlayerSkillStateListener;
+        var component = (global::PlayerSkillStateListenerComponent)CreateComponent(index, typeof(global::PlayerSkillStateListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillStateListener() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillStateListener);
+    }
+
     public global::PositionListenerComponent positionListener { get { return (global::PositionListenerComponent)GetComponent(LogicComponentsLookup.PositionListener); } }
     public bool hasPositionListener { get { return HasComponent(LogicComponentsLookup.PositionListener); } }
 
@@ -463,6 +1632,90 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemovePositionListener() {
         RemoveComponent(LogicComponentsLookup.PositionListener);
+    }
+
+    public global::PrepareStateListenerComponent prepareStateListener { get { return (global::PrepareStateListenerComponent)GetComponent(LogicComponentsLookup.PrepareStateListener); } }
+    public bool hasPrepareStateListener { get { return HasComponent(LogicComponentsLookup.PrepareStateListener); } }
+
+    public void AddPrepareStateListener(System.Collections.Generic.List<IPrepareStateListener> newValue) {
+        var index = LogicComponentsLookup.PrepareStateListener;
+        var component = (global::PrepareStateListenerComponent)CreateComponent(index, typeof(global::PrepareStateListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePrepareStateListener(System.Collections.Generic.List<IPrepareStateListener> newValue) {
+        var index = LogicComponentsLookup.PrepareStateListener;
+        var component = (global::PrepareStateListenerComponent)CreateComponent(index, typeof(global::PrepareStateListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePrepareStateListener() {
+        RemoveComponent(LogicComponentsLookup.PrepareStateListener);
+    }
+
+    public global::ShieldChgListenerComponent shieldChgListener { get { return (global::ShieldChgListenerComponent)GetComponent(LogicComponentsLookup.ShieldChgListener); } }
+    public bool hasShieldChgListener { get { return HasComponent(LogicComponentsLookup.ShieldChgListener); } }
+
+    public void AddShieldChgListener(System.Collections.Generic.List<IShieldChgListener> newValue) {
+        var index = LogicComponentsLookup.ShieldChgListener;
+        var component = (global::ShieldChgListenerComponent)CreateComponent(index, typeof(global::ShieldChgListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceShieldChgListener(System.Collections.Generic.List<IShieldChgListener> newValue) {
+        var index = LogicComponentsLookup.ShieldChgListener;
+        var component = (global::ShieldChgListenerComponent)CreateComponent(index, typeof(global::ShieldChgListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveShieldChgListener() {
+        RemoveComponent(LogicComponentsLookup.ShieldChgListener);
+    }
+
+    public global::SkillEffectListenerComponent skillEffectListener { get { return (global::SkillEffectListenerComponent)GetComponent(LogicComponentsLookup.SkillEffectListener); } }
+    public bool hasSkillEffectListener { get { return HasComponent(LogicComponentsLookup.SkillEffectListener); } }
+
+    public void AddSkillEffectListener(System.Collections.Generic.List<ISkillEffectListener> newValue) {
+        var index = LogicComponentsLookup.SkillEffectListener;
+        var component = (global::SkillEffectListenerComponent)CreateComponent(index, typeof(global::SkillEffectListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceSkillEffectListener(System.Collections.Generic.List<ISkillEffectListener> newValue) {
+        var index = LogicComponentsLookup.SkillEffectListener;
+        var component = (global::SkillEffectListenerComponent)CreateComponent(index, typeof(global::SkillEffectListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveSkillEffectListener() {
+        RemoveComponent(LogicComponentsLookup.SkillEffectListener);
+    }
+
+    public global::SkillReleaseSwitchListenerComponent skillReleaseSwitchListener { get { return (global::SkillReleaseSwitchListenerComponent)GetComponent(LogicComponentsLookup.SkillReleaseSwitchListener); } }
+    public bool hasSkillReleaseSwitchListener { get { return HasComponent(LogicComponentsLookup.SkillReleaseSwitchListener); } }
+
+    public void AddSkillReleaseSwitchListener(System.Collections.Generic.List<ISkillReleaseSwitchListener> newValue) {
+        var index = LogicComponentsLookup.SkillReleaseSwitchListener;
+        var component = (global::SkillReleaseSwitchListenerComponent)CreateComponent(index, typeof(global::SkillReleaseSwitchListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceSkillReleaseSwitchListener(System.Collections.Generic.List<ISkillReleaseSwitchListener> newValue) {
+        var index = LogicComponentsLookup.SkillReleaseSwitchListener;
+        var component = (global::SkillReleaseSwitchListenerComponent)CreateComponent(index, typeof(global::SkillReleaseSwitchListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveSkillReleaseSwitchListener() {
+        RemoveComponent(LogicComponentsLookup.SkillReleaseSwitchListener);
     }
 
     static readonly global::SLGBattle.ActorDeadComponent actorDeadComponent = new global::SLGBattle.ActorDeadComponent();
@@ -551,6 +1804,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.ActorMark);
     }
 
+    public global::SLGBattle.ActorOnPlaceMarkComponent actorOnPlaceMark { get { return (global::SLGBattle.ActorOnPlaceMarkComponent)GetComponent(LogicComponentsLookup.ActorOnPlaceMark); } }
+    public bool hasActorOnPlaceMark { get { return HasComponent(LogicComponentsLookup.ActorOnPlaceMark); } }
+
+    public void AddActorOnPlaceMark(bool newIsOnPlace) {
+        var index = LogicComponentsLookup.ActorOnPlaceMark;
+        var component = (global::SLGBattle.ActorOnPlaceMarkComponent)CreateComponent(index, typeof(global::SLGBattle.ActorOnPlaceMarkComponent));
+        component.IsOnPlace = newIsOnPlace;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceActorOnPlaceMark(bool newIsOnPlace) {
+        var index = LogicComponentsLookup.ActorOnPlaceMark;
+        var component = (global::SLGBattle.ActorOnPlaceMarkComponent)CreateComponent(index, typeof(global::SLGBattle.ActorOnPlaceMarkComponent));
+        component.IsOnPlace = newIsOnPlace;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveActorOnPlaceMark() {
+        RemoveComponent(LogicComponentsLookup.ActorOnPlaceMark);
+    }
+
     public global::SLGBattle.ActorRangeTypeComponent actorRangeType { get { return (global::SLGBattle.ActorRangeTypeComponent)GetComponent(LogicComponentsLookup.ActorRangeType); } }
     public bool hasActorRangeType { get { return HasComponent(LogicComponentsLookup.ActorRangeType); } }
 
@@ -593,6 +1867,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.ActorSp);
     }
 
+    public global::SLGBattle.ActorStateComponent actorState { get { return (global::SLGBattle.ActorStateComponent)GetComponent(LogicComponentsLookup.ActorState); } }
+    public bool hasActorState { get { return HasComponent(LogicComponentsLookup.ActorState); } }
+
+    public void AddActorState(SLGGame.ESLGActorState newActorState) {
+        var index = LogicComponentsLookup.ActorState;
+        var component = (global::SLGBattle.ActorStateComponent)CreateComponent(index, typeof(global::SLGBattle.ActorStateComponent));
+        component.ActorState = newActorState;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceActorState(SLGGame.ESLGActorState newActorState) {
+        var index = LogicComponentsLookup.ActorState;
+        var component = (global::SLGBattle.ActorStateComponent)CreateComponent(index, typeof(global::SLGBattle.ActorStateComponent));
+        component.ActorState = newActorState;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveActorState() {
+        RemoveComponent(LogicComponentsLookup.ActorState);
+    }
+
     public global::SLGBattle.ActorTypeComponent actorType { get { return (global::SLGBattle.ActorTypeComponent)GetComponent(LogicComponentsLookup.ActorType); } }
     public bool hasActorType { get { return HasComponent(LogicComponentsLookup.ActorType); } }
 
@@ -614,6 +1909,129 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.ActorType);
     }
 
+    public global::SLGBattle.AddHeroStatusComponent addHeroStatus { get { return (global::SLGBattle.AddHeroStatusComponent)GetComponent(LogicComponentsLookup.AddHeroStatus); } }
+    public bool hasAddHeroStatus { get { return HasComponent(LogicComponentsLookup.AddHeroStatus); } }
+
+    public void AddAddHeroStatus(uint newHeroInstanceId, SLGGame.RefData.Buff newBuffInfo) {
+        var index = LogicComponentsLookup.AddHeroStatus;
+        var component = (global::SLGBattle.AddHeroStatusComponent)CreateComponent(index, typeof(global::SLGBattle.AddHeroStatusComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffInfo = newBuffInfo;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAddHeroStatus(uint newHeroInstanceId, SLGGame.RefData.Buff newBuffInfo) {
+        var index = LogicComponentsLookup.AddHeroStatus;
+        var component = (global::SLGBattle.AddHeroStatusComponent)CreateComponent(index, typeof(global::SLGBattle.AddHeroStatusComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffInfo = newBuffInfo;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAddHeroStatus() {
+        RemoveComponent(LogicComponentsLookup.AddHeroStatus);
+    }
+
+    static readonly global::SLGBattle.AiEnableComponent aiEnableComponent = new global::SLGBattle.AiEnableComponent();
+
+    public bool isAiEnable {
+        get { return HasComponent(LogicComponentsLookup.AiEnable); }
+        set {
+            if (value != isAiEnable) {
+                var index = LogicComponentsLookup.AiEnable;
+                if (value) {
+                    var componentPool = GetComponentPool(index);
+                    var component = componentPool.Count > 0
+                            ? componentPool.Pop()
+                            : aiEnableComponent;
+
+                    AddComponent(index, component);
+                } else {
+                    RemoveComponent(index);
+                }
+            }
+        }
+    }
+
+    public global::SLGBattle.AngerSkillChgComponent angerSkillChg { get { return (global::SLGBattle.AngerSkillChgComponent)GetComponent(LogicComponentsLookup.AngerSkillChg); } }
+    public bool hasAngerSkillChg { get { return HasComponent(LogicComponentsLookup.AngerSkillChg); } }
+
+    public void AddAngerSkillChg(uint newHeroInstanceId, FP newAngerVale) {
+        var index = LogicComponentsLookup.AngerSkillChg;
+        var component = (global::SLGBattle.AngerSkillChgComponent)CreateComponent(index, typeof(global::SLGBattle.AngerSkillChgComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.AngerVale = newAngerVale;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAngerSkillChg(uint newHeroInstanceId, FP newAngerVale) {
+        var index = LogicComponentsLookup.AngerSkillChg;
+        var component = (global::SLGBattle.AngerSkillChgComponent)CreateComponent(index, typeof(global::SLGBattle.AngerSkillChgComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.AngerVale = newAngerVale;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAngerSkillChg() {
+        RemoveComponent(LogicComponentsLookup.AngerSkillChg);
+    }
+
+    public global::SLGBattle.AstrologyBulletInstanceComponent astrologyBulletInstance { get { return (global::SLGBattle.AstrologyBulletInstanceComponent)GetComponent(LogicComponentsLookup.AstrologyBulletInstance); } }
+    public bool hasAstrologyBulletInstance { get { return HasComponent(LogicComponentsLookup.AstrologyBulletInstance); } }
+
+    public void AddAstrologyBulletInstance(FP newCreateTime, uint newCasterInstanceId, uint newTargetInstanceId, int newBulletRef, int newSkillRefId, bool newIsCastSkill, TSVector newBeginPos) {
+        var index = LogicComponentsLookup.AstrologyBulletInstance;
+        var component = (global::SLGBattle.AstrologyBulletInstanceComponent)CreateComponent(index, typeof(global::SLGBattle.AstrologyBulletInstanceComponent));
+        component.CreateTime = newCreateTime;
+        component.CasterInstanceId = newCasterInstanceId;
+        component.TargetInstanceId = newTargetInstanceId;
+        component.BulletRef = newBulletRef;
+        component.SkillRefId = newSkillRefId;
+        component.IsCastSkill = newIsCastSkill;
+        component.BeginPos = newBeginPos;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAstrologyBulletInstance(FP newCreateTime, uint newCasterInstanceId, uint newTargetInstanceId, int newBulletRef, int newSkillRefId, bool newIsCastSkill, TSVector newBeginPos) {
+        var index = LogicComponentsLookup.AstrologyBulletInstance;
+        var component = (global::SLGBattle.AstrologyBulletInstanceComponent)CreateComponent(index, typeof(global::SLGBattle.AstrologyBulletInstanceComponent));
+        component.CreateTime = newCreateTime;
+        component.CasterInstanceId = newCasterInstanceId;
+        component.TargetInstanceId = newTargetInstanceId;
+        component.BulletRef = newBulletRef;
+        component.SkillRefId = newSkillRefId;
+        component.IsCastSkill = newIsCastSkill;
+        component.BeginPos = newBeginPos;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAstrologyBulletInstance() {
+        RemoveComponent(LogicComponentsLookup.AstrologyBulletInstance);
+    }
+
+    public global::SLGBattle.AttackerGSSwitchComponent attackerGSSwitch { get { return (global::SLGBattle.AttackerGSSwitchComponent)GetComponent(LogicComponentsLookup.AttackerGSSwitch); } }
+    public bool hasAttackerGSSwitch { get { return HasComponent(LogicComponentsLookup.AttackerGSSwitch); } }
+
+    public void AddAttackerGSSwitch(bool newIsAttackerGSOpen, FP newAttackerOpenTime) {
+        var index = LogicComponentsLookup.AttackerGSSwitch;
+        var component = (global::SLGBattle.AttackerGSSwitchComponent)CreateComponent(index, typeof(global::SLGBattle.AttackerGSSwitchComponent));
+        component.IsAttackerGSOpen = newIsAttackerGSOpen;
+        component.AttackerOpenTime = newAttackerOpenTime;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAttackerGSSwitch(bool newIsAttackerGSOpen, FP newAttackerOpenTime) {
+        var index = LogicComponentsLookup.AttackerGSSwitch;
+        var component = (global::SLGBattle.AttackerGSSwitchComponent)CreateComponent(index, typeof(global::SLGBattle.AttackerGSSwitchComponent));
+        component.IsAttackerGSOpen = newIsAttackerGSOpen;
+        component.AttackerOpenTime = newAttackerOpenTime;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAttackerGSSwitch() {
+        RemoveComponent(LogicComponentsLookup.AttackerGSSwitch);
+    }
+
     public global::SLGBattle.AttacktargetComponent attacktarget { get { return (global::SLGBattle.AttacktargetComponent)GetComponent(LogicComponentsLookup.Attacktarget); } }
     public bool hasAttacktarget { get { return HasComponent(LogicComponentsLookup.Attacktarget); } }
 
@@ -633,6 +2051,197 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveAttacktarget() {
         RemoveComponent(LogicComponentsLookup.Attacktarget);
+    }
+
+    public global::SLGBattle.AutoFightComponent autoFight { get { return (global::SLGBattle.AutoFightComponent)GetComponent(LogicComponentsLookup.AutoFight); } }
+    public bool hasAutoFight { get { return HasComponent(LogicComponentsLookup.AutoFight); } }
+
+    public void AddAutoFight(bool newIsAutoFight) {
+        var index = LogicComponentsLookup.AutoFight;
+        var component = (global::SLGBattle.AutoFightComponent)CreateComponent(index, typeof(global::SLGBattle.AutoFightComponent));
+        component.IsAutoFight = newIsAutoFight;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAutoFight(bool newIsAutoFight) {
+        var index = LogicComponentsLookup.AutoFight;
+        var component = (global::SLGBattle.AutoFightComponent)CreateComponent(index, typeof(global::SLGBattle.AutoFightComponent));
+        component.IsAutoFight = newIsAutoFight;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAutoFight() {
+        RemoveComponent(LogicComponentsLookup.AutoFight);
+    }
+
+    public global::SLGBattle.BattleGroundStateComponent battleGroundState { get { return (global::SLGBattle.BattleGroundStateComponent)GetComponent(LogicComponentsLookup.BattleGroundState); } }
+    public bool hasBattleGroundState { get { return HasComponent(LogicComponentsLookup.BattleGroundState); } }
+
+    public void AddBattleGroundState(int newCurBattleGround) {
+        var index = LogicComponentsLookup.BattleGroundState;
+        var component = (global::SLGBattle.BattleGroundStateComponent)CreateComponent(index, typeof(global::SLGBattle.BattleGroundStateComponent));
+        component.CurBattleGround = newCurBattleGround;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBattleGroundState(int newCurBattleGround) {
+        var index = LogicComponentsLookup.BattleGroundState;
+        var component = (global::SLGBattle.BattleGroundStateComponent)CreateComponent(index, typeof(global::SLGBattle.BattleGroundStateComponent));
+        component.CurBattleGround = newCurBattleGround;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBattleGroundState() {
+        RemoveComponent(LogicComponentsLookup.BattleGroundState);
+    }
+
+    public global::SLGBattle.BattleProcesComponent battleProces { get { return (global::SLGBattle.BattleProcesComponent)GetComponent(LogicComponentsLookup.BattleProces); } }
+    public bool hasBattleProces { get { return HasComponent(LogicComponentsLookup.BattleProces); } }
+
+    public void AddBattleProces(global::SLGBattle.BattleProces newBattleProceType) {
+        var index = LogicComponentsLookup.BattleProces;
+        var component = (global::SLGBattle.BattleProcesComponent)CreateComponent(index, typeof(global::SLGBattle.BattleProcesComponent));
+        component.BattleProceType = newBattleProceType;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBattleProces(global::SLGBattle.BattleProces newBattleProceType) {
+        var index = LogicComponentsLookup.BattleProces;
+        var component = (global::SLGBattle.BattleProcesComponent)CreateComponent(index, typeof(global::SLGBattle.BattleProcesComponent));
+        component.BattleProceType = newBattleProceType;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBattleProces() {
+        RemoveComponent(LogicComponentsLookup.BattleProces);
+    }
+
+    public global::SLGBattle.BattleStateComponent battleState { get { return (global::SLGBattle.BattleStateComponent)GetComponent(LogicComponentsLookup.BattleState); } }
+    public bool hasBattleState { get { return HasComponent(LogicComponentsLookup.BattleState); } }
+
+    public void AddBattleState(global::SLGBattle.BattleState newBattleState, bool newVictory) {
+        var index = LogicComponentsLookup.BattleState;
+        var component = (global::SLGBattle.BattleStateComponent)CreateComponent(index, typeof(global::SLGBattle.BattleStateComponent));
+        component.BattleState = newBattleState;
+        component.Victory = newVictory;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBattleState(global::SLGBattle.BattleState newBattleState, bool newVictory) {
+        var index = LogicComponentsLookup.BattleState;
+        var component = (global::SLGBattle.BattleStateComponent)CreateComponent(index, typeof(global::SLGBattle.BattleStateComponent));
+        component.BattleState = newBattleState;
+        component.Victory = newVictory;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBattleState() {
+        RemoveComponent(LogicComponentsLookup.BattleState);
+    }
+
+    public global::SLGBattle.BuffAddNoticeComponent buffAddNotice { get { return (global::SLGBattle.BuffAddNoticeComponent)GetComponent(LogicComponentsLookup.BuffAddNotice); } }
+    public bool hasBuffAddNotice { get { return HasComponent(LogicComponentsLookup.BuffAddNotice); } }
+
+    public void AddBuffAddNotice(uint newCastInstanceId, uint newInjuredInstanceId, int newSkillID, long newBuffID, Effect newEffectInfo, FP newStartTime, FP newDurationTime, bool newIsCastSkill) {
+        var index = LogicComponentsLookup.BuffAddNotice;
+        var component = (global::SLGBattle.BuffAddNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.BuffAddNoticeComponent));
+        component.CastInstanceId = newCastInstanceId;
+        component.InjuredInstanceId = newInjuredInstanceId;
+        component.SkillID = newSkillID;
+        component.BuffID = newBuffID;
+        component.EffectInfo = newEffectInfo;
+        component.StartTime = newStartTime;
+        component.DurationTime = newDurationTime;
+        component.IsCastSkill = newIsCastSkill;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBuffAddNotice(uint newCastInstanceId, uint newInjuredInstanceId, int newSkillID, long newBuffID, Effect newEffectInfo, FP newStartTime, FP newDurationTime, bool newIsCastSkill) {
+        var index = LogicComponentsLookup.BuffAddNotice;
+        var component = (global::SLGBattle.BuffAddNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.BuffAddNoticeComponent));
+        component.CastInstanceId = newCastInstanceId;
+        component.InjuredInstanceId = newInjuredInstanceId;
+        component.SkillID = newSkillID;
+        component.BuffID = newBuffID;
+        component.EffectInfo = newEffectInfo;
+        component.StartTime = newStartTime;
+        component.DurationTime = newDurationTime;
+        component.IsCastSkill = newIsCastSkill;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBuffAddNotice() {
+        RemoveComponent(LogicComponentsLookup.BuffAddNotice);
+    }
+
+    public global::SLGBattle.BuffDisappearNoticeComponent buffDisappearNotice { get { return (global::SLGBattle.BuffDisappearNoticeComponent)GetComponent(LogicComponentsLookup.BuffDisappearNotice); } }
+    public bool hasBuffDisappearNotice { get { return HasComponent(LogicComponentsLookup.BuffDisappearNotice); } }
+
+    public void AddBuffDisappearNotice(uint newHeroInstanceId, long newBuffID) {
+        var index = LogicComponentsLookup.BuffDisappearNotice;
+        var component = (global::SLGBattle.BuffDisappearNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.BuffDisappearNoticeComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffID = newBuffID;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBuffDisappearNotice(uint newHeroInstanceId, long newBuffID) {
+        var index = LogicComponentsLookup.BuffDisappearNotice;
+        var component = (global::SLGBattle.BuffDisappearNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.BuffDisappearNoticeComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffID = newBuffID;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBuffDisappearNotice() {
+        RemoveComponent(LogicComponentsLookup.BuffDisappearNotice);
+    }
+
+    public global::SLGBattle.BulletInstanceComponent bulletInstance { get { return (global::SLGBattle.BulletInstanceComponent)GetComponent(LogicComponentsLookup.BulletInstance); } }
+    public bool hasBulletInstance { get { return HasComponent(LogicComponentsLookup.BulletInstance); } }
+
+    public void AddBulletInstance(int newInstanceId, SLGGame.RefData.Bullet newBulletRef, int newSkillRefId, FP newBulletRadius, global::SLGBattle.ActorData newCasterActorRef, FP newCasterRadius, uint newCasterInstanceId, global::SLGBattle.ActorData newInjuredActorRef, FP newInjuredRadius, uint newInjuredInstanceId, FP newCreateTime, TSVector newBeginPos, TSVector newEndPos, bool newIsCastSkill) {
+        var index = LogicComponentsLookup.BulletInstance;
+        var component = (global::SLGBattle.BulletInstanceComponent)CreateComponent(index, typeof(global::SLGBattle.BulletInstanceComponent));
+        component.InstanceId = newInstanceId;
+        component.BulletRef = newBulletRef;
+        component.SkillRefId = newSkillRefId;
+        component.BulletRadius = newBulletRadius;
+        component.CasterActorRef = newCasterActorRef;
+        component.CasterRadius = newCasterRadius;
+        component.CasterInstanceId = newCasterInstanceId;
+        component.InjuredActorRef = newInjuredActorRef;
+        component.InjuredRadius = newInjuredRadius;
+        component.InjuredInstanceId = newInjuredInstanceId;
+        component.CreateTime = newCreateTime;
+        component.BeginPos = newBeginPos;
+        component.EndPos = newEndPos;
+        component.IsCastSkill = newIsCastSkill;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBulletInstance(int newInstanceId, SLGGame.RefData.Bullet newBulletRef, int newSkillRefId, FP newBulletRadius, global::SLGBattle.ActorData newCasterActorRef, FP newCasterRadius, uint newCasterInstanceId, global::SLGBattle.ActorData newInjuredActorRef, FP newInjuredRadius, uint newInjuredInstanceId, FP newCreateTime, TSVector newBeginPos, TSVector newEndPos, bool newIsCastSkill) {
+        var index = LogicComponentsLookup.BulletInstance;
+        var component = (global::SLGBattle.BulletInstanceComponent)CreateComponent(index, typeof(global::SLGBattle.BulletInstanceComponent));
+        component.InstanceId = newInstanceId;
+        component.BulletRef = newBulletRef;
+        component.SkillRefId = newSkillRefId;
+        component.BulletRadius = newBulletRadius;
+        component.CasterActorRef = newCasterActorRef;
+        component.CasterRadius = newCasterRadius;
+        component.CasterInstanceId = newCasterInstanceId;
+        component.InjuredActorRef = newInjuredActorRef;
+        component.InjuredRadius = newInjuredRadius;
+        component.InjuredInstanceId = newInjuredInstanceId;
+        component.CreateTime = newCreateTime;
+        component.BeginPos = newBeginPos;
+        component.EndPos = newEndPos;
+        component.IsCastSkill = newIsCastSkill;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBulletInstance() {
+        RemoveComponent(LogicComponentsLookup.BulletInstance);
     }
 
     public global::SLGBattle.CastSkillCommandComponent castSkillCommand { get { return (global::SLGBattle.CastSkillCommandComponent)GetComponent(LogicComponentsLookup.CastSkillCommand); } }
@@ -679,6 +2288,29 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.CityWall);
     }
 
+    public global::SLGBattle.DefenderGSSwitchComponent defenderGSSwitch { get { return (global::SLGBattle.DefenderGSSwitchComponent)GetComponent(LogicComponentsLookup.DefenderGSSwitch); } }
+    public bool hasDefenderGSSwitch { get { return HasComponent(LogicComponentsLookup.DefenderGSSwitch); } }
+
+    public void AddDefenderGSSwitch(bool newIsDefenderGSOpen, FP newDefenderOpenTime) {
+        var index = LogicComponentsLookup.DefenderGSSwitch;
+        var component = (global::SLGBattle.DefenderGSSwitchComponent)CreateComponent(index, typeof(global::SLGBattle.DefenderGSSwitchComponent));
+        component.IsDefenderGSOpen = newIsDefenderGSOpen;
+        component.DefenderOpenTime = newDefenderOpenTime;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDefenderGSSwitch(bool newIsDefenderGSOpen, FP newDefenderOpenTime) {
+        var index = LogicComponentsLookup.DefenderGSSwitch;
+        var component = (global::SLGBattle.DefenderGSSwitchComponent)CreateComponent(index, typeof(global::SLGBattle.DefenderGSSwitchComponent));
+        component.IsDefenderGSOpen = newIsDefenderGSOpen;
+        component.DefenderOpenTime = newDefenderOpenTime;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDefenderGSSwitch() {
+        RemoveComponent(LogicComponentsLookup.DefenderGSSwitch);
+    }
+
     static readonly global::SLGBattle.DestroyCompleteComponent destroyCompleteComponent = new global::SLGBattle.DestroyCompleteComponent();
 
     public bool isDestroyComplete {
@@ -691,6 +2323,150 @@ public sealed partial class LogicEntity : Entitas.Entity {
                     var component = componentPool.Count > 0
                             ? componentPool.Pop()
                             : destroyCompleteComponent;
+
+                    AddComponent(index, component);
+                } else {
+                    RemoveComponent(index);
+                }
+            }
+        }
+    }
+
+    public global::SLGBattle.DirectionComponent direction { get { return (global::SLGBattle.DirectionComponent)GetComponent(LogicComponentsLookup.Direction); } }
+    public bool hasDirection { get { return HasComponent(LogicComponentsLookup.Direction); } }
+
+    public void AddDirection(FP newX, FP newY, FP newZ) {
+        var index = LogicComponentsLookup.Direction;
+        var component = (global::SLGBattle.DirectionComponent)CreateComponent(index, typeof(global::SLGBattle.DirectionComponent));
+        component.x = newX;
+        component.y = newY;
+        component.z = newZ;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDirection(FP newX, FP newY, FP newZ) {
+        var index = LogicComponentsLookup.Direction;
+        var component = (global::SLGBattle.DirectionComponent)CreateComponent(index, typeof(global::SLGBattle.DirectionComponent));
+        component.x = newX;
+        component.y = newY;
+        component.z = newZ;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDirection() {
+        RemoveComponent(LogicComponentsLookup.Direction);
+    }
+
+    public global::SLGBattle.DodgeNoticeComponent dodgeNotice { get { return (global::SLGBattle.DodgeNoticeComponent)GetComponent(LogicComponentsLookup.DodgeNotice); } }
+    public bool hasDodgeNotice { get { return HasComponent(LogicComponentsLookup.DodgeNotice); } }
+
+    public void AddDodgeNotice(uint newAttackerId, uint newDodgersId) {
+        var index = LogicComponentsLookup.DodgeNotice;
+        var component = (global::SLGBattle.DodgeNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.DodgeNoticeComponent));
+        component.AttackerId = newAttackerId;
+        component.DodgersId = newDodgersId;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDodgeNotice(uint newAttackerId, uint newDodgersId) {
+        var index = LogicComponentsLookup.DodgeNotice;
+        var component = (global::SLGBattle.DodgeNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.DodgeNoticeComponent));
+        component.AttackerId = newAttackerId;
+        component.DodgersId = newDodgersId;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDodgeNotice() {
+        RemoveComponent(LogicComponentsLookup.DodgeNotice);
+    }
+
+    public global::SLGBattle.DotChgComponent dotChg { get { return (global::SLGBattle.DotChgComponent)GetComponent(LogicComponentsLookup.DotChg); } }
+    public bool hasDotChg { get { return HasComponent(LogicComponentsLookup.DotChg); } }
+
+    public void AddDotChg(uint newHeroInstanceId, long newSfxID, bool newIsSfxShow) {
+        var index = LogicComponentsLookup.DotChg;
+        var component = (global::SLGBattle.DotChgComponent)CreateComponent(index, typeof(global::SLGBattle.DotChgComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.SfxID = newSfxID;
+        component.IsSfxShow = newIsSfxShow;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDotChg(uint newHeroInstanceId, long newSfxID, bool newIsSfxShow) {
+        var index = LogicComponentsLookup.DotChg;
+        var component = (global::SLGBattle.DotChgComponent)CreateComponent(index, typeof(global::SLGBattle.DotChgComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.SfxID = newSfxID;
+        component.IsSfxShow = newIsSfxShow;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDotChg() {
+        RemoveComponent(LogicComponentsLookup.DotChg);
+    }
+
+    public global::SLGBattle.EnemySkillStateComponent enemySkillState { get { return (global::SLGBattle.EnemySkillStateComponent)GetComponent(LogicComponentsLookup.EnemySkillState); } }
+    public bool hasEnemySkillState { get { return HasComponent(LogicComponentsLookup.EnemySkillState); } }
+
+    public void AddEnemySkillState(global::SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+        var index = LogicComponentsLookup.EnemySkillState;
+        var component = (global::SLGBattle.EnemySkillStateComponent)CreateComponent(index, typeof(global::SLGBattle.EnemySkillStateComponent));
+        component.PlayerSkillStatus = newPlayerSkillStatus;
+        component.SkillID = newSkillID;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceEnemySkillState(global::SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+        var index = LogicComponentsLookup.EnemySkillState;
+        var component = (global::SLGBattle.EnemySkillStateComponent)CreateComponent(index, typeof(global::SLGBattle.EnemySkillStateComponent));
+        component.PlayerSkillStatus = newPlayerSkillStatus;
+        component.SkillID = newSkillID;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveEnemySkillState() {
+        RemoveComponent(LogicComponentsLookup.EnemySkillState);
+    }
+
+    public global::SLGBattle.FightGlobalSkillComponent fightGlobalSkill { get { return (global::SLGBattle.FightGlobalSkillComponent)GetComponent(LogicComponentsLookup.FightGlobalSkill); } }
+    public bool hasFightGlobalSkill { get { return HasComponent(LogicComponentsLookup.FightGlobalSkill); } }
+
+    public void AddFightGlobalSkill(bool newIsAttackerGSkillInRelease, FP newAttackerInReleaseTime, bool newIsDefenderGSkillInRelease, FP newDefenderInReleaseTime) {
+        var index = LogicComponentsLookup.FightGlobalSkill;
+        var component = (global::SLGBattle.FightGlobalSkillComponent)CreateComponent(index, typeof(global::SLGBattle.FightGlobalSkillComponent));
+        component.IsAttackerGSkillInRelease = newIsAttackerGSkillInRelease;
+        component.AttackerInReleaseTime = newAttackerInReleaseTime;
+        component.IsDefenderGSkillInRelease = newIsDefenderGSkillInRelease;
+        component.DefenderInReleaseTime = newDefenderInReleaseTime;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceFightGlobalSkill(bool newIsAttackerGSkillInRelease, FP newAttackerInReleaseTime, bool newIsDefenderGSkillInRelease, FP newDefenderInReleaseTime) {
+        var index = LogicComponentsLookup.FightGlobalSkill;
+        var component = (global::SLGBattle.FightGlobalSkillComponent)CreateComponent(index, typeof(global::SLGBattle.FightGlobalSkillComponent));
+        component.IsAttackerGSkillInRelease = newIsAttackerGSkillInRelease;
+        component.AttackerInReleaseTime = newAttackerInReleaseTime;
+        component.IsDefenderGSkillInRelease = newIsDefenderGSkillInRelease;
+        component.DefenderInReleaseTime = newDefenderInReleaseTime;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveFightGlobalSkill() {
+        RemoveComponent(LogicComponentsLookup.FightGlobalSkill);
+    }
+
+    static readonly global::SLGBattle.FightingComponent fightingComponent = new global::SLGBattle.FightingComponent();
+
+    public bool isFighting {
+        get { return HasComponent(LogicComponentsLookup.Fighting); }
+        set {
+            if (value != isFighting) {
+                var index = LogicComponentsLookup.Fighting;
+                if (value) {
+                    var componentPool = GetComponentPool(index);
+                    var component = componentPool.Count > 0
+                            ? componentPool.Pop()
+                            : fightingComponent;
 
                     AddComponent(index, component);
                 } else {
@@ -747,7 +2523,7 @@ public sealed partial class LogicEntity : Entitas.Entity {
     public global::SLGBattle.HealComponent heal { get { return (global::SLGBattle.HealComponent)GetComponent(LogicComponentsLookup.Heal); } }
     public bool hasHeal { get { return HasComponent(LogicComponentsLookup.Heal); } }
 
-    public void AddHeal(FP newHealValue, int newSkillID, uint newAttackInstanceId, uint newInjuredInstanceId, BRIDAVEXSpecialHurtTipType newHurtTipType, bool newIsCastSkill) {
+    public void AddHeal(FP newHealValue, int newSkillID, uint newAttackInstanceId, uint newInjuredInstanceId, global::SLGBattle.BRIDAVEXSpecialHurtTipType newHurtTipType, bool newIsCastSkill) {
         var index = LogicComponentsLookup.Heal;
         var component = (global::SLGBattle.HealComponent)CreateComponent(index, typeof(global::SLGBattle.HealComponent));
         component.HealValue = newHealValue;
@@ -759,7 +2535,7 @@ public sealed partial class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceHeal(FP newHealValue, int newSkillID, uint newAttackInstanceId, uint newInjuredInstanceId, BRIDAVEXSpecialHurtTipType newHurtTipType, bool newIsCastSkill) {
+    public void ReplaceHeal(FP newHealValue, int newSkillID, uint newAttackInstanceId, uint newInjuredInstanceId, global::SLGBattle.BRIDAVEXSpecialHurtTipType newHurtTipType, bool newIsCastSkill) {
         var index = LogicComponentsLookup.Heal;
         var component = (global::SLGBattle.HealComponent)CreateComponent(index, typeof(global::SLGBattle.HealComponent));
         component.HealValue = newHealValue;
@@ -773,6 +2549,52 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveHeal() {
         RemoveComponent(LogicComponentsLookup.Heal);
+    }
+
+    public global::SLGBattle.HeroSkillComponent heroSkill { get { return (global::SLGBattle.HeroSkillComponent)GetComponent(LogicComponentsLookup.HeroSkill); } }
+    public bool hasHeroSkill { get { return HasComponent(LogicComponentsLookup.HeroSkill); } }
+
+    public void AddHeroSkill(int newSkillID, int newOwerInstanceId) {
+        var index = LogicComponentsLookup.HeroSkill;
+        var component = (global::SLGBattle.HeroSkillComponent)CreateComponent(index, typeof(global::SLGBattle.HeroSkillComponent));
+        component.SkillID = newSkillID;
+        component.OwerInstanceId = newOwerInstanceId;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceHeroSkill(int newSkillID, int newOwerInstanceId) {
+        var index = LogicComponentsLookup.HeroSkill;
+        var component = (global::SLGBattle.HeroSkillComponent)CreateComponent(index, typeof(global::SLGBattle.HeroSkillComponent));
+        component.SkillID = newSkillID;
+        component.OwerInstanceId = newOwerInstanceId;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveHeroSkill() {
+        RemoveComponent(LogicComponentsLookup.HeroSkill);
+    }
+
+    public global::SLGBattle.HeroSkillStateComponent heroSkillState { get { return (global::SLGBattle.HeroSkillStateComponent)GetComponent(LogicComponentsLookup.HeroSkillState); } }
+    public bool hasHeroSkillState { get { return HasComponent(LogicComponentsLookup.HeroSkillState); } }
+
+    public void AddHeroSkillState(global::SLGBattle.HeroSkillState newHeroSkillStatus, uint newHeroInstanceID) {
+        var index = LogicComponentsLookup.HeroSkillState;
+        var component = (global::SLGBattle.HeroSkillStateComponent)CreateComponent(index, typeof(global::SLGBattle.HeroSkillStateComponent));
+        component.HeroSkillStatus = newHeroSkillStatus;
+        component.HeroInstanceID = newHeroInstanceID;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceHeroSkillState(global::SLGBattle.HeroSkillState newHeroSkillStatus, uint newHeroInstanceID) {
+        var index = LogicComponentsLookup.HeroSkillState;
+        var component = (global::SLGBattle.HeroSkillStateComponent)CreateComponent(index, typeof(global::SLGBattle.HeroSkillStateComponent));
+        component.HeroSkillStatus = newHeroSkillStatus;
+        component.HeroInstanceID = newHeroInstanceID;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveHeroSkillState() {
+        RemoveComponent(LogicComponentsLookup.HeroSkillState);
     }
 
     public global::SLGBattle.HPLimitComponent hPLimit { get { return (global::SLGBattle.HPLimitComponent)GetComponent(LogicComponentsLookup.HPLimit); } }
@@ -794,6 +2616,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveHPLimit() {
         RemoveComponent(LogicComponentsLookup.HPLimit);
+    }
+
+    public global::SLGBattle.ImmuneNoticeComponent immuneNotice { get { return (global::SLGBattle.ImmuneNoticeComponent)GetComponent(LogicComponentsLookup.ImmuneNotice); } }
+    public bool hasImmuneNotice { get { return HasComponent(LogicComponentsLookup.ImmuneNotice); } }
+
+    public void AddImmuneNotice(uint newImmunityHeroID) {
+        var index = LogicComponentsLookup.ImmuneNotice;
+        var component = (global::SLGBattle.ImmuneNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.ImmuneNoticeComponent));
+        component.ImmunityHeroID = newImmunityHeroID;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceImmuneNotice(uint newImmunityHeroID) {
+        var index = LogicComponentsLookup.ImmuneNotice;
+        var component = (global::SLGBattle.ImmuneNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.ImmuneNoticeComponent));
+        component.ImmunityHeroID = newImmunityHeroID;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveImmuneNotice() {
+        RemoveComponent(LogicComponentsLookup.ImmuneNotice);
     }
 
     public global::SLGBattle.InformationComponent information { get { return (global::SLGBattle.InformationComponent)GetComponent(LogicComponentsLookup.Information); } }
@@ -821,6 +2664,92 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveInformation() {
         RemoveComponent(LogicComponentsLookup.Information);
+    }
+
+    static readonly global::SLGBattle.LoadActorsComponent loadActorsComponent = new global::SLGBattle.LoadActorsComponent();
+
+    public bool isLoadActors {
+        get { return HasComponent(LogicComponentsLookup.LoadActors); }
+        set {
+            if (value != isLoadActors) {
+                var index = LogicComponentsLookup.LoadActors;
+                if (value) {
+                    var componentPool = GetComponentPool(index);
+                    var component = componentPool.Count > 0
+                            ? componentPool.Pop()
+                            : loadActorsComponent;
+
+                    AddComponent(index, component);
+                } else {
+                    RemoveComponent(index);
+                }
+            }
+        }
+    }
+
+    public global::SLGBattle.LoadingComponent loading { get { return (global::SLGBattle.LoadingComponent)GetComponent(LogicComponentsLookup.Loading); } }
+    public bool hasLoading { get { return HasComponent(LogicComponentsLookup.Loading); } }
+
+    public void AddLoading(float newProgress, bool newIsDone) {
+        var index = LogicComponentsLookup.Loading;
+        var component = (global::SLGBattle.LoadingComponent)CreateComponent(index, typeof(global::SLGBattle.LoadingComponent));
+        component.Progress = newProgress;
+        component.IsDone = newIsDone;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceLoading(float newProgress, bool newIsDone) {
+        var index = LogicComponentsLookup.Loading;
+        var component = (global::SLGBattle.LoadingComponent)CreateComponent(index, typeof(global::SLGBattle.LoadingComponent));
+        component.Progress = newProgress;
+        component.IsDone = newIsDone;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveLoading() {
+        RemoveComponent(LogicComponentsLookup.Loading);
+    }
+
+    public global::SLGBattle.LoadLevelComponent loadLevel { get { return (global::SLGBattle.LoadLevelComponent)GetComponent(LogicComponentsLookup.LoadLevel); } }
+    public bool hasLoadLevel { get { return HasComponent(LogicComponentsLookup.LoadLevel); } }
+
+    public void AddLoadLevel(int newLevelId) {
+        var index = LogicComponentsLookup.LoadLevel;
+        var component = (global::SLGBattle.LoadLevelComponent)CreateComponent(index, typeof(global::SLGBattle.LoadLevelComponent));
+        component.LevelId = newLevelId;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceLoadLevel(int newLevelId) {
+        var index = LogicComponentsLookup.LoadLevel;
+        var component = (global::SLGBattle.LoadLevelComponent)CreateComponent(index, typeof(global::SLGBattle.LoadLevelComponent));
+        component.LevelId = newLevelId;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveLoadLevel() {
+        RemoveComponent(LogicComponentsLookup.LoadLevel);
+    }
+
+    static readonly global::SLGBattle.MoveCompleteComponent moveCompleteComponent = new global::SLGBattle.MoveCompleteComponent();
+
+    public bool isMoveComplete {
+        get { return HasComponent(LogicComponentsLookup.MoveComplete); }
+        set {
+            if (value != isMoveComplete) {
+                var index = LogicComponentsLookup.MoveComplete;
+                if (value) {
+                    var componentPool = GetComponentPool(index);
+                    var component = componentPool.Count > 0
+                            ? componentPool.Pop()
+                            : moveCompleteComponent;
+
+                    AddComponent(index, component);
+                } else {
+                    RemoveComponent(index);
+                }
+            }
+        }
     }
 
     public global::SLGBattle.MoveComponent move { get { return (global::SLGBattle.MoveComponent)GetComponent(LogicComponentsLookup.Move); } }
@@ -913,6 +2842,119 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.NeedDestroy);
     }
 
+    public global::SLGBattle.PlayerSkillAttackShowNoticeComponent playerSkillAttackShowNotice { get { return (global::SLGBattle.PlayerSkillAttackShowNoticeComponent)GetComponent(LogicComponentsLookup.PlayerSkillAttackShowNotice); } }
+    public bool hasPlayerSkillAttackShowNotice { get { return HasComponent(LogicComponentsLookup.PlayerSkillAttackShowNotice); } }
+
+    public void AddPlayerSkillAttackShowNotice(long newPlayerID, int newSkillID) {
+        var index = LogicComponentsLookup.PlayerSkillAttackShowNotice;
+        var component = (global::SLGBattle.PlayerSkillAttackShowNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillAttackShowNoticeComponent));
+        component.PlayerID = newPlayerID;
+        component.SkillID = newSkillID;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillAttackShowNotice(long newPlayerID, int newSkillID) {
+        var index = LogicComponentsLookup.PlayerSkillAttackShowNotice;
+        var component = (global::SLGBattle.PlayerSkillAttackShowNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillAttackShowNoticeComponent));
+        component.PlayerID = newPlayerID;
+        component.SkillID = newSkillID;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillAttackShowNotice() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillAttackShowNotice);
+    }
+
+    public global::SLGBattle.PlayerSkillDefenceShowNoticeComponent playerSkillDefenceShowNotice { get { return (global::SLGBattle.PlayerSkillDefenceShowNoticeComponent)GetComponent(LogicComponentsLookup.PlayerSkillDefenceShowNotice); } }
+    public bool hasPlayerSkillDefenceShowNotice { get { return HasComponent(LogicComponentsLookup.PlayerSkillDefenceShowNotice); } }
+
+    public void AddPlayerSkillDefenceShowNotice(long newPlayerID, int newSkillID) {
+        var index = LogicComponentsLookup.PlayerSkillDefenceShowNotice;
+        var component = (global::SLGBattle.PlayerSkillDefenceShowNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillDefenceShowNoticeComponent));
+        component.PlayerID = newPlayerID;
+        component.SkillID = newSkillID;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillDefenceShowNotice(long newPlayerID, int newSkillID) {
+        var index = LogicComponentsLookup.PlayerSkillDefenceShowNotice;
+        var component = (global::SLGBattle.PlayerSkillDefenceShowNoticeComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillDefenceShowNoticeComponent));
+        component.PlayerID = newPlayerID;
+        component.SkillID = newSkillID;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillDefenceShowNotice() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillDefenceShowNotice);
+    }
+
+    public global::SLGBattle.PlayerSkillExhibitionComponent playerSkillExhibition { get { return (global::SLGBattle.PlayerSkillExhibitionComponent)GetComponent(LogicComponentsLookup.PlayerSkillExhibition); } }
+    public bool hasPlayerSkillExhibition { get { return HasComponent(LogicComponentsLookup.PlayerSkillExhibition); } }
+
+    public void AddPlayerSkillExhibition(Dictionary<int, List<uint>> newSkillExhibition) {
+        var index = LogicComponentsLookup.PlayerSkillExhibition;
+        var component = (global::SLGBattle.PlayerSkillExhibitionComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillExhibitionComponent));
+        component.SkillExhibition = newSkillExhibition;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillExhibition(Dictionary<int, List<uint>> newSkillExhibition) {
+        var index = LogicComponentsLookup.PlayerSkillExhibition;
+        var component = (global::SLGBattle.PlayerSkillExhibitionComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillExhibitionComponent));
+        component.SkillExhibition = newSkillExhibition;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillExhibition() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillExhibition);
+    }
+
+    public global::SLGBattle.PlayerSkillMessageComponent playerSkillMessage { get { return (global::SLGBattle.PlayerSkillMessageComponent)GetComponent(LogicComponentsLookup.PlayerSkillMessage); } }
+    public bool hasPlayerSkillMessage { get { return HasComponent(LogicComponentsLookup.PlayerSkillMessage); } }
+
+    public void AddPlayerSkillMessage(global::SLGBattle.PlayerBaseInfo newAttacker, global::SLGBattle.PlayerBaseInfo newDefender) {
+        var index = LogicComponentsLookup.PlayerSkillMessage;
+        var component = (global::SLGBattle.PlayerSkillMessageComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillMessageComponent));
+        component.Attacker = newAttacker;
+        component.Defender = newDefender;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillMessage(global::SLGBattle.PlayerBaseInfo newAttacker, global::SLGBattle.PlayerBaseInfo newDefender) {
+        var index = LogicComponentsLookup.PlayerSkillMessage;
+        var component = (global::SLGBattle.PlayerSkillMessageComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillMessageComponent));
+        component.Attacker = newAttacker;
+        component.Defender = newDefender;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillMessage() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillMessage);
+    }
+
+    public global::SLGBattle.PlayerSkillStateComponent playerSkillState { get { return (global::SLGBattle.PlayerSkillStateComponent)GetComponent(LogicComponentsLookup.PlayerSkillState); } }
+    public bool hasPlayerSkillState { get { return HasComponent(LogicComponentsLookup.PlayerSkillState); } }
+
+    public void AddPlayerSkillState(global::SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+        var index = LogicComponentsLookup.PlayerSkillState;
+        var component = (global::SLGBattle.PlayerSkillStateComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillStateComponent));
+        component.PlayerSkillStatus = newPlayerSkillStatus;
+        component.SkillID = newSkillID;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillState(global::SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+        var index = LogicComponentsLookup.PlayerSkillState;
+        var component = (global::SLGBattle.PlayerSkillStateComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillStateComponent));
+        component.PlayerSkillStatus = newPlayerSkillStatus;
+        component.SkillID = newSkillID;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillState() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillState);
+    }
+
     public global::SLGBattle.PositionComponent position { get { return (global::SLGBattle.PositionComponent)GetComponent(LogicComponentsLookup.Position); } }
     public bool hasPosition { get { return HasComponent(LogicComponentsLookup.Position); } }
 
@@ -936,6 +2978,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemovePosition() {
         RemoveComponent(LogicComponentsLookup.Position);
+    }
+
+    public global::SLGBattle.PrepareStateComponent prepareState { get { return (global::SLGBattle.PrepareStateComponent)GetComponent(LogicComponentsLookup.PrepareState); } }
+    public bool hasPrepareState { get { return HasComponent(LogicComponentsLookup.PrepareState); } }
+
+    public void AddPrepareState(global::SLGBattle.PrepareState newPrepare) {
+        var index = LogicComponentsLookup.PrepareState;
+        var component = (global::SLGBattle.PrepareStateComponent)CreateComponent(index, typeof(global::SLGBattle.PrepareStateComponent));
+        component.Prepare = newPrepare;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePrepareState(global::SLGBattle.PrepareState newPrepare) {
+        var index = LogicComponentsLookup.PrepareState;
+        var component = (global::SLGBattle.PrepareStateComponent)CreateComponent(index, typeof(global::SLGBattle.PrepareStateComponent));
+        component.Prepare = newPrepare;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePrepareState() {
+        RemoveComponent(LogicComponentsLookup.PrepareState);
     }
 
     public global::SLGBattle.RVOMoveComponent rVOMove { get { return (global::SLGBattle.RVOMoveComponent)GetComponent(LogicComponentsLookup.RVOMove); } }
@@ -963,10 +3026,33 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.RVOMove);
     }
 
+    public global::SLGBattle.ShieldChgComponent shieldChg { get { return (global::SLGBattle.ShieldChgComponent)GetComponent(LogicComponentsLookup.ShieldChg); } }
+    public bool hasShieldChg { get { return HasComponent(LogicComponentsLookup.ShieldChg); } }
+
+    public void AddShieldChg(uint newHeroInstanceId, bool newHasShield) {
+        var index = LogicComponentsLookup.ShieldChg;
+        var component = (global::SLGBattle.ShieldChgComponent)CreateComponent(index, typeof(global::SLGBattle.ShieldChgComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.HasShield = newHasShield;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceShieldChg(uint newHeroInstanceId, bool newHasShield) {
+        var index = LogicComponentsLookup.ShieldChg;
+        var component = (global::SLGBattle.ShieldChgComponent)CreateComponent(index, typeof(global::SLGBattle.ShieldChgComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.HasShield = newHasShield;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveShieldChg() {
+        RemoveComponent(LogicComponentsLookup.ShieldChg);
+    }
+
     public global::SLGBattle.ShieldManageComponent shieldManage { get { return (global::SLGBattle.ShieldManageComponent)GetComponent(LogicComponentsLookup.ShieldManage); } }
     public bool hasShieldManage { get { return HasComponent(LogicComponentsLookup.ShieldManage); } }
 
-    public void AddShieldManage(uint newHeroInstanceId, List<ShieldInfo> newShieldInfoList) {
+    public void AddShieldManage(uint newHeroInstanceId, List<global::SLGBattle.ShieldInfo> newShieldInfoList) {
         var index = LogicComponentsLookup.ShieldManage;
         var component = (global::SLGBattle.ShieldManageComponent)CreateComponent(index, typeof(global::SLGBattle.ShieldManageComponent));
         component.HeroInstanceId = newHeroInstanceId;
@@ -974,7 +3060,7 @@ public sealed partial class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceShieldManage(uint newHeroInstanceId, List<ShieldInfo> newShieldInfoList) {
+    public void ReplaceShieldManage(uint newHeroInstanceId, List<global::SLGBattle.ShieldInfo> newShieldInfoList) {
         var index = LogicComponentsLookup.ShieldManage;
         var component = (global::SLGBattle.ShieldManageComponent)CreateComponent(index, typeof(global::SLGBattle.ShieldManageComponent));
         component.HeroInstanceId = newHeroInstanceId;
@@ -989,14 +3075,14 @@ public sealed partial class LogicEntity : Entitas.Entity {
     public global::SLGBattle.SkillCooldownComponent skillCooldown { get { return (global::SLGBattle.SkillCooldownComponent)GetComponent(LogicComponentsLookup.SkillCooldown); } }
     public bool hasSkillCooldown { get { return HasComponent(LogicComponentsLookup.SkillCooldown); } }
 
-    public void AddSkillCooldown(List<SkillCooldown> newCooldownData) {
+    public void AddSkillCooldown(List<global::SLGBattle.SkillCooldown> newCooldownData) {
         var index = LogicComponentsLookup.SkillCooldown;
         var component = (global::SLGBattle.SkillCooldownComponent)CreateComponent(index, typeof(global::SLGBattle.SkillCooldownComponent));
         component.CooldownData = newCooldownData;
         AddComponent(index, component);
     }
 
-    public void ReplaceSkillCooldown(List<SkillCooldown> newCooldownData) {
+    public void ReplaceSkillCooldown(List<global::SLGBattle.SkillCooldown> newCooldownData) {
         var index = LogicComponentsLookup.SkillCooldown;
         var component = (global::SLGBattle.SkillCooldownComponent)CreateComponent(index, typeof(global::SLGBattle.SkillCooldownComponent));
         component.CooldownData = newCooldownData;
@@ -1010,14 +3096,14 @@ public sealed partial class LogicEntity : Entitas.Entity {
     public global::SLGBattle.SkillDamageAllInfoComponent skillDamageAllInfo { get { return (global::SLGBattle.SkillDamageAllInfoComponent)GetComponent(LogicComponentsLookup.SkillDamageAllInfo); } }
     public bool hasSkillDamageAllInfo { get { return HasComponent(LogicComponentsLookup.SkillDamageAllInfo); } }
 
-    public void AddSkillDamageAllInfo(Dictionary<uint, SkillDamageInfo> newDicSkillDamageAllInfo) {
+    public void AddSkillDamageAllInfo(Dictionary<uint, global::SLGBattle.SkillDamageInfo> newDicSkillDamageAllInfo) {
         var index = LogicComponentsLookup.SkillDamageAllInfo;
         var component = (global::SLGBattle.SkillDamageAllInfoComponent)CreateComponent(index, typeof(global::SLGBattle.SkillDamageAllInfoComponent));
         component.DicSkillDamageAllInfo = newDicSkillDamageAllInfo;
         AddComponent(index, component);
     }
 
-    public void ReplaceSkillDamageAllInfo(Dictionary<uint, SkillDamageInfo> newDicSkillDamageAllInfo) {
+    public void ReplaceSkillDamageAllInfo(Dictionary<uint, global::SLGBattle.SkillDamageInfo> newDicSkillDamageAllInfo) {
         var index = LogicComponentsLookup.SkillDamageAllInfo;
         var component = (global::SLGBattle.SkillDamageAllInfoComponent)CreateComponent(index, typeof(global::SLGBattle.SkillDamageAllInfoComponent));
         component.DicSkillDamageAllInfo = newDicSkillDamageAllInfo;
@@ -1026,6 +3112,75 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveSkillDamageAllInfo() {
         RemoveComponent(LogicComponentsLookup.SkillDamageAllInfo);
+    }
+
+    public global::SLGBattle.SkillEffectComponent skillEffect { get { return (global::SLGBattle.SkillEffectComponent)GetComponent(LogicComponentsLookup.SkillEffect); } }
+    public bool hasSkillEffect { get { return HasComponent(LogicComponentsLookup.SkillEffect); } }
+
+    public void AddSkillEffect(uint newCasterID, uint newEffectTargetID, long newSfxID, bool newIsCastSkill) {
+        var index = LogicComponentsLookup.SkillEffect;
+        var component = (global::SLGBattle.SkillEffectComponent)CreateComponent(index, typeof(global::SLGBattle.SkillEffectComponent));
+        component.CasterID = newCasterID;
+        component.EffectTargetID = newEffectTargetID;
+        component.SfxID = newSfxID;
+        component.IsCastSkill = newIsCastSkill;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceSkillEffect(uint newCasterID, uint newEffectTargetID, long newSfxID, bool newIsCastSkill) {
+        var index = LogicComponentsLookup.SkillEffect;
+        var component = (global::SLGBattle.SkillEffectComponent)CreateComponent(index, typeof(global::SLGBattle.SkillEffectComponent));
+        component.CasterID = newCasterID;
+        component.EffectTargetID = newEffectTargetID;
+        component.SfxID = newSfxID;
+        component.IsCastSkill = newIsCastSkill;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveSkillEffect() {
+        RemoveComponent(LogicComponentsLookup.SkillEffect);
+    }
+
+    static readonly global::SLGBattle.SkillInfo skillInfoComponent = new global::SLGBattle.SkillInfo();
+
+    public bool isSkillInfo {
+        get { return HasComponent(LogicComponentsLookup.SkillInfo); }
+        set {
+            if (value != isSkillInfo) {
+                var index = LogicComponentsLookup.SkillInfo;
+                if (value) {
+                    var componentPool = GetComponentPool(index);
+                    var component = componentPool.Count > 0
+                            ? componentPool.Pop()
+                            : skillInfoComponent;
+
+                    AddComponent(index, component);
+                } else {
+                    RemoveComponent(index);
+                }
+            }
+        }
+    }
+
+    public global::SLGBattle.SkillReleaseSwitchComponent skillReleaseSwitch { get { return (global::SLGBattle.SkillReleaseSwitchComponent)GetComponent(LogicComponentsLookup.SkillReleaseSwitch); } }
+    public bool hasSkillReleaseSwitch { get { return HasComponent(LogicComponentsLookup.SkillReleaseSwitch); } }
+
+    public void AddSkillReleaseSwitch(bool newIsCanCastSkill) {
+        var index = LogicComponentsLookup.SkillReleaseSwitch;
+        var component = (global::SLGBattle.SkillReleaseSwitchComponent)CreateComponent(index, typeof(global::SLGBattle.SkillReleaseSwitchComponent));
+        component.IsCanCastSkill = newIsCanCastSkill;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceSkillReleaseSwitch(bool newIsCanCastSkill) {
+        var index = LogicComponentsLookup.SkillReleaseSwitch;
+        var component = (global::SLGBattle.SkillReleaseSwitchComponent)CreateComponent(index, typeof(global::SLGBattle.SkillReleaseSwitchComponent));
+        component.IsCanCastSkill = newIsCanCastSkill;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveSkillReleaseSwitch() {
+        RemoveComponent(LogicComponentsLookup.SkillReleaseSwitch);
     }
 
     public global::SLGBattle.SoundManageComponent soundManage { get { return (global::SLGBattle.SoundManageComponent)GetComponent(LogicComponentsLookup.SoundManage); } }
@@ -1047,6 +3202,29 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveSoundManage() {
         RemoveComponent(LogicComponentsLookup.SoundManage);
+    }
+
+    public global::SLGBattle.StatusDisappearComponent statusDisappear { get { return (global::SLGBattle.StatusDisappearComponent)GetComponent(LogicComponentsLookup.StatusDisappear); } }
+    public bool hasStatusDisappear { get { return HasComponent(LogicComponentsLookup.StatusDisappear); } }
+
+    public void AddStatusDisappear(uint newHeroInstanceId, SLGGame.RefData.Buff newBuffInfo) {
+        var index = LogicComponentsLookup.StatusDisappear;
+        var component = (global::SLGBattle.StatusDisappearComponent)CreateComponent(index, typeof(global::SLGBattle.StatusDisappearComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffInfo = newBuffInfo;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceStatusDisappear(uint newHeroInstanceId, SLGGame.RefData.Buff newBuffInfo) {
+        var index = LogicComponentsLookup.StatusDisappear;
+        var component = (global::SLGBattle.StatusDisappearComponent)CreateComponent(index, typeof(global::SLGBattle.StatusDisappearComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffInfo = newBuffInfo;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveStatusDisappear() {
+        RemoveComponent(LogicComponentsLookup.StatusDisappear);
     }
 
     public global::SLGBattle.SubordinateComponent subordinate { get { return (global::SLGBattle.SubordinateComponent)GetComponent(LogicComponentsLookup.Subordinate); } }
@@ -1147,6 +3325,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.Valocity);
     }
 
+    public global::SLGBattle.VictoryPosComponent victoryPos { get { return (global::SLGBattle.VictoryPosComponent)GetComponent(LogicComponentsLookup.VictoryPos); } }
+    public bool hasVictoryPos { get { return HasComponent(LogicComponentsLookup.VictoryPos); } }
+
+    public void AddVictoryPos(TSVector newVictoryPos) {
+        var index = LogicComponentsLookup.VictoryPos;
+        var component = (global::SLGBattle.VictoryPosComponent)CreateComponent(index, typeof(global::SLGBattle.VictoryPosComponent));
+        component.VictoryPos = newVictoryPos;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceVictoryPos(TSVector newVictoryPos) {
+        var index = LogicComponentsLookup.VictoryPos;
+        var component = (global::SLGBattle.VictoryPosComponent)CreateComponent(index, typeof(global::SLGBattle.VictoryPosComponent));
+        component.VictoryPos = newVictoryPos;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveVictoryPos() {
+        RemoveComponent(LogicComponentsLookup.VictoryPos);
+    }
+
     public global::SoundManageListenerComponent soundManageListener { get { return (global::SoundManageListenerComponent)GetComponent(LogicComponentsLookup.SoundManageListener); } }
     public bool hasSoundManageListener { get { return HasComponent(LogicComponentsLookup.SoundManageListener); } }
 
@@ -1168,6 +3367,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.SoundManageListener);
     }
 
+    public global::StatusDisappearListenerComponent statusDisappearListener { get { return (global::StatusDisappearListenerComponent)GetComponent(LogicComponentsLookup.StatusDisappearListener); } }
+    public bool hasStatusDisappearListener { get { return HasComponent(LogicComponentsLookup.StatusDisappearListener); } }
+
+    public void AddStatusDisappearListener(System.Collections.Generic.List<IStatusDisappearListener> newValue) {
+        var index = LogicComponentsLookup.StatusDisappearListener;
+        var component = (global::StatusDisappearListenerComponent)CreateComponent(index, typeof(global::StatusDisappearListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceStatusDisappearListener(System.Collections.Generic.List<IStatusDisappearListener> newValue) {
+        var index = LogicComponentsLookup.StatusDisappearListener;
+        var component = (global::StatusDisappearListenerComponent)CreateComponent(index, typeof(global::StatusDisappearListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveStatusDisappearListener() {
+        RemoveComponent(LogicComponentsLookup.StatusDisappearListener);
+    }
+
     public global::ValocityListenerComponent valocityListener { get { return (global::ValocityListenerComponent)GetComponent(LogicComponentsLookup.ValocityListener); } }
     public bool hasValocityListener { get { return HasComponent(LogicComponentsLookup.ValocityListener); } }
 
@@ -1187,6 +3407,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveValocityListener() {
         RemoveComponent(LogicComponentsLookup.ValocityListener);
+    }
+
+    public global::VictoryPosListenerComponent victoryPosListener { get { return (global::VictoryPosListenerComponent)GetComponent(LogicComponentsLookup.VictoryPosListener); } }
+    public bool hasVictoryPosListener { get { return HasComponent(LogicComponentsLookup.VictoryPosListener); } }
+
+    public void AddVictoryPosListener(System.Collections.Generic.List<IVictoryPosListener> newValue) {
+        var index = LogicComponentsLookup.VictoryPosListener;
+        var component = (global::VictoryPosListenerComponent)CreateComponent(index, typeof(global::VictoryPosListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceVictoryPosListener(System.Collections.Generic.List<IVictoryPosListener> newValue) {
+        var index = LogicComponentsLookup.VictoryPosListener;
+        var component = (global::VictoryPosListenerComponent)CreateComponent(index, typeof(global::VictoryPosListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveVictoryPosListener() {
+        RemoveComponent(LogicComponentsLookup.VictoryPosListener);
     }
 
     public void AddActorDeadListener(IActorDeadListener value) {
@@ -1261,6 +3502,168 @@ public sealed partial class LogicEntity : Entitas.Entity {
         }
     }
 
+    public void AddActorStateListener(IActorStateListener value) {
+        var listeners = hasActorStateListener
+            ? actorStateListener.value
+            : new System.Collections.Generic.List<IActorStateListener>();
+        listeners.Add(value);
+        ReplaceActorStateListener(listeners);
+    }
+
+    public void RemoveActorStateListener(IActorStateListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = actorStateListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveActorStateListener();
+        } else {
+            ReplaceActorStateListener(listeners);
+        }
+    }
+
+    public void AddAddHeroStatusListener(IAddHeroStatusListener value) {
+        var listeners = hasAddHeroStatusListener
+            ? addHeroStatusListener.value
+            : new System.Collections.Generic.List<IAddHeroStatusListener>();
+        listeners.Add(value);
+        ReplaceAddHeroStatusListener(listeners);
+    }
+
+    public void RemoveAddHeroStatusListener(IAddHeroStatusListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = addHeroStatusListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveAddHeroStatusListener();
+        } else {
+            ReplaceAddHeroStatusListener(listeners);
+        }
+    }
+
+    public void AddAngerSkillChgListener(IAngerSkillChgListener value) {
+        var listeners = hasAngerSkillChgListener
+            ? angerSkillChgListener.value
+            : new System.Collections.Generic.List<IAngerSkillChgListener>();
+        listeners.Add(value);
+        ReplaceAngerSkillChgListener(listeners);
+    }
+
+    public void RemoveAngerSkillChgListener(IAngerSkillChgListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = angerSkillChgListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveAngerSkillChgListener();
+        } else {
+            ReplaceAngerSkillChgListener(listeners);
+        }
+    }
+
+    public void AddAttackerGSSwitchListener(IAttackerGSSwitchListener value) {
+        var listeners = hasAttackerGSSwitchListener
+            ? attackerGSSwitchListener.value
+            : new System.Collections.Generic.List<IAttackerGSSwitchListener>();
+        listeners.Add(value);
+        ReplaceAttackerGSSwitchListener(listeners);
+    }
+
+    public void RemoveAttackerGSSwitchListener(IAttackerGSSwitchListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = attackerGSSwitchListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveAttackerGSSwitchListener();
+        } else {
+            ReplaceAttackerGSSwitchListener(listeners);
+        }
+    }
+
+    public void AddBattleGroundStateListener(IBattleGroundStateListener value) {
+        var listeners = hasBattleGroundStateListener
+            ? battleGroundStateListener.value
+            : new System.Collections.Generic.List<IBattleGroundStateListener>();
+        listeners.Add(value);
+        ReplaceBattleGroundStateListener(listeners);
+    }
+
+    public void RemoveBattleGroundStateListener(IBattleGroundStateListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = battleGroundStateListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveBattleGroundStateListener();
+        } else {
+            ReplaceBattleGroundStateListener(listeners);
+        }
+    }
+
+    public void AddBattleProcesListener(IBattleProcesListener value) {
+        var listeners = hasBattleProcesListener
+            ? battleProcesListener.value
+            : new System.Collections.Generic.List<IBattleProcesListener>();
+        listeners.Add(value);
+        ReplaceBattleProcesListener(listeners);
+    }
+
+    public void RemoveBattleProcesListener(IBattleProcesListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = battleProcesListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveBattleProcesListener();
+        } else {
+            ReplaceBattleProcesListener(listeners);
+        }
+    }
+
+    public void AddBattleStateListener(IBattleStateListener value) {
+        var listeners = hasBattleStateListener
+            ? battleStateListener.value
+            : new System.Collections.Generic.List<IBattleStateListener>();
+        listeners.Add(value);
+        ReplaceBattleStateListener(listeners);
+    }
+
+    public void RemoveBattleStateListener(IBattleStateListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = battleStateListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveBattleStateListener();
+        } else {
+            ReplaceBattleStateListener(listeners);
+        }
+    }
+
+    public void AddBuffAddNoticeListener(IBuffAddNoticeListener value) {
+        var listeners = hasBuffAddNoticeListener
+            ? buffAddNoticeListener.value
+            : new System.Collections.Generic.List<IBuffAddNoticeListener>();
+        listeners.Add(value);
+        ReplaceBuffAddNoticeListener(listeners);
+    }
+
+    public void RemoveBuffAddNoticeListener(IBuffAddNoticeListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = buffAddNoticeListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveBuffAddNoticeListener();
+        } else {
+            ReplaceBuffAddNoticeListener(listeners);
+        }
+    }
+
+    public void AddBuffDisappearNoticeListener(IBuffDisappearNoticeListener value) {
+        var listeners = hasBuffDisappearNoticeListener
+            ? buffDisappearNoticeListener.value
+            : new System.Collections.Generic.List<IBuffDisappearNoticeListener>();
+        listeners.Add(value);
+        ReplaceBuffDisappearNoticeListener(listeners);
+    }
+
+    public void RemoveBuffDisappearNoticeListener(IBuffDisappearNoticeListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = buffDisappearNoticeListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveBuffDisappearNoticeListener();
+        } else {
+            ReplaceBuffDisappearNoticeListener(listeners);
+        }
+    }
+
     public void AddCityWallRemovedListener(ICityWallRemovedListener value) {
         var listeners = hasCityWallRemovedListener
             ? cityWallRemovedListener.value
@@ -1276,6 +3679,96 @@ public sealed partial class LogicEntity : Entitas.Entity {
             RemoveCityWallRemovedListener();
         } else {
             ReplaceCityWallRemovedListener(listeners);
+        }
+    }
+
+    public void AddDefenderGSSwitchListener(IDefenderGSSwitchListener value) {
+        var listeners = hasDefenderGSSwitchListener
+            ? defenderGSSwitchListener.value
+            : new System.Collections.Generic.List<IDefenderGSSwitchListener>();
+        listeners.Add(value);
+        ReplaceDefenderGSSwitchListener(listeners);
+    }
+
+    public void RemoveDefenderGSSwitchListener(IDefenderGSSwitchListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = defenderGSSwitchListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveDefenderGSSwitchListener();
+        } else {
+            ReplaceDefenderGSSwitchListener(listeners);
+        }
+    }
+
+    public void AddDirectionListener(IDirectionListener value) {
+        var listeners = hasDirectionListener
+            ? directionListener.value
+            : new System.Collections.Generic.List<IDirectionListener>();
+        listeners.Add(value);
+        ReplaceDirectionListener(listeners);
+    }
+
+    public void RemoveDirectionListener(IDirectionListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = directionListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveDirectionListener();
+        } else {
+            ReplaceDirectionListener(listeners);
+        }
+    }
+
+    public void AddDodgeNoticeListener(IDodgeNoticeListener value) {
+        var listeners = hasDodgeNoticeListener
+            ? dodgeNoticeListener.value
+            : new System.Collections.Generic.List<IDodgeNoticeListener>();
+        listeners.Add(value);
+        ReplaceDodgeNoticeListener(listeners);
+    }
+
+    public void RemoveDodgeNoticeListener(IDodgeNoticeListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = dodgeNoticeListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveDodgeNoticeListener();
+        } else {
+            ReplaceDodgeNoticeListener(listeners);
+        }
+    }
+
+    public void AddDotChgListener(IDotChgListener value) {
+        var listeners = hasDotChgListener
+            ? dotChgListener.value
+            : new System.Collections.Generic.List<IDotChgListener>();
+        listeners.Add(value);
+        ReplaceDotChgListener(listeners);
+    }
+
+    public void RemoveDotChgListener(IDotChgListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = dotChgListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveDotChgListener();
+        } else {
+            ReplaceDotChgListener(listeners);
+        }
+    }
+
+    public void AddEnemySkillStateListener(IEnemySkillStateListener value) {
+        var listeners = hasEnemySkillStateListener
+            ? enemySkillStateListener.value
+            : new System.Collections.Generic.List<IEnemySkillStateListener>();
+        listeners.Add(value);
+        ReplaceEnemySkillStateListener(listeners);
+    }
+
+    public void RemoveEnemySkillStateListener(IEnemySkillStateListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = enemySkillStateListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveEnemySkillStateListener();
+        } else {
+            ReplaceEnemySkillStateListener(listeners);
         }
     }
 
@@ -1297,6 +3790,42 @@ public sealed partial class LogicEntity : Entitas.Entity {
         }
     }
 
+    public void AddHeroSkillStateListener(IHeroSkillStateListener value) {
+        var listeners = hasHeroSkillStateListener
+            ? heroSkillStateListener.value
+            : new System.Collections.Generic.List<IHeroSkillStateListener>();
+        listeners.Add(value);
+        ReplaceHeroSkillStateListener(listeners);
+    }
+
+    public void RemoveHeroSkillStateListener(IHeroSkillStateListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = heroSkillStateListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveHeroSkillStateListener();
+        } else {
+            ReplaceHeroSkillStateListener(listeners);
+        }
+    }
+
+    public void AddImmuneNoticeListener(IImmuneNoticeListener value) {
+        var listeners = hasImmuneNoticeListener
+            ? immuneNoticeListener.value
+            : new System.Collections.Generic.List<IImmuneNoticeListener>();
+        listeners.Add(value);
+        ReplaceImmuneNoticeListener(listeners);
+    }
+
+    public void RemoveImmuneNoticeListener(IImmuneNoticeListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = immuneNoticeListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveImmuneNoticeListener();
+        } else {
+            ReplaceImmuneNoticeListener(listeners);
+        }
+    }
+
     public void AddInformationListener(IInformationListener value) {
         var listeners = hasInformationListener
             ? informationListener.value
@@ -1312,6 +3841,96 @@ public sealed partial class LogicEntity : Entitas.Entity {
             RemoveInformationListener();
         } else {
             ReplaceInformationListener(listeners);
+        }
+    }
+
+    public void AddMoveCompleteListener(IMoveCompleteListener value) {
+        var listeners = hasMoveCompleteListener
+            ? moveCompleteListener.value
+            : new System.Collections.Generic.List<IMoveCompleteListener>();
+        listeners.Add(value);
+        ReplaceMoveCompleteListener(listeners);
+    }
+
+    public void RemoveMoveCompleteListener(IMoveCompleteListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = moveCompleteListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveMoveCompleteListener();
+        } else {
+            ReplaceMoveCompleteListener(listeners);
+        }
+    }
+
+    public void AddPlayerSkillAttackShowNoticeListener(IPlayerSkillAttackShowNoticeListener value) {
+        var listeners = hasPlayerSkillAttackShowNoticeListener
+            ? playerSkillAttackShowNoticeListener.value
+            : new System.Collections.Generic.List<IPlayerSkillAttackShowNoticeListener>();
+        listeners.Add(value);
+        ReplacePlayerSkillAttackShowNoticeListener(listeners);
+    }
+
+    public void RemovePlayerSkillAttackShowNoticeListener(IPlayerSkillAttackShowNoticeListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = playerSkillAttackShowNoticeListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemovePlayerSkillAttackShowNoticeListener();
+        } else {
+            ReplacePlayerSkillAttackShowNoticeListener(listeners);
+        }
+    }
+
+    public void AddPlayerSkillDefenceShowNoticeListener(IPlayerSkillDefenceShowNoticeListener value) {
+        var listeners = hasPlayerSkillDefenceShowNoticeListener
+            ? playerSkillDefenceShowNoticeListener.value
+            : new System.Collections.Generic.List<IPlayerSkillDefenceShowNoticeListener>();
+        listeners.Add(value);
+        ReplacePlayerSkillDefenceShowNoticeListener(listeners);
+    }
+
+    public void RemovePlayerSkillDefenceShowNoticeListener(IPlayerSkillDefenceShowNoticeListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = playerSkillDefenceShowNoticeListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemovePlayerSkillDefenceShowNoticeListener();
+        } else {
+            ReplacePlayerSkillDefenceShowNoticeListener(listeners);
+        }
+    }
+
+    public void AddPlayerSkillExhibitionListener(IPlayerSkillExhibitionListener value) {
+        var listeners = hasPlayerSkillExhibitionListener
+            ? playerSkillExhibitionListener.value
+            : new System.Collections.Generic.List<IPlayerSkillExhibitionListener>();
+        listeners.Add(value);
+        ReplacePlayerSkillExhibitionListener(listeners);
+    }
+
+    public void RemovePlayerSkillExhibitionListener(IPlayerSkillExhibitionListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = playerSkillExhibitionListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemovePlayerSkillExhibitionListener();
+        } else {
+            ReplacePlayerSkillExhibitionListener(listeners);
+        }
+    }
+
+    public void AddPlayerSkillStateListener(IPlayerSkillStateListener value) {
+        var listeners = hasPlayerSkillStateListener
+            ? playerSkillStateListener.value
+            : new System.Collections.Generic.List<IPlayerSkillStateListener>();
+        listeners.Add(value);
+        ReplacePlayerSkillStateListener(listeners);
+    }
+
+    public void RemovePlayerSkillStateListener(IPlayerSkillStateListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = playerSkillStateListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemovePlayerSkillStateListener();
+        } else {
+            ReplacePlayerSkillStateListener(listeners);
         }
     }
 
@@ -1333,6 +3952,78 @@ public sealed partial class LogicEntity : Entitas.Entity {
         }
     }
 
+    public void AddPrepareStateListener(IPrepareStateListener value) {
+        var listeners = hasPrepareStateListener
+            ? prepareStateListener.value
+            : new System.Collections.Generic.List<IPrepareStateListener>();
+        listeners.Add(value);
+        ReplacePrepareStateListener(listeners);
+    }
+
+    public void RemovePrepareStateListener(IPrepareStateListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = prepareStateListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemovePrepareStateListener();
+        } else {
+            ReplacePrepareStateListener(listeners);
+        }
+    }
+
+    public void AddShieldChgListener(IShieldChgListener value) {
+        var listeners = hasShieldChgListener
+            ? shieldChgListener.value
+            : new System.Collections.Generic.List<IShieldChgListener>();
+        listeners.Add(value);
+        ReplaceShieldChgListener(listeners);
+    }
+
+    public void RemoveShieldChgListener(IShieldChgListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = shieldChgListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveShieldChgListener();
+        } else {
+            ReplaceShieldChgListener(listeners);
+        }
+    }
+
+    public void AddSkillEffectListener(ISkillEffectListener value) {
+        var listeners = hasSkillEffectListener
+            ? skillEffectListener.value
+            : new System.Collections.Generic.List<ISkillEffectListener>();
+        listeners.Add(value);
+        ReplaceSkillEffectListener(listeners);
+    }
+
+    public void RemoveSkillEffectListener(ISkillEffectListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = skillEffectListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveSkillEffectListener();
+        } else {
+            ReplaceSkillEffectListener(listeners);
+        }
+    }
+
+    public void AddSkillReleaseSwitchListener(ISkillReleaseSwitchListener value) {
+        var listeners = hasSkillReleaseSwitchListener
+            ? skillReleaseSwitchListener.value
+            : new System.Collections.Generic.List<ISkillReleaseSwitchListener>();
+        listeners.Add(value);
+        ReplaceSkillReleaseSwitchListener(listeners);
+    }
+
+    public void RemoveSkillReleaseSwitchListener(ISkillReleaseSwitchListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = skillReleaseSwitchListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveSkillReleaseSwitchListener();
+        } else {
+            ReplaceSkillReleaseSwitchListener(listeners);
+        }
+    }
+
     public void AddSoundManageListener(ISoundManageListener value) {
         var listeners = hasSoundManageListener
             ? soundManageListener.value
@@ -1351,6 +4042,24 @@ public sealed partial class LogicEntity : Entitas.Entity {
         }
     }
 
+    public void AddStatusDisappearListener(IStatusDisappearListener value) {
+        var listeners = hasStatusDisappearListener
+            ? statusDisappearListener.value
+            : new System.Collections.Generic.List<IStatusDisappearListener>();
+        listeners.Add(value);
+        ReplaceStatusDisappearListener(listeners);
+    }
+
+    public void RemoveStatusDisappearListener(IStatusDisappearListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = statusDisappearListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveStatusDisappearListener();
+        } else {
+            ReplaceStatusDisappearListener(listeners);
+        }
+    }
+
     public void AddValocityListener(IValocityListener value) {
         var listeners = hasValocityListener
             ? valocityListener.value
@@ -1366,6 +4075,24 @@ public sealed partial class LogicEntity : Entitas.Entity {
             RemoveValocityListener();
         } else {
             ReplaceValocityListener(listeners);
+        }
+    }
+
+    public void AddVictoryPosListener(IVictoryPosListener value) {
+        var listeners = hasVictoryPosListener
+            ? victoryPosListener.value
+            : new System.Collections.Generic.List<IVictoryPosListener>();
+        listeners.Add(value);
+        ReplaceVictoryPosListener(listeners);
+    }
+
+    public void RemoveVictoryPosListener(IVictoryPosListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = victoryPosListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveVictoryPosListener();
+        } else {
+            ReplaceVictoryPosListener(listeners);
         }
     }
 }
@@ -1444,6 +4171,132 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherActorStateListener;
+
+    public static Entitas.IMatcher<LogicEntity> ActorStateListener {
+        get {
+            if (_matcherActorStateListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.ActorStateListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherActorStateListener = matcher;
+            }
+
+            return _matcherActorStateListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherAddHeroStatusListener;
+
+    public static Entitas.IMatcher<LogicEntity> AddHeroStatusListener {
+        get {
+            if (_matcherAddHeroStatusListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AddHeroStatusListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAddHeroStatusListener = matcher;
+            }
+
+            return _matcherAddHeroStatusListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherAngerSkillChgListener;
+
+    public static Entitas.IMatcher<LogicEntity> AngerSkillChgListener {
+        get {
+            if (_matcherAngerSkillChgListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AngerSkillChgListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAngerSkillChgListener = matcher;
+            }
+
+            return _matcherAngerSkillChgListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherAttackerGSSwitchListener;
+
+    public static Entitas.IMatcher<LogicEntity> AttackerGSSwitchListener {
+        get {
+            if (_matcherAttackerGSSwitchListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AttackerGSSwitchListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAttackerGSSwitchListener = matcher;
+            }
+
+            return _matcherAttackerGSSwitchListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBattleGroundStateListener;
+
+    public static Entitas.IMatcher<LogicEntity> BattleGroundStateListener {
+        get {
+            if (_matcherBattleGroundStateListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BattleGroundStateListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBattleGroundStateListener = matcher;
+            }
+
+            return _matcherBattleGroundStateListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBattleProcesListener;
+
+    public static Entitas.IMatcher<LogicEntity> BattleProcesListener {
+        get {
+            if (_matcherBattleProcesListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BattleProcesListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBattleProcesListener = matcher;
+            }
+
+            return _matcherBattleProcesListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBattleStateListener;
+
+    public static Entitas.IMatcher<LogicEntity> BattleStateListener {
+        get {
+            if (_matcherBattleStateListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BattleStateListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBattleStateListener = matcher;
+            }
+
+            return _matcherBattleStateListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBuffAddNoticeListener;
+
+    public static Entitas.IMatcher<LogicEntity> BuffAddNoticeListener {
+        get {
+            if (_matcherBuffAddNoticeListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BuffAddNoticeListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBuffAddNoticeListener = matcher;
+            }
+
+            return _matcherBuffAddNoticeListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBuffDisappearNoticeListener;
+
+    public static Entitas.IMatcher<LogicEntity> BuffDisappearNoticeListener {
+        get {
+            if (_matcherBuffDisappearNoticeListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BuffDisappearNoticeListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBuffDisappearNoticeListener = matcher;
+            }
+
+            return _matcherBuffDisappearNoticeListener;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherCityWallRemovedListener;
 
     public static Entitas.IMatcher<LogicEntity> CityWallRemovedListener {
@@ -1455,6 +4308,76 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherCityWallRemovedListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDefenderGSSwitchListener;
+
+    public static Entitas.IMatcher<LogicEntity> DefenderGSSwitchListener {
+        get {
+            if (_matcherDefenderGSSwitchListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DefenderGSSwitchListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDefenderGSSwitchListener = matcher;
+            }
+
+            return _matcherDefenderGSSwitchListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDirectionListener;
+
+    public static Entitas.IMatcher<LogicEntity> DirectionListener {
+        get {
+            if (_matcherDirectionListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DirectionListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDirectionListener = matcher;
+            }
+
+            return _matcherDirectionListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDodgeNoticeListener;
+
+    public static Entitas.IMatcher<LogicEntity> DodgeNoticeListener {
+        get {
+            if (_matcherDodgeNoticeListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DodgeNoticeListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDodgeNoticeListener = matcher;
+            }
+
+            return _matcherDodgeNoticeListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDotChgListener;
+
+    public static Entitas.IMatcher<LogicEntity> DotChgListener {
+        get {
+            if (_matcherDotChgListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DotChgListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDotChgListener = matcher;
+            }
+
+            return _matcherDotChgListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherEnemySkillStateListener;
+
+    public static Entitas.IMatcher<LogicEntity> EnemySkillStateListener {
+        get {
+            if (_matcherEnemySkillStateListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.EnemySkillStateListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherEnemySkillStateListener = matcher;
+            }
+
+            return _matcherEnemySkillStateListener;
         }
     }
 
@@ -1472,6 +4395,34 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherHeroSkillStateListener;
+
+    public static Entitas.IMatcher<LogicEntity> HeroSkillStateListener {
+        get {
+            if (_matcherHeroSkillStateListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.HeroSkillStateListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherHeroSkillStateListener = matcher;
+            }
+
+            return _matcherHeroSkillStateListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherImmuneNoticeListener;
+
+    public static Entitas.IMatcher<LogicEntity> ImmuneNoticeListener {
+        get {
+            if (_matcherImmuneNoticeListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.ImmuneNoticeListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherImmuneNoticeListener = matcher;
+            }
+
+            return _matcherImmuneNoticeListener;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherInformationListener;
 
     public static Entitas.IMatcher<LogicEntity> InformationListener {
@@ -1486,6 +4437,76 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherMoveCompleteListener;
+
+    public static Entitas.IMatcher<LogicEntity> MoveCompleteListener {
+        get {
+            if (_matcherMoveCompleteListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.MoveCompleteListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherMoveCompleteListener = matcher;
+            }
+
+            return _matcherMoveCompleteListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillAttackShowNoticeListener;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillAttackShowNoticeListener {
+        get {
+            if (_matcherPlayerSkillAttackShowNoticeListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillAttackShowNoticeListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillAttackShowNoticeListener = matcher;
+            }
+
+            return _matcherPlayerSkillAttackShowNoticeListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillDefenceShowNoticeListener;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillDefenceShowNoticeListener {
+        get {
+            if (_matcherPlayerSkillDefenceShowNoticeListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillDefenceShowNoticeListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillDefenceShowNoticeListener = matcher;
+            }
+
+            return _matcherPlayerSkillDefenceShowNoticeListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillExhibitionListener;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillExhibitionListener {
+        get {
+            if (_matcherPlayerSkillExhibitionListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillExhibitionListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillExhibitionListener = matcher;
+            }
+
+            return _matcherPlayerSkillExhibitionListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillStateListener;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillStateListener {
+        get {
+            if (_matcherPlayerSkillStateListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillStateListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillStateListener = matcher;
+            }
+
+            return _matcherPlayerSkillStateListener;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherPositionListener;
 
     public static Entitas.IMatcher<LogicEntity> PositionListener {
@@ -1497,6 +4518,62 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherPositionListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPrepareStateListener;
+
+    public static Entitas.IMatcher<LogicEntity> PrepareStateListener {
+        get {
+            if (_matcherPrepareStateListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PrepareStateListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPrepareStateListener = matcher;
+            }
+
+            return _matcherPrepareStateListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherShieldChgListener;
+
+    public static Entitas.IMatcher<LogicEntity> ShieldChgListener {
+        get {
+            if (_matcherShieldChgListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.ShieldChgListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherShieldChgListener = matcher;
+            }
+
+            return _matcherShieldChgListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherSkillEffectListener;
+
+    public static Entitas.IMatcher<LogicEntity> SkillEffectListener {
+        get {
+            if (_matcherSkillEffectListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.SkillEffectListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherSkillEffectListener = matcher;
+            }
+
+            return _matcherSkillEffectListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherSkillReleaseSwitchListener;
+
+    public static Entitas.IMatcher<LogicEntity> SkillReleaseSwitchListener {
+        get {
+            if (_matcherSkillReleaseSwitchListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.SkillReleaseSwitchListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherSkillReleaseSwitchListener = matcher;
+            }
+
+            return _matcherSkillReleaseSwitchListener;
         }
     }
 
@@ -1556,6 +4633,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherActorOnPlaceMark;
+
+    public static Entitas.IMatcher<LogicEntity> ActorOnPlaceMark {
+        get {
+            if (_matcherActorOnPlaceMark == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.ActorOnPlaceMark);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherActorOnPlaceMark = matcher;
+            }
+
+            return _matcherActorOnPlaceMark;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherActorRangeType;
 
     public static Entitas.IMatcher<LogicEntity> ActorRangeType {
@@ -1584,6 +4675,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherActorState;
+
+    public static Entitas.IMatcher<LogicEntity> ActorState {
+        get {
+            if (_matcherActorState == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.ActorState);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherActorState = matcher;
+            }
+
+            return _matcherActorState;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherActorType;
 
     public static Entitas.IMatcher<LogicEntity> ActorType {
@@ -1598,6 +4703,76 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherAddHeroStatus;
+
+    public static Entitas.IMatcher<LogicEntity> AddHeroStatus {
+        get {
+            if (_matcherAddHeroStatus == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AddHeroStatus);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAddHeroStatus = matcher;
+            }
+
+            return _matcherAddHeroStatus;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherAiEnable;
+
+    public static Entitas.IMatcher<LogicEntity> AiEnable {
+        get {
+            if (_matcherAiEnable == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AiEnable);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAiEnable = matcher;
+            }
+
+            return _matcherAiEnable;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherAngerSkillChg;
+
+    public static Entitas.IMatcher<LogicEntity> AngerSkillChg {
+        get {
+            if (_matcherAngerSkillChg == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AngerSkillChg);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAngerSkillChg = matcher;
+            }
+
+            return _matcherAngerSkillChg;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherAstrologyBulletInstance;
+
+    public static Entitas.IMatcher<LogicEntity> AstrologyBulletInstance {
+        get {
+            if (_matcherAstrologyBulletInstance == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AstrologyBulletInstance);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAstrologyBulletInstance = matcher;
+            }
+
+            return _matcherAstrologyBulletInstance;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherAttackerGSSwitch;
+
+    public static Entitas.IMatcher<LogicEntity> AttackerGSSwitch {
+        get {
+            if (_matcherAttackerGSSwitch == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AttackerGSSwitch);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAttackerGSSwitch = matcher;
+            }
+
+            return _matcherAttackerGSSwitch;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherAttacktarget;
 
     public static Entitas.IMatcher<LogicEntity> Attacktarget {
@@ -1609,6 +4784,104 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherAttacktarget;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherAutoFight;
+
+    public static Entitas.IMatcher<LogicEntity> AutoFight {
+        get {
+            if (_matcherAutoFight == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AutoFight);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAutoFight = matcher;
+            }
+
+            return _matcherAutoFight;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBattleGroundState;
+
+    public static Entitas.IMatcher<LogicEntity> BattleGroundState {
+        get {
+            if (_matcherBattleGroundState == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BattleGroundState);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBattleGroundState = matcher;
+            }
+
+            return _matcherBattleGroundState;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBattleProces;
+
+    public static Entitas.IMatcher<LogicEntity> BattleProces {
+        get {
+            if (_matcherBattleProces == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BattleProces);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBattleProces = matcher;
+            }
+
+            return _matcherBattleProces;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBattleState;
+
+    public static Entitas.IMatcher<LogicEntity> BattleState {
+        get {
+            if (_matcherBattleState == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BattleState);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBattleState = matcher;
+            }
+
+            return _matcherBattleState;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBuffAddNotice;
+
+    public static Entitas.IMatcher<LogicEntity> BuffAddNotice {
+        get {
+            if (_matcherBuffAddNotice == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BuffAddNotice);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBuffAddNotice = matcher;
+            }
+
+            return _matcherBuffAddNotice;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBuffDisappearNotice;
+
+    public static Entitas.IMatcher<LogicEntity> BuffDisappearNotice {
+        get {
+            if (_matcherBuffDisappearNotice == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BuffDisappearNotice);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBuffDisappearNotice = matcher;
+            }
+
+            return _matcherBuffDisappearNotice;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBulletInstance;
+
+    public static Entitas.IMatcher<LogicEntity> BulletInstance {
+        get {
+            if (_matcherBulletInstance == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BulletInstance);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBulletInstance = matcher;
+            }
+
+            return _matcherBulletInstance;
         }
     }
 
@@ -1640,6 +4913,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherDefenderGSSwitch;
+
+    public static Entitas.IMatcher<LogicEntity> DefenderGSSwitch {
+        get {
+            if (_matcherDefenderGSSwitch == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DefenderGSSwitch);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDefenderGSSwitch = matcher;
+            }
+
+            return _matcherDefenderGSSwitch;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherDestroyComplete;
 
     public static Entitas.IMatcher<LogicEntity> DestroyComplete {
@@ -1651,6 +4938,90 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherDestroyComplete;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDirection;
+
+    public static Entitas.IMatcher<LogicEntity> Direction {
+        get {
+            if (_matcherDirection == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.Direction);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDirection = matcher;
+            }
+
+            return _matcherDirection;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDodgeNotice;
+
+    public static Entitas.IMatcher<LogicEntity> DodgeNotice {
+        get {
+            if (_matcherDodgeNotice == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DodgeNotice);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDodgeNotice = matcher;
+            }
+
+            return _matcherDodgeNotice;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDotChg;
+
+    public static Entitas.IMatcher<LogicEntity> DotChg {
+        get {
+            if (_matcherDotChg == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DotChg);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDotChg = matcher;
+            }
+
+            return _matcherDotChg;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherEnemySkillState;
+
+    public static Entitas.IMatcher<LogicEntity> EnemySkillState {
+        get {
+            if (_matcherEnemySkillState == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.EnemySkillState);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherEnemySkillState = matcher;
+            }
+
+            return _matcherEnemySkillState;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherFightGlobalSkill;
+
+    public static Entitas.IMatcher<LogicEntity> FightGlobalSkill {
+        get {
+            if (_matcherFightGlobalSkill == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.FightGlobalSkill);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherFightGlobalSkill = matcher;
+            }
+
+            return _matcherFightGlobalSkill;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherFighting;
+
+    public static Entitas.IMatcher<LogicEntity> Fighting {
+        get {
+            if (_matcherFighting == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.Fighting);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherFighting = matcher;
+            }
+
+            return _matcherFighting;
         }
     }
 
@@ -1696,6 +5067,34 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherHeroSkill;
+
+    public static Entitas.IMatcher<LogicEntity> HeroSkill {
+        get {
+            if (_matcherHeroSkill == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.HeroSkill);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherHeroSkill = matcher;
+            }
+
+            return _matcherHeroSkill;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherHeroSkillState;
+
+    public static Entitas.IMatcher<LogicEntity> HeroSkillState {
+        get {
+            if (_matcherHeroSkillState == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.HeroSkillState);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherHeroSkillState = matcher;
+            }
+
+            return _matcherHeroSkillState;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherHPLimit;
 
     public static Entitas.IMatcher<LogicEntity> HPLimit {
@@ -1710,6 +5109,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherImmuneNotice;
+
+    public static Entitas.IMatcher<LogicEntity> ImmuneNotice {
+        get {
+            if (_matcherImmuneNotice == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.ImmuneNotice);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherImmuneNotice = matcher;
+            }
+
+            return _matcherImmuneNotice;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherInformation;
 
     public static Entitas.IMatcher<LogicEntity> Information {
@@ -1721,6 +5134,62 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherInformation;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherLoadActors;
+
+    public static Entitas.IMatcher<LogicEntity> LoadActors {
+        get {
+            if (_matcherLoadActors == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.LoadActors);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherLoadActors = matcher;
+            }
+
+            return _matcherLoadActors;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherLoading;
+
+    public static Entitas.IMatcher<LogicEntity> Loading {
+        get {
+            if (_matcherLoading == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.Loading);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherLoading = matcher;
+            }
+
+            return _matcherLoading;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherLoadLevel;
+
+    public static Entitas.IMatcher<LogicEntity> LoadLevel {
+        get {
+            if (_matcherLoadLevel == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.LoadLevel);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherLoadLevel = matcher;
+            }
+
+            return _matcherLoadLevel;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherMoveComplete;
+
+    public static Entitas.IMatcher<LogicEntity> MoveComplete {
+        get {
+            if (_matcherMoveComplete == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.MoveComplete);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherMoveComplete = matcher;
+            }
+
+            return _matcherMoveComplete;
         }
     }
 
@@ -1780,6 +5249,76 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillAttackShowNotice;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillAttackShowNotice {
+        get {
+            if (_matcherPlayerSkillAttackShowNotice == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillAttackShowNotice);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillAttackShowNotice = matcher;
+            }
+
+            return _matcherPlayerSkillAttackShowNotice;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillDefenceShowNotice;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillDefenceShowNotice {
+        get {
+            if (_matcherPlayerSkillDefenceShowNotice == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillDefenceShowNotice);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillDefenceShowNotice = matcher;
+            }
+
+            return _matcherPlayerSkillDefenceShowNotice;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillExhibition;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillExhibition {
+        get {
+            if (_matcherPlayerSkillExhibition == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillExhibition);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillExhibition = matcher;
+            }
+
+            return _matcherPlayerSkillExhibition;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillMessage;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillMessage {
+        get {
+            if (_matcherPlayerSkillMessage == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillMessage);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillMessage = matcher;
+            }
+
+            return _matcherPlayerSkillMessage;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillState;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillState {
+        get {
+            if (_matcherPlayerSkillState == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillState);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillState = matcher;
+            }
+
+            return _matcherPlayerSkillState;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherPosition;
 
     public static Entitas.IMatcher<LogicEntity> Position {
@@ -1794,6 +5333,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherPrepareState;
+
+    public static Entitas.IMatcher<LogicEntity> PrepareState {
+        get {
+            if (_matcherPrepareState == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PrepareState);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPrepareState = matcher;
+            }
+
+            return _matcherPrepareState;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherRVOMove;
 
     public static Entitas.IMatcher<LogicEntity> RVOMove {
@@ -1805,6 +5358,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherRVOMove;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherShieldChg;
+
+    public static Entitas.IMatcher<LogicEntity> ShieldChg {
+        get {
+            if (_matcherShieldChg == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.ShieldChg);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherShieldChg = matcher;
+            }
+
+            return _matcherShieldChg;
         }
     }
 
@@ -1850,6 +5417,48 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherSkillEffect;
+
+    public static Entitas.IMatcher<LogicEntity> SkillEffect {
+        get {
+            if (_matcherSkillEffect == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.SkillEffect);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherSkillEffect = matcher;
+            }
+
+            return _matcherSkillEffect;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherSkillInfo;
+
+    public static Entitas.IMatcher<LogicEntity> SkillInfo {
+        get {
+            if (_matcherSkillInfo == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.SkillInfo);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherSkillInfo = matcher;
+            }
+
+            return _matcherSkillInfo;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherSkillReleaseSwitch;
+
+    public static Entitas.IMatcher<LogicEntity> SkillReleaseSwitch {
+        get {
+            if (_matcherSkillReleaseSwitch == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.SkillReleaseSwitch);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherSkillReleaseSwitch = matcher;
+            }
+
+            return _matcherSkillReleaseSwitch;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherSoundManage;
 
     public static Entitas.IMatcher<LogicEntity> SoundManage {
@@ -1861,6 +5470,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherSoundManage;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherStatusDisappear;
+
+    public static Entitas.IMatcher<LogicEntity> StatusDisappear {
+        get {
+            if (_matcherStatusDisappear == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.StatusDisappear);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherStatusDisappear = matcher;
+            }
+
+            return _matcherStatusDisappear;
         }
     }
 
@@ -1920,6 +5543,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherVictoryPos;
+
+    public static Entitas.IMatcher<LogicEntity> VictoryPos {
+        get {
+            if (_matcherVictoryPos == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.VictoryPos);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherVictoryPos = matcher;
+            }
+
+            return _matcherVictoryPos;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherSoundManageListener;
 
     public static Entitas.IMatcher<LogicEntity> SoundManageListener {
@@ -1934,6 +5571,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherStatusDisappearListener;
+
+    public static Entitas.IMatcher<LogicEntity> StatusDisappearListener {
+        get {
+            if (_matcherStatusDisappearListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.StatusDisappearListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherStatusDisappearListener = matcher;
+            }
+
+            return _matcherStatusDisappearListener;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherValocityListener;
 
     public static Entitas.IMatcher<LogicEntity> ValocityListener {
@@ -1945,6 +5596,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherValocityListener;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherVictoryPosListener;
+
+    public static Entitas.IMatcher<LogicEntity> VictoryPosListener {
+        get {
+            if (_matcherVictoryPosListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.VictoryPosListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherVictoryPosListener = matcher;
+            }
+
+            return _matcherVictoryPosListener;
         }
     }
 }

@@ -1,10 +1,8 @@
 // Entitas generated code: the Meta context, its entities, matchers, component lookup and attribute, written as the Entitas code generator shapes it from the components in src/SLGBattle.
-using Entitas;
-using SLGBattle;
-using SLGBattle.View;
-using SLGGame.RefData;
 using System.Collections.Generic;
+using Entitas;
 using TrueSync;
+using SLGGame.RefData;
 
 public sealed class MetaAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
 

@@ -1,10 +1,8 @@
 // Entitas generated code: the View context, its entities, matchers, component lookup and attribute, written as the Entitas code generator shapes it from the components in src/SLGBattle.
-using Entitas;
-using SLGBattle;
-using SLGBattle.View;
-using SLGGame.RefData;
 using System.Collections.Generic;
+using Entitas;
 using TrueSync;
+using SLGGame.RefData;
 
 public sealed class ViewAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
 
@@ -14,17 +12,20 @@ public sealed class ViewAttribute : Entitas.CodeGeneration.Attributes.ContextAtt
 
 public static class ViewComponentsLookup {
 
-    public const int LoadingProgressView = 0;
-    public const int LoadLevelProgressView = 1;
+    public const int CheckEnumAttrView = 0;
+    public const int LoadingProgressView = 1;
+    public const int LoadLevelProgressView = 2;
 
-    public const int TotalComponents = 2;
+    public const int TotalComponents = 3;
 
     public static readonly string[] componentNames = {
+        "CheckEnumAttrView",
         "LoadingProgressView",
         "LoadLevelProgressView",
     };
 
     public static readonly System.Type[] componentTypes = {
+        typeof(global::SLGBattle.View.CheckEnumAttrViewComponent),
         typeof(global::SLGBattle.View.LoadingProgressViewComponent),
         typeof(global::SLGBattle.View.LoadLevelProgressViewComponent),
     };
@@ -43,6 +44,33 @@ public sealed partial class ViewContext : Entitas.Context<ViewEntity> {
             ),
             () => new ViewEntity()
         ) {
+    }
+
+    public ViewEntity checkEnumAttrViewEntity { get { return GetGroup(ViewMatcher.CheckEnumAttrView).GetSingleEntity(); } }
+    public global::SLGBattle.View.CheckEnumAttrViewComponent checkEnumAttrView { get { return checkEnumAttrViewEntity.checkEnumAttrView; } }
+    public bool hasCheckEnumAttrView { get { return checkEnumAttrViewEntity != null; } }
+
+    public ViewEntity SetCheckEnumAttrView(List<global::SLGBattle.CheckAttrValue> newAttackerHero, List<global::SLGBattle.CheckAttrValue> newDefenderHero) {
+        if (hasCheckEnumAttrView) {
+            throw new Entitas.EntitasException("Could not set CheckEnumAttrView!\n" + this + " already has an entity with CheckEnumAttrViewComponent!",
+                "You should check if the context already has a checkEnumAttrViewEntity before setting it or use context.ReplaceCheckEnumAttrView().");
+        }
+        var entity = CreateEntity();
+        entity.AddCheckEnumAttrView(newAttackerHero, newDefenderHero);
+        return entity;
+    }
+
+    public void ReplaceCheckEnumAttrView(List<global::SLGBattle.CheckAttrValue> newAttackerHero, List<global::SLGBattle.CheckAttrValue> newDefenderHero) {
+        var entity = checkEnumAttrViewEntity;
+        if (entity == null) {
+            entity = SetCheckEnumAttrView(newAttackerHero, newDefenderHero);
+        } else {
+            entity.ReplaceCheckEnumAttrView(newAttackerHero, newDefenderHero);
+        }
+    }
+
+    public void RemoveCheckEnumAttrView() {
+        checkEnumAttrViewEntity.Destroy();
     }
 
     public ViewEntity loadingProgressViewEntity { get { return GetGroup(ViewMatcher.LoadingProgressView).GetSingleEntity(); } }
@@ -101,6 +129,29 @@ public sealed partial class ViewContext : Entitas.Context<ViewEntity> {
 }
 
 public sealed partial class ViewEntity : Entitas.Entity {
+
+    public global::SLGBattle.View.CheckEnumAttrViewComponent checkEnumAttrView { get { return (global::SLGBattle.View.CheckEnumAttrViewComponent)GetComponent(ViewComponentsLookup.CheckEnumAttrView); } }
+    public bool hasCheckEnumAttrView { get { return HasComponent(ViewComponentsLookup.CheckEnumAttrView); } }
+
+    public void AddCheckEnumAttrView(List<global::SLGBattle.CheckAttrValue> newAttackerHero, List<global::SLGBattle.CheckAttrValue> newDefenderHero) {
+        var index = ViewComponentsLookup.CheckEnumAttrView;
+        var component = (global::SLGBattle.View.CheckEnumAttrViewComponent)CreateComponent(index, typeof(global::SLGBattle.View.CheckEnumAttrViewComponent));
+        component.AttackerHero = newAttackerHero;
+        component.DefenderHero = newDefenderHero;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceCheckEnumAttrView(List<global::SLGBattle.CheckAttrValue> newAttackerHero, List<global::SLGBattle.CheckAttrValue> newDefenderHero) {
+        var index = ViewComponentsLookup.CheckEnumAttrView;
+        var component = (global::SLGBattle.View.CheckEnumAttrViewComponent)CreateComponent(index, typeof(global::SLGBattle.View.CheckEnumAttrViewComponent));
+        component.AttackerHero = newAttackerHero;
+        component.DefenderHero = newDefenderHero;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveCheckEnumAttrView() {
+        RemoveComponent(ViewComponentsLookup.CheckEnumAttrView);
+    }
 
     public global::SLGBattle.View.LoadingProgressViewComponent loadingProgressView { get { return (global::SLGBattle.View.LoadingProgressViewComponent)GetComponent(ViewComponentsLookup.LoadingProgressView); } }
     public bool hasLoadingProgressView { get { return HasComponent(ViewComponentsLookup.LoadingProgressView); } }
@@ -165,6 +216,20 @@ public sealed partial class ViewMatcher {
 
     public static Entitas.IAnyOfMatcher<ViewEntity> AnyOf(params Entitas.IMatcher<ViewEntity>[] matchers) {
           return Entitas.Matcher<ViewEntity>.AnyOf(matchers);
+    }
+
+    static Entitas.IMatcher<ViewEntity> _matcherCheckEnumAttrView;
+
+    public static Entitas.IMatcher<ViewEntity> CheckEnumAttrView {
+        get {
+            if (_matcherCheckEnumAttrView == null) {
+                var matcher = (Entitas.Matcher<ViewEntity>)Entitas.Matcher<ViewEntity>.AllOf(ViewComponentsLookup.CheckEnumAttrView);
+                matcher.componentNames = ViewComponentsLookup.componentNames;
+                _matcherCheckEnumAttrView = matcher;
+            }
+
+            return _matcherCheckEnumAttrView;
+        }
     }
 
     static Entitas.IMatcher<ViewEntity> _matcherLoadingProgressView;

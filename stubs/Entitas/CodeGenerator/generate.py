@@ -108,9 +108,22 @@ def pname(f): return 'new' + upper_first(f['name'])
 def header(what):
     return '// Entitas generated code: ' + what + ', written as the Entitas code generator shapes it from the components in src/SLGBattle.\n'
 
-usings.discard('XLua'); usings.discard('UnityEngine'); usings.discard('Entitas.CodeGeneration.Attributes')
-usings.update(n for n in set(c['ns'] for c in comps) if n)
-USINGS = ''.join('using %s;\n' % u for u in sorted(usings)) + '\n'
+# the battle's own types are written with their namespace, so that no other namespace's type of
+# the same name is taken for them
+own = {}
+for f in glob.glob(ROOT + '/**/*.cs', recursive=True):
+    if '/Generated/' in f: continue
+    t = strip_comments(open(f, encoding='utf-8-sig').read())
+    nsm = re.search(r'namespace\s+([\w.]+)', t)
+    if not nsm: continue
+    for tm in re.finditer(r'\b(?:class|struct|enum|interface)\s+(\w+)', t):
+        own.setdefault(tm.group(1), nsm.group(1))
+def qualify(t):
+    return re.sub(r'(?<![\w.])([A-Za-z_]\w*)', lambda m: 'global::%s.%s' % (own[m.group(1)], m.group(1)) if m.group(1) in own else m.group(1), t)
+for c in comps:
+    for f in c['fields']:
+        f['type'] = qualify(f['type'])
+USINGS = 'using System.Collections.Generic;\nusing Entitas;\nusing TrueSync;\nusing SLGGame.RefData;\n\n'
 
 def ftype(f):
     return f['type']
@@ -328,7 +341,7 @@ def gen_contexts():
     for ci in custom_indices:
         for (ret, mname, params) in ci['methods']:
             pnames = ', '.join(p.strip().split()[-1] for p in params.split(',') if p.strip())
-            o.append('\n    public static %s %s(this %sContext context, %s) {\n        return ((global::%s.%s)(context.GetEntityIndex(Contexts.%s))).%s(%s);\n    }\n' % (ret.replace('LogicEntity', 'LogicEntity'), mname, ci['ctx'], params, ci['ns'], ci['cls'], ci['ns'] + ci['cls'], mname, pnames))
+            o.append('\n    public static %s %s(this %sContext context, %s) {\n        return ((global::%s.%s)(context.GetEntityIndex(Contexts.%s))).%s(%s);\n    }\n' % (qualify(ret), mname, ci['ctx'], qualify(params), ci['ns'], ci['cls'], ci['ns'] + ci['cls'], mname, pnames))
     o.append('}\n')
     return ''.join(o)
 
