@@ -1,6 +1,4 @@
 using System;
-using CSProtocol;
-using Protocol;
 using UnityEngine;
 using SLGGame;
 

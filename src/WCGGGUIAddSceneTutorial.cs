@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System;
-using CSProtocol;
-using Protocol;
 using UnityEngine;
 using SLGGame;
 

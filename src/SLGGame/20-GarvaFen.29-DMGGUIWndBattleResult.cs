@@ -4,7 +4,6 @@ namespace SLGGame
     using DG.Tweening;
     using GC2GS;
     using SLGBattle;
-    using SLGGame.ArenaModule;
     using SLGGame.RefData;
     using System;
     using System.Collections;

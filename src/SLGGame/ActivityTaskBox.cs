@@ -1,9 +1,6 @@
-using Battle;
 using UnityEngine;
 using LitJson;
 using System.Security;
-using Research;
-using SLGGame.Data;
 using GC2GS;
 using SLGGame.RefData;
 

@@ -2,7 +2,6 @@ using UnityEngine.UI;
 using SLGGame.RefData;
 using GC2GS;
 using Google.Protobuf;
-using System.Runtime.InteropServices.WindowsRuntime;
 using UnityEngine;
 
 namespace SLGGame

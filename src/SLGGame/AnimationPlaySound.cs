@@ -1,5 +1,4 @@
 using UnityEngine;
-using SLua;
 
 namespace SLGGame
 {

@@ -1,4 +1,3 @@
-using WPFBasedrock;
 
 namespace SLGGame
 {

@@ -1,4 +1,3 @@
-using LuaFramework;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using GC2GS;
 using SLGGame.RefData;
-using utility;
-using cilex;
 using GC2GS.p003_BldgOp.Extra;
 
 namespace SLGGame

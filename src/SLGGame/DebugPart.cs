@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Random = UnityEngine.Random;
-using SLGGame.NiceSocket;
-using SLGGame.NiceSocket.SFS2X;
-using CSProtocol;
 using GarvaFen;
 using JPush;
 

@@ -1,5 +1,4 @@
 using GarvaFen;
-using fsm;
 using GC2GS;
 using System.Collections.Generic;
 using System.Security.Cryptography;

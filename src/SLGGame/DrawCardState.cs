@@ -1,4 +1,3 @@
-using fsm;
 using UnityEngine;
 
 namespace SLGGame

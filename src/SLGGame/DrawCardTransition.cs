@@ -1,5 +1,4 @@
 using System;
-using fsm;
 
 namespace SLGGame
 {

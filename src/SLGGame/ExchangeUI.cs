@@ -1,5 +1,4 @@
 using GarvaFen;
-using Common.Utils;
 using Google.FlatBuffers;
 using SLGGame.RefData;
 using System;

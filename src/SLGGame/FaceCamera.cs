@@ -1,5 +1,4 @@
 using UnityEngine;
-using FixUpdate;
 namespace SLGGame
 {
     [SLua.CustomLuaClass]

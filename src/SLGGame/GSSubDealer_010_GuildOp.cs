@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ALBasicProtocolPack;
-using SLGSDK;
 
 namespace SLGGame
 {

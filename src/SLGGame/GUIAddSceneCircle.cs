@@ -1,7 +1,4 @@
-using Protocol;
-using DataTable;
 using UnityEngine;
-using CSProtocol;
 
 namespace SLGGame
 {

@@ -1,8 +1,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using DM.Battle;
-    using Slg;
     using SLGGame.RefData;
     using System;
     using UnityEngine;

@@ -2,7 +2,6 @@ using GarvaFen;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
-using TableConfig;
 
 namespace SLGGame
 {

@@ -3,9 +3,6 @@ using GarvaFen;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using TableConfig;
-using NetProto;
-using ALCommon;
 
 namespace SLGGame
 {

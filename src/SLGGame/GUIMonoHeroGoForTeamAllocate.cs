@@ -1,5 +1,4 @@
 using GarvaFen;
-using FixMath.NET;
 using UnityEngine.UI;
 
 namespace SLGGame

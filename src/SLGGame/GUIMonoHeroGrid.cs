@@ -1,5 +1,4 @@
 using GarvaFen;
-using FixMath.NET;
 
 namespace SLGGame
 {

@@ -1,5 +1,4 @@
 using GarvaFen;
-using FixMath.NET;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

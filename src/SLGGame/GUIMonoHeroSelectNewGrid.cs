@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
 using System.Collections.Generic;
-using ALCommon;
-using TableConfig;
-using DataDefine;
 
 namespace SLGGame
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;
-using TableConfig;
 
 namespace SLGGame
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GarvaFen;
-using SmartLibs;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

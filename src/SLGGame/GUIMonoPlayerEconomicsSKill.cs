@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using FixMath.NET;
 
 namespace SLGGame
 {

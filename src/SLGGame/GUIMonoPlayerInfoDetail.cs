@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
 using Entitas;
-using FixMath.NET;
 
 namespace SLGGame
 {

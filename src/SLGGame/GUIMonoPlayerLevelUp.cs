@@ -1,10 +1,8 @@
-using SmartLibs;
 
 using GarvaFen;
 
 using Entitas;
 
-using SLGShared.CsProto;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,5 +1,4 @@
 using GarvaFen;
-using Obj;
 using UnityEngine;
 
 namespace SLGGame

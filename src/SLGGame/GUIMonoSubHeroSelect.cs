@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ALCommon;
 using GarvaFen;
-using TableConfig;
 using UnityEngine.UI;
 
 namespace SLGGame

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
 using SLGGame.RefData;
-using FastCheckSys;
 using System;
 using Spine.Unity;
 

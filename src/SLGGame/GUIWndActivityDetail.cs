@@ -5,7 +5,6 @@ using DG.Tweening;
 using GarvaFen;
 #region Model
 using SLGGame.RefData;
-using Common;
 #endregion
 namespace SLGGame
 {

@@ -1,14 +1,12 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using GLib.Utilities;
     using LitJson;
     using System;
     using System.Collections.Generic;
     using UnityEngine;
     using UnityEngine.UI;
     using XLua;
-    using c2s_designEvent;
     using SLGGame.RefData;
 
     /// <summary>

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using GarvaFen;
 using System.Linq;
-using ScriptReflection;
 
 namespace SLGGame
 {

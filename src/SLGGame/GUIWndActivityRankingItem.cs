@@ -1,6 +1,5 @@
 using UnityEngine;
 using GarvaFen;
-using ScriptReflection;
 using SLGGame.RefData;
 
 namespace SLGGame

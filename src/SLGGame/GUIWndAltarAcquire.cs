@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using GC2GS;
-using DataModel;
 
 namespace SLGGame
 {

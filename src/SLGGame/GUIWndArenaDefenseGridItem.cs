@@ -1,7 +1,7 @@
 using GarvaFen;
 using GC2GS;
 using GC2GS.p026_ArenaOp;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using UnityEngine.UI;
 

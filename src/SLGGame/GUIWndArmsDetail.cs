@@ -5,8 +5,7 @@ using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;
-using HeroModule;
-using ArmyModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

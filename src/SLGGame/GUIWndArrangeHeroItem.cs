@@ -1,6 +1,6 @@
 using SLGGame.RefData;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine.UI;
 
 

@@ -1,5 +1,4 @@
 using GarvaFen;
-using GameFramework;
 using SLGGame.RefData;
 using System;
 using UnityEngine;

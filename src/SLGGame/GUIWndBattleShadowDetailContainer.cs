@@ -3,8 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using GarvaFen;
-using HeroModule;
-using Msg.ClientMessage;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using XLua;
 

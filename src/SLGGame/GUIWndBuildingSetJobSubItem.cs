@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine.UI;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 //-----------------------------------------------------------------------------
 namespace SLGGame

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using GarvaFen;
-using CombatClient;
-using CombatFunction;
-using CombatEntitas;
 using SLGGame.RefData;
 
 namespace SLGGame

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using GarvaFen;
 using Random = UnityEngine.Random;
-using DataContract;
 using System.Linq;
 
 

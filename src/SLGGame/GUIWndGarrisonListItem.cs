@@ -1,6 +1,5 @@
 using UnityEngine;
 using GarvaFen;
-using SLGGameBasicData;
 using SLGGame.RefData;
 
 namespace SLGGame

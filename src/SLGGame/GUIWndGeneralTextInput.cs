@@ -1,18 +1,11 @@
 using System;
 using System.Text.RegularExpressions;
 using GarvaFen;
-using Assets.Scripts.SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using WCGame.Net.Client;
 using System.Runtime.CompilerServices;
-using Sweet.Math;
-using SLGGame.Msg;
-using SLGGame.Data;
-using SLGGame.Model;
-using FixedPointMath;
 
 namespace SLGGame
 {

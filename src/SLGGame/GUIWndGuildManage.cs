@@ -1,7 +1,5 @@
 using UnityEngine;
 using GarvaFen;
-using Scm.Common.GameConfig;
-using Proto;
 using SLGGame.RefData;
 
 namespace SLGGame

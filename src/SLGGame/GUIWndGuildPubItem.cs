@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using GC2GS;
 using System;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using transform_t = UnityEngine.Transform;
 using SLGGame;
 using SLGGame.RefData;

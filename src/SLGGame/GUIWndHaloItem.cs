@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using GarvaFen;
-using SLGGameBasicData;
 using SLGGame.RefData;
 
 namespace SLGGame

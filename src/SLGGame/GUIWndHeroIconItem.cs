@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using GarvaFen;
 using Random = UnityEngine.Random;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 namespace SLGGame
 {

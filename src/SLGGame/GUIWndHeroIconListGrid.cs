@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using GarvaFen;
 using Random = UnityEngine.Random;
-using HeroModule;
-using DataContract;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

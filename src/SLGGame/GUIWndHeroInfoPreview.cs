@@ -1,6 +1,5 @@
 using GarvaFen;
-using game.selrador.hj.client.sqlite;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,8 +1,7 @@
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 using System.Collections.Generic;
-using ArchiveModule;
 
 namespace SLGGame
 {

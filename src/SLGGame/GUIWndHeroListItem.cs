@@ -1,6 +1,6 @@
 using GarvaFen;
 using UnityEngine;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 
 namespace SLGGame

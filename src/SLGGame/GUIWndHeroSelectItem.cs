@@ -1,5 +1,5 @@
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;

@@ -1,6 +1,6 @@
 using GarvaFen;
 using System.Collections.Generic;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 
 namespace SLGGame

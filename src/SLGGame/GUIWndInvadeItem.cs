@@ -1,6 +1,5 @@
 using System;
 using GarvaFen;
-using GarvaFen.SData;
 using UnityEngine;
 using XLua;
 

@@ -1,5 +1,4 @@
 using GarvaFen;
-using GM;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using GarvaFen;
-using GM;
 
 namespace SLGGame
 {

@@ -1,10 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using LuaInterface;
 using System;
 using System.Collections.Generic;
 using GarvaFen;
-using CitadelCSharp.Protocol;
 using SLGGame.RefData;
 
 namespace SLGGame

@@ -1,14 +1,7 @@
 using System;
-using Client.RefData;
-using SM.SC;
 using UnityEngine;
-using RefDocs;
 using GarvaFen;
 using SLGGame.RefData;
-using WCGProtobufMessageLibrary;
-using xy.Game.Client.Guild.User;
-using SILLY;
-using ProtoBuf;
 
 namespace SLGGame
 {

@@ -1,5 +1,4 @@
 using GarvaFen;
-using MuGame;
 using UnityEngine;
 
 namespace SLGGame

@@ -2,7 +2,7 @@ using GarvaFen;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 
 namespace SLGGame

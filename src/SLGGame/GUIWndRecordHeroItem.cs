@@ -1,6 +1,5 @@
 using UnityEngine;
 using SLGBattle;
-using LuaInterface;
 using GarvaFen;
 using SLGGame.RefData;
 

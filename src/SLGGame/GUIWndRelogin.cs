@@ -3,7 +3,6 @@ using GarvaFen;
 
 using SLGGame;
 using SLGGame.RefData;
-using GameStruct;
 
 namespace SLGGame
 {

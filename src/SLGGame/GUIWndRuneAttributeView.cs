@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Entitas;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 
 namespace SLGGame

@@ -2,7 +2,7 @@ using System;
 using Entitas;
 using GarvaFen;
 using SLGGame.RefData;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 
 namespace SLGGame

@@ -1,7 +1,7 @@
 using System;
 using Entitas;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 
 namespace SLGGame

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using GarvaFen;
 using DG.Tweening;
-using Game;
 using UnityEngine;
 using UnityEngine.UI;
 using SLGGame.RefData;
-using SLGGame.UI;
 
 namespace SLGGame
 {

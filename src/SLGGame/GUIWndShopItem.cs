@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using SLGGame.RefData;
 using System.Collections.Generic;
-using ATSDK;
 
 namespace SLGGame
 {

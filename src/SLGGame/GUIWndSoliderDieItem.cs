@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using LuaInterface;
 using GarvaFen;
 using SLGGame.RefData;
 

@@ -1,5 +1,4 @@
 using GarvaFen;
-using DarkTonic.MasterAudio;
 using Entitas;
 using Spine.Unity;
 using System;

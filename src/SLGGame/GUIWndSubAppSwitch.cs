@@ -2,7 +2,6 @@ using UnityEngine;
 using GarvaFen;
 using UnityEngine.UI;
 using Entitas;
-using FastCheckSys;
 
 namespace SLGGame
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using GarvaFen;
 using GC2GS;
-using GS2C;
-using GS2U3D;
 
 // 创建公会子界面
 namespace SLGGame

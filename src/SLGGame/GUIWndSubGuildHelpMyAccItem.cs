@@ -1,7 +1,6 @@
 using UnityEngine;
 using GarvaFen;
 using GC2GS;
-using GS2C;
 
 using UnityEngine.UI;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GarvaFen;
-using SLGGame.HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 using SLGGame.RefData;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 
 namespace SLGGame

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using HeroModule;
+using static SLGGame.HeroModule;
 using GarvaFen;
 
 namespace SLGGame

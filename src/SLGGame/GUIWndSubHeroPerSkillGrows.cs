@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using JALVEDOR.Core.UI;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 
 namespace SLGGame

@@ -1,4 +1,3 @@
-using JALVEDOR.Core.UI;
 using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

@@ -1,6 +1,6 @@
 using SLGGame.RefData;
 using System.Collections.Generic;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 
 namespace SLGGame

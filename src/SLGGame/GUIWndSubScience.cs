@@ -2,9 +2,7 @@ using GarvaFen;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using Game;
 using SLGGame.RefData;
-using SLGGame.UI;
 
 namespace SLGGame
 {

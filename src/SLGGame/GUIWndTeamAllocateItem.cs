@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using GarvaFen;
 using GC2GS;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using UnityEngine;
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using GarvaFen;
-using FixMath.NET;
 using GC2GS;
 using SLGGame.RefData;
-using TorreNo;
 using UnityEngine;
 using XLua;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using GarvaFen;
 using System.Collections.Generic;
-using ALGameAnalyize;
 
 using SLGGame.RefData;
 

@@ -1,4 +1,3 @@
-using GameEngine;
 using SLGGame;
 using SLGGame.RefData;
 

@@ -1,9 +1,6 @@
-using GameEngine;
-using GameLogic.Core;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
-using SLGShared.Runtime;
 
 namespace SLGGame
 {

@@ -1,7 +1,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using GameFramework;
     using SLGGame.RefData;
     using System.Collections.Generic;
     using UnityEngine;

@@ -1,5 +1,4 @@
 using GarvaFen;
-using GameFramework;
 using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using UnityEngine.UI;
 using GarvaFen;
 using UnityEngine;
 using SLGGame.RefData;
-using FixedPointMath;
 
 namespace SLGGame
 {

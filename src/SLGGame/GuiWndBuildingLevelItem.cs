@@ -1,6 +1,5 @@
 using UnityEngine;
 using GarvaFen;
-using SLG.GUI;
 namespace SLGGame
 {
     public class GuiWndBuildingLevelItem : _ATALBasicUISubWnd<GuiMonoBuildingLevelItem>

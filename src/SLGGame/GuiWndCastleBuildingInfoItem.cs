@@ -3,7 +3,6 @@ using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using GarvaFen;
-using ALOper;
 using Google.FlatBuffers;
 using SLGGame.RefData;
 //建筑信息一级界面-----城堡

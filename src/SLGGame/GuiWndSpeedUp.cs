@@ -4,9 +4,7 @@ using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using GarvaFen;
-using ALOper;
 using SLGGame.RefData;
-using Logic;
 namespace SLGGame
 {
     //加速界面---------

@@ -1,7 +1,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using GameFramework;
     using System;
     using UnityEngine;
     using UnityEngine.UI;

@@ -5,7 +5,6 @@ namespace SLGGame
     using UnityEngine;
     using UnityEngine.UI;
     using Google.FlatBuffers;
-    using STParsingLanguage;
 
     /// <summary>
     /// 战役领土攻击BOSS界面

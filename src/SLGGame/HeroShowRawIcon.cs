@@ -3,7 +3,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using XLua;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

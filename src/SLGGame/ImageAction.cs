@@ -1,4 +1,3 @@
-using ALCommon;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;

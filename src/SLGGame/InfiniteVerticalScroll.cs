@@ -1,4 +1,3 @@
-using LuaFramework;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

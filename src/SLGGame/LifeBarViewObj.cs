@@ -1,6 +1,5 @@
 using UnityEngine;
 using Entitas;
-using WCGGGUI;
 using SLGGame.RefData;
 
 namespace SLGGame

@@ -1,7 +1,4 @@
 using GarvaFen;
-using FixMath.NET;
-using LTUAtlasHandler;
-using Msg.ClientMessage;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Networking;

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

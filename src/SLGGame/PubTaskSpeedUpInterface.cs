@@ -3,10 +3,8 @@ using GarvaFen;
 using SLGGame.RefData;
 using Entitas;
 using UnityEngine;
-using ALNetwork;
 using Google.FlatBuffers;
 using LitJson;
-using SLGLog;
 using Object = System.Object;
 
 namespace SLGGame

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using ScrollView;
 using UnityEngine;
 using UnityEngine.UI;
 using Spine;
-using AL.EntitasNet;
 
 namespace SLGGame
 {

@@ -1,5 +1,4 @@
 using GarvaFen;
-using GameFramework;
 using UnityEngine;
 
 namespace SLGGame

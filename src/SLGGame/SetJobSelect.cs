@@ -1,5 +1,5 @@
 using System;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

@@ -1,10 +1,6 @@
-using GameEngine;
-using GameLogic.Core;
-using SLG.New.Battle;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
-using SLGShared.Runtime;
 namespace SLGGame
 {
     /// <summary>

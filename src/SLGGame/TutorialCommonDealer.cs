@@ -1,18 +1,10 @@
 using System.Collections.Generic;
-using GameEngine;
-using GameLogic.Core;
-using SLG.New.Battle;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
 using System;
-using HeroModule;
-using Newbie.New.NewSummon;
+using static SLGGame.HeroModule;
 using System.Linq;
-using SLG.New.Medal;
-using SLG.Weapon;
-using SLGGame.Alchemy;
-using SLGShared.Runtime;
 
 namespace SLGGame
 {

@@ -4,8 +4,6 @@ using SLGGame.RefData;
 using GarvaFen;
 using System.Collections.Generic;
 using System;
-using SLGGame.ActivityDetail.Data;
-using SLGGame.ActivityDetail.View;
 namespace SLGGame{
 	/// <summary>
 	/// Unlock function manager.

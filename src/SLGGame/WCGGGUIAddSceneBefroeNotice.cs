@@ -1,6 +1,4 @@
 using UnityEngine;
-using CSProtocol;
-using Protocol;
 namespace SLGGame
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using FastCollection;
 using GarvaFen;
 using SLGBattle;
 using System;

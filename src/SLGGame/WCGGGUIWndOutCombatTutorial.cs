@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Entitas;
-using SLG;
 using XLua;
 
 namespace SLGGame

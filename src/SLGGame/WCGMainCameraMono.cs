@@ -1,4 +1,3 @@
-using FairyGUI;
 
 using UnityEngine;
 using System.Collections;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System;
 using Firebase;
 using Firebase.Messaging;
-using FairyGUI.Utils;
 
 namespace SLGGame
 {

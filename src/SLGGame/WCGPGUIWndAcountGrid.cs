@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GarvaFen;
-using GarvaFen.CommonProp;
 using UnityEngine;
 using UnityEngine.UI;
 

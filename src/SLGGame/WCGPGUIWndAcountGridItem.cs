@@ -1,6 +1,5 @@
 using System;
 using GarvaFen;
-using GarvaFen.CommonProp;
 using UnityEngine;
 using UnityEngine.UI;
 

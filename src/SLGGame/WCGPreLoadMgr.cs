@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using GarvaFen;
-using SLGGame.ActorComps;
 using SLGGame.RefData;
 using UnityEngine;
 

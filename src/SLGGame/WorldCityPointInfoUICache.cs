@@ -1,16 +1,9 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using IBG;
-using XUPorterJSON;
 using LitJson;
 using DG.Tweening;
 using GarvaFen;
-using SLGEngine;
-using SLGCSV;
-using Msg.ClientMessage;
-using Msg.ClientDoc;
-using SLGModelInterface;
 using SLGGame;
 
 namespace SLGGame

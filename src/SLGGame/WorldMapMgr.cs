@@ -1,5 +1,4 @@
 using GarvaFen;
-using SLGGame.DataAccessor;
 using UnityEngine;
 
 namespace SLGGame

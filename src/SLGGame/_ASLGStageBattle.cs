@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using FixMath.NET;
 
 
 namespace SLGGame

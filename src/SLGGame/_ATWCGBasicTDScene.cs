@@ -1,4 +1,3 @@
-using FixMath.NET;
 using UnityEngine;
 using UnityEngine.UI;
 using Entitas;
