@@ -18,6 +18,8 @@ namespace UnityEngine
         public Camera worldCamera { get; set; }
         public float planeDistance { get; set; } = 100f;
         public float scaleFactor { get; set; } = 1f;
+        /// <summary>The canvas's area in screen pixels: the whole screen.</summary>
+        public Rect pixelRect { get { return new Rect(0f, 0f, Screen.width, Screen.height); } }
         public static void ForceUpdateCanvases() { }
     }
 
