@@ -14,6 +14,8 @@ namespace UnityEngine
     {
         static readonly Dictionary<(string, Type), Object> s_loaded = new Dictionary<(string, Type), Object>();
 
+        static Resources() { EngineHost.onReset += () => s_loaded.Clear(); }
+
         static string Root { get { return Path.Combine(Application.dataPath, "Resources"); } }
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }

@@ -55,6 +55,8 @@ namespace UnityEngine
         }
 
         // --- destruction ---
+        /// <summary>During a frame the object goes at the frame's end, as in Unity; called by the host between frames, at once.
+        /// Afterwards the object equals null.</summary>
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t)
         {
