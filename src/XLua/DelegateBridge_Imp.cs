@@ -308,6 +308,23 @@ namespace XLua
             }
         }
         
+        public void __Gen_Delegate_Imp17(GooglePlayGames.BasicApi.Nearby.InitializationStatus p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.PushGooglePlayGamesBasicApiNearbyInitializationStatus(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
         public void __Gen_Delegate_Imp24(int p0, int p1)
         {
             lock (luaEnv.luaEnvLock)
@@ -394,6 +411,145 @@ namespace XLua
                 LuaAPI.lua_pushstring(L, p1);
                 
                 int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp33(GooglePlayGames.BasicApi.CommonStatusCodes p0, GooglePlayGames.BasicApi.PlayerStats p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.PushGooglePlayGamesBasicApiCommonStatusCodes(L, p0);
+                translator.Push(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp34(UnityEngine.SocialPlatforms.IUserProfile[] p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp35(GooglePlayGames.BasicApi.Achievement[] p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp36(GooglePlayGames.BasicApi.UIStatus p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.PushGooglePlayGamesBasicApiUIStatus(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp37(GooglePlayGames.BasicApi.LeaderboardScoreData p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp38(GooglePlayGames.BasicApi.ResponseStatus p0, System.Collections.Generic.List<GooglePlayGames.BasicApi.Events.IEvent> p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.PushGooglePlayGamesBasicApiResponseStatus(L, p0);
+                translator.Push(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp39(GooglePlayGames.BasicApi.ResponseStatus p0, GooglePlayGames.BasicApi.Events.IEvent p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.PushGooglePlayGamesBasicApiResponseStatus(L, p0);
+                translator.Push(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp40(GooglePlayGames.BasicApi.Multiplayer.Invitation[] p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 LuaAPI.lua_settop(L, errFunc - 1);
@@ -492,6 +648,23 @@ namespace XLua
             }
         }
         
+        public void __Gen_Delegate_Imp92(GarvaFen._ATALObjResObj<UnityEngine.GameObject> p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
         public bool __Gen_Delegate_Imp93()
         {
             lock (luaEnv.luaEnvLock)
@@ -511,6 +684,91 @@ namespace XLua
         }
         
         public void __Gen_Delegate_Imp95(byte[] p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp100(GroundMapRefObj p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp103(GarvaFen._ATALObjResObj<SOGrandMap> p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp104(GarvaFen._ATALObjResObj<SoMap> p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp105(GarvaFen._ATALObjResObj<UnityEngine.Sprite> p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator.Push(L, p0);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+        
+        public void __Gen_Delegate_Imp106(GarvaFen._ATALObjResObj<UnityEngine.Texture> p0)
         {
             lock (luaEnv.luaEnvLock)
             {

@@ -6,6 +6,11 @@ namespace XLua
 {
     public partial class ObjectTranslator
     {
+        public void PushBRIDAVEXAppLoginPlatformType(RealStatePtr L, BRIDAVEXAppLoginPlatformType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXDmgType(RealStatePtr L, BRIDAVEXDmgType val)
         {
             PushAny(L, val);
@@ -16,12 +21,122 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXMivitoPHPEventIndex(RealStatePtr L, BRIDAVEXMivitoPHPEventIndex val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXStorageSizeType(RealStatePtr L, BRIDAVEXStorageSizeType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushEWCGLSGameClientType(RealStatePtr L, EWCGLSGameClientType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenBRIDAVEXPlatType(RealStatePtr L, GarvaFen.BRIDAVEXPlatType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushGarvaFenClientStat(RealStatePtr L, GarvaFen.ClientStat val)
         {
             PushAny(L, val);
         }
         
         public void PushGarvaFenDisconnectReason(RealStatePtr L, GarvaFen.DisconnectReason val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenDownloadErrorType(RealStatePtr L, GarvaFen.DownloadErrorType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenEALCameraTimingTransMoveState(RealStatePtr L, GarvaFen.EALCameraTimingTransMoveState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiCommonStatusCodes(RealStatePtr L, GooglePlayGames.BasicApi.CommonStatusCodes val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiDataSource(RealStatePtr L, GooglePlayGames.BasicApi.DataSource val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiEventsEventVisibility(RealStatePtr L, GooglePlayGames.BasicApi.Events.EventVisibility val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiGravity(RealStatePtr L, GooglePlayGames.BasicApi.Gravity val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiLeaderboardCollection(RealStatePtr L, GooglePlayGames.BasicApi.LeaderboardCollection val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiLeaderboardStart(RealStatePtr L, GooglePlayGames.BasicApi.LeaderboardStart val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiLeaderboardTimeSpan(RealStatePtr L, GooglePlayGames.BasicApi.LeaderboardTimeSpan val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiNearbyInitializationStatus(RealStatePtr L, GooglePlayGames.BasicApi.Nearby.InitializationStatus val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiResponseStatus(RealStatePtr L, GooglePlayGames.BasicApi.ResponseStatus val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiSavedGameConflictResolutionStrategy(RealStatePtr L, GooglePlayGames.BasicApi.SavedGame.ConflictResolutionStrategy val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiSavedGameSavedGameRequestStatus(RealStatePtr L, GooglePlayGames.BasicApi.SavedGame.SavedGameRequestStatus val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiSavedGameSelectUIStatus(RealStatePtr L, GooglePlayGames.BasicApi.SavedGame.SelectUIStatus val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiUIStatus(RealStatePtr L, GooglePlayGames.BasicApi.UIStatus val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiVideoCaptureMode(RealStatePtr L, GooglePlayGames.BasicApi.VideoCaptureMode val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiVideoCaptureOverlayState(RealStatePtr L, GooglePlayGames.BasicApi.VideoCaptureOverlayState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGooglePlayGamesBasicApiVideoQualityLevel(RealStatePtr L, GooglePlayGames.BasicApi.VideoQualityLevel val)
         {
             PushAny(L, val);
         }

@@ -5,7 +5,6 @@ using System;
 using UnityEngine;
 using XLua;
 using System.IO;
-using SLGGameResMgrNameSpace;
 
 namespace SLGGame.Lua {
     /// <summary>
