@@ -3,21 +3,10 @@ using System;
 using UnityEngine;
 
 
-using OperationKind = SLGGame.SlgUI.OperationKind;
-using EPlayerPrefs = SLGGame.SlgUI.EPlayerPrefs;
 using XLua;
-using Skill;
-using GameData;
-using GGFX;
-using ExtenArea;
-using Effect;
-using LR.Service;
-using LR.WorldMessageSystem;
 using SLGGame;
 using DG.Tweening;
-using SLGCommon;
 using SLGGame.Lua;
-using LR.Border;
 
 namespace SLGGame.Lua {
     /// <summary>
