@@ -102,6 +102,15 @@ namespace XLua
                     return 1;
                 }
             }
+            if (!isStatic)
+            {
+                MethodBase[] extensions = ExtensionMethods(type, name);
+                if (extensions.Length > 0)
+                {
+                    translator.PushCSFunction(L, ExtensionCaller(type, name, extensions));
+                    return 1;
+                }
+            }
             if (isStatic)
             {
                 Type nested = type.GetNestedType(name);
@@ -171,6 +180,62 @@ namespace XLua
                     return CallMethods(L, translator, candidates, target, 2);
                 };
                 methodCallers[(type, name, isStatic)] = caller;
+                return caller;
+            }
+        }
+
+        static List<MethodInfo> extensionMethods;
+
+        /// <summary>The extension methods named name for type, from the static classes marked for Lua ([LuaCallCSharp], [ReflectionUse]).</summary>
+        static MethodBase[] ExtensionMethods(Type type, string name)
+        {
+            lock (methodCallers)
+            {
+                if (extensionMethods == null)
+                {
+                    extensionMethods = new List<MethodInfo>();
+                    foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                    {
+                        if (assembly.IsDynamic)
+                            continue;
+                        Type[] all;
+                        try
+                        {
+                            all = assembly.GetTypes();
+                        }
+                        catch (ReflectionTypeLoadException e)
+                        {
+                            all = e.Types;
+                        }
+                        foreach (Type t in all)
+                        {
+                            if (t == null || !t.IsAbstract || !t.IsSealed || !(t.IsDefined(typeof(LuaCallCSharpAttribute), false) || t.IsDefined(typeof(ReflectionUseAttribute), false)))
+                                continue;
+                            foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Static))
+                                if (m.IsDefined(typeof(System.Runtime.CompilerServices.ExtensionAttribute), false))
+                                    extensionMethods.Add(m);
+                        }
+                    }
+                }
+                List<MethodBase> found = new List<MethodBase>();
+                foreach (MethodInfo m in extensionMethods)
+                    if (m.Name == name && !m.ContainsGenericParameters && m.GetParameters()[0].ParameterType.IsAssignableFrom(type))
+                        found.Add(m);
+                return found.ToArray();
+            }
+        }
+
+        /// <summary>obj:Method(...) for an extension method: the object is its first argument.</summary>
+        static lua_CSFunction ExtensionCaller(Type type, string name, MethodBase[] extensions)
+        {
+            lock (methodCallers)
+            {
+                lua_CSFunction caller;
+                if (!methodCallers.TryGetValue((type, "this." + name, false), out caller))
+                {
+                    caller = L => CallMethods(L, ObjectTranslatorPool.Instance.Find(L), extensions, null, 1);
+                    methodCallers[(type, "this." + name, false)] = caller;
+                }
                 return caller;
             }
         }

@@ -17,13 +17,18 @@ public class LuaBindingTests
                 local go = CS.UnityEngine.GameObject('first')
                 go.name = 'renamed'
                 go:SetActive(false)
-                return T.LUA_TSTRING, T.__CastFrom('LUA_TTABLE') == T.LUA_TTABLE, T.__CastFrom(6), go.name, go.activeSelf, go");
+                local alive = not go:IsNull()
+                CS.UnityEngine.Object.DestroyImmediate(go)
+                return T.LUA_TSTRING, T.__CastFrom('LUA_TTABLE') == T.LUA_TTABLE, T.__CastFrom(6), go.name, go.activeSelf, go, alive, go:IsNull()");
             Assert.Equal(LuaTypes.LUA_TSTRING, r[0]);
             Assert.Equal(true, r[1]);
             Assert.Equal(LuaTypes.LUA_TFUNCTION, r[2]);
             Assert.Equal("renamed", r[3]);
             Assert.Equal(false, r[4]);
             Assert.Equal("renamed", ((GameObject)r[5]).name);
+            // UnityEngineObjectExtention.IsNull: a destroyed object is null to C# though Lua still holds it.
+            Assert.Equal(true, r[6]);
+            Assert.Equal(true, r[7]);
 
             LuaException e = Assert.Throws<LuaException>(() => env.DoString("CS.XLua.LuaTypes.__CastFrom('number')"));
             Assert.Contains("invalid string for XLua.LuaTypes", e.Message);
