@@ -90,7 +90,7 @@ namespace XLua
         /// <summary>
         /// Returns the script's single result as a FlatBuffers object.
         /// </summary>
-        public FlatBuffers.IFlatbufferObject __Gen_Delegate_Imp1715(object p0)
+        public Google.FlatBuffers.IFlatbufferObject __Gen_Delegate_Imp1715(object p0)
         {
             int __gen_error = 0;
             lock (luaEnv.luaEnvLock)
@@ -108,7 +108,7 @@ namespace XLua
                 // The result is read by type through the translator and then cast. The cast to the
                 // interface throws InvalidCastException if the object returned does not implement
                 // it.
-                FlatBuffers.IFlatbufferObject __gen_ret = (FlatBuffers.IFlatbufferObject)translator.GetObject(L, __gen_top + 1, typeof(FlatBuffers.IFlatbufferObject));
+                Google.FlatBuffers.IFlatbufferObject __gen_ret = (Google.FlatBuffers.IFlatbufferObject)translator.GetObject(L, __gen_top + 1, typeof(Google.FlatBuffers.IFlatbufferObject));
                 LuaDLL.Lua.lua_settop(L, __gen_top - 1);
                 return __gen_ret;
             }
