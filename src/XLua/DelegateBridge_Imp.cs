@@ -382,6 +382,47 @@ namespace XLua
             }
         }
         
+        public bool __Gen_Delegate_Imp28(System.IntPtr p0, int p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushlightuserdata(L, p0);
+                LuaAPI.xlua_pushinteger(L, p1);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                bool __gen_ret = LuaAPI.lua_toboolean(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
+        public object __Gen_Delegate_Imp29(System.IntPtr p0, int p1, object p2)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                var translator = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.lua_pushlightuserdata(L, p0);
+                LuaAPI.xlua_pushinteger(L, p1);
+                translator.PushAny(L, p2);
+                
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                object __gen_ret = (object)translator.GetObject(L, errFunc + 1, typeof(object));
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+        
         public void __Gen_Delegate_Imp30(System.IAsyncResult p0)
         {
             lock (luaEnv.luaEnvLock)

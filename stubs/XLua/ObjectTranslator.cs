@@ -12,6 +12,11 @@ using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua
 {
+    /// <summary>XLua's checker and caster shapes for values on the Lua stack (the generated bridges cover them).</summary>
+    public delegate bool ObjectCheck(IntPtr L, int idx);
+
+    public delegate object ObjectCast(IntPtr L, int idx, object target);
+
     public class ObjectTranslatorPool
     {
         public static readonly ObjectTranslatorPool Instance = new ObjectTranslatorPool();
