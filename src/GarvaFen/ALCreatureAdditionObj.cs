@@ -2,7 +2,6 @@ namespace GarvaFen
 {
     using UnityEngine;
     using System;
-    using XLua;
 
     /// <summary>
     /// An extra part attached to a creature, wrapping one GameObject and its info.

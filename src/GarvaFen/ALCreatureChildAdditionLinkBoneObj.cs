@@ -1,7 +1,6 @@
 namespace GarvaFen
 {
     using UnityEngine;
-    using XLua;
 
     /// <summary>
     /// Adds no behaviour of its own and only narrows the info type to link-bone info.

@@ -2,7 +2,6 @@ namespace GarvaFen
 {
     using UnityEngine;
     using System;
-    using XLua;
     using System.Collections.Generic;
 
     public class ALCreatureChildAdditionMeshObj : ALCreatureChildAdditionObj

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ALNetwork;
 using UnityEngine;
 using XLua;
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using DG.Tweening;
-using DG.Tweening.Core;
 using System;
 using GarvaFen;
 

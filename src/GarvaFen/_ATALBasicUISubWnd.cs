@@ -1,0 +1,63 @@
+using UnityEngine;
+
+namespace GarvaFen
+{
+    /// <summary>
+    /// 子界面逻辑对象基类
+    /// 界面对象由父界面提供，构造时即完成初始化
+    /// </summary>
+    /// <typeparam name="T">界面对象脚本类型</typeparam>
+    public abstract class _ATALBasicUISubWnd<T> : _AALUGUIBasicWnd where T : _AALBasicUIWndMono
+    {
+        private T _m_wnd;
+
+        protected _ATALBasicUISubWnd(T _wnd)
+        {
+            _m_wnd = _wnd;
+            // The object comes from the parent's prefab, so loading finishes at once and
+            // _onWndInitDone runs before the subclass constructor body.
+            load(null);
+        }
+
+        /// <summary>
+        /// 界面对象
+        /// </summary>
+        public T wnd
+        {
+            get { return _m_wnd; }
+        }
+
+        public override GameObject getGameObj()
+        {
+            if (null == _m_wnd)
+                return null;
+            return _m_wnd.gameObject;
+        }
+
+        /// <summary>
+        /// 显示界面
+        /// </summary>
+        public virtual void showWnd()
+        {
+            _showWndObj();
+        }
+
+        protected override void _loadObj()
+        {
+            _onLoadDone(true);
+        }
+
+        protected override void _onLoaded()
+        {
+            _setShowState(null != _m_wnd && _m_wnd.gameObject.activeSelf);
+            _onWndInitDone();
+        }
+
+        protected override void _discard()
+        {
+            base._discard();
+            // The object belongs to the parent's prefab and is destroyed with it.
+            _m_wnd = null;
+        }
+    }
+}
