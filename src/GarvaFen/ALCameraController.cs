@@ -103,6 +103,15 @@ namespace GarvaFen
         }
 
         /// <summary>
+        /// 视角从当前值渐变到目标视角
+        /// </summary>
+        public void setCameraFieldOfViewTransMoveTo(int _priority, float _targetFieldOfView, float _totalTime, float _accTime)
+        {
+            float _t_startFieldOfView = null == _m_fovFieldOfViewController ? _targetFieldOfView : _m_fovFieldOfViewController.fieldOfView;
+            setCameraFieldOfViewController(new ALCameraFieldOfViewControllerTransMove(_priority, _t_startFieldOfView, _targetFieldOfView, 0f, _totalTime, _accTime));
+        }
+
+        /// <summary>
         /// 注册附加偏移控制器
         /// </summary>
         public void regExtraController(_IALCameraExtraController _controller)
