@@ -26,12 +26,16 @@ public class DownloadTests
         }
     }
 
-    // A file server on this machine: /ok.bin answers with the body, anything else with 404.
+    // A file server on this machine: /ok.bin answers with the body (from the asked Range, as 206),
+    // anything else with 404.
     sealed class FileServer : IDisposable
     {
         readonly HttpListener _listener = new HttpListener();
         public readonly string prefix;
         public readonly byte[] body;
+        public readonly System.Collections.Generic.List<string> ranges = new System.Collections.Generic.List<string>();
+        // When set, the first answer breaks off after this many bytes.
+        public int cutFirstAt = -1;
 
         public FileServer(byte[] _body)
         {
@@ -54,9 +58,28 @@ public class DownloadTests
                 try { ctx = _listener.GetContext(); } catch { return; }
                 if (ctx.Request.Url.AbsolutePath == "/ok.bin")
                 {
+                    int from = 0;
+                    string range = ctx.Request.Headers["Range"];
+                    lock (ranges) ranges.Add(range);
+                    if (range != null && range.StartsWith("bytes="))
+                    {
+                        from = int.Parse(range.Substring(6).TrimEnd('-'));
+                        ctx.Response.StatusCode = 206;
+                        ctx.Response.AddHeader("Content-Range", "bytes " + from + "-" + (body.Length - 1) + "/" + body.Length);
+                    }
                     ctx.Response.ContentType = "application/octet-stream";
-                    ctx.Response.ContentLength64 = body.Length;
-                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                    ctx.Response.ContentLength64 = body.Length - from;
+                    if (cutFirstAt > 0)
+                    {
+                        ctx.Response.OutputStream.Write(body, from, cutFirstAt - from);
+                        ctx.Response.OutputStream.Flush();
+                        cutFirstAt = -1;
+                        // The bytes sent reach the client before the connection breaks.
+                        Thread.Sleep(300);
+                        ctx.Response.Abort();
+                        continue;
+                    }
+                    ctx.Response.OutputStream.Write(body, from, body.Length - from);
                 }
                 else
                 {
@@ -98,6 +121,32 @@ public class DownloadTests
             Assert.Equal(dest, result.localPath);
             Assert.Equal(body, File.ReadAllBytes(dest));
             Assert.Equal(body.Length, dealer.DownloadedBytes);
+            Assert.False(mgr.IsDownloading());
+        }
+    }
+
+    [Fact]
+    public void ResumingDealerFetchesTheRestAfterABrokenTransfer()
+    {
+        EngineHost.Reset();
+        new GameObject("main").AddComponent<TestMainMono>();
+        EngineHost.RunFrame();
+        byte[] body = Encoding.ASCII.GetBytes(string.Concat(System.Linq.Enumerable.Repeat("0123456789", 9000)));
+        string dest = Path.Combine(Path.GetTempPath(), "garvafen-dl-" + Guid.NewGuid(), "ok.bin");
+        using (var server = new FileServer(body) { cutFirstAt = 25000 })
+        {
+            var mgr = new UnityDownloadFileMgr();
+            var result = new ResultDelegate();
+            var dealer = new CLDownloadDealer(mgr, server.prefix + "ok.bin", dest, body.Length, result, "ok.bin");
+            mgr.addDownloadDealer(dealer, 3);
+
+            RunFramesUntil(() => result.calls > 0);
+
+            // The second request asks only for what the first one did not bring.
+            Assert.Equal(new[] { "bytes=0-", "bytes=25000-" }, server.ranges);
+            Assert.True(string.IsNullOrEmpty(result.error));
+            Assert.Equal(body, File.ReadAllBytes(dest));
+            Assert.False(File.Exists(dest + ".tmp"));
             Assert.False(mgr.IsDownloading());
         }
     }

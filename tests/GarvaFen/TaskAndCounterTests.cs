@@ -5,17 +5,6 @@ using Xunit;
 
 public class TaskAndCounterTests
 {
-    // The frame loop's main object: the game's WCGMainCameraMono plays this part.
-    class MainMono : _AALMonoMain
-    {
-        public override void onClientScreenOnSize(int _newWidth, int _newHeight) { }
-        protected override void _onStart() { }
-        protected override void _onPreGuiUpdate() { }
-        protected override void _onUpdate() { }
-        protected override void _onALGUICatchMouse() { }
-        protected override void _dealMouseActionWhenALGUIDidNotCatchMouse() { }
-    }
-
     class RepeatTask : _IALBaseMonoTask
     {
         public int count;
@@ -31,7 +20,7 @@ public class TaskAndCounterTests
     public void TaskManagerRunsNextFrameAndDelayedTasksInTheFrameLoop()
     {
         EngineHost.Reset();
-        new GameObject("main").AddComponent<MainMono>();
+        new GameObject("main").AddComponent<TestMainMono>();
         EngineHost.RunFrame();
 
         var log = new List<string>();
