@@ -26,6 +26,11 @@ namespace SLGGame
         private static readonly List<_IALProtocolStructure> _g_cacheMes = new List<_IALProtocolStructure>();
         private static bool _g_localResLoaded = false;
 
+        /// <summary>
+        /// 游戏服务器给出的重登录码（WCGGSSubDealer_001_003_ReRetReloginKey）
+        /// </summary>
+        public static string reloginKey;
+
         public static void login(string _connectIp, int _port, int _clientType, string _userName, string _loginKey)
         {
             if (_g_instance != null)

@@ -28,6 +28,10 @@ namespace GameServerStandIn
         public bool wallGarrisoned;
         /// <summary>Seconds left on the equipment being forged; 0 when nothing is forged.</summary>
         public int forgeSecondsLeft;
+        /// <summary>Tutorial progress as the client last saved it.</summary>
+        public int guideInfo;
+        /// <summary>Lets the client log in to the game server again after a disconnect.</summary>
+        public string reloginKey;
     }
 
     public class Guild
@@ -207,6 +211,20 @@ namespace GameServerStandIn
                 _r.setUid(s.account.uid);
                 _r.setServerTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
                 s.sendMes(_r);
+                WCGGS2GC_001_003_RetReloginKey _key = new WCGGS2GC_001_003_RetReloginKey();
+                _key.setReloginKey(s.account.reloginKey);
+                s.sendMes(_key);
+            });
+            on<GC2GS_001_009_SetGuideInfo>((s, m) =>
+            {
+                s.account.guideInfo = m.getInfo();
+                s.sendMes(new GC2GS_001_009_SetGuideInfoRes());
+            });
+            on<GC2GS_001_011_GetGuideInfo>((s, m) =>
+            {
+                GC2GS_001_011_GetGuideInfoRes _r = new GC2GS_001_011_GetGuideInfoRes();
+                _r.setInfo(s.account.guideInfo);
+                s.sendMes(_r);
             });
             on<WCGGC2GS_001_002_HeartPack>((s, m) => { });
             on<GC2GS_001_002_GetMyUserInfo>((s, m) =>
@@ -286,14 +304,21 @@ namespace GameServerStandIn
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)
         {
             long _uid;
-            if (!world.gameLoginKeys.TryGetValue(_password ?? string.Empty, out _uid))
+            Account _a;
+            if (world.gameLoginKeys.TryGetValue(_password ?? string.Empty, out _uid))
+            {
+                world.gameLoginKeys.Remove(_password);
+                world.admitted--;
+                _a = world.accountsByUid[_uid];
+            }
+            else if (!world.accountsByUser.TryGetValue(_userName ?? string.Empty, out _a)
+                || string.IsNullOrEmpty(_password) || _a.reloginKey != _password)
                 return null;
-            world.gameLoginKeys.Remove(_password);
-            world.admitted--;
             world.online++;
+            _a.reloginKey = world.newKey();
             _session.clientType = _clientType;
             _session.userName = _userName;
-            _session.account = world.accountsByUid[_uid];
+            _session.account = _a;
             return string.Empty;
         }
 

@@ -38,6 +38,7 @@ namespace Tests.Protocol
         {
             EngineHost.Reset();
             host = new GameServerHost("127.0.0.1", 0, 0);
+            WCGGSClientListener.reloginKey = null;
             Application.logMessageReceived += onLog;
         }
 
@@ -76,7 +77,7 @@ namespace Tests.Protocol
             LoginClient ls = new LoginClient("127.0.0.1", host.loginPort, "player1", "pw");
             ls.start();
             Assert.True(runFramesUntil(() => queued() == 1), "the client did not reach the login queue");
-            Assert.Null(WCGGSClientListener.instance);
+            Assert.Equal(0, online());
 
             lock (host.world) { host.world.capacity = 1; host.loginServer.admitFromQueue(); }
             Assert.True(runFramesUntil(() => WCGGSClientListener.instance != null
@@ -84,11 +85,37 @@ namespace Tests.Protocol
                 "the client did not log in to the game server");
             Assert.Equal(ClientStat.DISCONNECTED, ls.getClientStat());
 
+            // The basic info answer reaches WCGGSSubDealer_001_001 (which asks for the user and
+            // guide info) and the relogin key reaches WCGGSSubDealer_001_003.
+            string key() { lock (host.world) return host.world.accountsByUser["player1"].reloginKey; }
+            Assert.True(runFramesUntil(() => WCGGSClientListener.reloginKey != null && WCGGSClientListener.reloginKey == key()),
+                "the relogin key did not reach WCGGSSubDealer_001_003_ReRetReloginKey");
+
             // Nothing is being forged, so the server refuses the free speed-up with code 1, and
             // GSSubDealer_014_013_EquipForgeFreeTimeRes reports it.
             WCGGSClientListener.instance.sendMesByLog(new GC2GS.p014_EquipOp.GC2GS_014_013_EquipForgeFreeTime());
             Assert.True(runFramesUntil(() => { lock (errors) return errors.Contains("错误结果：1"); }),
                 "the answer did not reach GSSubDealer_014_013_EquipForgeFreeTimeRes");
+        }
+
+        [Fact]
+        public void TheReloginKeyLogsInToTheGameServerOnceAndTheOldKeyIsRefused()
+        {
+            LoginClient ls = new LoginClient("127.0.0.1", host.loginPort, "player3", "pw");
+            ls.start();
+            Assert.True(runFramesUntil(() => WCGGSClientListener.reloginKey != null && online() == 1));
+            string firstKey = WCGGSClientListener.reloginKey;
+            int gsPort = WCGGSClientListener.instance.getConnectPort();
+            WCGGSClientListener.instance.logout();
+            Assert.True(runFramesUntil(() => online() == 0));
+
+            WCGGSClientListener.login("127.0.0.1", gsPort, (int)EWCGLSGameClientType.CHEAT, "player3", firstKey);
+            Assert.True(runFramesUntil(() => WCGGSClientListener.reloginKey != firstKey && online() == 1));
+            WCGGSClientListener.instance.logout();
+            Assert.True(runFramesUntil(() => online() == 0));
+
+            WCGGSClientListener.login("127.0.0.1", gsPort, (int)EWCGLSGameClientType.CHEAT, "player3", firstKey);
+            Assert.True(runFramesUntil(() => WCGGSClientListener.instance == null), "a used relogin key was taken again");
         }
 
         [Fact]

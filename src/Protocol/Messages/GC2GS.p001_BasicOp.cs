@@ -130,7 +130,10 @@ namespace GC2GS.p001_BasicOp
     public class GC2GS_001_009_SetGuideInfo : _AALProtocolStructure
     {
         public GC2GS_001_009_SetGuideInfo() : base(1, 9) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_info;
+        public int getInfo() { return _m_info; }
+        public void setInfo(int _value) { _m_info = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_info); }
     }
 
     public class GC2GS_001_009_SetGuideInfoRes : _AALProtocolStructure

@@ -15,4 +15,13 @@ namespace WCGGS2GC.p001_BasicOp
         public void setServerTime(long _value) { _m_serverTime = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); _buf.field(ref _m_serverTime); }
     }
+
+    public class WCGGS2GC_001_003_RetReloginKey : _AALProtocolStructure
+    {
+        public WCGGS2GC_001_003_RetReloginKey() : base(1, 3) { }
+        private string _m_reloginKey;
+        public string getReloginKey() { return _m_reloginKey; }
+        public void setReloginKey(string _value) { _m_reloginKey = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_reloginKey); }
+    }
 }
