@@ -6,9 +6,9 @@ namespace US2FS
 {
     public class US2FS_ActorCreateInfo : _AALProtocolStructure
     {
-        private int _m_actorSid;
-        public int getActorSid() { return _m_actorSid; }
-        public void setActorSid(int _value) { _m_actorSid = _value; }
+        private long _m_actorSid;
+        public long getActorSid() { return _m_actorSid; }
+        public void setActorSid(long _value) { _m_actorSid = _value; }
         private int _m_actorRefId;
         public int getActorRefId() { return _m_actorRefId; }
         public void setActorRefId(int _value) { _m_actorRefId = _value; }
