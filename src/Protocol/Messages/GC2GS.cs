@@ -589,9 +589,9 @@ namespace GC2GS
 
     public class GC2GS_GuildApplyStateList : _AALProtocolStructure
     {
-        private global::GC2GS.GC2GS_GuildApplyStateList _m_guildBase;
-        public global::GC2GS.GC2GS_GuildApplyStateList getGuildBase() { return _m_guildBase; }
-        public void setGuildBase(global::GC2GS.GC2GS_GuildApplyStateList _value) { _m_guildBase = _value; }
+        private global::GC2GS.GC2GS_GuildBase _m_guildBase;
+        public global::GC2GS.GC2GS_GuildBase getGuildBase() { return _m_guildBase; }
+        public void setGuildBase(global::GC2GS.GC2GS_GuildBase _value) { _m_guildBase = _value; }
         private int _m_state;
         public int getState() { return _m_state; }
         public void setState(int _value) { _m_state = _value; }
@@ -722,9 +722,9 @@ namespace GC2GS
 
     public class GC2GS_GuildInternalInfo : _AALProtocolStructure
     {
-        private global::GC2GS.GC2GS_GuildInternalInfo _m_guildBase;
-        public global::GC2GS.GC2GS_GuildInternalInfo getGuildBase() { return _m_guildBase; }
-        public void setGuildBase(global::GC2GS.GC2GS_GuildInternalInfo _value) { _m_guildBase = _value; }
+        private global::GC2GS.GC2GS_GuildBase _m_guildBase;
+        public global::GC2GS.GC2GS_GuildBase getGuildBase() { return _m_guildBase; }
+        public void setGuildBase(global::GC2GS.GC2GS_GuildBase _value) { _m_guildBase = _value; }
         private int _m_guildExperience;
         public int getGuildExperience() { return _m_guildExperience; }
         public void setGuildExperience(int _value) { _m_guildExperience = _value; }
@@ -736,9 +736,9 @@ namespace GC2GS
 
     public class GC2GS_GuildInvite : _AALProtocolStructure
     {
-        private global::GC2GS.GC2GS_GuildInvite _m_guildBase;
-        public global::GC2GS.GC2GS_GuildInvite getGuildBase() { return _m_guildBase; }
-        public void setGuildBase(global::GC2GS.GC2GS_GuildInvite _value) { _m_guildBase = _value; }
+        private global::GC2GS.GC2GS_GuildBase _m_guildBase;
+        public global::GC2GS.GC2GS_GuildBase getGuildBase() { return _m_guildBase; }
+        public void setGuildBase(global::GC2GS.GC2GS_GuildBase _value) { _m_guildBase = _value; }
         private long _m_expiredTime;
         public long getExpiredTime() { return _m_expiredTime; }
         public void setExpiredTime(long _value) { _m_expiredTime = _value; }
@@ -747,9 +747,9 @@ namespace GC2GS
 
     public class GC2GS_GuildMemberInfo : _AALProtocolStructure
     {
-        private global::GC2GS.GC2GS_GuildMemberInfo _m_member;
-        public global::GC2GS.GC2GS_GuildMemberInfo getMember() { return _m_member; }
-        public void setMember(global::GC2GS.GC2GS_GuildMemberInfo _value) { _m_member = _value; }
+        private global::GC2GS.GC2GS_MemberBasicInfo _m_member;
+        public global::GC2GS.GC2GS_MemberBasicInfo getMember() { return _m_member; }
+        public void setMember(global::GC2GS.GC2GS_MemberBasicInfo _value) { _m_member = _value; }
         private long _m_joinTime;
         public long getJoinTime() { return _m_joinTime; }
         public void setJoinTime(long _value) { _m_joinTime = _value; }
@@ -853,12 +853,12 @@ namespace GC2GS
         private int _m_refId;
         public int getRefId() { return _m_refId; }
         public void setRefId(int _value) { _m_refId = _value; }
-        private float _m_star;
-        public float getStar() { return _m_star; }
-        public void setStar(float _value) { _m_star = _value; }
-        private float _m_useTime;
-        public float getUseTime() { return _m_useTime; }
-        public void setUseTime(float _value) { _m_useTime = _value; }
+        private int _m_star;
+        public int getStar() { return _m_star; }
+        public void setStar(int _value) { _m_star = _value; }
+        private int _m_useTime;
+        public int getUseTime() { return _m_useTime; }
+        public void setUseTime(int _value) { _m_useTime = _value; }
         private int _m_attempts;
         public int getAttempts() { return _m_attempts; }
         public void setAttempts(int _value) { _m_attempts = _value; }

@@ -522,9 +522,9 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_062_GuildGoalFetchRes : _AALProtocolStructure
     {
         public GC2GS_010_062_GuildGoalFetchRes() : base(10, 62) { }
-        private List<int> _m_items = new List<int>();
-        public List<int> getItems() { return _m_items; }
-        public void setItems(List<int> _value) { _m_items = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_items = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItems() { return _m_items; }
+        public void setItems(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_items = _value; }
         private List<int> _m_goalInfos = new List<int>();
         public List<int> getGoalInfos() { return _m_goalInfos; }
         public void setGoalInfos(List<int> _value) { _m_goalInfos = _value; }
