@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace SLGGame
 {
-    public static class GCWriter_001_012_UserName
+    public static partial class GCWriter_001_012_UserName
     {
         public static global::GC2GS.p001_BasicOp.GC2GS_001_012_UserName make_001_012_UserName(string _name)
         {
@@ -14,7 +14,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_001_014_SetFirstBindSuc
+    public static partial class GCWriter_001_014_SetFirstBindSuc
     {
         public static global::GC2GS.p001_BasicOp.GC2GS_001_014_SetFirstBindSuc make_001_014_SetFirstBindSuc()
         {
@@ -23,7 +23,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_004_002_ActorLvlUp
+    public static partial class GCWriter_004_002_ActorLvlUp
     {
         public static global::GC2GS.p004_ActorOp.GC2GS_004_002_ActorLvlUp make_004_002_ActorLvlUp(int _actorId, int _exp)
         {
@@ -34,7 +34,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_004_004_ActorSynthesisRes
+    public static partial class GCWriter_004_004_ActorSynthesisRes
     {
         public static global::GC2GS.p004_ActorOp.GC2GS_004_004_ActorSynthesis make_004_004_ActorSynthesis(int _actorId)
         {
@@ -44,7 +44,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_004_005_ActorRune
+    public static partial class GCWriter_004_005_ActorRune
     {
         public static global::GC2GS.p004_ActorOp.GC2GS_004_005_ActorRune make_004_005_ActorRune(int _actorId, int _index)
         {
@@ -55,7 +55,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_004_006_ActorUpgradeStage
+    public static partial class GCWriter_004_006_ActorUpgradeStage
     {
         public static global::GC2GS.p004_ActorOp.GC2GS_004_006_ActorUpgradeStage make_004_006_ActorUpgradeStage(int _actorId)
         {
@@ -65,7 +65,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_004_007_ActorOneKeyUpgradeStage
+    public static partial class GCWriter_004_007_ActorOneKeyUpgradeStage
     {
         public static global::GC2GS.p004_ActorOp.GC2GS_004_007_ActorOneKeyUpgradeStage make_004_007_ActorOneKeyUpgradeStage(int _actorId)
         {
@@ -75,7 +75,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_004_008_ActorStar
+    public static partial class GCWriter_004_008_ActorStar
     {
         public static global::GC2GS.p004_ActorOp.GC2GS_004_008_ActorStar make_004_008_ActorStar(int _actorId)
         {
@@ -85,7 +85,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_005_053_GetCityHegemonyState
+    public static partial class GCWriter_005_053_GetCityHegemonyState
     {
         public static global::GC2GS.p005_WorldCityOp.GC2GS_005_053_GetCityHegemonyState make_005_053_GetCityHegemonyState()
         {
@@ -94,7 +94,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_006_001_ItemUse
+    public static partial class GCWriter_006_001_ItemUse
     {
         public static global::GC2GS.p006_ItemOp.GC2GS_006_001_ItemUse make_006_001_ItemUse(int _itemId, int _num)
         {
@@ -105,7 +105,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_006_003_ItemSynthesis
+    public static partial class GCWriter_006_003_ItemSynthesis
     {
         public static global::GC2GS.p006_ItemOp.GC2GS_006_003_ItemSynthesis make_006_003_ItemSynthesis(int _itemId, int _num)
         {
@@ -116,7 +116,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_007_001_Cmd
+    public static partial class GCWriter_007_001_Cmd
     {
         public static global::GC2GS.p007_OtherOp.GC2GS_007_001_Cmd make_007_001_Cmd(string _cmd)
         {
@@ -126,7 +126,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_007_002_CheckName
+    public static partial class GCWriter_007_002_CheckName
     {
         public static global::GC2GS.p007_OtherOp.GC2GS_007_002_CheckName make_007_002_CheckName(int _type, string _name)
         {
@@ -137,7 +137,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_007_003_DailyReocrdList
+    public static partial class GCWriter_007_003_DailyReocrdList
     {
         public static global::GC2GS.p007_OtherOp.GC2GS_007_003_DailyReocrdList make_007_003_DailyReocrdList()
         {
@@ -146,7 +146,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_009_002_BookmarkAdd
+    public static partial class GCWriter_009_002_BookmarkAdd
     {
         public static global::GC2GS.p009_BookmarkOp.GC2GS_009_002_BookmarkAdd make_009_002_BookmarkAdd(global::GC2GS.GC2GS_BookmarkInfo _info)
         {
@@ -156,7 +156,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_009_003_BookmarkUpdate
+    public static partial class GCWriter_009_003_BookmarkUpdate
     {
         public static global::GC2GS.p009_BookmarkOp.GC2GS_009_003_BookmarkUpdate make_009_003_BookmarkUpdate(global::GC2GS.GC2GS_BookmarkInfo _info)
         {
@@ -166,7 +166,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_009_004_BookmarkDelete
+    public static partial class GCWriter_009_004_BookmarkDelete
     {
         public static global::GC2GS.p009_BookmarkOp.GC2GS_009_004_BookmarkDelete make_009_004_BookmarkDelete(long _bId)
         {
@@ -176,7 +176,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_010_042_GuildAbandonOwnCity
+    public static partial class GCWriter_010_042_GuildAbandonOwnCity
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_042_GuildAbandonOwnCity make_010_042_GuildAbandonOwnCity(long _citySid)
         {
@@ -186,7 +186,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_010_053_GuildCityScience
+    public static partial class GCWriter_010_053_GuildCityScience
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_053_GuildCityScience make_010_053_GuildCityScience(int _scienceId)
         {
@@ -196,7 +196,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_010_054_GuildDonate
+    public static partial class GCWriter_010_054_GuildDonate
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_054_GuildDonate make_010_054_GuildDonate(int _type)
         {
@@ -206,7 +206,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_010_064_GuildAbandonCancel
+    public static partial class GCWriter_010_064_GuildAbandonCancel
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_064_GuildAbandonCancel make_010_064_GuildAbandonCancel(long _citySid)
         {
@@ -216,7 +216,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_010_071_GetGuildBuyItemGift
+    public static partial class GCWriter_010_071_GetGuildBuyItemGift
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_071_GetGuildBuyItemGift make_010_071_GetGuildBuyItemGift(long _sid)
         {
@@ -226,7 +226,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_010_072_RemoveGuildBuyItemGift
+    public static partial class GCWriter_010_072_RemoveGuildBuyItemGift
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_072_RemoveGuildBuyItemGift make_010_072_RemoveGuildBuyItemGift(long _sid)
         {
@@ -236,7 +236,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_010_078_GetGuildNormalGift
+    public static partial class GCWriter_010_078_GetGuildNormalGift
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_078_GetGuildNormalGift make_010_078_GetGuildNormalGift(long _sid)
         {
@@ -246,7 +246,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_010_079_RemoveGuildNormalGift
+    public static partial class GCWriter_010_079_RemoveGuildNormalGift
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_079_RemoveGuildNormalGift make_010_079_RemoveGuildNormalGift(long _sid)
         {
@@ -256,7 +256,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_011_003_ReadMail
+    public static partial class GCWriter_011_003_ReadMail
     {
         public static global::GC2GS.p011_InteractionOp.GC2GS_011_003_ReadMail make_011_003_ReadMail(List<long> _mailIds)
         {
@@ -272,7 +272,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_011_004_DelMail
+    public static partial class GCWriter_011_004_DelMail
     {
         public static global::GC2GS.p011_InteractionOp.GC2GS_011_004_DelMail make_011_004_DelMail(List<long> _mailIds)
         {
@@ -282,7 +282,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_011_005_CollectMail
+    public static partial class GCWriter_011_005_CollectMail
     {
         public static global::GC2GS.p011_InteractionOp.GC2GS_011_005_CollectMail make_011_005_CollectMail(long _mailId)
         {
@@ -292,7 +292,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_011_010_OneKeyGainMailItem
+    public static partial class GCWriter_011_010_OneKeyGainMailItem
     {
         public static global::GC2GS.p011_InteractionOp.GC2GS_011_010_OneKeyGainMailItem make_011_010_OneKeyGainMailItem(List<long> _mailIds)
         {
@@ -302,7 +302,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_011_012_ShareWarReport
+    public static partial class GCWriter_011_012_ShareWarReport
     {
         public static global::GC2GS.p011_InteractionOp.GC2GS_011_012_ShareWarReport make_011_012_ShareWarReport(int _channel, long _mailId, string _text)
         {
@@ -314,7 +314,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_016_001_LevelList
+    public static partial class GCWriter_016_001_LevelList
     {
         public static global::GC2GS.p016_LevelOp.GC2GS_016_001_LevelList make_016_001_LevelList()
         {
@@ -323,7 +323,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_016_002_LevelSweep
+    public static partial class GCWriter_016_002_LevelSweep
     {
         public static global::GC2GS.p016_LevelOp.GC2GS_016_002_LevelSweep make_016_002_LevelSweep(int _refId, int _times)
         {
@@ -334,7 +334,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_016_003_LevelFetch
+    public static partial class GCWriter_016_003_LevelFetch
     {
         public static global::GC2GS.p016_LevelOp.GC2GS_016_003_LevelFetch make_016_003_LevelFetch(int _dungeonsType, int _chapterId, int _index)
         {
@@ -346,7 +346,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_018_001_ChatSend
+    public static partial class GCWriter_018_001_ChatSend
     {
         public static global::GC2GS.p018_ChatOp.GC2GS_018_001_ChatSend make_018_001_ChatSend(int _channel, string _content, int _targetId)
         {
@@ -358,7 +358,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_018_004_BlacklistAdd
+    public static partial class GCWriter_018_004_BlacklistAdd
     {
         public static global::GC2GS.p018_ChatOp.GC2GS_018_004_BlacklistAdd make_018_004_BlacklistAdd(long _uid)
         {
@@ -368,7 +368,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_018_005_BlacklistDel
+    public static partial class GCWriter_018_005_BlacklistDel
     {
         public static global::GC2GS.p018_ChatOp.GC2GS_018_005_BlacklistDel make_018_005_BlacklistDel(long _uid)
         {
@@ -378,7 +378,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_018_007_TextTranslation
+    public static partial class GCWriter_018_007_TextTranslation
     {
         public static global::GC2GS.p018_ChatOp.GC2GS_018_007_TextTranslation make_018_007_TextTranslation(string _text)
         {
@@ -388,7 +388,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_022_003_PubTaskCancel
+    public static partial class GCWriter_022_003_PubTaskCancel
     {
         public static global::GC2GS.p022_PubOp.GC2GS_022_003_PubTaskCancel make_022_003_PubTaskCancel(long _taskSid)
         {
@@ -398,7 +398,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_023_001_TimerCrystalSpeedUp
+    public static partial class GCWriter_023_001_TimerCrystalSpeedUp
     {
         public static global::GC2GS.p023_TimerOp.GC2GS_023_001_TimerCrystalSpeedUp make_023_001_TimerCrystalSpeedUp(System.Enum _timerType, long _objectId)
         {
@@ -409,7 +409,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_023_002_TimerFreeSpeedUp
+    public static partial class GCWriter_023_002_TimerFreeSpeedUp
     {
         public static global::GC2GS.p023_TimerOp.GC2GS_023_002_TimerFreeSpeedUp make_023_002_TimerFreeSpeedUp(System.Enum _timerType, long _objectId)
         {
@@ -420,7 +420,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_023_003_TimerItemSpeedUp
+    public static partial class GCWriter_023_003_TimerItemSpeedUp
     {
         public static global::GC2GS.p023_TimerOp.GC2GS_023_003_TimerItemSpeedUp make_023_003_TimerItemSpeedUp(System.Enum _timerType, long _objectId, int _itemId, int _num)
         {
@@ -433,7 +433,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_024_002_GainTaskReward
+    public static partial class GCWriter_024_002_GainTaskReward
     {
         public static global::GC2GS.p024_TaskOp.GC2GS_024_002_GainTaskReward make_024_002_GainTaskReward(int _taskId)
         {
@@ -443,7 +443,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_024_003_GainActivityBox
+    public static partial class GCWriter_024_003_GainActivityBox
     {
         public static global::GC2GS.p024_TaskOp.GC2GS_024_003_GainActivityBox make_024_003_GainActivityBox(int _boxId)
         {
@@ -453,7 +453,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_024_004_GainChapterTaskReward
+    public static partial class GCWriter_024_004_GainChapterTaskReward
     {
         public static global::GC2GS.p024_TaskOp.GC2GS_024_004_GainChapterTaskReward make_024_004_GainChapterTaskReward(int _chapterId)
         {
@@ -463,7 +463,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_028_008_ActicityRank
+    public static partial class GCWriter_028_008_ActicityRank
     {
         public static global::GC2GS.p028_ActivityOp.GC2GS_028_008_ActicityRank make_028_008_ActicityRank(int _activityId)
         {
@@ -473,7 +473,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_028_014_ActicityPanelInfo
+    public static partial class GCWriter_028_014_ActicityPanelInfo
     {
         public static global::GC2GS.p028_ActivityOp.GC2GS_028_014_ActicityPanelInfo make_028_014_ActicityPanelInfo(int _activityId)
         {
@@ -483,7 +483,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_028_019_ActicityFestivalExchangeItem
+    public static partial class GCWriter_028_019_ActicityFestivalExchangeItem
     {
         public static global::GC2GS.p028_ActivityOp.GC2GS_028_019_ActicityFestivalExchangeItem make_028_019_ActicityFestivalExchangeItem(int _index)
         {
@@ -493,7 +493,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_028_021_ActicityFestivalShopBuy
+    public static partial class GCWriter_028_021_ActicityFestivalShopBuy
     {
         public static global::GC2GS.p028_ActivityOp.GC2GS_028_021_ActicityFestivalShopBuy make_028_021_ActicityFestivalShopBuy(int _index)
         {
@@ -503,7 +503,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_031_001_SpyInfo
+    public static partial class GCWriter_031_001_SpyInfo
     {
         public static global::GC2GS.p031_SpyOp.GC2GS_031_001_SpyInfo make_031_001_SpyInfo()
         {
@@ -512,7 +512,7 @@ namespace SLGGame
         }
     }
 
-    public static class GCWriter_031_004_SpeedUpSpy
+    public static partial class GCWriter_031_004_SpeedUpSpy
     {
         public static global::GC2GS.p031_SpyOp.GC2GS_031_004_SpeedUpSpy make_031_004_SpeedUpSpy(long _spyId)
         {
@@ -522,7 +522,7 @@ namespace SLGGame
         }
     }
 
-    public static class GSWriter_001_PlayerOp
+    public static partial class GSWriter_001_PlayerOp
     {
         public static global::GC2GS.p001_BasicOp.GC2GS_001_013_GetServerInfo make_001_013_GetServerInfo()
         {
@@ -537,7 +537,7 @@ namespace SLGGame
         }
     }
 
-    public static class WCGLSWriter_001_LoginOp
+    public static partial class WCGLSWriter_001_LoginOp
     {
         public static global::WCGGC2LS.p001_BasicOp.WCGGC2LS_001_001_ReqBasicInfo make_001_001_ReqBasicInfo()
         {
@@ -546,7 +546,7 @@ namespace SLGGame
         }
     }
 
-    public static class Writer_003_CityBuild
+    public static partial class Writer_003_CityBuild
     {
         public static global::GC2GS.p003_BldgOp.GC2GS_003_004_SpeedUpBldg make_004_SpeedUpBldg(long _buildingUid, int _speedType, int _itemId = -1, int _num = 0)
         {
@@ -575,7 +575,7 @@ namespace SLGGame
         }
     }
 
-    public static class Writer_005_WorldMap
+    public static partial class Writer_005_WorldMap
     {
         public static global::GC2GS.p005_WorldCityOp.GC2GS_005_010_MarchMoveCityRandom make_010_MarchMoveCityRandomRes()
         {
@@ -635,7 +635,7 @@ namespace SLGGame
         }
     }
 
-    public static class Writer_013_MainCity
+    public static partial class Writer_013_MainCity
     {
         public static global::GC2GS.p013_MainCityOp.GC2GS_013_001_RestoreProsperity make_013_001_RestoreProsperity()
         {
@@ -675,7 +675,7 @@ namespace SLGGame
         }
     }
 
-    public static class Writer_015_Science
+    public static partial class Writer_015_Science
     {
         public static global::GC2GS.p015_StudyOp.GC2GS_015_002_SpeedUpScience make_015_002_SpeedUpScience(int _scienceId, int _speedType, int _itemId, int _num)
         {
@@ -693,7 +693,7 @@ namespace SLGGame
         }
     }
 
-    public static class Writer_017_Astrology
+    public static partial class Writer_017_Astrology
     {
         public static global::GC2GS.p017_AstrologyOp.GC2GS_017_002_SpeedUpAstrologySkill make_017_002_SpeedUpAstrologySkill(int _skillId, int _speedType, int _itemId, int _num)
         {
@@ -706,7 +706,7 @@ namespace SLGGame
         }
     }
 
-    public static class Writer_019_CityWall
+    public static partial class Writer_019_CityWall
     {
         public static global::GC2GS.p019_CityDefence.GC2GS_019_002_SpeedRestoreWall make_019_002_SpeedRestoreWall(int _wallId, System.Enum _restoreType, int _itemId, int _num)
         {
@@ -719,7 +719,7 @@ namespace SLGGame
         }
     }
 
-    public static class Writer_026_Arena
+    public static partial class Writer_026_Arena
     {
         public static global::GC2GS.p026_ArenaOp.GC2GS_026_002_QueryDefineTeam make_002_QueryDefineTeam(long _uid)
         {
@@ -729,7 +729,7 @@ namespace SLGGame
         }
     }
 
-    public static class Writer_030_GiftOp
+    public static partial class Writer_030_GiftOp
     {
         public static global::GC2GS.p030_GiftOp.GC2GS_030_001_GiftInfoList make_001_GiftInfoList()
         {

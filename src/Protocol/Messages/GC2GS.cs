@@ -29,6 +29,17 @@ namespace GC2GS
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_boxId); _buf.field(ref _m_boxStage); }
     }
 
+    public class GC2GS_ActorAttrCheck : _AALProtocolStructure
+    {
+        private int _m_actorId;
+        public int getActorId() { return _m_actorId; }
+        public void setActorId(int _value) { _m_actorId = _value; }
+        private List<global::GC2GS.GC2GS_AttrValue> _m_attrs = new List<global::GC2GS.GC2GS_AttrValue>();
+        public List<global::GC2GS.GC2GS_AttrValue> getAttrs() { return _m_attrs; }
+        public void setAttrs(List<global::GC2GS.GC2GS_AttrValue> _value) { _m_attrs = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorId); _buf.field(ref _m_attrs); }
+    }
+
     public class GC2GS_ActorExp : _AALProtocolStructure
     {
         private int _m_actorItemId;
@@ -174,6 +185,17 @@ namespace GC2GS
         public int getFightId() { return _m_fightId; }
         public void setFightId(int _value) { _m_fightId = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_eName); _buf.field(ref _m_eLevel); _buf.field(ref _m_tm); _buf.field(ref _m_rankChange); _buf.field(ref _m_eIcon); _buf.field(ref _m_eUid); _buf.field(ref _m_win); _buf.field(ref _m_attack); _buf.field(ref _m_id); _buf.field(ref _m_fightId); }
+    }
+
+    public class GC2GS_AttrValue : _AALProtocolStructure
+    {
+        private int _m_attributeType;
+        public int getAttributeType() { return _m_attributeType; }
+        public void setAttributeType(int _value) { _m_attributeType = _value; }
+        private float _m_value;
+        public float getValue() { return _m_value; }
+        public void setValue(float _value) { _m_value = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_attributeType); _buf.field(ref _m_value); }
     }
 
     public class GC2GS_BldgInfo : _AALProtocolStructure

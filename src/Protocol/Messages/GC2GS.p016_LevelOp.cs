@@ -94,7 +94,25 @@ namespace GC2GS.p016_LevelOp
     public class GC2GS_016_006_LevelCommit : _AALProtocolStructure
     {
         public GC2GS_016_006_LevelCommit() : base(16, 6) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_fightResult;
+        public int getFightResult() { return _m_fightResult; }
+        public void setFightResult(int _value) { _m_fightResult = _value; }
+        private int _m_star;
+        public int getStar() { return _m_star; }
+        public void setStar(int _value) { _m_star = _value; }
+        private int _m_refId;
+        public int getRefId() { return _m_refId; }
+        public void setRefId(int _value) { _m_refId = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private List<global::GC2GS.GC2GS_ActorAttrCheck> _m_hero = new List<global::GC2GS.GC2GS_ActorAttrCheck>();
+        public List<global::GC2GS.GC2GS_ActorAttrCheck> getHero() { return _m_hero; }
+        public void setHero(List<global::GC2GS.GC2GS_ActorAttrCheck> _value) { _m_hero = _value; }
+        private List<global::GC2GS.GC2GS_ActorAttrCheck> _m_enemy = new List<global::GC2GS.GC2GS_ActorAttrCheck>();
+        public List<global::GC2GS.GC2GS_ActorAttrCheck> getEnemy() { return _m_enemy; }
+        public void setEnemy(List<global::GC2GS.GC2GS_ActorAttrCheck> _value) { _m_enemy = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_fightResult); _buf.field(ref _m_star); _buf.field(ref _m_refId); _buf.field(ref _m_teamId); _buf.field(ref _m_hero); _buf.field(ref _m_enemy); }
     }
 
     public class GC2GS_016_006_LevelCommitRes : _AALProtocolStructure

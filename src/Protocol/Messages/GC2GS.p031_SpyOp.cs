@@ -25,7 +25,13 @@ namespace GC2GS.p031_SpyOp
     public class GC2GS_031_002_DoSpy : _AALProtocolStructure
     {
         public GC2GS_031_002_DoSpy() : base(31, 2) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private float _m_x;
+        public float getX() { return _m_x; }
+        public void setX(float _value) { _m_x = _value; }
+        private float _m_y;
+        public float getY() { return _m_y; }
+        public void setY(float _value) { _m_y = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_x); _buf.field(ref _m_y); }
     }
 
     public class GC2GS_031_004_SpeedUpSpy : _AALProtocolStructure
@@ -40,7 +46,13 @@ namespace GC2GS.p031_SpyOp
     public class GC2GS_031_005_SelectSpyTarget : _AALProtocolStructure
     {
         public GC2GS_031_005_SelectSpyTarget() : base(31, 5) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private float _m_x;
+        public float getX() { return _m_x; }
+        public void setX(float _value) { _m_x = _value; }
+        private float _m_y;
+        public float getY() { return _m_y; }
+        public void setY(float _value) { _m_y = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_x); _buf.field(ref _m_y); }
     }
 
     public class GC2GS_031_005_SelectSpyTargetRes : _AALProtocolStructure
