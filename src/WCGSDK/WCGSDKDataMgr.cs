@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// SDK的共享数据：签名密钥、游戏与渠道信息、登录与支付平台表、当前登录状态
 /// </summary>
-public class WCGSDKDataMgr
+public class WCGSDKDataMgr : LANRARIASingleton<WCGSDKDataMgr>
 {
     private readonly List<WCGSDKLoginPlatformInfo> _m_lLoginPlatformList = new List<WCGSDKLoginPlatformInfo>();
     private readonly List<WCGSDKPayPlatformInfo> _m_lPayPlatformList = new List<WCGSDKPayPlatformInfo>();
