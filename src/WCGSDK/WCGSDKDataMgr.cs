@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GarvaFen;
 using UnityEngine;
 
 /// <summary>
@@ -52,6 +53,18 @@ public class WCGSDKDataMgr : LANRARIASingleton<WCGSDKDataMgr>
     }
 
     /// <summary>
+    /// 客户端版本 "主.次.修订.构建"
+    /// </summary>
+    public string clientVersion
+    {
+        get
+        {
+            WCGClientInfo _info = ALSOGlobalSetting.Instance.ClientVersionInfo;
+            return string.Format("{0}.{1}.{2}.{3}", _info.majorVersion, _info.minorVersion, _info.revisionVersion, _info.buildVersion);
+        }
+    }
+
+    /// <summary>
     /// 当前成功登录的平台
     /// </summary>
     public BRIDAVEXAppLoginPlatformType nowLoginType { get; set; }
@@ -64,11 +77,11 @@ public class WCGSDKDataMgr : LANRARIASingleton<WCGSDKDataMgr>
     public List<WCGSDKLoginPlatformInfo> sdkLoginPlatformList { get { return _m_lLoginPlatformList; } }
 
     /// <summary>
-    /// 使用SDK登录：SDK的登录平台表已读入
+    /// 是否使用SDK登录（全局设置）
     /// </summary>
     public bool isSDKLogin()
     {
-        return _m_lLoginPlatformList.Count > 0;
+        return ALSOGlobalSetting.Instance.isUseSDKLogin;
     }
 
     /// <summary>
