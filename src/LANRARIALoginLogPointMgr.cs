@@ -41,7 +41,7 @@ public class LANRARIALoginLogPointMgr{
 		// main points.
 		if(!_m_bNeedMainLog && !_m_bNeedDetailLog)
 			return;
-		LANRARIASingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(SLGGame.Singleton<LANRARIAAccountMgr>.instance.UID.ToString(),_logPoint,string.Empty,true,false);
+		LANRARIASingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(SLGGame.Singleton<WCGAccountMgr>.instance.UID.ToString(),_logPoint,string.Empty,true,false);
 	}
 
 	public void addDetailLog(BRIDAVEXMivitoPHPEventIndex _logPoint)
@@ -49,6 +49,6 @@ public class LANRARIALoginLogPointMgr{
 		// Detail points are sent only while the detail flag is on.
 		if(!_m_bNeedDetailLog)
 			return;
-		LANRARIASingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(SLGGame.Singleton<LANRARIAAccountMgr>.instance.UID.ToString(),_logPoint,string.Empty,true,false);
+		LANRARIASingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(SLGGame.Singleton<WCGAccountMgr>.instance.UID.ToString(),_logPoint,string.Empty,true,false);
 	}
 }
