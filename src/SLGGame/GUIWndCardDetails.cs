@@ -73,7 +73,7 @@ namespace SLGGame
             RefreshCard();
             // The view button only appears in the main stage, outside the tutorial, and while the
             // chapter reward window is hidden.
-            ALUGUICommon.setGameObjEnable(wnd.btnView,  _ATWCGBasicGameStage.curLANRARIAGameStageType == SLGStageType.MAIN && !SLGBasicUIWnd<GUIWndNoviceGuideChapterReward, GUIMonoNoviceGuideChapterReward>.instance.isShow && !Singleton<LANRARIAGame>.instance.isInTutorial);
+            ALUGUICommon.setGameObjEnable(wnd.btnView,  _ATWCGBasicGameStage.curLANRARIAGameStageType == SLGStageType.MAIN && !SLGBasicUIWnd<GUIWndNoviceGuideChapterReward, GUIMonoNoviceGuideChapterReward>.instance.isShow && !Singleton<WCGGame>.instance.isInTutorial);
         }
 
         protected override void _onHideWnd()

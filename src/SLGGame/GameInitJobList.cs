@@ -123,7 +123,7 @@ namespace SLGGame
                 {
                     if(GeneralTable.Instance.AdaptationList(i)==LoginUtils.GetDeviceModel())
                     {
-                        Singleton<LANRARIAGame>.instance.IsNeedAdaptation = true;
+                        Singleton<WCGGame>.instance.IsNeedAdaptation = true;
                         break;
                     }
 
@@ -250,7 +250,7 @@ namespace SLGGame
                     if (tmpAsset != null)
                     {
                         // Each AI text is registered under its asset name.
-                        Singleton<LANRARIAGame>.instance.AddAI(tmpAsset.name, tmpAsset.text);
+                        Singleton<WCGGame>.instance.AddAI(tmpAsset.name, tmpAsset.text);
                     }
                 }
             }

@@ -1,6 +1,7 @@
 namespace SLGGame
 {
     using GarvaFen;
+    using GameFramework;
     using SLGGame.RefData;
     using System.Collections.Generic;
     using UnityEngine;

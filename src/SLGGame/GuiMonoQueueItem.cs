@@ -1,4 +1,5 @@
 using GarvaFen;
+using GameFramework;
 using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,7 @@
 namespace SLGGame
 {
     using GarvaFen;
+    using GameFramework;
     using System;
     using UnityEngine;
     using UnityEngine.UI;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using GameFramework;
 using GarvaFen;
 using UnityEngine;
 using Object = UnityEngine.Object;

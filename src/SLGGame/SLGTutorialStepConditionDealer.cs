@@ -174,7 +174,7 @@ namespace SLGGame
                     break;
                 case SLGTutorialStepConditionCommonType.ASTROLOGY_BEGIN:
                     // This is true while the UI camera is disabled.
-                    result = !Singleton<LANRARIAGame>.instance.mainCamera.uiCamera.enabled;
+                    result = !Singleton<WCGGame>.instance.mainCamera.uiCamera.enabled;
                     break;
                 default:
 					result = !info.Satisfy;
