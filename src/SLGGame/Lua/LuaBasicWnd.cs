@@ -3,8 +3,6 @@ using System;
 using UnityEngine;
 
 
-using OperationKind = SLGGame.SlgUI.OperationKind;
-using EPlayerPrefs = SLGGame.SlgUI.EPlayerPrefs;
 using XLua;
 using SLGGame;
 using DG.Tweening;
