@@ -1,3 +1,4 @@
+using fsm;
 using GarvaFen;
 using GC2GS;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using fsm;
 using System;
 
 namespace SLGGame
