@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GarvaFen;
+using SLGGame;
 using UnityEngine;
 
 /// <summary>
@@ -113,6 +114,19 @@ public class WCGSDKDataMgr : LANRARIASingleton<WCGSDKDataMgr>
                 return _m_lPayPlatformList[i];
         }
         return null;
+    }
+
+    /// <summary>
+    /// 系统语言（语言代码如 "en"，或Unity语言名如 "English"）对应的游戏语言；不支持的语言为 NONE
+    /// </summary>
+    public BRIDAVEXLanguage getLanguage(string _systemLanguage)
+    {
+        string _lang = (_systemLanguage ?? string.Empty).ToLowerInvariant();
+        if (_lang == "en" || _lang == "english")
+            return BRIDAVEXLanguage.EN;
+        if (_lang == "zh" || _lang.StartsWith("chinese"))
+            return BRIDAVEXLanguage.CN;
+        return BRIDAVEXLanguage.NONE;
     }
 
     /// <summary>
