@@ -23,14 +23,25 @@ public class WCGPHPUrlForLoginConfig
 }
 
 /// <summary>
-/// The PHP config file as downloaded: the login config, the game resource mirrors and the
-/// statistics URL.
+/// 一个充值商品在SDK中的信息：价格与SDK商品编号
+/// </summary>
+public class WCGPHPGoodsInfo
+{
+    public long goodsId;
+    public string recharge_price;
+    public string sdkGoodsId;
+}
+
+/// <summary>
+/// The PHP config file as downloaded: the login config, the game resource mirrors, the
+/// statistics URL and the recharge goods.
 /// </summary>
 public class WCGPHPConfigData
 {
     public WCGPHPUrlForLoginConfig loginConfig;
     public List<string> gameResUrls;
     public string adUrl;
+    public List<WCGPHPGoodsInfo> goods;
 }
 
 /// <summary>
@@ -66,6 +77,16 @@ public class WCGPHPConfigMgr
         if (_index < 0 || _index >= GameResUrlCount)
             return string.Empty;
         return _m_config.gameResUrls[_index];
+    }
+
+    /// <summary>
+    /// 游戏商品ID对应的充值商品信息；没有配置时为 null
+    /// </summary>
+    public WCGPHPGoodsInfo getGoodsInfo(long _goodsId)
+    {
+        if (_m_config == null || _m_config.goods == null)
+            return null;
+        return _m_config.goods.Find(_g => _g.goodsId == _goodsId);
     }
 
     public string getPHPADUrl()
@@ -121,5 +142,20 @@ public class WCGPHPConfigMgr
             Debug.LogErrorFormat("解析php配置失败:{0}", e.Message);
             return false;
         }
+    }
+}
+
+/// <summary>
+/// 充值商品配置（随PHP配置下载）
+/// </summary>
+public class WCGPHPGoodsConfigMgr
+{
+    public WCGPHPGoodsConfigMgr()
+    {
+    }
+
+    public WCGPHPGoodsInfo getGoodsInfo(long _goodsId)
+    {
+        return LANRARIASingleton<WCGPHPConfigMgr>.instance.getGoodsInfo(_goodsId);
     }
 }
