@@ -11,7 +11,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXAppPayPlatformType(RealStatePtr L, BRIDAVEXAppPayPlatformType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXDmgType(RealStatePtr L, BRIDAVEXDmgType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXEffectType(RealStatePtr L, BRIDAVEXEffectType val)
         {
             PushAny(L, val);
         }
@@ -22,6 +32,11 @@ namespace XLua
         }
         
         public void PushBRIDAVEXMivitoPHPEventIndex(RealStatePtr L, BRIDAVEXMivitoPHPEventIndex val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXServerState(RealStatePtr L, BRIDAVEXServerState val)
         {
             PushAny(L, val);
         }
@@ -57,6 +72,11 @@ namespace XLua
         }
         
         public void PushGarvaFenEALCameraTimingTransMoveState(RealStatePtr L, GarvaFen.EALCameraTimingTransMoveState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenEALUIWndLayer(RealStatePtr L, GarvaFen.EALUIWndLayer val)
         {
             PushAny(L, val);
         }
@@ -176,6 +196,16 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameESLGActorState(RealStatePtr L, SLGGame.ESLGActorState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumAITriggerType(RealStatePtr L, SLGGame.RefData.EnumAITriggerType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumActivityAltarType(RealStatePtr L, SLGGame.RefData.EnumActivityAltarType val)
         {
             PushAny(L, val);
@@ -211,6 +241,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumAppType(RealStatePtr L, SLGGame.RefData.EnumAppType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumArmyKindType(RealStatePtr L, SLGGame.RefData.EnumArmyKindType val)
         {
             PushAny(L, val);
@@ -231,7 +266,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumBattleReport(RealStatePtr L, SLGGame.RefData.EnumBattleReport val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumBattleType(RealStatePtr L, SLGGame.RefData.EnumBattleType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumBuffEffectType(RealStatePtr L, SLGGame.RefData.EnumBuffEffectType val)
         {
             PushAny(L, val);
         }
@@ -256,7 +301,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumCityType(RealStatePtr L, SLGGame.RefData.EnumCityType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumDungeonsType(RealStatePtr L, SLGGame.RefData.EnumDungeonsType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumETRelationType(RealStatePtr L, SLGGame.RefData.EnumETRelationType val)
         {
             PushAny(L, val);
         }
@@ -271,7 +326,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumGiftType(RealStatePtr L, SLGGame.RefData.EnumGiftType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumGoodsType(RealStatePtr L, SLGGame.RefData.EnumGoodsType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumGrandMapTitleType(RealStatePtr L, SLGGame.RefData.EnumGrandMapTitleType val)
         {
             PushAny(L, val);
         }
@@ -291,12 +356,27 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumHeroModelType(RealStatePtr L, SLGGame.RefData.EnumHeroModelType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumHeroQuality(RealStatePtr L, SLGGame.RefData.EnumHeroQuality val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumHeroScoreType(RealStatePtr L, SLGGame.RefData.EnumHeroScoreType val)
         {
             PushAny(L, val);
         }
         
         public void PushSLGGameRefDataEnumHeroType(RealStatePtr L, SLGGame.RefData.EnumHeroType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumImmuneEffectType(RealStatePtr L, SLGGame.RefData.EnumImmuneEffectType val)
         {
             PushAny(L, val);
         }
@@ -316,7 +396,27 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumMainTaskType(RealStatePtr L, SLGGame.RefData.EnumMainTaskType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumMapElement(RealStatePtr L, SLGGame.RefData.EnumMapElement val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumMapObjectElement(RealStatePtr L, SLGGame.RefData.EnumMapObjectElement val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumMasterSkillType(RealStatePtr L, SLGGame.RefData.EnumMasterSkillType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumMode(RealStatePtr L, SLGGame.RefData.EnumMode val)
         {
             PushAny(L, val);
         }
@@ -346,7 +446,22 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumPubTaskQuality(RealStatePtr L, SLGGame.RefData.EnumPubTaskQuality val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumPubTaskRequire(RealStatePtr L, SLGGame.RefData.EnumPubTaskRequire val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumPushLag(RealStatePtr L, SLGGame.RefData.EnumPushLag val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumPushType(RealStatePtr L, SLGGame.RefData.EnumPushType val)
         {
             PushAny(L, val);
         }
@@ -356,7 +471,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumRequireType(RealStatePtr L, SLGGame.RefData.EnumRequireType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumSciencePlusType(RealStatePtr L, SLGGame.RefData.EnumSciencePlusType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumScienceType(RealStatePtr L, SLGGame.RefData.EnumScienceType val)
         {
             PushAny(L, val);
         }
@@ -376,6 +501,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumSkillEffectTarType(RealStatePtr L, SLGGame.RefData.EnumSkillEffectTarType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumSkillRange(RealStatePtr L, SLGGame.RefData.EnumSkillRange val)
         {
             PushAny(L, val);
@@ -391,7 +521,32 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumSkillTriggerType(RealStatePtr L, SLGGame.RefData.EnumSkillTriggerType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumSource(RealStatePtr L, SLGGame.RefData.EnumSource val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumSpeedUpType(RealStatePtr L, SLGGame.RefData.EnumSpeedUpType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumTagType(RealStatePtr L, SLGGame.RefData.EnumTagType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumTaskType(RealStatePtr L, SLGGame.RefData.EnumTaskType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumUIType(RealStatePtr L, SLGGame.RefData.EnumUIType val)
         {
             PushAny(L, val);
         }
@@ -401,12 +556,52 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumUnlockType(RealStatePtr L, SLGGame.RefData.EnumUnlockType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameSlgMsgType(RealStatePtr L, SLGGame.SlgMsgType val)
         {
             PushAny(L, val);
         }
         
+        public void PushSLGGameSpecialActorType(RealStatePtr L, SLGGame.SpecialActorType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameSpeedWinType(RealStatePtr L, SLGGame.SpeedWinType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameStatisticsType(RealStatePtr L, SLGGame.StatisticsType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameStrengthClientType(RealStatePtr L, SLGGame.StrengthClientType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameStrengthType(RealStatePtr L, SLGGame.StrengthType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameSysMailSubType(RealStatePtr L, SLGGame.SysMailSubType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameTaskStatusType(RealStatePtr L, SLGGame.TaskStatusType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameTeamEditType(RealStatePtr L, SLGGame.TeamEditType val)
         {
             PushAny(L, val);
         }
@@ -431,7 +626,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameViewMarchingType(RealStatePtr L, SLGGame.ViewMarchingType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameWallItemType(RealStatePtr L, SLGGame.WallItemType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameWorldCityBattleType(RealStatePtr L, SLGGame.WorldCityBattleType val)
         {
             PushAny(L, val);
         }
@@ -456,12 +661,22 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameWorldShieldType(RealStatePtr L, SLGGame.WorldShieldType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushUnityEngineBounds(RealStatePtr L, UnityEngine.Bounds val)
         {
             PushAny(L, val);
         }
         
         public void PushUnityEngineColor(RealStatePtr L, UnityEngine.Color val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushUnityEnginePlayMode(RealStatePtr L, UnityEngine.PlayMode val)
         {
             PushAny(L, val);
         }

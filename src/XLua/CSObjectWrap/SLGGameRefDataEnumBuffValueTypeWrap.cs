@@ -1,0 +1,59 @@
+// Generated-style wrap that XLua_Gen_Initer_Register__ registers and the first commit lacks: the
+// values of SLGGame.RefData.EnumBuffValueType and its __CastFrom, as the enum wraps beside it.
+using System;
+using XLua;
+using LuaAPI = XLua.LuaDLL.Lua;
+
+namespace XLua.CSObjectWrap
+{
+    public class SLGGameRefDataEnumBuffValueTypeWrap
+    {
+        public static void __Register(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            Utils.BeginObjectRegister(typeof(SLGGame.RefData.EnumBuffValueType), L, translator, 0, 0, 0, 0);
+            Utils.EndObjectRegister(typeof(SLGGame.RefData.EnumBuffValueType), L, translator, null, null, null, null, null);
+            Utils.BeginClassRegister(typeof(SLGGame.RefData.EnumBuffValueType), L, null, 4, 0, 0);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "None", SLGGame.RefData.EnumBuffValueType.None);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Percent", SLGGame.RefData.EnumBuffValueType.Percent);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Value", SLGGame.RefData.EnumBuffValueType.Value);
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", __CastFrom);
+            Utils.EndClassRegister(typeof(SLGGame.RefData.EnumBuffValueType), L, translator);
+        }
+
+        [MonoPInvokeCallbackAttribute(typeof(XLua.LuaDLL.lua_CSFunction))]
+        static int __CastFrom(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            LuaTypes lua_type = LuaAPI.lua_type(L, 1);
+            if (lua_type == LuaTypes.LUA_TNUMBER)
+            {
+                translator.PushSLGGameRefDataEnumBuffValueType(L, (SLGGame.RefData.EnumBuffValueType)LuaAPI.xlua_tointeger(L, 1));
+            }
+            else if (lua_type == LuaTypes.LUA_TSTRING)
+            {
+                if (LuaAPI.xlua_is_eq_str(L, 1, "None"))
+                {
+                    translator.PushSLGGameRefDataEnumBuffValueType(L, SLGGame.RefData.EnumBuffValueType.None);
+                }
+                else if (LuaAPI.xlua_is_eq_str(L, 1, "Percent"))
+                {
+                    translator.PushSLGGameRefDataEnumBuffValueType(L, SLGGame.RefData.EnumBuffValueType.Percent);
+                }
+                else if (LuaAPI.xlua_is_eq_str(L, 1, "Value"))
+                {
+                    translator.PushSLGGameRefDataEnumBuffValueType(L, SLGGame.RefData.EnumBuffValueType.Value);
+                }
+                else
+                {
+                    return LuaAPI.luaL_error(L, "invalid string for SLGGame.RefData.EnumBuffValueType!");
+                }
+            }
+            else
+            {
+                return LuaAPI.luaL_error(L, "invalid lua type for SLGGame.RefData.EnumBuffValueType! Expect number or string, got + " + lua_type);
+            }
+            return 1;
+        }
+    }
+}

@@ -1,0 +1,59 @@
+// Generated-style wrap that XLua_Gen_Initer_Register__ registers and the first commit lacks: the
+// values of SLGGame.RefData.EnumMonsterRank and its __CastFrom, as the enum wraps beside it.
+using System;
+using XLua;
+using LuaAPI = XLua.LuaDLL.Lua;
+
+namespace XLua.CSObjectWrap
+{
+    public class SLGGameRefDataEnumMonsterRankWrap
+    {
+        public static void __Register(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            Utils.BeginObjectRegister(typeof(SLGGame.RefData.EnumMonsterRank), L, translator, 0, 0, 0, 0);
+            Utils.EndObjectRegister(typeof(SLGGame.RefData.EnumMonsterRank), L, translator, null, null, null, null, null);
+            Utils.BeginClassRegister(typeof(SLGGame.RefData.EnumMonsterRank), L, null, 4, 0, 0);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "None", SLGGame.RefData.EnumMonsterRank.None);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Normal", SLGGame.RefData.EnumMonsterRank.Normal);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Elite", SLGGame.RefData.EnumMonsterRank.Elite);
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", __CastFrom);
+            Utils.EndClassRegister(typeof(SLGGame.RefData.EnumMonsterRank), L, translator);
+        }
+
+        [MonoPInvokeCallbackAttribute(typeof(XLua.LuaDLL.lua_CSFunction))]
+        static int __CastFrom(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            LuaTypes lua_type = LuaAPI.lua_type(L, 1);
+            if (lua_type == LuaTypes.LUA_TNUMBER)
+            {
+                translator.PushSLGGameRefDataEnumMonsterRank(L, (SLGGame.RefData.EnumMonsterRank)LuaAPI.xlua_tointeger(L, 1));
+            }
+            else if (lua_type == LuaTypes.LUA_TSTRING)
+            {
+                if (LuaAPI.xlua_is_eq_str(L, 1, "None"))
+                {
+                    translator.PushSLGGameRefDataEnumMonsterRank(L, SLGGame.RefData.EnumMonsterRank.None);
+                }
+                else if (LuaAPI.xlua_is_eq_str(L, 1, "Normal"))
+                {
+                    translator.PushSLGGameRefDataEnumMonsterRank(L, SLGGame.RefData.EnumMonsterRank.Normal);
+                }
+                else if (LuaAPI.xlua_is_eq_str(L, 1, "Elite"))
+                {
+                    translator.PushSLGGameRefDataEnumMonsterRank(L, SLGGame.RefData.EnumMonsterRank.Elite);
+                }
+                else
+                {
+                    return LuaAPI.luaL_error(L, "invalid string for SLGGame.RefData.EnumMonsterRank!");
+                }
+            }
+            else
+            {
+                return LuaAPI.luaL_error(L, "invalid lua type for SLGGame.RefData.EnumMonsterRank! Expect number or string, got + " + lua_type);
+            }
+            return 1;
+        }
+    }
+}
