@@ -8,8 +8,14 @@ namespace XLua
 {
     public static class Utils
     {
-        /// <summary>Where BeginClassRegister leaves the class table, counted from the top.</summary>
+        /// <summary>Where BeginObjectRegister leaves the methods, getters and setters tables, counted from the top.</summary>
+        public const int METHOD_IDX = -3;
+        public const int GETTER_IDX = -2;
+        public const int SETTER_IDX = -1;
+
+        /// <summary>Where BeginClassRegister leaves the class table and its static getters, counted from the top.</summary>
         public const int CLS_IDX = -4;
+        public const int CLS_GETTER_IDX = -2;
 
         /// <summary>Pushes the object metatable, then the methods, getters and setters tables that RegisterFunc fills.</summary>
         public static void BeginObjectRegister(Type type, IntPtr L, ObjectTranslator translator, int meta_count, int method_count,

@@ -30,6 +30,18 @@ public class LuaBindingTests
             Assert.Equal(true, r[6]);
             Assert.Equal(true, r[7]);
 
+            // LuaBasicUIMono through its wrap: a field set and read back, a method called.
+            r = env.DoString(@"
+                local go = CS.UnityEngine.GameObject('view')
+                go:SetActive(false)
+                local view = go:AddComponent(typeof(CS.SLGGame.Lua.LuaBasicUIMono))
+                view.luaFilePath = 'ui.view'
+                view:LuaQuit()
+                return view.luaFilePath, view.LuaUIView, view");
+            Assert.Equal("ui.view", r[0]);
+            Assert.Null(r[1]);
+            Assert.Equal("ui.view", ((SLGGame.Lua.LuaBasicUIMono)r[2]).luaFilePath);
+
             LuaException e = Assert.Throws<LuaException>(() => env.DoString("CS.XLua.LuaTypes.__CastFrom('number')"));
             Assert.Contains("invalid string for XLua.LuaTypes", e.Message);
             e = Assert.Throws<LuaException>(() => env.DoString("CS.UnityEngine.GameObject('x'):SetActive('yes')"));

@@ -35,8 +35,11 @@ public class LuaMainMonoTests
                 EngineHost.RunFrame();
             Assert.True(loaded);
             Assert.Equal(new[] { "lua: Launch" }, logs.FindAll(l => l.StartsWith("lua:")));
-            string file = "main";
-            Assert.NotNull(lua.LoadLua(ref file));
+            // Scripts reach the env's owner through its wrap.
+            object[] r = lua.LuaEnv.DoString("local main = CS.LuaMainMono.Instance return CS.LuaMainMono.IsValid(), main.LuaEnv, main:LoadLua('main')");
+            Assert.Equal(true, r[0]);
+            Assert.Same(lua.LuaEnv, r[1]);
+            Assert.Contains("function Launch()", (string)r[2]);
 
             lua.LuaReload();
             for (int i = 0; i < 5; i++)
