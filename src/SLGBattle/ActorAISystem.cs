@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Entitas;
 using TrueSync;
+using SLGGame;
 using SLGGame.RefData;
 
 namespace SLGBattle
@@ -68,7 +69,7 @@ namespace SLGBattle
         
         public void Execute()
         {
-            if (!_logic.hasBattleState || _logic.battleState.BattleState != SLGGame.RefData.BattleState.Doing)
+            if (!_logic.hasBattleState || _logic.battleState.BattleState != BattleState.Doing)
                 return;
             if(_readyTime < 0)
             {
@@ -297,7 +298,7 @@ namespace SLGBattle
             //城墙优先
             FP mindis = FP.MaxValue;
             LogicEntity wallEntity = null;
-            if (_entity.actorInstance.Comp == Comp.Defender)
+            if (_entity.actorInstance.Comp == Comp.Attacker)
             {
                 if (_wallsHas.Count != 0 && _wallsHas != null)
                 {
@@ -327,7 +328,7 @@ namespace SLGBattle
                 switch (_entity.actorInstance.ActorRef.ActorType)
                 {
                     case EnumActorType.NORMAL:
-                        enemyEntitys = _entity.actorInstance.Comp == Comp.Defender ? _defendMeleeNormalHas : _attackMeleeNormalHas;
+                        enemyEntitys = _entity.actorInstance.Comp == Comp.Attacker ? _defendMeleeNormalHas : _attackMeleeNormalHas;
                         break;
                     case EnumActorType.HERO:
                     case EnumActorType.APPARATUS:
@@ -335,11 +336,11 @@ namespace SLGBattle
                         var _heroEnable = _m_Meta.service.I.SkillUtils.IsHeroEnchantment(_entity);
                         if (_heroEnable)
                         {
-                            enemyEntitys = _entity.actorInstance.Comp == Comp.Defender ? _attackMeleeHeroHas : _defendMeleeHeroHas;
+                            enemyEntitys = _entity.actorInstance.Comp == Comp.Attacker ? _attackMeleeHeroHas : _defendMeleeHeroHas;
                         }
                         else
                         {
-                            enemyEntitys = _entity.actorInstance.Comp == Comp.Defender ? _defendMeleeHeroHas : _attackMeleeHeroHas;
+                            enemyEntitys = _entity.actorInstance.Comp == Comp.Attacker ? _defendMeleeHeroHas : _attackMeleeHeroHas;
                         }
                         break;
                 }
@@ -369,7 +370,7 @@ namespace SLGBattle
                     switch (_entity.actorInstance.ActorRef.ActorType)
                     {
                         case EnumActorType.NORMAL:
-                            enemyEntitys = _entity.actorInstance.Comp == Comp.Defender ? _defendRangedNormalHas : _attackRangedNormalHas;
+                            enemyEntitys = _entity.actorInstance.Comp == Comp.Attacker ? _defendRangedNormalHas : _attackRangedNormalHas;
                             break;
                         case EnumActorType.HERO:
                         case EnumActorType.APPARATUS:
@@ -377,11 +378,11 @@ namespace SLGBattle
                             var _heroEnable = _m_Meta.service.I.SkillUtils.IsHeroEnchantment(_entity);
                             if (_heroEnable)
                             {
-                                enemyEntitys = _entity.actorInstance.Comp == Comp.Defender ? _attackRangedHeroHas : _defendRangedHeroHas;
+                                enemyEntitys = _entity.actorInstance.Comp == Comp.Attacker ? _attackRangedHeroHas : _defendRangedHeroHas;
                             }
                             else
                             {
-                                enemyEntitys = _entity.actorInstance.Comp == Comp.Defender ? _defendRangedHeroHas : _attackRangedHeroHas;
+                                enemyEntitys = _entity.actorInstance.Comp == Comp.Attacker ? _defendRangedHeroHas : _attackRangedHeroHas;
                             }
                             break;
                     }

@@ -53,7 +53,18 @@ namespace SLGBattle
     }
 
     /// <summary>
-    /// What the hurt tip shows for a hit or heal.
+    /// Kinds of commander skill: an INITIATION skill works from the battle's start and is never
+    /// released.
+    /// </summary>
+    public enum ESLG_SKILL
+    {
+        NONE,
+        INITIATION,
+    }
+
+    /// <summary>
+    /// What the hurt tip shows for a hit or heal: a normal attack, a skill, a heal, a dot's bleed or
+    /// a critical hit (BattleUtils.CritCalculation).
     /// </summary>
     public enum BRIDAVEXSpecialHurtTipType
     {
@@ -61,17 +72,7 @@ namespace SLGBattle
         Skill,
         HEAL,
         BLEED,
+        CRIT,
         NONE = None,
     }
-}
-
-/// <summary>
-/// The kind of damage: physical, magic or holy (which no resistance lowers).
-/// </summary>
-public enum BRIDAVEXDmgType
-{
-    NONE,
-    PHYS,
-    MAGIC,
-    HOLY,
 }

@@ -1,4 +1,15 @@
 /// <summary>
+/// The kind of damage: physical, magic or holy (which no resistance lowers).
+/// </summary>
+public enum BRIDAVEXDmgType
+{
+    NONE,
+    PHYS,
+    MAGIC,
+    HOLY,
+}
+
+/// <summary>
 /// The kinds of effect a skill effect string names (see _AWCGEffectInfo.readEffectInfo).
 /// </summary>
 public enum BRIDAVEXEffectType

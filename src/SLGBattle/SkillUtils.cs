@@ -43,7 +43,7 @@ namespace SLGBattle
 			// Side A is always looked up on battleground 0, and side B on the current
 			// battleground. Dead units are not filtered out of the average.
 			var currentBattlegroundID = _comp == Comp.A ? 0 : _contexts.logic.battleGroundState.CurBattleGround;
-			var selfs = _contexts.logic.GetEntitiesWithActorMark(_contexts.meta.service.I.SkillUtils.GetActorTypeMark((int)_comp, currentBattlegroundID, (int)EnumActorType.ARMY));
+			var selfs = _contexts.logic.GetEntitiesWithActorMark(_contexts.meta.service.I.SkillUtils.GetActorTypeMark((int)_comp, currentBattlegroundID, (int)EnumActorType.HERO));
 
 			float result = 0;
 			// An empty side returns 0 instead of dividing by zero.
@@ -90,7 +90,7 @@ namespace SLGBattle
 		{
 			// The pick is the first living army in HashSet order. A ref is left unchanged when its
 			// side has no living army.
-			var selfs = _contexts.logic.GetEntitiesWithActorMark(GetActorTypeMark(0, 0, (int)EnumActorType.ARMY));
+			var selfs = _contexts.logic.GetEntitiesWithActorMark(GetActorTypeMark(0, 0, (int)EnumActorType.HERO));
 			foreach (var item in selfs) {
 				if (item.isActorDead)
 					continue;
@@ -98,7 +98,7 @@ namespace SLGBattle
 				break;
 			}
 
-			var enemys = _contexts.logic.GetEntitiesWithActorMark(GetActorTypeMark(1, _contexts.logic.battleGroundState.CurBattleGround, (int)EnumActorType.ARMY));
+			var enemys = _contexts.logic.GetEntitiesWithActorMark(GetActorTypeMark(1, _contexts.logic.battleGroundState.CurBattleGround, (int)EnumActorType.HERO));
 			foreach (var item in enemys) {
 				if (item.isActorDead)
 					continue;
@@ -1473,7 +1473,7 @@ namespace SLGBattle
 			switch (_effectObj.RelationType) {
 				case EnumETRelationType.ALLY:
 					// ALLY excludes the caster, while SELFALLY includes it.
-					allys = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int)_caster.actorInstance.Comp, _caster.actorInstance.BattlegroundID, (int)EnumActorType.ARMY));
+					allys = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int)_caster.actorInstance.Comp, _caster.actorInstance.BattlegroundID, (int)EnumActorType.HERO));
 					foreach (var item in allys) {
 						if (!IsActorUsable(item)) {
 							continue;
@@ -1492,9 +1492,9 @@ namespace SLGBattle
 					// Side A's enemies are side B on the current battleground. Side B's enemies
 					// are side A on battleground 0.
 					if (_caster.actorInstance.Comp == Comp.A) {
-						allys = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int)Comp.B, _logic.battleGroundState.CurBattleGround, (int)EnumActorType.ARMY));
+						allys = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int)Comp.B, _logic.battleGroundState.CurBattleGround, (int)EnumActorType.HERO));
 					} else {
-						allys = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int)Comp.A, 0, (int)EnumActorType.ARMY));
+						allys = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int)Comp.A, 0, (int)EnumActorType.HERO));
 					}
 					foreach (var item in allys) {
 						if (!IsActorUsable(item)) {
@@ -1509,7 +1509,7 @@ namespace SLGBattle
 					}
 					break;
 				case EnumETRelationType.SELFALLY:
-					allys = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int)_caster.actorInstance.Comp, _caster.actorInstance.BattlegroundID, (int)EnumActorType.ARMY));
+					allys = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int)_caster.actorInstance.Comp, _caster.actorInstance.BattlegroundID, (int)EnumActorType.HERO));
 					foreach (var item in allys) {
 						if (!IsActorUsable(item)) {
 							continue;

@@ -33,9 +33,9 @@ namespace US2FS
         private int _m_ownerID;
         public int getOwnerID() { return _m_ownerID; }
         public void setOwnerID(int _value) { _m_ownerID = _value; }
-        private int _m_actorPropertie;
-        public int getActorPropertie() { return _m_actorPropertie; }
-        public void setActorPropertie(int _value) { _m_actorPropertie = _value; }
+        private global::US2FS.US2FS_ActorProperties _m_actorPropertie;
+        public global::US2FS.US2FS_ActorProperties getActorPropertie() { return _m_actorPropertie; }
+        public void setActorPropertie(global::US2FS.US2FS_ActorProperties _value) { _m_actorPropertie = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorSid); _buf.field(ref _m_actorRefId); _buf.field(ref _m_birthPosX); _buf.field(ref _m_birthPosY); _buf.field(ref _m_comp); _buf.field(ref _m_armyRefID); _buf.field(ref _m_battlegroundID); _buf.field(ref _m_teamIndex); _buf.field(ref _m_ownerID); _buf.field(ref _m_actorPropertie); }
     }
 
@@ -81,6 +81,28 @@ namespace US2FS
         public int getTotalHealShield() { return _m_totalHealShield; }
         public void setTotalHealShield(int _value) { _m_totalHealShield = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorSid); _buf.field(ref _m_battlegroundID); _buf.field(ref _m_actorRefId); _buf.field(ref _m_teamIndex); _buf.field(ref _m_comp); _buf.field(ref _m_remainingSoldier); _buf.field(ref _m_bekilledSoldier); _buf.field(ref _m_bearDamage); _buf.field(ref _m_totalMagicBeHurt); _buf.field(ref _m_skillExportDamage); _buf.field(ref _m_exportDamage); _buf.field(ref _m_totalHeal); _buf.field(ref _m_totalHealShield); }
+    }
+
+    public class US2FS_ActorProperties : _AALProtocolStructure
+    {
+        private int _m_activeSkillID;
+        public int getActiveSkillID() { return _m_activeSkillID; }
+        public void setActiveSkillID(int _value) { _m_activeSkillID = _value; }
+        private int _m_maxTroops;
+        public int getMaxTroops() { return _m_maxTroops; }
+        public void setMaxTroops(int _value) { _m_maxTroops = _value; }
+        private float _m_wallMaxHp;
+        public float getWallMaxHp() { return _m_wallMaxHp; }
+        public void setWallMaxHp(float _value) { _m_wallMaxHp = _value; }
+        private List<int> _m_attributeType = new List<int>();
+        public List<int> getAttributeType() { return _m_attributeType; }
+        public void setAttributeType(List<int> _value) { _m_attributeType = _value; }
+        public void addAttributeType(int _value) { _m_attributeType.Add(_value); }
+        private List<float> _m_attributeValue = new List<float>();
+        public List<float> getAttributeValue() { return _m_attributeValue; }
+        public void setAttributeValue(List<float> _value) { _m_attributeValue = _value; }
+        public void addAttributeValue(float _value) { _m_attributeValue.Add(_value); }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_activeSkillID); _buf.field(ref _m_maxTroops); _buf.field(ref _m_wallMaxHp); _buf.field(ref _m_attributeType); _buf.field(ref _m_attributeValue); }
     }
 
     public class US2FS_BattleRecord : _AALProtocolStructure

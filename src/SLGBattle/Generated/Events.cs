@@ -582,6 +582,51 @@ public sealed class BuffDisappearNoticeEventSystem : Entitas.ReactiveSystem<Logi
     }
 }
 
+public interface IBuffManageListener {
+    void OnBuffManage(LogicEntity entity, uint HeroInstanceId, Dictionary<long, global::SLGBattle.BuffInfo> BuffDic);
+}
+
+[Logic]
+public sealed class BuffManageListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IBuffManageListener> value;
+}
+
+public sealed class BuffManageEventSystem : Entitas.ReactiveSystem<LogicEntity> {
+
+    readonly Entitas.IGroup<LogicEntity> _listeners;
+    readonly System.Collections.Generic.List<LogicEntity> _entityBuffer;
+    readonly System.Collections.Generic.List<IBuffManageListener> _listenerBuffer;
+
+    public BuffManageEventSystem(Contexts contexts) : base(contexts.logic) {
+        _listeners = contexts.logic.GetGroup(LogicMatcher.BuffManageListener);
+        _entityBuffer = new System.Collections.Generic.List<LogicEntity>();
+        _listenerBuffer = new System.Collections.Generic.List<IBuffManageListener>();
+    }
+
+    protected override Entitas.ICollector<LogicEntity> GetTrigger(Entitas.IContext<LogicEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector(
+            context, Entitas.TriggerOnEventMatcherExtension.Added(LogicMatcher.BuffManage)
+        );
+    }
+
+    protected override bool Filter(LogicEntity entity) {
+        return entity.hasBuffManage;
+    }
+
+    protected override void Execute(System.Collections.Generic.List<LogicEntity> entities) {
+        foreach (var e in entities) {
+            var component = e.buffManage;
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.buffManageListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnBuffManage(e, component.HeroInstanceId, component.BuffDic);
+                }
+            }
+        }
+    }
+}
+
 public interface ICityWallRemovedListener {
     void OnCityWallRemoved(LogicEntity entity);
 }
@@ -1339,6 +1384,51 @@ public sealed class PrepareStateEventSystem : Entitas.ReactiveSystem<LogicEntity
     }
 }
 
+public interface IRecordRealNumberListener {
+    void OnRecordRealNumber(LogicEntity entity, int SeverlCombatNumber, int ClientCombatNumber, List<global::SLGBattle.ActorCreateInfo> ActorCreateInfoList);
+}
+
+[Logic]
+public sealed class RecordRealNumberListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IRecordRealNumberListener> value;
+}
+
+public sealed class RecordRealNumberEventSystem : Entitas.ReactiveSystem<LogicEntity> {
+
+    readonly Entitas.IGroup<LogicEntity> _listeners;
+    readonly System.Collections.Generic.List<LogicEntity> _entityBuffer;
+    readonly System.Collections.Generic.List<IRecordRealNumberListener> _listenerBuffer;
+
+    public RecordRealNumberEventSystem(Contexts contexts) : base(contexts.logic) {
+        _listeners = contexts.logic.GetGroup(LogicMatcher.RecordRealNumberListener);
+        _entityBuffer = new System.Collections.Generic.List<LogicEntity>();
+        _listenerBuffer = new System.Collections.Generic.List<IRecordRealNumberListener>();
+    }
+
+    protected override Entitas.ICollector<LogicEntity> GetTrigger(Entitas.IContext<LogicEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector(
+            context, Entitas.TriggerOnEventMatcherExtension.Added(LogicMatcher.RecordRealNumber)
+        );
+    }
+
+    protected override bool Filter(LogicEntity entity) {
+        return entity.hasRecordRealNumber;
+    }
+
+    protected override void Execute(System.Collections.Generic.List<LogicEntity> entities) {
+        foreach (var e in entities) {
+            var component = e.recordRealNumber;
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.recordRealNumberListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnRecordRealNumber(e, component.SeverlCombatNumber, component.ClientCombatNumber, component.ActorCreateInfoList);
+                }
+            }
+        }
+    }
+}
+
 public interface IShieldChgListener {
     void OnShieldChg(LogicEntity entity, uint HeroInstanceId, bool HasShield);
 }
@@ -1707,6 +1797,7 @@ public sealed class EventSystems : Feature {
         Add(new BattleProcesEventSystem(contexts)); // priority: 0
         Add(new BattleStateEventSystem(contexts)); // priority: 0
         Add(new BuffDisappearNoticeEventSystem(contexts)); // priority: 0
+        Add(new BuffManageEventSystem(contexts)); // priority: 0
         Add(new CityWallRemovedEventSystem(contexts)); // priority: 0
         Add(new DefenderGSSwitchEventSystem(contexts)); // priority: 0
         Add(new DirectionEventSystem(contexts)); // priority: 0
@@ -1723,6 +1814,7 @@ public sealed class EventSystems : Feature {
         Add(new PlayerSkillStateEventSystem(contexts)); // priority: 0
         Add(new PositionEventSystem(contexts)); // priority: 0
         Add(new PrepareStateEventSystem(contexts)); // priority: 0
+        Add(new RecordRealNumberEventSystem(contexts)); // priority: 0
         Add(new ShieldChgEventSystem(contexts)); // priority: 0
         Add(new SkillReleaseSwitchEventSystem(contexts)); // priority: 0
         Add(new SoundManageEventSystem(contexts)); // priority: 0

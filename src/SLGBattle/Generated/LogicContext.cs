@@ -25,102 +25,113 @@ public static class LogicComponentsLookup {
     public const int BattleStateListener = 10;
     public const int BuffAddNoticeListener = 11;
     public const int BuffDisappearNoticeListener = 12;
-    public const int CityWallRemovedListener = 13;
-    public const int DefenderGSSwitchListener = 14;
-    public const int DirectionListener = 15;
-    public const int DodgeNoticeListener = 16;
-    public const int DotChgListener = 17;
-    public const int EnemySkillStateListener = 18;
-    public const int HealListener = 19;
-    public const int HeroSkillStateListener = 20;
-    public const int ImmuneNoticeListener = 21;
-    public const int InformationListener = 22;
-    public const int MoveCompleteListener = 23;
-    public const int PlayerSkillAttackShowNoticeListener = 24;
-    public const int PlayerSkillDefenceShowNoticeListener = 25;
-    public const int PlayerSkillExhibitionListener = 26;
-    public const int PlayerSkillStateListener = 27;
-    public const int PositionListener = 28;
-    public const int PrepareStateListener = 29;
-    public const int ShieldChgListener = 30;
-    public const int SkillEffectListener = 31;
-    public const int SkillReleaseSwitchListener = 32;
-    public const int ActorDead = 33;
-    public const int ActorHierarchy = 34;
-    public const int ActorHp = 35;
-    public const int ActorMark = 36;
-    public const int ActorOnPlaceMark = 37;
-    public const int ActorRangeType = 38;
-    public const int ActorSp = 39;
-    public const int ActorState = 40;
-    public const int ActorType = 41;
-    public const int AddHeroStatus = 42;
-    public const int AiEnable = 43;
-    public const int AngerSkillChg = 44;
-    public const int AstrologyBulletInstance = 45;
-    public const int AttackerGSSwitch = 46;
-    public const int Attacktarget = 47;
-    public const int AutoFight = 48;
-    public const int BattleGroundState = 49;
-    public const int BattleProces = 50;
-    public const int BattleState = 51;
-    public const int BuffAddNotice = 52;
-    public const int BuffDisappearNotice = 53;
-    public const int BulletInstance = 54;
-    public const int CastSkillCommand = 55;
-    public const int CityWall = 56;
-    public const int DefenderGSSwitch = 57;
-    public const int DestroyComplete = 58;
-    public const int Direction = 59;
-    public const int DodgeNotice = 60;
-    public const int DotChg = 61;
-    public const int EnemySkillState = 62;
-    public const int FightGlobalSkill = 63;
-    public const int Fighting = 64;
-    public const int Follow = 65;
-    public const int ForceAttack = 66;
-    public const int Heal = 67;
-    public const int HeroSkill = 68;
-    public const int HeroSkillState = 69;
-    public const int HPLimit = 70;
-    public const int ImmuneNotice = 71;
-    public const int Information = 72;
-    public const int LoadActors = 73;
-    public const int Loading = 74;
-    public const int LoadLevel = 75;
-    public const int MoveComplete = 76;
-    public const int Move = 77;
-    public const int Mover = 78;
-    public const int MoveTarget = 79;
-    public const int NeedDestroy = 80;
-    public const int PlayerSkillAttackShowNotice = 81;
-    public const int PlayerSkillDefenceShowNotice = 82;
-    public const int PlayerSkillExhibition = 83;
-    public const int PlayerSkillMessage = 84;
-    public const int PlayerSkillState = 85;
-    public const int Position = 86;
-    public const int PrepareState = 87;
-    public const int RVOMove = 88;
-    public const int ShieldChg = 89;
-    public const int ShieldManage = 90;
-    public const int SkillCooldown = 91;
-    public const int SkillDamageAllInfo = 92;
-    public const int SkillEffect = 93;
-    public const int SkillInfo = 94;
-    public const int SkillReleaseSwitch = 95;
-    public const int SoundManage = 96;
-    public const int StatusDisappear = 97;
-    public const int Subordinate = 98;
-    public const int Summoner = 99;
-    public const int Time = 100;
-    public const int Valocity = 101;
-    public const int VictoryPos = 102;
-    public const int SoundManageListener = 103;
-    public const int StatusDisappearListener = 104;
-    public const int ValocityListener = 105;
-    public const int VictoryPosListener = 106;
+    public const int BuffManageListener = 13;
+    public const int CityWallRemovedListener = 14;
+    public const int DefenderGSSwitchListener = 15;
+    public const int DirectionListener = 16;
+    public const int DodgeNoticeListener = 17;
+    public const int DotChgListener = 18;
+    public const int EnemySkillStateListener = 19;
+    public const int HealListener = 20;
+    public const int HeroSkillStateListener = 21;
+    public const int ImmuneNoticeListener = 22;
+    public const int InformationListener = 23;
+    public const int MoveCompleteListener = 24;
+    public const int PlayerSkillAttackShowNoticeListener = 25;
+    public const int PlayerSkillDefenceShowNoticeListener = 26;
+    public const int PlayerSkillExhibitionListener = 27;
+    public const int PlayerSkillStateListener = 28;
+    public const int PositionListener = 29;
+    public const int PrepareStateListener = 30;
+    public const int RecordRealNumberListener = 31;
+    public const int ShieldChgListener = 32;
+    public const int SkillEffectListener = 33;
+    public const int SkillReleaseSwitchListener = 34;
+    public const int ActorDead = 35;
+    public const int ActorHierarchy = 36;
+    public const int ActorHp = 37;
+    public const int ActorInstance = 38;
+    public const int ActorMark = 39;
+    public const int ActorOnPlaceMark = 40;
+    public const int ActorRangeType = 41;
+    public const int ActorSp = 42;
+    public const int ActorState = 43;
+    public const int ActorType = 44;
+    public const int AddHeroStatus = 45;
+    public const int AiEnable = 46;
+    public const int AngerSkillChg = 47;
+    public const int AstrologyBulletInstance = 48;
+    public const int AttackerGSSwitch = 49;
+    public const int Attacktarget = 50;
+    public const int AutoFight = 51;
+    public const int Battle = 52;
+    public const int BattleGroundState = 53;
+    public const int BattleProces = 54;
+    public const int BattleState = 55;
+    public const int BuffAddNotice = 56;
+    public const int BuffDisappearNotice = 57;
+    public const int BuffManage = 58;
+    public const int BuffProperties = 59;
+    public const int BulletInstance = 60;
+    public const int CastSkillCommand = 61;
+    public const int CityWall = 62;
+    public const int CreateActorCommand = 63;
+    public const int DefenderGSSwitch = 64;
+    public const int DestroyComplete = 65;
+    public const int Direction = 66;
+    public const int DodgeNotice = 67;
+    public const int DotChg = 68;
+    public const int DotManage = 69;
+    public const int EnemySkillState = 70;
+    public const int FightGlobalSkill = 71;
+    public const int Fighting = 72;
+    public const int Follow = 73;
+    public const int ForceAttack = 74;
+    public const int Heal = 75;
+    public const int HeroSkill = 76;
+    public const int HeroSkillState = 77;
+    public const int HPLimit = 78;
+    public const int ImmuneNotice = 79;
+    public const int Information = 80;
+    public const int LoadActors = 81;
+    public const int Loading = 82;
+    public const int LoadLevel = 83;
+    public const int MoveComplete = 84;
+    public const int Move = 85;
+    public const int Mover = 86;
+    public const int MoveTarget = 87;
+    public const int NeedDestroy = 88;
+    public const int PlayerSkillAttackShowNotice = 89;
+    public const int PlayerSkillDefenceShowNotice = 90;
+    public const int PlayerSkillExhibition = 91;
+    public const int PlayerSkillMessage = 92;
+    public const int PlayerSkillState = 93;
+    public const int Position = 94;
+    public const int PrepareState = 95;
+    public const int RecordRealNumber = 96;
+    public const int RVOMove = 97;
+    public const int ShieldChg = 98;
+    public const int ShieldManage = 99;
+    public const int Skill = 100;
+    public const int SkillCooldown = 101;
+    public const int SkillDamageAllInfo = 102;
+    public const int SkillEffect = 103;
+    public const int SkillInfo = 104;
+    public const int SkillReleaseSwitch = 105;
+    public const int SoundManage = 106;
+    public const int StatusDisappear = 107;
+    public const int Subordinate = 108;
+    public const int Summoner = 109;
+    public const int Time = 110;
+    public const int Valocity = 111;
+    public const int VictoryPos = 112;
+    public const int Wound = 113;
+    public const int SoundManageListener = 114;
+    public const int StatusDisappearListener = 115;
+    public const int ValocityListener = 116;
+    public const int VictoryPosListener = 117;
 
-    public const int TotalComponents = 107;
+    public const int TotalComponents = 118;
 
     public static readonly string[] componentNames = {
         "ActorDeadListener",
@@ -136,6 +147,7 @@ public static class LogicComponentsLookup {
         "BattleStateListener",
         "BuffAddNoticeListener",
         "BuffDisappearNoticeListener",
+        "BuffManageListener",
         "CityWallRemovedListener",
         "DefenderGSSwitchListener",
         "DirectionListener",
@@ -153,12 +165,14 @@ public static class LogicComponentsLookup {
         "PlayerSkillStateListener",
         "PositionListener",
         "PrepareStateListener",
+        "RecordRealNumberListener",
         "ShieldChgListener",
         "SkillEffectListener",
         "SkillReleaseSwitchListener",
         "ActorDead",
         "ActorHierarchy",
         "ActorHp",
+        "ActorInstance",
         "ActorMark",
         "ActorOnPlaceMark",
         "ActorRangeType",
@@ -172,19 +186,24 @@ public static class LogicComponentsLookup {
         "AttackerGSSwitch",
         "Attacktarget",
         "AutoFight",
+        "Battle",
         "BattleGroundState",
         "BattleProces",
         "BattleState",
         "BuffAddNotice",
         "BuffDisappearNotice",
+        "BuffManage",
+        "BuffProperties",
         "BulletInstance",
         "CastSkillCommand",
         "CityWall",
+        "CreateActorCommand",
         "DefenderGSSwitch",
         "DestroyComplete",
         "Direction",
         "DodgeNotice",
         "DotChg",
+        "DotManage",
         "EnemySkillState",
         "FightGlobalSkill",
         "Fighting",
@@ -211,9 +230,11 @@ public static class LogicComponentsLookup {
         "PlayerSkillState",
         "Position",
         "PrepareState",
+        "RecordRealNumber",
         "RVOMove",
         "ShieldChg",
         "ShieldManage",
+        "Skill",
         "SkillCooldown",
         "SkillDamageAllInfo",
         "SkillEffect",
@@ -226,6 +247,7 @@ public static class LogicComponentsLookup {
         "Time",
         "Valocity",
         "VictoryPos",
+        "Wound",
         "SoundManageListener",
         "StatusDisappearListener",
         "ValocityListener",
@@ -246,6 +268,7 @@ public static class LogicComponentsLookup {
         typeof(global::BattleStateListenerComponent),
         typeof(global::BuffAddNoticeListenerComponent),
         typeof(global::BuffDisappearNoticeListenerComponent),
+        typeof(global::BuffManageListenerComponent),
         typeof(global::CityWallRemovedListenerComponent),
         typeof(global::DefenderGSSwitchListenerComponent),
         typeof(global::DirectionListenerComponent),
@@ -263,12 +286,14 @@ public static class LogicComponentsLookup {
         typeof(global::PlayerSkillStateListenerComponent),
         typeof(global::PositionListenerComponent),
         typeof(global::PrepareStateListenerComponent),
+        typeof(global::RecordRealNumberListenerComponent),
         typeof(global::ShieldChgListenerComponent),
         typeof(global::SkillEffectListenerComponent),
         typeof(global::SkillReleaseSwitchListenerComponent),
         typeof(global::SLGBattle.ActorDeadComponent),
         typeof(global::SLGBattle.ActorHierarchyComponent),
         typeof(global::SLGBattle.ActorHp),
+        typeof(global::SLGBattle.ActorInstanceComponent),
         typeof(global::SLGBattle.ActorMarkComponent),
         typeof(global::SLGBattle.ActorOnPlaceMarkComponent),
         typeof(global::SLGBattle.ActorRangeTypeComponent),
@@ -282,19 +307,24 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.AttackerGSSwitchComponent),
         typeof(global::SLGBattle.AttacktargetComponent),
         typeof(global::SLGBattle.AutoFightComponent),
+        typeof(global::SLGBattle.BattleComponent),
         typeof(global::SLGBattle.BattleGroundStateComponent),
         typeof(global::SLGBattle.BattleProcesComponent),
         typeof(global::SLGBattle.BattleStateComponent),
         typeof(global::SLGBattle.BuffAddNoticeComponent),
         typeof(global::SLGBattle.BuffDisappearNoticeComponent),
+        typeof(global::SLGBattle.BuffManageComponent),
+        typeof(global::SLGBattle.BuffPropertiesComponent),
         typeof(global::SLGBattle.BulletInstanceComponent),
         typeof(global::SLGBattle.CastSkillCommandComponent),
         typeof(global::SLGBattle.CityWallComponent),
+        typeof(global::SLGBattle.CreateActorCommandComponent),
         typeof(global::SLGBattle.DefenderGSSwitchComponent),
         typeof(global::SLGBattle.DestroyCompleteComponent),
         typeof(global::SLGBattle.DirectionComponent),
         typeof(global::SLGBattle.DodgeNoticeComponent),
         typeof(global::SLGBattle.DotChgComponent),
+        typeof(global::SLGBattle.DotManageComponent),
         typeof(global::SLGBattle.EnemySkillStateComponent),
         typeof(global::SLGBattle.FightGlobalSkillComponent),
         typeof(global::SLGBattle.FightingComponent),
@@ -321,9 +351,11 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.PlayerSkillStateComponent),
         typeof(global::SLGBattle.PositionComponent),
         typeof(global::SLGBattle.PrepareStateComponent),
+        typeof(global::SLGBattle.RecordRealNumberComponent),
         typeof(global::SLGBattle.RVOMoveComponent),
         typeof(global::SLGBattle.ShieldChgComponent),
         typeof(global::SLGBattle.ShieldManageComponent),
+        typeof(global::SLGBattle.SkillComponent),
         typeof(global::SLGBattle.SkillCooldownComponent),
         typeof(global::SLGBattle.SkillDamageAllInfoComponent),
         typeof(global::SLGBattle.SkillEffectComponent),
@@ -336,6 +368,7 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.TimeComponent),
         typeof(global::SLGBattle.ValocityComponent),
         typeof(global::SLGBattle.VictoryPosComponent),
+        typeof(global::SLGBattle.WoundComponent),
         typeof(global::SoundManageListenerComponent),
         typeof(global::StatusDisappearListenerComponent),
         typeof(global::ValocityListenerComponent),
@@ -437,6 +470,33 @@ public sealed partial class LogicContext : Entitas.Context<LogicEntity> {
 
     public void RemoveAutoFight() {
         autoFightEntity.Destroy();
+    }
+
+    public LogicEntity battleEntity { get { return GetGroup(LogicMatcher.Battle).GetSingleEntity(); } }
+    public global::SLGBattle.BattleComponent battle { get { return battleEntity.battle; } }
+    public bool hasBattle { get { return battleEntity != null; } }
+
+    public LogicEntity SetBattle(int newIndex, int newAdditionInfo, bool newHasView, int newLevleId, int newTeamId, int newMaxBattleNum, int newBattleType, List<global::SLGBattle.ActorCreateInfo> newActorCreateInfoList, global::SLGBattle.PlayrerBattleInfo newAttackInfo, global::SLGBattle.PlayrerBattleInfo newDefenceInfo) {
+        if (hasBattle) {
+            throw new Entitas.EntitasException("Could not set Battle!\n" + this + " already has an entity with BattleComponent!",
+                "You should check if the context already has a battleEntity before setting it or use context.ReplaceBattle().");
+        }
+        var entity = CreateEntity();
+        entity.AddBattle(newIndex, newAdditionInfo, newHasView, newLevleId, newTeamId, newMaxBattleNum, newBattleType, newActorCreateInfoList, newAttackInfo, newDefenceInfo);
+        return entity;
+    }
+
+    public void ReplaceBattle(int newIndex, int newAdditionInfo, bool newHasView, int newLevleId, int newTeamId, int newMaxBattleNum, int newBattleType, List<global::SLGBattle.ActorCreateInfo> newActorCreateInfoList, global::SLGBattle.PlayrerBattleInfo newAttackInfo, global::SLGBattle.PlayrerBattleInfo newDefenceInfo) {
+        var entity = battleEntity;
+        if (entity == null) {
+            entity = SetBattle(newIndex, newAdditionInfo, newHasView, newLevleId, newTeamId, newMaxBattleNum, newBattleType, newActorCreateInfoList, newAttackInfo, newDefenceInfo);
+        } else {
+            entity.ReplaceBattle(newIndex, newAdditionInfo, newHasView, newLevleId, newTeamId, newMaxBattleNum, newBattleType, newActorCreateInfoList, newAttackInfo, newDefenceInfo);
+        }
+    }
+
+    public void RemoveBattle() {
+        battleEntity.Destroy();
     }
 
     public LogicEntity battleGroundStateEntity { get { return GetGroup(LogicMatcher.BattleGroundState).GetSingleEntity(); } }
@@ -887,6 +947,33 @@ public sealed partial class LogicContext : Entitas.Context<LogicEntity> {
         prepareStateEntity.Destroy();
     }
 
+    public LogicEntity recordRealNumberEntity { get { return GetGroup(LogicMatcher.RecordRealNumber).GetSingleEntity(); } }
+    public global::SLGBattle.RecordRealNumberComponent recordRealNumber { get { return recordRealNumberEntity.recordRealNumber; } }
+    public bool hasRecordRealNumber { get { return recordRealNumberEntity != null; } }
+
+    public LogicEntity SetRecordRealNumber(int newSeverlCombatNumber, int newClientCombatNumber, List<global::SLGBattle.ActorCreateInfo> newActorCreateInfoList) {
+        if (hasRecordRealNumber) {
+            throw new Entitas.EntitasException("Could not set RecordRealNumber!\n" + this + " already has an entity with RecordRealNumberComponent!",
+                "You should check if the context already has a recordRealNumberEntity before setting it or use context.ReplaceRecordRealNumber().");
+        }
+        var entity = CreateEntity();
+        entity.AddRecordRealNumber(newSeverlCombatNumber, newClientCombatNumber, newActorCreateInfoList);
+        return entity;
+    }
+
+    public void ReplaceRecordRealNumber(int newSeverlCombatNumber, int newClientCombatNumber, List<global::SLGBattle.ActorCreateInfo> newActorCreateInfoList) {
+        var entity = recordRealNumberEntity;
+        if (entity == null) {
+            entity = SetRecordRealNumber(newSeverlCombatNumber, newClientCombatNumber, newActorCreateInfoList);
+        } else {
+            entity.ReplaceRecordRealNumber(newSeverlCombatNumber, newClientCombatNumber, newActorCreateInfoList);
+        }
+    }
+
+    public void RemoveRecordRealNumber() {
+        recordRealNumberEntity.Destroy();
+    }
+
     public LogicEntity skillDamageAllInfoEntity { get { return GetGroup(LogicMatcher.SkillDamageAllInfo).GetSingleEntity(); } }
     public global::SLGBattle.SkillDamageAllInfoComponent skillDamageAllInfo { get { return skillDamageAllInfoEntity.skillDamageAllInfo; } }
     public bool hasSkillDamageAllInfo { get { return skillDamageAllInfoEntity != null; } }
@@ -1298,6 +1385,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.BuffDisappearNoticeListener);
     }
 
+    public global::BuffManageListenerComponent buffManageListener { get { return (global::BuffManageListenerComponent)GetComponent(LogicComponentsLookup.BuffManageListener); } }
+    public bool hasBuffManageListener { get { return HasComponent(LogicComponentsLookup.BuffManageListener); } }
+
+    public void AddBuffManageListener(System.Collections.Generic.List<IBuffManageListener> newValue) {
+        var index = LogicComponentsLookup.BuffManageListener;
+        var component = (global::BuffManageListenerComponent)CreateComponent(index, typeof(global::BuffManageListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBuffManageListener(System.Collections.Generic.List<IBuffManageListener> newValue) {
+        var index = LogicComponentsLookup.BuffManageListener;
+        var component = (global::BuffManageListenerComponent)CreateComponent(index, typeof(global::BuffManageListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBuffManageListener() {
+        RemoveComponent(LogicComponentsLookup.BuffManageListener);
+    }
+
     public global::CityWallRemovedListenerComponent cityWallRemovedListener { get { return (global::CityWallRemovedListenerComponent)GetComponent(LogicComponentsLookup.CityWallRemovedListener); } }
     public bool hasCityWallRemovedListener { get { return HasComponent(LogicComponentsLookup.CityWallRemovedListener); } }
 
@@ -1655,6 +1763,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.PrepareStateListener);
     }
 
+    public global::RecordRealNumberListenerComponent recordRealNumberListener { get { return (global::RecordRealNumberListenerComponent)GetComponent(LogicComponentsLookup.RecordRealNumberListener); } }
+    public bool hasRecordRealNumberListener { get { return HasComponent(LogicComponentsLookup.RecordRealNumberListener); } }
+
+    public void AddRecordRealNumberListener(System.Collections.Generic.List<IRecordRealNumberListener> newValue) {
+        var index = LogicComponentsLookup.RecordRealNumberListener;
+        var component = (global::RecordRealNumberListenerComponent)CreateComponent(index, typeof(global::RecordRealNumberListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceRecordRealNumberListener(System.Collections.Generic.List<IRecordRealNumberListener> newValue) {
+        var index = LogicComponentsLookup.RecordRealNumberListener;
+        var component = (global::RecordRealNumberListenerComponent)CreateComponent(index, typeof(global::RecordRealNumberListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveRecordRealNumberListener() {
+        RemoveComponent(LogicComponentsLookup.RecordRealNumberListener);
+    }
+
     public global::ShieldChgListenerComponent shieldChgListener { get { return (global::ShieldChgListenerComponent)GetComponent(LogicComponentsLookup.ShieldChgListener); } }
     public bool hasShieldChgListener { get { return HasComponent(LogicComponentsLookup.ShieldChgListener); } }
 
@@ -1781,6 +1910,47 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveActorHp() {
         RemoveComponent(LogicComponentsLookup.ActorHp);
+    }
+
+    public global::SLGBattle.ActorInstanceComponent actorInstance { get { return (global::SLGBattle.ActorInstanceComponent)GetComponent(LogicComponentsLookup.ActorInstance); } }
+    public bool hasActorInstance { get { return HasComponent(LogicComponentsLookup.ActorInstance); } }
+
+    public void AddActorInstance(uint newInstanceId, global::SLGBattle.ActorData newActorRef, global::SLGBattle.ActorLvlData newActorLvlRef, int newAiRefId, int newArmyRefID, int newBattlegroundID, int newTeamIndex, TSVector2 newBirthPos, TSVector2 newPreparePos, global::SLGBattle.Comp newComp, global::SLGBattle.ActorProperties newProperties) {
+        var index = LogicComponentsLookup.ActorInstance;
+        var component = (global::SLGBattle.ActorInstanceComponent)CreateComponent(index, typeof(global::SLGBattle.ActorInstanceComponent));
+        component.InstanceId = newInstanceId;
+        component.ActorRef = newActorRef;
+        component.ActorLvlRef = newActorLvlRef;
+        component.AiRefId = newAiRefId;
+        component.ArmyRefID = newArmyRefID;
+        component.BattlegroundID = newBattlegroundID;
+        component.TeamIndex = newTeamIndex;
+        component.BirthPos = newBirthPos;
+        component.PreparePos = newPreparePos;
+        component.Comp = newComp;
+        component.Properties = newProperties;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceActorInstance(uint newInstanceId, global::SLGBattle.ActorData newActorRef, global::SLGBattle.ActorLvlData newActorLvlRef, int newAiRefId, int newArmyRefID, int newBattlegroundID, int newTeamIndex, TSVector2 newBirthPos, TSVector2 newPreparePos, global::SLGBattle.Comp newComp, global::SLGBattle.ActorProperties newProperties) {
+        var index = LogicComponentsLookup.ActorInstance;
+        var component = (global::SLGBattle.ActorInstanceComponent)CreateComponent(index, typeof(global::SLGBattle.ActorInstanceComponent));
+        component.InstanceId = newInstanceId;
+        component.ActorRef = newActorRef;
+        component.ActorLvlRef = newActorLvlRef;
+        component.AiRefId = newAiRefId;
+        component.ArmyRefID = newArmyRefID;
+        component.BattlegroundID = newBattlegroundID;
+        component.TeamIndex = newTeamIndex;
+        component.BirthPos = newBirthPos;
+        component.PreparePos = newPreparePos;
+        component.Comp = newComp;
+        component.Properties = newProperties;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveActorInstance() {
+        RemoveComponent(LogicComponentsLookup.ActorInstance);
     }
 
     public global::SLGBattle.ActorMarkComponent actorMark { get { return (global::SLGBattle.ActorMarkComponent)GetComponent(LogicComponentsLookup.ActorMark); } }
@@ -2074,6 +2244,45 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.AutoFight);
     }
 
+    public global::SLGBattle.BattleComponent battle { get { return (global::SLGBattle.BattleComponent)GetComponent(LogicComponentsLookup.Battle); } }
+    public bool hasBattle { get { return HasComponent(LogicComponentsLookup.Battle); } }
+
+    public void AddBattle(int newIndex, int newAdditionInfo, bool newHasView, int newLevleId, int newTeamId, int newMaxBattleNum, int newBattleType, List<global::SLGBattle.ActorCreateInfo> newActorCreateInfoList, global::SLGBattle.PlayrerBattleInfo newAttackInfo, global::SLGBattle.PlayrerBattleInfo newDefenceInfo) {
+        var index = LogicComponentsLookup.Battle;
+        var component = (global::SLGBattle.BattleComponent)CreateComponent(index, typeof(global::SLGBattle.BattleComponent));
+        component.Index = newIndex;
+        component.AdditionInfo = newAdditionInfo;
+        component.HasView = newHasView;
+        component.LevleId = newLevleId;
+        component.TeamId = newTeamId;
+        component.MaxBattleNum = newMaxBattleNum;
+        component.BattleType = newBattleType;
+        component.ActorCreateInfoList = newActorCreateInfoList;
+        component.AttackInfo = newAttackInfo;
+        component.DefenceInfo = newDefenceInfo;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBattle(int newIndex, int newAdditionInfo, bool newHasView, int newLevleId, int newTeamId, int newMaxBattleNum, int newBattleType, List<global::SLGBattle.ActorCreateInfo> newActorCreateInfoList, global::SLGBattle.PlayrerBattleInfo newAttackInfo, global::SLGBattle.PlayrerBattleInfo newDefenceInfo) {
+        var index = LogicComponentsLookup.Battle;
+        var component = (global::SLGBattle.BattleComponent)CreateComponent(index, typeof(global::SLGBattle.BattleComponent));
+        component.Index = newIndex;
+        component.AdditionInfo = newAdditionInfo;
+        component.HasView = newHasView;
+        component.LevleId = newLevleId;
+        component.TeamId = newTeamId;
+        component.MaxBattleNum = newMaxBattleNum;
+        component.BattleType = newBattleType;
+        component.ActorCreateInfoList = newActorCreateInfoList;
+        component.AttackInfo = newAttackInfo;
+        component.DefenceInfo = newDefenceInfo;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBattle() {
+        RemoveComponent(LogicComponentsLookup.Battle);
+    }
+
     public global::SLGBattle.BattleGroundStateComponent battleGroundState { get { return (global::SLGBattle.BattleGroundStateComponent)GetComponent(LogicComponentsLookup.BattleGroundState); } }
     public bool hasBattleGroundState { get { return HasComponent(LogicComponentsLookup.BattleGroundState); } }
 
@@ -2197,6 +2406,52 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.BuffDisappearNotice);
     }
 
+    public global::SLGBattle.BuffManageComponent buffManage { get { return (global::SLGBattle.BuffManageComponent)GetComponent(LogicComponentsLookup.BuffManage); } }
+    public bool hasBuffManage { get { return HasComponent(LogicComponentsLookup.BuffManage); } }
+
+    public void AddBuffManage(uint newHeroInstanceId, Dictionary<long, global::SLGBattle.BuffInfo> newBuffDic) {
+        var index = LogicComponentsLookup.BuffManage;
+        var component = (global::SLGBattle.BuffManageComponent)CreateComponent(index, typeof(global::SLGBattle.BuffManageComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffDic = newBuffDic;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBuffManage(uint newHeroInstanceId, Dictionary<long, global::SLGBattle.BuffInfo> newBuffDic) {
+        var index = LogicComponentsLookup.BuffManage;
+        var component = (global::SLGBattle.BuffManageComponent)CreateComponent(index, typeof(global::SLGBattle.BuffManageComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffDic = newBuffDic;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBuffManage() {
+        RemoveComponent(LogicComponentsLookup.BuffManage);
+    }
+
+    public global::SLGBattle.BuffPropertiesComponent buffProperties { get { return (global::SLGBattle.BuffPropertiesComponent)GetComponent(LogicComponentsLookup.BuffProperties); } }
+    public bool hasBuffProperties { get { return HasComponent(LogicComponentsLookup.BuffProperties); } }
+
+    public void AddBuffProperties(uint newHeroInstanceId, global::SLGBattle.ActorProperties newBuffActorProperties) {
+        var index = LogicComponentsLookup.BuffProperties;
+        var component = (global::SLGBattle.BuffPropertiesComponent)CreateComponent(index, typeof(global::SLGBattle.BuffPropertiesComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffActorProperties = newBuffActorProperties;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceBuffProperties(uint newHeroInstanceId, global::SLGBattle.ActorProperties newBuffActorProperties) {
+        var index = LogicComponentsLookup.BuffProperties;
+        var component = (global::SLGBattle.BuffPropertiesComponent)CreateComponent(index, typeof(global::SLGBattle.BuffPropertiesComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.BuffActorProperties = newBuffActorProperties;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveBuffProperties() {
+        RemoveComponent(LogicComponentsLookup.BuffProperties);
+    }
+
     public global::SLGBattle.BulletInstanceComponent bulletInstance { get { return (global::SLGBattle.BulletInstanceComponent)GetComponent(LogicComponentsLookup.BulletInstance); } }
     public bool hasBulletInstance { get { return HasComponent(LogicComponentsLookup.BulletInstance); } }
 
@@ -2286,6 +2541,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveCityWall() {
         RemoveComponent(LogicComponentsLookup.CityWall);
+    }
+
+    public global::SLGBattle.CreateActorCommandComponent createActorCommand { get { return (global::SLGBattle.CreateActorCommandComponent)GetComponent(LogicComponentsLookup.CreateActorCommand); } }
+    public bool hasCreateActorCommand { get { return HasComponent(LogicComponentsLookup.CreateActorCommand); } }
+
+    public void AddCreateActorCommand(global::SLGBattle.ActorCreateInfo newActorCreateInfo) {
+        var index = LogicComponentsLookup.CreateActorCommand;
+        var component = (global::SLGBattle.CreateActorCommandComponent)CreateComponent(index, typeof(global::SLGBattle.CreateActorCommandComponent));
+        component.ActorCreateInfo = newActorCreateInfo;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceCreateActorCommand(global::SLGBattle.ActorCreateInfo newActorCreateInfo) {
+        var index = LogicComponentsLookup.CreateActorCommand;
+        var component = (global::SLGBattle.CreateActorCommandComponent)CreateComponent(index, typeof(global::SLGBattle.CreateActorCommandComponent));
+        component.ActorCreateInfo = newActorCreateInfo;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveCreateActorCommand() {
+        RemoveComponent(LogicComponentsLookup.CreateActorCommand);
     }
 
     public global::SLGBattle.DefenderGSSwitchComponent defenderGSSwitch { get { return (global::SLGBattle.DefenderGSSwitchComponent)GetComponent(LogicComponentsLookup.DefenderGSSwitch); } }
@@ -2403,6 +2679,29 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveDotChg() {
         RemoveComponent(LogicComponentsLookup.DotChg);
+    }
+
+    public global::SLGBattle.DotManageComponent dotManage { get { return (global::SLGBattle.DotManageComponent)GetComponent(LogicComponentsLookup.DotManage); } }
+    public bool hasDotManage { get { return HasComponent(LogicComponentsLookup.DotManage); } }
+
+    public void AddDotManage(uint newHeroInstanceId, List<global::SLGBattle.DotInfo> newDotInfoList) {
+        var index = LogicComponentsLookup.DotManage;
+        var component = (global::SLGBattle.DotManageComponent)CreateComponent(index, typeof(global::SLGBattle.DotManageComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.DotInfoList = newDotInfoList;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDotManage(uint newHeroInstanceId, List<global::SLGBattle.DotInfo> newDotInfoList) {
+        var index = LogicComponentsLookup.DotManage;
+        var component = (global::SLGBattle.DotManageComponent)CreateComponent(index, typeof(global::SLGBattle.DotManageComponent));
+        component.HeroInstanceId = newHeroInstanceId;
+        component.DotInfoList = newDotInfoList;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDotManage() {
+        RemoveComponent(LogicComponentsLookup.DotManage);
     }
 
     public global::SLGBattle.EnemySkillStateComponent enemySkillState { get { return (global::SLGBattle.EnemySkillStateComponent)GetComponent(LogicComponentsLookup.EnemySkillState); } }
@@ -3001,6 +3300,31 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.PrepareState);
     }
 
+    public global::SLGBattle.RecordRealNumberComponent recordRealNumber { get { return (global::SLGBattle.RecordRealNumberComponent)GetComponent(LogicComponentsLookup.RecordRealNumber); } }
+    public bool hasRecordRealNumber { get { return HasComponent(LogicComponentsLookup.RecordRealNumber); } }
+
+    public void AddRecordRealNumber(int newSeverlCombatNumber, int newClientCombatNumber, List<global::SLGBattle.ActorCreateInfo> newActorCreateInfoList) {
+        var index = LogicComponentsLookup.RecordRealNumber;
+        var component = (global::SLGBattle.RecordRealNumberComponent)CreateComponent(index, typeof(global::SLGBattle.RecordRealNumberComponent));
+        component.SeverlCombatNumber = newSeverlCombatNumber;
+        component.ClientCombatNumber = newClientCombatNumber;
+        component.ActorCreateInfoList = newActorCreateInfoList;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceRecordRealNumber(int newSeverlCombatNumber, int newClientCombatNumber, List<global::SLGBattle.ActorCreateInfo> newActorCreateInfoList) {
+        var index = LogicComponentsLookup.RecordRealNumber;
+        var component = (global::SLGBattle.RecordRealNumberComponent)CreateComponent(index, typeof(global::SLGBattle.RecordRealNumberComponent));
+        component.SeverlCombatNumber = newSeverlCombatNumber;
+        component.ClientCombatNumber = newClientCombatNumber;
+        component.ActorCreateInfoList = newActorCreateInfoList;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveRecordRealNumber() {
+        RemoveComponent(LogicComponentsLookup.RecordRealNumber);
+    }
+
     public global::SLGBattle.RVOMoveComponent rVOMove { get { return (global::SLGBattle.RVOMoveComponent)GetComponent(LogicComponentsLookup.RVOMove); } }
     public bool hasRVOMove { get { return HasComponent(LogicComponentsLookup.RVOMove); } }
 
@@ -3070,6 +3394,47 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveShieldManage() {
         RemoveComponent(LogicComponentsLookup.ShieldManage);
+    }
+
+    public global::SLGBattle.SkillComponent skill { get { return (global::SLGBattle.SkillComponent)GetComponent(LogicComponentsLookup.Skill); } }
+    public bool hasSkill { get { return HasComponent(LogicComponentsLookup.Skill); } }
+
+    public void AddSkill(global::SLGBattle.SkillLevelData newSkillData, FP newCastTime, FP newDuration, FP newTriggerTime, bool newIsTriggered, uint newCasterInstanceId, uint newTargetInstanceId, int newTriggerCount, global::SLGBattle.BRIDAVEXSpecialHurtTipType newHurtTipType, bool newIsCastSkill, TSVector newTowards) {
+        var index = LogicComponentsLookup.Skill;
+        var component = (global::SLGBattle.SkillComponent)CreateComponent(index, typeof(global::SLGBattle.SkillComponent));
+        component.SkillData = newSkillData;
+        component.CastTime = newCastTime;
+        component.Duration = newDuration;
+        component.TriggerTime = newTriggerTime;
+        component.IsTriggered = newIsTriggered;
+        component.CasterInstanceId = newCasterInstanceId;
+        component.TargetInstanceId = newTargetInstanceId;
+        component.TriggerCount = newTriggerCount;
+        component.HurtTipType = newHurtTipType;
+        component.IsCastSkill = newIsCastSkill;
+        component.Towards = newTowards;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceSkill(global::SLGBattle.SkillLevelData newSkillData, FP newCastTime, FP newDuration, FP newTriggerTime, bool newIsTriggered, uint newCasterInstanceId, uint newTargetInstanceId, int newTriggerCount, global::SLGBattle.BRIDAVEXSpecialHurtTipType newHurtTipType, bool newIsCastSkill, TSVector newTowards) {
+        var index = LogicComponentsLookup.Skill;
+        var component = (global::SLGBattle.SkillComponent)CreateComponent(index, typeof(global::SLGBattle.SkillComponent));
+        component.SkillData = newSkillData;
+        component.CastTime = newCastTime;
+        component.Duration = newDuration;
+        component.TriggerTime = newTriggerTime;
+        component.IsTriggered = newIsTriggered;
+        component.CasterInstanceId = newCasterInstanceId;
+        component.TargetInstanceId = newTargetInstanceId;
+        component.TriggerCount = newTriggerCount;
+        component.HurtTipType = newHurtTipType;
+        component.IsCastSkill = newIsCastSkill;
+        component.Towards = newTowards;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveSkill() {
+        RemoveComponent(LogicComponentsLookup.Skill);
     }
 
     public global::SLGBattle.SkillCooldownComponent skillCooldown { get { return (global::SLGBattle.SkillCooldownComponent)GetComponent(LogicComponentsLookup.SkillCooldown); } }
@@ -3344,6 +3709,41 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveVictoryPos() {
         RemoveComponent(LogicComponentsLookup.VictoryPos);
+    }
+
+    public global::SLGBattle.WoundComponent wound { get { return (global::SLGBattle.WoundComponent)GetComponent(LogicComponentsLookup.Wound); } }
+    public bool hasWound { get { return HasComponent(LogicComponentsLookup.Wound); } }
+
+    public void AddWound(int newSkillID, SLGGame.RefData.Effect newEffectData, FP newDamageValue, uint newAttackInstanceId, uint newInjuredInstanceId, int newAttackInRefID, global::SLGBattle.BRIDAVEXSpecialHurtTipType newHurtTipType, BRIDAVEXDmgType newDmgType) {
+        var index = LogicComponentsLookup.Wound;
+        var component = (global::SLGBattle.WoundComponent)CreateComponent(index, typeof(global::SLGBattle.WoundComponent));
+        component.SkillID = newSkillID;
+        component.EffectData = newEffectData;
+        component.DamageValue = newDamageValue;
+        component.AttackInstanceId = newAttackInstanceId;
+        component.InjuredInstanceId = newInjuredInstanceId;
+        component.AttackInRefID = newAttackInRefID;
+        component.HurtTipType = newHurtTipType;
+        component.DmgType = newDmgType;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceWound(int newSkillID, SLGGame.RefData.Effect newEffectData, FP newDamageValue, uint newAttackInstanceId, uint newInjuredInstanceId, int newAttackInRefID, global::SLGBattle.BRIDAVEXSpecialHurtTipType newHurtTipType, BRIDAVEXDmgType newDmgType) {
+        var index = LogicComponentsLookup.Wound;
+        var component = (global::SLGBattle.WoundComponent)CreateComponent(index, typeof(global::SLGBattle.WoundComponent));
+        component.SkillID = newSkillID;
+        component.EffectData = newEffectData;
+        component.DamageValue = newDamageValue;
+        component.AttackInstanceId = newAttackInstanceId;
+        component.InjuredInstanceId = newInjuredInstanceId;
+        component.AttackInRefID = newAttackInRefID;
+        component.HurtTipType = newHurtTipType;
+        component.DmgType = newDmgType;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveWound() {
+        RemoveComponent(LogicComponentsLookup.Wound);
     }
 
     public global::SoundManageListenerComponent soundManageListener { get { return (global::SoundManageListenerComponent)GetComponent(LogicComponentsLookup.SoundManageListener); } }
@@ -3664,6 +4064,24 @@ public sealed partial class LogicEntity : Entitas.Entity {
         }
     }
 
+    public void AddBuffManageListener(IBuffManageListener value) {
+        var listeners = hasBuffManageListener
+            ? buffManageListener.value
+            : new System.Collections.Generic.List<IBuffManageListener>();
+        listeners.Add(value);
+        ReplaceBuffManageListener(listeners);
+    }
+
+    public void RemoveBuffManageListener(IBuffManageListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = buffManageListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveBuffManageListener();
+        } else {
+            ReplaceBuffManageListener(listeners);
+        }
+    }
+
     public void AddCityWallRemovedListener(ICityWallRemovedListener value) {
         var listeners = hasCityWallRemovedListener
             ? cityWallRemovedListener.value
@@ -3967,6 +4385,24 @@ public sealed partial class LogicEntity : Entitas.Entity {
             RemovePrepareStateListener();
         } else {
             ReplacePrepareStateListener(listeners);
+        }
+    }
+
+    public void AddRecordRealNumberListener(IRecordRealNumberListener value) {
+        var listeners = hasRecordRealNumberListener
+            ? recordRealNumberListener.value
+            : new System.Collections.Generic.List<IRecordRealNumberListener>();
+        listeners.Add(value);
+        ReplaceRecordRealNumberListener(listeners);
+    }
+
+    public void RemoveRecordRealNumberListener(IRecordRealNumberListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = recordRealNumberListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveRecordRealNumberListener();
+        } else {
+            ReplaceRecordRealNumberListener(listeners);
         }
     }
 
@@ -4297,6 +4733,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherBuffManageListener;
+
+    public static Entitas.IMatcher<LogicEntity> BuffManageListener {
+        get {
+            if (_matcherBuffManageListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BuffManageListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBuffManageListener = matcher;
+            }
+
+            return _matcherBuffManageListener;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherCityWallRemovedListener;
 
     public static Entitas.IMatcher<LogicEntity> CityWallRemovedListener {
@@ -4535,6 +4985,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherRecordRealNumberListener;
+
+    public static Entitas.IMatcher<LogicEntity> RecordRealNumberListener {
+        get {
+            if (_matcherRecordRealNumberListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.RecordRealNumberListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherRecordRealNumberListener = matcher;
+            }
+
+            return _matcherRecordRealNumberListener;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherShieldChgListener;
 
     public static Entitas.IMatcher<LogicEntity> ShieldChgListener {
@@ -4616,6 +5080,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherActorHp;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherActorInstance;
+
+    public static Entitas.IMatcher<LogicEntity> ActorInstance {
+        get {
+            if (_matcherActorInstance == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.ActorInstance);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherActorInstance = matcher;
+            }
+
+            return _matcherActorInstance;
         }
     }
 
@@ -4801,6 +5279,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherBattle;
+
+    public static Entitas.IMatcher<LogicEntity> Battle {
+        get {
+            if (_matcherBattle == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.Battle);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBattle = matcher;
+            }
+
+            return _matcherBattle;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherBattleGroundState;
 
     public static Entitas.IMatcher<LogicEntity> BattleGroundState {
@@ -4871,6 +5363,34 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherBuffManage;
+
+    public static Entitas.IMatcher<LogicEntity> BuffManage {
+        get {
+            if (_matcherBuffManage == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BuffManage);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBuffManage = matcher;
+            }
+
+            return _matcherBuffManage;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherBuffProperties;
+
+    public static Entitas.IMatcher<LogicEntity> BuffProperties {
+        get {
+            if (_matcherBuffProperties == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.BuffProperties);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherBuffProperties = matcher;
+            }
+
+            return _matcherBuffProperties;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherBulletInstance;
 
     public static Entitas.IMatcher<LogicEntity> BulletInstance {
@@ -4910,6 +5430,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherCityWall;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherCreateActorCommand;
+
+    public static Entitas.IMatcher<LogicEntity> CreateActorCommand {
+        get {
+            if (_matcherCreateActorCommand == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.CreateActorCommand);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherCreateActorCommand = matcher;
+            }
+
+            return _matcherCreateActorCommand;
         }
     }
 
@@ -4980,6 +5514,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherDotChg;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDotManage;
+
+    public static Entitas.IMatcher<LogicEntity> DotManage {
+        get {
+            if (_matcherDotManage == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DotManage);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDotManage = matcher;
+            }
+
+            return _matcherDotManage;
         }
     }
 
@@ -5347,6 +5895,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherRecordRealNumber;
+
+    public static Entitas.IMatcher<LogicEntity> RecordRealNumber {
+        get {
+            if (_matcherRecordRealNumber == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.RecordRealNumber);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherRecordRealNumber = matcher;
+            }
+
+            return _matcherRecordRealNumber;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherRVOMove;
 
     public static Entitas.IMatcher<LogicEntity> RVOMove {
@@ -5386,6 +5948,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherShieldManage;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherSkill;
+
+    public static Entitas.IMatcher<LogicEntity> Skill {
+        get {
+            if (_matcherSkill == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.Skill);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherSkill = matcher;
+            }
+
+            return _matcherSkill;
         }
     }
 
@@ -5554,6 +6130,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherVictoryPos;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherWound;
+
+    public static Entitas.IMatcher<LogicEntity> Wound {
+        get {
+            if (_matcherWound == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.Wound);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherWound = matcher;
+            }
+
+            return _matcherWound;
         }
     }
 

@@ -17,9 +17,10 @@ public static class MetaComponentsLookup {
     public const int Record = 2;
     public const int Recorder = 3;
     public const int Replay = 4;
-    public const int Skip = 5;
+    public const int ReplayData = 5;
+    public const int Skip = 6;
 
-    public const int TotalComponents = 6;
+    public const int TotalComponents = 7;
 
     public static readonly string[] componentNames = {
         "RecordListener",
@@ -27,6 +28,7 @@ public static class MetaComponentsLookup {
         "Record",
         "Recorder",
         "Replay",
+        "ReplayData",
         "Skip",
     };
 
@@ -36,6 +38,7 @@ public static class MetaComponentsLookup {
         typeof(global::SLGBattle.RecordComponent),
         typeof(global::SLGBattle.RecorderComponent),
         typeof(global::SLGBattle.ReplayComponent),
+        typeof(global::SLGBattle.ReplayDataComponent),
         typeof(global::SLGBattle.SkipComponent),
     };
 }
@@ -101,6 +104,33 @@ public sealed partial class MetaContext : Entitas.Context<MetaEntity> {
                 }
             }
         }
+    }
+
+    public MetaEntity replayDataEntity { get { return GetGroup(MetaMatcher.ReplayData).GetSingleEntity(); } }
+    public global::SLGBattle.ReplayDataComponent replayData { get { return replayDataEntity.replayData; } }
+    public bool hasReplayData { get { return replayDataEntity != null; } }
+
+    public MetaEntity SetReplayData(global::SLGBattle.BattleRecord newRecordData) {
+        if (hasReplayData) {
+            throw new Entitas.EntitasException("Could not set ReplayData!\n" + this + " already has an entity with ReplayDataComponent!",
+                "You should check if the context already has a replayDataEntity before setting it or use context.ReplaceReplayData().");
+        }
+        var entity = CreateEntity();
+        entity.AddReplayData(newRecordData);
+        return entity;
+    }
+
+    public void ReplaceReplayData(global::SLGBattle.BattleRecord newRecordData) {
+        var entity = replayDataEntity;
+        if (entity == null) {
+            entity = SetReplayData(newRecordData);
+        } else {
+            entity.ReplaceReplayData(newRecordData);
+        }
+    }
+
+    public void RemoveReplayData() {
+        replayDataEntity.Destroy();
     }
 
     public MetaEntity skipEntity { get { return GetGroup(MetaMatcher.Skip).GetSingleEntity(); } }
@@ -231,6 +261,27 @@ public sealed partial class MetaEntity : Entitas.Entity {
         }
     }
 
+    public global::SLGBattle.ReplayDataComponent replayData { get { return (global::SLGBattle.ReplayDataComponent)GetComponent(MetaComponentsLookup.ReplayData); } }
+    public bool hasReplayData { get { return HasComponent(MetaComponentsLookup.ReplayData); } }
+
+    public void AddReplayData(global::SLGBattle.BattleRecord newRecordData) {
+        var index = MetaComponentsLookup.ReplayData;
+        var component = (global::SLGBattle.ReplayDataComponent)CreateComponent(index, typeof(global::SLGBattle.ReplayDataComponent));
+        component.RecordData = newRecordData;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceReplayData(global::SLGBattle.BattleRecord newRecordData) {
+        var index = MetaComponentsLookup.ReplayData;
+        var component = (global::SLGBattle.ReplayDataComponent)CreateComponent(index, typeof(global::SLGBattle.ReplayDataComponent));
+        component.RecordData = newRecordData;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveReplayData() {
+        RemoveComponent(MetaComponentsLookup.ReplayData);
+    }
+
     static readonly global::SLGBattle.SkipComponent skipComponent = new global::SLGBattle.SkipComponent();
 
     public bool isSkip {
@@ -356,6 +407,20 @@ public sealed partial class MetaMatcher {
             }
 
             return _matcherReplay;
+        }
+    }
+
+    static Entitas.IMatcher<MetaEntity> _matcherReplayData;
+
+    public static Entitas.IMatcher<MetaEntity> ReplayData {
+        get {
+            if (_matcherReplayData == null) {
+                var matcher = (Entitas.Matcher<MetaEntity>)Entitas.Matcher<MetaEntity>.AllOf(MetaComponentsLookup.ReplayData);
+                matcher.componentNames = MetaComponentsLookup.componentNames;
+                _matcherReplayData = matcher;
+            }
+
+            return _matcherReplayData;
         }
     }
 

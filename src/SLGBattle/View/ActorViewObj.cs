@@ -40,8 +40,8 @@ namespace SLGBattle.View {
 
         public Animator Animator { get { return this._mAnimator; } }
 
-        public LANRARIAActorRace ActorModel3D { get { return this._mActorModel3D; } }
-        public LANRARIAActorModel ActorModel2D { get { return this._mActorModel2D; } }
+        public WCGActorRace ActorModel3D { get { return this._mActorModel3D; } }
+        public WCGActorModel ActorModel2D { get { return this._mActorModel2D; } }
         public List<ManekiObj> ManekiObjList { get { return this._m_ManekiObj; } }
 
         private void RefresManekiObjList(ManekiObj _obj)
@@ -123,7 +123,7 @@ namespace SLGBattle.View {
                     // removes the hook.
                     _m_HitTipRepetitionTime = 0;
                     SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE, HitTipRepetitionDelayTime);
-                    _mActorModel3D = _tr.GetComponent<LANRARIAActorRace>();
+                    _mActorModel3D = _tr.GetComponent<WCGActorRace>();
                     if (_mActorModel3D.animator != null)
                     {
 
@@ -174,7 +174,7 @@ namespace SLGBattle.View {
                 }
                 else
                 {
-                    _mActorModel2D = _tr.GetComponent<LANRARIAActorModel>();
+                    _mActorModel2D = _tr.GetComponent<WCGActorModel>();
                     _mActorModel2D.init();
                     _mActorModel2D.FSM.StartFSM();
                     //初始化方向
@@ -999,10 +999,10 @@ namespace SLGBattle.View {
         private float _m_AttackInterval;
         private string _m_Actormat = null;
         private Animator _mAnimator = null;
-        private LANRARIAActorRace _mActorModel3D = null;
+        private WCGActorRace _mActorModel3D = null;
 
         private Contexts _m_Contexts;
-        private LANRARIAActorModel _mActorModel2D = null;
+        private WCGActorModel _mActorModel2D = null;
 
         private CreateActorViewCallback _m_callback;
         

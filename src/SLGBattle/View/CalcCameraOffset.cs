@@ -21,10 +21,10 @@ namespace SLGBattle.View
         /// </summary>
         static bool IsTouch(out Touch capturedTouch)
         {
-            int touchCount = Input.touchCount;
+            int touchCount = UnityEngine.Input.touchCount;
             if (touchCount > 0)
             {
-                Touch touch = Input.GetTouch(0);
+                Touch touch = UnityEngine.Input.GetTouch(0);
                 bool slashPhase = false;
                 slashPhase = (touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved || touch.phase == TouchPhase.Stationary);
                 if (slashPhase)

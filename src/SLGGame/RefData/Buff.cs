@@ -23,6 +23,8 @@ namespace SLGGame.RefData
     public StructAttributeType? Property(int j) { int o = __p.__offset(22); return o != 0 ? (StructAttributeType?)(new StructAttributeType()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
     public int PropertyLength { get { int o = __p.__offset(22); return o != 0 ? __p.__vector_len(o) : 0; } }
     public EnumShieldValueType ShieldValueType { get { int o = __p.__offset(24); return o != 0 ? (EnumShieldValueType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumShieldValueType.NONE; } }
+    public int MaxIntervalCount { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int SfxId { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<Buff> CreateBuff(FlatBufferBuilder builder,
         int id = 0,
@@ -35,8 +37,12 @@ namespace SLGGame.RefData
         float intervalCheckTime = 0.0f,
         int intervalEffect = 0,
         VectorOffset propertyOffset = default(VectorOffset),
-        EnumShieldValueType shieldValueType = EnumShieldValueType.NONE) {
-      builder.StartTable(11);
+        EnumShieldValueType shieldValueType = EnumShieldValueType.NONE,
+        int maxIntervalCount = 0,
+        int sfxId = 0) {
+      builder.StartTable(13);
+      Buff.AddSfxId(builder, sfxId);
+      Buff.AddMaxIntervalCount(builder, maxIntervalCount);
       Buff.AddProperty(builder, propertyOffset);
       Buff.AddIntervalEffect(builder, intervalEffect);
       Buff.AddIntervalCheckTime(builder, intervalCheckTime);
@@ -51,7 +57,7 @@ namespace SLGGame.RefData
       return Buff.EndBuff(builder);
     }
 
-    public static void StartBuff(FlatBufferBuilder builder) { builder.StartTable(11); }
+    public static void StartBuff(FlatBufferBuilder builder) { builder.StartTable(13); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddBuffAdditionType(FlatBufferBuilder builder, EnumBuffAdditionType buffAdditionType) { builder.AddSbyte(1, (sbyte)buffAdditionType, 0); }
     public static void AddBuffEffectType(FlatBufferBuilder builder, EnumBuffEffectType buffEffectType) { builder.AddSbyte(2, (sbyte)buffEffectType, 0); }
@@ -66,6 +72,8 @@ namespace SLGGame.RefData
     public static void AddProperty(FlatBufferBuilder builder, VectorOffset propertyOffset) { builder.AddOffset(9, propertyOffset.Value, 0); }
     public static void StartPropertyVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddShieldValueType(FlatBufferBuilder builder, EnumShieldValueType shieldValueType) { builder.AddSbyte(10, (sbyte)shieldValueType, 0); }
+    public static void AddMaxIntervalCount(FlatBufferBuilder builder, int maxIntervalCount) { builder.AddInt(11, maxIntervalCount, 0); }
+    public static void AddSfxId(FlatBufferBuilder builder, int sfxId) { builder.AddInt(12, sfxId, 0); }
     public static Offset<Buff> EndBuff(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<Buff>(o);

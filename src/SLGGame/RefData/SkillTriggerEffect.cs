@@ -18,13 +18,16 @@ namespace SLGGame.RefData
     public int TriggerEffectList(int j) { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
     public int TriggerEffectListLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
     public EnumSkillTriggerType TriggerType { get { int o = __p.__offset(10); return o != 0 ? (EnumSkillTriggerType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumSkillTriggerType.BE_HIT_SUC; } }
+    public float TriggerEffectDelayTime { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
     public static Offset<SkillTriggerEffect> CreateSkillTriggerEffect(FlatBufferBuilder builder,
         int id = 0,
         VectorOffset playSfxIdListOffset = default(VectorOffset),
         VectorOffset triggerEffectListOffset = default(VectorOffset),
-        EnumSkillTriggerType triggerType = EnumSkillTriggerType.BE_HIT_SUC) {
-      builder.StartTable(4);
+        EnumSkillTriggerType triggerType = EnumSkillTriggerType.BE_HIT_SUC,
+        float triggerEffectDelayTime = 0.0f) {
+      builder.StartTable(5);
+      SkillTriggerEffect.AddTriggerEffectDelayTime(builder, triggerEffectDelayTime);
       SkillTriggerEffect.AddTriggerEffectList(builder, triggerEffectListOffset);
       SkillTriggerEffect.AddPlaySfxIdList(builder, playSfxIdListOffset);
       SkillTriggerEffect.AddId(builder, id);
@@ -32,7 +35,7 @@ namespace SLGGame.RefData
       return SkillTriggerEffect.EndSkillTriggerEffect(builder);
     }
 
-    public static void StartSkillTriggerEffect(FlatBufferBuilder builder) { builder.StartTable(4); }
+    public static void StartSkillTriggerEffect(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddPlaySfxIdList(FlatBufferBuilder builder, VectorOffset playSfxIdListOffset) { builder.AddOffset(1, playSfxIdListOffset.Value, 0); }
     public static VectorOffset CreatePlaySfxIdListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
@@ -41,6 +44,7 @@ namespace SLGGame.RefData
     public static VectorOffset CreateTriggerEffectListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartTriggerEffectListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddTriggerType(FlatBufferBuilder builder, EnumSkillTriggerType triggerType) { builder.AddSbyte(3, (sbyte)triggerType, 0); }
+    public static void AddTriggerEffectDelayTime(FlatBufferBuilder builder, float triggerEffectDelayTime) { builder.AddFloat(4, triggerEffectDelayTime, 0.0f); }
     public static Offset<SkillTriggerEffect> EndSkillTriggerEffect(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<SkillTriggerEffect>(o);
