@@ -12,7 +12,7 @@ namespace SLGGame
 		private Dictionary<long, GameObject> _m_dModelMap;
 
 		//预加载的AI
-		private Dictionary<int, WCGMainAIRef> _m_dAIRefMap;
+		private Dictionary<int, MainAIRef> _m_dAIRefMap;
 		
 		//特效缓冲池
 		private Dictionary<long, WCGSfxGoCache> _m_dicSfxCache;
@@ -26,7 +26,7 @@ namespace SLGGame
 		public WCGPreLoadMgr()
 		{
 			_m_dModelMap = new Dictionary<long, GameObject>();
-			_m_dAIRefMap = new Dictionary<int, WCGMainAIRef>();
+			_m_dAIRefMap = new Dictionary<int, MainAIRef>();
 			_m_dicSfxCache = new Dictionary<long, WCGSfxGoCache>();
 			_m_lSfxMap = new Dictionary<long, WCGSfxMono>();
 			_m_alResObjList = new ALResObjListContainer();
@@ -193,7 +193,7 @@ namespace SLGGame
 			// A parse error is logged and nothing is stored, so a later call reads the file again.
 			try
 			{
-				var aiRef = WCGMainAIRef.read(_aiTxt, _aiId);
+				var aiRef = MainAIRef.read(_aiTxt, _aiId);
 				_m_dAIRefMap[_aiId] = aiRef;
 			}
 			catch (System.Exception e)
