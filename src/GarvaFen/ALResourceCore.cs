@@ -44,10 +44,7 @@ namespace GarvaFen
                 string _t_fullPath = _getAssetBundleFullPath(_assetPath);
                 AssetBundle _t_assetBundle = AssetBundle.LoadFromFile(_t_fullPath);
                 if (null != _t_assetBundle)
-                {
-                    _t_assetObj = new ALAssetBundleObj(this, _assetPath, _t_assetBundle);
-                    _m_dLoadedAssetBundleDic[_assetPath] = _t_assetObj;
-                }
+                    _t_assetObj = _addLoadedAssetBundle(_assetPath, _t_assetBundle);
                 else
                 {
                     Debug.LogErrorFormat("资源加载失败: {0}", _t_fullPath);
@@ -86,6 +83,23 @@ namespace GarvaFen
                     return _t_patchFile;
             }
             return Path.Combine(Application.streamingAssetsPath, _assetPath);
+        }
+
+        /// <summary>
+        /// 记录一个已加载的AssetBundle，同路径已加载时使用已有的
+        /// </summary>
+        internal ALAssetBundleObj _addLoadedAssetBundle(string _assetPath, AssetBundle _assetBundle)
+        {
+            ALAssetBundleObj _t_assetObj = GetLoadedAssetBundle(_assetPath);
+            if (null != _t_assetObj)
+            {
+                _assetBundle.Unload(false);
+                return _t_assetObj;
+            }
+
+            _t_assetObj = new ALAssetBundleObj(this, _assetPath, _assetBundle);
+            _m_dLoadedAssetBundleDic[_assetPath] = _t_assetObj;
+            return _t_assetObj;
         }
 
         internal void _removeLoadedAssetBundle(ALAssetBundleObj _assetObj)

@@ -9,6 +9,11 @@ namespace GarvaFen
     /// </summary>
     public abstract class _AALMonoMain : MonoBehaviour
     {
+        /// <summary>
+        /// 界面点击回调，参数为点中的对象
+        /// </summary>
+        public delegate void SLGRaycasterDelegate(GameObject _clickGo);
+
         private static _AALMonoMain _g_instance = null;
 
         /// <summary>

@@ -1,0 +1,11 @@
+namespace GarvaFen
+{
+    /// <summary>
+    /// 生物动作所在的动画层
+    /// </summary>
+    public enum CreatureActionLayer
+    {
+        BASE,
+        UPPER,
+    }
+}

@@ -1,0 +1,11 @@
+namespace GarvaFen
+{
+    /// <summary>
+    /// 滚动条方向
+    /// </summary>
+    public enum EALGUIScrollBarDirection
+    {
+        HORIZONTAL,
+        VERTICAL,
+    }
+}
