@@ -3,6 +3,7 @@ using UnityEngine;
 using SLGBattle;
 using TrueSync;
 using SLGGame.RefData;
+using GarvaFen;
 
 
 namespace SLGGame

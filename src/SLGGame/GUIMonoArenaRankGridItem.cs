@@ -1,5 +1,6 @@
 using UnityEngine.UI;
 using UnityEngine;
+using GarvaFen;
 
 namespace SLGGame
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using SLGBattle;
+using GarvaFen;
 
 namespace SLGGame
 {

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using SLGGame;
 using XLua;
+using GarvaFen;
 
 namespace SLGGame
 {
