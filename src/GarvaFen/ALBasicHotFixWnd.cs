@@ -156,7 +156,14 @@ namespace GarvaFen
             _m_dShowDelegate = null;
             if (null != _t_delegate)
                 _t_delegate();
+
+            _onAfterOpen();
         }
+
+        /// <summary>
+        /// 界面显示且显示回调完成后调用
+        /// </summary>
+        protected virtual void _onAfterOpen() { }
 
         protected override void _discard()
         {
