@@ -182,6 +182,13 @@ namespace GarvaFen
             setUIObjScale(_go.transform, _scale);
         }
 
+        public static void setUIObjScale(this Component _comp, float _scale)
+        {
+            if (null == _comp)
+                return;
+            setUIObjScale(_comp.transform, _scale);
+        }
+
         /// <summary>
         /// 设置界面对象位置
         /// </summary>
