@@ -1,4 +1,5 @@
 using UnityEngine;
+using SLGGame;
 
 //建筑Camera
 public class BuildingCameraMono : MonoBehaviour {
