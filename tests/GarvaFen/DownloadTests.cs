@@ -36,6 +36,7 @@ public class DownloadTests
         public readonly System.Collections.Generic.List<string> ranges = new System.Collections.Generic.List<string>();
         // When set, the first answer breaks off after this many bytes.
         public int cutFirstAt = -1;
+        public int requestCount;
 
         public FileServer(byte[] _body)
         {
@@ -56,6 +57,7 @@ public class DownloadTests
             {
                 HttpListenerContext ctx;
                 try { ctx = _listener.GetContext(); } catch { return; }
+                Interlocked.Increment(ref requestCount);
                 if (ctx.Request.Url.AbsolutePath == "/ok.bin")
                 {
                     int from = 0;
@@ -168,6 +170,8 @@ public class DownloadTests
             RunFramesUntil(() => result.calls > 0);
 
             Assert.Equal(1, result.calls);
+            // The first try and two retries.
+            Assert.Equal(3, server.requestCount);
             Assert.False(string.IsNullOrEmpty(result.error));
             Assert.Equal(server.prefix + "missing.bin", errorUrl);
             Assert.Equal(DownloadErrorType.http_error, errorType);
