@@ -14,6 +14,25 @@ public abstract class WCGBasicResIndexInfo : ALBasicResIndexInfo
         get;
     }
 
+    /// <summary>
+    /// 读取"主id||子id"格式的索引，格式错误时两个id为0
+    /// </summary>
+    public void readIndex(string _str, string _columnName = "")
+    {
+        mainId = 0;
+        subId = 0;
+        if (string.IsNullOrEmpty(_str))
+            return;
+
+        string[] _t_ids = _str.Split(new string[] { "||" }, StringSplitOptions.None);
+        if (_t_ids.Length != 2 || !int.TryParse(_t_ids[0], out mainId) || !int.TryParse(_t_ids[1], out subId))
+        {
+            mainId = 0;
+            subId = 0;
+            Debug.LogErrorFormat("资源索引格式错误: {0} {1}", _columnName, _str);
+        }
+    }
+
     protected WCGBasicResIndexInfo()
     {
     }

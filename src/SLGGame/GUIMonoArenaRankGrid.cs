@@ -1,4 +1,5 @@
 using UnityEngine.UI;
+using GarvaFen;
 
 namespace SLGGame
 {

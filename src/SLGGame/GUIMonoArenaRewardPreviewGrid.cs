@@ -1,4 +1,5 @@
 using UnityEngine;
+using GarvaFen;
 
 namespace SLGGame
 {

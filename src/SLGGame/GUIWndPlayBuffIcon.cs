@@ -8,7 +8,7 @@ namespace SLGGame
     /// </summary>
     public class GUIWndPlayBuffIcon : _ATALBasicUISubWnd<GUIMonoPlayBuffIcon>
     {
-        wcg.WCGGuiWndSprite _m_BuffIcon;
+        WCGGuiWndSprite _m_BuffIcon;
 
         public GUIWndPlayBuffIcon(GUIMonoPlayBuffIcon _wnd)
             : base(_wnd) { }

@@ -12,7 +12,7 @@ namespace SLGGame
         /// need not match monoItemlist indexes.
         /// </summary>
         List<GUIWndLordItem> winItemList;
-        LANRARIAGuiWndSprite icon;
+        WCGGuiWndSprite icon;
         /// <summary>
         /// True when no level has been spent; the reset click is then ignored.
         /// </summary>
@@ -33,7 +33,7 @@ namespace SLGGame
             {
                 return;
             }
-            icon = new LANRARIAGuiWndSprite(wnd.lordIcon);
+            icon = new WCGGuiWndSprite(wnd.lordIcon);
             for (int i = 0; i < wnd.monoItemlist.Count; i++)
             {
                 var mono = wnd.monoItemlist[i];

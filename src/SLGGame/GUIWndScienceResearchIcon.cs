@@ -9,7 +9,7 @@ namespace SLGGame
     /// </summary>
     public class GUIWndScienceResearchIcon : _ATALBasicUISubWnd<GUIMonoScienceResearchIcon>
     {
-        private LANRARIAGuiWndSprite icon;
+        private WCGGuiWndSprite icon;
 
         public GUIWndScienceResearchIcon(GUIMonoScienceResearchIcon _wnd) : base(_wnd)
         {
@@ -20,7 +20,7 @@ namespace SLGGame
             if (null == wnd)
                 return;
 
-            icon = new LANRARIAGuiWndSprite(wnd.icon);
+            icon = new WCGGuiWndSprite(wnd.icon);
         }
 
         protected override void _onShowWnd()

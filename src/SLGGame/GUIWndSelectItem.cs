@@ -11,9 +11,9 @@ namespace SLGGame
     {
         private RecycleType recycleType;
 
-        private LANRARIAGuiWndSprite _m_wSptStyle;
+        private WCGGuiWndSprite _m_wSptStyle;
 
-        private LANRARIAGuiWndSprite _m_wSptTeam;
+        private WCGGuiWndSprite _m_wSptTeam;
 
         public GUIWndBackpackItem wndItem;
 
@@ -30,11 +30,11 @@ namespace SLGGame
             }
             if(null != wnd.imgStyle)
             {
-                _m_wSptStyle = new LANRARIAGuiWndSprite(wnd.imgStyle);
+                _m_wSptStyle = new WCGGuiWndSprite(wnd.imgStyle);
             }
             if (null != wnd.imgTeam)
             {
-                _m_wSptTeam = new LANRARIAGuiWndSprite(wnd.imgTeam);
+                _m_wSptTeam = new WCGGuiWndSprite(wnd.imgTeam);
             }
             ALUGUICommon.combineBtnClick(wnd.btnSelect, OnClickItemSelect);
         }

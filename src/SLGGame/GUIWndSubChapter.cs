@@ -9,7 +9,7 @@ namespace SLGGame
 		/// <summary>
 		/// Null when the prefab has no background image; every use is guarded.
 		/// </summary>
-		wcg.WCGGuiWndSprite _m_wIconBg;
+		WCGGuiWndSprite _m_wIconBg;
 
         private List<GUIWndSubLevel> _m_lItemWndList;
         public RefData.ChapterDoc chapterRef;

@@ -10,7 +10,7 @@ namespace SLGGame
     public class GUIWndTeamSkillItem : _ATALBasicUISubWnd<GUIMonoTeamSkillItem>
     {
 
-        private LANRARIAGuiWndSprite _m_SkillIcon;
+        private WCGGuiWndSprite _m_SkillIcon;
 
         public GUIWndTeamSkillItem(GUIMonoTeamSkillItem _wnd) : base(_wnd)
         {
@@ -19,7 +19,7 @@ namespace SLGGame
 
         protected override void _onWndInitDone()
         {
-            _m_SkillIcon = new LANRARIAGuiWndSprite(wnd.imgSkillIcon);
+            _m_SkillIcon = new WCGGuiWndSprite(wnd.imgSkillIcon);
         }
 
         protected override void _onShowWnd()

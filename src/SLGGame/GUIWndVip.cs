@@ -8,7 +8,7 @@ namespace SLGGame
     // SLG新增的GUI窗口
     public class GUIWndVip : SLGBasicUIWnd<GUIWndVip, GUIMonoVip>
     {
-        private LANRARIAGuiWndSprite _m_VipIcon;
+        private WCGGuiWndSprite _m_VipIcon;
 
         private int maxVipLevel;
 
@@ -77,7 +77,7 @@ namespace SLGGame
 
         protected sealed override void _onWndInitDone()
         {
-            _m_VipIcon = new LANRARIAGuiWndSprite(wnd.imgVipIcon);
+            _m_VipIcon = new WCGGuiWndSprite(wnd.imgVipIcon);
             _m_ActivateColor = WordColorDocTable.WordColorDocsByKey(20);
             _m_NoActivateColor = WordColorDocTable.WordColorDocsByKey(23);
             // Only create the lists if they do not exist yet, so wrappers that survive a re-init

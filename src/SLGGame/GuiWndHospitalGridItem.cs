@@ -10,8 +10,8 @@ namespace SLGGame
     public class GuiWndHospitalGridItem : GarvaFen._ATALUGUIBasicGridItemWnd<GuiMonoHospitalGridItem>
     {
         int currentNum;
-        private LANRARIAGuiWndSprite soliderIcon;
-        private LANRARIAGuiWndSprite soliderQuality;
+        private WCGGuiWndSprite soliderIcon;
+        private WCGGuiWndSprite soliderQuality;
         private ArmyBuildingModel.RecruitOrCureModel model;
         public Action<int, int> itemSelNumCallBack;
         private bool interactionSwitch;
@@ -72,8 +72,8 @@ namespace SLGGame
                 return;
             }
 
-            soliderIcon = new LANRARIAGuiWndSprite(wnd.itemIcon);
-            soliderQuality = new LANRARIAGuiWndSprite(wnd.itemFrame);
+            soliderIcon = new WCGGuiWndSprite(wnd.itemIcon);
+            soliderQuality = new WCGGuiWndSprite(wnd.itemFrame);
 
             GarvaFen.ALUGUICommon.combineBtnClick(wnd.addBtn, _onClickAddBtn);
             GarvaFen.ALUGUICommon.combineBtnClick(wnd.minusBtn, _onClickMinusBtn);

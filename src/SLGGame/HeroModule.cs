@@ -918,10 +918,10 @@ namespace SLGGame
                 _hero.SetRuneList(_msg.getRuneInfoList());
             }
 
-            public static MISATROSpriteIndex GetArmyTypeSprite(EnumArmyKindType _type)
+            public static WCGGSpriteIndex GetArmyTypeSprite(EnumArmyKindType _type)
             {
                 // None and unlisted kinds keep the default sprite set here.
-                var _rec = new MISATROSpriteIndex() { mainId = 40000, subId = 1 };
+                var _rec = new WCGGSpriteIndex() { mainId = 40000, subId = 1 };
                 switch (_type)
                 {
                     case EnumArmyKindType.None:
@@ -951,10 +951,10 @@ namespace SLGGame
                 }
                 return _rec;
             }
-            public static MISATROSpriteIndex GetCampTypeSprite(EnumActorCampType _type)
+            public static WCGGSpriteIndex GetCampTypeSprite(EnumActorCampType _type)
             {
                 // Unlisted camp types keep the default sprite.
-                var _rec = new MISATROSpriteIndex() { mainId = 40000, subId = 1 };
+                var _rec = new WCGGSpriteIndex() { mainId = 40000, subId = 1 };
                 switch (_type)
                 {
                     case EnumActorCampType.Myth:

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
+using GarvaFen;
 
 #endregion
 
