@@ -10,7 +10,7 @@ namespace SLGGame
 	/// when the platform list shrinks.
 	/// </summary>
 	public class WCGPGUIWndSDKLoginGrid : 
-		_AWCGPGUIBasicSubWndContainer<WCGPGUIMonoSDKLoginGridItem, WCGPGUIMonoSDKLoginGrid, WCGPGUIWndSDKLoginGridItem>
+		_ATALUGUISubWndBasicContainer<WCGPGUIMonoSDKLoginGridItem, WCGPGUIMonoSDKLoginGrid, WCGPGUIWndSDKLoginGridItem>
 	{
 		private List<WCGPGUIWndSDKLoginGridItem> _m_lItemList;
 		public WCGPGUIWndSDKLoginGrid(WCGPGUIMonoSDKLoginGrid _containerMono) : base(_containerMono)

@@ -1,3 +1,4 @@
+using System;
 using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;
@@ -71,10 +72,18 @@ namespace SLGGame
             _m_iTargetSubId = _subId;
 
             int _t_serialize = _m_iOpSerialize;
-            WCGGSpriteResCore.instance.loadObj(_mainId, _subId, (_resObj) =>
+            _loadSprite(_mainId, _subId, (_resObj) =>
             {
                 _onSpriteLoaded(_t_serialize, _resObj);
             });
+        }
+
+        /// <summary>
+        /// 从游戏资源加载Sprite
+        /// </summary>
+        protected virtual void _loadSprite(int _mainId, int _subId, Action<_ATALObjResObj<Sprite>> _delegate)
+        {
+            WCGGSpriteResCore.instance.loadObj(_mainId, _subId, _delegate);
         }
 
         private void _onSpriteLoaded(int _serialize, _ATALObjResObj<Sprite> _resObj)

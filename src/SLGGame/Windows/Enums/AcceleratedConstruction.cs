@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum AcceleratedConstruction
+    {
+        Building,
+        Science,
+        Apparatus,
+        Skill,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum ActivationStatus
+    {
+        NotActivated,
+        BeActiviated,
+        Activiated,
+    }
+}

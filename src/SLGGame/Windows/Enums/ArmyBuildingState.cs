@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum ArmyBuildingState
+    {
+        None,
+        Recruit,
+        Cure,
+    }
+}

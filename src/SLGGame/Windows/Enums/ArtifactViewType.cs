@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum ArtifactViewType
+    {
+        None,
+        Force,
+        Upgrade,
+    }
+}

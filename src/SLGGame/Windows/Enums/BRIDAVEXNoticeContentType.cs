@@ -1,0 +1,8 @@
+namespace SLGGame
+{
+    public enum BRIDAVEXNoticeContentType
+    {
+        TEXT,
+        IMAGE,
+    }
+}

@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum BookmarksType
+    {
+        All,
+        Common,
+        Friend,
+        Enemy,
+    }
+}

@@ -1,0 +1,14 @@
+namespace SLGGame
+{
+    public enum BuildingPropertyType
+    {
+        None,
+        DefaultBuilding,
+        BuildingResource,
+        BuildingSoldier,
+        BuildingWarehouse,
+        BuildingScience,
+        BuildingCityWall,
+        BuildingInsightEye,
+    }
+}

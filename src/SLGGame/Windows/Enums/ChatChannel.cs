@@ -1,0 +1,11 @@
+namespace SLGGame
+{
+    public enum ChatChannel
+    {
+        None,
+        World,
+        Guild,
+        System,
+        GuildRecruit,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SLGGame
+{
+    public enum ChatClickType
+    {
+        None,
+        Coordinate,
+        DreamCompetition,
+        Report,
+        GuildRecruit,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SLGGame
+{
+    public enum ChatType
+    {
+        Text,
+        Emoji,
+        Coordinate,
+        GuildInfo,
+        WarReport,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SLGGame
+{
+    public enum CheckNameResEnum
+    {
+        Sussess,
+        NameLengthShort,
+        NameLengthLong,
+        NameWrongFormat,
+        NameSensitive,
+    }
+}

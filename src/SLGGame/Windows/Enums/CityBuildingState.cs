@@ -1,0 +1,13 @@
+namespace SLGGame
+{
+    public enum CityBuildingState
+    {
+        None,
+        Create,
+        ReadyMove,
+        Move,
+        Fix,
+        FixOk,
+        Cancle,
+    }
+}

@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum CityMapUnlockState
+    {
+        None,
+        Fog,
+        Boss,
+        Unlock,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum EArmsType
+    {
+        Apparatus,
+        Science,
+        Astrology,
+    }
+}

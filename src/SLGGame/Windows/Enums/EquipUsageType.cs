@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum EquipUsageType
+    {
+        None,
+        HeroEquip,
+        ArtifactForge,
+        ArtifactUpgrade,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum GoalsStatus
+    {
+        Close,
+        Open,
+        Received,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum GuildApplyState
+    {
+        Apply,
+        Applyed,
+        Join,
+    }
+}

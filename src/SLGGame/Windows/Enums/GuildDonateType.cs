@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum GuildDonateType
+    {
+        None,
+        Normal,
+        Advanced,
+    }
+}

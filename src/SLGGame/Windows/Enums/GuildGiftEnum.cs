@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum GuildGiftEnum
+    {
+        None,
+        Normal,
+        Rare,
+    }
+}

@@ -1,0 +1,6 @@
+namespace SLGGame
+{
+    public enum GuildResEnum
+    {
+    }
+}

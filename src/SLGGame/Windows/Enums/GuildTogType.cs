@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum GuildTogType
+    {
+        GuildInfo,
+        GuildMember,
+        GuildApply,
+        GuildCity,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SLGGame
+{
+    public enum HeroFateNumType
+    {
+        None,
+        OneFate,
+        TwoFate,
+        ThreeFate,
+        FourFate,
+    }
+}

@@ -1,0 +1,12 @@
+namespace SLGGame
+{
+    public enum HeroInfoTogType
+    {
+        Rune,
+        Skill,
+        UpgradeStar,
+        Equipment,
+        Artifact,
+        Fate,
+    }
+}

@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum HeroListTabType
+    {
+        All,
+        History,
+        Myth,
+        Fantasy,
+    }
+}

@@ -1,0 +1,7 @@
+namespace SLGGame
+{
+    public enum HeroSortType
+    {
+        Level,
+    }
+}

@@ -1,0 +1,8 @@
+namespace SLGGame
+{
+    public enum InvadeType
+    {
+        Invade,
+        SpiedOn,
+    }
+}

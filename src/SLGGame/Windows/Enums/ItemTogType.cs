@@ -1,0 +1,20 @@
+namespace SLGGame
+{
+    public enum ItemTogType
+    {
+        None,
+        ItemAll,
+        Resource,
+        Buff,
+        Bundle,
+        SpeedUp,
+        Other,
+        Equip,
+        EquipFragment,
+        Treasure,
+        HeroCard,
+        HeroCardShard,
+        HeroRune,
+        Material,
+    }
+}

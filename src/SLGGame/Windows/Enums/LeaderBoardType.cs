@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum LeaderBoardType
+    {
+        None,
+        Player,
+        Guild,
+        Arena,
+    }
+}

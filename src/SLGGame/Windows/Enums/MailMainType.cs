@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum MailMainType
+    {
+        System,
+        WarReport,
+        Letter,
+        Collect,
+    }
+}

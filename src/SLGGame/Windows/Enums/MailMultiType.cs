@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum MailMultiType
+    {
+        None,
+        Null,
+        RevengeReport,
+        SpiedOnReport,
+    }
+}

@@ -1,0 +1,8 @@
+public enum MapElementLevel
+{
+    GrassLand,
+    Water,
+    Desert,
+    Lava,
+    Snowfield,
+}

@@ -1,0 +1,14 @@
+namespace SLGGame
+{
+    public enum MarchTypeEnum
+    {
+        Monster,
+        Collection,
+        WorldGoldMineCollection,
+        OtherCastles,
+        OtherCity,
+        Garrison,
+        GarrisonCity,
+        VisitCity,
+    }
+}

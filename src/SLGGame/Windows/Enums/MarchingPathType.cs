@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum MarchingPathType
+    {
+        Self,
+        Guild,
+        Enemy,
+    }
+}

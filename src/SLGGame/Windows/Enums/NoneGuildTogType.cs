@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum NoneGuildTogType
+    {
+        JoinGuild,
+        CreateGuild,
+        Invitation,
+        Application,
+    }
+}

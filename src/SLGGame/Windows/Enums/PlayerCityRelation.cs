@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum PlayerCityRelation
+    {
+        None,
+        Mine,
+        Guild,
+        Enemy,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SLGGame
+{
+    public enum PosShareType
+    {
+        None,
+        Surface,
+        Bookmark,
+        Radar,
+        Report,
+    }
+}

@@ -1,0 +1,16 @@
+namespace SLGGame
+{
+    public enum PriceExchangeType
+    {
+        None,
+        BuildingCreatePriceExchange,
+        BuildingUpgradePriceExchange,
+        ArmyCruitPriceExchange,
+        ArmyCurePriceExchange,
+        SciencePriceExchange,
+        AstrologyPriceExchange,
+        ApparatusPriceExchange,
+        WallHpPriceExchange,
+        PubTaskExchange,
+    }
+}

@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum PubTaskStatusType
+    {
+        Init,
+        Processing,
+        Undone,
+        Completed,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum RadarSearchType
+    {
+        Monster,
+        Resource,
+        Player,
+    }
+}

@@ -1,0 +1,8 @@
+namespace SLGGame
+{
+    public enum RadarSortType
+    {
+        Native,
+        Inverted,
+    }
+}

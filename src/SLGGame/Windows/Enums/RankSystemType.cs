@@ -1,0 +1,12 @@
+namespace SLGGame
+{
+    public enum RankSystemType
+    {
+        PlayerFightPowerRank,
+        PlayerMilitaryPowerRank,
+        PlayerStrengthRank,
+        GuildForceRank,
+        GuildStrengthRank,
+        BronzeArena,
+    }
+}

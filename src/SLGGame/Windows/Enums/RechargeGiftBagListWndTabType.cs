@@ -1,0 +1,13 @@
+namespace SLGGame
+{
+    public enum RechargeGiftBagListWndTabType
+    {
+        None,
+        FirstPay,
+        LimitTimeSale,
+        MonthCard,
+        WeekGift,
+        MonthGift,
+        DiamondGift,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SLGGame
+{
+    public enum RecycleType
+    {
+        None,
+        HeroDecomposition,
+        HeroRebirth,
+        EquipmentDecomposition,
+        TreasureDecomposition,
+    }
+}

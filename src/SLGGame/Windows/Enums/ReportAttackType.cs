@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public enum ReportAttackType
+    {
+        None,
+        Attack,
+        Defend,
+        Hunt,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public enum RewardBoxState
+    {
+        WAIT_REACH,
+        WAIT_CLAIM,
+        UNLOCK,
+    }
+}
