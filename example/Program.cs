@@ -1,7 +1,12 @@
 // The host's start: what Unity does when it loads the boot scene, and no more. It boots the
-// engine stand-in, builds the boot scene from the game's boot classes and runs frames until the
-// game quits or the frame limit (first argument, default 300) is reached.
+// engine stand-in, starts on 127.0.0.1 what the game reaches over the network (the game's login
+// and game servers, the platform's PHP service and the resource server, each a stand-in), builds
+// the boot scene from the game's boot classes and runs frames until the game quits or the frame
+// limit (first argument, default 300) is reached.
 using System;
+using GameResStandIn;
+using GameServerStandIn;
+using SdkStandIn;
 using UnityEngine;
 
 public static class HostProgram
@@ -10,14 +15,19 @@ public static class HostProgram
     {
         int frameLimit = args.Length > 0 ? int.Parse(args[0]) : 300;
         EngineHost.Boot();
-        BootScene.Build();
-        int frames = 0;
-        while (frames < frameLimit && !EngineHost.quitRequested)
+        using (var resServer = new GameResServer(GameResServer.DefaultContent, 8091))
+        using (var php = new PhpWebService(KeyUtils.SignKey, KeyUtils.RechargeOrderSignKey, 8090))
+        using (var gameServer = new GameServerHost("127.0.0.1", 8100, 8101))
         {
-            EngineHost.RunFrame();
-            frames++;
+            BootScene.Build();
+            int frames = 0;
+            while (frames < frameLimit && !EngineHost.quitRequested)
+            {
+                EngineHost.RunFrame();
+                frames++;
+            }
+            Console.WriteLine("host: ran " + frames + " frames" + (EngineHost.quitRequested ? ", the game quit" : ""));
         }
-        Console.WriteLine("host: ran " + frames + " frames" + (EngineHost.quitRequested ? ", the game quit" : ""));
         return 0;
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for UnityEngine.Resources and AssetBundle: assets come from folders on this machine.
 // Resources.Load(path) reads <Application.dataPath>/Resources/<path>.<ext>; an asset bundle is a folder (its files are its assets) or a
 // single file (one asset), or a zip archive (its entries). A text or binary asset is read from its file and is null when there is none;
-// a prefab or any other asset is a blank placeholder (see Placeholder), as the art is not here.
+// a settings asset (a ScriptableObject) is filled from its file's JSON; a prefab or any other asset is a blank placeholder (see Placeholder),
+// as the art is not here.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -86,6 +87,14 @@ namespace UnityEngine
             }
             if ((type == typeof(Object) || type == typeof(AssetBundleManifest)) && bytes != null && shortName == "AssetBundleManifest") return new AssetBundleManifest(bytes);
             if (type == typeof(TextAsset)) return bytes != null ? new TextAsset(shortName, bytes) : null;
+            // A settings asset whose file is there: its serialized fields come from the file's JSON.
+            if (typeof(ScriptableObject).IsAssignableFrom(type) && !type.IsAbstract && bytes != null && bytes.Length > 0)
+            {
+                var so = ScriptableObject.CreateInstance(type);
+                so.name = shortName;
+                JsonUtility.FromJsonOverwrite(System.Text.Encoding.UTF8.GetString(bytes), so);
+                return so;
+            }
             if ((type == typeof(Texture2D) || type == typeof(Texture)) && bytes != null)
             {
                 var tex = new Texture2D(0, 0) { name = shortName };
