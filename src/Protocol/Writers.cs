@@ -537,11 +537,25 @@ namespace SLGGame
         }
     }
 
+    public static partial class WCGGSWriter_001_BasicOp
+    {
+        public static global::WCGGC2GS.p001_BasicOp.WCGGC2GS_001_001_ReqBasicInfo make_001_001_ReqBasicInfo()
+        {
+            global::WCGGC2GS.p001_BasicOp.WCGGC2GS_001_001_ReqBasicInfo _t_mes = new global::WCGGC2GS.p001_BasicOp.WCGGC2GS_001_001_ReqBasicInfo();
+            return _t_mes;
+        }
+    }
+
     public static partial class WCGLSWriter_001_LoginOp
     {
         public static global::WCGGC2LS.p001_BasicOp.WCGGC2LS_001_001_ReqBasicInfo make_001_001_ReqBasicInfo()
         {
             global::WCGGC2LS.p001_BasicOp.WCGGC2LS_001_001_ReqBasicInfo _t_mes = new global::WCGGC2LS.p001_BasicOp.WCGGC2LS_001_001_ReqBasicInfo();
+            return _t_mes;
+        }
+        public static global::WCGGC2LS.p001_BasicOp.WCGGC2LS_001_002_EnterGame make_001_002_EnterGame()
+        {
+            global::WCGGC2LS.p001_BasicOp.WCGGC2LS_001_002_EnterGame _t_mes = new global::WCGGC2LS.p001_BasicOp.WCGGC2LS_001_002_EnterGame();
             return _t_mes;
         }
     }

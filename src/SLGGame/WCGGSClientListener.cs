@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using ALBasicProtocolPack;
 using GarvaFen;
 using UnityEngine;
-using WCGGC2GS.p001_BasicOp;
 
 namespace SLGGame
 {
@@ -97,7 +96,7 @@ namespace SLGGame
         public override void LoginSuc(string _customRetMsg)
         {
             Debug.Log("GS LoginSuc");
-            sendMesByLog(new WCGGC2GS_001_001_ReqBasicInfo());
+            sendMesByLog(WCGGSWriter_001_BasicOp.make_001_001_ReqBasicInfo());
             if (_g_localResLoaded)
                 _sendCacheMes();
         }

@@ -2,7 +2,6 @@ using ALBasicProtocolPack;
 using GarvaFen;
 using WCGLS2GC.p001_BasicOp;
 using WCGLS2GC.p001_LoginOp;
-using WCGGC2LS.p001_BasicOp;
 
 namespace SLGGame
 {
@@ -38,7 +37,7 @@ namespace SLGGame
     {
         protected override void _dealProtocolByLog(_IALProtocolDealer _dealer, WCGLS2GC_001_001_RetBasicInfo _msg)
         {
-            _dealer.sendMes(new WCGGC2LS_001_002_EnterGame());
+            _dealer.sendMes(WCGLSWriter_001_LoginOp.make_001_002_EnterGame());
         }
     }
 

@@ -25,7 +25,7 @@ namespace Tests.Protocol
         public override void ConnectFail() { }
         public override void LoginFail() { loginFailed = true; }
         public override void Disconnect(DisconnectReason _reason) { }
-        public override void LoginSuc(string _customRetMsg) { sendMes(new WCGGC2LS.p001_BasicOp.WCGGC2LS_001_001_ReqBasicInfo()); }
+        public override void LoginSuc(string _customRetMsg) { sendMes(WCGLSWriter_001_LoginOp.make_001_001_ReqBasicInfo()); }
         protected override bool _onInitConnection() { return true; }
     }
 
