@@ -119,6 +119,19 @@ namespace Tests.Protocol
         }
 
         [Fact]
+        public void TheServerClosingTheConnectionDisconnectsTheGameServerClient()
+        {
+            LoginClient ls = new LoginClient("127.0.0.1", host.loginPort, "player4", "pw");
+            ls.start();
+            Assert.True(runFramesUntil(() => online() == 1 && WCGGSClientListener.instance != null
+                && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN));
+            WCGGSClientListener client = WCGGSClientListener.instance;
+            host.gameServer.stop();
+            Assert.True(runFramesUntil(() => WCGGSClientListener.instance == null), "the disconnect did not reach the listener");
+            Assert.Equal(ClientStat.DISCONNECTED, client.getClientStat());
+        }
+
+        [Fact]
         public void WrongPasswordFailsTheLogin()
         {
             lock (host.world) host.world.createAccount("player2", "right");
