@@ -571,9 +571,9 @@ namespace SLGGame
             _t_mes.setNum(_num);
             return _t_mes;
         }
-        public static global::GC2GS.p003_BldgOp.GC2GS_003_011_GainResources make_011_GainResources(long _buildingUid, int _type)
+        public static global::GC2GS.p003_BldgOp.GC2GS_003_011_GainRs make_011_GainResources(long _buildingUid, int _type)
         {
-            global::GC2GS.p003_BldgOp.GC2GS_003_011_GainResources _t_mes = new global::GC2GS.p003_BldgOp.GC2GS_003_011_GainResources();
+            global::GC2GS.p003_BldgOp.GC2GS_003_011_GainRs _t_mes = new global::GC2GS.p003_BldgOp.GC2GS_003_011_GainRs();
             _t_mes.setBuildingUid(_buildingUid);
             _t_mes.setType(_type);
             return _t_mes;
@@ -591,9 +591,9 @@ namespace SLGGame
 
     public static partial class Writer_005_WorldMap
     {
-        public static global::GC2GS.p005_WorldCityOp.GC2GS_005_010_MarchMoveCityRandom make_010_MarchMoveCityRandomRes()
+        public static global::GC2GS.p005_WorldCityOp.GC2GS_005_010_MarchMoveCityRandomRes make_010_MarchMoveCityRandomRes()
         {
-            global::GC2GS.p005_WorldCityOp.GC2GS_005_010_MarchMoveCityRandom _t_mes = new global::GC2GS.p005_WorldCityOp.GC2GS_005_010_MarchMoveCityRandom();
+            global::GC2GS.p005_WorldCityOp.GC2GS_005_010_MarchMoveCityRandomRes _t_mes = new global::GC2GS.p005_WorldCityOp.GC2GS_005_010_MarchMoveCityRandomRes();
             return _t_mes;
         }
         public static global::GC2GS.p005_WorldCityOp.GC2GS_005_026_GetCityGridInfo make_005_026_GetCityGridInfo(int _citySid, int _index)

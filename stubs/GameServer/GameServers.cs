@@ -25,7 +25,8 @@ namespace GameServerStandIn
         public int renameTimes;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
         public long guildId;
-        public bool wallGarrisoned;
+        /// <summary>The team garrisoned on the city wall; 0 when none.</summary>
+        public int wallGarrisonTeam;
         /// <summary>Seconds left on the equipment being forged; 0 when nothing is forged.</summary>
         public int forgeSecondsLeft;
         /// <summary>Tutorial progress as the client last saved it.</summary>
@@ -272,19 +273,19 @@ namespace GameServerStandIn
             on<GC2GS_013_006_GarrisonWall>((s, m) =>
             {
                 GC2GS_013_006_GarrisonWallRes _r = new GC2GS_013_006_GarrisonWallRes();
-                if (s.account.wallGarrisoned)
+                if (s.account.wallGarrisonTeam != 0 || m.getTeamId() == 0)
                     _r.setResultCode(1);
                 else
-                    s.account.wallGarrisoned = true;
+                    s.account.wallGarrisonTeam = m.getTeamId();
                 s.sendMes(_r);
             });
             on<GC2GS_013_007_WithdrawGarrisonWall>((s, m) =>
             {
                 GC2GS_013_007_WithdrawGarrisonWallRes _r = new GC2GS_013_007_WithdrawGarrisonWallRes();
-                if (!s.account.wallGarrisoned)
+                if (s.account.wallGarrisonTeam == 0)
                     _r.setResultCode(1);
                 else
-                    s.account.wallGarrisoned = false;
+                    s.account.wallGarrisonTeam = 0;
                 s.sendMes(_r);
             });
             on<GC2GS_014_013_EquipForgeFreeTime>((s, m) =>

@@ -64,9 +64,9 @@ namespace GC2GS.p003_BldgOp
         protected override void _fields(ALProtocolBuf _buf) { }
     }
 
-    public class GC2GS_003_011_GainResources : _AALProtocolStructure
+    public class GC2GS_003_011_GainRs : _AALProtocolStructure
     {
-        public GC2GS_003_011_GainResources() : base(3, 11) { }
+        public GC2GS_003_011_GainRs() : base(3, 11) { }
         private long _m_buildingUid;
         public long getBuildingUid() { return _m_buildingUid; }
         public void setBuildingUid(long _value) { _m_buildingUid = _value; }
@@ -74,12 +74,6 @@ namespace GC2GS.p003_BldgOp
         public int getType() { return _m_type; }
         public void setType(int _value) { _m_type = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_buildingUid); _buf.field(ref _m_type); }
-    }
-
-    public class GC2GS_003_011_GainRs : _AALProtocolStructure
-    {
-        public GC2GS_003_011_GainRs() : base(3, 11) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
     }
 
     public class GC2GS_003_012_UpApparatus : _AALProtocolStructure

@@ -51,12 +51,6 @@ namespace GC2GS.p005_WorldCityOp
         protected override void _fields(ALProtocolBuf _buf) { }
     }
 
-    public class GC2GS_005_010_MarchMoveCityRandom : _AALProtocolStructure
-    {
-        public GC2GS_005_010_MarchMoveCityRandom() : base(5, 10) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
-    }
-
     public class GC2GS_005_010_MarchMoveCityRandomRes : _AALProtocolStructure
     {
         public GC2GS_005_010_MarchMoveCityRandomRes() : base(5, 10) { }

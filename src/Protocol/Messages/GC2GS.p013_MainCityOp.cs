@@ -46,7 +46,10 @@ namespace GC2GS.p013_MainCityOp
     public class GC2GS_013_006_GarrisonWall : _AALProtocolStructure
     {
         public GC2GS_013_006_GarrisonWall() : base(13, 6) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); }
     }
 
     public class GC2GS_013_006_GarrisonWallRes : _AALProtocolStructure
