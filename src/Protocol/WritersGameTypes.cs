@@ -1,4 +1,5 @@
-// The game protocol's request writers whose arguments are the game's own types (battle checks, map positions).
+// The game protocol's request writers whose arguments are the game's own types (battle checks, map positions, enums).
+using System;
 using System.Collections.Generic;
 using GC2GS;
 using UnityEngine;
@@ -39,6 +40,15 @@ namespace SLGGame
                 _t_res.Add(_t_check);
             }
             return _t_res;
+        }
+    }
+
+    public static partial class GCWriter_018_001_ChatSend
+    {
+        /// <summary>频道为枚举值时</summary>
+        public static GC2GS.p018_ChatOp.GC2GS_018_001_ChatSend make_018_001_ChatSend(Enum _channel, string _content, int _targetId)
+        {
+            return make_018_001_ChatSend(Convert.ToInt32(_channel), _content, _targetId);
         }
     }
 
