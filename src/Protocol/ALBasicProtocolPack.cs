@@ -87,7 +87,6 @@ namespace ALBasicProtocolPack
             _m_bReading = true;
         }
 
-        public int position { get { return _m_iPos; } }
         public int remaining { get { return _m_iLen - _m_iPos; } }
 
         /// <summary>已写出的字节</summary>
@@ -164,20 +163,13 @@ namespace ALBasicProtocolPack
         }
 
         // ---- 字段：读写共用 ----
-        public void field(ref byte _v) { if (_m_bReading) _v = getByte(); else putByte(_v); }
         public void field(ref bool _v) { if (_m_bReading) _v = getByte() != 0; else putByte((byte)(_v ? 1 : 0)); }
-        public void field(ref short _v) { if (_m_bReading) _v = (short)getLong(2); else putLong(_v, 2); }
         public void field(ref int _v) { if (_m_bReading) _v = (int)getLong(4); else putLong(_v, 4); }
         public void field(ref long _v) { if (_m_bReading) _v = getLong(8); else putLong(_v, 8); }
         public void field(ref float _v)
         {
             if (_m_bReading) _v = BitConverter.Int32BitsToSingle((int)getLong(4));
             else putLong(BitConverter.SingleToInt32Bits(_v), 4);
-        }
-        public void field(ref double _v)
-        {
-            if (_m_bReading) _v = BitConverter.Int64BitsToDouble(getLong(8));
-            else putLong(BitConverter.DoubleToInt64Bits(_v), 8);
         }
         public void field(ref string _v) { if (_m_bReading) _v = getString(); else putString(_v); }
 
@@ -228,24 +220,13 @@ namespace ALBasicProtocolPack
             }
         }
 
-        public void field(ref List<byte> _v) { list(ref _v, (ALProtocolBuf b, ref byte e) => b.field(ref e)); }
-        public void field(ref List<bool> _v) { list(ref _v, (ALProtocolBuf b, ref bool e) => b.field(ref e)); }
-        public void field(ref List<short> _v) { list(ref _v, (ALProtocolBuf b, ref short e) => b.field(ref e)); }
         public void field(ref List<int> _v) { list(ref _v, (ALProtocolBuf b, ref int e) => b.field(ref e)); }
         public void field(ref List<long> _v) { list(ref _v, (ALProtocolBuf b, ref long e) => b.field(ref e)); }
-        public void field(ref List<float> _v) { list(ref _v, (ALProtocolBuf b, ref float e) => b.field(ref e)); }
-        public void field(ref List<double> _v) { list(ref _v, (ALProtocolBuf b, ref double e) => b.field(ref e)); }
         public void field(ref List<string> _v) { list(ref _v, (ALProtocolBuf b, ref string e) => b.field(ref e)); }
         public void field<T>(ref List<T> _v) where T : _AALProtocolStructure, new()
         {
             list(ref _v, (ALProtocolBuf b, ref T e) => b.field(ref e));
         }
-        public void field<T>(ref List<List<T>> _v) where T : _AALProtocolStructure, new()
-        {
-            list(ref _v, (ALProtocolBuf b, ref List<T> e) => b.field(ref e));
-        }
-        public void field(ref List<List<int>> _v) { list(ref _v, (ALProtocolBuf b, ref List<int> e) => b.field(ref e)); }
-        public void field(ref List<List<long>> _v) { list(ref _v, (ALProtocolBuf b, ref List<long> e) => b.field(ref e)); }
     }
 
     public class ALProtocolReadException : Exception

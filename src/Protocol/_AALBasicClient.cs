@@ -103,7 +103,7 @@ namespace GarvaFen
     public abstract class _AALBasicClient : _IALProtocolDealer
     {
         /// <summary>连接超时（毫秒）</summary>
-        public static int connectTimeoutMs = 5000;
+        private const int connectTimeoutMs = 5000;
 
         private static readonly List<_AALBasicClient> _g_clients = new List<_AALBasicClient>();
 
@@ -119,7 +119,8 @@ namespace GarvaFen
         private NetworkStream _m_stream;
         private readonly object _m_sendLock = new object();
         private readonly Queue<Action> _m_events = new Queue<Action>();
-        private int _m_iSerial;
+        // 每次登录或断开加一：后台线程与排队的事件只在序号未变时生效
+        private volatile int _m_iSerial;
 
         protected _AALBasicClient(string _connectIp, int _port, int _clientType, string _userName, string _password, string _customMsg)
         {
