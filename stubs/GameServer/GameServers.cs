@@ -353,6 +353,13 @@ namespace GameServerStandIn
             loginServer.start(_ip, _loginPort);
         }
 
+        /// <summary>On the address and port the client's settings name for the login server
+        /// (ALSOGlobalSetting.platInfo); the game server takes the next port.</summary>
+        public GameServerHost(GarvaFen.WCGPlatLoginInfo _settings)
+            : this(_settings.connectIp, _settings.port, _settings.port + 1)
+        {
+        }
+
         public int loginPort { get { return loginServer.port; } }
 
         public void Dispose()
