@@ -25,7 +25,7 @@ namespace Tests.Protocol
         public override void ConnectFail() { }
         public override void LoginFail() { loginFailed = true; }
         public override void Disconnect(DisconnectReason _reason) { }
-        public override void LoginSuc(string _customRetMsg) { sendMes(new WCGGC2LS.p001_BasicOp.WCGGC2LS_001_001_ReqBasicInfo()); }
+        public override void LoginSuc(string _customRetMsg) { sendMes(WCGLSWriter_001_LoginOp.make_001_001_ReqBasicInfo()); }
         protected override bool _onInitConnection() { return true; }
     }
 
@@ -116,6 +116,19 @@ namespace Tests.Protocol
 
             WCGGSClientListener.login("127.0.0.1", gsPort, (int)EWCGLSGameClientType.CHEAT, "player3", firstKey);
             Assert.True(runFramesUntil(() => WCGGSClientListener.instance == null), "a used relogin key was taken again");
+        }
+
+        [Fact]
+        public void TheServerClosingTheConnectionDisconnectsTheGameServerClient()
+        {
+            LoginClient ls = new LoginClient("127.0.0.1", host.loginPort, "player4", "pw");
+            ls.start();
+            Assert.True(runFramesUntil(() => online() == 1 && WCGGSClientListener.instance != null
+                && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN));
+            WCGGSClientListener client = WCGGSClientListener.instance;
+            host.gameServer.stop();
+            Assert.True(runFramesUntil(() => WCGGSClientListener.instance == null), "the disconnect did not reach the listener");
+            Assert.Equal(ClientStat.DISCONNECTED, client.getClientStat());
         }
 
         [Fact]
