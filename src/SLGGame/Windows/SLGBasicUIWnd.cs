@@ -56,6 +56,14 @@ namespace SLGGame
             get { return GUISceneType.Normal; }
         }
 
+        /// <summary>
+        /// 界面是否显示中
+        /// </summary>
+        public bool IsShow
+        {
+            get { return isShow; }
+        }
+
         public bool isOpened
         {
             get { return _m_bIsOpened; }
@@ -81,6 +89,14 @@ namespace SLGGame
             base.hideWnd();
             if (null != _delegate)
                 _delegate();
+        }
+
+        /// <summary>
+        /// 返回：关闭本界面
+        /// </summary>
+        protected void OnReturn()
+        {
+            hideWnd();
         }
 
         public override void showWnd(Action _delegate = null)

@@ -1,5 +1,6 @@
 using System;
 using GarvaFen;
+using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -60,6 +61,20 @@ namespace SLGGame
             if (null == _spriteIndex)
                 return;
             setTexture(_spriteIndex.mainId, _spriteIndex.subId);
+        }
+
+        /// <summary>
+        /// 设置玩家头像，_headIconId为头像表(MasterIconDoc)的id
+        /// </summary>
+        public void setTexture(int _headIconId)
+        {
+            MasterIconDoc _t_doc = MasterIconDocTable.MasterIconDocsByKey(_headIconId);
+            if (null == _t_doc.MasterIcon)
+            {
+                discardTexture();
+                return;
+            }
+            setTexture(_t_doc.MasterIcon.Value.MainId, _t_doc.MasterIcon.Value.SubId);
         }
 
         public void setTexture(int _mainId, int _subId)

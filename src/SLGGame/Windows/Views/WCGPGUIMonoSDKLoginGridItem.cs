@@ -1,17 +1,15 @@
 using GarvaFen;
+using SLGGame;
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace SLGGame
+/// <summary>
+/// 一个登录平台：图标、名称与登录按钮
+/// </summary>
+public class WCGPGUIMonoSDKLoginGridItem : _AALBasicUIWndMono
 {
-    /// <summary>
-    /// 一个登录平台：图标、名称与登录按钮
-    /// </summary>
-    public class WCGPGUIMonoSDKLoginGridItem : _AALBasicUIWndMono
-    {
-        public Image imgLoginIcon;
-        [TransManually]
-        public Text txtName;
-        public GameObject btnLogin;
-    }
+    public Image imgLoginIcon;
+    [TransManually]
+    public Text txtName;
+    public GameObject btnLogin;
 }
