@@ -25,7 +25,8 @@ namespace GameServerStandIn
         public int renameTimes;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
         public long guildId;
-        public bool wallGarrisoned;
+        /// <summary>The team garrisoned on the city wall; 0 when none.</summary>
+        public int wallGarrisonTeam;
         /// <summary>Seconds left on the equipment being forged; 0 when nothing is forged.</summary>
         public int forgeSecondsLeft;
         /// <summary>Tutorial progress as the client last saved it.</summary>
@@ -272,19 +273,19 @@ namespace GameServerStandIn
             on<GC2GS_013_006_GarrisonWall>((s, m) =>
             {
                 GC2GS_013_006_GarrisonWallRes _r = new GC2GS_013_006_GarrisonWallRes();
-                if (s.account.wallGarrisoned)
+                if (s.account.wallGarrisonTeam != 0 || m.getTeamId() == 0)
                     _r.setResultCode(1);
                 else
-                    s.account.wallGarrisoned = true;
+                    s.account.wallGarrisonTeam = m.getTeamId();
                 s.sendMes(_r);
             });
             on<GC2GS_013_007_WithdrawGarrisonWall>((s, m) =>
             {
                 GC2GS_013_007_WithdrawGarrisonWallRes _r = new GC2GS_013_007_WithdrawGarrisonWallRes();
-                if (!s.account.wallGarrisoned)
+                if (s.account.wallGarrisonTeam == 0)
                     _r.setResultCode(1);
                 else
-                    s.account.wallGarrisoned = false;
+                    s.account.wallGarrisonTeam = 0;
                 s.sendMes(_r);
             });
             on<GC2GS_014_013_EquipForgeFreeTime>((s, m) =>
@@ -350,6 +351,13 @@ namespace GameServerStandIn
             world.gameServerIp = _ip;
             world.gameServerPort = gameServer.port;
             loginServer.start(_ip, _loginPort);
+        }
+
+        /// <summary>On the address and port the client's settings name for the login server
+        /// (ALSOGlobalSetting.platInfo); the game server takes the next port.</summary>
+        public GameServerHost(GarvaFen.WCGPlatLoginInfo _settings)
+            : this(_settings.connectIp, _settings.port, _settings.port + 1)
+        {
         }
 
         public int loginPort { get { return loginServer.port; } }
