@@ -23,6 +23,7 @@ namespace GameServerStandIn
         public string password;
         public string name;
         public int renameTimes;
+        public int level = 1;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
         public long guildId;
         public bool wallGarrisoned;
@@ -231,6 +232,14 @@ namespace GameServerStandIn
             {
                 Account _a = s.account;
                 GC2GS_001_002_GetMyUserInfoRes _r = new GC2GS_001_002_GetMyUserInfoRes();
+                _r.setUid(_a.uid);
+                _r.setName(_a.name);
+                _r.setLevel(_a.level);
+                _r.setRenameTimes(_a.renameTimes);
+                _r.setGuildId(_a.guildId);
+                Guild _g;
+                if (world.guilds.TryGetValue(_a.guildId, out _g))
+                    _r.setGuildName(_g.name);
                 _r.setGold(_a.gold);
                 _r.setWood(_a.wood);
                 _r.setStone(_a.stone);
