@@ -1,3 +1,4 @@
+using SLua;
 using UnityEngine;
 
 namespace SLGGame

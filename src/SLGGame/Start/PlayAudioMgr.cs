@@ -5,7 +5,7 @@ namespace SLGGame
     /// <summary>
     /// 声音播放管理
     /// </summary>
-    public class PlayAudioMgr : Singleton<PlayAudioMgr>
+    public partial class PlayAudioMgr : Singleton<PlayAudioMgr>
     {
         private AudioSource _m_asClickSource;
 
