@@ -73,7 +73,7 @@ namespace Tests.Protocol
         [Fact]
         public void ClientGetsThroughTheQueueIntoTheGameServerAndAnAnswerReachesItsSubDealer()
         {
-            lock (host.world) host.world.capacity = 0;
+            lock (host.world) { host.world.capacity = 0; host.world.createAccount("player1", "pw").gold = 4321; }
             LoginClient ls = new LoginClient("127.0.0.1", host.loginPort, "player1", "pw");
             ls.start();
             Assert.True(runFramesUntil(() => queued() == 1), "the client did not reach the login queue");
@@ -90,6 +90,10 @@ namespace Tests.Protocol
             string key() { lock (host.world) return host.world.accountsByUser["player1"].reloginKey; }
             Assert.True(runFramesUntil(() => WCGGSClientListener.reloginKey != null && WCGGSClientListener.reloginKey == key()),
                 "the relogin key did not reach WCGGSSubDealer_001_003_ReRetReloginKey");
+
+            // The user info the server keeps reaches GSSubDealer_001_002_GetMyUserInfo and CurrencyMgr.
+            Assert.True(runFramesUntil(() => Singleton<CurrencyMgr>.instance.NormalGold == 4321),
+                "the user info did not reach CurrencyMgr");
 
             // Nothing is being forged, so the server refuses the free speed-up with code 1, and
             // GSSubDealer_014_013_EquipForgeFreeTimeRes reports it.
