@@ -51,12 +51,47 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushGarvaFenALCharacterMoveStateType(RealStatePtr L, GarvaFen.ALCharacterMoveStateType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenALGUIListLayoutStyle(RealStatePtr L, GarvaFen.ALGUIListLayoutStyle val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenALLogLevel(RealStatePtr L, GarvaFen.ALLogLevel val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenAdditionLifeType(RealStatePtr L, GarvaFen.AdditionLifeType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenAdditionPositionType(RealStatePtr L, GarvaFen.AdditionPositionType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenAdditionTimeType(RealStatePtr L, GarvaFen.AdditionTimeType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushGarvaFenBRIDAVEXPlatType(RealStatePtr L, GarvaFen.BRIDAVEXPlatType val)
         {
             PushAny(L, val);
         }
         
         public void PushGarvaFenClientStat(RealStatePtr L, GarvaFen.ClientStat val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenCreatureActionLayer(RealStatePtr L, GarvaFen.CreatureActionLayer val)
         {
             PushAny(L, val);
         }
@@ -72,6 +107,11 @@ namespace XLua
         }
         
         public void PushGarvaFenEALCameraTimingTransMoveState(RealStatePtr L, GarvaFen.EALCameraTimingTransMoveState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushGarvaFenEALGUIOpButtonType(RealStatePtr L, GarvaFen.EALGUIOpButtonType val)
         {
             PushAny(L, val);
         }
@@ -161,6 +201,26 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushMapElement(RealStatePtr L, MapElement val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushMapElementLevel(RealStatePtr L, MapElementLevel val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushMapObjectElement(RealStatePtr L, MapObjectElement val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushRVOAgentMask(RealStatePtr L, RVO.AgentMask val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGBattleBRIDAVEXSpecialHurtTipType(RealStatePtr L, SLGBattle.BRIDAVEXSpecialHurtTipType val)
         {
             PushAny(L, val);
@@ -196,7 +256,172 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameActivationStatus(RealStatePtr L, SLGGame.ActivationStatus val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameArtifactViewType(RealStatePtr L, SLGGame.ArtifactViewType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameBRIDAVEXNoticeContentType(RealStatePtr L, SLGGame.BRIDAVEXNoticeContentType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameBookmarksType(RealStatePtr L, SLGGame.BookmarksType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameBuildingBubbleType(RealStatePtr L, SLGGame.BuildingBubbleType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameBuildingPropertyType(RealStatePtr L, SLGGame.BuildingPropertyType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameChatChannel(RealStatePtr L, SLGGame.ChatChannel val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameCityMapUnlockState(RealStatePtr L, SLGGame.CityMapUnlockState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameEArmsType(RealStatePtr L, SLGGame.EArmsType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameESLGActorState(RealStatePtr L, SLGGame.ESLGActorState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameEquipUsageType(RealStatePtr L, SLGGame.EquipUsageType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameGoalsStatus(RealStatePtr L, SLGGame.GoalsStatus val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameGuildDonateType(RealStatePtr L, SLGGame.GuildDonateType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameGuildGiftEnum(RealStatePtr L, SLGGame.GuildGiftEnum val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameGuildGiftState(RealStatePtr L, SLGGame.GuildGiftState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameGuildJob(RealStatePtr L, SLGGame.GuildJob val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameGuildMemberSortType(RealStatePtr L, SLGGame.GuildMemberSortType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameGuildTogType(RealStatePtr L, SLGGame.GuildTogType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameHeroFateNumType(RealStatePtr L, SLGGame.HeroFateNumType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameHeroInfoTogType(RealStatePtr L, SLGGame.HeroInfoTogType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameItemTogType(RealStatePtr L, SLGGame.ItemTogType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameMailMainType(RealStatePtr L, SLGGame.MailMainType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameMarchFightResultEnum(RealStatePtr L, SLGGame.MarchFightResultEnum val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameMarchingPathType(RealStatePtr L, SLGGame.MarchingPathType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameMarchingStatus(RealStatePtr L, SLGGame.MarchingStatus val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameNoneGuildTogType(RealStatePtr L, SLGGame.NoneGuildTogType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGamePlayerCityRelation(RealStatePtr L, SLGGame.PlayerCityRelation val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGamePosShareType(RealStatePtr L, SLGGame.PosShareType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGamePriceExchangeType(RealStatePtr L, SLGGame.PriceExchangeType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRadarSearchType(RealStatePtr L, SLGGame.RadarSearchType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRadarShowRuleType(RealStatePtr L, SLGGame.RadarShowRuleType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRadarSortType(RealStatePtr L, SLGGame.RadarSortType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRechargeGiftBagListWndTabType(RealStatePtr L, SLGGame.RechargeGiftBagListWndTabType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRecycleType(RealStatePtr L, SLGGame.RecycleType val)
         {
             PushAny(L, val);
         }
@@ -561,6 +786,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameSLGUIViewType(RealStatePtr L, SLGGame.SLGUIViewType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameSlgMsgType(RealStatePtr L, SLGGame.SlgMsgType val)
         {
             PushAny(L, val);
@@ -662,6 +892,16 @@ namespace XLua
         }
         
         public void PushSLGGameWorldShieldType(RealStatePtr L, SLGGame.WorldShieldType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGStageType(RealStatePtr L, SLGStageType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGUISceneType(RealStatePtr L, SLGUISceneType val)
         {
             PushAny(L, val);
         }

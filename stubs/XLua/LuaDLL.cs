@@ -241,6 +241,17 @@ namespace XLua.LuaDLL
             lua_pushlstring(L, bytes, (UIntPtr)bytes.Length);
         }
 
+        /// <summary>The bytes as a Lua string (nil for null), as the generated bridges hand byte arrays to scripts.</summary>
+        public static void lua_pushstring(IntPtr L, byte[] bytes)
+        {
+            if (bytes == null)
+            {
+                lua_pushnil(L);
+                return;
+            }
+            lua_pushlstring(L, bytes, (UIntPtr)bytes.Length);
+        }
+
         public static void lua_pushbytes(IntPtr L, byte[] bytes)
         {
             lua_pushlstring(L, bytes, (UIntPtr)bytes.Length);
