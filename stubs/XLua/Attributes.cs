@@ -27,6 +27,17 @@ namespace XLua
         PackAsTable
     }
 
+    /// <summary>The kinds of member that reach Lua through reflection when a type's wrap leaves them out.</summary>
+    public enum LazyMemberTypes
+    {
+        Method,
+        FieldGet,
+        FieldSet,
+        PropertyGet,
+        PropertySet,
+        Event,
+    }
+
     /// <summary>The type is called from Lua.</summary>
     public class LuaCallCSharpAttribute : Attribute
     {
@@ -48,5 +59,16 @@ namespace XLua
     /// <summary>The member gets a hotfix bridge.</summary>
     public class XLuaHotfixAttribute : Attribute
     {
+    }
+}
+
+namespace XLua.TemplateEngine
+{
+    /// <summary>The pieces of the code generator's templates: plain text, code to run, a value to write.</summary>
+    public enum TokenType
+    {
+        Code,
+        Eval,
+        Text,
     }
 }

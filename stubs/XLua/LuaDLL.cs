@@ -33,6 +33,17 @@ namespace XLua
         LUA_GCSETSTEPMUL = 7,
     }
 
+    /// <summary>The status codes of Lua 5.4's calls and coroutines (lua_pcall, lua_resume).</summary>
+    public enum LuaThreadStatus
+    {
+        LUA_OK = 0,
+        LUA_YIELD = 1,
+        LUA_ERRRUN = 2,
+        LUA_ERRSYNTAX = 3,
+        LUA_ERRMEM = 4,
+        LUA_ERRERR = 5,
+    }
+
     /// <summary>Marks a static method that native Lua calls (needed by AOT builds; kept for the generated code).</summary>
     [AttributeUsage(AttributeTargets.Method)]
     public class MonoPInvokeCallbackAttribute : Attribute

@@ -1,0 +1,6 @@
+public enum AutoApplySchedule
+{
+    OnStart,
+    OnAwake,
+    Never,
+}

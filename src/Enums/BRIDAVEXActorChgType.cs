@@ -1,0 +1,7 @@
+public enum BRIDAVEXActorChgType
+{
+    NONE,
+    ADD,
+    REMOVE,
+    UPDATE,
+}

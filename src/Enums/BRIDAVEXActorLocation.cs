@@ -1,0 +1,6 @@
+public enum BRIDAVEXActorLocation
+{
+    NONE,
+    DEVELOP,
+    HERO,
+}

@@ -1,0 +1,5 @@
+public enum BRIDAVEXBattleClickType
+{
+    LIFT,
+    PRESS,
+}

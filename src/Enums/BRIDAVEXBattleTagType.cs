@@ -1,0 +1,6 @@
+public enum BRIDAVEXBattleTagType
+{
+    NONE,
+    SMALL,
+    BIG,
+}

@@ -1,0 +1,6 @@
+public enum BRIDAVEXBuffType
+{
+    NONE,
+    BUFF,
+    DEBUFF,
+}

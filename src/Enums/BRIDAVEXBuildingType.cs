@@ -1,0 +1,6 @@
+public enum BRIDAVEXBuildingType
+{
+    NormalBuilding,
+    SoldierBuilding,
+    HeroBuilding,
+}

@@ -1,0 +1,7 @@
+public enum BRIDAVEXBulletType
+{
+    NONE,
+    LINE,
+    PARABOLA,
+    DIRECTION,
+}

@@ -1,0 +1,6 @@
+public enum BRIDAVEXChatType
+{
+    Sys,
+    ROOM,
+    TEAM,
+}

@@ -1,0 +1,7 @@
+public enum BRIDAVEXCurrency
+{
+    NONE,
+    GEM,
+    CARD_COIN,
+    SILVER,
+}

@@ -1,0 +1,8 @@
+public enum BRIDAVEXDefenseMaterialType
+{
+    NONE,
+    WOOD,
+    METAL,
+    BODY,
+    STONE,
+}

@@ -1,0 +1,7 @@
+public enum BRIDAVEXDifficulty
+{
+    NONE,
+    EASY,
+    NORMAL,
+    CRAZY,
+}

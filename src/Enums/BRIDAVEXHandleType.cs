@@ -1,0 +1,6 @@
+public enum BRIDAVEXHandleType
+{
+    ADD_PRODUCE,
+    DEL_PRODUCE,
+    CREATE_UNIT,
+}

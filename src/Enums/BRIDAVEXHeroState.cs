@@ -1,0 +1,9 @@
+public enum BRIDAVEXHeroState
+{
+    NONE,
+    CAN_DISPATCH,
+    DISPATCHED,
+    DEATH,
+    RELIVE_ING,
+    RECYCLE_ING,
+}

@@ -1,0 +1,6 @@
+public enum BRIDAVEXItemUseType
+{
+    NONE,
+    CHOOSE,
+    REWARD,
+}

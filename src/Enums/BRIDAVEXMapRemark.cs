@@ -1,0 +1,7 @@
+public enum BRIDAVEXMapRemark
+{
+    NONE,
+    SCALE,
+    ATTACK,
+    DEFENSE,
+}

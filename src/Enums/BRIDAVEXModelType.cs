@@ -1,0 +1,6 @@
+public enum BRIDAVEXModelType
+{
+    NONE,
+    MODEL_2D,
+    MODEL_3D,
+}

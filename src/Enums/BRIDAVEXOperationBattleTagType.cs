@@ -1,0 +1,6 @@
+public enum BRIDAVEXOperationBattleTagType
+{
+    NONE,
+    BIG,
+    SMALL,
+}

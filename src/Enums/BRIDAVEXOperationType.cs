@@ -1,0 +1,7 @@
+public enum BRIDAVEXOperationType
+{
+    NONE,
+    BUILDING,
+    HEROBUILDING,
+    NORMAL,
+}

@@ -1,0 +1,6 @@
+public enum BRIDAVEXPingState
+{
+    Hight,
+    Mid,
+    Low,
+}

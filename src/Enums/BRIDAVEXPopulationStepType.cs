@@ -1,0 +1,8 @@
+public enum BRIDAVEXPopulationStepType
+{
+    NONE,
+    LIGHT,
+    MID,
+    HEAVY,
+    NO_REWARD,
+}

@@ -1,0 +1,8 @@
+public enum BRIDAVEXResourceDataAnalysisType
+{
+    TOTALNUM,
+    CUR_NUM,
+    CREEPSNUM,
+    UTILIZATION,
+    ACTOR_ABOUT,
+}

@@ -1,0 +1,6 @@
+public enum BRIDAVEXResourceTipType
+{
+    NORMAL,
+    ADD,
+    REDUCE,
+}

@@ -1,0 +1,5 @@
+public enum BRIDAVEXRewardDropType
+{
+    PROBABILITY,
+    WEIGHT,
+}

@@ -1,0 +1,6 @@
+public enum BRIDAVEXSceneType
+{
+    NONE,
+    UI_SCENE,
+    TD_SCENE,
+}

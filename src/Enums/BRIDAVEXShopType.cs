@@ -1,0 +1,6 @@
+public enum BRIDAVEXShopType
+{
+    DAILY,
+    GEM,
+    RUNE,
+}

@@ -1,0 +1,6 @@
+public enum BRIDAVEXSkillTrackingMethod
+{
+    NONE,
+    POSITION,
+    DIRECTION,
+}

@@ -1,0 +1,8 @@
+public enum BRIDAVEXTeamState
+{
+    PREPARE,
+    FIGHTING,
+    WIN,
+    LOSE,
+    DRAW,
+}

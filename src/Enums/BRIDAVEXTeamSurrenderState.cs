@@ -1,0 +1,6 @@
+public enum BRIDAVEXTeamSurrenderState
+{
+    NONE,
+    SURRENDER,
+    UNSURRENDER,
+}

@@ -1,0 +1,5 @@
+public enum BRIDAVEXTipType
+{
+    WARNING,
+    HYPERLINK,
+}

@@ -1,0 +1,10 @@
+public enum BRIDAVEXTutorialEffectDragWndType
+{
+    NONE,
+    ARM,
+    HERO,
+    BUILDING,
+    HERO_SKILL,
+    TEAM_SKILL,
+    SPECIAL_BUILD,
+}

@@ -1,0 +1,9 @@
+public enum BRIDAVEXUserState
+{
+    IDLE,
+    BATTLE,
+    TEAMING,
+    SEARCHING,
+    CONFIRMING,
+    CUSTOM_TEAMING,
+}

@@ -1,0 +1,8 @@
+public enum BRIDAVEXVariableCalType
+{
+    NONE,
+    ADD,
+    SUB,
+    MUL,
+    DIV,
+}

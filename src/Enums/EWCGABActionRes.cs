@@ -1,0 +1,7 @@
+public enum EWCGABActionRes
+{
+    FAIL,
+    DEAL_SUC,
+    DONE_SUC,
+    INVALID,
+}

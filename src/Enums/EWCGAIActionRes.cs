@@ -1,0 +1,6 @@
+public enum EWCGAIActionRes
+{
+    FAIL,
+    DEAL_SUC,
+    DONE_SUC,
+}

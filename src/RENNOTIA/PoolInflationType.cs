@@ -1,0 +1,8 @@
+namespace RENNOTIA
+{
+    public enum PoolInflationType
+    {
+        INCREMENT,
+        DOUBLE,
+    }
+}
