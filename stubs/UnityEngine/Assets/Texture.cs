@@ -3,7 +3,15 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, ETC_RGB4 = 34, ETC2_RGBA8 = 47 }
+    public enum TextureFormat
+    {
+        Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, ETC_RGB4 = 34, ETC2_RGBA8 = 47,
+        ARGB4444 = 100, RGB565, R16, DXT1, DXT5, RGBA4444, BGRA32, RHalf, RGHalf, RGBAHalf, RFloat, RGFloat, RGBAFloat, YUY2,
+        RGB9e5Float, BC4, BC5, BC6H, BC7, PVRTC_RGB2, PVRTC_RGBA2, PVRTC_RGB4, PVRTC_RGBA4, ATC_RGB4, ATC_RGBA8,
+        EAC_R, EAC_R_SIGNED, EAC_RG, EAC_RG_SIGNED, ETC2_RGB, ETC2_RGBA1, ETC_RGB4_3DS, ETC_RGBA8_3DS,
+        ASTC_RGB_4x4, ASTC_RGB_5x5, ASTC_RGB_6x6, ASTC_RGB_8x8, ASTC_RGB_10x10, ASTC_RGB_12x12,
+        ASTC_RGBA_4x4, ASTC_RGBA_5x5, ASTC_RGBA_6x6, ASTC_RGBA_8x8, ASTC_RGBA_10x10, ASTC_RGBA_12x12, RG16, R8,
+    }
 
     public class Texture : Object
     {
@@ -16,8 +24,20 @@ namespace UnityEngine
         byte[] m_data;
 
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
-        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height) { format = textureFormat; }
+        public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height) { format = textureFormat; m_mipChain = mipChain; }
         public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
+        bool m_mipChain;
+        /// <summary>1 without a mip chain, else one level per halving of the larger side down to 1 pixel.</summary>
+        public int mipmapCount
+        {
+            get
+            {
+                int levels = 1;
+                if (m_mipChain)
+                    for (int size = System.Math.Max(width, height); size > 1; size >>= 1) levels++;
+                return levels;
+            }
+        }
 
         /// <summary>Keeps the image's bytes; a PNG or JPEG header gives the size.</summary>
         public bool LoadImage(byte[] data)
