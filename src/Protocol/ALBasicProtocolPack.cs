@@ -224,7 +224,6 @@ namespace ALBasicProtocolPack
         public void field(ref List<long> _v) { list(ref _v, (ALProtocolBuf b, ref long e) => b.field(ref e)); }
         public void field(ref List<float> _v) { list(ref _v, (ALProtocolBuf b, ref float e) => b.field(ref e)); }
         public void field(ref List<string> _v) { list(ref _v, (ALProtocolBuf b, ref string e) => b.field(ref e)); }
-        public void field(ref List<float> _v) { list(ref _v, (ALProtocolBuf b, ref float e) => b.field(ref e)); }
         public void field<T>(ref List<T> _v) where T : _AALProtocolStructure, new()
         {
             list(ref _v, (ALProtocolBuf b, ref T e) => b.field(ref e));
