@@ -642,6 +642,8 @@ namespace SLGGame
         protected void _onAllInited()
         {
             Debug.Log("---------------- _onAllInited");
+            // 本地资源就绪后开始游戏数据初始化任务, 与登录并行
+            Singleton<GameInitJobMgr>.instance.Init();
             StartCoroutine(WaitForLoginOK());
         }
 
