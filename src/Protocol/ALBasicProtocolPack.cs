@@ -163,6 +163,7 @@ namespace ALBasicProtocolPack
         }
 
         // ---- 字段：读写共用 ----
+        public void field(ref byte _v) { if (_m_bReading) _v = getByte(); else putByte(_v); }
         public void field(ref bool _v) { if (_m_bReading) _v = getByte() != 0; else putByte((byte)(_v ? 1 : 0)); }
         public void field(ref int _v) { if (_m_bReading) _v = (int)getLong(4); else putLong(_v, 4); }
         public void field(ref long _v) { if (_m_bReading) _v = getLong(8); else putLong(_v, 8); }
@@ -220,11 +221,11 @@ namespace ALBasicProtocolPack
             }
         }
 
+        public void field(ref List<byte> _v) { list(ref _v, (ALProtocolBuf b, ref byte e) => b.field(ref e)); }
         public void field(ref List<int> _v) { list(ref _v, (ALProtocolBuf b, ref int e) => b.field(ref e)); }
         public void field(ref List<long> _v) { list(ref _v, (ALProtocolBuf b, ref long e) => b.field(ref e)); }
         public void field(ref List<float> _v) { list(ref _v, (ALProtocolBuf b, ref float e) => b.field(ref e)); }
         public void field(ref List<string> _v) { list(ref _v, (ALProtocolBuf b, ref string e) => b.field(ref e)); }
-        public void field(ref List<float> _v) { list(ref _v, (ALProtocolBuf b, ref float e) => b.field(ref e)); }
         public void field<T>(ref List<T> _v) where T : _AALProtocolStructure, new()
         {
             list(ref _v, (ALProtocolBuf b, ref T e) => b.field(ref e));

@@ -200,7 +200,28 @@ namespace GC2GS
 
     public class GC2GS_BldgInfo : _AALProtocolStructure
     {
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        private int _m_id;
+        public int getId() { return _m_id; }
+        public void setId(int _value) { _m_id = _value; }
+        private int _m_level;
+        public int getLevel() { return _m_level; }
+        public void setLevel(int _value) { _m_level = _value; }
+        private int _m_mapId;
+        public int getMapId() { return _m_mapId; }
+        public void setMapId(int _value) { _m_mapId = _value; }
+        private int _m_posX;
+        public int getPosX() { return _m_posX; }
+        public void setPosX(int _value) { _m_posX = _value; }
+        private int _m_posZ;
+        public int getPosZ() { return _m_posZ; }
+        public void setPosZ(int _value) { _m_posZ = _value; }
+        private List<byte> _m_feature = new List<byte>();
+        public List<byte> getFeature() { return _m_feature; }
+        public void setFeature(List<byte> _value) { _m_feature = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); _buf.field(ref _m_id); _buf.field(ref _m_level); _buf.field(ref _m_mapId); _buf.field(ref _m_posX); _buf.field(ref _m_posZ); _buf.field(ref _m_feature); }
     }
 
     public class GC2GS_BookmarkInfo : _AALProtocolStructure
@@ -2042,5 +2063,19 @@ namespace GC2GS
         public float getExpectProgress() { return _m_expectProgress; }
         public void setExpectProgress(float _value) { _m_expectProgress = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_hadVisitSec); _buf.field(ref _m_curProgress); _buf.field(ref _m_expectProgress); }
+    }
+
+    public class GC2GS_PassiveEffectInfo : _AALProtocolStructure
+    {
+        private int _m_effectType;
+        public int getEffectType() { return _m_effectType; }
+        public void setEffectType(int _value) { _m_effectType = _value; }
+        private int _m_valueType;
+        public int getValueType() { return _m_valueType; }
+        public void setValueType(int _value) { _m_valueType = _value; }
+        private float _m_value;
+        public float getValue() { return _m_value; }
+        public void setValue(float _value) { _m_value = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_effectType); _buf.field(ref _m_valueType); _buf.field(ref _m_value); }
     }
 }

@@ -21,14 +21,18 @@ namespace SLGGame.RefData
     public int PassiveType { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int SfxPlayTime { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
+    public int SkillLv { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+
     public static Offset<AstrologyDoc> CreateAstrologyDoc(FlatBufferBuilder builder,
         int id = 0,
         int astrologySfx = 0,
         VectorOffset bulletDeviationXYZOffset = default(VectorOffset),
         VectorOffset costTypeOffset = default(VectorOffset),
         int passiveType = 0,
-        int sfxPlayTime = 0) {
-      builder.StartTable(6);
+        int sfxPlayTime = 0,
+        int skillLv = 0) {
+      builder.StartTable(7);
+      AstrologyDoc.AddSkillLv(builder, skillLv);
       AstrologyDoc.AddSfxPlayTime(builder, sfxPlayTime);
       AstrologyDoc.AddPassiveType(builder, passiveType);
       AstrologyDoc.AddCostType(builder, costTypeOffset);
@@ -38,7 +42,7 @@ namespace SLGGame.RefData
       return AstrologyDoc.EndAstrologyDoc(builder);
     }
 
-    public static void StartAstrologyDoc(FlatBufferBuilder builder) { builder.StartTable(6); }
+    public static void StartAstrologyDoc(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddAstrologySfx(FlatBufferBuilder builder, int astrologySfx) { builder.AddInt(1, astrologySfx, 0); }
     public static void AddBulletDeviationXYZ(FlatBufferBuilder builder, VectorOffset bulletDeviationXYZOffset) { builder.AddOffset(2, bulletDeviationXYZOffset.Value, 0); }
@@ -47,6 +51,7 @@ namespace SLGGame.RefData
     public static void StartCostTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(4, passiveType, 0); }
     public static void AddSfxPlayTime(FlatBufferBuilder builder, int sfxPlayTime) { builder.AddInt(5, sfxPlayTime, 0); }
+    public static void AddSkillLv(FlatBufferBuilder builder, int skillLv) { builder.AddInt(6, skillLv, 0); }
     public static Offset<AstrologyDoc> EndAstrologyDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<AstrologyDoc>(o);

@@ -26,6 +26,12 @@ namespace SLGGame.RefData
     public int RequireValueLength { get { int o = __p.__offset(22); return o != 0 ? __p.__vector_len(o) : 0; } }
     public bool UpdateAble { get { int o = __p.__offset(24); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
 
+    public int MaxLevel { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int SizeX { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int SizeY { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public StructCommonResource? Icon(int j) { int o = __p.__offset(32); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+    public int IconLength { get { int o = __p.__offset(32); return o != 0 ? __p.__vector_len(o) : 0; } }
+
     public static Offset<BuildingInfo> CreateBuildingInfo(FlatBufferBuilder builder,
         int id = 0,
         bool buildAble = false,
@@ -37,8 +43,16 @@ namespace SLGGame.RefData
         int orderId = 0,
         EnumRequireType requireType = EnumRequireType.MainCityLevel,
         VectorOffset requireValueOffset = default(VectorOffset),
-        bool updateAble = false) {
-      builder.StartTable(11);
+        bool updateAble = false,
+        int maxLevel = 0,
+        int sizeX = 0,
+        int sizeY = 0,
+        VectorOffset iconOffset = default(VectorOffset)) {
+      builder.StartTable(15);
+      BuildingInfo.AddMaxLevel(builder, maxLevel);
+      BuildingInfo.AddSizeX(builder, sizeX);
+      BuildingInfo.AddSizeY(builder, sizeY);
+      BuildingInfo.AddIcon(builder, iconOffset);
       BuildingInfo.AddRequireValue(builder, requireValueOffset);
       BuildingInfo.AddOrderId(builder, orderId);
       BuildingInfo.AddBuildingName(builder, buildingNameOffset);
@@ -53,7 +67,7 @@ namespace SLGGame.RefData
       return BuildingInfo.EndBuildingInfo(builder);
     }
 
-    public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartTable(11); }
+    public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartTable(15); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddBuildAble(FlatBufferBuilder builder, bool buildAble) { builder.AddBool(1, buildAble, false); }
     public static void AddBuildAttributeType(FlatBufferBuilder builder, EnumBuildAttributeType buildAttributeType) { builder.AddSbyte(2, (sbyte)buildAttributeType, 0); }
@@ -68,6 +82,11 @@ namespace SLGGame.RefData
     public static VectorOffset CreateRequireValueVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void StartRequireValueVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddUpdateAble(FlatBufferBuilder builder, bool updateAble) { builder.AddBool(10, updateAble, false); }
+    public static void AddMaxLevel(FlatBufferBuilder builder, int maxLevel) { builder.AddInt(11, maxLevel, 0); }
+    public static void AddSizeX(FlatBufferBuilder builder, int sizeX) { builder.AddInt(12, sizeX, 0); }
+    public static void AddSizeY(FlatBufferBuilder builder, int sizeY) { builder.AddInt(13, sizeY, 0); }
+    public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(14, iconOffset.Value, 0); }
+    public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<BuildingInfo> EndBuildingInfo(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<BuildingInfo>(o);
