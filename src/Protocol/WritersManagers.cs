@@ -14,4 +14,35 @@ namespace SLGGame
             return _t_mes;
         }
     }
+
+    public static partial class Writer_013_MainCity
+    {
+        public static global::GC2GS.p013_MainCityOp.GC2GS_013_006_GarrisonWall make_013_006_GarrisonWall(int _teamId)
+        {
+            global::GC2GS.p013_MainCityOp.GC2GS_013_006_GarrisonWall _t_mes = new global::GC2GS.p013_MainCityOp.GC2GS_013_006_GarrisonWall();
+            _t_mes.setTeamId(_teamId);
+            return _t_mes;
+        }
+        public static global::GC2GS.p013_MainCityOp.GC2GS_013_007_WithdrawGarrisonWall make_013_007_WithdrawGarrisonWall()
+        {
+            global::GC2GS.p013_MainCityOp.GC2GS_013_007_WithdrawGarrisonWall _t_mes = new global::GC2GS.p013_MainCityOp.GC2GS_013_007_WithdrawGarrisonWall();
+            return _t_mes;
+        }
+    }
+
+    public static partial class Writer_012_GarrisonTeam
+    {
+        public static global::GC2GS.p012_GarrisonTeamOp.GC2GS_012_001_GetGarrisonList make_012_001_GetGarrisonList()
+        {
+            global::GC2GS.p012_GarrisonTeamOp.GC2GS_012_001_GetGarrisonList _t_mes = new global::GC2GS.p012_GarrisonTeamOp.GC2GS_012_001_GetGarrisonList();
+            return _t_mes;
+        }
+        public static global::GC2GS.p012_GarrisonTeamOp.GC2GS_012_003_TeamRepatriated make_012_003_TeamRepatriated(long _uid, int _teamId)
+        {
+            global::GC2GS.p012_GarrisonTeamOp.GC2GS_012_003_TeamRepatriated _t_mes = new global::GC2GS.p012_GarrisonTeamOp.GC2GS_012_003_TeamRepatriated();
+            _t_mes.setUid(_uid);
+            _t_mes.setTeamId(_teamId);
+            return _t_mes;
+        }
+    }
 }

@@ -200,7 +200,7 @@ namespace GameServerStandIn
     }
 
     /// <summary>The game server: login with the key from the login server, then the game's requests.</summary>
-    public class GameServer : ProtocolServer
+    public partial class GameServer : ProtocolServer
     {
         /// <summary>Called when a player leaves, so the login server can let the next one in.</summary>
         public Action onPlayerLeft;
@@ -309,6 +309,7 @@ namespace GameServerStandIn
                     s.account.forgeSecondsLeft = 0;
                 s.sendMes(_r);
             });
+            registerManagers();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)

@@ -373,7 +373,13 @@ namespace GC2GS
         private string _m_name;
         public string getName() { return _m_name; }
         public void setName(string _value) { _m_name = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_garrisonTeam); _buf.field(ref _m_ordnanceType); _buf.field(ref _m_ordnanceLevel); _buf.field(ref _m_skillOne); _buf.field(ref _m_skillOneLv); _buf.field(ref _m_skillTwo); _buf.field(ref _m_skillTwoLv); _buf.field(ref _m_halos); _buf.field(ref _m_power); _buf.field(ref _m_name); }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_garrisonTeam); _buf.field(ref _m_ordnanceType); _buf.field(ref _m_ordnanceLevel); _buf.field(ref _m_skillOne); _buf.field(ref _m_skillOneLv); _buf.field(ref _m_skillTwo); _buf.field(ref _m_skillTwoLv); _buf.field(ref _m_halos); _buf.field(ref _m_power); _buf.field(ref _m_name); _buf.field(ref _m_uid); _buf.field(ref _m_teamId); }
     }
 
     public class GC2GS_GatherAtkBattle_Lose_Content : _AALProtocolStructure

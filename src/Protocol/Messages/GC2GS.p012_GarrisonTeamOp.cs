@@ -13,6 +13,30 @@ namespace GC2GS.p012_GarrisonTeamOp
     public class GC2GS_012_003_TeamRepatriated : _AALProtocolStructure
     {
         public GC2GS_012_003_TeamRepatriated() : base(12, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_012_001_GetGarrisonListRes : _AALProtocolStructure
+    {
+        public GC2GS_012_001_GetGarrisonListRes() : base(12, 1) { }
+        private List<global::GC2GS.GC2GS_GarrisonUserInfo> _m_garrisonList = new List<global::GC2GS.GC2GS_GarrisonUserInfo>();
+        public List<global::GC2GS.GC2GS_GarrisonUserInfo> getGarrisonList() { return _m_garrisonList; }
+        public void setGarrisonList(List<global::GC2GS.GC2GS_GarrisonUserInfo> _value) { _m_garrisonList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_garrisonList); }
+    }
+
+    public class GC2GS_012_003_TeamRepatriatedRes : _AALProtocolStructure
+    {
+        public GC2GS_012_003_TeamRepatriatedRes() : base(12, 3) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
     }
 }
