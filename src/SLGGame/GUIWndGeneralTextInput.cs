@@ -515,16 +515,16 @@ namespace SLGGame
 			randomName = StringUtil.StringBuild(PlayerNameTable.PlayerNames(randomOne).Name1, " ", PlayerNameTable.PlayerNames(randomTwo).Name3);
 			ALUGUICommon.setLabelTxt(wnd.inputName, randomName);
 		}
+	}
 
-		/// <summary>
-		/// The numeric values go to the server and into SlgMsgNameCheck through (int) casts, so
-		/// reordering the members changes what is sent.
-		/// </summary>
-		public enum CreateNameType
-		{
-			RoleName,
-			GuildName,
-			GuildCode
-		}
+	/// <summary>
+	/// The numeric values go to the server and into SlgMsgNameCheck through (int) casts, so
+	/// reordering the members changes what is sent.
+	/// </summary>
+	public enum CreateNameType
+	{
+		RoleName,
+		GuildName,
+		GuildCode
 	}
 }

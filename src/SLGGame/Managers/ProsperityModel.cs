@@ -8,6 +8,6 @@ namespace SLGGame
         public int CurrentProsperity { get; set; }
         public int MaxProsperity { get; set; }
         /// <summary>繁荣度恢复的剩余秒数</summary>
-        public int ReversionTime { get; set; }
+        public long ReversionTime { get; set; }
     }
 }

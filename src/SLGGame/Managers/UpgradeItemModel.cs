@@ -11,7 +11,7 @@ namespace SLGGame
         /// <summary>升级剩余秒数</summary>
         public float UpgradeTime { get; private set; }
         /// <summary>本次升级总秒数</summary>
-        public int UpgradeTotalTime { get; private set; }
+        public long UpgradeTotalTime { get; private set; }
         /// <summary>正在升级</summary>
         public bool IsUpgrade { get { return UpgradeTime > 0f; } }
         /// <summary>还可以向公会求助加速</summary>
@@ -22,7 +22,7 @@ namespace SLGGame
             UpgradeTime = _time < 0f ? 0f : _time;
         }
 
-        public void SetUpgradeTotalTime(int _time)
+        public void SetUpgradeTotalTime(long _time)
         {
             UpgradeTotalTime = _time;
         }

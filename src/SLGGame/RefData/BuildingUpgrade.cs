@@ -100,6 +100,14 @@ namespace SLGGame.RefData
     static Dictionary<int, BuildingUpgrade> _DataDic = new Dictionary<int, BuildingUpgrade>();
     static BuildingUpgradeTable _m_instace;
 
+    public static bool ContainsKey(int _key)
+    {
+      if (_m_RefData.ByteBuffer == null)
+        return false;
+
+      return _DataDic.ContainsKey(_key);
+    }
+
     public static BuildingUpgrade BuildingUpgradesByKey(int _key)
     {
       if (_m_RefData.ByteBuffer != null && _DataDic.ContainsKey(_key))
