@@ -45,4 +45,15 @@ namespace SLGGame
             return _t_mes;
         }
     }
+
+    public static partial class Writer_003_CityBuild
+    {
+        public static global::GC2GS.p003_BldgOp.GC2GS_003_002_UpgradeBldg make_002_UpgradeBldg(long _bldgUid, int _type)
+        {
+            global::GC2GS.p003_BldgOp.GC2GS_003_002_UpgradeBldg _t_mes = new global::GC2GS.p003_BldgOp.GC2GS_003_002_UpgradeBldg();
+            _t_mes.setBldgUid(_bldgUid);
+            _t_mes.setType(_type);
+            return _t_mes;
+        }
+    }
 }

@@ -249,6 +249,7 @@ namespace GameServerStandIn
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
                 s.sendMes(_r);
+                _sendCity(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {

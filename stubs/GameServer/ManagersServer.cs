@@ -1,13 +1,179 @@
-// Stand-in for the game server's answers to the managers' requests (part managers): the allied
-// teams garrisoned on each player's city wall, kept per player.
+// Stand-in for the game server's answers to the managers' requests (part managers): each player's
+// city (its areas and buildings, building upgrades with their costs and times from the ref data
+// tables when they are loaded) and the allied teams garrisoned on each player's city wall.
+using System;
 using System.Collections.Generic;
+using System.Threading;
 using GC2GS;
+using GC2GS.p003_BldgOp;
 using GC2GS.p012_GarrisonTeamOp;
+using GC2GS.p100_NoticeOp;
+using SLGGame;
+using SLGGame.RefData;
 
 namespace GameServerStandIn
 {
+    /// <summary>One building of a player's city.</summary>
+    public class CityBuilding
+    {
+        public long uid;
+        public int refId;
+        public int level;
+        public int mapId;
+        public int posX, posZ;
+        /// <summary>When the running upgrade ends (UTC); DateTime.MinValue when not upgrading.</summary>
+        public DateTime upgradeEnd = DateTime.MinValue;
+    }
+
+    /// <summary>A player's city: the unlocked areas and the buildings.</summary>
+    public class PlayerCity
+    {
+        public readonly List<int> unlockedAreas = new List<int>();
+        public readonly List<CityBuilding> buildings = new List<CityBuilding>();
+    }
+
     public partial class GameServer
     {
+        /// <summary>A new player's city: area 1 unlocked and the castle (building 1) at level 1.</summary>
+        public int[] startingAreas = { 1 };
+        public int[][] startingBuildings = { new[] { 1, 1, 1, 10, 10 } };
+        /// <summary>Each player's city, by uid. Every access holds the lock on world.</summary>
+        public readonly Dictionary<long, PlayerCity> cities = new Dictionary<long, PlayerCity>();
+        private readonly List<Timer> _upgradeTimers = new List<Timer>();
+
+        public PlayerCity cityOf(Account _a)
+        {
+            PlayerCity _c;
+            if (cities.TryGetValue(_a.uid, out _c))
+                return _c;
+            cities[_a.uid] = _c = new PlayerCity();
+            _c.unlockedAreas.AddRange(startingAreas);
+            foreach (int[] _b in startingBuildings)
+                _c.buildings.Add(new CityBuilding { uid = world.newId(), refId = _b[0], level = _b[1], mapId = _b[2], posX = _b[3], posZ = _b[4] });
+            return _c;
+        }
+
+        private static GC2GS_BldgInfo _bldgInfo(CityBuilding _b)
+        {
+            GC2GS_BldgInfo _i = new GC2GS_BldgInfo();
+            _i.setUid(_b.uid);
+            _i.setId(_b.refId);
+            _i.setLevel(_b.level);
+            _i.setMapId(_b.mapId);
+            _i.setPosX(_b.posX);
+            _i.setPosZ(_b.posZ);
+            return _i;
+        }
+
+        /// <summary>The city's areas and buildings, sent after the player info.</summary>
+        private void _sendCity(ServerSession _s)
+        {
+            PlayerCity _c = cityOf(_s.account);
+            GC2GS_100_034_AreaListNoticeRes _areas = new GC2GS_100_034_AreaListNoticeRes();
+            foreach (int _id in _c.unlockedAreas)
+            {
+                GC2GS_AreaInfo _a = new GC2GS_AreaInfo();
+                _a.setAreaId(_id);
+                _a.setState((int)CityMapUnlockState.Unlock);
+                _areas.getAreas().Add(_a);
+            }
+            _s.sendMes(_areas);
+            GC2GS_100_033_BldgPositionNoticeRes _bldgs = new GC2GS_100_033_BldgPositionNoticeRes();
+            foreach (CityBuilding _b in _c.buildings)
+                _bldgs.getBldgs().Add(_bldgInfo(_b));
+            _s.sendMes(_bldgs);
+        }
+
+        /// <summary>The account's stock of a resource item type, or null for items the stand-in does not keep.</summary>
+        private static int? _stock(Account _a, EnumItemType _type)
+        {
+            switch (_type)
+            {
+                case EnumItemType.Gold: return _a.gold;
+                case EnumItemType.Wood: return _a.wood;
+                case EnumItemType.Stone: return _a.stone;
+                case EnumItemType.Iron: return _a.iron;
+                case EnumItemType.Grain: return _a.grain;
+                default: return null;
+            }
+        }
+
+        private static void _take(Account _a, EnumItemType _type, int _num)
+        {
+            switch (_type)
+            {
+                case EnumItemType.Gold: _a.gold -= _num; break;
+                case EnumItemType.Wood: _a.wood -= _num; break;
+                case EnumItemType.Stone: _a.stone -= _num; break;
+                case EnumItemType.Iron: _a.iron -= _num; break;
+                case EnumItemType.Grain: _a.grain -= _num; break;
+            }
+        }
+
+        /// <summary>
+        /// Starts an upgrade: 1 unknown building, 2 already upgrading, 3 max level (no upgrade row),
+        /// 4 not enough resources. The cost is taken at once; the level rises when the row's time is over.
+        /// </summary>
+        private int _upgrade(ServerSession _s, long _uid)
+        {
+            CityBuilding _b = cityOf(_s.account).buildings.Find(x => x.uid == _uid);
+            if (_b == null)
+                return 1;
+            if (_b.upgradeEnd != DateTime.MinValue)
+                return 2;
+            int _upgradeId = 10000 + _b.refId * 100 + _b.level;
+            if (!BuildingUpgradeTable.ContainsKey(_upgradeId))
+                return 3;
+            BuildingUpgrade _row = BuildingUpgradeTable.BuildingUpgradesByKey(_upgradeId);
+            GC2GS_100_005_UserResNotice _res = new GC2GS_100_005_UserResNotice();
+            for (int i = 0; i < _row.BuildingUpgradeCostLength; i++)
+            {
+                StructBuildingUpgradeCost _cost = _row.BuildingUpgradeCost(i).Value;
+                int? _have = _stock(_s.account, ItemTable.ItemsByKey(_cost.CostType).ItemType);
+                if (_have.HasValue && _have.Value < _cost.CostNum)
+                    return 4;
+            }
+            for (int i = 0; i < _row.BuildingUpgradeCostLength; i++)
+            {
+                StructBuildingUpgradeCost _cost = _row.BuildingUpgradeCost(i).Value;
+                EnumItemType _type = ItemTable.ItemsByKey(_cost.CostType).ItemType;
+                if (!_stock(_s.account, _type).HasValue)
+                    continue;
+                _take(_s.account, _type, _cost.CostNum);
+                GC2GS_ItemInfo _item = new GC2GS_ItemInfo();
+                _item.setItemId(_cost.CostType);
+                _item.setQuanity(_stock(_s.account, _type).Value);
+                _res.getItemList().Add(_item);
+            }
+            if (_res.getItemList().Count > 0)
+                _s.sendMes(_res);
+
+            _b.upgradeEnd = DateTime.UtcNow.AddSeconds(_row.CostTime);
+            GC2GS_TimerInfo _timer = new GC2GS_TimerInfo();
+            _timer.setTimerType((int)TimerTypeEnum.BLDG_UPGRADE);
+            _timer.setObjectId(_b.uid);
+            _timer.setRemainSec(_row.CostTime);
+            _timer.setTotalTm(_row.CostTime);
+            GC2GS_100_028_TimerInfoNoticeRes _timers = new GC2GS_100_028_TimerInfoNoticeRes();
+            _timers.getTimers().Add(_timer);
+            _s.sendMes(_timers);
+
+            Timer _t = null;
+            _t = new Timer(_ => { lock (world) { _upgradeTimers.Remove(_t); _finishUpgrade(_s, _b); } _t.Dispose(); });
+            _upgradeTimers.Add(_t);
+            _t.Change(Math.Max(0, _row.CostTime) * 1000, Timeout.Infinite);
+            return 0;
+        }
+
+        private void _finishUpgrade(ServerSession _s, CityBuilding _b)
+        {
+            _b.level++;
+            _b.upgradeEnd = DateTime.MinValue;
+            GC2GS_100_001_UpgradeSuccessNotify _r = new GC2GS_100_001_UpgradeSuccessNotify();
+            _r.setBldg(_bldgInfo(_b));
+            _s.sendMes(_r);
+        }
+
         /// <summary>Allied teams garrisoned on each player's wall, by the wall owner's uid. Every access holds the lock on world.</summary>
         public readonly Dictionary<long, List<GC2GS_GarrisonUserInfo>> wallGarrisons = new Dictionary<long, List<GC2GS_GarrisonUserInfo>>();
 
@@ -21,6 +187,13 @@ namespace GameServerStandIn
 
         private void registerManagers()
         {
+            on<GC2GS_003_002_UpgradeBldg>((s, m) =>
+            {
+                GC2GS_003_002_UpgradeBldgRes _r = new GC2GS_003_002_UpgradeBldgRes();
+                _r.setBldgUid(m.getBldgUid());
+                _r.setResultCode(_upgrade(s, m.getBldgUid()));
+                s.sendMes(_r);
+            });
             on<GC2GS_012_001_GetGarrisonList>((s, m) =>
             {
                 GC2GS_012_001_GetGarrisonListRes _r = new GC2GS_012_001_GetGarrisonListRes();

@@ -2084,4 +2084,15 @@ namespace GC2GS
         public void setValue(float _value) { _m_value = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_effectType); _buf.field(ref _m_valueType); _buf.field(ref _m_value); }
     }
+
+    public class GC2GS_AreaInfo : _AALProtocolStructure
+    {
+        private int _m_areaId;
+        public int getAreaId() { return _m_areaId; }
+        public void setAreaId(int _value) { _m_areaId = _value; }
+        private int _m_state;
+        public int getState() { return _m_state; }
+        public void setState(int _value) { _m_state = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); _buf.field(ref _m_state); }
+    }
 }

@@ -13,7 +13,13 @@ namespace GC2GS.p003_BldgOp
     public class GC2GS_003_002_UpgradeBldg : _AALProtocolStructure
     {
         public GC2GS_003_002_UpgradeBldg() : base(3, 2) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_bldgUid;
+        public long getBldgUid() { return _m_bldgUid; }
+        public void setBldgUid(long _value) { _m_bldgUid = _value; }
+        private int _m_type;
+        public int getType() { return _m_type; }
+        public void setType(int _value) { _m_type = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_bldgUid); _buf.field(ref _m_type); }
     }
 
     public class GC2GS_003_003_MoveBldg : _AALProtocolStructure
@@ -134,5 +140,17 @@ namespace GC2GS.p003_BldgOp
     {
         public GC2GS_003_019_RemoveBldg() : base(3, 19) { }
         protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_003_002_UpgradeBldgRes : _AALProtocolStructure
+    {
+        public GC2GS_003_002_UpgradeBldgRes() : base(3, 2) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private long _m_bldgUid;
+        public long getBldgUid() { return _m_bldgUid; }
+        public void setBldgUid(long _value) { _m_bldgUid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_bldgUid); }
     }
 }

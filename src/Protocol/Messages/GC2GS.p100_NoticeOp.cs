@@ -78,4 +78,178 @@ namespace GC2GS.p100_NoticeOp
         public void setTaskList(List<global::GC2GS.GC2GS_TaskInfo> _value) { _m_taskList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_taskList); }
     }
+
+    public class GC2GS_100_001_UpgradeSuccessNotify : _AALProtocolStructure
+    {
+        public GC2GS_100_001_UpgradeSuccessNotify() : base(100, 1) { }
+        private global::GC2GS.GC2GS_BldgInfo _m_bldg;
+        public global::GC2GS.GC2GS_BldgInfo getBldg() { return _m_bldg; }
+        public void setBldg(global::GC2GS.GC2GS_BldgInfo _value) { _m_bldg = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_bldg); }
+    }
+
+    public class GC2GS_100_007_CreateSuccessNotify : _AALProtocolStructure
+    {
+        public GC2GS_100_007_CreateSuccessNotify() : base(100, 7) { }
+        private global::GC2GS.GC2GS_BldgInfo _m_bldg;
+        public global::GC2GS.GC2GS_BldgInfo getBldg() { return _m_bldg; }
+        public void setBldg(global::GC2GS.GC2GS_BldgInfo _value) { _m_bldg = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_bldg); }
+    }
+
+    public class GC2GS_100_028_TimerInfoNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_028_TimerInfoNoticeRes() : base(100, 28) { }
+        private List<global::GC2GS.GC2GS_TimerInfo> _m_timers = new List<global::GC2GS.GC2GS_TimerInfo>();
+        public List<global::GC2GS.GC2GS_TimerInfo> getTimers() { return _m_timers; }
+        public void setTimers(List<global::GC2GS.GC2GS_TimerInfo> _value) { _m_timers = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_timers); }
+    }
+
+    public class GC2GS_100_033_BldgPositionNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_033_BldgPositionNoticeRes() : base(100, 33) { }
+        private List<global::GC2GS.GC2GS_BldgInfo> _m_bldgs = new List<global::GC2GS.GC2GS_BldgInfo>();
+        public List<global::GC2GS.GC2GS_BldgInfo> getBldgs() { return _m_bldgs; }
+        public void setBldgs(List<global::GC2GS.GC2GS_BldgInfo> _value) { _m_bldgs = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_bldgs); }
+    }
+
+    public class GC2GS_100_034_AreaListNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_034_AreaListNoticeRes() : base(100, 34) { }
+        private List<global::GC2GS.GC2GS_AreaInfo> _m_areas = new List<global::GC2GS.GC2GS_AreaInfo>();
+        public List<global::GC2GS.GC2GS_AreaInfo> getAreas() { return _m_areas; }
+        public void setAreas(List<global::GC2GS.GC2GS_AreaInfo> _value) { _m_areas = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areas); }
+    }
+
+    public class GC2GS_100_012_UserExpNotice : _AALProtocolStructure
+    {
+        public GC2GS_100_012_UserExpNotice() : base(100, 12) { }
+        private int _m_level;
+        public int getLevel() { return _m_level; }
+        public void setLevel(int _value) { _m_level = _value; }
+        private int _m_exp;
+        public int getExp() { return _m_exp; }
+        public void setExp(int _value) { _m_exp = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_level); _buf.field(ref _m_exp); }
+    }
+
+    public class GC2GS_100_013_UserVipNotice : _AALProtocolStructure
+    {
+        public GC2GS_100_013_UserVipNotice() : base(100, 13) { }
+        private int _m_vipLevel;
+        public int getVipLevel() { return _m_vipLevel; }
+        public void setVipLevel(int _value) { _m_vipLevel = _value; }
+        private int _m_vipExp;
+        public int getVipExp() { return _m_vipExp; }
+        public void setVipExp(int _value) { _m_vipExp = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_vipLevel); _buf.field(ref _m_vipExp); }
+    }
+
+    public class GC2GS_100_016_PlayerGuildIdChangeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_016_PlayerGuildIdChangeRes() : base(100, 16) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        private string _m_guildName;
+        public string getGuildName() { return _m_guildName; }
+        public void setGuildName(string _value) { _m_guildName = _value; }
+        private string _m_guildCode;
+        public string getGuildCode() { return _m_guildCode; }
+        public void setGuildCode(string _value) { _m_guildCode = _value; }
+        private long _m_nextJoinTime;
+        public long getNextJoinTime() { return _m_nextJoinTime; }
+        public void setNextJoinTime(long _value) { _m_nextJoinTime = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); _buf.field(ref _m_guildName); _buf.field(ref _m_guildCode); _buf.field(ref _m_nextJoinTime); }
+    }
+
+    public class GC2GS_100_022_PassiveEffectInfosNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_022_PassiveEffectInfosNoticeRes() : base(100, 22) { }
+        private List<global::GC2GS.GC2GS_PassiveEffectInfo> _m_effects = new List<global::GC2GS.GC2GS_PassiveEffectInfo>();
+        public List<global::GC2GS.GC2GS_PassiveEffectInfo> getEffects() { return _m_effects; }
+        public void setEffects(List<global::GC2GS.GC2GS_PassiveEffectInfo> _value) { _m_effects = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_effects); }
+    }
+
+    public class GC2GS_100_036_MilitaryRankNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_036_MilitaryRankNoticeRes() : base(100, 36) { }
+        private int _m_exploitId;
+        public int getExploitId() { return _m_exploitId; }
+        public void setExploitId(int _value) { _m_exploitId = _value; }
+        private List<global::GC2GS.GC2GS_RecordInfo> _m_rankCounts = new List<global::GC2GS.GC2GS_RecordInfo>();
+        public List<global::GC2GS.GC2GS_RecordInfo> getRankCounts() { return _m_rankCounts; }
+        public void setRankCounts(List<global::GC2GS.GC2GS_RecordInfo> _value) { _m_rankCounts = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_exploitId); _buf.field(ref _m_rankCounts); }
+    }
+
+    public class GC2GS_100_020_ProsperityNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_020_ProsperityNoticeRes() : base(100, 20) { }
+        private int _m_prosperity;
+        public int getProsperity() { return _m_prosperity; }
+        public void setProsperity(int _value) { _m_prosperity = _value; }
+        private int _m_maxProsperity;
+        public int getMaxProsperity() { return _m_maxProsperity; }
+        public void setMaxProsperity(int _value) { _m_maxProsperity = _value; }
+        private long _m_remainTm;
+        public long getRemainTm() { return _m_remainTm; }
+        public void setRemainTm(long _value) { _m_remainTm = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_prosperity); _buf.field(ref _m_maxProsperity); _buf.field(ref _m_remainTm); }
+    }
+
+    public class GC2GS_100_049_CastleExtinguishNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_049_CastleExtinguishNoticeRes() : base(100, 49) { }
+        protected override void _fields(ALProtocolBuf _buf) { }
+    }
+
+    public class GC2GS_100_032_StrengthScoreNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_032_StrengthScoreNoticeRes() : base(100, 32) { }
+        private long _m_power;
+        public long getPower() { return _m_power; }
+        public void setPower(long _value) { _m_power = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_power); }
+    }
+
+    public class GC2GS_100_014_EnergyNotice : _AALProtocolStructure
+    {
+        public GC2GS_100_014_EnergyNotice() : base(100, 14) { }
+        private int _m_energy;
+        public int getEnergy() { return _m_energy; }
+        public void setEnergy(int _value) { _m_energy = _value; }
+        private int _m_restoreSec;
+        public int getRestoreSec() { return _m_restoreSec; }
+        public void setRestoreSec(int _value) { _m_restoreSec = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_energy); _buf.field(ref _m_restoreSec); }
+    }
+
+    public class GC2GS_100_015_WarTokenNotice : _AALProtocolStructure
+    {
+        public GC2GS_100_015_WarTokenNotice() : base(100, 15) { }
+        private int _m_warToken;
+        public int getWarToken() { return _m_warToken; }
+        public void setWarToken(int _value) { _m_warToken = _value; }
+        private int _m_restoreSec;
+        public int getRestoreSec() { return _m_restoreSec; }
+        public void setRestoreSec(int _value) { _m_restoreSec = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_warToken); _buf.field(ref _m_restoreSec); }
+    }
+
+    public class GC2GS_100_029_HuntTokenNotice : _AALProtocolStructure
+    {
+        public GC2GS_100_029_HuntTokenNotice() : base(100, 29) { }
+        private int _m_huntToken;
+        public int getHuntToken() { return _m_huntToken; }
+        public void setHuntToken(int _value) { _m_huntToken = _value; }
+        private int _m_restoreSec;
+        public int getRestoreSec() { return _m_restoreSec; }
+        public void setRestoreSec(int _value) { _m_restoreSec = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_huntToken); _buf.field(ref _m_restoreSec); }
+    }
 }

@@ -1,0 +1,16 @@
+using ALBasicProtocolPack;
+using GC2GS.p100_NoticeOp;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// 加入或退出公会
+    /// </summary>
+    public class GSSubDealer_100_016_PlayerGuildIdChangeRes : WCGSubDealer<GC2GS_100_016_PlayerGuildIdChangeRes>
+    {
+        protected override void _dealProtocolByLog(_IALProtocolDealer _dealer, GC2GS_100_016_PlayerGuildIdChangeRes _msg)
+        {
+            Singleton<CharacterMgr>.instance.SetGuild(_msg.getGuildId(), _msg.getGuildName(), _msg.getGuildCode(), _msg.getNextJoinTime());
+        }
+    }
+}
