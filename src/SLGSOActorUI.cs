@@ -16,7 +16,7 @@ public class SLGSOActorUI : ScriptableObject
     /// Linear scan where the first entry matching state and direction wins. Returns null if none
     /// matches.
     /// </summary>
-    public WCGAnim GetAnim(BRIDAVEXActorState _type, BRIDAVEXAnimDirection _direction)
+    public WCGAnim GetAnim(SLGGame.ESLGActorState _type, BRIDAVEXAnimDirection _direction)
     {
         for (int i = 0; i < animList.Count; ++i)
         {
@@ -33,7 +33,7 @@ public class SLGSOActorUI : ScriptableObject
     /// Equal directions give null. Otherwise only the one-step fade from the lower enum value to
     /// the next one is searched, so (1,3) and (3,1) both look for 1 to 2.
     /// </summary>
-    public WCGAnimFade GetAnimFate(BRIDAVEXActorState _type, BRIDAVEXAnimDirection _srcDir, BRIDAVEXAnimDirection _tarDir)
+    public WCGAnimFade GetAnimFate(SLGGame.ESLGActorState _type, BRIDAVEXAnimDirection _srcDir, BRIDAVEXAnimDirection _tarDir)
     {
         if (_srcDir == _tarDir)
             return null;

@@ -27,12 +27,22 @@ public enum BRIDAVEXAnimDirection
   DIRECTION_RRBR,    //右下右
   DIRECTION_BR,     // 右下
   DIRECTION_BRBB,    // 右下下
+
+  // 八方向(模型与行军使用): 从下开始顺时针 1 到 8, GetDestDir 在这八个值中循环
+  DOWN = 1,
+  DOWN_LEFT = 2,
+  LEFT = 3,
+  UP_LEFT = 4,
+  UP = 5,
+  UP_RIGHT = 6,
+  RIGHT = 7,
+  DOWN_RIGHT = 8,
 };
 
 [Serializable]
 public class WCGAnim
 {
-  public BRIDAVEXActorState      animType;
+  public SLGGame.ESLGActorState      animType;
   public BRIDAVEXAnimDirection   animDirection;
   public float               frameTime;
 
@@ -44,7 +54,7 @@ public class WCGAnim
 [Serializable]
 public class WCGAnimFade
 {
-  public BRIDAVEXActorState    animType;
+  public SLGGame.ESLGActorState    animType;
   public BRIDAVEXAnimDirection fromDirection;
   public BRIDAVEXAnimDirection toDirection;
   public Sprite            frameSprite; 
@@ -81,7 +91,7 @@ public class WCGSOModel : ScriptableObject
   //////////////////////////////////////////////////////
   /// 方法
   //////////////////////////////////////////////////////
-  public WCGAnim GetAnim(BRIDAVEXActorState _type, BRIDAVEXAnimDirection _direction)
+  public WCGAnim GetAnim(SLGGame.ESLGActorState _type, BRIDAVEXAnimDirection _direction)
   {
     // The first match wins, so later entries with the same state and direction are never returned;
     // null means none is configured.
@@ -99,7 +109,7 @@ public class WCGSOModel : ScriptableObject
   /// <summary>
   /// Returns null for equal directions or when no matching fade is configured.
   /// </summary>
-  public WCGAnimFade GetAnimFate(BRIDAVEXActorState _type, BRIDAVEXAnimDirection _srcDir, BRIDAVEXAnimDirection _tarDir)
+  public WCGAnimFade GetAnimFate(SLGGame.ESLGActorState _type, BRIDAVEXAnimDirection _srcDir, BRIDAVEXAnimDirection _tarDir)
   {
     //只返回渐变的源方向和目标方向不同的动画
     if(_srcDir == _tarDir)

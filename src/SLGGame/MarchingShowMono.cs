@@ -59,12 +59,12 @@ namespace SLGGame
 
         public void initAnim(bool _isFlip, BRIDAVEXAnimDirection _type, Vector3 _directionNor)
         {
-            WCGAnim animClip = _m_CurModel.GetAnim(BRIDAVEXActorState.MOVE, _type);
+            WCGAnim animClip = _m_CurModel.GetAnim(ESLGActorState.MOVE, _type);
 
             if (this.actorAnim != null && animClip != null)
             {
                 // One key covers MOVE plus this direction, so each direction keeps its own clip.
-                long key = ALCommon.mergeInt((int)BRIDAVEXActorState.MOVE, (int)_type);
+                long key = ALCommon.mergeInt((int)ESLGActorState.MOVE, (int)_type);
 
                 // When not flipped, a 180° turn about y mirrors the sprite.
                 if (_isFlip)

@@ -24,10 +24,10 @@ namespace SLGGame
                 this.actorAnim = MonsterExhibition.GetComponent<WCGSpriteAnim>();
             }
 
-            var animClip = WCGModel.GetAnim(BRIDAVEXActorState.MOVE, BRIDAVEXAnimDirection.DOWN);
+            var animClip = WCGModel.GetAnim(ESLGActorState.MOVE, BRIDAVEXAnimDirection.DOWN);
             if (this.actorAnim != null && animClip != null)
             {
-                var key = ALCommon.mergeInt((int)BRIDAVEXActorState.MOVE, (int)BRIDAVEXAnimDirection.DOWN);
+                var key = ALCommon.mergeInt((int)ESLGActorState.MOVE, (int)BRIDAVEXAnimDirection.DOWN);
                 actorAnim.AddAnimation(key, animClip.frameTime, animClip.spriteList, true);
                 actorAnim.Play(key, null);
             }

@@ -56,7 +56,7 @@ namespace SLGGame
             /// 初始化
             /// </summary>
             /// <param name="_indexInfo"></param>
-            protected internal WCGGModelLoadedObjInfo(WCGModelIndex _indexInfo) : base(_indexInfo) { }
+            protected internal WCGGModelLoadedObjInfo(SLGModelIndex _indexInfo) : base(_indexInfo) { }
             /// <summary>
             /// This type is private and separate from the same-named one in WCGGModelResCore; this
             /// one resolves ids through SLGSOActorUI.

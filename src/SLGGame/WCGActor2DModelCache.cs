@@ -9,10 +9,10 @@ namespace SLGGame
 	/// </summary>
 	public class WCGActor2DModelCache : _AALCacheController<WCGActorModel, WCGActorModel>, SLGResCacheInterface
 	{
-		private WCGModelIndex                       _m_modelIndex;
+		private SLGModelIndex                       _m_modelIndex;
 		private GameObject                          _m_gRootGo;
 
-		public WCGActor2DModelCache(WCGModelIndex _index):base(1, 50)
+		public WCGActor2DModelCache(SLGModelIndex _index):base(1, 50)
 		{
 			_m_modelIndex      = _index;
 			_m_gRootGo         = new GameObject();

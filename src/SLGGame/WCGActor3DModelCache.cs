@@ -1,5 +1,4 @@
 using GarvaFen;
-using SLGBattle.Comp;
 using UnityEngine;
 
 namespace SLGGame
@@ -10,11 +9,11 @@ namespace SLGGame
 	/// </summary>
 	public class WCGActor3DModelCache :_AALCacheController<WCGActorRace, WCGActorRace>,SLGResCacheInterface
 	{
-		private WCGModelIndex _m_modelIndex;
+		private SLGModelIndex _m_modelIndex;
 		
 		private GameObject _m_gRootGo;
 
-		public WCGActor3DModelCache(WCGModelIndex _index) : base(1, 50)
+		public WCGActor3DModelCache(SLGModelIndex _index) : base(1, 50)
 		{
 			_m_modelIndex = _index;
 			_m_gRootGo = new GameObject();

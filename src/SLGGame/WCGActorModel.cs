@@ -95,7 +95,7 @@ namespace SLGGame
         /// </summary>
         public void init()
         {
-            int _animType_count = GarvaFen.ALCommon.getEnumCount(typeof(BRIDAVEXActorState));
+            int _animType_count = GarvaFen.ALCommon.getEnumCount(typeof(ESLGActorState));
             _m_arrAniSpeedArr = new float[_animType_count];
             for (int _c_index = 0; _c_index < _m_arrAniSpeedArr.Length; ++_c_index)
             {
@@ -296,7 +296,7 @@ namespace SLGGame
         /// <param name="_type">动画的类型，例如walk, attack, idle</param>
         /// <param name="_direction">动画的方向。静态动画中将会忽略此参数</param>
         /// <param name="_isLoop">动画是否需要循环。</param>
-        public void initAnim(long _animId, BRIDAVEXActorState _type, BRIDAVEXAnimDirection _direction, bool _isLoop)
+        public void initAnim(long _animId, ESLGActorState _type, BRIDAVEXAnimDirection _direction, bool _isLoop)
         {
             ActorComponent _component = null;
             WCGAnim _anim = null;
@@ -332,7 +332,7 @@ namespace SLGGame
         /// <param name="_type">动画播放的类型.</param>
         /// <param name="_srcDir">四个方向动画的起始方向。</param>
         /// <param name="_tarDir">四个方向动画的结束方向。用于生成过度帧，并不再推荐使用。</param>
-        public void playAnim(long _animId, BRIDAVEXActorState _type, BRIDAVEXAnimDirection _srcDir, BRIDAVEXAnimDirection _tarDir)
+        public void playAnim(long _animId, ESLGActorState _type, BRIDAVEXAnimDirection _srcDir, BRIDAVEXAnimDirection _tarDir)
         {
             ActorComponent _component = null;
             WCGAnimFade _gut_anim = null;
@@ -405,7 +405,7 @@ namespace SLGGame
         /// </summary>
         /// <param name="_animType">需要修改的行动动画指定行动类型</param>
         /// <param name="_speed">播放速度</param>
-        public void changeAnimSpeed(BRIDAVEXActorState _animType, float _speed)
+        public void changeAnimSpeed(ESLGActorState _animType, float _speed)
         {
             // The table is indexed by the state value, so init must have run first and the value
             // must be below the state count. Changes under 0.001 are ignored.

@@ -54,7 +54,7 @@ namespace SLGGame
         /// </summary>
         private class WCGGModelLoadedObjInfo : _ATALLoadedObjInfo<GameObject>
         {
-            protected internal WCGGModelLoadedObjInfo(WCGModelIndex _indexInfo) : base(_indexInfo) { }
+            protected internal WCGGModelLoadedObjInfo(SLGModelIndex _indexInfo) : base(_indexInfo) { }
             protected internal WCGGModelLoadedObjInfo(int _mainId, int _subId) : base(_mainId, _subId) { }
 
             protected override string _getAssetPath(int _mainId, int _subId)

@@ -256,7 +256,7 @@ namespace SLGGame
 		/// <summary>
 		/// 获得ModelRes
 		/// </summary>
-		public GameObject GetModel(WCGModelIndex _modelIndex, bool _log = true)
+		public GameObject GetModel(SLGModelIndex _modelIndex, bool _log = true)
 		{
 			if (null == _modelIndex)
 			{
