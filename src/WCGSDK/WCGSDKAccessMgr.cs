@@ -105,7 +105,7 @@ public class WCGSDKAccessMgr
 
     private void _postLogin(LoginPost _post, _IWCGSDKCallbackDealer _callback)
     {
-        string _udid = _deviceUDID();
+        string _udid = SLGGame.LoginUtils.GetUDID();
 
         JsonData _loginData = new JsonData();
         _loginData["id"] = _udid;
@@ -230,23 +230,5 @@ public class WCGSDKAccessMgr
         _fail["isCancelLogin"] = 0;
         _fail["loginResult"] = _loginResult ?? string.Empty;
         return _fail.ToJson();
-    }
-
-    /// <summary>
-    /// 设备的唯一标识，由SDK的Java部分给出；取不到时为空串
-    /// </summary>
-    private static string _deviceUDID()
-    {
-        try
-        {
-            AndroidJavaObject _activity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
-            AndroidJavaObject _sdk = new AndroidJavaClass("dmslg.mivito.com.sdklib.MainClass").CallStatic<AndroidJavaObject>("GetInstance", "SDKLibCallbacks");
-            return _sdk.Call<string>("GetUDID", _activity);
-        }
-        catch (Exception e)
-        {
-            Debug.LogErrorFormat("SDK获取UDID失败:{0}", e.Message);
-            return string.Empty;
-        }
     }
 }

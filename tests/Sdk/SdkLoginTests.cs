@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using SDKTest;
 using SdkStandIn;
+using SLGGame;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -56,11 +57,17 @@ public class SdkLoginTests : IDisposable
             {
                 new WCGSDKLoginPlatformInfo { loginType = BRIDAVEXAppLoginPlatformType.GUEST, adfrom1 = "guest", loginSignUrl = _type + "701", chechBindSignUrl = _type + "702" },
                 new WCGSDKLoginPlatformInfo { loginType = BRIDAVEXAppLoginPlatformType.GOOGLE, adfrom1 = "google", loginSignUrl = _type + "google", chechBindSignUrl = _type + "702" },
+                new WCGSDKLoginPlatformInfo { loginType = BRIDAVEXAppLoginPlatformType.QQ, adfrom1 = "qq", loginSignUrl = _type + "qq", chechBindSignUrl = _type + "702" },
             },
             new List<WCGSDKPayPlatformInfo>
             {
                 new WCGSDKPayPlatformInfo { payType = BRIDAVEXAppPayPlatformType.GOOGLE, gameOrderIdUrl = _type + "order", gamePayCallBackUrl = _type + "pay" },
             });
+
+        // The game makes the object that receives the device's replies once per run; the engine reset between tests destroys it.
+        SDKUtils.InitAndroidSdklib();
+        if (!SDKLibCallbacks.IsValid())
+            new GameObject(SDKUtils.AndroidSdklibCallbackObjectName).AddComponent<SDKLibCallbacks>();
     }
 
     private SDKLogin_Test _newPanel()
