@@ -32,13 +32,14 @@ public class LoginWindowTests : System.IDisposable
         List<WCGSDKLoginPlatformInfo> _platforms = WCGSingleton<WCGSDKDataMgr>.instance.sdkLoginPlatformList;
         _platforms[0].loginName = "Guest";
         _platforms[1].loginName = "Google";
+        _platforms[2].loginName = "QQ";
 
         WCGPGUIWndSDKLogin.instance.showWnd();
 
         Assert.True(WCGPGUIWndSDKLogin.instance.isShow);
         WCGPGUIMonoSDKLoginGridItem _template = WCGPGUIWndSDKLogin.instance.wnd.loginGrid.itemTemplate;
         List<WCGPGUIMonoSDKLoginGridItem> _items = WindowTestKit.ShownCopies(_template);
-        Assert.Equal(new[] { "Guest", "Google" }, _items.Select(_i => _i.txtName.text));
+        Assert.Equal(new[] { "Guest", "Google", "QQ" }, _items.Select(_i => _i.txtName.text));
 
         WindowTestKit.Press(_items[0].btnLogin);
         WindowTestKit.RunUntil(() => WCGSDKLocalSave.instance.LoginType == BRIDAVEXAppLoginPlatformType.GUEST);
