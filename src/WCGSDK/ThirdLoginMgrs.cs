@@ -10,7 +10,6 @@ using UnityEngine.Networking;
 public abstract class _AWCGSDKThirdLoginMgr<T> : Singleton<T> where T : new()
 {
     _IWCGSDKCallbackDealer mCallback;
-    PHPEnumLoginOperationType OperationType { get; set; }
     string UserId { get; set; }
     string AccessToken { get; set; }
     string mLoginURL;
@@ -22,14 +21,6 @@ public abstract class _AWCGSDKThirdLoginMgr<T> : Singleton<T> where T : new()
     public void Login(_IWCGSDKCallbackDealer _callback)
     {
         mCallback = _callback;
-        OperationType = PHPEnumLoginOperationType.Login;
-        doLogin();
-    }
-
-    public void Bind(_IWCGSDKCallbackDealer _callback)
-    {
-        mCallback = _callback;
-        OperationType = PHPEnumLoginOperationType.bind;
         doLogin();
     }
 
@@ -77,7 +68,7 @@ public abstract class _AWCGSDKThirdLoginMgr<T> : Singleton<T> where T : new()
         string _loginDataEncode = WWW.EscapeURL(_loginData.ToJson());
 
         PHPLoginPostData _post = new PHPLoginPostData();
-        _post.operation = (int)OperationType;
+        _post.operation = (int)PHPEnumLoginOperationType.Login;
         WCGPHPUrlForLoginConfig _config = WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig;
         if (_config != null)
         {
@@ -95,7 +86,6 @@ public abstract class _AWCGSDKThirdLoginMgr<T> : Singleton<T> where T : new()
         _post.ip = LoginUtils.GetIP();
         _post.sdkadfrom = LoginUtils.getSDKAdfrom(platformType);
         _post.email = UserId;
-        _post.guestuid = OperationType == PHPEnumLoginOperationType.bind ? WCGSDKLocalSave.instance.MivitoAccountUid.ToString() : string.Empty;
         string _playerInfoEncode = WWW.EscapeURL(JsonMapper.ToJson(_post));
 
         string _sign = CryptoUtils.getMD5(_loginDataEncode + _playerInfoEncode + KeyUtils.SignKey).ToLower();

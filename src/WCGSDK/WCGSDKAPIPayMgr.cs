@@ -22,14 +22,20 @@ public class WCGSDKAPIPayMgr : IReqGameOrderIdCallback, IReqBuyCallback
         return Singleton<CharacterMgr>.instance.VipLevel;
     }
 
+    /// <summary>
+    /// 宝石（钻石）总数
+    /// </summary>
     public long getGemNum()
     {
-        return 0;
+        return Singleton<CurrencyMgr>.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond);
     }
 
+    /// <summary>
+    /// 银币（金币）总数
+    /// </summary>
     public long getSilverNum()
     {
-        return 0;
+        return Singleton<CurrencyMgr>.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Gold);
     }
 
     public void buy(string _money, string _currency, string _gameProductId, string _gameProductName, string _sdkProductId, string _sdkValue, Action<bool, string> _callback)
