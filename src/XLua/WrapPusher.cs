@@ -6,12 +6,82 @@ namespace XLua
 {
     public partial class ObjectTranslator
     {
+        public void PushAutoApplySchedule(RealStatePtr L, AutoApplySchedule val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXActorChgType(RealStatePtr L, BRIDAVEXActorChgType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXActorDataAnalysisType(RealStatePtr L, BRIDAVEXActorDataAnalysisType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXActorLocation(RealStatePtr L, BRIDAVEXActorLocation val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXAnimDirection(RealStatePtr L, BRIDAVEXAnimDirection val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXAppLoginPlatformType(RealStatePtr L, BRIDAVEXAppLoginPlatformType val)
         {
             PushAny(L, val);
         }
         
         public void PushBRIDAVEXAppPayPlatformType(RealStatePtr L, BRIDAVEXAppPayPlatformType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXBattleClickType(RealStatePtr L, BRIDAVEXBattleClickType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXBattleTagType(RealStatePtr L, BRIDAVEXBattleTagType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXBuffType(RealStatePtr L, BRIDAVEXBuffType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXBuildingType(RealStatePtr L, BRIDAVEXBuildingType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXBulletType(RealStatePtr L, BRIDAVEXBulletType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXChatType(RealStatePtr L, BRIDAVEXChatType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXCurrency(RealStatePtr L, BRIDAVEXCurrency val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXDefenseMaterialType(RealStatePtr L, BRIDAVEXDefenseMaterialType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXDifficulty(RealStatePtr L, BRIDAVEXDifficulty val)
         {
             PushAny(L, val);
         }
@@ -26,7 +96,42 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXEventType(RealStatePtr L, BRIDAVEXEventType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXHandleType(RealStatePtr L, BRIDAVEXHandleType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXHeroState(RealStatePtr L, BRIDAVEXHeroState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXHitMaterialType(RealStatePtr L, BRIDAVEXHitMaterialType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXItemType(RealStatePtr L, BRIDAVEXItemType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXItemUseType(RealStatePtr L, BRIDAVEXItemUseType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXJudgeChar(RealStatePtr L, BRIDAVEXJudgeChar val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXMapRemark(RealStatePtr L, BRIDAVEXMapRemark val)
         {
             PushAny(L, val);
         }
@@ -36,12 +141,157 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXModelType(RealStatePtr L, BRIDAVEXModelType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXOperationBattleTagType(RealStatePtr L, BRIDAVEXOperationBattleTagType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXOperationType(RealStatePtr L, BRIDAVEXOperationType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXPingState(RealStatePtr L, BRIDAVEXPingState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXPopulationStepType(RealStatePtr L, BRIDAVEXPopulationStepType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXRefreshType(RealStatePtr L, BRIDAVEXRefreshType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXResourceDataAnalysisType(RealStatePtr L, BRIDAVEXResourceDataAnalysisType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXResourceTipType(RealStatePtr L, BRIDAVEXResourceTipType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXRewardDropType(RealStatePtr L, BRIDAVEXRewardDropType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXSceneType(RealStatePtr L, BRIDAVEXSceneType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXServerState(RealStatePtr L, BRIDAVEXServerState val)
         {
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXShopType(RealStatePtr L, BRIDAVEXShopType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXSkillTrackingMethod(RealStatePtr L, BRIDAVEXSkillTrackingMethod val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXStorageSizeType(RealStatePtr L, BRIDAVEXStorageSizeType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXTeamBoolType(RealStatePtr L, BRIDAVEXTeamBoolType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXTeamConditionType(RealStatePtr L, BRIDAVEXTeamConditionType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXTeamState(RealStatePtr L, BRIDAVEXTeamState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXTeamSurrenderState(RealStatePtr L, BRIDAVEXTeamSurrenderState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXTeamVariableType(RealStatePtr L, BRIDAVEXTeamVariableType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXTipType(RealStatePtr L, BRIDAVEXTipType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXTutorialEffectDragWndType(RealStatePtr L, BRIDAVEXTutorialEffectDragWndType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXUserState(RealStatePtr L, BRIDAVEXUserState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXVariableCalType(RealStatePtr L, BRIDAVEXVariableCalType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushERefrshStartRefer(RealStatePtr L, ERefrshStartRefer val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushEWCGABActionRes(RealStatePtr L, EWCGABActionRes val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushEWCGABActionType(RealStatePtr L, EWCGABActionType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushEWCGABConditionType(RealStatePtr L, EWCGABConditionType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushEWCGABTriggerType(RealStatePtr L, EWCGABTriggerType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushEWCGABVariableType(RealStatePtr L, EWCGABVariableType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushEWCGAIActionRes(RealStatePtr L, EWCGAIActionRes val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushEWCGGUIDungeonType(RealStatePtr L, EWCGGUIDungeonType val)
         {
             PushAny(L, val);
         }
@@ -216,7 +466,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushMivitoPurchaseEvent(RealStatePtr L, MivitoPurchaseEvent val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushRVOAgentMask(RealStatePtr L, RVO.AgentMask val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSGPoolInflationType(RealStatePtr L, RENNOTIA.PoolInflationType val)
         {
             PushAny(L, val);
         }
@@ -261,6 +521,16 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameActor2DAnimState(RealStatePtr L, SLGGame.Actor2DAnimState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameArmyBuildingState(RealStatePtr L, SLGGame.ArmyBuildingState val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameArtifactViewType(RealStatePtr L, SLGGame.ArtifactViewType val)
         {
             PushAny(L, val);
@@ -291,7 +561,32 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameChatClickType(RealStatePtr L, SLGGame.ChatClickType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameChatType(RealStatePtr L, SLGGame.ChatType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameCityBuildingMapType(RealStatePtr L, SLGGame.CityBuildingMapType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameCityBuildingState(RealStatePtr L, SLGGame.CityBuildingState val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameCityMapUnlockState(RealStatePtr L, SLGGame.CityMapUnlockState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameDLMapPos(RealStatePtr L, SLGGame.DLMapPos val)
         {
             PushAny(L, val);
         }
@@ -501,7 +796,22 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumBuffAdditionType(RealStatePtr L, SLGGame.RefData.EnumBuffAdditionType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumBuffEffectType(RealStatePtr L, SLGGame.RefData.EnumBuffEffectType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumBuffSuperpositionRule(RealStatePtr L, SLGGame.RefData.EnumBuffSuperpositionRule val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumBuffType(RealStatePtr L, SLGGame.RefData.EnumBuffType val)
         {
             PushAny(L, val);
         }
@@ -522,6 +832,11 @@ namespace XLua
         }
         
         public void PushSLGGameRefDataEnumBuildingType(RealStatePtr L, SLGGame.RefData.EnumBuildingType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumBulletType(RealStatePtr L, SLGGame.RefData.EnumBulletType val)
         {
             PushAny(L, val);
         }
@@ -661,7 +976,17 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumParryType(RealStatePtr L, SLGGame.RefData.EnumParryType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumPassiveEffectType(RealStatePtr L, SLGGame.RefData.EnumPassiveEffectType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumPlayerBuffValueType(RealStatePtr L, SLGGame.RefData.EnumPlayerBuffValueType val)
         {
             PushAny(L, val);
         }
@@ -696,6 +1021,16 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameRefDataEnumRangePos(RealStatePtr L, SLGGame.RefData.EnumRangePos val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumRangeType(RealStatePtr L, SLGGame.RefData.EnumRangeType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumRequireType(RealStatePtr L, SLGGame.RefData.EnumRequireType val)
         {
             PushAny(L, val);
@@ -707,6 +1042,11 @@ namespace XLua
         }
         
         public void PushSLGGameRefDataEnumScienceType(RealStatePtr L, SLGGame.RefData.EnumScienceType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameRefDataEnumShieldValueType(RealStatePtr L, SLGGame.RefData.EnumShieldValueType val)
         {
             PushAny(L, val);
         }
@@ -782,6 +1122,36 @@ namespace XLua
         }
         
         public void PushSLGGameRefDataEnumUnlockType(RealStatePtr L, SLGGame.RefData.EnumUnlockType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameReportAttackType(RealStatePtr L, SLGGame.ReportAttackType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameSLGLockFuncType(RealStatePtr L, SLGGame.SLGLockFuncType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameSLGTutorialConditionType(RealStatePtr L, SLGGame.SLGTutorialConditionType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameSLGTutorialEffectType(RealStatePtr L, SLGGame.SLGTutorialEffectType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameSLGTutorialNoticeRectType(RealStatePtr L, SLGGame.SLGTutorialNoticeRectType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameSLGTutorialStepConditionType(RealStatePtr L, SLGGame.SLGTutorialStepConditionType val)
         {
             PushAny(L, val);
         }
@@ -906,6 +1276,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushTutorialMoveMaskElementType(RealStatePtr L, TutorialMoveMaskElementType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushUnityEngineBounds(RealStatePtr L, UnityEngine.Bounds val)
         {
             PushAny(L, val);
@@ -946,27 +1321,37 @@ namespace XLua
             PushAny(L, val);
         }
         
-        public void PushXLuaGenFlag(RealStatePtr L, GenFlag val)
+        public void PushValkyrieVPaintVPaintActionType(RealStatePtr L, Valkyrie.VPaint.VPaintActionType val)
         {
             PushAny(L, val);
         }
         
-        public void PushXLuaHotfixFlag(RealStatePtr L, HotfixFlag val)
+        public void PushValkyrieVPaintVPaintBlendMode(RealStatePtr L, Valkyrie.VPaint.VPaintBlendMode val)
         {
             PushAny(L, val);
         }
         
-        public void PushXLuaLuaGCOptions(RealStatePtr L, LuaGCOptions val)
+        public void PushXLuaGenFlag(RealStatePtr L, XLua.GenFlag val)
         {
             PushAny(L, val);
         }
         
-        public void PushXLuaLuaTypes(RealStatePtr L, LuaTypes val)
+        public void PushXLuaHotfixFlag(RealStatePtr L, XLua.HotfixFlag val)
         {
             PushAny(L, val);
         }
         
-        public void PushXLuaOptimizeFlag(RealStatePtr L, OptimizeFlag val)
+        public void PushXLuaLuaGCOptions(RealStatePtr L, XLua.LuaGCOptions val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushXLuaLuaTypes(RealStatePtr L, XLua.LuaTypes val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushXLuaOptimizeFlag(RealStatePtr L, XLua.OptimizeFlag val)
         {
             PushAny(L, val);
         }

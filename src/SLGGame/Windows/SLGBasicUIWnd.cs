@@ -92,6 +92,14 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 界面资源默认由游戏资源模块加载(LuaBasicWnd等未另行指定的界面)
+        /// </summary>
+        protected override ALResourceCore _resourceCore
+        {
+            get { return SLGGameResModule.instance; }
+        }
+
+        /// <summary>
         /// 返回：关闭本界面
         /// </summary>
         protected void OnReturn()
