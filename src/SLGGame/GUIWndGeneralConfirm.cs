@@ -16,6 +16,7 @@ namespace SLGGame {
 		private string rightTip;
 		private string curLeftTip;
 		private string curRightTip;
+		private string curTitle;
 		private bool needClose;
 
 		public GUIWndGeneralConfirm() : base(EALUIWndLayer.NOTICE) {
@@ -45,7 +46,7 @@ namespace SLGGame {
 		}
 
 		protected override void _onShowWnd() {
-			ALUGUICommon.setLabelTxt(wnd.txtTitle, title);
+			ALUGUICommon.setLabelTxt(wnd.txtTitle, curTitle ?? title);
 			ALUGUICommon.setLabelTxt(wnd.txtContent, content);
 			ALUGUICommon.setLabelTxt(wnd.txtConfirm, curRightTip);
 			ALUGUICommon.setLabelTxt(wnd.txtCancel, curLeftTip);
@@ -133,6 +134,7 @@ namespace SLGGame {
             leftCallback = _callbackLeft;
             rightCallback = _callbackRight;
             needClose = _needClose;
+			curTitle = _title;
 			content = _content;
 			if (_left == null) {
 				curLeftTip = SLGLanguageSqlite.instance.getLanguage("$Cancel");
