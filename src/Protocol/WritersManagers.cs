@@ -56,4 +56,53 @@ namespace SLGGame
             return _t_mes;
         }
     }
+
+    public static partial class Writer_008_Team
+    {
+        public static global::GC2GS.p008_TeamOp.GC2GS_008_003_TeamIntoBattle make_008_003_TeamIntoBattle(int _teamId, int _slot, int _heroId)
+        {
+            global::GC2GS.p008_TeamOp.GC2GS_008_003_TeamIntoBattle _t_mes = new global::GC2GS.p008_TeamOp.GC2GS_008_003_TeamIntoBattle();
+            _t_mes.setTeamId(_teamId);
+            _t_mes.setSlot(_slot);
+            _t_mes.setHeroId(_heroId);
+            return _t_mes;
+        }
+        public static global::GC2GS.p008_TeamOp.GC2GS_008_004_TeamOutBattle make_008_004_TeamOutBattle(int _teamId, int _slot)
+        {
+            global::GC2GS.p008_TeamOp.GC2GS_008_004_TeamOutBattle _t_mes = new global::GC2GS.p008_TeamOp.GC2GS_008_004_TeamOutBattle();
+            _t_mes.setTeamId(_teamId);
+            _t_mes.setSlot(_slot);
+            return _t_mes;
+        }
+        public static global::GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange make_008_007_TeamExchange(int _fromTeamId, int _slot, int _toTeamId)
+        {
+            global::GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange _t_mes = new global::GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange();
+            _t_mes.setFromTeamId(_fromTeamId);
+            _t_mes.setSlot(_slot);
+            _t_mes.setToTeamId(_toTeamId);
+            return _t_mes;
+        }
+        public static global::GC2GS.p008_TeamOp.GC2GS_008_008_TeamAutoAllocation make_008_008_TeamAutoAllocation(int _teamId, bool _isFill)
+        {
+            global::GC2GS.p008_TeamOp.GC2GS_008_008_TeamAutoAllocation _t_mes = new global::GC2GS.p008_TeamOp.GC2GS_008_008_TeamAutoAllocation();
+            _t_mes.setTeamId(_teamId);
+            _t_mes.setIsFill(_isFill);
+            return _t_mes;
+        }
+        public static global::GC2GS.p008_TeamOp.GC2GS_008_013_TeamProperty make_008_013_TeamProperty(int _teamId)
+        {
+            global::GC2GS.p008_TeamOp.GC2GS_008_013_TeamProperty _t_mes = new global::GC2GS.p008_TeamOp.GC2GS_008_013_TeamProperty();
+            _t_mes.setTeamId(_teamId);
+            return _t_mes;
+        }
+    }
+
+    public static partial class Writer_005_WorldMap
+    {
+        public static global::GC2GS.p005_WorldCityOp.GC2GS_005_038_GetMarchedFutureList make_005_038_GetMarchedFutureList()
+        {
+            global::GC2GS.p005_WorldCityOp.GC2GS_005_038_GetMarchedFutureList _t_mes = new global::GC2GS.p005_WorldCityOp.GC2GS_005_038_GetMarchedFutureList();
+            return _t_mes;
+        }
+    }
 }

@@ -2095,4 +2095,53 @@ namespace GC2GS
         public void setState(int _value) { _m_state = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); _buf.field(ref _m_state); }
     }
+
+    public class GC2GS_TeamHeroInfo : _AALProtocolStructure
+    {
+        private int _m_heroId;
+        public int getHeroId() { return _m_heroId; }
+        public void setHeroId(int _value) { _m_heroId = _value; }
+        private int _m_armyType;
+        public int getArmyType() { return _m_armyType; }
+        public void setArmyType(int _value) { _m_armyType = _value; }
+        private int _m_armyQuanity;
+        public int getArmyQuanity() { return _m_armyQuanity; }
+        public void setArmyQuanity(int _value) { _m_armyQuanity = _value; }
+        private int _m_soldierStrengthenLv;
+        public int getSoldierStrengthenLv() { return _m_soldierStrengthenLv; }
+        public void setSoldierStrengthenLv(int _value) { _m_soldierStrengthenLv = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_heroId); _buf.field(ref _m_armyType); _buf.field(ref _m_armyQuanity); _buf.field(ref _m_soldierStrengthenLv); }
+    }
+
+    public class GC2GS_BattleTeamInfo : _AALProtocolStructure
+    {
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        private long _m_fightingPower;
+        public long getFightingPower() { return _m_fightingPower; }
+        public void setFightingPower(long _value) { _m_fightingPower = _value; }
+        private List<global::GC2GS.GC2GS_TeamHeroInfo> _m_heroes = new List<global::GC2GS.GC2GS_TeamHeroInfo>();
+        public List<global::GC2GS.GC2GS_TeamHeroInfo> getHeroes() { return _m_heroes; }
+        public void setHeroes(List<global::GC2GS.GC2GS_TeamHeroInfo> _value) { _m_heroes = _value; }
+        private int _m_ordnanceId;
+        public int getOrdnanceId() { return _m_ordnanceId; }
+        public void setOrdnanceId(int _value) { _m_ordnanceId = _value; }
+        private int _m_marchingStatus;
+        public int getMarchingStatus() { return _m_marchingStatus; }
+        public void setMarchingStatus(int _value) { _m_marchingStatus = _value; }
+        private List<int> _m_halos = new List<int>();
+        public List<int> getHalos() { return _m_halos; }
+        public void setHalos(List<int> _value) { _m_halos = _value; }
+        private int _m_warSkill1;
+        public int getWarSkill1() { return _m_warSkill1; }
+        public void setWarSkill1(int _value) { _m_warSkill1 = _value; }
+        private int _m_warSkill2;
+        public int getWarSkill2() { return _m_warSkill2; }
+        public void setWarSkill2(int _value) { _m_warSkill2 = _value; }
+        private bool _m_isAutoBattleArmy;
+        public bool getIsAutoBattleArmy() { return _m_isAutoBattleArmy; }
+        public void setIsAutoBattleArmy(bool _value) { _m_isAutoBattleArmy = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_index); _buf.field(ref _m_fightingPower); _buf.field(ref _m_heroes); _buf.field(ref _m_ordnanceId); _buf.field(ref _m_marchingStatus); _buf.field(ref _m_halos); _buf.field(ref _m_warSkill1); _buf.field(ref _m_warSkill2); _buf.field(ref _m_isAutoBattleArmy); }
+    }
 }

@@ -424,4 +424,13 @@ namespace GC2GS.p005_WorldCityOp
         public void setTimeSecs(int _value) { _m_timeSecs = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_opGuildFlag); _buf.field(ref _m_cityId); _buf.field(ref _m_opGuildCode); _buf.field(ref _m_opType); _buf.field(ref _m_cityLevel); _buf.field(ref _m_opInfo); _buf.field(ref _m_timeSecs); }
     }
+
+    public class GC2GS_005_038_GetMarchedFutureListRes : _AALProtocolStructure
+    {
+        public GC2GS_005_038_GetMarchedFutureListRes() : base(5, 38) { }
+        private List<global::GC2GS.GC2GS_MyWorldMarchInfo> _m_marchList = new List<global::GC2GS.GC2GS_MyWorldMarchInfo>();
+        public List<global::GC2GS.GC2GS_MyWorldMarchInfo> getMarchList() { return _m_marchList; }
+        public void setMarchList(List<global::GC2GS.GC2GS_MyWorldMarchInfo> _value) { _m_marchList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_marchList); }
+    }
 }

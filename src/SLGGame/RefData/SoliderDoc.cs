@@ -25,6 +25,10 @@ namespace SLGGame.RefData
     public int PhyDefStar { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int ProductPram { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
+    public int RequireId { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+
+    public int Weight { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+
     public static Offset<SoliderDoc> CreateSoliderDoc(FlatBufferBuilder builder,
         int id = 0,
         int atkStar = 0,
@@ -35,8 +39,12 @@ namespace SLGGame.RefData
         int levelScienceId = 0,
         int magDefStar = 0,
         int phyDefStar = 0,
-        int productPram = 0) {
-      builder.StartTable(10);
+        int productPram = 0,
+        int requireId = 0,
+        int weight = 0) {
+      builder.StartTable(12);
+      SoliderDoc.AddWeight(builder, weight);
+      SoliderDoc.AddRequireId(builder, requireId);
       SoliderDoc.AddProductPram(builder, productPram);
       SoliderDoc.AddPhyDefStar(builder, phyDefStar);
       SoliderDoc.AddMagDefStar(builder, magDefStar);
@@ -50,7 +58,7 @@ namespace SLGGame.RefData
       return SoliderDoc.EndSoliderDoc(builder);
     }
 
-    public static void StartSoliderDoc(FlatBufferBuilder builder) { builder.StartTable(10); }
+    public static void StartSoliderDoc(FlatBufferBuilder builder) { builder.StartTable(12); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddAtkStar(FlatBufferBuilder builder, int atkStar) { builder.AddInt(1, atkStar, 0); }
     public static void AddBarracksType(FlatBufferBuilder builder, EnumBarracksType barracksType) { builder.AddSbyte(2, (sbyte)barracksType, 0); }
@@ -63,6 +71,8 @@ namespace SLGGame.RefData
     public static void AddMagDefStar(FlatBufferBuilder builder, int magDefStar) { builder.AddInt(7, magDefStar, 0); }
     public static void AddPhyDefStar(FlatBufferBuilder builder, int phyDefStar) { builder.AddInt(8, phyDefStar, 0); }
     public static void AddProductPram(FlatBufferBuilder builder, int productPram) { builder.AddInt(9, productPram, 0); }
+    public static void AddRequireId(FlatBufferBuilder builder, int requireId) { builder.AddInt(10, requireId, 0); }
+    public static void AddWeight(FlatBufferBuilder builder, int weight) { builder.AddInt(11, weight, 0); }
     public static Offset<SoliderDoc> EndSoliderDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<SoliderDoc>(o);
