@@ -1115,7 +1115,16 @@ namespace GC2GS
         private int _m_marchType;
         public int getMarchType() { return _m_marchType; }
         public void setMarchType(int _value) { _m_marchType = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_targetX); _buf.field(ref _m_targetY); _buf.field(ref _m_stageType); _buf.field(ref _m_cityX); _buf.field(ref _m_cityY); _buf.field(ref _m_stageStartX); _buf.field(ref _m_stageStartY); _buf.field(ref _m_stageStartTm); _buf.field(ref _m_stageSpeed); _buf.field(ref _m_uid); _buf.field(ref _m_teamId); _buf.field(ref _m_targetTypeId); _buf.field(ref _m_targetId); _buf.field(ref _m_extraData); _buf.field(ref _m_extraData2); _buf.field(ref _m_guildCode); _buf.field(ref _m_name); _buf.field(ref _m_marchType); }
+        private int _m_acceleCount;
+        public int getAcceleCount() { return _m_acceleCount; }
+        public void setAcceleCount(int _value) { _m_acceleCount = _value; }
+        private int _m_fightResult;
+        public int getFightResult() { return _m_fightResult; }
+        public void setFightResult(int _value) { _m_fightResult = _value; }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_targetX); _buf.field(ref _m_targetY); _buf.field(ref _m_stageType); _buf.field(ref _m_cityX); _buf.field(ref _m_cityY); _buf.field(ref _m_stageStartX); _buf.field(ref _m_stageStartY); _buf.field(ref _m_stageStartTm); _buf.field(ref _m_stageSpeed); _buf.field(ref _m_uid); _buf.field(ref _m_teamId); _buf.field(ref _m_targetTypeId); _buf.field(ref _m_targetId); _buf.field(ref _m_extraData); _buf.field(ref _m_extraData2); _buf.field(ref _m_guildCode); _buf.field(ref _m_name); _buf.field(ref _m_marchType); _buf.field(ref _m_acceleCount); _buf.field(ref _m_fightResult); _buf.field(ref _m_guildId); }
     }
 
     public class GC2GS_NpcRankInfo : _AALProtocolStructure
