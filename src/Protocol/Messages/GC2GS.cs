@@ -1115,7 +1115,16 @@ namespace GC2GS
         private int _m_marchType;
         public int getMarchType() { return _m_marchType; }
         public void setMarchType(int _value) { _m_marchType = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_targetX); _buf.field(ref _m_targetY); _buf.field(ref _m_stageType); _buf.field(ref _m_cityX); _buf.field(ref _m_cityY); _buf.field(ref _m_stageStartX); _buf.field(ref _m_stageStartY); _buf.field(ref _m_stageStartTm); _buf.field(ref _m_stageSpeed); _buf.field(ref _m_uid); _buf.field(ref _m_teamId); _buf.field(ref _m_targetTypeId); _buf.field(ref _m_targetId); _buf.field(ref _m_extraData); _buf.field(ref _m_extraData2); _buf.field(ref _m_guildCode); _buf.field(ref _m_name); _buf.field(ref _m_marchType); }
+        private int _m_acceleCount;
+        public int getAcceleCount() { return _m_acceleCount; }
+        public void setAcceleCount(int _value) { _m_acceleCount = _value; }
+        private int _m_fightResult;
+        public int getFightResult() { return _m_fightResult; }
+        public void setFightResult(int _value) { _m_fightResult = _value; }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_targetX); _buf.field(ref _m_targetY); _buf.field(ref _m_stageType); _buf.field(ref _m_cityX); _buf.field(ref _m_cityY); _buf.field(ref _m_stageStartX); _buf.field(ref _m_stageStartY); _buf.field(ref _m_stageStartTm); _buf.field(ref _m_stageSpeed); _buf.field(ref _m_uid); _buf.field(ref _m_teamId); _buf.field(ref _m_targetTypeId); _buf.field(ref _m_targetId); _buf.field(ref _m_extraData); _buf.field(ref _m_extraData2); _buf.field(ref _m_guildCode); _buf.field(ref _m_name); _buf.field(ref _m_marchType); _buf.field(ref _m_acceleCount); _buf.field(ref _m_fightResult); _buf.field(ref _m_guildId); }
     }
 
     public class GC2GS_NpcRankInfo : _AALProtocolStructure
@@ -2094,5 +2103,54 @@ namespace GC2GS
         public int getState() { return _m_state; }
         public void setState(int _value) { _m_state = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); _buf.field(ref _m_state); }
+    }
+
+    public class GC2GS_TeamHeroInfo : _AALProtocolStructure
+    {
+        private int _m_heroId;
+        public int getHeroId() { return _m_heroId; }
+        public void setHeroId(int _value) { _m_heroId = _value; }
+        private int _m_armyType;
+        public int getArmyType() { return _m_armyType; }
+        public void setArmyType(int _value) { _m_armyType = _value; }
+        private int _m_armyQuanity;
+        public int getArmyQuanity() { return _m_armyQuanity; }
+        public void setArmyQuanity(int _value) { _m_armyQuanity = _value; }
+        private int _m_soldierStrengthenLv;
+        public int getSoldierStrengthenLv() { return _m_soldierStrengthenLv; }
+        public void setSoldierStrengthenLv(int _value) { _m_soldierStrengthenLv = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_heroId); _buf.field(ref _m_armyType); _buf.field(ref _m_armyQuanity); _buf.field(ref _m_soldierStrengthenLv); }
+    }
+
+    public class GC2GS_BattleTeamInfo : _AALProtocolStructure
+    {
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        private long _m_fightingPower;
+        public long getFightingPower() { return _m_fightingPower; }
+        public void setFightingPower(long _value) { _m_fightingPower = _value; }
+        private List<global::GC2GS.GC2GS_TeamHeroInfo> _m_heroes = new List<global::GC2GS.GC2GS_TeamHeroInfo>();
+        public List<global::GC2GS.GC2GS_TeamHeroInfo> getHeroes() { return _m_heroes; }
+        public void setHeroes(List<global::GC2GS.GC2GS_TeamHeroInfo> _value) { _m_heroes = _value; }
+        private int _m_ordnanceId;
+        public int getOrdnanceId() { return _m_ordnanceId; }
+        public void setOrdnanceId(int _value) { _m_ordnanceId = _value; }
+        private int _m_marchingStatus;
+        public int getMarchingStatus() { return _m_marchingStatus; }
+        public void setMarchingStatus(int _value) { _m_marchingStatus = _value; }
+        private List<int> _m_halos = new List<int>();
+        public List<int> getHalos() { return _m_halos; }
+        public void setHalos(List<int> _value) { _m_halos = _value; }
+        private int _m_warSkill1;
+        public int getWarSkill1() { return _m_warSkill1; }
+        public void setWarSkill1(int _value) { _m_warSkill1 = _value; }
+        private int _m_warSkill2;
+        public int getWarSkill2() { return _m_warSkill2; }
+        public void setWarSkill2(int _value) { _m_warSkill2 = _value; }
+        private bool _m_isAutoBattleArmy;
+        public bool getIsAutoBattleArmy() { return _m_isAutoBattleArmy; }
+        public void setIsAutoBattleArmy(bool _value) { _m_isAutoBattleArmy = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_index); _buf.field(ref _m_fightingPower); _buf.field(ref _m_heroes); _buf.field(ref _m_ordnanceId); _buf.field(ref _m_marchingStatus); _buf.field(ref _m_halos); _buf.field(ref _m_warSkill1); _buf.field(ref _m_warSkill2); _buf.field(ref _m_isAutoBattleArmy); }
     }
 }
