@@ -36,7 +36,7 @@ namespace GameServerStandIn
         public string reloginKey;
     }
 
-    public class Guild
+    public partial class Guild
     {
         public long id;
         public string name;
@@ -250,6 +250,7 @@ namespace GameServerStandIn
                 _r.setEnergy(_a.energy);
                 s.sendMes(_r);
                 _sendCity(s);
+                _sendGuild(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -311,6 +312,7 @@ namespace GameServerStandIn
                 s.sendMes(_r);
             });
             registerManagers();
+            registerGuilds();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)

@@ -36,19 +36,49 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_001_GuildCreate : _AALProtocolStructure
     {
         public GC2GS_010_001_GuildCreate() : base(10, 1) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private string _m_name;
+        public string getName() { return _m_name; }
+        public void setName(string _value) { _m_name = _value; }
+        private string _m_code;
+        public string getCode() { return _m_code; }
+        public void setCode(string _value) { _m_code = _value; }
+        private string _m_flagInfo;
+        public string getFlagInfo() { return _m_flagInfo; }
+        public void setFlagInfo(string _value) { _m_flagInfo = _value; }
+        private string _m_lang;
+        public string getLang() { return _m_lang; }
+        public void setLang(string _value) { _m_lang = _value; }
+        private string _m_annouce;
+        public string getAnnouce() { return _m_annouce; }
+        public void setAnnouce(string _value) { _m_annouce = _value; }
+        private int _m_applyMode;
+        public int getApplyMode() { return _m_applyMode; }
+        public void setApplyMode(int _value) { _m_applyMode = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_name); _buf.field(ref _m_code); _buf.field(ref _m_flagInfo); _buf.field(ref _m_lang); _buf.field(ref _m_annouce); _buf.field(ref _m_applyMode); }
     }
 
     public class GC2GS_010_002_GuildList : _AALProtocolStructure
     {
         public GC2GS_010_002_GuildList() : base(10, 2) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        private string _m_name;
+        public string getName() { return _m_name; }
+        public void setName(string _value) { _m_name = _value; }
+        private string _m_lang;
+        public string getLang() { return _m_lang; }
+        public void setLang(string _value) { _m_lang = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_index); _buf.field(ref _m_name); _buf.field(ref _m_lang); }
     }
 
     public class GC2GS_010_003_GuildMemberApply : _AALProtocolStructure
     {
         public GC2GS_010_003_GuildMemberApply() : base(10, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); }
     }
 
     public class GC2GS_010_004_GuildMemberApplyList : _AALProtocolStructure
@@ -60,7 +90,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_005_GuildMemberCancelApply : _AALProtocolStructure
     {
         public GC2GS_010_005_GuildMemberCancelApply() : base(10, 5) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); }
     }
 
     public class GC2GS_010_006_GuildMemberInviteList : _AALProtocolStructure
@@ -72,19 +105,28 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_007_GuildMemberRefuseInvite : _AALProtocolStructure
     {
         public GC2GS_010_007_GuildMemberRefuseInvite() : base(10, 7) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); }
     }
 
     public class GC2GS_010_008_GuildMemberJoin : _AALProtocolStructure
     {
         public GC2GS_010_008_GuildMemberJoin() : base(10, 8) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); }
     }
 
     public class GC2GS_010_009_GuildPresidentInvite : _AALProtocolStructure
     {
         public GC2GS_010_009_GuildPresidentInvite() : base(10, 9) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); }
     }
 
     public class GC2GS_010_010_GuildMemberInfoList : _AALProtocolStructure
@@ -129,13 +171,22 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private global::GC2GS.GC2GS_GuildInternalInfo _m_guildInfo;
+        public global::GC2GS.GC2GS_GuildInternalInfo getGuildInfo() { return _m_guildInfo; }
+        public void setGuildInfo(global::GC2GS.GC2GS_GuildInternalInfo _value) { _m_guildInfo = _value; }
+        private List<global::GC2GS.GC2GS_GuildMemberInfo> _m_memberList = new List<global::GC2GS.GC2GS_GuildMemberInfo>();
+        public List<global::GC2GS.GC2GS_GuildMemberInfo> getMemberList() { return _m_memberList; }
+        public void setMemberList(List<global::GC2GS.GC2GS_GuildMemberInfo> _value) { _m_memberList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_guildInfo); _buf.field(ref _m_memberList); }
     }
 
     public class GC2GS_010_016_GuildApplyModeUpdate : _AALProtocolStructure
     {
         public GC2GS_010_016_GuildApplyModeUpdate() : base(10, 16) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_applyMode;
+        public int getApplyMode() { return _m_applyMode; }
+        public void setApplyMode(int _value) { _m_applyMode = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_applyMode); }
     }
 
     public class GC2GS_010_016_GuildApplyModeUpdateRes : _AALProtocolStructure
@@ -144,7 +195,10 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private int _m_applyMode;
+        public int getApplyMode() { return _m_applyMode; }
+        public void setApplyMode(int _value) { _m_applyMode = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_applyMode); }
     }
 
     public class GC2GS_010_017_GuildNameUpdate : _AALProtocolStructure
@@ -171,7 +225,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_018_GuildCodeUpdate : _AALProtocolStructure
     {
         public GC2GS_010_018_GuildCodeUpdate() : base(10, 18) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private string _m_code;
+        public string getCode() { return _m_code; }
+        public void setCode(string _value) { _m_code = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_code); }
     }
 
     public class GC2GS_010_018_GuildCodeUpdateRes : _AALProtocolStructure
@@ -180,13 +237,19 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private string _m_code;
+        public string getCode() { return _m_code; }
+        public void setCode(string _value) { _m_code = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_code); }
     }
 
     public class GC2GS_010_019_GuildFlagInfoUpdate : _AALProtocolStructure
     {
         public GC2GS_010_019_GuildFlagInfoUpdate() : base(10, 19) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private string _m_flagInfo;
+        public string getFlagInfo() { return _m_flagInfo; }
+        public void setFlagInfo(string _value) { _m_flagInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_flagInfo); }
     }
 
     public class GC2GS_010_019_GuildFlagInfoUpdateRes : _AALProtocolStructure
@@ -195,13 +258,19 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private string _m_flagInfo;
+        public string getFlagInfo() { return _m_flagInfo; }
+        public void setFlagInfo(string _value) { _m_flagInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_flagInfo); }
     }
 
     public class GC2GS_010_020_GuildExternalAnnouceUpdate : _AALProtocolStructure
     {
         public GC2GS_010_020_GuildExternalAnnouceUpdate() : base(10, 20) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private string _m_annouce;
+        public string getAnnouce() { return _m_annouce; }
+        public void setAnnouce(string _value) { _m_annouce = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_annouce); }
     }
 
     public class GC2GS_010_020_GuildExternalAnnouceUpdateRes : _AALProtocolStructure
@@ -210,13 +279,19 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private string _m_annouce;
+        public string getAnnouce() { return _m_annouce; }
+        public void setAnnouce(string _value) { _m_annouce = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_annouce); }
     }
 
     public class GC2GS_010_021_GuildInternalAnnouceUpdate : _AALProtocolStructure
     {
         public GC2GS_010_021_GuildInternalAnnouceUpdate() : base(10, 21) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private string _m_annouce;
+        public string getAnnouce() { return _m_annouce; }
+        public void setAnnouce(string _value) { _m_annouce = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_annouce); }
     }
 
     public class GC2GS_010_021_GuildInternalAnnouceUpdateRes : _AALProtocolStructure
@@ -225,13 +300,22 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private string _m_annouce;
+        public string getAnnouce() { return _m_annouce; }
+        public void setAnnouce(string _value) { _m_annouce = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_annouce); }
     }
 
     public class GC2GS_010_022_GuildMemberInfoUpdate : _AALProtocolStructure
     {
         public GC2GS_010_022_GuildMemberInfoUpdate() : base(10, 22) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        private int _m_guildJob;
+        public int getGuildJob() { return _m_guildJob; }
+        public void setGuildJob(int _value) { _m_guildJob = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); _buf.field(ref _m_guildJob); }
     }
 
     public class GC2GS_010_022_GuildMemberInfoUpdateRes : _AALProtocolStructure
@@ -240,31 +324,49 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private global::GC2GS.GC2GS_GuildMemberInfo _m_member;
+        public global::GC2GS.GC2GS_GuildMemberInfo getMember() { return _m_member; }
+        public void setMember(global::GC2GS.GC2GS_GuildMemberInfo _value) { _m_member = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_member); }
     }
 
     public class GC2GS_010_023_GuildLevelUpdateRes : _AALProtocolStructure
     {
         public GC2GS_010_023_GuildLevelUpdateRes() : base(10, 23) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_guildLevel;
+        public int getGuildLevel() { return _m_guildLevel; }
+        public void setGuildLevel(int _value) { _m_guildLevel = _value; }
+        private int _m_guildExperience;
+        public int getGuildExperience() { return _m_guildExperience; }
+        public void setGuildExperience(int _value) { _m_guildExperience = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildLevel); _buf.field(ref _m_guildExperience); }
     }
 
     public class GC2GS_010_024_GuildMemberInviteAddRes : _AALProtocolStructure
     {
         public GC2GS_010_024_GuildMemberInviteAddRes() : base(10, 24) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_GuildInvite _m_invite;
+        public global::GC2GS.GC2GS_GuildInvite getInvite() { return _m_invite; }
+        public void setInvite(global::GC2GS.GC2GS_GuildInvite _value) { _m_invite = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_invite); }
     }
 
     public class GC2GS_010_025_GuildMemberAddRes : _AALProtocolStructure
     {
         public GC2GS_010_025_GuildMemberAddRes() : base(10, 25) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_GuildMemberInfo _m_member;
+        public global::GC2GS.GC2GS_GuildMemberInfo getMember() { return _m_member; }
+        public void setMember(global::GC2GS.GC2GS_GuildMemberInfo _value) { _m_member = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_member); }
     }
 
     public class GC2GS_010_026_GuildLangUpdate : _AALProtocolStructure
     {
         public GC2GS_010_026_GuildLangUpdate() : base(10, 26) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private string _m_lang;
+        public string getLang() { return _m_lang; }
+        public void setLang(string _value) { _m_lang = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_lang); }
     }
 
     public class GC2GS_010_026_GuildLangUpdateRes : _AALProtocolStructure
@@ -273,19 +375,28 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private string _m_lang;
+        public string getLang() { return _m_lang; }
+        public void setLang(string _value) { _m_lang = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_lang); }
     }
 
     public class GC2GS_010_028_GuildPresidentApplyAddRes : _AALProtocolStructure
     {
         public GC2GS_010_028_GuildPresidentApplyAddRes() : base(10, 28) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_MemberBasicInfo _m_member;
+        public global::GC2GS.GC2GS_MemberBasicInfo getMember() { return _m_member; }
+        public void setMember(global::GC2GS.GC2GS_MemberBasicInfo _value) { _m_member = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_member); }
     }
 
     public class GC2GS_010_029_GuildPresidentApplyDelRes : _AALProtocolStructure
     {
         public GC2GS_010_029_GuildPresidentApplyDelRes() : base(10, 29) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); }
     }
 
     public class GC2GS_010_030_GuildPresidentOneKeyAgree : _AALProtocolStructure
@@ -321,7 +432,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_032_GuildPresidentKick : _AALProtocolStructure
     {
         public GC2GS_010_032_GuildPresidentKick() : base(10, 32) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); }
     }
 
     public class GC2GS_010_032_GuildPresidentKickRes : _AALProtocolStructure
@@ -330,7 +444,10 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_uid); }
     }
 
     public class GC2GS_010_033_GuildHelpList : _AALProtocolStructure
@@ -342,13 +459,25 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_033_GuildHelpListRes : _AALProtocolStructure
     {
         public GC2GS_010_033_GuildHelpListRes() : base(10, 33) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_helpTimes;
+        public int getHelpTimes() { return _m_helpTimes; }
+        public void setHelpTimes(int _value) { _m_helpTimes = _value; }
+        private List<global::GC2GS.GC2GS_GuildHelp> _m_myHelps = new List<global::GC2GS.GC2GS_GuildHelp>();
+        public List<global::GC2GS.GC2GS_GuildHelp> getMyHelps() { return _m_myHelps; }
+        public void setMyHelps(List<global::GC2GS.GC2GS_GuildHelp> _value) { _m_myHelps = _value; }
+        private List<global::GC2GS.GC2GS_GuildHelp> _m_otherHelps = new List<global::GC2GS.GC2GS_GuildHelp>();
+        public List<global::GC2GS.GC2GS_GuildHelp> getOtherHelps() { return _m_otherHelps; }
+        public void setOtherHelps(List<global::GC2GS.GC2GS_GuildHelp> _value) { _m_otherHelps = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_helpTimes); _buf.field(ref _m_myHelps); _buf.field(ref _m_otherHelps); }
     }
 
     public class GC2GS_010_034_GuildHelpOther : _AALProtocolStructure
     {
         public GC2GS_010_034_GuildHelpOther() : base(10, 34) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_sid;
+        public long getSid() { return _m_sid; }
+        public void setSid(long _value) { _m_sid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_sid); }
     }
 
     public class GC2GS_010_034_GuildHelpOtherRes : _AALProtocolStructure
@@ -357,7 +486,13 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private long _m_sid;
+        public long getSid() { return _m_sid; }
+        public void setSid(long _value) { _m_sid = _value; }
+        private int _m_helpTimes;
+        public int getHelpTimes() { return _m_helpTimes; }
+        public void setHelpTimes(int _value) { _m_helpTimes = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_sid); _buf.field(ref _m_helpTimes); }
     }
 
     public class GC2GS_010_035_GuildOneKeyHelp : _AALProtocolStructure
@@ -372,25 +507,46 @@ namespace GC2GS.p010_GuildOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private int _m_helpTimes;
+        public int getHelpTimes() { return _m_helpTimes; }
+        public void setHelpTimes(int _value) { _m_helpTimes = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_helpTimes); }
     }
 
     public class GC2GS_010_036_GuildHelpUpdateRes : _AALProtocolStructure
     {
         public GC2GS_010_036_GuildHelpUpdateRes() : base(10, 36) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_GuildHelp _m_help;
+        public global::GC2GS.GC2GS_GuildHelp getHelp() { return _m_help; }
+        public void setHelp(global::GC2GS.GC2GS_GuildHelp _value) { _m_help = _value; }
+        private bool _m_isMine;
+        public bool getIsMine() { return _m_isMine; }
+        public void setIsMine(bool _value) { _m_isMine = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_help); _buf.field(ref _m_isMine); }
     }
 
     public class GC2GS_010_037_GuildHelpDelRes : _AALProtocolStructure
     {
         public GC2GS_010_037_GuildHelpDelRes() : base(10, 37) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_sid;
+        public long getSid() { return _m_sid; }
+        public void setSid(long _value) { _m_sid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_sid); }
     }
 
     public class GC2GS_010_038_GuildRequestHelp : _AALProtocolStructure
     {
         public GC2GS_010_038_GuildRequestHelp() : base(10, 38) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_id;
+        public long getId() { return _m_id; }
+        public void setId(long _value) { _m_id = _value; }
+        private int _m_type;
+        public int getType() { return _m_type; }
+        public void setType(int _value) { _m_type = _value; }
+        private int _m_refId;
+        public int getRefId() { return _m_refId; }
+        public void setRefId(int _value) { _m_refId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); _buf.field(ref _m_type); _buf.field(ref _m_refId); }
     }
 
     public class GC2GS_010_038_GuildRequestHelpRes : _AALProtocolStructure
@@ -405,13 +561,19 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_039_GuildMemberApplyRefusedRes : _AALProtocolStructure
     {
         public GC2GS_010_039_GuildMemberApplyRefusedRes() : base(10, 39) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); }
     }
 
     public class GC2GS_010_040_GuildInfoUpdateRes : _AALProtocolStructure
     {
         public GC2GS_010_040_GuildInfoUpdateRes() : base(10, 40) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_GuildInternalInfo _m_guildInfo;
+        public global::GC2GS.GC2GS_GuildInternalInfo getGuildInfo() { return _m_guildInfo; }
+        public void setGuildInfo(global::GC2GS.GC2GS_GuildInternalInfo _value) { _m_guildInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildInfo); }
     }
 
     public class GC2GS_010_041_GuildOwnCityList : _AALProtocolStructure
@@ -423,7 +585,13 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_041_GuildOwnCityListRes : _AALProtocolStructure
     {
         public GC2GS_010_041_GuildOwnCityListRes() : base(10, 41) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private List<global::GC2GS.GC2GS_GuildCityInfo> _m_cityList = new List<global::GC2GS.GC2GS_GuildCityInfo>();
+        public List<global::GC2GS.GC2GS_GuildCityInfo> getCityList() { return _m_cityList; }
+        public void setCityList(List<global::GC2GS.GC2GS_GuildCityInfo> _value) { _m_cityList = _value; }
+        private int _m_visitCityTimes;
+        public int getVisitCityTimes() { return _m_visitCityTimes; }
+        public void setVisitCityTimes(int _value) { _m_visitCityTimes = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_cityList); _buf.field(ref _m_visitCityTimes); }
     }
 
     public class GC2GS_010_042_GuildAbandonOwnCity : _AALProtocolStructure
@@ -438,19 +606,31 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_042_GuildAbandonOwnCityRes : _AALProtocolStructure
     {
         public GC2GS_010_042_GuildAbandonOwnCityRes() : base(10, 42) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private long _m_citySid;
+        public long getCitySid() { return _m_citySid; }
+        public void setCitySid(long _value) { _m_citySid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_citySid); }
     }
 
     public class GC2GS_010_046_GuildOwnCityAddRes : _AALProtocolStructure
     {
         public GC2GS_010_046_GuildOwnCityAddRes() : base(10, 46) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_GuildCityInfo _m_city;
+        public global::GC2GS.GC2GS_GuildCityInfo getCity() { return _m_city; }
+        public void setCity(global::GC2GS.GC2GS_GuildCityInfo _value) { _m_city = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_city); }
     }
 
     public class GC2GS_010_048_GuildOwnCityDelRes : _AALProtocolStructure
     {
         public GC2GS_010_048_GuildOwnCityDelRes() : base(10, 48) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_citySid;
+        public long getCitySid() { return _m_citySid; }
+        public void setCitySid(long _value) { _m_citySid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_citySid); }
     }
 
     public class GC2GS_010_049_GuildCityLevelUp : _AALProtocolStructure
@@ -462,13 +642,19 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_049_GuildCityLevelUpRes : _AALProtocolStructure
     {
         public GC2GS_010_049_GuildCityLevelUpRes() : base(10, 49) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_GuildCityInfo _m_city;
+        public global::GC2GS.GC2GS_GuildCityInfo getCity() { return _m_city; }
+        public void setCity(global::GC2GS.GC2GS_GuildCityInfo _value) { _m_city = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_city); }
     }
 
     public class GC2GS_010_051_GuildProsperityUpdateRes : _AALProtocolStructure
     {
         public GC2GS_010_051_GuildProsperityUpdateRes() : base(10, 51) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_guildProsperity;
+        public int getGuildProsperity() { return _m_guildProsperity; }
+        public void setGuildProsperity(int _value) { _m_guildProsperity = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildProsperity); }
     }
 
     public class GC2GS_010_053_GuildCityScience : _AALProtocolStructure
@@ -483,7 +669,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_053_GuildCityScienceRes : _AALProtocolStructure
     {
         public GC2GS_010_053_GuildCityScienceRes() : base(10, 53) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private List<global::GC2GS.GC2GS_CityScience> _m_sciences = new List<global::GC2GS.GC2GS_CityScience>();
+        public List<global::GC2GS.GC2GS_CityScience> getSciences() { return _m_sciences; }
+        public void setSciences(List<global::GC2GS.GC2GS_CityScience> _value) { _m_sciences = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_sciences); }
     }
 
     public class GC2GS_010_054_GuildDonate : _AALProtocolStructure
@@ -498,7 +687,16 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_054_GuildDonateRes : _AALProtocolStructure
     {
         public GC2GS_010_054_GuildDonateRes() : base(10, 54) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_donate;
+        public int getDonate() { return _m_donate; }
+        public void setDonate(int _value) { _m_donate = _value; }
+        private int _m_todayDonate;
+        public int getTodayDonate() { return _m_todayDonate; }
+        public void setTodayDonate(int _value) { _m_todayDonate = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_donate); _buf.field(ref _m_todayDonate); }
     }
 
     public class GC2GS_010_061_GuildGoalInfo : _AALProtocolStructure
@@ -510,7 +708,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_061_GuildGoalInfoRes : _AALProtocolStructure
     {
         public GC2GS_010_061_GuildGoalInfoRes() : base(10, 61) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private List<global::GC2GS.GC2GS_GuildGoalInfo> _m_goalInfos = new List<global::GC2GS.GC2GS_GuildGoalInfo>();
+        public List<global::GC2GS.GC2GS_GuildGoalInfo> getGoalInfos() { return _m_goalInfos; }
+        public void setGoalInfos(List<global::GC2GS.GC2GS_GuildGoalInfo> _value) { _m_goalInfos = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_goalInfos); }
     }
 
     public class GC2GS_010_062_GuildGoalFetch : _AALProtocolStructure
@@ -525,9 +726,9 @@ namespace GC2GS.p010_GuildOp
         private List<global::GC2GS.GC2GS_ItemInfo> _m_items = new List<global::GC2GS.GC2GS_ItemInfo>();
         public List<global::GC2GS.GC2GS_ItemInfo> getItems() { return _m_items; }
         public void setItems(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_items = _value; }
-        private List<int> _m_goalInfos = new List<int>();
-        public List<int> getGoalInfos() { return _m_goalInfos; }
-        public void setGoalInfos(List<int> _value) { _m_goalInfos = _value; }
+        private List<global::GC2GS.GC2GS_GuildGoalInfo> _m_goalInfos = new List<global::GC2GS.GC2GS_GuildGoalInfo>();
+        public List<global::GC2GS.GC2GS_GuildGoalInfo> getGoalInfos() { return _m_goalInfos; }
+        public void setGoalInfos(List<global::GC2GS.GC2GS_GuildGoalInfo> _value) { _m_goalInfos = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_items); _buf.field(ref _m_goalInfos); }
     }
 
@@ -543,19 +744,31 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_064_GuildAbandonCancelRes : _AALProtocolStructure
     {
         public GC2GS_010_064_GuildAbandonCancelRes() : base(10, 64) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private long _m_citySid;
+        public long getCitySid() { return _m_citySid; }
+        public void setCitySid(long _value) { _m_citySid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_citySid); }
     }
 
     public class GC2GS_010_069_GuildQueryInfo : _AALProtocolStructure
     {
         public GC2GS_010_069_GuildQueryInfo() : base(10, 69) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_guildId;
+        public long getGuildId() { return _m_guildId; }
+        public void setGuildId(long _value) { _m_guildId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildId); }
     }
 
     public class GC2GS_010_069_GuildQueryInfoRes : _AALProtocolStructure
     {
         public GC2GS_010_069_GuildQueryInfoRes() : base(10, 69) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_GuildBase _m_guildInfo;
+        public global::GC2GS.GC2GS_GuildBase getGuildInfo() { return _m_guildInfo; }
+        public void setGuildInfo(global::GC2GS.GC2GS_GuildBase _value) { _m_guildInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildInfo); }
     }
 
     public class GC2GS_010_070_QueryGuildBuyItemGiftList : _AALProtocolStructure
@@ -639,7 +852,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_076_GuildPushRes : _AALProtocolStructure
     {
         public GC2GS_010_076_GuildPushRes() : base(10, 76) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private global::GC2GS.GC2GS_GuildBase _m_guildInfo;
+        public global::GC2GS.GC2GS_GuildBase getGuildInfo() { return _m_guildInfo; }
+        public void setGuildInfo(global::GC2GS.GC2GS_GuildBase _value) { _m_guildInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_guildInfo); }
     }
 
     public class GC2GS_010_077_QueryGuildNormalGiftList : _AALProtocolStructure

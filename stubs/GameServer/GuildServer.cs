@@ -1,0 +1,259 @@
+// Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
+// notices, apply mode and members with their jobs, and the answers to the guild requests GuildMgr
+// sends (create, own guild info, leave, apply mode, code, flag, language, member job, kick).
+using System;
+using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p010_GuildOp;
+using GC2GS.p100_NoticeOp;
+using SLGGame;
+
+namespace GameServerStandIn
+{
+    public partial class Guild
+    {
+        public string code = string.Empty;
+        public string flagInfo = string.Empty;
+        public string lang = string.Empty;
+        public string externalAnnouce = string.Empty;
+        public string internalAnnouce = string.Empty;
+        public int applyMode;
+        public int level = 1;
+        public int experience;
+        /// <summary>Each member's job (GuildJob), by uid; the president is one of them.</summary>
+        public readonly Dictionary<long, int> jobs = new Dictionary<long, int>();
+        /// <summary>When each member joined (Unix seconds), by uid.</summary>
+        public readonly Dictionary<long, long> joinTimes = new Dictionary<long, long>();
+    }
+
+    public partial class GameServer
+    {
+        /// <summary>
+        /// Result codes of the guild answers: 1 the player is not in a guild (or, for a create,
+        /// already in one), 2 the player's job may not do it, 3 a blank name or code, 4 the name or
+        /// code is taken, 5 no such member.
+        /// </summary>
+        private const int _c_NotInGuild = 1, _c_NoRight = 2, _c_Blank = 3, _c_Taken = 4, _c_NoMember = 5;
+
+        private Guild _guildOf(Account _a)
+        {
+            Guild _g;
+            return world.guilds.TryGetValue(_a.guildId, out _g) ? _g : null;
+        }
+
+        private bool _isTaken(Func<Guild, string> _field, string _value)
+        {
+            foreach (Guild _g in world.guilds.Values)
+                if (string.Equals(_field(_g), _value, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            return false;
+        }
+
+        private static GC2GS_GuildBase _guildBase(GameWorld _world, Guild _g)
+        {
+            GC2GS_GuildBase _b = new GC2GS_GuildBase();
+            _b.setGuildId(_g.id);
+            _b.setGuildName(_g.name);
+            _b.setGuildCode(_g.code);
+            _b.setGuildLevel(_g.level);
+            _b.setGuildMember(_g.jobs.Count);
+            _b.setFlagInfo(_g.flagInfo);
+            _b.setGuildLang(_g.lang);
+            _b.setGuildExternalAnnouce(_g.externalAnnouce);
+            _b.setApplyMode(_g.applyMode);
+            _b.setPresidentUid(_g.presidentUid);
+            _b.setPresidentName(_world.accountsByUid[_g.presidentUid].name);
+            return _b;
+        }
+
+        private GC2GS_GuildMemberInfo _memberInfo(Guild _g, long _uid)
+        {
+            Account _a = world.accountsByUid[_uid];
+            GC2GS_MemberBasicInfo _basic = new GC2GS_MemberBasicInfo();
+            _basic.setUid(_a.uid);
+            _basic.setName(_a.name);
+            _basic.setLevel(_a.level);
+            GC2GS_GuildMemberInfo _m = new GC2GS_GuildMemberInfo();
+            _m.setMember(_basic);
+            _m.setGuildJob(_g.jobs[_uid]);
+            _m.setJoinTime(_g.joinTimes[_uid]);
+            return _m;
+        }
+
+        private GC2GS_010_015_GuildInfoRes _guildInfoRes(Account _a)
+        {
+            GC2GS_010_015_GuildInfoRes _r = new GC2GS_010_015_GuildInfoRes();
+            Guild _g = _guildOf(_a);
+            if (_g == null)
+            {
+                _r.setResultCode(_c_NotInGuild);
+                return _r;
+            }
+            GC2GS_GuildInternalInfo _info = new GC2GS_GuildInternalInfo();
+            _info.setGuildBase(_guildBase(world, _g));
+            _info.setGuildExperience(_g.experience);
+            _info.setGuildInternalAnnouce(_g.internalAnnouce);
+            _r.setGuildInfo(_info);
+            foreach (long _uid in _g.jobs.Keys)
+                _r.getMemberList().Add(_memberInfo(_g, _uid));
+            return _r;
+        }
+
+        private static GC2GS_100_016_PlayerGuildIdChangeRes _guildIdChange(Guild _g)
+        {
+            GC2GS_100_016_PlayerGuildIdChangeRes _r = new GC2GS_100_016_PlayerGuildIdChangeRes();
+            if (_g != null)
+            {
+                _r.setGuildId(_g.id);
+                _r.setGuildName(_g.name);
+                _r.setGuildCode(_g.code);
+            }
+            return _r;
+        }
+
+        /// <summary>The player's own guild, sent after the player info when the player is in one.</summary>
+        private void _sendGuild(ServerSession _s)
+        {
+            if (_guildOf(_s.account) != null)
+                _s.sendMes(_guildInfoRes(_s.account));
+        }
+
+        /// <summary>Runs a president's (or, with _vice, vice president's) change and answers its result code.</summary>
+        private int _byLeader(Account _a, bool _vice, Func<Guild, int> _change)
+        {
+            Guild _g = _guildOf(_a);
+            if (_g == null)
+                return _c_NotInGuild;
+            int _job = _g.jobs[_a.uid];
+            if (_job != (int)GuildJob.President && !(_vice && _job == (int)GuildJob.VicePresident))
+                return _c_NoRight;
+            return _change(_g);
+        }
+
+        private void registerGuilds()
+        {
+            on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
+            on<GC2GS_010_001_GuildCreate>((s, m) =>
+            {
+                int _code = 0;
+                if (_guildOf(s.account) != null)
+                    _code = _c_NotInGuild;
+                else if (string.IsNullOrWhiteSpace(m.getName()) || string.IsNullOrWhiteSpace(m.getCode()))
+                    _code = _c_Blank;
+                else if (_isTaken(g => g.name, m.getName()) || _isTaken(g => g.code, m.getCode()))
+                    _code = _c_Taken;
+                if (_code != 0)
+                {
+                    GC2GS_010_015_GuildInfoRes _r = new GC2GS_010_015_GuildInfoRes();
+                    _r.setResultCode(_code);
+                    s.sendMes(_r);
+                    return;
+                }
+                Guild _g = world.createGuild(s.account, m.getName());
+                _g.code = m.getCode();
+                _g.flagInfo = m.getFlagInfo() ?? string.Empty;
+                _g.lang = m.getLang() ?? string.Empty;
+                _g.externalAnnouce = m.getAnnouce() ?? string.Empty;
+                _g.applyMode = m.getApplyMode();
+                _g.jobs[s.account.uid] = (int)GuildJob.President;
+                _g.joinTimes[s.account.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                s.sendMes(_guildIdChange(_g));
+                s.sendMes(_guildInfoRes(s.account));
+            });
+            on<GC2GS_010_014_GuildMemberLeave>((s, m) =>
+            {
+                // a president leaves only as the last member; the guild then goes
+                Guild _g = _guildOf(s.account);
+                if (_g == null || (_g.presidentUid == s.account.uid && _g.jobs.Count > 1))
+                    return;
+                _g.jobs.Remove(s.account.uid);
+                _g.joinTimes.Remove(s.account.uid);
+                if (_g.jobs.Count == 0)
+                    world.guilds.Remove(_g.id);
+                s.account.guildId = 0;
+                s.sendMes(_guildIdChange(null));
+            });
+            on<GC2GS_010_016_GuildApplyModeUpdate>((s, m) =>
+            {
+                GC2GS_010_016_GuildApplyModeUpdateRes _r = new GC2GS_010_016_GuildApplyModeUpdateRes();
+                _r.setResultCode(_byLeader(s.account, true, g => { g.applyMode = m.getApplyMode(); return 0; }));
+                _r.setApplyMode(_guildOf(s.account)?.applyMode ?? 0);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_018_GuildCodeUpdate>((s, m) =>
+            {
+                GC2GS_010_018_GuildCodeUpdateRes _r = new GC2GS_010_018_GuildCodeUpdateRes();
+                _r.setResultCode(_byLeader(s.account, false, g =>
+                {
+                    if (string.IsNullOrWhiteSpace(m.getCode()))
+                        return _c_Blank;
+                    if (_isTaken(x => x.code, m.getCode()))
+                        return _c_Taken;
+                    g.code = m.getCode();
+                    return 0;
+                }));
+                _r.setCode(_guildOf(s.account)?.code);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_019_GuildFlagInfoUpdate>((s, m) =>
+            {
+                GC2GS_010_019_GuildFlagInfoUpdateRes _r = new GC2GS_010_019_GuildFlagInfoUpdateRes();
+                _r.setResultCode(_byLeader(s.account, false, g => { g.flagInfo = m.getFlagInfo() ?? string.Empty; return 0; }));
+                _r.setFlagInfo(_guildOf(s.account)?.flagInfo);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_026_GuildLangUpdate>((s, m) =>
+            {
+                GC2GS_010_026_GuildLangUpdateRes _r = new GC2GS_010_026_GuildLangUpdateRes();
+                _r.setResultCode(_byLeader(s.account, true, g => { g.lang = m.getLang() ?? string.Empty; return 0; }));
+                _r.setLang(_guildOf(s.account)?.lang);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_022_GuildMemberInfoUpdate>((s, m) =>
+            {
+                // the president sets a member's job; making another member president hands over
+                // the presidency and the old president becomes a member
+                GC2GS_010_022_GuildMemberInfoUpdateRes _r = new GC2GS_010_022_GuildMemberInfoUpdateRes();
+                _r.setResultCode(_byLeader(s.account, false, g =>
+                {
+                    if (!g.jobs.ContainsKey(m.getUid()) || m.getUid() == s.account.uid)
+                        return _c_NoMember;
+                    g.jobs[m.getUid()] = m.getGuildJob();
+                    if (m.getGuildJob() == (int)GuildJob.President)
+                    {
+                        g.presidentUid = m.getUid();
+                        g.jobs[s.account.uid] = (int)GuildJob.Member;
+                    }
+                    return 0;
+                }));
+                if (_r.getResultCode() == 0)
+                    _r.setMember(_memberInfo(_guildOf(s.account), m.getUid()));
+                s.sendMes(_r);
+                if (_r.getResultCode() == 0 && m.getGuildJob() == (int)GuildJob.President)
+                {
+                    GC2GS_010_022_GuildMemberInfoUpdateRes _self = new GC2GS_010_022_GuildMemberInfoUpdateRes();
+                    _self.setMember(_memberInfo(_guildOf(s.account), s.account.uid));
+                    s.sendMes(_self);
+                }
+            });
+            on<GC2GS_010_032_GuildPresidentKick>((s, m) =>
+            {
+                GC2GS_010_032_GuildPresidentKickRes _r = new GC2GS_010_032_GuildPresidentKickRes();
+                _r.setResultCode(_byLeader(s.account, true, g =>
+                {
+                    int _job;
+                    if (!g.jobs.TryGetValue(m.getUid(), out _job) || m.getUid() == s.account.uid)
+                        return _c_NoMember;
+                    if (_job <= g.jobs[s.account.uid])
+                        return _c_NoRight;
+                    g.jobs.Remove(m.getUid());
+                    g.joinTimes.Remove(m.getUid());
+                    world.accountsByUid[m.getUid()].guildId = 0;
+                    return 0;
+                }));
+                _r.setUid(m.getUid());
+                s.sendMes(_r);
+            });
+        }
+    }
+}
