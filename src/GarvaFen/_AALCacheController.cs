@@ -6,7 +6,7 @@ namespace GarvaFen
     /// <summary>
     /// 对象缓存池基类
     /// init时按模板预先创建最少数量的对象，popItem取出，pushBackCacheItem放回，
-    /// 放回时超过最大数量的对象被释放
+    /// 放回时超过最大数量的对象被释放; 取出未放回的对象在usedItemList中
     /// </summary>
     /// <typeparam name="TItem">缓存对象类型</typeparam>
     /// <typeparam name="TTemplate">模板类型</typeparam>
@@ -16,6 +16,7 @@ namespace GarvaFen
         private int _m_iMaxCount;
         private TTemplate _m_tTemplate;
         private Stack<TItem> _m_sCacheItemStack;
+        private List<TItem> _m_lUsedItemList;
 
         protected _AALCacheController(int _minCount, int _maxCount)
         {
@@ -23,6 +24,15 @@ namespace GarvaFen
             _m_iMaxCount = _maxCount;
             _m_tTemplate = null;
             _m_sCacheItemStack = new Stack<TItem>();
+            _m_lUsedItemList = new List<TItem>();
+        }
+
+        /// <summary>
+        /// 取出后还未放回的对象
+        /// </summary>
+        public List<TItem> usedItemList
+        {
+            get { return _m_lUsedItemList; }
         }
 
         /// <summary>
@@ -58,15 +68,20 @@ namespace GarvaFen
         /// </summary>
         public TItem popItem()
         {
+            TItem _t_item = null;
             if (_m_sCacheItemStack.Count > 0)
-                return _m_sCacheItemStack.Pop();
-
-            if (null == _m_tTemplate)
+                _t_item = _m_sCacheItemStack.Pop();
+            else if (null == _m_tTemplate)
             {
                 Debug.LogWarningFormat("{0} 缓存未初始化", _warningTxt);
                 return null;
             }
-            return _createItem(_m_tTemplate);
+            else
+                _t_item = _createItem(_m_tTemplate);
+
+            if (null != _t_item)
+                _m_lUsedItemList.Add(_t_item);
+            return _t_item;
         }
 
         /// <summary>
@@ -77,6 +92,7 @@ namespace GarvaFen
             if (null == _item)
                 return;
 
+            _m_lUsedItemList.Remove(_item);
             if (_m_sCacheItemStack.Count >= _m_iMaxCount)
             {
                 _discardItem(_item);
@@ -94,6 +110,7 @@ namespace GarvaFen
         {
             while (_m_sCacheItemStack.Count > 0)
                 _discardItem(_m_sCacheItemStack.Pop());
+            _m_lUsedItemList.Clear();
             _m_tTemplate = null;
         }
     }

@@ -90,7 +90,7 @@ namespace SLGGame
             }
         }
 
-        public void RefreshHpBarValue(float _vale, int _totalShield, float _shieldHpRate, float _overShielRate)
+        public void RefreshHpBarValue(float _vale, int _totalShield = 0, float _shieldHpRate = 0f, float _overShielRate = 0f)
         {
             setSliderTransScale(wnd.sldBlood, _vale);
 
