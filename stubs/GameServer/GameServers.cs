@@ -23,6 +23,7 @@ namespace GameServerStandIn
         public string password;
         public string name;
         public int renameTimes;
+        public int level = 1;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
         public long guildId;
         /// <summary>The team garrisoned on the city wall; 0 when none.</summary>
@@ -199,7 +200,7 @@ namespace GameServerStandIn
     }
 
     /// <summary>The game server: login with the key from the login server, then the game's requests.</summary>
-    public class GameServer : ProtocolServer
+    public partial class GameServer : ProtocolServer
     {
         /// <summary>Called when a player leaves, so the login server can let the next one in.</summary>
         public Action onPlayerLeft;
@@ -232,6 +233,14 @@ namespace GameServerStandIn
             {
                 Account _a = s.account;
                 GC2GS_001_002_GetMyUserInfoRes _r = new GC2GS_001_002_GetMyUserInfoRes();
+                _r.setUid(_a.uid);
+                _r.setName(_a.name);
+                _r.setLevel(_a.level);
+                _r.setRenameTimes(_a.renameTimes);
+                _r.setGuildId(_a.guildId);
+                Guild _g;
+                if (world.guilds.TryGetValue(_a.guildId, out _g))
+                    _r.setGuildName(_g.name);
                 _r.setGold(_a.gold);
                 _r.setWood(_a.wood);
                 _r.setStone(_a.stone);
@@ -240,6 +249,7 @@ namespace GameServerStandIn
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
                 s.sendMes(_r);
+                _sendCity(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -300,6 +310,7 @@ namespace GameServerStandIn
                     s.account.forgeSecondsLeft = 0;
                 s.sendMes(_r);
             });
+            registerManagers();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)
