@@ -1,3 +1,4 @@
+using SLGGame;
 using UnityEngine;
 
 namespace SLGBattle

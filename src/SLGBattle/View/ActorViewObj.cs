@@ -50,7 +50,7 @@ namespace SLGBattle.View {
             // Effects on battlegrounds above 1 are moved to the ignore layer.
             if (this._m_actorBattlegroundID > 1)
             {
-                _obj.sfxMono.setLayer(LANRARIAResCommon.LANRARIA_C_LAYER_IGNORE);
+                _obj.sfxMono.setLayer(WCGResCommon.WCG_C_LAYER_IGNORE);
             }
         }
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Entitas;
 using GarvaFen;
 using SLGGame;
+using RefData = SLGGame.RefData;
 using UnityEngine;
 
 
