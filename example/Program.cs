@@ -5,6 +5,7 @@
 // limit (first argument, default 300) is reached.
 using System;
 using GameResStandIn;
+using GarvaFen;
 using GameServerStandIn;
 using SdkStandIn;
 using UnityEngine;
@@ -15,9 +16,11 @@ public static class HostProgram
     {
         int frameLimit = args.Length > 0 ? int.Parse(args[0]) : 300;
         EngineHost.Boot();
-        using (var resServer = new GameResServer(GameResServer.DefaultContent, 8091))
-        using (var php = new PhpWebService(KeyUtils.SignKey, KeyUtils.RechargeOrderSignKey, 8090))
-        using (var gameServer = new GameServerHost("127.0.0.1", 8100, 8101))
+        // Each server listens where the game's settings point it (ALSOGlobalSetting, this machine).
+        WCGPlatLoginInfo settings = ALSOGlobalSetting.Instance.platInfo;
+        using (var resServer = new GameResServer(GameResServer.DefaultContent, new Uri(settings.gameResURL).Port))
+        using (var php = new PhpWebService(KeyUtils.SignKey, KeyUtils.RechargeOrderSignKey, new Uri(settings.phpUrlForLoginList[0]).Port))
+        using (var gameServer = new GameServerHost(settings))
         {
             BootScene.Build();
             int frames = 0;

@@ -17,7 +17,7 @@ public class LoginMono : MonoBehaviour
     public SkeletonGraphic actor4;
     public SkeletonGraphic actor5;
     public SkeletonGraphic actor6;
-    public LANRARIASfxMono sfx;
+    public WCGSfxMono sfx;
 
     private void Awake()
     {

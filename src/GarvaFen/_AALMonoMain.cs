@@ -122,6 +122,22 @@ namespace GarvaFen
         }
 
         /// <summary>
+        /// 获取界面层级的画布，未设置层级时使用全屏画布
+        /// </summary>
+        public Canvas getLayerCanvas(EALUIWndLayer _layer)
+        {
+            if (null != uiLayerInfos)
+            {
+                for (int i = 0; i < uiLayerInfos.Length; i++)
+                {
+                    if (null != uiLayerInfos[i] && uiLayerInfos[i].layer == _layer && null != uiLayerInfos[i].cavasObj)
+                        return uiLayerInfos[i].cavasObj;
+                }
+            }
+            return fullCanvas;
+        }
+
+        /// <summary>
         /// 将屏幕坐标转换为以界面根节点中心为原点的界面坐标
         /// </summary>
         public Vector3 swapUIVector(Vector3 _screenPos)

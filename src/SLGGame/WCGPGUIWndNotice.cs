@@ -39,7 +39,7 @@ namespace SLGGame
 
         protected override ALResourceCore _resourceCore {
             get {
-                return LANRARIAPlatResCore.instance;
+                return WCGPlatResCore.instance;
             }
         }
 

@@ -85,6 +85,13 @@ namespace UnityEngine
         public bool isSupported { get { return true; } }
     }
 
+    /// <summary>A set of shader variants: warming it up compiles nothing, nothing is drawn.</summary>
+    public class ShaderVariantCollection : Object
+    {
+        public bool isWarmedUp { get; private set; }
+        public void WarmUp() { isWarmedUp = true; }
+    }
+
     public class Material : Object
     {
         readonly Dictionary<string, object> m_values = new Dictionary<string, object>();
