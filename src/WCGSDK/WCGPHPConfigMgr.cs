@@ -50,9 +50,15 @@ public class WCGPHPConfigData
 public class WCGPHPConfigMgr
 {
     /// <summary>
-    /// 配置文件地址（设置项，默认指向本机）
+    /// 配置文件地址：平台设置中第一个PHP地址下的 phpconfig.txt
     /// </summary>
-    public string phpConfigUrl = "http://127.0.0.1:8090/phpconfig.txt";
+    public string phpConfigUrl = _settingConfigUrl();
+
+    private static string _settingConfigUrl()
+    {
+        List<string> _urls = GarvaFen.ALSOGlobalSetting.Instance.platInfo.phpUrlForLoginList;
+        return (_urls == null || _urls.Count == 0) ? string.Empty : _urls[0] + "/phpconfig.txt";
+    }
 
     private WCGPHPConfigData _m_config;
     private bool _m_bDownloadSuc;
