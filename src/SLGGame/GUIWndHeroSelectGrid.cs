@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    using HeroModule;
+    using static HeroModule;
     using System;
     using UnityEngine.UI;
 

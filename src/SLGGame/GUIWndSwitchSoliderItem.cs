@@ -4,7 +4,7 @@ namespace SLGGame
 	using System.Collections.Generic;
 	using XLua;
 	using GC2GS;
-	using HeroModule;
+	using static HeroModule;
 	using RefData;
 	using UnityEngine.EventSystems;
 	using GarvaFen;

@@ -1,7 +1,7 @@
 namespace SLGGame
 {
 	using XLua;
-	using HeroModule;
+	using static HeroModule;
 	using RefData;
 	using UnityEngine.EventSystems;
 	using GarvaFen;

@@ -1,7 +1,7 @@
 namespace SLGGame
 {
 	using XLua;
-	using HeroModule;
+	using static HeroModule;
 	using RefData;
 	using UnityEngine.EventSystems;
 	using GarvaFen;
@@ -10,15 +10,15 @@ namespace SLGGame
 
 	public class TeamAllocateItem
 	{
-		public HeroModule.TeamHeroInfo OldHeroInfo;
+		public TeamHeroInfo OldHeroInfo;
 
-		public HeroModule.TeamHeroInfo CurHeroInfo;
+		public TeamHeroInfo CurHeroInfo;
 
 		/// <summary>
 		/// CurHeroInfo is a fresh copy that can be edited while OldHeroInfo keeps the passed
 		/// reference; on null both stay null.
 		/// </summary>
-		public TeamAllocateItem(HeroModule.TeamHeroInfo _info)
+		public TeamAllocateItem(TeamHeroInfo _info)
 		{
 			if (_info != null)
 			{
