@@ -1,11 +1,13 @@
 // Stand-in for the game server's answers to the managers' requests (part managers): each player's
 // city (its areas and buildings, building upgrades with their costs and times from the ref data
-// tables when they are loaded) and the allied teams garrisoned on each player's city wall.
+// tables when they are loaded), each player's items (sent after the city; a use takes them away)
+// and the allied teams garrisoned on each player's city wall.
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using GC2GS;
 using GC2GS.p003_BldgOp;
+using GC2GS.p006_ItemOp;
 using GC2GS.p012_GarrisonTeamOp;
 using GC2GS.p100_NoticeOp;
 using SLGGame;
@@ -53,6 +55,39 @@ namespace GameServerStandIn
             return _c;
         }
 
+        /// <summary>A new player's items: item id and count.</summary>
+        public int[][] startingItems = new int[0][];
+        /// <summary>Each player's items (item id to count), by uid. Every access holds the lock on world.</summary>
+        public readonly Dictionary<long, Dictionary<int, int>> items = new Dictionary<long, Dictionary<int, int>>();
+
+        public Dictionary<int, int> itemsOf(Account _a)
+        {
+            Dictionary<int, int> _d;
+            if (items.TryGetValue(_a.uid, out _d))
+                return _d;
+            items[_a.uid] = _d = new Dictionary<int, int>();
+            foreach (int[] _i in startingItems)
+                _d[_i[0]] = _i[1];
+            return _d;
+        }
+
+        private static GC2GS_ItemInfo _itemInfo(int _id, int _count)
+        {
+            GC2GS_ItemInfo _i = new GC2GS_ItemInfo();
+            _i.setItemId(_id);
+            _i.setQuanity(_count);
+            return _i;
+        }
+
+        /// <summary>The player's items, sent after the city.</summary>
+        private void _sendItems(ServerSession _s)
+        {
+            GC2GS_100_002_GainNewItemNotice _n = new GC2GS_100_002_GainNewItemNotice();
+            foreach (KeyValuePair<int, int> _i in itemsOf(_s.account))
+                _n.getItemList().Add(_itemInfo(_i.Key, _i.Value));
+            _s.sendMes(_n);
+        }
+
         private static GC2GS_BldgInfo _bldgInfo(CityBuilding _b)
         {
             GC2GS_BldgInfo _i = new GC2GS_BldgInfo();
@@ -65,7 +100,7 @@ namespace GameServerStandIn
             return _i;
         }
 
-        /// <summary>The city's areas and buildings, sent after the player info.</summary>
+        /// <summary>The city's areas and buildings, then the items, sent after the player info.</summary>
         private void _sendCity(ServerSession _s)
         {
             PlayerCity _c = cityOf(_s.account);
@@ -82,6 +117,7 @@ namespace GameServerStandIn
             foreach (CityBuilding _b in _c.buildings)
                 _bldgs.getBldgs().Add(_bldgInfo(_b));
             _s.sendMes(_bldgs);
+            _sendItems(_s);
         }
 
         /// <summary>The account's stock of a resource item type, or null for items the stand-in does not keep.</summary>
@@ -193,6 +229,23 @@ namespace GameServerStandIn
                 _r.setBldgUid(m.getBldgUid());
                 _r.setResultCode(_upgrade(s, m.getBldgUid()));
                 s.sendMes(_r);
+            });
+            on<GC2GS_006_001_ItemUse>((s, m) =>
+            {
+                // the stand-in keeps no item effects: a use takes the items away and tells how many
+                // are left; a use of more than the player has is ignored
+                Dictionary<int, int> _d = itemsOf(s.account);
+                int _have;
+                if (m.getNum() <= 0 || !_d.TryGetValue(m.getItemId(), out _have) || _have < m.getNum())
+                    return;
+                _have -= m.getNum();
+                if (_have == 0)
+                    _d.Remove(m.getItemId());
+                else
+                    _d[m.getItemId()] = _have;
+                GC2GS_100_006_DeleteItemNotice _n = new GC2GS_100_006_DeleteItemNotice();
+                _n.getItemList().Add(_itemInfo(m.getItemId(), _have));
+                s.sendMes(_n);
             });
             on<GC2GS_012_001_GetGarrisonList>((s, m) =>
             {

@@ -4,6 +4,24 @@ using ALBasicProtocolPack;
 
 namespace GC2GS.p100_NoticeOp
 {
+    public class GC2GS_100_002_GainNewItemNotice : _AALProtocolStructure
+    {
+        public GC2GS_100_002_GainNewItemNotice() : base(100, 2) { }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_itemList = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItemList() { return _m_itemList; }
+        public void setItemList(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_itemList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_itemList); }
+    }
+
+    public class GC2GS_100_006_DeleteItemNotice : _AALProtocolStructure
+    {
+        public GC2GS_100_006_DeleteItemNotice() : base(100, 6) { }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_itemList = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItemList() { return _m_itemList; }
+        public void setItemList(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_itemList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_itemList); }
+    }
+
     public class GC2GS_100_005_UserResNotice : _AALProtocolStructure
     {
         public GC2GS_100_005_UserResNotice() : base(100, 5) { }
