@@ -1,6 +1,7 @@
 // Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
 // notices, apply mode and members with their jobs, and the answers to the guild requests GuildMgr
-// sends (create, own guild info, leave, apply mode, code, flag, language, member job, kick).
+// sends (create, join, own guild info, leave, apply mode, code, flag, language, member job, kick,
+// the members' requests for help and help given).
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -24,6 +25,9 @@ namespace GameServerStandIn
         public readonly Dictionary<long, int> jobs = new Dictionary<long, int>();
         /// <summary>When each member joined (Unix seconds), by uid.</summary>
         public readonly Dictionary<long, long> joinTimes = new Dictionary<long, long>();
+        /// <summary>The members' open requests for help, and whose each one is (by the help's sid).</summary>
+        public readonly List<GC2GS_GuildHelp> helps = new List<GC2GS_GuildHelp>();
+        public readonly Dictionary<long, long> helpOwners = new Dictionary<long, long>();
     }
 
     public partial class GameServer
@@ -33,7 +37,18 @@ namespace GameServerStandIn
         /// already in one), 2 the player's job may not do it, 3 a blank name or code, 4 the name or
         /// code is taken, 5 no such member.
         /// </summary>
-        private const int _c_NotInGuild = 1, _c_NoRight = 2, _c_Blank = 3, _c_Taken = 4, _c_NoMember = 5;
+        private const int _c_NotInGuild = 1, _c_NoRight = 2, _c_Blank = 3, _c_Taken = 4, _c_NoMember = 5, _c_NoHelp = 6;
+
+        /// <summary>How many members may help one request.</summary>
+        public int guildHelpChance = 5;
+        /// <summary>How often each player has helped today, by uid.</summary>
+        public readonly Dictionary<long, int> helpTimesToday = new Dictionary<long, int>();
+
+        private int _helpTimes(Account _a)
+        {
+            int _n;
+            return helpTimesToday.TryGetValue(_a.uid, out _n) ? _n : 0;
+        }
 
         private Guild _guildOf(Account _a)
         {
@@ -160,6 +175,28 @@ namespace GameServerStandIn
                 s.sendMes(_guildIdChange(_g));
                 s.sendMes(_guildInfoRes(s.account));
             });
+            on<GC2GS_010_008_GuildMemberJoin>((s, m) =>
+            {
+                // a guild in the free apply mode takes whoever joins; others only by application
+                Guild _g;
+                GC2GS_010_015_GuildInfoRes _refused = new GC2GS_010_015_GuildInfoRes();
+                if (_guildOf(s.account) != null)
+                    _refused.setResultCode(_c_NotInGuild);
+                else if (!world.guilds.TryGetValue(m.getGuildId(), out _g))
+                    _refused.setResultCode(_c_NoMember);
+                else if (_g.applyMode != (int)GuildApplyMode.Free)
+                    _refused.setResultCode(_c_NoRight);
+                else
+                {
+                    _g.jobs[s.account.uid] = (int)GuildJob.Member;
+                    _g.joinTimes[s.account.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    s.account.guildId = _g.id;
+                    s.sendMes(_guildIdChange(_g));
+                    s.sendMes(_guildInfoRes(s.account));
+                    return;
+                }
+                s.sendMes(_refused);
+            });
             on<GC2GS_010_014_GuildMemberLeave>((s, m) =>
             {
                 // a president leaves only as the last member; the guild then goes
@@ -177,7 +214,8 @@ namespace GameServerStandIn
             {
                 GC2GS_010_016_GuildApplyModeUpdateRes _r = new GC2GS_010_016_GuildApplyModeUpdateRes();
                 _r.setResultCode(_byLeader(s.account, true, g => { g.applyMode = m.getApplyMode(); return 0; }));
-                _r.setApplyMode(_guildOf(s.account)?.applyMode ?? 0);
+                if (_r.getResultCode() == 0)
+                    _r.setApplyMode(_guildOf(s.account).applyMode);
                 s.sendMes(_r);
             });
             on<GC2GS_010_018_GuildCodeUpdate>((s, m) =>
@@ -192,21 +230,24 @@ namespace GameServerStandIn
                     g.code = m.getCode();
                     return 0;
                 }));
-                _r.setCode(_guildOf(s.account)?.code);
+                if (_r.getResultCode() == 0)
+                    _r.setCode(_guildOf(s.account).code);
                 s.sendMes(_r);
             });
             on<GC2GS_010_019_GuildFlagInfoUpdate>((s, m) =>
             {
                 GC2GS_010_019_GuildFlagInfoUpdateRes _r = new GC2GS_010_019_GuildFlagInfoUpdateRes();
                 _r.setResultCode(_byLeader(s.account, false, g => { g.flagInfo = m.getFlagInfo() ?? string.Empty; return 0; }));
-                _r.setFlagInfo(_guildOf(s.account)?.flagInfo);
+                if (_r.getResultCode() == 0)
+                    _r.setFlagInfo(_guildOf(s.account).flagInfo);
                 s.sendMes(_r);
             });
             on<GC2GS_010_026_GuildLangUpdate>((s, m) =>
             {
                 GC2GS_010_026_GuildLangUpdateRes _r = new GC2GS_010_026_GuildLangUpdateRes();
                 _r.setResultCode(_byLeader(s.account, true, g => { g.lang = m.getLang() ?? string.Empty; return 0; }));
-                _r.setLang(_guildOf(s.account)?.lang);
+                if (_r.getResultCode() == 0)
+                    _r.setLang(_guildOf(s.account).lang);
                 s.sendMes(_r);
             });
             on<GC2GS_010_022_GuildMemberInfoUpdate>((s, m) =>
@@ -235,6 +276,61 @@ namespace GameServerStandIn
                     _self.setMember(_memberInfo(_guildOf(s.account), s.account.uid));
                     s.sendMes(_self);
                 }
+            });
+            on<GC2GS_010_038_GuildRequestHelp>((s, m) =>
+            {
+                GC2GS_010_038_GuildRequestHelpRes _r = new GC2GS_010_038_GuildRequestHelpRes();
+                Guild _g = _guildOf(s.account);
+                if (_g == null)
+                {
+                    _r.setResultCode(_c_NotInGuild);
+                    s.sendMes(_r);
+                    return;
+                }
+                GC2GS_GuildHelp _help = new GC2GS_GuildHelp();
+                _help.setSid(world.newId());
+                _help.setType(m.getType());
+                _help.setRefId(m.getRefId());
+                _help.setMaxHelpTimes(guildHelpChance);
+                _help.setPlayerName(s.account.name);
+                _g.helps.Add(_help);
+                _g.helpOwners[_help.getSid()] = s.account.uid;
+                s.sendMes(_r);
+                GC2GS_010_036_GuildHelpUpdateRes _update = new GC2GS_010_036_GuildHelpUpdateRes();
+                _update.setHelp(_help);
+                _update.setIsMine(true);
+                s.sendMes(_update);
+            });
+            on<GC2GS_010_033_GuildHelpList>((s, m) =>
+            {
+                GC2GS_010_033_GuildHelpListRes _r = new GC2GS_010_033_GuildHelpListRes();
+                _r.setHelpTimes(_helpTimes(s.account));
+                Guild _g = _guildOf(s.account);
+                if (_g != null)
+                    foreach (GC2GS_GuildHelp _help in _g.helps)
+                        (_g.helpOwners[_help.getSid()] == s.account.uid ? _r.getMyHelps() : _r.getOtherHelps()).Add(_help);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_034_GuildHelpOther>((s, m) =>
+            {
+                // one more help on another member's request; a request helped to its limit goes
+                GC2GS_010_034_GuildHelpOtherRes _r = new GC2GS_010_034_GuildHelpOtherRes();
+                _r.setSid(m.getSid());
+                Guild _g = _guildOf(s.account);
+                GC2GS_GuildHelp _help = _g?.helps.Find(h => h.getSid() == m.getSid());
+                if (_g == null)
+                    _r.setResultCode(_c_NotInGuild);
+                else if (_help == null || _g.helpOwners[_help.getSid()] == s.account.uid)
+                    _r.setResultCode(_c_NoHelp);
+                else
+                {
+                    _help.setHelpTimes(_help.getHelpTimes() + 1);
+                    if (_help.getHelpTimes() >= _help.getMaxHelpTimes())
+                        _g.helps.Remove(_help);
+                    helpTimesToday[s.account.uid] = _helpTimes(s.account) + 1;
+                }
+                _r.setHelpTimes(_helpTimes(s.account));
+                s.sendMes(_r);
             });
             on<GC2GS_010_032_GuildPresidentKick>((s, m) =>
             {

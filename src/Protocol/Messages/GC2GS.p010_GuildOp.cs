@@ -780,7 +780,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_070_QueryGuildBuyItemGiftListRes : _AALProtocolStructure
     {
         public GC2GS_010_070_QueryGuildBuyItemGiftListRes() : base(10, 70) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private List<global::GC2GS.GC2GS_GuildGiftInfo> _m_gifts = new List<global::GC2GS.GC2GS_GuildGiftInfo>();
+        public List<global::GC2GS.GC2GS_GuildGiftInfo> getGifts() { return _m_gifts; }
+        public void setGifts(List<global::GC2GS.GC2GS_GuildGiftInfo> _value) { _m_gifts = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_gifts); }
     }
 
     public class GC2GS_010_071_GetGuildBuyItemGift : _AALProtocolStructure
@@ -795,7 +798,16 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_071_GetGuildBuyItemGiftRes : _AALProtocolStructure
     {
         public GC2GS_010_071_GetGuildBuyItemGiftRes() : base(10, 71) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private long _m_sid;
+        public long getSid() { return _m_sid; }
+        public void setSid(long _value) { _m_sid = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_items = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItems() { return _m_items; }
+        public void setItems(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_items = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_sid); _buf.field(ref _m_items); }
     }
 
     public class GC2GS_010_072_RemoveGuildBuyItemGift : _AALProtocolStructure
@@ -810,7 +822,13 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_072_RemoveGuildBuyItemGiftRes : _AALProtocolStructure
     {
         public GC2GS_010_072_RemoveGuildBuyItemGiftRes() : base(10, 72) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private long _m_sid;
+        public long getSid() { return _m_sid; }
+        public void setSid(long _value) { _m_sid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_sid); }
     }
 
     public class GC2GS_010_073_GetGuildBuyItemGiftOneKey : _AALProtocolStructure
@@ -822,7 +840,13 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_073_GetGuildBuyItemGiftOneKeyRes : _AALProtocolStructure
     {
         public GC2GS_010_073_GetGuildBuyItemGiftOneKeyRes() : base(10, 73) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_items = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItems() { return _m_items; }
+        public void setItems(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_items = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_items); }
     }
 
     public class GC2GS_010_074_RemoveGuildBuyItemGiftOneKey : _AALProtocolStructure
@@ -834,7 +858,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_074_RemoveGuildBuyItemGiftOneKeyRes : _AALProtocolStructure
     {
         public GC2GS_010_074_RemoveGuildBuyItemGiftOneKeyRes() : base(10, 74) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
     }
 
     public class GC2GS_010_075_JudgeGuildBuyItemGiftRedPoint : _AALProtocolStructure
@@ -846,7 +873,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes : _AALProtocolStructure
     {
         public GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes() : base(10, 75) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_reachNum;
+        public int getReachNum() { return _m_reachNum; }
+        public void setReachNum(int _value) { _m_reachNum = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_reachNum); }
     }
 
     public class GC2GS_010_076_GuildPushRes : _AALProtocolStructure
@@ -867,7 +897,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_077_QueryGuildNormalGiftListRes : _AALProtocolStructure
     {
         public GC2GS_010_077_QueryGuildNormalGiftListRes() : base(10, 77) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private List<global::GC2GS.GC2GS_GuildGiftInfo> _m_gifts = new List<global::GC2GS.GC2GS_GuildGiftInfo>();
+        public List<global::GC2GS.GC2GS_GuildGiftInfo> getGifts() { return _m_gifts; }
+        public void setGifts(List<global::GC2GS.GC2GS_GuildGiftInfo> _value) { _m_gifts = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_gifts); }
     }
 
     public class GC2GS_010_078_GetGuildNormalGift : _AALProtocolStructure
@@ -882,7 +915,16 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_078_GetGuildNormalGiftRes : _AALProtocolStructure
     {
         public GC2GS_010_078_GetGuildNormalGiftRes() : base(10, 78) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private long _m_sid;
+        public long getSid() { return _m_sid; }
+        public void setSid(long _value) { _m_sid = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_items = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItems() { return _m_items; }
+        public void setItems(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_items = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_sid); _buf.field(ref _m_items); }
     }
 
     public class GC2GS_010_079_RemoveGuildNormalGift : _AALProtocolStructure
@@ -897,7 +939,13 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_079_RemoveGuildNormalGiftRes : _AALProtocolStructure
     {
         public GC2GS_010_079_RemoveGuildNormalGiftRes() : base(10, 79) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private long _m_sid;
+        public long getSid() { return _m_sid; }
+        public void setSid(long _value) { _m_sid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_sid); }
     }
 
     public class GC2GS_010_080_GetGuildNormalGiftOneKey : _AALProtocolStructure
@@ -909,7 +957,13 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_080_GetGuildNormalGiftOneKeyRes : _AALProtocolStructure
     {
         public GC2GS_010_080_GetGuildNormalGiftOneKeyRes() : base(10, 80) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_items = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItems() { return _m_items; }
+        public void setItems(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_items = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_items); }
     }
 
     public class GC2GS_010_081_RemoveGuildNormalGiftOneKey : _AALProtocolStructure
@@ -921,7 +975,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_081_RemoveGuildNormalGiftOneKeyRes : _AALProtocolStructure
     {
         public GC2GS_010_081_RemoveGuildNormalGiftOneKeyRes() : base(10, 81) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
     }
 
     public class GC2GS_010_082_JudgeGuildNormalGiftRedPoint : _AALProtocolStructure
@@ -933,7 +990,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_082_JudgeGuildNormalGiftRedPointRes : _AALProtocolStructure
     {
         public GC2GS_010_082_JudgeGuildNormalGiftRedPointRes() : base(10, 82) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_reachNum;
+        public int getReachNum() { return _m_reachNum; }
+        public void setReachNum(int _value) { _m_reachNum = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_reachNum); }
     }
 
     public class GC2GS_010_083_QueryGuildGiftInfo : _AALProtocolStructure
@@ -957,12 +1017,39 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_084_GetGuildGiftDailyRewardRes : _AALProtocolStructure
     {
         public GC2GS_010_084_GetGuildGiftDailyRewardRes() : base(10, 84) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_items = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItems() { return _m_items; }
+        public void setItems(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_items = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_items); }
     }
 
     public class GC2GS_010_085_GuildClickCityRedPoint : _AALProtocolStructure
     {
         public GC2GS_010_085_GuildClickCityRedPoint() : base(10, 85) { }
         protected override void _fields(ALProtocolBuf _buf) { }
+    }
+}
+
+namespace GC2GS
+{
+    /// <summary>公会礼物：物品、数量与状态（GuildGiftState）</summary>
+    public class GC2GS_GuildGiftInfo : _AALProtocolStructure
+    {
+        private long _m_sid;
+        public long getSid() { return _m_sid; }
+        public void setSid(long _value) { _m_sid = _value; }
+        private int _m_itemId;
+        public int getItemId() { return _m_itemId; }
+        public void setItemId(int _value) { _m_itemId = _value; }
+        private int _m_quanity;
+        public int getQuanity() { return _m_quanity; }
+        public void setQuanity(int _value) { _m_quanity = _value; }
+        private int _m_state;
+        public int getState() { return _m_state; }
+        public void setState(int _value) { _m_state = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_sid); _buf.field(ref _m_itemId); _buf.field(ref _m_quanity); _buf.field(ref _m_state); }
     }
 }

@@ -1,0 +1,161 @@
+// The guild job: GuildMgr's requests go out through the game server client, the game server
+// stand-in answers from the guilds it keeps, and the answers reach the GSSubDealer_010_* dealers,
+// which update GuildMgr only when the server accepted the request.
+using System;
+using System.Diagnostics;
+using GameServerStandIn;
+using GarvaFen;
+using SLGGame;
+using Tests.Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Dealers
+{
+    public class GuildTests : IDisposable
+    {
+        readonly GameServerHost host;
+
+        public GuildTests()
+        {
+            EngineHost.Reset();
+            host = new GameServerHost("127.0.0.1", 0, 0);
+            WCGGSClientListener.reloginKey = null;
+        }
+
+        public void Dispose()
+        {
+            WCGGSClientListener.instance?.logout();
+            host.Dispose();
+            EngineHost.Reset();
+        }
+
+        static bool runFramesUntil(Func<bool> _done)
+        {
+            Stopwatch _watch = Stopwatch.StartNew();
+            while (_watch.ElapsedMilliseconds < 5000)
+            {
+                EngineHost.RunFrame();
+                if (_done()) return true;
+                System.Threading.Thread.Sleep(2);
+            }
+            return false;
+        }
+
+        /// <summary>Logs in and waits for the player info (its gold, a value of this test's own)</summary>
+        void login(string _user, int _gold)
+        {
+            lock (host.world) host.world.accountsByUser[_user].gold = _gold;
+            new LoginClient("127.0.0.1", host.loginPort, _user, "pw").start();
+            Assert.True(runFramesUntil(() => WCGGSClientListener.instance != null
+                && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN
+                && Singleton<CurrencyMgr>.instance.NormalGold == _gold), "no game server login");
+        }
+
+        [Fact]
+        public void CreatedGuildReachesGuildMgrAndACodeChangeFollows()
+        {
+            lock (host.world) host.world.createAccount("founder", "pw");
+            login("founder", 1111);
+            GuildMgr mgr = Singleton<GuildMgr>.instance;
+            mgr.Send_GCWriter_010_001_GuildCreate("Wolves", "WLF", "1|2|3", "en", "welcome", 0);
+            Assert.True(runFramesUntil(() => mgr.IsGuildMember() && mgr.guildInfo.guildName == "Wolves"),
+                "GSSubDealer_010_015_GuildInfoRes did not reach GuildMgr");
+            Assert.Equal("WLF", mgr.guildInfo.guildCode);
+            Assert.Equal("welcome", mgr.guildInfo.guildExternalAnnouce);
+            Assert.True(mgr.IsPresident());
+            Assert.Single(mgr.memberList);
+            Assert.True(mgr.IsMyself(mgr.memberInfo.uid));
+
+            mgr.Send_GCWriter_010_018_GuildCodeUpdate("WLX");
+            Assert.True(runFramesUntil(() => mgr.guildInfo.guildCode == "WLX"), "GSSubDealer_010_018_GuildCodeUpdateRes did not reach GuildMgr");
+            lock (host.world) Assert.Equal("WLX", host.world.guilds[mgr.guildInfo.guildSid].code);
+        }
+
+        [Fact]
+        public void GuildKeptByTheServerArrivesAfterLoginAndRefusedChangesLeaveGuildMgrAsItWas()
+        {
+            lock (host.world)
+            {
+                Account president = host.world.createAccount("chief", "pw");
+                Account member = host.world.createAccount("grunt", "pw");
+                Guild guild = host.world.createGuild(president, "Ravens");
+                guild.code = "RVN";
+                guild.lang = "de";
+                guild.jobs[president.uid] = (int)GuildJob.President;
+                guild.jobs[member.uid] = (int)GuildJob.Member;
+                guild.joinTimes[president.uid] = guild.joinTimes[member.uid] = 0;
+                member.guildId = guild.id;
+                host.world.createGuild(host.world.createAccount("other", "pw"), "Crows").code = "CRW";
+            }
+            int helpLists = 0;
+            MsgCallBack onHelpList = _ => helpLists++;
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_GUILD_HELP_LIST, onHelpList);
+            try
+            {
+                login("grunt", 2222);
+                GuildMgr mgr = Singleton<GuildMgr>.instance;
+                Assert.True(runFramesUntil(() => mgr.guildInfo.guildName == "Ravens"), "the guild did not reach GuildMgr after login");
+                Assert.Equal(2, mgr.memberList.Count);
+                Assert.False(mgr.IsPresidentAndVice());
+                Assert.Equal(GuildJob.Member, mgr.memberInfo.guildJob);
+
+                // a member may change neither the code nor the language: both answers carry code 2
+                // and no value, and their dealers leave GuildMgr alone; the help list asked for
+                // after them arrives once they have been dealt with
+                mgr.Send_GCWriter_010_018_GuildCodeUpdate("CRW");
+                mgr.Send_GCWriter_010_026_GuildLangUpdate("fr");
+                mgr.Send_GCWriter_010_033_GuildHelpList();
+                Assert.True(runFramesUntil(() => helpLists == 1));
+                Assert.Equal("RVN", mgr.guildInfo.guildCode);
+                Assert.Equal("de", mgr.guildInfo.guildLang);
+
+                // a vice president may change the apply mode
+                lock (host.world) host.world.guilds[mgr.guildInfo.guildSid].jobs[mgr.memberInfo.uid] = (int)GuildJob.VicePresident;
+                mgr.Send_GCWriter_010_016_GuildApplyModeUpdate(1);
+                Assert.True(runFramesUntil(() => (int)mgr.guildInfo.applyMode == 1), "GSSubDealer_010_016_GuildIApplyModeUpdateRes did not reach GuildMgr");
+            }
+            finally
+            {
+                SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_GUILD_HELP_LIST, onHelpList);
+            }
+        }
+
+        [Fact]
+        public void JoiningAFreeGuildThenHelpingAndAskingForHelpGoThroughGuildMgr()
+        {
+            long helpSid;
+            lock (host.world)
+            {
+                host.world.createAccount("helper", "pw");
+                Account chief = host.world.createAccount("elder", "pw");
+                Guild guild = host.world.createGuild(chief, "Owls");
+                guild.jobs[chief.uid] = (int)GuildJob.President;
+                guild.joinTimes[chief.uid] = 0;
+                GC2GS.GC2GS_GuildHelp help = new GC2GS.GC2GS_GuildHelp();
+                help.setSid(helpSid = host.world.newId());
+                help.setMaxHelpTimes(1);
+                guild.helps.Add(help);
+                guild.helpOwners[helpSid] = chief.uid;
+            }
+            login("helper", 3333);
+            GuildMgr mgr = Singleton<GuildMgr>.instance;
+            long guildId;
+            lock (host.world) guildId = host.world.accountsByUser["elder"].guildId;
+            mgr.Send_GCWriter_010_008_GuildMemberJoin(guildId);
+            Assert.True(runFramesUntil(() => mgr.IsGuildMember() && mgr.guildInfo.guildName == "Owls"), "the joined guild did not reach GuildMgr");
+            Assert.Equal(2, mgr.memberList.Count);
+
+            mgr.Send_GCWriter_010_033_GuildHelpList();
+            Assert.True(runFramesUntil(() => mgr.guildHelpOtherAcce.ContainsKey(helpSid)), "GSSubDealer_010_033_GuildHelpListRes did not reach GuildMgr");
+            mgr.Send_GCWriter_010_034_GuildHelpOther(helpSid);
+            Assert.True(runFramesUntil(() => mgr.guildHelpTimes == 1 && mgr.guildHelpOtherAcce.Count == 0), "GSSubDealer_010_034_GuildHelpOtherRes did not reach GuildMgr");
+            lock (host.world) Assert.Empty(host.world.guilds[guildId].helps);
+
+            mgr.Send_GCWriter_010_038_GuildRequestHelp(77, (int)AcceleratedConstruction.Building, 10105);
+            Assert.True(runFramesUntil(() => mgr.guildHelpMyAcce.Count == 1), "GSSubDealer_010_036_GuildHelpUpdateRes did not reach GuildMgr");
+            foreach (GC2GS.GC2GS_GuildHelp mine in mgr.guildHelpMyAcce.Values)
+                Assert.Equal(10105, mine.getRefId());
+        }
+    }
+}
