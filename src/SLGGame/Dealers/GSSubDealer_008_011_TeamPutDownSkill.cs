@@ -1,0 +1,18 @@
+using ALBasicProtocolPack;
+using GC2GS.p008_TeamOp;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// 给团队卸下技能的结果（队伍的新数据由队伍信息更新带来）
+    /// </summary>
+    public class GSSubDealer_008_011_TeamPutDownSkill : WCGSubDealer<GC2GS_008_011_TeamPutDownSkillRes>
+    {
+        protected override void _dealProtocolByLog(_IALProtocolDealer _dealer, GC2GS_008_011_TeamPutDownSkillRes _msg)
+        {
+            if (_msg.getResultCode() != 0)
+                UnityEngine.Debug.LogError("GSSubDealer_008_011_TeamPutDownSkill 错误ID:" + _msg.getResultCode());
+            Singleton<BattleTeamMgr>.instance.OnTeamOpRes(_msg.getResultCode(), _msg.getTeamId());
+        }
+    }
+}
