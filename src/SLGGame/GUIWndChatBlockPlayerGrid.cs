@@ -1,5 +1,4 @@
 using GarvaFen;
-using SLGGame.GrpcChat;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SLGGame.GrpcChat;
 using GarvaFen;
 using SLGGame.RefData;
 

@@ -311,6 +311,7 @@ namespace GameServerStandIn
                 s.sendMes(_r);
             });
             registerManagers();
+            _regChat();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)

@@ -85,6 +85,12 @@ namespace GameServerStandIn
 
         protected virtual void onClosed(ServerSession _session) { }
 
+        /// <summary>The sessions connected now.</summary>
+        protected ServerSession[] sessions()
+        {
+            lock (_sessions) return _sessions.ToArray();
+        }
+
         public void start(string _ip, int _port)
         {
             _listener = new TcpListener(IPAddress.Parse(_ip), _port);
