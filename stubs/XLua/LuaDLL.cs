@@ -33,6 +33,17 @@ namespace XLua
         LUA_GCSETSTEPMUL = 7,
     }
 
+    /// <summary>The status codes of Lua 5.4's calls and coroutines (lua_pcall, lua_resume).</summary>
+    public enum LuaThreadStatus
+    {
+        LUA_OK = 0,
+        LUA_YIELD = 1,
+        LUA_ERRRUN = 2,
+        LUA_ERRSYNTAX = 3,
+        LUA_ERRMEM = 4,
+        LUA_ERRERR = 5,
+    }
+
     /// <summary>Marks a static method that native Lua calls (needed by AOT builds; kept for the generated code).</summary>
     [AttributeUsage(AttributeTargets.Method)]
     public class MonoPInvokeCallbackAttribute : Attribute
@@ -238,6 +249,17 @@ namespace XLua.LuaDLL
                 return;
             }
             byte[] bytes = Encoding.UTF8.GetBytes(s);
+            lua_pushlstring(L, bytes, (UIntPtr)bytes.Length);
+        }
+
+        /// <summary>The bytes as a Lua string (nil for null), as the generated bridges hand byte arrays to scripts.</summary>
+        public static void lua_pushstring(IntPtr L, byte[] bytes)
+        {
+            if (bytes == null)
+            {
+                lua_pushnil(L);
+                return;
+            }
             lua_pushlstring(L, bytes, (UIntPtr)bytes.Length);
         }
 
