@@ -94,7 +94,7 @@ namespace GameServerStandIn
             Guild _g;
             if (world.guilds.TryGetValue(_a.guildId, out _g))
                 _p.setGuildName(_g.name);
-            _p.setTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+            _p.setTime(DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             return _p;
         }
     }

@@ -1,0 +1,84 @@
+// The chat job: a message sent through the game server goes to the players of its channel and
+// comes back through the chat sub dealers into ChatMgr; a blocked player's messages stay out.
+using System;
+using System.Diagnostics;
+using GameServerStandIn;
+using GarvaFen;
+using SLGGame;
+using Tests.Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Gameplay
+{
+    public class ChatTests : IDisposable
+    {
+        readonly GameServerHost host;
+
+        public ChatTests()
+        {
+            EngineHost.Reset();
+            host = new GameServerHost("127.0.0.1", 0, 0);
+            WCGGSClientListener.reloginKey = null;
+            LoginClient ls = new LoginClient("127.0.0.1", host.loginPort, "talker", "pw");
+            ls.start();
+            Assert.True(runFramesUntil(() => WCGGSClientListener.instance != null
+                && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN), "no game server login");
+        }
+
+        public void Dispose()
+        {
+            WCGGSClientListener.instance?.logout();
+            host.Dispose();
+            EngineHost.Reset();
+        }
+
+        static bool runFramesUntil(Func<bool> _done)
+        {
+            Stopwatch _watch = Stopwatch.StartNew();
+            while (_watch.ElapsedMilliseconds < 5000)
+            {
+                EngineHost.RunFrame();
+                if (_done()) return true;
+                System.Threading.Thread.Sleep(2);
+            }
+            return false;
+        }
+
+        [Fact]
+        public void AWorldMessageComesBackIntoChatMgrAndABlockedSenderStaysOut()
+        {
+            ChatMgr chat = Singleton<ChatMgr>.instance;
+            int before = chat.GetChatInfoList(ChatChannel.World).Count;
+            int updates = 0;
+            MsgCallBack onUpdate = o => updates++;
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_CHAT_ALL, onUpdate);
+            try
+            {
+                WCGGSClientListener.instance.sendMesByLog(GCWriter_018_001_ChatSend.make_018_001_ChatSend((int)ChatChannel.World, "hello (12,34)", -1));
+                Assert.True(runFramesUntil(() => chat.GetChatInfoList(ChatChannel.World).Count == before + 1), "the message did not come back");
+                ChatInfo info = chat.GetChatInfoList(ChatChannel.World)[before];
+                Assert.True(info.isSelf());
+                Assert.Equal(ChatClickType.Coordinate, info.clickType);
+                Assert.Equal(new Vector2(12, 34), info.targetCoordinate);
+                Assert.Same(info, chat.GetRecentChatInfoList()[chat.GetRecentChatInfoList().Count - 1]);
+                Assert.Equal(1, updates);
+
+                // a guild message from a player without a guild is refused and reaches nobody
+                WCGGSClientListener.instance.sendMesByLog(GCWriter_018_001_ChatSend.make_018_001_ChatSend((int)ChatChannel.Guild, "hi", -1));
+                // block another player: his messages no longer reach this one
+                long other;
+                lock (host.world) other = host.world.createAccount("other", "pw").uid;
+                WCGGSClientListener.instance.sendMesByLog(GCWriter_018_004_BlacklistAdd.make_018_004_BlacklistAdd(other));
+                Assert.True(runFramesUntil(() => chat.IsBlockPlayer(other)), "the blacklist answer did not reach ChatMgr");
+                Assert.Empty(chat.GetChatInfoList(ChatChannel.Guild));
+                WCGGSClientListener.instance.sendMesByLog(GCWriter_018_005_BlacklistDel.make_018_005_BlacklistDel(other));
+                Assert.True(runFramesUntil(() => !chat.IsBlockPlayer(other)));
+            }
+            finally
+            {
+                SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_CHAT_ALL, onUpdate);
+            }
+        }
+    }
+}
