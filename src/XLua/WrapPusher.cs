@@ -51,6 +51,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXBloodBarType(RealStatePtr L, BRIDAVEXBloodBarType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXBuffType(RealStatePtr L, BRIDAVEXBuffType val)
         {
             PushAny(L, val);
@@ -151,6 +156,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXOperationGridType(RealStatePtr L, BRIDAVEXOperationGridType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXOperationType(RealStatePtr L, BRIDAVEXOperationType val)
         {
             PushAny(L, val);
@@ -167,6 +177,11 @@ namespace XLua
         }
         
         public void PushBRIDAVEXRefreshType(RealStatePtr L, BRIDAVEXRefreshType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXRelationType(RealStatePtr L, BRIDAVEXRelationType val)
         {
             PushAny(L, val);
         }
@@ -512,6 +527,11 @@ namespace XLua
         }
         
         public void PushSLGBattlePrepareState(RealStatePtr L, SLGBattle.PrepareState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGBuildingAreaColorType(RealStatePtr L, SLGGame.SLGBuildingAreaColorType val)
         {
             PushAny(L, val);
         }
