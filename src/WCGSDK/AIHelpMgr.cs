@@ -7,9 +7,9 @@ using UnityEngine;
 public class AIHelpMgr : Singleton<AIHelpMgr>
 {
     /// <summary>
-    /// 客服页面地址
+    /// 客服页面地址（PHP 服务下的 help）
     /// </summary>
-    public string helpUrl = "http://127.0.0.1:8090/help";
+    public string helpUrl { get { return GarvaFen.ALSOGlobalSetting.Instance.platInfo.phpUrlForLoginList[0] + "/help"; } }
 
     private bool _m_bInited;
 
