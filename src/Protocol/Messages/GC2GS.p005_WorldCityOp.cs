@@ -369,9 +369,9 @@ namespace GC2GS.p005_WorldCityOp
         private int _m_areanId;
         public int getAreanId() { return _m_areanId; }
         public void setAreanId(int _value) { _m_areanId = _value; }
-        private List<int> _m_itemList = new List<int>();
-        public List<int> getItemList() { return _m_itemList; }
-        public void setItemList(List<int> _value) { _m_itemList = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_itemList = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItemList() { return _m_itemList; }
+        public void setItemList(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_itemList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_areanId); _buf.field(ref _m_itemList); }
     }
 

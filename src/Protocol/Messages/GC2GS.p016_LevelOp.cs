@@ -70,9 +70,9 @@ namespace GC2GS.p016_LevelOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        private List<int> _m_itemList = new List<int>();
-        public List<int> getItemList() { return _m_itemList; }
-        public void setItemList(List<int> _value) { _m_itemList = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_itemList = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItemList() { return _m_itemList; }
+        public void setItemList(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_itemList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_itemList); }
     }
 

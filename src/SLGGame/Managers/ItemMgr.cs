@@ -46,6 +46,31 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 背包里某类要显示的道具
+        /// </summary>
+        public List<ItemReward> GetBackpackItemList(EnumItemType _type)
+        {
+            List<ItemReward> _t_list = new List<ItemReward>();
+            foreach (ItemInfo _t_info in itemList.Values)
+            {
+                if (_t_info.itemRef.ItemType == _type && _t_info.itemRef.ShowInBag)
+                    _t_list.Add(new ItemReward(_t_info));
+            }
+            return _t_list;
+        }
+
+        /// <summary>
+        /// 服务器给的一组道具（奖励）
+        /// </summary>
+        public List<ItemReward> GetItemRewardList(List<GC2GS_ItemInfo> _list)
+        {
+            List<ItemReward> _t_list = new List<ItemReward>();
+            for (int i = 0; i < _list.Count; i++)
+                _t_list.Add(new ItemReward(_list[i]));
+            return _t_list;
+        }
+
+        /// <summary>
         /// 某类道具在道具表里的第一个 id（没有为 0）
         /// </summary>
         public int GetItemID(EnumItemType _type)
