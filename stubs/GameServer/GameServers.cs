@@ -313,6 +313,7 @@ namespace GameServerStandIn
             });
             registerManagers();
             registerGuilds();
+            _regChat();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)
