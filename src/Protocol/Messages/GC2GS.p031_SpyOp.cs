@@ -4,6 +4,73 @@ using ALBasicProtocolPack;
 
 namespace GC2GS.p031_SpyOp
 {
+    public class SpyInfo : _AALProtocolStructure
+    {
+        private long _m_id;
+        public long getId() { return _m_id; }
+        public void setId(long _value) { _m_id = _value; }
+        private long _m_totalValue;
+        public long getTotalValue() { return _m_totalValue; }
+        public void setTotalValue(long _value) { _m_totalValue = _value; }
+        private long _m_completedValue;
+        public long getCompletedValue() { return _m_completedValue; }
+        public void setCompletedValue(long _value) { _m_completedValue = _value; }
+        private long _m_stageStartTime;
+        public long getStageStartTime() { return _m_stageStartTime; }
+        public void setStageStartTime(long _value) { _m_stageStartTime = _value; }
+        private long _m_stageEndTime;
+        public long getStageEndTime() { return _m_stageEndTime; }
+        public void setStageEndTime(long _value) { _m_stageEndTime = _value; }
+        private int _m_x;
+        public int getX() { return _m_x; }
+        public void setX(int _value) { _m_x = _value; }
+        private int _m_y;
+        public int getY() { return _m_y; }
+        public void setY(int _value) { _m_y = _value; }
+        private int _m_speedUpTimes;
+        public int getSpeedUpTimes() { return _m_speedUpTimes; }
+        public void setSpeedUpTimes(int _value) { _m_speedUpTimes = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); _buf.field(ref _m_totalValue); _buf.field(ref _m_completedValue); _buf.field(ref _m_stageStartTime); _buf.field(ref _m_stageEndTime); _buf.field(ref _m_x); _buf.field(ref _m_y); _buf.field(ref _m_speedUpTimes); }
+    }
+
+    public class SpiedInfo : _AALProtocolStructure
+    {
+        private long _m_id;
+        public long getId() { return _m_id; }
+        public void setId(long _value) { _m_id = _value; }
+        private long _m_remainingTime;
+        public long getRemainingTime() { return _m_remainingTime; }
+        public void setRemainingTime(long _value) { _m_remainingTime = _value; }
+        private long _m_totalValue;
+        public long getTotalValue() { return _m_totalValue; }
+        public void setTotalValue(long _value) { _m_totalValue = _value; }
+        private long _m_completedValue;
+        public long getCompletedValue() { return _m_completedValue; }
+        public void setCompletedValue(long _value) { _m_completedValue = _value; }
+        private int _m_x;
+        public int getX() { return _m_x; }
+        public void setX(int _value) { _m_x = _value; }
+        private int _m_y;
+        public int getY() { return _m_y; }
+        public void setY(int _value) { _m_y = _value; }
+        private long _m_spyUid;
+        public long getSpyUid() { return _m_spyUid; }
+        public void setSpyUid(long _value) { _m_spyUid = _value; }
+        private string _m_spyName;
+        public string getSpyName() { return _m_spyName; }
+        public void setSpyName(string _value) { _m_spyName = _value; }
+        private int _m_level;
+        public int getLevel() { return _m_level; }
+        public void setLevel(int _value) { _m_level = _value; }
+        private int _m_spyIcon;
+        public int getSpyIcon() { return _m_spyIcon; }
+        public void setSpyIcon(int _value) { _m_spyIcon = _value; }
+        private string _m_spyGuildCode;
+        public string getSpyGuildCode() { return _m_spyGuildCode; }
+        public void setSpyGuildCode(string _value) { _m_spyGuildCode = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); _buf.field(ref _m_remainingTime); _buf.field(ref _m_totalValue); _buf.field(ref _m_completedValue); _buf.field(ref _m_x); _buf.field(ref _m_y); _buf.field(ref _m_spyUid); _buf.field(ref _m_spyName); _buf.field(ref _m_level); _buf.field(ref _m_spyIcon); _buf.field(ref _m_spyGuildCode); }
+    }
+
     public class GC2GS_031_001_SpyInfo : _AALProtocolStructure
     {
         public GC2GS_031_001_SpyInfo() : base(31, 1) { }
@@ -13,12 +80,12 @@ namespace GC2GS.p031_SpyOp
     public class GC2GS_031_001_SpyInfoRes : _AALProtocolStructure
     {
         public GC2GS_031_001_SpyInfoRes() : base(31, 1) { }
-        private List<int> _m_spyInfoList = new List<int>();
-        public List<int> getSpyInfoList() { return _m_spyInfoList; }
-        public void setSpyInfoList(List<int> _value) { _m_spyInfoList = _value; }
-        private List<int> _m_spiedInfoList = new List<int>();
-        public List<int> getSpiedInfoList() { return _m_spiedInfoList; }
-        public void setSpiedInfoList(List<int> _value) { _m_spiedInfoList = _value; }
+        private List<SpyInfo> _m_spyInfoList = new List<SpyInfo>();
+        public List<SpyInfo> getSpyInfoList() { return _m_spyInfoList; }
+        public void setSpyInfoList(List<SpyInfo> _value) { _m_spyInfoList = _value; }
+        private List<SpiedInfo> _m_spiedInfoList = new List<SpiedInfo>();
+        public List<SpiedInfo> getSpiedInfoList() { return _m_spiedInfoList; }
+        public void setSpiedInfoList(List<SpiedInfo> _value) { _m_spiedInfoList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_spyInfoList); _buf.field(ref _m_spiedInfoList); }
     }
 
