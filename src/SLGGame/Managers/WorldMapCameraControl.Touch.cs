@@ -1,0 +1,38 @@
+using UnityEngine;
+
+namespace SLGGame
+{
+    public partial class WorldMapCameraControl
+    {
+        /// <summary>正交大小的范围</summary>
+        private const float MinSize = 4f;
+        private const float MaxSize = 12f;
+        private float _m_fPinchBegin;
+        private float _m_fSizeBegin;
+
+        /// <summary>
+        /// 双指缩放大地图：两指距离变大时拉近
+        /// </summary>
+        public void ScaleCamera(MouseOrTouch _touch1, MouseOrTouch _touch2)
+        {
+            if (camera == null)
+                return;
+            float _t_dist = Vector2.Distance(_touch1.pos, _touch2.pos);
+            if (_m_fPinchBegin <= 0f || _t_dist <= 0f)
+            {
+                _m_fPinchBegin = _t_dist;
+                _m_fSizeBegin = camera.orthographicSize;
+                return;
+            }
+            camera.orthographicSize = Mathf.Clamp(_m_fSizeBegin * _m_fPinchBegin / _t_dist, MinSize, MaxSize);
+        }
+
+        /// <summary>
+        /// 双指缩放小地图（之后的拖动不移动大地图）
+        /// </summary>
+        public void ScaleMiniMap(MouseOrTouch _touch1, MouseOrTouch _touch2)
+        {
+            afterMiniMap = true;
+        }
+    }
+}
