@@ -601,6 +601,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameCityHegemonyState(RealStatePtr L, SLGGame.CityHegemonyState val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameCityMapUnlockState(RealStatePtr L, SLGGame.CityMapUnlockState val)
         {
             PushAny(L, val);
