@@ -825,9 +825,9 @@ namespace GC2GS
         private string _m_guildName;
         public string getGuildName() { return _m_guildName; }
         public void setGuildName(string _value) { _m_guildName = _value; }
-        private int _m_flagInfo;
-        public int getFlagInfo() { return _m_flagInfo; }
-        public void setFlagInfo(int _value) { _m_flagInfo = _value; }
+        private string _m_flagInfo;
+        public string getFlagInfo() { return _m_flagInfo; }
+        public void setFlagInfo(string _value) { _m_flagInfo = _value; }
         private int _m_level;
         public int getLevel() { return _m_level; }
         public void setLevel(int _value) { _m_level = _value; }
