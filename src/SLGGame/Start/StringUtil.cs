@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// 字符串工具
     /// </summary>
-    public static class StringUtil
+    public static partial class StringUtil
     {
         /// <summary>
         /// 依次拼接各参数的文本, null拼为空
