@@ -140,7 +140,7 @@ namespace SLGGame
 					GUIWndGeneralConfirm.instance.OpenShowInfoWnd(info, delegate
 					{
 						TeamIntoBattle();
-					});
+					}, null);
 				}
 				else
 				{

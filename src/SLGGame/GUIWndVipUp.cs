@@ -36,7 +36,7 @@ namespace SLGGame
             if (GUIWndItemReceive.instance.isShow)
             {
                 hideWnd();
-                GUIWndItemReceive.instance.SetCloseCallBack(showWnd);
+                GUIWndItemReceive.instance.SetCloseCallBack(() => showWnd());
             }
         }
         
