@@ -106,15 +106,6 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 看过某频道后清除其未读数
-        /// </summary>
-        public void ReadChannel(ChatChannel _channel)
-        {
-            _m_dNewChatCount[_channel] = 0;
-            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_CHAT_REDICON);
-        }
-
-        /// <summary>
         /// 频道名称（显示在消息前）
         /// </summary>
         public string GetChatChannelString(ChatInfo _info, bool _isMainWnd)
@@ -138,11 +129,6 @@ namespace SLGGame
             if (!_m_dGuildSimpleInfo.TryGetValue(_playerId, out _info))
                 _info = new SLGGame.GuildSimpleInfo();
             return _info;
-        }
-
-        public List<ChatPlayerBaseInfo> GetBlackList()
-        {
-            return _m_lBlackList;
         }
 
         public bool IsBlockPlayer(long _playerId)

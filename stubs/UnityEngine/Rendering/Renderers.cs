@@ -126,5 +126,6 @@ namespace UnityEngine
         public void Pause() { m_paused = true; }
         public void Clear() { }
         public void Simulate(float t) { }
+        public void Simulate(float t, bool withChildren, bool restart) { }
     }
 }
