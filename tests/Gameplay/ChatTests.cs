@@ -82,3 +82,36 @@ namespace Tests.Gameplay
         }
     }
 }
+
+namespace Tests.Gameplay
+{
+    public class WorldChatCooldownTests
+    {
+        [Fact]
+        public void TheWorldChatCooldownCountsDownOnceASecondToReady()
+        {
+            EngineHost.Reset();
+            new GameObject("main").AddComponent<TestMainMono>();
+            System.Collections.Generic.List<int> told = new System.Collections.Generic.List<int>();
+            MsgCallBack onTime = o => told.Add((int)o);
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_CHAT_WORLDTIME, onTime);
+            try
+            {
+                ChatMgr chat = Singleton<ChatMgr>.instance;
+                chat.WorldChatTime = 2;
+                // a second send while it counts starts no second countdown
+                chat.WorldChatTime = 2;
+                for (int i = 0; i < 25; i++) EngineHost.RunFrame();
+                Assert.Empty(told);
+                for (int i = 0; i < 100; i++) EngineHost.RunFrame();
+                Assert.Equal(new System.Collections.Generic.List<int> { 0, -1 }, told);
+                Assert.Equal(0, chat.WorldChatTime);
+            }
+            finally
+            {
+                SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_CHAT_WORLDTIME, onTime);
+                EngineHost.Reset();
+            }
+        }
+    }
+}
