@@ -44,13 +44,6 @@ namespace SLGGame
         {
             _m_bRecording = false;
             afterMiniMap = false;
-            Singleton<WorldMapMgr>.instance.OnCameraMoved();
-        }
-
-        public override void setPos(Vector3 _worldPos)
-        {
-            base.setPos(_worldPos);
-            Singleton<WorldMapMgr>.instance.OnCameraMoved();
         }
 
         /// <summary>
@@ -66,11 +59,6 @@ namespace SLGGame
             base.Clear();
             _m_bRecording = false;
             afterMiniMap = false;
-        }
-
-        protected override void _onMoveEnd()
-        {
-            Singleton<WorldMapMgr>.instance.OnCameraMoved();
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GC2GS;
+using UnityEngine;
 
 namespace SLGGame
 {
@@ -16,6 +17,8 @@ namespace SLGGame
         public bool isInit;
         /// <summary>正在拖动地图</summary>
         public bool isMoving;
+        /// <summary>上次刷新地图时屏幕中心的地图坐标</summary>
+        public Vector2 lastCenterCoordinate;
         /// <summary>野怪刷新倒计时（秒）</summary>
         public int MonsterRefreshTime;
 

@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+using UnityEngine;
+using SLGGame.RefData;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// 城建：城内每座建筑的视图（由 buildingFactory 按模型创建），以及当前选中的建筑
+    /// </summary>
+    public class CityBuildMgr : Singleton<CityBuildMgr>
+    {
+        /// <summary>建筑视图工厂</summary>
+        public CityBuildingFactory buildingFactory = new CityBuildingFactory();
+
+        /// <summary>当前选中的建筑（没有为空）</summary>
+        public BaseBuildingModel CurrentBuildingInfo { get; private set; }
+        /// <summary>当前选中建筑的视图</summary>
+        public CityBuildingView CurrentBuildingView { get; private set; }
+
+        /// <summary>
+        /// 为城内现有的每座建筑创建视图，放在 _root 下
+        /// </summary>
+        public void Init(Transform _root)
+        {
+            List<BaseBuildingModel> _t_list = Singleton<CityBuildModel>.instance.GetBuildingInfo();
+            for (int i = 0; i < _t_list.Count; i++)
+                buildingFactory.CreateBuildingView(_t_list[i], _root);
+        }
+
+        /// <summary>
+        /// 选中一座建筑（按视图的碰撞体 InstanceID）
+        /// </summary>
+        public void SelectBuilding(int _viewId)
+        {
+            CurrentBuildingView = buildingFactory.GetBuildingViewById(_viewId);
+            CurrentBuildingInfo = CurrentBuildingView == null ? null : CurrentBuildingView.Model;
+        }
+
+        /// <summary>
+        /// 取消选中当前建筑（调用处都传 false）
+        /// </summary>
+        public void CancleBuilding(bool _isShowMenu)
+        {
+            CurrentBuildingInfo = null;
+            CurrentBuildingView = null;
+        }
+
+        /// <summary>
+        /// 某类建筑（第一座）的视图
+        /// </summary>
+        public CityBuildingView GetCityBuildingView(EnumBuildingType _type)
+        {
+            BaseBuildingModel _t_info = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(_type);
+            return _t_info == null ? null : buildingFactory.GetBuildingViewById(_t_info.ViewId);
+        }
+
+        public void Release()
+        {
+            CancleBuilding(false);
+            buildingFactory.Discard();
+        }
+    }
+
+    /// <summary>
+    /// 建筑视图工厂：按视图 id（碰撞体的 InstanceID）存放建筑视图
+    /// </summary>
+    public class CityBuildingFactory
+    {
+        private Dictionary<int, CityBuildingView> _m_dViewDic = new Dictionary<int, CityBuildingView>();
+
+        public CityBuildingView CreateBuildingView(BaseBuildingModel _model, Transform _root)
+        {
+            CityBuildingView _t_view = new CityBuildingView(_model, _root);
+            _m_dViewDic[_model.ViewId] = _t_view;
+            return _t_view;
+        }
+
+        public CityBuildingView GetBuildingViewById(int _viewId)
+        {
+            CityBuildingView _t_view;
+            return _m_dViewDic.TryGetValue(_viewId, out _t_view) ? _t_view : null;
+        }
+
+        public void Discard()
+        {
+            foreach (CityBuildingView _t_view in _m_dViewDic.Values)
+                _t_view.Discard();
+            _m_dViewDic.Clear();
+        }
+    }
+}
