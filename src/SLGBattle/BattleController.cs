@@ -1,5 +1,8 @@
 using System.Collections.Generic;
 using Entitas;
+using SLGGame;
+using SLGGame.RefData;
+using TrueSync;
 
 namespace SLGBattle
 {
@@ -55,14 +58,153 @@ namespace SLGBattle
         }
 
         /// <summary>
-        /// A new battle, recorded as it runs: the level, the two teams' actors and players, how
-        /// many battlegrounds the defenders hold, and the seed of its random numbers.
+        /// A level of the campaign: my team against the level's monster teams, one battleground
+        /// each, in the level's order.
         /// </summary>
-        public void CreateBattle(int _levelId, int _teamId, int _battleType, int _maxBattleNum, int _additionInfo,
-            List<ActorCreateInfo> _actorCreateInfoList, PlayrerBattleInfo _attackInfo, PlayrerBattleInfo _defenceInfo, bool _hasView, long _randSeed)
+        public void CreateLevelBattle(int _stageID, int _teamID, bool _hasView, long _randSeed)
         {
-            BeginBattle(_levelId, _teamId, _battleType, _maxBattleNum, _additionInfo, _actorCreateInfoList, _attackInfo, _defenceInfo, _hasView,
-                _randSeed, null, false);
+            var level = LevelDocTable.LevelDocsByKey(_stageID);
+            var actors = new List<ActorCreateInfo>();
+            var attack = AddMyTeam(actors, _teamID);
+            for (int i = 0; i < level.MonsterIdsListLength; i++)
+                AddMonsterTeam(actors, level.MonsterIdsList(i), Comp.Defender, i + 1);
+            BeginBattle(_stageID, _teamID, (int)EnumBattleType.LevelStageFight, level.MonsterIdsListLength, 0, actors, attack,
+                new PlayrerBattleInfo { PlayerComp = Comp.Defender }, _hasView, _randSeed, null, false);
+        }
+
+        /// <summary>
+        /// A lord's city of the city map: my team against the city's monster team (its RankId);
+        /// the battle keeps the map's id as its addition info.
+        /// </summary>
+        public void CreateSeigniorBattle(int _myTeamIndex, CityMap _cityMap, bool _hasView, long _randSeed)
+        {
+            var actors = new List<ActorCreateInfo>();
+            var attack = AddMyTeam(actors, _myTeamIndex);
+            AddMonsterTeam(actors, _cityMap.RankId, Comp.Defender, 1);
+            BeginBattle(0, _myTeamIndex, (int)EnumBattleType.PlayerCastleFight, 1, _cityMap.Id, actors, attack,
+                new PlayrerBattleInfo { PlayerComp = Comp.Defender }, _hasView, _randSeed, null, false);
+        }
+
+        /// <summary>
+        /// Two monster teams against each other (the tutorial's ally and enemy teams).
+        /// </summary>
+        public void CreateGuildBattle(int _myTeamID, int _enemyTeamID, bool _hasView, long _randSeed)
+        {
+            var actors = new List<ActorCreateInfo>();
+            AddMonsterTeam(actors, _myTeamID, Comp.Attacker, 0);
+            AddMonsterTeam(actors, _enemyTeamID, Comp.Defender, 1);
+            BeginBattle(0, 0, (int)EnumBattleType.NormalFight, 1, 0, actors, new PlayrerBattleInfo { PlayerComp = Comp.Attacker },
+                new PlayrerBattleInfo { PlayerComp = Comp.Defender }, _hasView, _randSeed, null, false);
+        }
+
+        /// <summary>
+        /// My team's heroes on their slots of my battleground (0), each with its fight attributes
+        /// and the soldiers it leads; the team's war skills and halos are the attacker's.
+        /// </summary>
+        private PlayrerBattleInfo AddMyTeam(List<ActorCreateInfo> _actors, int _teamID)
+        {
+            var team = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(_teamID);
+            for (int slot = 0; slot < team.HeroList.Count && slot < DMBattleConstant.MyTeamToBattlePos.Length; slot++)
+            {
+                var hero = team.HeroList[slot];
+                if (hero.HeroID == 0)
+                    continue;
+                var properties = new ActorProperties();
+                foreach (var attribute in HeroModule.BizHero.GetHeroFightAttribute(hero.HeroID))
+                    SetAttribute(properties, attribute.Key, attribute.Value);
+                properties.MaxTroops = properties.Troops;
+                properties.Troops = hero.ArmyQuanity;
+                AddActor(_actors, hero.HeroID, hero.ArmyType, Comp.Attacker, 0, slot, DMBattleConstant.MyTeamToBattlePos[slot], properties);
+            }
+            var info = new PlayrerBattleInfo { PlayerComp = Comp.Attacker, SkillOne = team.WarSkillArrange1, SkillTwo = team.WarSkillArrange2 };
+            if (team.TeamHaloList != null)
+                info.HaloList.AddRange(team.TeamHaloList);
+            return info;
+        }
+
+        /// <summary>
+        /// A monster team's monsters on their slots of one battleground: the level table's values
+        /// at the monster's level, full troops of its army's soldiers at that level.
+        /// </summary>
+        private void AddMonsterTeam(List<ActorCreateInfo> _actors, int _monsterTeamID, Comp _comp, int _battlegroundID)
+        {
+            var team = MonsterTeamTable.MonsterTeamsByKey(_monsterTeamID);
+            var positions = _comp == Comp.Attacker ? DMBattleConstant.MyTeamToBattlePos : DMBattleConstant.EnemyBattlePos[_battlegroundID - 1];
+            for (int slot = 0; slot < team.MonsterIdLength && slot < positions.Length; slot++)
+            {
+                if (team.MonsterId(slot) == 0)
+                    continue;
+                var monster = MonsterTable.MonstersByKey(team.MonsterId(slot));
+                var lvl = ActorLvlTable.ActorLvlsByKey(monster.ActorId);
+                int armyID = ActorTable.ActorsByKey(monster.ActorId).ArmyType;
+                var army = ActorLvlTable.ActorLvlsByKey(armyID);
+                int growth = monster.Level - 1;
+                var properties = new ActorProperties();
+                SetAttribute(properties, EnumAttribute.strength, lvl.Strength);
+                SetAttribute(properties, EnumAttribute.intellect, lvl.Intellect);
+                SetAttribute(properties, EnumAttribute.physique, lvl.Physique);
+                SetAttribute(properties, EnumAttribute.politics, lvl.Politics);
+                SetAttribute(properties, EnumAttribute.charm, lvl.Charm);
+                SetAttribute(properties, EnumAttribute.troops, lvl.Troops + lvl.GrowTroops * growth);
+                SetAttribute(properties, EnumAttribute.anger, lvl.Anger);
+                SetAttribute(properties, EnumAttribute.heroPhyAtk, lvl.HeroPhyAtk + lvl.HeroGrowPhyAtk * growth);
+                SetAttribute(properties, EnumAttribute.heroMagAtk, lvl.HeroMagAtk + lvl.HeroGrowMagAtk * growth);
+                SetAttribute(properties, EnumAttribute.heroPhyDef, lvl.HeroPhyDef + lvl.HeroGrowPhyDef * growth);
+                SetAttribute(properties, EnumAttribute.heroMagDef, lvl.HeroMagDef + lvl.HeroGrowMagDef * growth);
+                SetAttribute(properties, EnumAttribute.soldierHp, army.SoldierHp + army.SoldierGrowHP * monster.Level);
+                SetAttribute(properties, EnumAttribute.soldierPhyAtk, army.SoldierPhyAtk + army.SoldierGrowPhyAtk * monster.Level);
+                SetAttribute(properties, EnumAttribute.soldierPhyDef, army.SoldierPhyDef + army.SoldierGrowPhyDef * monster.Level);
+                SetAttribute(properties, EnumAttribute.soldierMagAtk, army.SoldierMagAtk + army.SoldierGrowMagAtk * monster.Level);
+                SetAttribute(properties, EnumAttribute.soldierMagDef, army.SoldierMagDef + army.SoldierGrowMagDef * monster.Level);
+                SetAttribute(properties, EnumAttribute.moveSpeed, lvl.MoveSpeed);
+                SetAttribute(properties, EnumAttribute.dodgeValue, lvl.DodgeValue);
+                SetAttribute(properties, EnumAttribute.critValue, lvl.CritValue);
+                SetAttribute(properties, EnumAttribute.percisionValue, lvl.PercisionValue);
+                SetAttribute(properties, EnumAttribute.critResistValue, lvl.CritResistValue);
+                SetAttribute(properties, EnumAttribute.critDamagePer, lvl.CritDamagePer);
+                SetAttribute(properties, EnumAttribute.physDmgBounus, lvl.PhysDmgBounus);
+                SetAttribute(properties, EnumAttribute.physDmgReduction, lvl.PhysDmgReduction);
+                SetAttribute(properties, EnumAttribute.magicDmgBounus, lvl.MagicDmgBounus);
+                SetAttribute(properties, EnumAttribute.magicDmgReduction, lvl.MagicDmgReduction);
+                SetAttribute(properties, EnumAttribute.normalAtkDmgBounus, lvl.NormalAtkDmgBounus);
+                SetAttribute(properties, EnumAttribute.normalAtkDmgReduction, lvl.NormalAtkDmgReduction);
+                SetAttribute(properties, EnumAttribute.skillDmgBounus, lvl.SkillDmgBounus);
+                SetAttribute(properties, EnumAttribute.skillDmgReduction, lvl.SkillDmgReduction);
+                SetAttribute(properties, EnumAttribute.finalDmgBounus, lvl.FinalDmgBounus);
+                SetAttribute(properties, EnumAttribute.finalDmgReduction, lvl.FinalDmgReduction);
+                properties.MaxTroops = properties.Troops;
+                AddActor(_actors, monster.ActorId, armyID, _comp, _battlegroundID, slot, positions[slot], properties);
+            }
+        }
+
+        /// <summary>
+        /// The tables keep the percent attributes in ten-thousandths; the battle holds fractions.
+        /// </summary>
+        private static void SetAttribute(ActorProperties _properties, EnumAttribute _attribute, float _value)
+        {
+            FP value = _properties.IsPropertiesPercent(_attribute) ? (FP)_value / 10000 : (FP)_value;
+            _properties.AddPropertiesVale(_attribute, value - _properties.GetPropertiesVale(_attribute));
+        }
+
+        /// <summary>
+        /// One hero with its active skill, its hp the soldiers it leads; sids count from 1.
+        /// </summary>
+        private static void AddActor(List<ActorCreateInfo> _actors, int _actorRefId, int _armyRefID, Comp _comp, int _battlegroundID,
+            int _teamIndex, TSVector2 _birthPos, ActorProperties _properties)
+        {
+            _properties.ActiveSkillID = ActorLvlTable.ActorLvlsByKey(_actorRefId).ActiveSkillId(0);
+            _properties.Hp = _properties.Troops * _properties.SoldierHp;
+            _actors.Add(new ActorCreateInfo
+            {
+                ActorSid = (uint)_actors.Count + 1,
+                ActorRefId = _actorRefId,
+                ArmyRefID = _armyRefID,
+                Comp = _comp,
+                BattlegroundID = _battlegroundID,
+                TeamIndex = _teamIndex,
+                BirthPos = _birthPos,
+                ActorPropertie = _properties,
+            });
         }
 
         /// <summary>
