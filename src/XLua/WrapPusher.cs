@@ -51,6 +51,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXBloodBarType(RealStatePtr L, BRIDAVEXBloodBarType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXBuffType(RealStatePtr L, BRIDAVEXBuffType val)
         {
             PushAny(L, val);
@@ -151,6 +156,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushBRIDAVEXOperationGridType(RealStatePtr L, BRIDAVEXOperationGridType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushBRIDAVEXOperationType(RealStatePtr L, BRIDAVEXOperationType val)
         {
             PushAny(L, val);
@@ -167,6 +177,11 @@ namespace XLua
         }
         
         public void PushBRIDAVEXRefreshType(RealStatePtr L, BRIDAVEXRefreshType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushBRIDAVEXRelationType(RealStatePtr L, BRIDAVEXRelationType val)
         {
             PushAny(L, val);
         }
@@ -516,6 +531,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGBuildingAreaColorType(RealStatePtr L, SLGGame.SLGBuildingAreaColorType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameActivationStatus(RealStatePtr L, SLGGame.ActivationStatus val)
         {
             PushAny(L, val);
@@ -577,6 +597,11 @@ namespace XLua
         }
         
         public void PushSLGGameCityBuildingState(RealStatePtr L, SLGGame.CityBuildingState val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameCityHegemonyState(RealStatePtr L, SLGGame.CityHegemonyState val)
         {
             PushAny(L, val);
         }
