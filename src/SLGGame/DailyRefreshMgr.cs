@@ -62,5 +62,15 @@ namespace SLGGame
         {
             RefreshDailyValue(_msg.getRecord().getCounterType(), _msg.getRecord().getCount());
         }
+
+        /// <summary>
+        /// Daily reset: the counters start again from the server's list, which is asked for anew.
+        /// </summary>
+        public void Recv_100_035_NoticeDailyResetRes(GC2GS_100_035_NoticeDailyResetRes _msg)
+        {
+            dailyRefreshValueTable.Clear();
+            Send_GCWriter_007_003_DailyReocrdList();
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_DAILY_REFRESH_RESET, null);
+        }
     }
 }

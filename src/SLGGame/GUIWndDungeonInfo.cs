@@ -427,7 +427,7 @@ namespace SLGGame
             SlgMsgDailyRefresh info = (SlgMsgDailyRefresh)_objs;
             // A null message passes the cast as null and is ignored. Only refreshes of type Level
             // reload progress.
-            if (info != null && info.type == EnumRefreshType.Level)
+            if (info != null && info.type == DailyRefreshValueType.Level)
             {
                 // The local info shadows the field, so this.info is needed to store the fresh
                 // progress.

@@ -287,6 +287,11 @@ namespace SLGGame
         }
 
         #region Format
+        public string GetLanguage(string _key, object[] _args)
+        {
+            return getLanguage(_key, _args);
+        }
+
         /// <summary>
         /// The key is compared with the lookup result before formatting. Because the lookup
         /// lowercases, a missing "Hero_Name" comes back as "hero_name", which does not match, so

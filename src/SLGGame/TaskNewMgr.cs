@@ -443,6 +443,16 @@ namespace SLGGame
         /// A null list leaves the previous guide state untouched, while an empty list clears it. If
         /// the same ID appears twice, the one Task object is updated and kept once in the list.
         /// </summary>
+        /// <summary>
+        /// The guide (tutorial) task list sent on its own, as in the full task snapshot.
+        /// </summary>
+        public void Recv_100_040_TutorialTaskNoticeRes(GC2GS.p100_NoticeOp.GC2GS_100_040_TutorialTaskNoticeRes _msg)
+        {
+            RefreshGuideTask(_msg.getTutorialInfos());
+            RefreshRecommonTask();
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_GUIDE_TASK, null);
+        }
+
         public void RefreshGuideTask(List<GC2GS.GC2GS_TaskInfo> _taskList)
         {
             if (_taskList != null)

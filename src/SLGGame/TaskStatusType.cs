@@ -7,6 +7,8 @@ namespace SLGGame
     {
         UnReach = 0,
         Reach = 1,
-        Recieved = 2
+        Recieved = 2,
+        // Not reached yet, seen from the task list: the go button shows.
+        Locked = UnReach
     }
 }

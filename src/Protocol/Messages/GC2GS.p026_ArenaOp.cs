@@ -64,19 +64,31 @@ namespace GC2GS.p026_ArenaOp
     public class GC2GS_026_003_SetSkipBattleProcess : _AALProtocolStructure
     {
         public GC2GS_026_003_SetSkipBattleProcess() : base(26, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private bool _m_skip;
+        public bool getSkip() { return _m_skip; }
+        public void setSkip(bool _value) { _m_skip = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_skip); }
     }
 
     public class GC2GS_026_004_DoBattle : _AALProtocolStructure
     {
         public GC2GS_026_004_DoBattle() : base(26, 4) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_rank;
+        public int getRank() { return _m_rank; }
+        public void setRank(int _value) { _m_rank = _value; }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_rank); _buf.field(ref _m_uid); }
     }
 
     public class GC2GS_026_005_GetBattleRecordList : _AALProtocolStructure
     {
         public GC2GS_026_005_GetBattleRecordList() : base(26, 5) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_page;
+        public int getPage() { return _m_page; }
+        public void setPage(int _value) { _m_page = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_page); }
     }
 
     public class GC2GS_026_006_ResetChallengeTimes : _AALProtocolStructure
@@ -100,6 +112,9 @@ namespace GC2GS.p026_ArenaOp
     public class GC2GS_026_010_GetBattleOutline : _AALProtocolStructure
     {
         public GC2GS_026_010_GetBattleOutline() : base(26, 10) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_recordId;
+        public long getRecordId() { return _m_recordId; }
+        public void setRecordId(long _value) { _m_recordId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_recordId); }
     }
 }

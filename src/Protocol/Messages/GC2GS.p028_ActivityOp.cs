@@ -25,7 +25,10 @@ namespace GC2GS.p028_ActivityOp
     public class GC2GS_028_006_ActicityClick : _AALProtocolStructure
     {
         public GC2GS_028_006_ActicityClick() : base(28, 6) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_activityId;
+        public int getActivityId() { return _m_activityId; }
+        public void setActivityId(int _value) { _m_activityId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_activityId); }
     }
 
     public class GC2GS_028_007_ActicityHuntInfo : _AALProtocolStructure
@@ -46,25 +49,37 @@ namespace GC2GS.p028_ActivityOp
     public class GC2GS_028_009_ActicityCommomInfo : _AALProtocolStructure
     {
         public GC2GS_028_009_ActicityCommomInfo() : base(28, 9) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_activityId;
+        public int getActivityId() { return _m_activityId; }
+        public void setActivityId(int _value) { _m_activityId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_activityId); }
     }
 
     public class GC2GS_028_010_ActicityTaskProgressInfo : _AALProtocolStructure
     {
         public GC2GS_028_010_ActicityTaskProgressInfo() : base(28, 10) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_activityId;
+        public int getActivityId() { return _m_activityId; }
+        public void setActivityId(int _value) { _m_activityId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_activityId); }
     }
 
     public class GC2GS_028_012_ActicityOnlineTotalReward : _AALProtocolStructure
     {
         public GC2GS_028_012_ActicityOnlineTotalReward() : base(28, 12) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_index); }
     }
 
     public class GC2GS_028_013_ActicityDayLoginReward : _AALProtocolStructure
     {
         public GC2GS_028_013_ActicityDayLoginReward() : base(28, 13) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_day;
+        public int getDay() { return _m_day; }
+        public void setDay(int _value) { _m_day = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_day); }
     }
 
     public class GC2GS_028_014_ActicityPanelInfo : _AALProtocolStructure
@@ -103,12 +118,18 @@ namespace GC2GS.p028_ActivityOp
     public class GC2GS_028_022_ActivityAltarFetch : _AALProtocolStructure
     {
         public GC2GS_028_022_ActivityAltarFetch() : base(28, 22) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_index); }
     }
 
     public class GC2GS_028_024_ActicityGuildRank : _AALProtocolStructure
     {
         public GC2GS_028_024_ActicityGuildRank() : base(28, 24) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_activityId;
+        public int getActivityId() { return _m_activityId; }
+        public void setActivityId(int _value) { _m_activityId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_activityId); }
     }
 }

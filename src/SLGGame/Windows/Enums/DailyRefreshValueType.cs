@@ -4,5 +4,6 @@ namespace SLGGame
     {
         GuildDonate,
         WorldCityVisit,
+        Level,              //关卡每日挑战次数
     }
 }
