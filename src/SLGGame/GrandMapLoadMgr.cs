@@ -25,7 +25,7 @@ namespace SLGGame
                     return;
                 _assetObj.staticAssetBundle();
                 this.assetObj = _assetObj;
-            }), (object)null);
+            }), null);
         }
 
         public void LoadGrandMap(int _mainId, int _subId, Action _loadedCall)

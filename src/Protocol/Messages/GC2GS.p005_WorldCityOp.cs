@@ -24,7 +24,10 @@ namespace GC2GS.p005_WorldCityOp
     public class GC2GS_005_001_LoadWorldCity : _AALProtocolStructure
     {
         public GC2GS_005_001_LoadWorldCity() : base(5, 1) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_areaId;
+        public int getAreaId() { return _m_areaId; }
+        public void setAreaId(int _value) { _m_areaId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); }
     }
 
     public class GC2GS_005_002_MoveMyCity : _AALProtocolStructure
@@ -36,19 +39,37 @@ namespace GC2GS.p005_WorldCityOp
     public class GC2GS_005_003_MarchCollection : _AALProtocolStructure
     {
         public GC2GS_005_003_MarchCollection() : base(5, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private int _m_posX;
+        public int getPosX() { return _m_posX; }
+        public void setPosX(int _value) { _m_posX = _value; }
+        private int _m_posY;
+        public int getPosY() { return _m_posY; }
+        public void setPosY(int _value) { _m_posY = _value; }
+        private int _m_resId;
+        public int getResId() { return _m_resId; }
+        public void setResId(int _value) { _m_resId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_posX); _buf.field(ref _m_posY); _buf.field(ref _m_resId); }
     }
 
     public class GC2GS_005_008_MarchCancle : _AALProtocolStructure
     {
         public GC2GS_005_008_MarchCancle() : base(5, 8) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); }
     }
 
     public class GC2GS_005_009_MarchAccelerate : _AALProtocolStructure
     {
         public GC2GS_005_009_MarchAccelerate() : base(5, 9) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); }
     }
 
     public class GC2GS_005_010_MarchMoveCityRandomRes : _AALProtocolStructure
@@ -60,19 +81,52 @@ namespace GC2GS.p005_WorldCityOp
     public class GC2GS_005_011_MarchMonster : _AALProtocolStructure
     {
         public GC2GS_005_011_MarchMonster() : base(5, 11) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private int _m_posX;
+        public int getPosX() { return _m_posX; }
+        public void setPosX(int _value) { _m_posX = _value; }
+        private int _m_posY;
+        public int getPosY() { return _m_posY; }
+        public void setPosY(int _value) { _m_posY = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_posX); _buf.field(ref _m_posY); }
     }
 
     public class GC2GS_005_017_MarchHitCastle : _AALProtocolStructure
     {
         public GC2GS_005_017_MarchHitCastle() : base(5, 17) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private long _m_targetUid;
+        public long getTargetUid() { return _m_targetUid; }
+        public void setTargetUid(long _value) { _m_targetUid = _value; }
+        private float _m_posX;
+        public float getPosX() { return _m_posX; }
+        public void setPosX(float _value) { _m_posX = _value; }
+        private float _m_posY;
+        public float getPosY() { return _m_posY; }
+        public void setPosY(float _value) { _m_posY = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_targetUid); _buf.field(ref _m_posX); _buf.field(ref _m_posY); }
     }
 
     public class GC2GS_005_018_MarchGarrison : _AALProtocolStructure
     {
         public GC2GS_005_018_MarchGarrison() : base(5, 18) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private long _m_targetUid;
+        public long getTargetUid() { return _m_targetUid; }
+        public void setTargetUid(long _value) { _m_targetUid = _value; }
+        private float _m_posX;
+        public float getPosX() { return _m_posX; }
+        public void setPosX(float _value) { _m_posX = _value; }
+        private float _m_posY;
+        public float getPosY() { return _m_posY; }
+        public void setPosY(float _value) { _m_posY = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_targetUid); _buf.field(ref _m_posX); _buf.field(ref _m_posY); }
     }
 
     public class GC2GS_005_019_MarchDetection : _AALProtocolStructure
@@ -84,13 +138,31 @@ namespace GC2GS.p005_WorldCityOp
     public class GC2GS_005_024_CityGridAttack : _AALProtocolStructure
     {
         public GC2GS_005_024_CityGridAttack() : base(5, 24) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private int _m_cityId;
+        public int getCityId() { return _m_cityId; }
+        public void setCityId(int _value) { _m_cityId = _value; }
+        private int _m_gridId;
+        public int getGridId() { return _m_gridId; }
+        public void setGridId(int _value) { _m_gridId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_cityId); _buf.field(ref _m_gridId); }
     }
 
     public class GC2GS_005_025_CityGridGarrison : _AALProtocolStructure
     {
         public GC2GS_005_025_CityGridGarrison() : base(5, 25) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private int _m_cityId;
+        public int getCityId() { return _m_cityId; }
+        public void setCityId(int _value) { _m_cityId = _value; }
+        private int _m_gridId;
+        public int getGridId() { return _m_gridId; }
+        public void setGridId(int _value) { _m_gridId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_cityId); _buf.field(ref _m_gridId); }
     }
 
     public class GC2GS_005_026_GetCityGridInfo : _AALProtocolStructure
@@ -336,7 +408,10 @@ namespace GC2GS.p005_WorldCityOp
     public class GC2GS_005_049_TaskCheckMonster : _AALProtocolStructure
     {
         public GC2GS_005_049_TaskCheckMonster() : base(5, 49) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_taskId;
+        public int getTaskId() { return _m_taskId; }
+        public void setTaskId(int _value) { _m_taskId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_taskId); }
     }
 
     public class GC2GS_005_053_GetCityHegemonyState : _AALProtocolStructure
@@ -432,5 +507,131 @@ namespace GC2GS.p005_WorldCityOp
         public List<global::GC2GS.GC2GS_MyWorldMarchInfo> getMarchList() { return _m_marchList; }
         public void setMarchList(List<global::GC2GS.GC2GS_MyWorldMarchInfo> _value) { _m_marchList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_marchList); }
+    }
+
+    public class GC2GS_005_003_MarchCollectionRes : _AALProtocolStructure
+    {
+        public GC2GS_005_003_MarchCollectionRes() : base(5, 3) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_005_008_MarchCancleRes : _AALProtocolStructure
+    {
+        public GC2GS_005_008_MarchCancleRes() : base(5, 8) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_005_009_MarchAccelerateRes : _AALProtocolStructure
+    {
+        public GC2GS_005_009_MarchAccelerateRes() : base(5, 9) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_005_011_MarchMonsterRes : _AALProtocolStructure
+    {
+        public GC2GS_005_011_MarchMonsterRes() : base(5, 11) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_005_017_MarchHitCastleRes : _AALProtocolStructure
+    {
+        public GC2GS_005_017_MarchHitCastleRes() : base(5, 17) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_005_018_MarchGarrisonRes : _AALProtocolStructure
+    {
+        public GC2GS_005_018_MarchGarrisonRes() : base(5, 18) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_005_024_CityGridAttackRes : _AALProtocolStructure
+    {
+        public GC2GS_005_024_CityGridAttackRes() : base(5, 24) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_005_025_CityGridGarrisonRes : _AALProtocolStructure
+    {
+        public GC2GS_005_025_CityGridGarrisonRes() : base(5, 25) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_teamId); }
+    }
+
+    public class GC2GS_005_049_TaskCheckMonsterRes : _AALProtocolStructure
+    {
+        public GC2GS_005_049_TaskCheckMonsterRes() : base(5, 49) { }
+        private int _m_taskId;
+        public int getTaskId() { return _m_taskId; }
+        public void setTaskId(int _value) { _m_taskId = _value; }
+        private long _m_monsterId;
+        public long getMonsterId() { return _m_monsterId; }
+        public void setMonsterId(long _value) { _m_monsterId = _value; }
+        private int _m_posX;
+        public int getPosX() { return _m_posX; }
+        public void setPosX(int _value) { _m_posX = _value; }
+        private int _m_posY;
+        public int getPosY() { return _m_posY; }
+        public void setPosY(int _value) { _m_posY = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_taskId); _buf.field(ref _m_monsterId); _buf.field(ref _m_posX); _buf.field(ref _m_posY); }
+    }
+
+    public class GC2GS_005_001_LoadWorldCityRes : _AALProtocolStructure
+    {
+        public GC2GS_005_001_LoadWorldCityRes() : base(5, 1) { }
+        private int _m_areaId;
+        public int getAreaId() { return _m_areaId; }
+        public void setAreaId(int _value) { _m_areaId = _value; }
+        private List<global::GC2GS.GC2GS_WorldCityUserInfo> _m_userList = new List<global::GC2GS.GC2GS_WorldCityUserInfo>();
+        public List<global::GC2GS.GC2GS_WorldCityUserInfo> getUserList() { return _m_userList; }
+        public void setUserList(List<global::GC2GS.GC2GS_WorldCityUserInfo> _value) { _m_userList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); _buf.field(ref _m_userList); }
     }
 }

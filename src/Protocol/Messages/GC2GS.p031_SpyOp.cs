@@ -142,4 +142,55 @@ namespace GC2GS.p031_SpyOp
         public void setSpySpendTimeSec(int _value) { _m_spySpendTimeSec = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_x); _buf.field(ref _m_y); _buf.field(ref _m_isShieldOpen); _buf.field(ref _m_insightEyeLvl); _buf.field(ref _m_spySpendTimeSec); }
     }
+
+    public class GC2GS_031_002_DoSpyRes : _AALProtocolStructure
+    {
+        public GC2GS_031_002_DoSpyRes() : base(31, 2) { }
+        private SpyInfo _m_spyInfo = new SpyInfo();
+        public SpyInfo getSpyInfo() { return _m_spyInfo; }
+        public void setSpyInfo(SpyInfo _value) { _m_spyInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_spyInfo); }
+    }
+
+    public class GC2GS_031_003_SpiedInfoNotify : _AALProtocolStructure
+    {
+        public GC2GS_031_003_SpiedInfoNotify() : base(31, 3) { }
+        private SpiedInfo _m_spiedInfo = new SpiedInfo();
+        public SpiedInfo getSpiedInfo() { return _m_spiedInfo; }
+        public void setSpiedInfo(SpiedInfo _value) { _m_spiedInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_spiedInfo); }
+    }
+
+    public class GC2GS_031_004_SpeedUpSpyRes : _AALProtocolStructure
+    {
+        public GC2GS_031_004_SpeedUpSpyRes() : base(31, 4) { }
+        private SpyInfo _m_spyInfo = new SpyInfo();
+        public SpyInfo getSpyInfo() { return _m_spyInfo; }
+        public void setSpyInfo(SpyInfo _value) { _m_spyInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_spyInfo); }
+    }
+
+    public class GC2GS_031_006_SpyInfoNotify : _AALProtocolStructure
+    {
+        public GC2GS_031_006_SpyInfoNotify() : base(31, 6) { }
+        private SpyInfo _m_spyInfo = new SpyInfo();
+        public SpyInfo getSpyInfo() { return _m_spyInfo; }
+        public void setSpyInfo(SpyInfo _value) { _m_spyInfo = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_spyInfo); }
+    }
+
+    public class GC2GS_031_007_BeSpiedBroadcastNotify : _AALProtocolStructure
+    {
+        public GC2GS_031_007_BeSpiedBroadcastNotify() : base(31, 7) { }
+        private int _m_targetType;
+        public int getTargetType() { return _m_targetType; }
+        public void setTargetType(int _value) { _m_targetType = _value; }
+        private float _m_x;
+        public float getX() { return _m_x; }
+        public void setX(float _value) { _m_x = _value; }
+        private float _m_y;
+        public float getY() { return _m_y; }
+        public void setY(float _value) { _m_y = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_targetType); _buf.field(ref _m_x); _buf.field(ref _m_y); }
+    }
 }

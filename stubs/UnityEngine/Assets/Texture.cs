@@ -19,7 +19,7 @@ namespace UnityEngine
         public virtual int height { get; set; }
     }
 
-    public class Texture2D : Texture
+    public partial class Texture2D : Texture
     {
         byte[] m_data;
 
@@ -92,7 +92,7 @@ namespace UnityEngine
         public void WarmUp() { isWarmedUp = true; }
     }
 
-    public class Material : Object
+    public partial class Material : Object
     {
         readonly Dictionary<string, object> m_values = new Dictionary<string, object>();
 

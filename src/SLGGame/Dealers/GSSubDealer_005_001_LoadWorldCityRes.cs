@@ -1,0 +1,17 @@
+using ALBasicProtocolPack;
+using GC2GS.p005_WorldCityOp;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// 区域里的玩家主城
+    /// </summary>
+    public class GSSubDealer_005_001_LoadWorldCityRes : WCGSubDealer<GC2GS_005_001_LoadWorldCityRes>
+    {
+        protected override void _dealProtocolByLog(_IALProtocolDealer _dealer, GC2GS_005_001_LoadWorldCityRes _msg)
+        {
+            Singleton<WorldMapResource>.instance.SetUsers(_msg.getUserList());
+            Singleton<WorldMapMgr>.instance.OnRecvLoadWorldCity();
+        }
+    }
+}
