@@ -8,7 +8,7 @@ namespace GarvaFen
     /// <summary>
     /// UGUI界面常用操作
     /// </summary>
-    public static class ALUGUICommon
+    public static partial class ALUGUICommon
     {
         #region 文字
         /// <summary>

@@ -14,19 +14,27 @@ namespace SLGGame.RefData
 
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int ResouceType { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int Level { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public EnumMapObjectElement Type { get { int o = __p.__offset(10); return o != 0 ? (EnumMapObjectElement)__p.bb.GetSbyte(o + __p.bb_pos) : EnumMapObjectElement.None; } }
 
     public static Offset<GrandMapResource> CreateGrandMapResource(FlatBufferBuilder builder,
         int id = 0,
-        int resouceType = 0) {
-      builder.StartTable(2);
+        int resouceType = 0,
+        int level = 0,
+        EnumMapObjectElement type = EnumMapObjectElement.None) {
+      builder.StartTable(4);
+      GrandMapResource.AddLevel(builder, level);
       GrandMapResource.AddResouceType(builder, resouceType);
       GrandMapResource.AddId(builder, id);
+      GrandMapResource.AddType(builder, type);
       return GrandMapResource.EndGrandMapResource(builder);
     }
 
-    public static void StartGrandMapResource(FlatBufferBuilder builder) { builder.StartTable(2); }
+    public static void StartGrandMapResource(FlatBufferBuilder builder) { builder.StartTable(4); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddResouceType(FlatBufferBuilder builder, int resouceType) { builder.AddInt(1, resouceType, 0); }
+    public static void AddLevel(FlatBufferBuilder builder, int level) { builder.AddInt(2, level, 0); }
+    public static void AddType(FlatBufferBuilder builder, EnumMapObjectElement type) { builder.AddSbyte(3, (sbyte)type, 0); }
     public static Offset<GrandMapResource> EndGrandMapResource(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<GrandMapResource>(o);
