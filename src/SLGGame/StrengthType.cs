@@ -32,6 +32,7 @@ namespace SLGGame
         Hero,
         Card,//卡牌
         Equip,
-        Artifact
+        Artifact,
+        NONE
     }
 }

@@ -106,6 +106,14 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 表里的时长（秒，浮点）的简写，不足一秒的部分舍去
+        /// </summary>
+        public static string GetFormatTime(float _seconds)
+        {
+            return GetFormatTime((int)_seconds);
+        }
+
+        /// <summary>
         /// 时长的简写（"1h30m"、"5m"、"20s"）
         /// </summary>
         public static string GetFormatTime(int _seconds)
