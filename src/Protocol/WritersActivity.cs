@@ -14,6 +14,16 @@ namespace SLGGame
         }
     }
 
+    public static partial class GCWriter_028_022_ActivityAltarFetch
+    {
+        public static global::GC2GS.p028_ActivityOp.GC2GS_028_022_ActivityAltarFetch make_028_022_ActivityAltarFetch(int _index)
+        {
+            global::GC2GS.p028_ActivityOp.GC2GS_028_022_ActivityAltarFetch _t_mes = new global::GC2GS.p028_ActivityOp.GC2GS_028_022_ActivityAltarFetch();
+            _t_mes.setIndex(_index);
+            return _t_mes;
+        }
+    }
+
     public static partial class Writer_026_Arena
     {
         public static global::GC2GS.p026_ArenaOp.GC2GS_026_001_GetOpponentList make_001_GetOpponentList()

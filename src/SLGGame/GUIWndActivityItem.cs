@@ -180,6 +180,9 @@ namespace SLGGame
                 case EnumActivityType.Altar:
                     SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance.OpenWnd(activityData);
                     break;
+                case EnumActivityType.FestivalExchange:
+                    SLGBasicUIWnd<GUIWndActivityExchange, GUIMonoActivityExchange>.instance.OpenWnd(activityData);
+                    break;
                 case EnumActivityType.FestivalShop:
                     SLGBasicUIWnd<GUIWndActivityShop, GUIMonoActivityShop>.instance.OpenWnd(activityData);
                     break;

@@ -14,19 +14,36 @@ namespace SLGGame.RefData
 
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int ItemId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public StructCommonResource? Background(int j) { int o = __p.__offset(8); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+    public int BackgroundLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public string Explain { get { int o = __p.__offset(10); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+    public int ExchangeList(int j) { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+    public int ExchangeListLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<ActivityFestivalExchangeDoc> CreateActivityFestivalExchangeDoc(FlatBufferBuilder builder,
         int id = 0,
-        int itemId = 0) {
-      builder.StartTable(2);
+        int itemId = 0,
+        VectorOffset backgroundOffset = default(VectorOffset),
+        StringOffset explainOffset = default(StringOffset),
+        VectorOffset exchangeListOffset = default(VectorOffset)) {
+      builder.StartTable(5);
+      ActivityFestivalExchangeDoc.AddExchangeList(builder, exchangeListOffset);
+      ActivityFestivalExchangeDoc.AddExplain(builder, explainOffset);
+      ActivityFestivalExchangeDoc.AddBackground(builder, backgroundOffset);
       ActivityFestivalExchangeDoc.AddItemId(builder, itemId);
       ActivityFestivalExchangeDoc.AddId(builder, id);
       return ActivityFestivalExchangeDoc.EndActivityFestivalExchangeDoc(builder);
     }
 
-    public static void StartActivityFestivalExchangeDoc(FlatBufferBuilder builder) { builder.StartTable(2); }
+    public static void StartActivityFestivalExchangeDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddItemId(FlatBufferBuilder builder, int itemId) { builder.AddInt(1, itemId, 0); }
+    public static void AddBackground(FlatBufferBuilder builder, VectorOffset backgroundOffset) { builder.AddOffset(2, backgroundOffset.Value, 0); }
+    public static void StartBackgroundVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+    public static void AddExplain(FlatBufferBuilder builder, StringOffset explainOffset) { builder.AddOffset(3, explainOffset.Value, 0); }
+    public static void AddExchangeList(FlatBufferBuilder builder, VectorOffset exchangeListOffset) { builder.AddOffset(4, exchangeListOffset.Value, 0); }
+    public static VectorOffset CreateExchangeListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+    public static void StartExchangeListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<ActivityFestivalExchangeDoc> EndActivityFestivalExchangeDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<ActivityFestivalExchangeDoc>(o);
