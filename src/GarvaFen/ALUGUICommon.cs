@@ -30,6 +30,20 @@ namespace GarvaFen
         {
             setLabelTxt(_label, _value.ToString());
         }
+
+        /// <summary>
+        /// 设置文字，并按 _show 显示或隐藏文字对象
+        /// </summary>
+        public static void setLabelTxt(this Text _label, string _txt, bool _show)
+        {
+            setLabelTxt(_label, _txt);
+            setGameObjEnable(_label, _show);
+        }
+
+        public static void setLabelTxt(this Text _label, int _value, bool _show)
+        {
+            setLabelTxt(_label, _value.ToString(), _show);
+        }
         #endregion
 
         #region 对象显示
@@ -63,6 +77,14 @@ namespace GarvaFen
         public static void setGameObjDisable(this Component _comp)
         {
             setGameObjEnable(_comp, false);
+        }
+
+        /// <summary>
+        /// 隐藏（_disable 为 true）或显示对象
+        /// </summary>
+        public static void setGameObjDisable(this GameObject _go, bool _disable)
+        {
+            setGameObjEnable(_go, !_disable);
         }
         #endregion
 

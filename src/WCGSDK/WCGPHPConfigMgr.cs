@@ -25,7 +25,7 @@ public class WCGPHPUrlForLoginConfig
 /// <summary>
 /// 一个充值商品在SDK中的信息：价格与SDK商品编号
 /// </summary>
-public class WCGPHPGoodsInfo
+public partial class WCGPHPGoodsInfo
 {
     public long goodsId;
     public string recharge_price;

@@ -19,7 +19,16 @@ namespace GC2GS.p021_ShopOp
     public class GC2GS_021_003_BuyGoods : _AALProtocolStructure
     {
         public GC2GS_021_003_BuyGoods() : base(21, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_goodsId;
+        public int getGoodsId() { return _m_goodsId; }
+        public void setGoodsId(int _value) { _m_goodsId = _value; }
+        private int _m_count;
+        public int getCount() { return _m_count; }
+        public void setCount(int _value) { _m_count = _value; }
+        private bool _m_isUse;
+        public bool getIsUse() { return _m_isUse; }
+        public void setIsUse(bool _value) { _m_isUse = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_goodsId); _buf.field(ref _m_count); _buf.field(ref _m_isUse); }
     }
 
     public class GC2GS_021_004_LockGoods : _AALProtocolStructure

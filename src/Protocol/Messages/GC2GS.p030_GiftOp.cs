@@ -19,13 +19,19 @@ namespace GC2GS.p030_GiftOp
     public class GC2GS_030_003_SelectHeroCard : _AALProtocolStructure
     {
         public GC2GS_030_003_SelectHeroCard() : base(30, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_heroCardId;
+        public int getHeroCardId() { return _m_heroCardId; }
+        public void setHeroCardId(int _value) { _m_heroCardId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_heroCardId); }
     }
 
     public class GC2GS_030_004_GainMonthGiftItems : _AALProtocolStructure
     {
         public GC2GS_030_004_GainMonthGiftItems() : base(30, 4) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_giftId;
+        public int getGiftId() { return _m_giftId; }
+        public void setGiftId(int _value) { _m_giftId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_giftId); }
     }
 
     public class GC2GS_030_005_GainDailyLimitGift : _AALProtocolStructure
