@@ -23,16 +23,6 @@ public class WCGPHPUrlForLoginConfig
 }
 
 /// <summary>
-/// 一个充值商品在SDK中的信息：价格与SDK商品编号
-/// </summary>
-public partial class WCGPHPGoodsInfo
-{
-    public long goodsId;
-    public string recharge_price;
-    public string sdkGoodsId;
-}
-
-/// <summary>
 /// The PHP config file as downloaded: the login config, the game resource mirrors, the
 /// statistics URL and the recharge goods.
 /// </summary>
@@ -41,7 +31,7 @@ public class WCGPHPConfigData
     public WCGPHPUrlForLoginConfig loginConfig;
     public List<string> gameResUrls;
     public string adUrl;
-    public List<WCGPHPGoodsInfo> goods;
+    public List<SLGGame.WCGPHPGameGoodsInfoConfig> goods;
 }
 
 /// <summary>
@@ -88,7 +78,7 @@ public class WCGPHPConfigMgr
     /// <summary>
     /// 游戏商品ID对应的充值商品信息；没有配置时为 null
     /// </summary>
-    public WCGPHPGoodsInfo getGoodsInfo(long _goodsId)
+    public SLGGame.WCGPHPGameGoodsInfoConfig getGoodsInfo(long _goodsId)
     {
         if (_m_config == null || _m_config.goods == null)
             return null;
@@ -160,7 +150,7 @@ public class WCGPHPGoodsConfigMgr
     {
     }
 
-    public WCGPHPGoodsInfo getGoodsInfo(long _goodsId)
+    public SLGGame.WCGPHPGameGoodsInfoConfig getGoodsInfo(long _goodsId)
     {
         return LANRARIASingleton<WCGPHPConfigMgr>.instance.getGoodsInfo(_goodsId);
     }

@@ -8,7 +8,7 @@ namespace SLGGame
     /// 充值礼包数据：服务器下发的礼包列表、月卡、首充、每日充值奖励、七日签到、在线奖励，以及限时礼包的结束时间。
     /// The gift dealers fill it from the server's answers and notices; the gift windows only read it.
     /// </summary>
-    public class RechargeGiftMgr : Singleton<RechargeGiftMgr>
+    public partial class RechargeGiftMgr : Singleton<RechargeGiftMgr>
     {
         /// <summary>
         /// 支付成功后等待服务器发货的保护时间（秒）：这段时间内同一礼包不能再买
@@ -154,15 +154,6 @@ namespace SLGGame
         {
             _m_sevenDayRewardState = _states ?? new List<int>();
             SevenDayCount = _count;
-        }
-
-        /// <summary>
-        /// 在线奖励：当前阶段与距离可领取的秒数
-        /// </summary>
-        public void SetOnlineReward(int _stage, int _remainSec)
-        {
-            _m_onlineRewardStage = _stage;
-            _m_onlineRewardTime = TimeUtil.GetCurrentTimeByClient().AddSeconds(_remainSec);
         }
 
         public int GetOnlineRewardState()

@@ -32,6 +32,23 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 某一商店的商品，按商品id排列
+        /// </summary>
+        public List<GoodsInfo> GetGoodsList(EnumShopType _shopType)
+        {
+            List<GoodsInfo> _t_list = new List<GoodsInfo>();
+            foreach (GoodsInfo _t_goods in _m_dicGoods.Values)
+            {
+                if (_t_goods.shopType == _shopType)
+                {
+                    _t_list.Add(_t_goods);
+                }
+            }
+            _t_list.Sort((_a, _b) => _a.goodsId.CompareTo(_b.goodsId));
+            return _t_list;
+        }
+
+        /// <summary>
         /// 用钻石买的商品中某一分类的（推荐页为全部标为推荐的），按商品id排列
         /// </summary>
         public List<GoodsInfo> GetDiamondGoodsList(EnumGoodsType _type)
