@@ -312,6 +312,7 @@ namespace GameServerStandIn
                 s.sendMes(_r);
             });
             registerManagers();
+            registerShop();
             registerGuilds();
             _regChat();
         }

@@ -1,0 +1,172 @@
+// Stand-in for the game server's answers to the shop's requests (part shop): the gift list (every
+// gift of the gift table when it is loaded; no monthly card, since billing answers unpaid), the
+// daily recharge reward once a day, the monthly card's hero, and the shops' goods, bought with the
+// player's resources or free diamonds and given as items.
+using System;
+using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p021_ShopOp;
+using GC2GS.p030_GiftOp;
+using GC2GS.p100_NoticeOp;
+using SLGGame.RefData;
+
+namespace GameServerStandIn
+{
+    public partial class GameServer
+    {
+        /// <summary>The goods every shop sells (purchase times are kept per player); empty unless set.</summary>
+        public readonly List<GC2GS_ShopGoodsInfo> shopGoods = new List<GC2GS_ShopGoodsInfo>();
+        /// <summary>Each player's purchase times per goods id, by uid. Every access holds the lock on world.</summary>
+        public readonly Dictionary<long, Dictionary<int, int>> goodsPurchases = new Dictionary<long, Dictionary<int, int>>();
+        /// <summary>The day (UTC) each player last took the daily recharge reward, by uid.</summary>
+        public readonly Dictionary<long, DateTime> dailyGiftTaken = new Dictionary<long, DateTime>();
+        /// <summary>The hero each player chose for the monthly card, by uid.</summary>
+        public readonly Dictionary<long, int> monthCardHeroes = new Dictionary<long, int>();
+
+        private Dictionary<int, int> _purchasesOf(Account _a)
+        {
+            Dictionary<int, int> _d;
+            if (!goodsPurchases.TryGetValue(_a.uid, out _d))
+                goodsPurchases[_a.uid] = _d = new Dictionary<int, int>();
+            return _d;
+        }
+
+        private bool _dailyGiftTakenToday(Account _a)
+        {
+            DateTime _day;
+            return dailyGiftTaken.TryGetValue(_a.uid, out _day) && _day == DateTime.UtcNow.Date;
+        }
+
+        /// <summary>A goods as this player sees it: the shop's goods with the player's purchase times.</summary>
+        private GC2GS_ShopGoodsInfo _goodsFor(Account _a, GC2GS_ShopGoodsInfo _g)
+        {
+            GC2GS_ShopGoodsInfo _r = new GC2GS_ShopGoodsInfo();
+            _r.setGoodsId(_g.getGoodsId());
+            _r.setShopType(_g.getShopType());
+            _r.setGoodsType(_g.getGoodsType());
+            _r.setItemId(_g.getItemId());
+            _r.setCount(_g.getCount());
+            _r.setCurrencyId(_g.getCurrencyId());
+            _r.setCurrencyNum(_g.getCurrencyNum());
+            _r.setLimitTimes(_g.getLimitTimes());
+            int _times;
+            _purchasesOf(_a).TryGetValue(_g.getGoodsId(), out _times);
+            _r.setPurchaseTimes(_times);
+            _r.setIsLock(_g.getIsLock());
+            return _r;
+        }
+
+        /// <summary>
+        /// A purchase: 1 unknown goods or count, 2 over the purchase limit, 3 a currency the stand-in
+        /// does not keep, 4 not enough currency. The price is taken and the items given at once; goods
+        /// bought to be used at once give no items (the stand-in keeps no item effects).
+        /// </summary>
+        private int _buyGoods(ServerSession _s, int _goodsId, int _count, bool _isUse, out int _times)
+        {
+            Dictionary<int, int> _purchases = _purchasesOf(_s.account);
+            _purchases.TryGetValue(_goodsId, out _times);
+            GC2GS_ShopGoodsInfo _g = shopGoods.Find(x => x.getGoodsId() == _goodsId);
+            if (_g == null || _count <= 0)
+                return 1;
+            if (_g.getLimitTimes() > 0 && _times + _count > _g.getLimitTimes())
+                return 2;
+            EnumItemType _type = ItemTable.ItemsByKey(_g.getCurrencyId()).ItemType;
+            int _cost = _g.getCurrencyNum() * _count;
+            int? _have = _type == EnumItemType.Diamond ? _s.account.diamondFree : _stock(_s.account, _type);
+            if (!_have.HasValue)
+                return 3;
+            if (_have.Value < _cost)
+                return 4;
+            if (_type == EnumItemType.Diamond)
+                _s.account.diamondFree -= _cost;
+            else
+                _take(_s.account, _type, _cost);
+            GC2GS_100_005_UserResNotice _res = new GC2GS_100_005_UserResNotice();
+            _res.getItemList().Add(_itemInfo(_g.getCurrencyId(), _have.Value - _cost));
+            _s.sendMes(_res);
+
+            if (!_isUse)
+                _give(_s, _g.getItemId(), _g.getCount() * _count);
+            _times += _count;
+            _purchases[_goodsId] = _times;
+            return 0;
+        }
+
+        private void _give(ServerSession _s, int _itemId, int _num)
+        {
+            Dictionary<int, int> _items = itemsOf(_s.account);
+            int _held;
+            _items.TryGetValue(_itemId, out _held);
+            _items[_itemId] = _held + _num;
+            GC2GS_100_002_GainNewItemNotice _gain = new GC2GS_100_002_GainNewItemNotice();
+            _gain.getItemList().Add(_itemInfo(_itemId, _items[_itemId]));
+            _s.sendMes(_gain);
+        }
+
+        private void registerShop()
+        {
+            on<GC2GS_030_001_GiftInfoList>((s, m) =>
+            {
+                GC2GS_030_001_GiftInfoListRes _r = new GC2GS_030_001_GiftInfoListRes();
+                for (int i = 0; i < GiftDocTable.Count; i++)
+                {
+                    GC2GS_GiftInfo _gift = new GC2GS_GiftInfo();
+                    _gift.setGiftId(GiftDocTable.GiftDocs(i).Id);
+                    _r.getGiftInfos().Add(_gift);
+                }
+                _r.setIsGainDailyLimitGift(_dailyGiftTakenToday(s.account));
+                int _hero;
+                monthCardHeroes.TryGetValue(s.account.uid, out _hero);
+                _r.setHeroCardId(_hero);
+                s.sendMes(_r);
+            });
+            on<GC2GS_030_003_SelectHeroCard>((s, m) =>
+            {
+                GC2GS_030_003_SelectHeroCardRes _r = new GC2GS_030_003_SelectHeroCardRes();
+                if (m.getHeroCardId() <= 0)
+                {
+                    _r.setResultCode(1);
+                }
+                else
+                {
+                    monthCardHeroes[s.account.uid] = m.getHeroCardId();
+                    _r.setHeroCardId(m.getHeroCardId());
+                }
+                s.sendMes(_r);
+            });
+            on<GC2GS_030_004_GainMonthGiftItems>((s, m) =>
+            {
+                // no monthly card can be bought here (billing answers unpaid), so there is nothing to take
+                GC2GS_030_004_GainMonthGiftItemsRes _r = new GC2GS_030_004_GainMonthGiftItemsRes();
+                _r.setResultCode(1);
+                s.sendMes(_r);
+            });
+            on<GC2GS_030_005_GainDailyLimitGift>((s, m) =>
+            {
+                // once a day; a second take the same day answers 1
+                GC2GS_030_005_GainDailyLimitGiftRes _r = new GC2GS_030_005_GainDailyLimitGiftRes();
+                if (_dailyGiftTakenToday(s.account))
+                    _r.setResultCode(1);
+                else
+                    dailyGiftTaken[s.account.uid] = DateTime.UtcNow.Date;
+                s.sendMes(_r);
+            });
+            on<GC2GS_021_001_LoadShopInfo>((s, m) =>
+            {
+                GC2GS_021_001_LoadShopInfoRes _r = new GC2GS_021_001_LoadShopInfoRes();
+                foreach (GC2GS_ShopGoodsInfo _g in shopGoods)
+                    _r.getGoodsList().Add(_goodsFor(s.account, _g));
+                s.sendMes(_r);
+            });
+            on<GC2GS_021_003_BuyGoods>((s, m) =>
+            {
+                GC2GS_021_003_BuyGoodsRes _r = new GC2GS_021_003_BuyGoodsRes();
+                int _times;
+                _r.setResultCode(_buyGoods(s, m.getGoodsId(), m.getCount(), m.getIsUse(), out _times));
+                _r.setGoodsId(m.getGoodsId());
+                _r.setPurchaseTimes(_times);
+                s.sendMes(_r);
+            });
+        }
+    }
+}
