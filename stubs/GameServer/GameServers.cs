@@ -241,6 +241,9 @@ namespace GameServerStandIn
                 Guild _g;
                 if (world.guilds.TryGetValue(_a.guildId, out _g))
                     _r.setGuildName(_g.name);
+                UnityEngine.Vector2 _city = cityCellOf(_a);
+                _r.setPosX((int)_city.x);
+                _r.setPosY((int)_city.y);
                 _r.setGold(_a.gold);
                 _r.setWood(_a.wood);
                 _r.setStone(_a.stone);
@@ -314,6 +317,7 @@ namespace GameServerStandIn
             registerManagers();
             registerGuilds();
             _regChat();
+            registerWorldMap();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)

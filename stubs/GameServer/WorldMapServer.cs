@@ -1,0 +1,243 @@
+// Stand-in for the game server's world map (part worldmap): each player's city cell on the map (handed out
+// around the map centre as players first ask), the player cities of an area, and each player's marches
+// (collection, monster, castle and world city attacks and garrisons): a team marches from its city at one
+// cell per second (stage speed 1000), a recall turns it back home from where it is, a speed-up doubles the
+// speed. The map holds no monsters, so a task's monster search finds none; scouting lists are empty.
+using System;
+using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p005_WorldCityOp;
+using GC2GS.p031_SpyOp;
+using SLGGame;
+using UnityEngine;
+
+namespace GameServerStandIn
+{
+    public partial class GameServer
+    {
+        /// <summary>Cells between two neighbouring player cities.</summary>
+        public int citySpacing = 4;
+        /// <summary>A new march's speed (cells per second, times 1000).</summary>
+        public int marchSpeed = 1000;
+        /// <summary>Each player's city cell, by uid. Every access holds the lock on world.</summary>
+        public readonly Dictionary<long, Vector2> cityCells = new Dictionary<long, Vector2>();
+        /// <summary>Each player's marches, by uid. Every access holds the lock on world.</summary>
+        public readonly Dictionary<long, List<GC2GS_MyWorldMarchInfo>> marches = new Dictionary<long, List<GC2GS_MyWorldMarchInfo>>();
+
+        /// <summary>
+        /// The player's city cell: the n-th city sits on the n-th free cell of a square spiral around the map centre.
+        /// </summary>
+        public Vector2 cityCellOf(Account _a)
+        {
+            Vector2 _p;
+            if (cityCells.TryGetValue(_a.uid, out _p))
+                return _p;
+            int _n = cityCells.Count;
+            int _x = 0, _y = 0, _dx = 1, _dy = 0, _leg = 1, _step = 0, _turns = 0;
+            for (int i = 0; i < _n; i++)
+            {
+                _x += _dx;
+                _y += _dy;
+                if (++_step == _leg)
+                {
+                    _step = 0;
+                    int _t = _dx; _dx = -_dy; _dy = _t;
+                    if (++_turns % 2 == 0)
+                        _leg++;
+                }
+            }
+            _p = new Vector2(DmConstant.MapWidth / 2 + _x * citySpacing, DmConstant.MapHeight / 2 + _y * citySpacing);
+            cityCells[_a.uid] = _p;
+            return _p;
+        }
+
+        public List<GC2GS_MyWorldMarchInfo> marchesOf(Account _a)
+        {
+            List<GC2GS_MyWorldMarchInfo> _l;
+            if (!marches.TryGetValue(_a.uid, out _l))
+                marches[_a.uid] = _l = new List<GC2GS_MyWorldMarchInfo>();
+            return _l;
+        }
+
+        private static long _nowSeconds()
+        {
+            return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+
+        /// <summary>Where the march is now, from its stage start, speed and the seconds since.</summary>
+        private static Vector2 _marchPosNow(GC2GS_MyWorldMarchInfo _m)
+        {
+            Vector2 _start = new Vector2(_m.getStageStartX(), _m.getStageStartY());
+            Vector2 _end = _m.getStageType() == (int)MarchingStatus.BackCity
+                ? new Vector2(_m.getCityX(), _m.getCityY()) : new Vector2(_m.getTargetX(), _m.getTargetY());
+            float _dist = (_end - _start).magnitude;
+            float _gone = (_nowSeconds() - _m.getStageStartTm()) * _m.getStageSpeed() / 1000f;
+            if (_dist <= 0f || _gone >= _dist)
+                return _end;
+            return _start + (_end - _start) * (_gone / _dist);
+        }
+
+        /// <summary>
+        /// A team sets out from the player's city to (_x, _y); 1 when the team is already out, 0 otherwise.
+        /// </summary>
+        private int _startMarch(Account _a, int _teamId, float _x, float _y, MarchTypeEnum _type, int _targetTypeId)
+        {
+            List<GC2GS_MyWorldMarchInfo> _l = marchesOf(_a);
+            if (_l.Exists(m => m.getTeamId() == _teamId))
+                return 1;
+            Vector2 _city = cityCellOf(_a);
+            GC2GS_MyWorldMarchInfo _m = new GC2GS_MyWorldMarchInfo();
+            _m.setUid(_a.uid);
+            _m.setTeamId(_teamId);
+            _m.setName(_a.name);
+            _m.setMarchType((int)_type);
+            _m.setStageType((int)MarchingStatus.Marching);
+            _m.setCityX(_city.x);
+            _m.setCityY(_city.y);
+            _m.setTargetX(_x);
+            _m.setTargetY(_y);
+            _m.setStageStartX(_city.x);
+            _m.setStageStartY(_city.y);
+            _m.setStageStartTm(_nowSeconds());
+            _m.setStageSpeed(marchSpeed);
+            _m.setTargetTypeId(_targetTypeId);
+            _l.Add(_m);
+            return 0;
+        }
+
+        private void registerWorldMap()
+        {
+            on<GC2GS_005_001_LoadWorldCity>((s, m) =>
+            {
+                // every player's city; the areas are not told apart
+                GC2GS_005_001_LoadWorldCityRes _r = new GC2GS_005_001_LoadWorldCityRes();
+                _r.setAreaId(m.getAreaId());
+                cityCellOf(s.account);
+                foreach (Account _a in world.accountsByUid.Values)
+                {
+                    if (!cityCells.ContainsKey(_a.uid))
+                        continue;
+                    Vector2 _p = cityCells[_a.uid];
+                    GC2GS_WorldCityUserInfo _u = new GC2GS_WorldCityUserInfo();
+                    _u.setUid(_a.uid);
+                    _u.setName(_a.name);
+                    _u.setGuildId(_a.guildId);
+                    _u.setCastleLevel(_a.level);
+                    _u.setPosX(_p.x);
+                    _u.setPosY(_p.y);
+                    _r.getUserList().Add(_u);
+                }
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_003_MarchCollection>((s, m) =>
+            {
+                GC2GS_005_003_MarchCollectionRes _r = new GC2GS_005_003_MarchCollectionRes();
+                _r.setTeamId(m.getTeamId());
+                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Collection, m.getResId()));
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_011_MarchMonster>((s, m) =>
+            {
+                GC2GS_005_011_MarchMonsterRes _r = new GC2GS_005_011_MarchMonsterRes();
+                _r.setTeamId(m.getTeamId());
+                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Monster, 0));
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_017_MarchHitCastle>((s, m) =>
+            {
+                GC2GS_005_017_MarchHitCastleRes _r = new GC2GS_005_017_MarchHitCastleRes();
+                _r.setTeamId(m.getTeamId());
+                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.OtherCastles, 0));
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_018_MarchGarrison>((s, m) =>
+            {
+                GC2GS_005_018_MarchGarrisonRes _r = new GC2GS_005_018_MarchGarrisonRes();
+                _r.setTeamId(m.getTeamId());
+                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Garrison, 0));
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_024_CityGridAttack>((s, m) =>
+            {
+                GC2GS_005_024_CityGridAttackRes _r = new GC2GS_005_024_CityGridAttackRes();
+                _r.setTeamId(m.getTeamId());
+                Vector2 _p = _worldCityCell(m.getCityId());
+                _r.setResultCode(_startMarch(s.account, m.getTeamId(), _p.x, _p.y, MarchTypeEnum.OtherCity, m.getCityId()));
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_025_CityGridGarrison>((s, m) =>
+            {
+                GC2GS_005_025_CityGridGarrisonRes _r = new GC2GS_005_025_CityGridGarrisonRes();
+                _r.setTeamId(m.getTeamId());
+                Vector2 _p = _worldCityCell(m.getCityId());
+                _r.setResultCode(_startMarch(s.account, m.getTeamId(), _p.x, _p.y, MarchTypeEnum.GarrisonCity, m.getCityId()));
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_008_MarchCancle>((s, m) =>
+            {
+                // the team turns home from where it is now; a team not out answers 1
+                GC2GS_005_008_MarchCancleRes _r = new GC2GS_005_008_MarchCancleRes();
+                _r.setTeamId(m.getTeamId());
+                GC2GS_MyWorldMarchInfo _m = marchesOf(s.account).Find(x => x.getTeamId() == m.getTeamId());
+                if (_m == null || _m.getStageType() == (int)MarchingStatus.BackCity)
+                    _r.setResultCode(1);
+                else
+                {
+                    Vector2 _p = _marchPosNow(_m);
+                    _m.setStageType((int)MarchingStatus.BackCity);
+                    _m.setStageStartX(_p.x);
+                    _m.setStageStartY(_p.y);
+                    _m.setStageStartTm(_nowSeconds());
+                }
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_009_MarchAccelerate>((s, m) =>
+            {
+                // the stage goes on from where the team is, twice as fast; a team not out answers 1
+                GC2GS_005_009_MarchAccelerateRes _r = new GC2GS_005_009_MarchAccelerateRes();
+                _r.setTeamId(m.getTeamId());
+                GC2GS_MyWorldMarchInfo _m = marchesOf(s.account).Find(x => x.getTeamId() == m.getTeamId());
+                if (_m == null)
+                    _r.setResultCode(1);
+                else
+                {
+                    Vector2 _p = _marchPosNow(_m);
+                    _m.setStageStartX(_p.x);
+                    _m.setStageStartY(_p.y);
+                    _m.setStageStartTm(_nowSeconds());
+                    _m.setStageSpeed(_m.getStageSpeed() * 2);
+                    _m.setAcceleCount(_m.getAcceleCount() + 1);
+                }
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_038_GetMarchedFutureList>((s, m) =>
+            {
+                // a team back home has ended its march
+                List<GC2GS_MyWorldMarchInfo> _l = marchesOf(s.account);
+                _l.RemoveAll(x => x.getStageType() == (int)MarchingStatus.BackCity
+                    && _marchPosNow(x) == new Vector2(x.getCityX(), x.getCityY()));
+                GC2GS_005_038_GetMarchedFutureListRes _r = new GC2GS_005_038_GetMarchedFutureListRes();
+                _r.setMarchList(new List<GC2GS_MyWorldMarchInfo>(_l));
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_049_TaskCheckMonster>((s, m) =>
+            {
+                GC2GS_005_049_TaskCheckMonsterRes _r = new GC2GS_005_049_TaskCheckMonsterRes();
+                _r.setTaskId(m.getTaskId());
+                s.sendMes(_r);
+            });
+            on<GC2GS_031_001_SpyInfo>((s, m) => s.sendMes(new GC2GS_031_001_SpyInfoRes()));
+        }
+
+        /// <summary>A world city's cell from the city table (the map centre when the table is not loaded).</summary>
+        private static Vector2 _worldCityCell(int _cityId)
+        {
+            if (SLGGame.RefData.GrandMapCityTable.ContainsKey(_cityId))
+            {
+                SLGGame.RefData.GrandMapCity _c = SLGGame.RefData.GrandMapCityTable.GrandMapCitysByKey(_cityId);
+                return new Vector2(_c.PosX, _c.PosY);
+            }
+            return new Vector2(DmConstant.MapWidth / 2, DmConstant.MapHeight / 2);
+        }
+    }
+}
