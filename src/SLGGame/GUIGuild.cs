@@ -114,6 +114,13 @@ namespace SLGGame
         {
         }
 
+        // The main window is shown again by _onHideWnd.
+        public void OpenWnd()
+        {
+            GUIWndMain.instance.hideWnd();
+            showWnd();
+        }
+
         private void OnClickClose(GameObject _go)
         {
             OnReturn();

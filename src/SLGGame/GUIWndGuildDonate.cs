@@ -28,6 +28,11 @@ namespace SLGGame
 		{
 		}
 
+		public void OpenWnd()
+		{
+			showWnd();
+		}
+
 		protected override string _monoAssetPath => GUIMonoGuildDonate.assetPath;
 
 		protected override string _monoObjName => GUIMonoGuildDonate.objName;

@@ -1,4 +1,5 @@
 using GarvaFen;
+using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

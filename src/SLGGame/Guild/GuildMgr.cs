@@ -207,6 +207,7 @@ namespace SLGGame
         public void Send_GCWriter_010_018_GuildCodeUpdate(string _code) { _send(GCWriter_010_018_GuildCodeUpdate.make_010_018_GuildCodeUpdate(_code)); }
         public void Send_GCWriter_010_019_GuildFlagInfoUpdate(string _flagInfo) { _send(GCWriter_010_019_GuildFlagInfoUpdate.make_010_019_GuildFlagInfoUpdate(_flagInfo)); }
         public void Send_GCWriter_010_022_GuildJobUpdate(long _uid, int _job) { _send(GCWriter_010_022_GuildJobUpdate.make_010_022_GuildJobUpdate(_uid, _job)); }
+        public void Send_GCWriter_010_020_GuildExternalAnnouceUpdate(string _annouce) { _send(GCWriter_010_020_GuildExternalAnnouceUpdate.make_010_020_GuildExternalAnnouceUpdate(_annouce)); }
         public void Send_GCWriter_010_026_GuildLangUpdate(string _lang) { _send(GCWriter_010_026_GuildLangUpdate.make_010_026_GuildLangUpdate(_lang)); }
         public void Send_GCWriter_010_032_GuildPresidentKick(long _uid) { _send(GCWriter_010_032_GuildPresidentKick.make_010_032_GuildPresidentKick(_uid)); }
         public void Send_GCWriter_010_033_GuildHelpList() { _send(GCWriter_010_033_GuildHelpList.make_010_033_GuildHelpList()); }

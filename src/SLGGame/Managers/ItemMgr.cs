@@ -13,7 +13,7 @@ namespace SLGGame
         public Dictionary<int, ItemInfo> itemList = new Dictionary<int, ItemInfo>();
 
         /// <summary>
-        /// 道具通知：每项为该道具现有的数量
+        /// 道具通知：每项为该道具现有的数量；之后通知道具界面刷新
         /// </summary>
         public void SetItemList(List<GC2GS_ItemInfo> _list)
         {
@@ -32,6 +32,8 @@ namespace SLGGame
                 else
                     itemList[_t_id] = new ItemInfo(_t_id, _t_count);
             }
+            // 背包、商店、资源包等界面按 UPDATE_NOTICE 刷新
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_NOTICE);
         }
 
         public int GetItemCount(int _itemId)

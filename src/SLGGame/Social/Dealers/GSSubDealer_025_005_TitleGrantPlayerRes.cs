@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public class GSSubDealer_025_005_TitleGrantPlayerRes : WCGSubDealer<GC2GS.p025_TitleOp.GC2GS_025_005_TitleGrantPlayerRes>
+    {
+        protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS.p025_TitleOp.GC2GS_025_005_TitleGrantPlayerRes _msg)
+        {
+            Singleton<PlayerTitleMgr>.instance.Recv_TitleChange(_msg.getResultCode(), _msg.getTitle());
+        }
+    }
+}
