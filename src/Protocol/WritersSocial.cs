@@ -56,4 +56,24 @@ namespace SLGGame
             return _t_mes;
         }
     }
+
+    public static partial class GCWriter_010_012_GuildPresidentAgreeApply
+    {
+        public static global::GC2GS.p010_GuildOp.GC2GS_010_012_GuildPresidentAgreeApply make_010_012_GuildPresidentAgreeApply(long _uid)
+        {
+            global::GC2GS.p010_GuildOp.GC2GS_010_012_GuildPresidentAgreeApply _t_mes = new global::GC2GS.p010_GuildOp.GC2GS_010_012_GuildPresidentAgreeApply();
+            _t_mes.setUid(_uid);
+            return _t_mes;
+        }
+    }
+
+    public static partial class GCWriter_010_013_GuildPresidentRefuseApply
+    {
+        public static global::GC2GS.p010_GuildOp.GC2GS_010_013_GuildPresidentRefuseApply make_010_013_GuildPresidentRefuseApply(long _uid)
+        {
+            global::GC2GS.p010_GuildOp.GC2GS_010_013_GuildPresidentRefuseApply _t_mes = new global::GC2GS.p010_GuildOp.GC2GS_010_013_GuildPresidentRefuseApply();
+            _t_mes.setUid(_uid);
+            return _t_mes;
+        }
+    }
 }

@@ -253,6 +253,25 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 道具与它的角标：星级（0 不显示）、首次掉落、碎片标记，_gray 时整格置灰
+        /// </summary>
+        public void SetItemData(ItemInfo _data, bool _showName, bool _showNumber, int _star, bool _firstDrop, bool _shard, bool _gray)
+        {
+            if (_data == null)
+            {
+                return;
+            }
+            SetItemData(_data, _showName, _showNumber);
+            if (_star > 0)
+                SetStar(_star);
+            else
+                ALUGUICommon.setGameObjEnable(wnd.goStarsParent, false);
+            ALUGUICommon.setGameObjEnable(wnd.goFirstDrop, _firstDrop);
+            ALUGUICommon.setGameObjEnable(wnd.imgShard, _shard);
+            ImageGrayItem(_gray);
+        }
+
+        /// <summary>
         /// This is the full reward setup. It resets the slot first, then turns each extra element
         /// back on by item type.
         /// </summary>

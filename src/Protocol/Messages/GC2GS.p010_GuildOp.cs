@@ -144,13 +144,19 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_012_GuildPresidentAgreeApply : _AALProtocolStructure
     {
         public GC2GS_010_012_GuildPresidentAgreeApply() : base(10, 12) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); }
     }
 
     public class GC2GS_010_013_GuildPresidentRefuseApply : _AALProtocolStructure
     {
         public GC2GS_010_013_GuildPresidentRefuseApply() : base(10, 13) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); }
     }
 
     public class GC2GS_010_014_GuildMemberLeave : _AALProtocolStructure

@@ -201,6 +201,8 @@ namespace SLGGame
         public void Send_GCWriter_010_008_GuildMemberJoin(long _guildId) { _send(GCWriter_010_008_GuildMemberJoin.make_010_008_GuildMemberJoin(_guildId)); }
         public void Send_GCWriter_010_009_GuildPresidentInvite(long _uid) { _send(GCWriter_010_009_GuildPresidentInvite.make_010_009_GuildPresidentInvite(_uid)); }
         public void Send_GCWriter_010_010_GuildMemberInfoList() { _send(GCWriter_010_010_GuildMemberInfoList.make_010_010_GuildMemberInfoList()); }
+        public void Send_GCWriter_010_012_GuildPresidentAgreeApply(long _uid) { _send(GCWriter_010_012_GuildPresidentAgreeApply.make_010_012_GuildPresidentAgreeApply(_uid)); }
+        public void Send_GCWriter_010_013_GuildPresidentRefuseApply(long _uid) { _send(GCWriter_010_013_GuildPresidentRefuseApply.make_010_013_GuildPresidentRefuseApply(_uid)); }
         public void Send_GCWriter_010_014_GuildMemberLeave() { _send(GCWriter_010_014_GuildMemberLeave.make_010_014_GuildMemberLeave()); }
         public void Send_GCWriter_010_016_GuildApplyModeUpdate(int _applyMode) { _send(GCWriter_010_016_GuildApplyModeUpdate.make_010_016_GuildApplyModeUpdate(_applyMode)); }
         public void Send_GCWriter_010_017_GuildNameUpdate(string _name) { _send(GCWriter_010_017_GuildNameUpdate.make_010_017_GuildNameUpdate(_name)); }
