@@ -201,12 +201,15 @@ namespace SLGGame
         public void Send_GCWriter_010_008_GuildMemberJoin(long _guildId) { _send(GCWriter_010_008_GuildMemberJoin.make_010_008_GuildMemberJoin(_guildId)); }
         public void Send_GCWriter_010_009_GuildPresidentInvite(long _uid) { _send(GCWriter_010_009_GuildPresidentInvite.make_010_009_GuildPresidentInvite(_uid)); }
         public void Send_GCWriter_010_010_GuildMemberInfoList() { _send(GCWriter_010_010_GuildMemberInfoList.make_010_010_GuildMemberInfoList()); }
+        public void Send_GCWriter_010_012_GuildPresidentAgreeApply(long _uid) { _send(GCWriter_010_012_GuildPresidentAgreeApply.make_010_012_GuildPresidentAgreeApply(_uid)); }
+        public void Send_GCWriter_010_013_GuildPresidentRefuseApply(long _uid) { _send(GCWriter_010_013_GuildPresidentRefuseApply.make_010_013_GuildPresidentRefuseApply(_uid)); }
         public void Send_GCWriter_010_014_GuildMemberLeave() { _send(GCWriter_010_014_GuildMemberLeave.make_010_014_GuildMemberLeave()); }
         public void Send_GCWriter_010_016_GuildApplyModeUpdate(int _applyMode) { _send(GCWriter_010_016_GuildApplyModeUpdate.make_010_016_GuildApplyModeUpdate(_applyMode)); }
         public void Send_GCWriter_010_017_GuildNameUpdate(string _name) { _send(GCWriter_010_017_GuildNameUpdate.make_010_017_GuildNameUpdate(_name)); }
         public void Send_GCWriter_010_018_GuildCodeUpdate(string _code) { _send(GCWriter_010_018_GuildCodeUpdate.make_010_018_GuildCodeUpdate(_code)); }
         public void Send_GCWriter_010_019_GuildFlagInfoUpdate(string _flagInfo) { _send(GCWriter_010_019_GuildFlagInfoUpdate.make_010_019_GuildFlagInfoUpdate(_flagInfo)); }
         public void Send_GCWriter_010_022_GuildJobUpdate(long _uid, int _job) { _send(GCWriter_010_022_GuildJobUpdate.make_010_022_GuildJobUpdate(_uid, _job)); }
+        public void Send_GCWriter_010_020_GuildExternalAnnouceUpdate(string _annouce) { _send(GCWriter_010_020_GuildExternalAnnouceUpdate.make_010_020_GuildExternalAnnouceUpdate(_annouce)); }
         public void Send_GCWriter_010_026_GuildLangUpdate(string _lang) { _send(GCWriter_010_026_GuildLangUpdate.make_010_026_GuildLangUpdate(_lang)); }
         public void Send_GCWriter_010_032_GuildPresidentKick(long _uid) { _send(GCWriter_010_032_GuildPresidentKick.make_010_032_GuildPresidentKick(_uid)); }
         public void Send_GCWriter_010_033_GuildHelpList() { _send(GCWriter_010_033_GuildHelpList.make_010_033_GuildHelpList()); }
