@@ -781,6 +781,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameDrawTimesType(RealStatePtr L, SLGGame.DrawTimesType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRefDataEnumAppAttribute(RealStatePtr L, SLGGame.RefData.EnumAppAttribute val)
         {
             PushAny(L, val);

@@ -56,6 +56,11 @@ namespace XLua
     {
     }
 
+    /// <summary>The member is left out of the generated Lua bindings.</summary>
+    public class DoNotToLuaAttribute : Attribute
+    {
+    }
+
     /// <summary>The member gets a hotfix bridge.</summary>
     public class XLuaHotfixAttribute : Attribute
     {

@@ -45,6 +45,7 @@ public partial class Contexts : Entitas.IContexts {
     public const string ActorMark = "ActorMark";
     public const string ActorRangeType = "ActorRangeType";
     public const string ActorType = "ActorType";
+    public const string AI = "AI";
     public const string Attacktarget = "Attacktarget";
     public const string Battle = "Battle";
     public const string BuffManage = "BuffManage";
@@ -76,6 +77,7 @@ public partial class Contexts : Entitas.IContexts {
             ActorType,
             logic.GetGroup(LogicMatcher.ActorType),
             (e, c) => ((global::SLGBattle.ActorTypeComponent)(c ?? e.actorType)).Value));
+        _initializeAIEntityIndex();
         logic.AddEntityIndex(new Entitas.EntityIndex<LogicEntity, uint>(
             Attacktarget,
             logic.GetGroup(LogicMatcher.Attacktarget),
@@ -110,9 +112,12 @@ public partial class Contexts : Entitas.IContexts {
             (e, c) => ((global::SLGBattle.SummonerComponent)(c ?? e.summoner)).OwnerId));
         logic.AddEntityIndex(new global::SLGBattle.CompEntityIndex(logic));
     }
+
+    // written with the component, in Generated/AIComponent.Generated.cs
+    partial void _initializeAIEntityIndex();
 }
 
-public static class ContextsExtensions {
+public static partial class ContextsExtensions {
 
     public static LogicEntity GetEntityWithActorInstanceInstanceId(this LogicContext context, uint InstanceId) {
         return ((Entitas.PrimaryEntityIndex<LogicEntity, uint>)context.GetEntityIndex(Contexts.ActorInstanceInstanceId)).GetEntity(InstanceId);

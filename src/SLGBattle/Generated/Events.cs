@@ -1783,7 +1783,7 @@ public sealed class RecordEventSystem : Entitas.ReactiveSystem<MetaEntity> {
     }
 }
 
-public sealed class EventSystems : Feature {
+public sealed partial class EventSystems : Feature {
 
     public EventSystems(Contexts contexts) {
         Add(new ActorDeadEventSystem(contexts)); // priority: 0
@@ -1800,6 +1800,7 @@ public sealed class EventSystems : Feature {
         Add(new BuffManageEventSystem(contexts)); // priority: 0
         Add(new CityWallRemovedEventSystem(contexts)); // priority: 0
         Add(new DefenderGSSwitchEventSystem(contexts)); // priority: 0
+        _addDelaySkillEffectEventSystem(contexts); // priority: 0
         Add(new DirectionEventSystem(contexts)); // priority: 0
         Add(new DodgeNoticeEventSystem(contexts)); // priority: 0
         Add(new DotChgEventSystem(contexts)); // priority: 0
@@ -1827,4 +1828,7 @@ public sealed class EventSystems : Feature {
         Add(new ImmuneNoticeEventSystem(contexts)); // priority: 1
         Add(new SkillEffectEventSystem(contexts)); // priority: 1
     }
+
+    // written with the component, in Generated/DelaySkillEffectComponent.Generated.cs
+    partial void _addDelaySkillEffectEventSystem(Contexts contexts);
 }

@@ -28,110 +28,114 @@ public static class LogicComponentsLookup {
     public const int BuffManageListener = 13;
     public const int CityWallRemovedListener = 14;
     public const int DefenderGSSwitchListener = 15;
-    public const int DirectionListener = 16;
-    public const int DodgeNoticeListener = 17;
-    public const int DotChgListener = 18;
-    public const int EnemySkillStateListener = 19;
-    public const int HealListener = 20;
-    public const int HeroSkillStateListener = 21;
-    public const int ImmuneNoticeListener = 22;
-    public const int InformationListener = 23;
-    public const int MoveCompleteListener = 24;
-    public const int PlayerSkillAttackShowNoticeListener = 25;
-    public const int PlayerSkillDefenceShowNoticeListener = 26;
-    public const int PlayerSkillExhibitionListener = 27;
-    public const int PlayerSkillStateListener = 28;
-    public const int PositionListener = 29;
-    public const int PrepareStateListener = 30;
-    public const int RecordRealNumberListener = 31;
-    public const int ShieldChgListener = 32;
-    public const int SkillEffectListener = 33;
-    public const int SkillReleaseSwitchListener = 34;
-    public const int ActorDead = 35;
-    public const int ActorHierarchy = 36;
-    public const int ActorHp = 37;
-    public const int ActorInstance = 38;
-    public const int ActorMark = 39;
-    public const int ActorOnPlaceMark = 40;
-    public const int ActorRangeType = 41;
-    public const int ActorSp = 42;
-    public const int ActorState = 43;
-    public const int ActorType = 44;
-    public const int AddHeroStatus = 45;
-    public const int AiEnable = 46;
-    public const int AngerSkillChg = 47;
-    public const int AstrologyBulletInstance = 48;
-    public const int AttackerGSSwitch = 49;
-    public const int Attacktarget = 50;
-    public const int AutoFight = 51;
-    public const int Battle = 52;
-    public const int BattleGroundState = 53;
-    public const int BattleProces = 54;
-    public const int BattleState = 55;
-    public const int BuffAddNotice = 56;
-    public const int BuffDisappearNotice = 57;
-    public const int BuffManage = 58;
-    public const int BuffProperties = 59;
-    public const int BulletInstance = 60;
-    public const int CastSkillCommand = 61;
-    public const int CityWall = 62;
-    public const int CreateActorCommand = 63;
-    public const int DefenderGSSwitch = 64;
-    public const int DestroyComplete = 65;
-    public const int Direction = 66;
-    public const int DodgeNotice = 67;
-    public const int DotChg = 68;
-    public const int DotManage = 69;
-    public const int EnemySkillState = 70;
-    public const int FightGlobalSkill = 71;
-    public const int Fighting = 72;
-    public const int Follow = 73;
-    public const int ForceAttack = 74;
-    public const int Heal = 75;
-    public const int HeroSkill = 76;
-    public const int HeroSkillState = 77;
-    public const int HPLimit = 78;
-    public const int ImmuneNotice = 79;
-    public const int Information = 80;
-    public const int LoadActors = 81;
-    public const int Loading = 82;
-    public const int LoadLevel = 83;
-    public const int MoveComplete = 84;
-    public const int Move = 85;
-    public const int Mover = 86;
-    public const int MoveTarget = 87;
-    public const int NeedDestroy = 88;
-    public const int PlayerSkillAttackShowNotice = 89;
-    public const int PlayerSkillDefenceShowNotice = 90;
-    public const int PlayerSkillExhibition = 91;
-    public const int PlayerSkillMessage = 92;
-    public const int PlayerSkillState = 93;
-    public const int Position = 94;
-    public const int PrepareState = 95;
-    public const int RecordRealNumber = 96;
-    public const int RVOMove = 97;
-    public const int ShieldChg = 98;
-    public const int ShieldManage = 99;
-    public const int Skill = 100;
-    public const int SkillCooldown = 101;
-    public const int SkillDamageAllInfo = 102;
-    public const int SkillEffect = 103;
-    public const int SkillInfo = 104;
-    public const int SkillReleaseSwitch = 105;
-    public const int SoundManage = 106;
-    public const int StatusDisappear = 107;
-    public const int Subordinate = 108;
-    public const int Summoner = 109;
-    public const int Time = 110;
-    public const int Valocity = 111;
-    public const int VictoryPos = 112;
-    public const int Wound = 113;
-    public const int SoundManageListener = 114;
-    public const int StatusDisappearListener = 115;
-    public const int ValocityListener = 116;
-    public const int VictoryPosListener = 117;
+    public const int DelaySkillEffectListener = 16;
+    public const int DirectionListener = 17;
+    public const int DodgeNoticeListener = 18;
+    public const int DotChgListener = 19;
+    public const int EnemySkillStateListener = 20;
+    public const int HealListener = 21;
+    public const int HeroSkillStateListener = 22;
+    public const int ImmuneNoticeListener = 23;
+    public const int InformationListener = 24;
+    public const int MoveCompleteListener = 25;
+    public const int PlayerSkillAttackShowNoticeListener = 26;
+    public const int PlayerSkillDefenceShowNoticeListener = 27;
+    public const int PlayerSkillExhibitionListener = 28;
+    public const int PlayerSkillStateListener = 29;
+    public const int PositionListener = 30;
+    public const int PrepareStateListener = 31;
+    public const int RecordRealNumberListener = 32;
+    public const int ShieldChgListener = 33;
+    public const int SkillEffectListener = 34;
+    public const int SkillReleaseSwitchListener = 35;
+    public const int ActorDead = 36;
+    public const int ActorHierarchy = 37;
+    public const int ActorHp = 38;
+    public const int ActorInstance = 39;
+    public const int ActorMark = 40;
+    public const int ActorOnPlaceMark = 41;
+    public const int ActorRangeType = 42;
+    public const int ActorSp = 43;
+    public const int ActorState = 44;
+    public const int ActorType = 45;
+    public const int AddHeroStatus = 46;
+    public const int AI = 47;
+    public const int AiEnable = 48;
+    public const int AngerSkillChg = 49;
+    public const int AstrologyBulletInstance = 50;
+    public const int AttackerGSSwitch = 51;
+    public const int Attacktarget = 52;
+    public const int AutoFight = 53;
+    public const int Battle = 54;
+    public const int BattleGroundState = 55;
+    public const int BattleProces = 56;
+    public const int BattleState = 57;
+    public const int BuffAddNotice = 58;
+    public const int BuffDisappearNotice = 59;
+    public const int BuffManage = 60;
+    public const int BuffProperties = 61;
+    public const int BulletInstance = 62;
+    public const int CastSkillCommand = 63;
+    public const int CityWall = 64;
+    public const int CreateActorCommand = 65;
+    public const int DefenderGSSwitch = 66;
+    public const int DelaySkillEffect = 67;
+    public const int DestroyComplete = 68;
+    public const int Direction = 69;
+    public const int DodgeNotice = 70;
+    public const int DotChg = 71;
+    public const int DotManage = 72;
+    public const int EnemySkillState = 73;
+    public const int FightGlobalSkill = 74;
+    public const int Fighting = 75;
+    public const int Follow = 76;
+    public const int ForceAttack = 77;
+    public const int Heal = 78;
+    public const int HeroSkill = 79;
+    public const int HeroSkillState = 80;
+    public const int HPLimit = 81;
+    public const int ImmuneNotice = 82;
+    public const int Information = 83;
+    public const int LoadActors = 84;
+    public const int Loading = 85;
+    public const int LoadLevel = 86;
+    public const int MoveComplete = 87;
+    public const int Move = 88;
+    public const int Mover = 89;
+    public const int MoveTarget = 90;
+    public const int NeedDestroy = 91;
+    public const int PlayerSkillAttackShowNotice = 92;
+    public const int PlayerSkillCommand = 93;
+    public const int PlayerSkillDefenceShowNotice = 94;
+    public const int PlayerSkillExhibition = 95;
+    public const int PlayerSkillMessage = 96;
+    public const int PlayerSkillState = 97;
+    public const int Position = 98;
+    public const int PrepareState = 99;
+    public const int RecordRealNumber = 100;
+    public const int RVOMove = 101;
+    public const int ShieldChg = 102;
+    public const int ShieldManage = 103;
+    public const int Skill = 104;
+    public const int SkillCooldown = 105;
+    public const int SkillDamageAllInfo = 106;
+    public const int SkillEffect = 107;
+    public const int SkillInfo = 108;
+    public const int SkillReleaseSwitch = 109;
+    public const int SoundManage = 110;
+    public const int StatusDisappear = 111;
+    public const int Subordinate = 112;
+    public const int Summoner = 113;
+    public const int Time = 114;
+    public const int Valocity = 115;
+    public const int VictoryPos = 116;
+    public const int Wound = 117;
+    public const int SoundManageListener = 118;
+    public const int StatusDisappearListener = 119;
+    public const int ValocityListener = 120;
+    public const int VictoryPosListener = 121;
 
-    public const int TotalComponents = 118;
+    public const int TotalComponents = 122;
 
     public static readonly string[] componentNames = {
         "ActorDeadListener",
@@ -150,6 +154,7 @@ public static class LogicComponentsLookup {
         "BuffManageListener",
         "CityWallRemovedListener",
         "DefenderGSSwitchListener",
+        "DelaySkillEffectListener",
         "DirectionListener",
         "DodgeNoticeListener",
         "DotChgListener",
@@ -180,6 +185,7 @@ public static class LogicComponentsLookup {
         "ActorState",
         "ActorType",
         "AddHeroStatus",
+        "AI",
         "AiEnable",
         "AngerSkillChg",
         "AstrologyBulletInstance",
@@ -199,6 +205,7 @@ public static class LogicComponentsLookup {
         "CityWall",
         "CreateActorCommand",
         "DefenderGSSwitch",
+        "DelaySkillEffect",
         "DestroyComplete",
         "Direction",
         "DodgeNotice",
@@ -224,6 +231,7 @@ public static class LogicComponentsLookup {
         "MoveTarget",
         "NeedDestroy",
         "PlayerSkillAttackShowNotice",
+        "PlayerSkillCommand",
         "PlayerSkillDefenceShowNotice",
         "PlayerSkillExhibition",
         "PlayerSkillMessage",
@@ -271,6 +279,7 @@ public static class LogicComponentsLookup {
         typeof(global::BuffManageListenerComponent),
         typeof(global::CityWallRemovedListenerComponent),
         typeof(global::DefenderGSSwitchListenerComponent),
+        System.Type.GetType("DelaySkillEffectListenerComponent"),
         typeof(global::DirectionListenerComponent),
         typeof(global::DodgeNoticeListenerComponent),
         typeof(global::DotChgListenerComponent),
@@ -301,6 +310,7 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.ActorStateComponent),
         typeof(global::SLGBattle.ActorTypeComponent),
         typeof(global::SLGBattle.AddHeroStatusComponent),
+        System.Type.GetType("SLGBattle.AIComponent"),
         typeof(global::SLGBattle.AiEnableComponent),
         typeof(global::SLGBattle.AngerSkillChgComponent),
         typeof(global::SLGBattle.AstrologyBulletInstanceComponent),
@@ -320,6 +330,7 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.CityWallComponent),
         typeof(global::SLGBattle.CreateActorCommandComponent),
         typeof(global::SLGBattle.DefenderGSSwitchComponent),
+        System.Type.GetType("SLGBattle.DelaySkillEffectComponent"),
         typeof(global::SLGBattle.DestroyCompleteComponent),
         typeof(global::SLGBattle.DirectionComponent),
         typeof(global::SLGBattle.DodgeNoticeComponent),
@@ -345,6 +356,7 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.MoveTargetComponent),
         typeof(global::SLGBattle.NeedDestroyComponent),
         typeof(global::SLGBattle.PlayerSkillAttackShowNoticeComponent),
+        System.Type.GetType("SLGBattle.PlayerSkillCommandComponent"),
         typeof(global::SLGBattle.PlayerSkillDefenceShowNoticeComponent),
         typeof(global::SLGBattle.PlayerSkillExhibitionComponent),
         typeof(global::SLGBattle.PlayerSkillMessageComponent),

@@ -18,9 +18,10 @@ public static class MetaComponentsLookup {
     public const int Recorder = 3;
     public const int Replay = 4;
     public const int ReplayData = 5;
-    public const int Skip = 6;
+    public const int Service = 6;
+    public const int Skip = 7;
 
-    public const int TotalComponents = 7;
+    public const int TotalComponents = 8;
 
     public static readonly string[] componentNames = {
         "RecordListener",
@@ -29,6 +30,7 @@ public static class MetaComponentsLookup {
         "Recorder",
         "Replay",
         "ReplayData",
+        "Service",
         "Skip",
     };
 
@@ -39,6 +41,7 @@ public static class MetaComponentsLookup {
         typeof(global::SLGBattle.RecorderComponent),
         typeof(global::SLGBattle.ReplayComponent),
         typeof(global::SLGBattle.ReplayDataComponent),
+        System.Type.GetType("SLGBattle.ServiceComponent"),
         typeof(global::SLGBattle.SkipComponent),
     };
 }

@@ -24,6 +24,17 @@ namespace SLGGame
         /// </summary>
         public static readonly int[] _soilderSoundID = { _c_NormalSoundKind, 2, 3 };
 
+        /// <summary>
+        /// 战斗结算界面的胜利与失败音效(界面音效)
+        /// </summary>
+        private const int _c_BattleVictorySound = 20130;
+        private const int _c_BattleDefeatSound = 20131;
+
+        public static int GetBattleResultSound(bool _isVictory)
+        {
+            return _isVictory ? _c_BattleVictorySound : _c_BattleDefeatSound;
+        }
+
         public static int GetBattleHeroNormalSound(int _actorId)
         {
             return _actorId * 10000 + _c_NormalSoundKind;

@@ -16,12 +16,18 @@ namespace SLGGame.RefData
     public int MaxCacheCount { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int MinCacheCount { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public StructCommonResource? SfxIndex { get { int o = __p.__offset(10); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; } }
+    public EnumHeroModelType SfxType { get { int o = __p.__offset(12); return o != 0 ? (EnumHeroModelType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumHeroModelType.MODEL_3D; } }
+    public float Sfx2dDeltaY { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+    public int Duration { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
-    public static void StartSfx(FlatBufferBuilder builder) { builder.StartTable(4); }
+    public static void StartSfx(FlatBufferBuilder builder) { builder.StartTable(7); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddMaxCacheCount(FlatBufferBuilder builder, int maxCacheCount) { builder.AddInt(1, maxCacheCount, 0); }
     public static void AddMinCacheCount(FlatBufferBuilder builder, int minCacheCount) { builder.AddInt(2, minCacheCount, 0); }
     public static void AddSfxIndex(FlatBufferBuilder builder, Offset<StructCommonResource> sfxIndexOffset) { builder.AddStruct(3, sfxIndexOffset.Value, 0); }
+    public static void AddSfxType(FlatBufferBuilder builder, EnumHeroModelType sfxType) { builder.AddSbyte(4, (sbyte)sfxType, 0); }
+    public static void AddSfx2dDeltaY(FlatBufferBuilder builder, float sfx2dDeltaY) { builder.AddFloat(5, sfx2dDeltaY, 0.0f); }
+    public static void AddDuration(FlatBufferBuilder builder, int duration) { builder.AddInt(6, duration, 0); }
     public static Offset<Sfx> EndSfx(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<Sfx>(o);

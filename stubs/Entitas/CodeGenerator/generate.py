@@ -1,9 +1,13 @@
 # Stand-in for the Entitas code generator: reads the components in src/SLGBattle (their context,
 # [Unique], [Event], [PrimaryEntityIndex]/[EntityIndex] and [CustomEntityIndex] marks) and writes
 # the code Entitas generates for them to src/SLGBattle/Generated. Components whose file is not in
-# the build yet (src/Program.csproj's Compile Remove list) are left out until they come in.
+# the build yet (src/Program.csproj's Compile Remove list) keep their index, but their accessors,
+# matchers, listeners, event systems and entity indices are written to a file of their own
+# (Generated/<file>.Generated.cs, joined to the rest through partial classes and partial methods),
+# so that this file waits with the component's file and comes in with it.
 # Usage, from the checkout's root: python3 stubs/Entitas/CodeGenerator/generate.py
-#   [--all] (take every component, in the build or not) [--out DIR] [--extra DIR (more component files)]
+#   [--all] (take every component into the main files, in the build or not) [--out DIR]
+#   [--extra DIR (more component files)]
 import re, glob, os, functools, sys
 ROOT = 'src/SLGBattle'
 OUT = sys.argv[sys.argv.index('--out') + 1] if '--out' in sys.argv else 'src/SLGBattle/Generated'
@@ -32,9 +36,10 @@ comps = []
 custom_indices = []
 usings = set()
 removed = set('src/' + x for x in re.findall(r'<Compile Remove="([^"]+)" />', open('src/Program.csproj').read()))
-if '--all' in sys.argv:
-    removed = set(f for f in removed if re.search(r'\.2\.cs$', f))
-files = [f for f in glob.glob(ROOT + '/**/*.cs', recursive=True) if f not in removed and '/Generated/' not in f]
+# byte-identical copies (A.2.cs) never come in; the other files out of the build are split off
+never = set(f for f in removed if re.search(r'\.2\.cs$', f))
+waiting = set() if '--all' in sys.argv else removed - never
+files = [f for f in glob.glob(ROOT + '/**/*.cs', recursive=True) if f not in never and '/Generated/' not in f]
 if EXTRA:
     files += glob.glob(EXTRA + '/*.cs')
 for f in sorted(files):
@@ -52,6 +57,7 @@ for f in sorted(files):
             ctx = re.search(r'typeof\((\w+)Context\)', ' '.join(attrs)).group(1)
             key = re.search(r'EntityIndex<\s*\w+\s*,\s*([\w.]+)\s*>', bases).group(1)
             methods = re.findall(r'\[EntityIndexGetMethod\]\s*public\s+([\w<>.,\s]+?)\s+(\w+)\s*\(([^)]*)\)', body)
+            assert f not in waiting, 'custom entity index in a file out of the build: ' + f
             custom_indices.append(dict(ctx=ctx, cls=cls, ns=ns, methods=methods))
             continue
         if not re.search(r'\bIComponent\b', bases): continue
@@ -78,7 +84,12 @@ for f in sorted(files):
         for c in ctxs:
             usings.update(file_usings)
             comps.append(dict(ctx=c, cls=cls, ns=ns, full=(ns + '.' + cls) if ns else cls, name=name,
-                              fields=fields, unique='Unique' in attrs, events=events, file=f, listener_of=None))
+                              fields=fields, unique='Unique' in attrs, events=events, file=f, listener_of=None,
+                              split=f if f in waiting else None))
+
+# the part being written: None for the main files, else the component file whose split-off part it is
+CUR = None
+def mine(x): return x['split'] == CUR
 
 def lower_first(s): return s[0].lower() + s[1:]
 def upper_first(s): return s[0].upper() + s[1:]
@@ -90,7 +101,7 @@ for c in list(comps):
         lname = c['name'] + ('Removed' if e['removed'] else '') + 'Listener'
         comps.append(dict(ctx=c['ctx'], cls=lname + 'Component', ns='', full=lname + 'Component', name=lname,
                           fields=[dict(type='System.Collections.Generic.List<I' + lname + '>', name='value', index=None)],
-                          unique=False, events=[], file=None, listener_of=(c, e)))
+                          unique=False, events=[], file=None, listener_of=(c, e), split=c['split']))
 
 # the generator orders each context's components by full type name, in the culture-aware order
 def order(a, b):
@@ -131,21 +142,24 @@ def ftype(f):
 def gen_context(ctx):
     lst = by_ctx[ctx]
     E = ctx + 'Entity'; L = ctx + 'ComponentsLookup'; M = ctx + 'Matcher'; C = ctx + 'Context'
-    o = [header('the ' + ctx + ' context, its entities, matchers, component lookup and attribute'), USINGS]
-    # attribute
-    o.append('public sealed class %sAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {\n\n    public %sAttribute() : base("%s") {\n    }\n}\n\n' % (ctx, ctx, ctx))
-    # lookup
-    o.append('public static class %s {\n\n' % L)
-    for x in lst: o.append('    public const int %s = %d;\n' % (x['name'], x['index']))
-    o.append('\n    public const int TotalComponents = %d;\n\n    public static readonly string[] componentNames = {\n' % len(lst))
-    for x in lst: o.append('        "%s",\n' % x['name'])
-    o.append('    };\n\n    public static readonly System.Type[] componentTypes = {\n')
-    for x in lst: o.append('        typeof(%s),\n' % qual(x))
-    o.append('    };\n}\n\n')
-    # context
-    o.append('public sealed partial class %s : Entitas.Context<%s> {\n\n    public %s()\n        : base(\n            %s.TotalComponents,\n            0,\n            new Entitas.ContextInfo(\n                "%s",\n                %s.componentNames,\n                %s.componentTypes\n            ),\n            () => new %s()\n        ) {\n    }\n' % (C, E, C, L, ctx, L, L, E))
+    o = [header('the ' + ctx + ' context, its entities, matchers, component lookup and attribute' + ('' if CUR is None else ': the part of the components in ' + CUR)), USINGS]
+    if CUR is None:
+        # attribute
+        o.append('public sealed class %sAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {\n\n    public %sAttribute() : base("%s") {\n    }\n}\n\n' % (ctx, ctx, ctx))
+        # lookup
+        o.append('public static class %s {\n\n' % L)
+        for x in lst: o.append('    public const int %s = %d;\n' % (x['name'], x['index']))
+        o.append('\n    public const int TotalComponents = %d;\n\n    public static readonly string[] componentNames = {\n' % len(lst))
+        for x in lst: o.append('        "%s",\n' % x['name'])
+        o.append('    };\n\n    public static readonly System.Type[] componentTypes = {\n')
+        for x in lst: o.append(('        typeof(%s),\n' % qual(x)) if x['split'] is None else ('        System.Type.GetType("%s"),\n' % x['full']))
+        o.append('    };\n}\n\n')
+        # context
+        o.append('public sealed partial class %s : Entitas.Context<%s> {\n\n    public %s()\n        : base(\n            %s.TotalComponents,\n            0,\n            new Entitas.ContextInfo(\n                "%s",\n                %s.componentNames,\n                %s.componentTypes\n            ),\n            () => new %s()\n        ) {\n    }\n' % (C, E, C, L, ctx, L, L, E))
+    else:
+        o.append('public sealed partial class %s : Entitas.Context<%s> {\n' % (C, E))
     for x in lst:
-        if not x['unique']: continue
+        if not x['unique'] or not mine(x): continue
         n = x['name']; ln = lower_first(n)
         o.append('\n    public %s %sEntity { get { return GetGroup(%s.%s).GetSingleEntity(); } }\n' % (E, ln, M, n))
         if not x['fields']:
@@ -197,6 +211,7 @@ def gen_context(ctx):
     # entity
     o.append('public sealed partial class %s : Entitas.Entity {\n' % E)
     for x in lst:
+        if not mine(x): continue
         n = x['name']; ln = lower_first(n); idx = '%s.%s' % (L, n)
         if not x['fields']:
             o.append('''
@@ -246,7 +261,7 @@ def gen_context(ctx):
 ''' % dict(q=qual(x), ln=ln, n=n, idx=idx, params=params, sets=sets))
     # event api on the entity
     for x in lst:
-        if not x['listener_of']: continue
+        if not x['listener_of'] or not mine(x): continue
         n = x['name']; ln = lower_first(n)
         o.append('''
     public void Add%(n)s(I%(n)s value) {
@@ -269,8 +284,9 @@ def gen_context(ctx):
 ''' % dict(n=n, ln=ln))
     o.append('}\n\n')
     # matcher
-    o.append('''public sealed partial class %(M)s {
-
+    o.append('public sealed partial class %s {\n' % M)
+    if CUR is None:
+        o.append('''
     public static Entitas.IAllOfMatcher<%(E)s> AllOf(params int[] indices) {
         return Entitas.Matcher<%(E)s>.AllOf(indices);
     }
@@ -288,6 +304,7 @@ def gen_context(ctx):
     }
 ''' % dict(M=M, E=E))
     for x in lst:
+        if not mine(x): continue
         n = x['name']
         o.append('''
     static Entitas.IMatcher<%(E)s> _matcher%(n)s;
@@ -312,6 +329,29 @@ def index_name(x, f):
     return x['name'] if n_idx == 1 else x['name'] + upper_first(f['name'])
 
 def gen_contexts():
+    idxs = []
+    for c in CONTEXTS:
+        for x in by_ctx[c]:
+            for f in x['fields']:
+                if f['index']: idxs.append((c, x, f, index_name(x, f)))
+    def add_index(c, x, f, nm, pad):
+        kind = 'PrimaryEntityIndex' if f['index'] == 'primary' else 'EntityIndex'
+        return (pad + '%(lc)s.AddEntityIndex(new Entitas.%(kind)s<%(c)sEntity, %(t)s>(\n' + pad + '    %(nm)s,\n' + pad + '    %(lc)s.GetGroup(%(c)sMatcher.%(n)s),\n' + pad + '    (e, c) => ((%(q)s)(c ?? e.%(ln)s)).%(f)s));\n') % dict(lc=lower_first(c), kind=kind, c=c, t=f['type'], nm=nm, n=x['name'], q=qual(x), ln=lower_first(x['name']), f=f['name'])
+    def getter(c, x, f, nm):
+        if f['index'] == 'primary':
+            return '\n    public static %(c)sEntity GetEntityWith%(nm)s(this %(c)sContext context, %(t)s %(f)s) {\n        return ((Entitas.PrimaryEntityIndex<%(c)sEntity, %(t)s>)context.GetEntityIndex(Contexts.%(nm)s)).GetEntity(%(f)s);\n    }\n' % dict(c=c, nm=nm, t=f['type'], f=f['name'])
+        return '\n    public static System.Collections.Generic.HashSet<%(c)sEntity> GetEntitiesWith%(nm)s(this %(c)sContext context, %(t)s %(f)s) {\n        return ((Entitas.EntityIndex<%(c)sEntity, %(t)s>)context.GetEntityIndex(Contexts.%(nm)s)).GetEntities(%(f)s);\n    }\n' % dict(c=c, nm=nm, t=f['type'], f=f['name'])
+    if CUR is not None:
+        mine_idx = [t for t in idxs if mine(t[1])]
+        if not mine_idx: return None
+        o = [header('the entity indices of the components in ' + CUR), USINGS]
+        o.append('public partial class Contexts {\n')
+        for (c, x, f, nm) in mine_idx:
+            o.append('\n    partial void _initialize%sEntityIndex() {\n' % nm + add_index(c, x, f, nm, '        ') + '    }\n')
+        o.append('}\n\npublic static partial class ContextsExtensions {\n')
+        for t in mine_idx: o.append(getter(*t))
+        o.append('}\n')
+        return ''.join(o)
     o = [header('Contexts, the contexts\' entity indices and their lookups'), USINGS]
     o.append('public partial class Contexts : Entitas.IContexts {\n\n    public static Contexts sharedInstance {\n        get {\n            if (_sharedInstance == null) {\n                _sharedInstance = new Contexts();\n            }\n\n            return _sharedInstance;\n        }\n        set { _sharedInstance = value; }\n    }\n\n    static Contexts _sharedInstance;\n\n')
     for c in CONTEXTS: o.append('    public %sContext %s { get; set; }\n' % (c, lower_first(c)))
@@ -319,25 +359,20 @@ def gen_contexts():
     o.append('    public Contexts() {\n')
     for c in CONTEXTS: o.append('        %s = new %sContext();\n' % (lower_first(c), c))
     o.append('\n        InitializeEntityIndices();\n    }\n\n    public void Reset() {\n        var contexts = allContexts;\n        for (int i = 0; i < contexts.Length; i++) {\n            contexts[i].Reset();\n        }\n    }\n\n')
-    idxs = []
-    for c in CONTEXTS:
-        for x in by_ctx[c]:
-            for f in x['fields']:
-                if f['index']: idxs.append((c, x, f, index_name(x, f)))
     for (c, x, f, nm) in idxs: o.append('    public const string %s = "%s";\n' % (nm, nm))
     for ci in custom_indices: o.append('    public const string %s = "%s";\n' % (ci['ns'] + ci['cls'], ci['ns'] + ci['cls']))
     o.append('\n    public void InitializeEntityIndices() {\n')
     for (c, x, f, nm) in idxs:
-        kind = 'PrimaryEntityIndex' if f['index'] == 'primary' else 'EntityIndex'
-        o.append('        %(lc)s.AddEntityIndex(new Entitas.%(kind)s<%(c)sEntity, %(t)s>(\n            %(nm)s,\n            %(lc)s.GetGroup(%(c)sMatcher.%(n)s),\n            (e, c) => ((%(q)s)(c ?? e.%(ln)s)).%(f)s));\n' % dict(lc=lower_first(c), kind=kind, c=c, t=f['type'], nm=nm, n=x['name'], q=qual(x), ln=lower_first(x['name']), f=f['name']))
+        o.append(add_index(c, x, f, nm, '        ') if x['split'] is None else '        _initialize%sEntityIndex();\n' % nm)
     for ci in custom_indices:
         o.append('        %s.AddEntityIndex(new global::%s.%s(%s));\n' % (lower_first(ci['ctx']), ci['ns'], ci['cls'], lower_first(ci['ctx'])))
-    o.append('    }\n}\n\npublic static class ContextsExtensions {\n')
+    o.append('    }\n')
     for (c, x, f, nm) in idxs:
-        if f['index'] == 'primary':
-            o.append('\n    public static %(c)sEntity GetEntityWith%(nm)s(this %(c)sContext context, %(t)s %(f)s) {\n        return ((Entitas.PrimaryEntityIndex<%(c)sEntity, %(t)s>)context.GetEntityIndex(Contexts.%(nm)s)).GetEntity(%(f)s);\n    }\n' % dict(c=c, nm=nm, t=f['type'], f=f['name']))
-        else:
-            o.append('\n    public static System.Collections.Generic.HashSet<%(c)sEntity> GetEntitiesWith%(nm)s(this %(c)sContext context, %(t)s %(f)s) {\n        return ((Entitas.EntityIndex<%(c)sEntity, %(t)s>)context.GetEntityIndex(Contexts.%(nm)s)).GetEntities(%(f)s);\n    }\n' % dict(c=c, nm=nm, t=f['type'], f=f['name']))
+        if x['split'] is not None:
+            o.append('\n    // written with the component, in %s\n    partial void _initialize%sEntityIndex();\n' % (x['split'].replace('src/SLGBattle/', 'Generated/').replace('.cs', '.Generated.cs'), nm))
+    o.append('}\n\npublic static partial class ContextsExtensions {\n')
+    for t in idxs:
+        if t[1]['split'] is None: o.append(getter(*t))
     for ci in custom_indices:
         for (ret, mname, params) in ci['methods']:
             pnames = ', '.join(p.strip().split()[-1] for p in params.split(',') if p.strip())
@@ -346,12 +381,15 @@ def gen_contexts():
     return ''.join(o)
 
 def gen_events():
-    o = [header('event listener interfaces and event systems'), USINGS]
+    o = [header('event listener interfaces and event systems' + ('' if CUR is None else ' of the components in ' + CUR)), USINGS]
     systems = []
     for c in CONTEXTS:
         for x in by_ctx[c]:
             if not x['listener_of']: continue
             comp, e = x['listener_of']
+            sysname = comp['name'] + ('Removed' if e['removed'] else '') + 'EventSystem'
+            systems.append((e['priority'], c, x['index'], sysname, x['split']))
+            if not mine(x): continue
             E = c + 'Entity'; n = comp['name']; ln = lower_first(n); lname = x['name']; lln = lower_first(lname)
             method = 'On' + n + ('Removed' if e['removed'] else '')
             if e['removed'] or not comp['fields']:
@@ -433,17 +471,45 @@ def gen_events():
 }
 
 ''' % dict(S=sysname, E=E, L=lname, lc=lower_first(c), T=trig, c=c, n=n, has=has, getc=getc, ll=lln, m=method, call=call))
-            systems.append((e['priority'], c, x['index'], sysname))
     systems.sort(key=lambda t: (t[0], CONTEXTS.index(t[1]), t[2]))
-    o.append('public sealed class EventSystems : Feature {\n\n    public EventSystems(Contexts contexts) {\n')
-    for (prio, _, _, sysname) in systems: o.append('        Add(new %s(contexts)); // priority: %d\n' % (sysname, prio))
-    o.append('    }\n}\n')
+    if CUR is not None:
+        mine_sys = [t for t in systems if t[4] == CUR]
+        if not mine_sys: return None
+        o.append('public sealed partial class EventSystems : Feature {\n')
+        for (prio, _, _, sysname, _) in mine_sys:
+            o.append('\n    partial void _add%s(Contexts contexts) {\n        Add(new %s(contexts)); // priority: %d\n    }\n' % (sysname, sysname, prio))
+        o.append('}\n')
+        return ''.join(o)
+    o.append('public sealed partial class EventSystems : Feature {\n\n    public EventSystems(Contexts contexts) {\n')
+    for (prio, _, _, sysname, split) in systems:
+        o.append(('        Add(new %s(contexts)); // priority: %d\n' % (sysname, prio)) if split is None else ('        _add%s(contexts); // priority: %d\n' % (sysname, prio)))
+    o.append('    }\n')
+    for (prio, _, _, sysname, split) in systems:
+        if split is not None:
+            o.append('\n    // written with the component, in %s\n    partial void _add%s(Contexts contexts);\n' % (split.replace('src/SLGBattle/', 'Generated/').replace('.cs', '.Generated.cs'), sysname))
+    o.append('}\n')
     return ''.join(o)
 
 os.makedirs(OUT, exist_ok=True)
+for old in glob.glob(os.path.join(OUT, '*.Generated.cs')):
+    os.remove(old)
 for c in CONTEXTS:
     open(os.path.join(OUT, c + 'Context.cs'), 'w').write(gen_context(c))
 open(os.path.join(OUT, 'Contexts.cs'), 'w').write(gen_contexts())
 open(os.path.join(OUT, 'Events.cs'), 'w').write(gen_events())
 for c in CONTEXTS:
     print('%s: %d components' % (c, len(by_ctx[c])))
+# the parts of the components whose file is not in the build yet, one file per component file
+for part in sorted(set(x['split'] for x in comps if x['split'] is not None)):
+    CUR = part
+    pieces = []
+    for c in CONTEXTS:
+        if any(mine(x) for x in by_ctx[c]):
+            pieces.append(gen_context(c))
+    for g in (gen_contexts(), gen_events()):
+        if g is not None:
+            pieces.append(g)
+    name = os.path.basename(part)[:-len('.cs')] + '.Generated.cs'
+    text = pieces[0] + ''.join(re.sub(r'^// Entitas generated code:[^\n]*\n' + re.escape(USINGS), '', q) for q in pieces[1:])
+    open(os.path.join(OUT, name), 'w').write(text)
+    print('%s: written to %s (waits with it)' % (part, name))
