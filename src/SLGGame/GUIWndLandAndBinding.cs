@@ -212,7 +212,7 @@ namespace SLGGame
                 _platType = Singleton<SettingMgr>.instance.mainPlatType;
             }
 
-            LANRARIAAppLoginPlatformRefObj _appRef = LANRARIASingleton<WCGPRefCoreMgr>.instance.appLoginPlatformMap.getRef((int)_platType);
+            WCGAppLoginPlatformRefObj _appRef = LANRARIASingleton<WCGPRefCoreMgr>.instance.appLoginPlatformMap.getRef((int)_platType);
             if (null != _appRef)
             {
                 appIcon.setTexture(_appRef.icon);

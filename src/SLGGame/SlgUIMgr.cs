@@ -382,6 +382,8 @@ namespace SLGGame
         /// Pushing the window already on top only shows it again, and the stack is unchanged.
         /// NOTICE windows are shown but never pushed.
         /// </summary>
+        public void PushWindow(string _uiName) { PushWindow(_uiName, null); }
+
         public void PushWindow(string _uiName, Action _delegate)
         {
             var _ctrl = SlgUIType.GetWnd(_uiName);

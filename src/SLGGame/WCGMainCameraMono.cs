@@ -27,6 +27,11 @@ namespace SLGGame
 
         public WCGPlatLoginInfo platInfo { get { return ALSOGlobalSetting.Instance.platInfo; } }
 
+        /// <summary>
+        /// 界面层的根节点
+        /// </summary>
+        public Transform getLayerTransform(EALUIWndLayer _layer) { return getUILayerRoot(_layer); }
+
         public WCGMainCameraMono()
         {
             _resInitStepCounter = new ALStepCounter();

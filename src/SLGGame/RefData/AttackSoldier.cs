@@ -14,19 +14,31 @@ namespace SLGGame.RefData
 
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int SoldierID { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public float SoldierPositionX { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+    public float SoldierPositionY { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+    public int Right { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<AttackSoldier> CreateAttackSoldier(FlatBufferBuilder builder,
         int id = 0,
-        int soldierID = 0) {
-      builder.StartTable(2);
+        int soldierID = 0,
+        float soldierPositionX = 0.0f,
+        float soldierPositionY = 0.0f,
+        int right = 0) {
+      builder.StartTable(5);
+      AttackSoldier.AddRight(builder, right);
+      AttackSoldier.AddSoldierPositionY(builder, soldierPositionY);
+      AttackSoldier.AddSoldierPositionX(builder, soldierPositionX);
       AttackSoldier.AddSoldierID(builder, soldierID);
       AttackSoldier.AddId(builder, id);
       return AttackSoldier.EndAttackSoldier(builder);
     }
 
-    public static void StartAttackSoldier(FlatBufferBuilder builder) { builder.StartTable(2); }
+    public static void StartAttackSoldier(FlatBufferBuilder builder) { builder.StartTable(5); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddSoldierID(FlatBufferBuilder builder, int soldierID) { builder.AddInt(1, soldierID, 0); }
+    public static void AddSoldierPositionX(FlatBufferBuilder builder, float soldierPositionX) { builder.AddFloat(2, soldierPositionX, 0.0f); }
+    public static void AddSoldierPositionY(FlatBufferBuilder builder, float soldierPositionY) { builder.AddFloat(3, soldierPositionY, 0.0f); }
+    public static void AddRight(FlatBufferBuilder builder, int right) { builder.AddInt(4, right, 0); }
     public static Offset<AttackSoldier> EndAttackSoldier(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<AttackSoldier>(o);

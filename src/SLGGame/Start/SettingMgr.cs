@@ -5,7 +5,7 @@ namespace SLGGame
     /// <summary>
     /// 玩家设置: 语言, 音乐音效, 战斗与显示选项; 语言保存在PlayerPrefs
     /// </summary>
-    public class SettingMgr : Singleton<SettingMgr>
+    public partial class SettingMgr : Singleton<SettingMgr>
     {
         /// <summary>
         /// 玩家选择的语言在PlayerPrefs中的键

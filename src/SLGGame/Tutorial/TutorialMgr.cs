@@ -9,7 +9,7 @@ namespace SLGGame
     /// 教程管理: 教程开关(本机保存), 教程完成信息(与服务器同步), 触发教程, 界面与视图的对应
     /// 教程本身的进行见WCGOutCombatTutorialMgr
     /// </summary>
-    public class TutorialMgr : Singleton<TutorialMgr>
+    public partial class TutorialMgr : Singleton<TutorialMgr>
     {
         private const string TutorialToggleKey = "SLGTutorialToggle";
         private const string TutorialBattleToggleKey = "SLGTutorialBattleToggle";

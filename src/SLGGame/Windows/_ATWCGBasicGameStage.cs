@@ -25,6 +25,14 @@ namespace SLGGame
             }
         }
 
+        /// <summary>
+        /// 同curWCGGameStageType
+        /// </summary>
+        public static SLGStageType curLANRARIAGameStageType
+        {
+            get { return curWCGGameStageType; }
+        }
+
         public abstract SLGStageType stageType { get; }
 
         /// <summary>
