@@ -30,6 +30,11 @@ namespace GarvaFen
         {
             setLabelTxt(_label, _value.ToString());
         }
+
+        public static void setLabelTxt(this Text _label, float _value)
+        {
+            setLabelTxt(_label, _value.ToString());
+        }
         #endregion
 
         #region 对象显示

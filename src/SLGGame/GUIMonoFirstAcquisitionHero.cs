@@ -19,5 +19,7 @@ namespace SLGGame
         public GUIMonoSubHeroDetailInfo monoSkillInfo;
         public GUIMonoSubHeroPreview monoHero;
         public GameObject goEffectParent;
+        public Animation wndAnimation;
+        public string showAniName;
     }
 }

@@ -10,7 +10,10 @@ namespace SLGGame
     /// </summary>
     public class GUIMonoHeroSelectNewGrid : _TALUGUIMonoGridWnd<GUIMonoHeroSelectNewItem>
     {
-
+        /// <summary>
+        /// 格子所在的区域（滚动内容）
+        /// </summary>
+        public RectTransform gridAreaUIObj;
     }
 
     /// <summary>

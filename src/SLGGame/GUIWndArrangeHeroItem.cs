@@ -2,6 +2,7 @@ using SLGGame.RefData;
 using GarvaFen;
 using static SLGGame.HeroModule;
 using UnityEngine.UI;
+using ActorData = SLGGame.RefData.Actor;
 
 
 namespace SLGGame

@@ -79,13 +79,25 @@ namespace GC2GS.p004_ActorOp
     public class GC2GS_004_011_ActorCastleJobJoin : _AALProtocolStructure
     {
         public GC2GS_004_011_ActorCastleJobJoin() : base(4, 11) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_actorId;
+        public int getActorId() { return _m_actorId; }
+        public void setActorId(int _value) { _m_actorId = _value; }
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorId); _buf.field(ref _m_index); }
     }
 
     public class GC2GS_004_012_ActorCastleJobRemove : _AALProtocolStructure
     {
         public GC2GS_004_012_ActorCastleJobRemove() : base(4, 12) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_actorId;
+        public int getActorId() { return _m_actorId; }
+        public void setActorId(int _value) { _m_actorId = _value; }
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorId); _buf.field(ref _m_index); }
     }
 
     public class GC2GS_004_013_ActorInfoUpdateRes : _AALProtocolStructure
@@ -115,6 +127,12 @@ namespace GC2GS.p004_ActorOp
     public class GC2GS_004_014_ActorCastleJobExchange : _AALProtocolStructure
     {
         public GC2GS_004_014_ActorCastleJobExchange() : base(4, 14) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_actorId;
+        public int getActorId() { return _m_actorId; }
+        public void setActorId(int _value) { _m_actorId = _value; }
+        private int _m_index;
+        public int getIndex() { return _m_index; }
+        public void setIndex(int _value) { _m_index = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorId); _buf.field(ref _m_index); }
     }
 }

@@ -205,9 +205,9 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_015_EquipListRes : _AALProtocolStructure
     {
         public GC2GS_014_015_EquipListRes() : base(14, 15) { }
-        private List<int> _m_equipList = new List<int>();
-        public List<int> getEquipList() { return _m_equipList; }
-        public void setEquipList(List<int> _value) { _m_equipList = _value; }
+        private List<global::GC2GS.GC2GS_EquipInfo> _m_equipList = new List<global::GC2GS.GC2GS_EquipInfo>();
+        public List<global::GC2GS.GC2GS_EquipInfo> getEquipList() { return _m_equipList; }
+        public void setEquipList(List<global::GC2GS.GC2GS_EquipInfo> _value) { _m_equipList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_equipList); }
     }
 

@@ -22,7 +22,13 @@ namespace GC2GS.p022_PubOp
     public class GC2GS_022_002_PubTaskProcessing : _AALProtocolStructure
     {
         public GC2GS_022_002_PubTaskProcessing() : base(22, 2) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_taskSid;
+        public long getTaskSid() { return _m_taskSid; }
+        public void setTaskSid(long _value) { _m_taskSid = _value; }
+        private List<int> _m_actorId = new List<int>();
+        public List<int> getActorId() { return _m_actorId; }
+        public void setActorId(List<int> _value) { _m_actorId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_taskSid); _buf.field(ref _m_actorId); }
     }
 
     public class GC2GS_022_003_PubTaskCancel : _AALProtocolStructure

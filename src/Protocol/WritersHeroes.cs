@@ -1,0 +1,51 @@
+// The request writers the hero, team and castle-appointment managers send through (part heroes): each make_ builds one request message from its arguments.
+using System.Collections.Generic;
+
+namespace SLGGame
+{
+    public static partial class Writer_004_Actor
+    {
+        public static global::GC2GS.p004_ActorOp.GC2GS_004_003_ActorSoldiers make_004_003_ActorSoldiers(int _teamId, List<global::GC2GS.GC2GS_ActorSoldierInfo> _soldiers)
+        {
+            global::GC2GS.p004_ActorOp.GC2GS_004_003_ActorSoldiers _t_mes = new global::GC2GS.p004_ActorOp.GC2GS_004_003_ActorSoldiers();
+            _t_mes.setTeamId(_teamId);
+            _t_mes.setSoldiers(new List<global::GC2GS.GC2GS_ActorSoldierInfo>(_soldiers));
+            return _t_mes;
+        }
+        public static global::GC2GS.p004_ActorOp.GC2GS_004_011_ActorCastleJobJoin make_004_011_ActorCastleJobJoin(int _actorId, int _index)
+        {
+            global::GC2GS.p004_ActorOp.GC2GS_004_011_ActorCastleJobJoin _t_mes = new global::GC2GS.p004_ActorOp.GC2GS_004_011_ActorCastleJobJoin();
+            _t_mes.setActorId(_actorId);
+            _t_mes.setIndex(_index);
+            return _t_mes;
+        }
+        public static global::GC2GS.p004_ActorOp.GC2GS_004_012_ActorCastleJobRemove make_004_012_ActorCastleJobRemove(int _actorId, int _index)
+        {
+            global::GC2GS.p004_ActorOp.GC2GS_004_012_ActorCastleJobRemove _t_mes = new global::GC2GS.p004_ActorOp.GC2GS_004_012_ActorCastleJobRemove();
+            _t_mes.setActorId(_actorId);
+            _t_mes.setIndex(_index);
+            return _t_mes;
+        }
+        public static global::GC2GS.p004_ActorOp.GC2GS_004_014_ActorCastleJobExchange make_004_014_ActorCastleJobExchange(int _actorId, int _index)
+        {
+            global::GC2GS.p004_ActorOp.GC2GS_004_014_ActorCastleJobExchange _t_mes = new global::GC2GS.p004_ActorOp.GC2GS_004_014_ActorCastleJobExchange();
+            _t_mes.setActorId(_actorId);
+            _t_mes.setIndex(_index);
+            return _t_mes;
+        }
+    }
+}
+
+namespace SLGGame
+{
+    public static partial class Writer_022_Pub
+    {
+        public static global::GC2GS.p022_PubOp.GC2GS_022_002_PubTaskProcessing make_022_002_PubTaskProcessing(long _taskSid, List<int> _actorIds)
+        {
+            global::GC2GS.p022_PubOp.GC2GS_022_002_PubTaskProcessing _t_mes = new global::GC2GS.p022_PubOp.GC2GS_022_002_PubTaskProcessing();
+            _t_mes.setTaskSid(_taskSid);
+            _t_mes.setActorId(new List<int>(_actorIds));
+            return _t_mes;
+        }
+    }
+}
