@@ -49,3 +49,32 @@ namespace SLGGame
         }
     }
 }
+
+namespace SLGGame
+{
+    public static partial class Writer_027_Altar
+    {
+        public static global::GC2GS.p027_AltarOp.GC2GS_027_001_AltarInfo make_027_001_AltarInfo()
+        {
+            return new global::GC2GS.p027_AltarOp.GC2GS_027_001_AltarInfo();
+        }
+        public static global::GC2GS.p027_AltarOp.GC2GS_027_002_AltarHero make_027_002_AltarHero(global::SLGGame.RefData.EnumAltarType _altarType, DrawTimesType _drawTimes)
+        {
+            global::GC2GS.p027_AltarOp.GC2GS_027_002_AltarHero _t_mes = new global::GC2GS.p027_AltarOp.GC2GS_027_002_AltarHero();
+            _t_mes.setAltarType((byte)_altarType);
+            _t_mes.setDrawTimes(DrawCardMgr.GetDrawCount(_drawTimes));
+            return _t_mes;
+        }
+        public static global::GC2GS.p027_AltarOp.GC2GS_027_003_AltarFetch make_027_003_AltarFetch()
+        {
+            return new global::GC2GS.p027_AltarOp.GC2GS_027_003_AltarFetch();
+        }
+        public static global::GC2GS.p028_ActivityOp.GC2GS_028_015_ActivityAltarHero make_028_015_ActivityAltarHero(global::SLGGame.RefData.EnumAltarType _altarType, DrawTimesType _drawTimes)
+        {
+            global::GC2GS.p028_ActivityOp.GC2GS_028_015_ActivityAltarHero _t_mes = new global::GC2GS.p028_ActivityOp.GC2GS_028_015_ActivityAltarHero();
+            _t_mes.setAltarType((byte)_altarType);
+            _t_mes.setDrawTimes(DrawCardMgr.GetDrawCount(_drawTimes));
+            return _t_mes;
+        }
+    }
+}

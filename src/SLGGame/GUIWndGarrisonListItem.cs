@@ -8,6 +8,8 @@ namespace SLGGame
 	{
 		public GUIWndGarrisonListItem(GUIMonoGarrisonListItem _wnd) : base(_wnd) { }
 
+		public GameObject go { get { return getGameObj(); } }
+
 		#region override
 		protected override void _onWndInitDone()
 		{

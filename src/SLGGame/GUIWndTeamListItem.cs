@@ -13,6 +13,8 @@ namespace SLGGame
         private int _m_LimitLevel;
         private int _m_SelectTeam;
 
+        public GameObject go { get { return getGameObj(); } }
+
         public GUIWndTeamListItem(GUIMonoTeamListItem _wnd) : base(_wnd)
         {
             // The unlock level is read once, when the item is built.

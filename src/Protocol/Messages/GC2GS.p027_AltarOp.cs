@@ -13,7 +13,13 @@ namespace GC2GS.p027_AltarOp
     public class GC2GS_027_002_AltarHero : _AALProtocolStructure
     {
         public GC2GS_027_002_AltarHero() : base(27, 2) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private byte _m_altarType;
+        public byte getAltarType() { return _m_altarType; }
+        public void setAltarType(byte _value) { _m_altarType = _value; }
+        private int _m_drawTimes;
+        public int getDrawTimes() { return _m_drawTimes; }
+        public void setDrawTimes(int _value) { _m_drawTimes = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_altarType); _buf.field(ref _m_drawTimes); }
     }
 
     public class GC2GS_027_003_AltarFetch : _AALProtocolStructure

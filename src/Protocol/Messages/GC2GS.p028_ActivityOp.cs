@@ -94,7 +94,13 @@ namespace GC2GS.p028_ActivityOp
     public class GC2GS_028_015_ActivityAltarHero : _AALProtocolStructure
     {
         public GC2GS_028_015_ActivityAltarHero() : base(28, 15) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private byte _m_altarType;
+        public byte getAltarType() { return _m_altarType; }
+        public void setAltarType(byte _value) { _m_altarType = _value; }
+        private int _m_drawTimes;
+        public int getDrawTimes() { return _m_drawTimes; }
+        public void setDrawTimes(int _value) { _m_drawTimes = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_altarType); _buf.field(ref _m_drawTimes); }
     }
 
     public class GC2GS_028_019_ActicityFestivalExchangeItem : _AALProtocolStructure
