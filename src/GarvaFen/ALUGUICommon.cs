@@ -36,20 +36,20 @@ namespace GarvaFen
         /// <summary>
         /// 设置对象是否激活
         /// </summary>
-        public static void setGameObjEnable(this GameObject _go, bool _enable = true)
+        public static void setGameObjEnable(this GameObject _go, bool val = true)
         {
             if (null == _go)
                 return;
             // Only a real change is applied, so OnEnable/OnDisable do not run again.
-            if (_go.activeSelf != _enable)
-                _go.SetActive(_enable);
+            if (_go.activeSelf != val)
+                _go.SetActive(val);
         }
 
-        public static void setGameObjEnable(this Component _comp, bool _enable = true)
+        public static void setGameObjEnable(this Component _comp, bool val = true)
         {
             if (null == _comp)
                 return;
-            setGameObjEnable(_comp.gameObject, _enable);
+            setGameObjEnable(_comp.gameObject, val);
         }
 
         /// <summary>

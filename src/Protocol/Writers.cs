@@ -562,6 +562,12 @@ namespace SLGGame
 
     public static partial class Writer_003_CityBuild
     {
+        public static global::GC2GS.p003_BldgOp.GC2GS_003_005_CancelBldgUp make_005_CancelBldgUp(long _buildingUid)
+        {
+            global::GC2GS.p003_BldgOp.GC2GS_003_005_CancelBldgUp _t_mes = new global::GC2GS.p003_BldgOp.GC2GS_003_005_CancelBldgUp();
+            _t_mes.setBldgUid(_buildingUid);
+            return _t_mes;
+        }
         public static global::GC2GS.p003_BldgOp.GC2GS_003_004_SpeedUpBldg make_004_SpeedUpBldg(long _buildingUid, int _speedType, int _itemId = -1, int _num = 0)
         {
             global::GC2GS.p003_BldgOp.GC2GS_003_004_SpeedUpBldg _t_mes = new global::GC2GS.p003_BldgOp.GC2GS_003_004_SpeedUpBldg();
@@ -691,6 +697,19 @@ namespace SLGGame
 
     public static partial class Writer_015_Science
     {
+        public static global::GC2GS.p015_StudyOp.GC2GS_015_001_UpScience make_015_001_UpScience(int _id, int _type)
+        {
+            global::GC2GS.p015_StudyOp.GC2GS_015_001_UpScience _t_mes = new global::GC2GS.p015_StudyOp.GC2GS_015_001_UpScience();
+            _t_mes.setId(_id);
+            _t_mes.setType(_type);
+            return _t_mes;
+        }
+        public static global::GC2GS.p015_StudyOp.GC2GS_015_003_CancelUpScience make_015_003_CancelUpScience(int _id)
+        {
+            global::GC2GS.p015_StudyOp.GC2GS_015_003_CancelUpScience _t_mes = new global::GC2GS.p015_StudyOp.GC2GS_015_003_CancelUpScience();
+            _t_mes.setId(_id);
+            return _t_mes;
+        }
         public static global::GC2GS.p015_StudyOp.GC2GS_015_002_SpeedUpScience make_015_002_SpeedUpScience(int _scienceId, int _speedType, int _itemId, int _num)
         {
             global::GC2GS.p015_StudyOp.GC2GS_015_002_SpeedUpScience _t_mes = new global::GC2GS.p015_StudyOp.GC2GS_015_002_SpeedUpScience();

@@ -11,7 +11,7 @@ namespace SLGGame
     /// Singleton holding each district's map model, indexed both by id and by MapTag, plus the
     /// pending unlock display and the outer-city bundle load.
     /// </summary>
-    public class CityMapModel : Singleton<CityMapModel>
+    public partial class CityMapModel : Singleton<CityMapModel>
     {
         /// <summary>
         /// 当前下标

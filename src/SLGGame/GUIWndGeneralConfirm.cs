@@ -111,7 +111,7 @@ namespace SLGGame {
 		/// The overloads without button text pass leftTip/rightTip. When those are null, the full
 		/// overload falls back to localized "$Cancel"/"$Ok".
 		/// </summary>
-		public void OpenShowInfoWnd(string _content, Action _callbackRight, Action _callbackLeft, bool _needClose = true) { 
+		public void OpenShowInfoWnd(string _content, Action _callbackRight, Action _callbackLeft = null, bool _needClose = true) { 
             OpenShowInfoWnd(title, _content, rightTip, leftTip, _callbackRight, _callbackLeft, _needClose);
 		}
 

@@ -18,7 +18,7 @@ namespace SLGGame
         private int haveCount = 0;
         private int remainTime = 0;
         private int needTime = 0;
-        private RefData.Vip vipData = null;
+        private RefData.Vip vipData;
         private MarchInfo info = null;
 
 		public GUIWndMarchSpeedUp() : base(EALUIWndLayer.ADDITION) { }

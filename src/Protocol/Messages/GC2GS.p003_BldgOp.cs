@@ -49,7 +49,10 @@ namespace GC2GS.p003_BldgOp
     public class GC2GS_003_005_CancelBldgUp : _AALProtocolStructure
     {
         public GC2GS_003_005_CancelBldgUp() : base(3, 5) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_bldgUid;
+        public long getBldgUid() { return _m_bldgUid; }
+        public void setBldgUid(long _value) { _m_bldgUid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_bldgUid); }
     }
 
     public class GC2GS_003_006_Recruit : _AALProtocolStructure

@@ -112,7 +112,10 @@ namespace GC2GS.p013_MainCityOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+        private List<global::GC2GS.GC2GS_BldgInfo> _m_bldgs = new List<global::GC2GS.GC2GS_BldgInfo>();
+        public List<global::GC2GS.GC2GS_BldgInfo> getBldgs() { return _m_bldgs; }
+        public void setBldgs(List<global::GC2GS.GC2GS_BldgInfo> _value) { _m_bldgs = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_bldgs); }
     }
 
     public class GC2GS_013_010_UserProsperity : _AALProtocolStructure

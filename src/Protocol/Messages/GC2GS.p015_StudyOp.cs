@@ -7,7 +7,13 @@ namespace GC2GS.p015_StudyOp
     public class GC2GS_015_001_UpScience : _AALProtocolStructure
     {
         public GC2GS_015_001_UpScience() : base(15, 1) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_id;
+        public int getId() { return _m_id; }
+        public void setId(int _value) { _m_id = _value; }
+        private int _m_type;
+        public int getType() { return _m_type; }
+        public void setType(int _value) { _m_type = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); _buf.field(ref _m_type); }
     }
 
     public class GC2GS_015_001_UpScienceRes : _AALProtocolStructure
@@ -46,7 +52,10 @@ namespace GC2GS.p015_StudyOp
     public class GC2GS_015_003_CancelUpScience : _AALProtocolStructure
     {
         public GC2GS_015_003_CancelUpScience() : base(15, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_id;
+        public int getId() { return _m_id; }
+        public void setId(int _value) { _m_id = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); }
     }
 
     public class GC2GS_015_004_ScienceInfos : _AALProtocolStructure

@@ -110,6 +110,15 @@ namespace GC2GS.p031_SpyOp
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_spyId); }
     }
 
+    public class GC2GS_031_004_SpeedUpSpyRes : _AALProtocolStructure
+    {
+        public GC2GS_031_004_SpeedUpSpyRes() : base(31, 4) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); }
+    }
+
     public class GC2GS_031_005_SelectSpyTarget : _AALProtocolStructure
     {
         public GC2GS_031_005_SelectSpyTarget() : base(31, 5) { }

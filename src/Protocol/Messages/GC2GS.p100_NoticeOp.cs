@@ -270,4 +270,52 @@ namespace GC2GS.p100_NoticeOp
         public void setRestoreSec(int _value) { _m_restoreSec = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_huntToken); _buf.field(ref _m_restoreSec); }
     }
+
+    public class GC2GS_100_021_ScienceUpSucNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_021_ScienceUpSucNoticeRes() : base(100, 21) { }
+        private int _m_id;
+        public int getId() { return _m_id; }
+        public void setId(int _value) { _m_id = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); }
+    }
+
+    public class GC2GS_100_025_CrystalRestoreNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_025_CrystalRestoreNoticeRes() : base(100, 25) { }
+        private int _m_remainSec;
+        public int getRemainSec() { return _m_remainSec; }
+        public void setRemainSec(int _value) { _m_remainSec = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_remainSec); }
+    }
+
+    public class GC2GS_100_026_CityWallRestoreNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_026_CityWallRestoreNoticeRes() : base(100, 26) { }
+        private int _m_wallBlood;
+        public int getWallBlood() { return _m_wallBlood; }
+        public void setWallBlood(int _value) { _m_wallBlood = _value; }
+        private int _m_remainSec;
+        public int getRemainSec() { return _m_remainSec; }
+        public void setRemainSec(int _value) { _m_remainSec = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_wallBlood); _buf.field(ref _m_remainSec); }
+    }
+
+    public class GC2GS_100_037_GarrisonInfoNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_037_GarrisonInfoNoticeRes() : base(100, 37) { }
+        private List<global::GC2GS.GC2GS_GarrisonUserInfo> _m_garrisonList = new List<global::GC2GS.GC2GS_GarrisonUserInfo>();
+        public List<global::GC2GS.GC2GS_GarrisonUserInfo> getGarrisonList() { return _m_garrisonList; }
+        public void setGarrisonList(List<global::GC2GS.GC2GS_GarrisonUserInfo> _value) { _m_garrisonList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_garrisonList); }
+    }
+
+    public class GC2GS_100_043_UnlockTowerNoticeRes : _AALProtocolStructure
+    {
+        public GC2GS_100_043_UnlockTowerNoticeRes() : base(100, 43) { }
+        private int _m_towerId;
+        public int getTowerId() { return _m_towerId; }
+        public void setTowerId(int _value) { _m_towerId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_towerId); }
+    }
 }

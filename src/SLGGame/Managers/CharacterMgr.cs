@@ -9,7 +9,7 @@ namespace SLGGame
     /// 玩家角色信息：登录后由 GetMyUserInfo 的返回整体填入，之后由各通知协议逐项更新。
     /// Buff 剩余时间按到期时刻保存（不受游戏时间缩放影响），读取时换算成剩余秒数。
     /// </summary>
-    public class CharacterMgr : Singleton<CharacterMgr>
+    public partial class CharacterMgr : Singleton<CharacterMgr>
     {
         /// <summary>各被动效果类型（EnumPassiveEffectType）的到期时刻（Time.realtimeSinceStartup）</summary>
         private Dictionary<int, float> _m_dBuffEndTime = new Dictionary<int, float>();

@@ -81,6 +81,15 @@ namespace SLGGame
             return _m_dViewDic.TryGetValue(_viewId, out _t_view) ? _t_view : null;
         }
 
+        /// <summary>
+        /// 显示或隐藏工厂里的全部建筑视图（查看其他玩家主城时隐藏自己的）
+        /// </summary>
+        public void SetViewsActive(bool _active)
+        {
+            foreach (CityBuildingView _t_view in _m_dViewDic.Values)
+                _t_view.Go.SetActive(_active);
+        }
+
         public void Discard()
         {
             foreach (CityBuildingView _t_view in _m_dViewDic.Values)

@@ -48,6 +48,58 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 已研究过或正在研究
+        /// </summary>
+        public bool IsUnLock()
+        {
+            return Level > 0 || IsUpgrade;
+        }
+
+        /// <summary>
+        /// 已研究满级（连向下一层的横线点亮）
+        /// </summary>
+        public bool IsAchieveHorizontalLine()
+        {
+            return Level >= TypeRefData.ScienceLvLimt;
+        }
+
+        /// <summary>
+        /// 科技树上的图标数据
+        /// </summary>
+        public ScienceIconModel GetIconModel()
+        {
+            ScienceTypeDoc _t_type = TypeRefData;
+            ScienceIconModel _t_icon = new ScienceIconModel();
+            _t_icon.IsUnLock = IsUnLock();
+            _t_icon.IsWorlking = IsUpgrade;
+            _t_icon.IsLimit = Level >= _t_type.ScienceLvLimt;
+            _t_icon.CurrentLevel = Level;
+            _t_icon.MaxLevel = _t_type.ScienceLvLimt;
+            if (_t_type.ScienceIconLength > 0)
+            {
+                _t_icon.IconMainId = _t_type.ScienceIcon(0).Value.MainId;
+                _t_icon.IconSubId = _t_type.ScienceIcon(0).Value.SubId;
+            }
+            _t_icon.Name = _t_type.ScienceName;
+            return _t_icon;
+        }
+
+        /// <summary>
+        /// 效果描述数据：Id 为当前等级的加成配置 id（科技 id * 100 + 等级，下一级为 Id + 1）
+        /// </summary>
+        public ScienceDescModel GetDescModel()
+        {
+            ScienceTypeDoc _t_type = TypeRefData;
+            ScienceDescModel _t_desc = new ScienceDescModel();
+            _t_desc.SciencePlusType = RefData.SciencePlusType;
+            _t_desc.Id = TransitionUtil.GetScienceSkillID(ScienceId, Level);
+            _t_desc.ScienceLv = Level;
+            _t_desc.ScienceLvLimt = _t_type.ScienceLvLimt;
+            _t_desc.DescTxt = _t_type.ScienceIntroduce;
+            return _t_desc;
+        }
+
+        /// <summary>
         /// 研究完成：升一级并清除计时
         /// </summary>
         public void ClearScienceItemInfo()

@@ -54,7 +54,7 @@ namespace SLGGame
         /// <summary>
         /// 数值带正负号（正数前加 "+"）
         /// </summary>
-        public static string GetVauleSignString(int _value)
+        public static string GetVauleSignString(float _value)
         {
             return _value > 0 ? StringUtil.StringBuild("+", _value) : _value.ToString();
         }

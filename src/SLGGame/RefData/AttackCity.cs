@@ -14,19 +14,31 @@ namespace SLGGame.RefData
 
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int AttackDelay { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int CastlePosition(int j) { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+    public int CastlePositionLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public int SiegePosition(int j) { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+    public int SiegePositionLength { get { int o = __p.__offset(10); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<AttackCity> CreateAttackCity(FlatBufferBuilder builder,
         int id = 0,
-        int attackDelay = 0) {
-      builder.StartTable(2);
+        int attackDelay = 0,
+        VectorOffset castlePositionOffset = default(VectorOffset),
+        VectorOffset siegePositionOffset = default(VectorOffset)) {
+      builder.StartTable(4);
+      AttackCity.AddSiegePosition(builder, siegePositionOffset);
+      AttackCity.AddCastlePosition(builder, castlePositionOffset);
       AttackCity.AddAttackDelay(builder, attackDelay);
       AttackCity.AddId(builder, id);
       return AttackCity.EndAttackCity(builder);
     }
 
-    public static void StartAttackCity(FlatBufferBuilder builder) { builder.StartTable(2); }
+    public static void StartAttackCity(FlatBufferBuilder builder) { builder.StartTable(4); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddAttackDelay(FlatBufferBuilder builder, int attackDelay) { builder.AddInt(1, attackDelay, 0); }
+    public static void AddCastlePosition(FlatBufferBuilder builder, VectorOffset castlePositionOffset) { builder.AddOffset(2, castlePositionOffset.Value, 0); }
+    public static VectorOffset CreateCastlePositionVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+    public static void AddSiegePosition(FlatBufferBuilder builder, VectorOffset siegePositionOffset) { builder.AddOffset(3, siegePositionOffset.Value, 0); }
+    public static VectorOffset CreateSiegePositionVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static Offset<AttackCity> EndAttackCity(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<AttackCity>(o);

@@ -31,6 +31,11 @@ namespace SLGGame.RefData
     public int SizeY { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public StructCommonResource? Icon(int j) { int o = __p.__offset(32); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
     public int IconLength { get { int o = __p.__offset(32); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public string BuildingDes { get { int o = __p.__offset(34); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+    public string UpgradeDes(int j) { int o = __p.__offset(36); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
+    public int UpgradeDesLength { get { int o = __p.__offset(36); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public string UpgradeInfoKey(int j) { int o = __p.__offset(38); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
+    public int UpgradeInfoKeyLength { get { int o = __p.__offset(38); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<BuildingInfo> CreateBuildingInfo(FlatBufferBuilder builder,
         int id = 0,
@@ -47,8 +52,14 @@ namespace SLGGame.RefData
         int maxLevel = 0,
         int sizeX = 0,
         int sizeY = 0,
-        VectorOffset iconOffset = default(VectorOffset)) {
-      builder.StartTable(15);
+        VectorOffset iconOffset = default(VectorOffset),
+        StringOffset buildingDesOffset = default(StringOffset),
+        VectorOffset upgradeDesOffset = default(VectorOffset),
+        VectorOffset upgradeInfoKeyOffset = default(VectorOffset)) {
+      builder.StartTable(18);
+      BuildingInfo.AddUpgradeInfoKey(builder, upgradeInfoKeyOffset);
+      BuildingInfo.AddUpgradeDes(builder, upgradeDesOffset);
+      BuildingInfo.AddBuildingDes(builder, buildingDesOffset);
       BuildingInfo.AddMaxLevel(builder, maxLevel);
       BuildingInfo.AddSizeX(builder, sizeX);
       BuildingInfo.AddSizeY(builder, sizeY);
@@ -67,7 +78,7 @@ namespace SLGGame.RefData
       return BuildingInfo.EndBuildingInfo(builder);
     }
 
-    public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartTable(15); }
+    public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartTable(18); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddBuildAble(FlatBufferBuilder builder, bool buildAble) { builder.AddBool(1, buildAble, false); }
     public static void AddBuildAttributeType(FlatBufferBuilder builder, EnumBuildAttributeType buildAttributeType) { builder.AddSbyte(2, (sbyte)buildAttributeType, 0); }
@@ -87,6 +98,13 @@ namespace SLGGame.RefData
     public static void AddSizeY(FlatBufferBuilder builder, int sizeY) { builder.AddInt(13, sizeY, 0); }
     public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(14, iconOffset.Value, 0); }
     public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+    public static void AddBuildingDes(FlatBufferBuilder builder, StringOffset buildingDesOffset) { builder.AddOffset(15, buildingDesOffset.Value, 0); }
+    public static void AddUpgradeDes(FlatBufferBuilder builder, VectorOffset upgradeDesOffset) { builder.AddOffset(16, upgradeDesOffset.Value, 0); }
+    public static VectorOffset CreateUpgradeDesVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+    public static void StartUpgradeDesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+    public static void AddUpgradeInfoKey(FlatBufferBuilder builder, VectorOffset upgradeInfoKeyOffset) { builder.AddOffset(17, upgradeInfoKeyOffset.Value, 0); }
+    public static VectorOffset CreateUpgradeInfoKeyVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+    public static void StartUpgradeInfoKeyVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<BuildingInfo> EndBuildingInfo(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<BuildingInfo>(o);

@@ -25,6 +25,7 @@ namespace SLGGame.RefData
     public int RequireId1Length { get { int o = __p.__offset(18); return o != 0 ? __p.__vector_len(o) : 0; } }
     public int RequireId2(int j) { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
     public int RequireId2Length { get { int o = __p.__offset(20); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public int CostTime { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<ScienceDoc> CreateScienceDoc(FlatBufferBuilder builder,
         int id = 0,
@@ -35,8 +36,10 @@ namespace SLGGame.RefData
         EnumScienceType scienceType = EnumScienceType.None,
         int score = 0,
         VectorOffset requireId1Offset = default(VectorOffset),
-        VectorOffset requireId2Offset = default(VectorOffset)) {
-      builder.StartTable(9);
+        VectorOffset requireId2Offset = default(VectorOffset),
+        int costTime = 0) {
+      builder.StartTable(10);
+      ScienceDoc.AddCostTime(builder, costTime);
       ScienceDoc.AddRequireId1(builder, requireId1Offset);
       ScienceDoc.AddRequireId2(builder, requireId2Offset);
       ScienceDoc.AddScore(builder, score);
@@ -49,7 +52,7 @@ namespace SLGGame.RefData
       return ScienceDoc.EndScienceDoc(builder);
     }
 
-    public static void StartScienceDoc(FlatBufferBuilder builder) { builder.StartTable(9); }
+    public static void StartScienceDoc(FlatBufferBuilder builder) { builder.StartTable(10); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(1, costTypeOffset.Value, 0); }
     public static void StartCostTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
@@ -58,6 +61,7 @@ namespace SLGGame.RefData
     public static void AddSciencePlusType(FlatBufferBuilder builder, EnumSciencePlusType sciencePlusType) { builder.AddSbyte(4, (sbyte)sciencePlusType, 0); }
     public static void AddScienceType(FlatBufferBuilder builder, EnumScienceType scienceType) { builder.AddSbyte(5, (sbyte)scienceType, 0); }
     public static void AddScore(FlatBufferBuilder builder, int score) { builder.AddInt(6, score, 0); }
+    public static void AddCostTime(FlatBufferBuilder builder, int costTime) { builder.AddInt(9, costTime, 0); }
     public static void AddRequireId1(FlatBufferBuilder builder, VectorOffset requireId1Offset) { builder.AddOffset(7, requireId1Offset.Value, 0); }
     public static VectorOffset CreateRequireId1Vector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static void AddRequireId2(FlatBufferBuilder builder, VectorOffset requireId2Offset) { builder.AddOffset(8, requireId2Offset.Value, 0); }

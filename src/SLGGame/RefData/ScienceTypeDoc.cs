@@ -17,14 +17,18 @@ namespace SLGGame.RefData
     public string ScienceIntroduce { get { int o = __p.__offset(8); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
     public int ScienceLvLimt { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public string ScienceName { get { int o = __p.__offset(12); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+    public StructCommonResource? ScienceIcon(int j) { int o = __p.__offset(14); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+    public int ScienceIconLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<ScienceTypeDoc> CreateScienceTypeDoc(FlatBufferBuilder builder,
         int id = 0,
         bool levelUpDes = false,
         StringOffset scienceIntroduceOffset = default(StringOffset),
         int scienceLvLimt = 0,
-        StringOffset scienceNameOffset = default(StringOffset)) {
-      builder.StartTable(5);
+        StringOffset scienceNameOffset = default(StringOffset),
+        VectorOffset scienceIconOffset = default(VectorOffset)) {
+      builder.StartTable(6);
+      ScienceTypeDoc.AddScienceIcon(builder, scienceIconOffset);
       ScienceTypeDoc.AddScienceName(builder, scienceNameOffset);
       ScienceTypeDoc.AddScienceLvLimt(builder, scienceLvLimt);
       ScienceTypeDoc.AddScienceIntroduce(builder, scienceIntroduceOffset);
@@ -33,12 +37,14 @@ namespace SLGGame.RefData
       return ScienceTypeDoc.EndScienceTypeDoc(builder);
     }
 
-    public static void StartScienceTypeDoc(FlatBufferBuilder builder) { builder.StartTable(5); }
+    public static void StartScienceTypeDoc(FlatBufferBuilder builder) { builder.StartTable(6); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddLevelUpDes(FlatBufferBuilder builder, bool levelUpDes) { builder.AddBool(1, levelUpDes, false); }
     public static void AddScienceIntroduce(FlatBufferBuilder builder, StringOffset scienceIntroduceOffset) { builder.AddOffset(2, scienceIntroduceOffset.Value, 0); }
     public static void AddScienceLvLimt(FlatBufferBuilder builder, int scienceLvLimt) { builder.AddInt(3, scienceLvLimt, 0); }
     public static void AddScienceName(FlatBufferBuilder builder, StringOffset scienceNameOffset) { builder.AddOffset(4, scienceNameOffset.Value, 0); }
+    public static void AddScienceIcon(FlatBufferBuilder builder, VectorOffset scienceIconOffset) { builder.AddOffset(5, scienceIconOffset.Value, 0); }
+    public static void StartScienceIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<ScienceTypeDoc> EndScienceTypeDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<ScienceTypeDoc>(o);

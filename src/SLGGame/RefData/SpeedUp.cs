@@ -14,12 +14,12 @@ namespace SLGGame.RefData
 
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public EnumSpeedUpType SpeedUpType { get { int o = __p.__offset(6); return o != 0 ? (EnumSpeedUpType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumSpeedUpType.General; } }
-    public float Time { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+    public int Time { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<SpeedUp> CreateSpeedUp(FlatBufferBuilder builder,
         int id = 0,
         EnumSpeedUpType speedUpType = EnumSpeedUpType.General,
-        float time = 0.0f) {
+        int time = 0) {
       builder.StartTable(3);
       SpeedUp.AddTime(builder, time);
       SpeedUp.AddId(builder, id);
@@ -30,7 +30,7 @@ namespace SLGGame.RefData
     public static void StartSpeedUp(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddSpeedUpType(FlatBufferBuilder builder, EnumSpeedUpType speedUpType) { builder.AddSbyte(1, (sbyte)speedUpType, 0); }
-    public static void AddTime(FlatBufferBuilder builder, float time) { builder.AddFloat(2, time, 0.0f); }
+    public static void AddTime(FlatBufferBuilder builder, int time) { builder.AddInt(2, time, 0); }
     public static Offset<SpeedUp> EndSpeedUp(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<SpeedUp>(o);
