@@ -3,8 +3,7 @@ using SLGGame.RefData;
 namespace SLGGame
 {
     /// <summary>
-    /// 科技、称号、缘分等加成（EnumSciencePlusType 指向的被动技能、建筑 buff、玩家 buff 表）的数值与文字，
-    /// 以及行军线的流动速度
+    /// 科技、称号、缘分等加成（EnumSciencePlusType 指向的被动技能、建筑 buff、玩家 buff 表）的数值与文字
     /// </summary>
     public static partial class TransitionUtil
     {
@@ -62,21 +61,6 @@ namespace SLGGame
             if (_attr == null)
                 return;
             _attr.SetDesc(GetScienceName(_id, _plusType), StringUtil.StringBuild("+", GetScienceDescValue(_id, _plusType)));
-        }
-
-        /// <summary>
-        /// 行军线的流动速度：_speedUpTimes 为行军速度相对初始速度的倍数（1 到 32），
-        /// General 的 BigMapMarchLineSpeed 按倍数（第 0 项为 1 倍）给出速度的百分数，超出表长取最后一项；没有配置为 1
-        /// </summary>
-        public static float GetMarchingSpeedUp(int _speedUpTimes)
-        {
-            General _t_general = GeneralTable.Instance;
-            int _t_len = _t_general.BigMapMarchLineSpeedLength;
-            if (_t_len <= 0)
-                return 1f;
-            int _t_index = UnityEngine.Mathf.Clamp(_speedUpTimes - 1, 0, _t_len - 1);
-            int _t_speed = _t_general.BigMapMarchLineSpeed(_t_index);
-            return _t_speed > 0 ? _t_speed / 100f : 1f;
         }
 
         /// <summary>
