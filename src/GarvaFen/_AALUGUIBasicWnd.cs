@@ -165,6 +165,12 @@ namespace GarvaFen
         }
 
         /// <summary>
+        /// 设置文字：界面内不带对象调用的形式，同 ALUGUICommon.setLabelTxt
+        /// </summary>
+        protected static void setLabelTxt(UnityEngine.UI.Text _label, string _txt) { ALUGUICommon.setLabelTxt(_label, _txt); }
+        protected static void setLabelTxt(UnityEngine.UI.Text _label, long _value) { ALUGUICommon.setLabelTxt(_label, _value); }
+
+        /// <summary>
         /// 界面释放：隐藏后调用释放回调
         /// </summary>
         protected override void _discard()

@@ -46,14 +46,6 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 数值带正负号（正数前加 "+"），小数照原样
-        /// </summary>
-        public static string GetVauleSignString(float _value)
-        {
-            return _value > 0 ? StringUtil.StringBuild("+", _value) : _value.ToString();
-        }
-
-        /// <summary>
         /// "[公会缩写] 玩家名"
         /// </summary>
         public static string GetPlayerNameWithGuildCode(PlayerBaseInfo _info)
