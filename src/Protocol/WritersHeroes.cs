@@ -78,3 +78,25 @@ namespace SLGGame
         }
     }
 }
+
+namespace SLGGame
+{
+    public static partial class Writer_008_TeamSkill
+    {
+        public static global::GC2GS.p008_TeamOp.GC2GS_008_010_TeamPutOnSkill make_008_010_TeamPutOnSkill(int _teamId, int _slot, int _skillId)
+        {
+            global::GC2GS.p008_TeamOp.GC2GS_008_010_TeamPutOnSkill _t_mes = new global::GC2GS.p008_TeamOp.GC2GS_008_010_TeamPutOnSkill();
+            _t_mes.setTeamId(_teamId);
+            _t_mes.setSlot(_slot);
+            _t_mes.setSkillId(_skillId);
+            return _t_mes;
+        }
+        public static global::GC2GS.p008_TeamOp.GC2GS_008_011_TeamPutDownSkill make_008_011_TeamPutDownSkill(int _teamId, int _slot)
+        {
+            global::GC2GS.p008_TeamOp.GC2GS_008_011_TeamPutDownSkill _t_mes = new global::GC2GS.p008_TeamOp.GC2GS_008_011_TeamPutDownSkill();
+            _t_mes.setTeamId(_teamId);
+            _t_mes.setSlot(_slot);
+            return _t_mes;
+        }
+    }
+}

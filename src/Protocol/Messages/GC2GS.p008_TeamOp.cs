@@ -79,13 +79,28 @@ namespace GC2GS.p008_TeamOp
     public class GC2GS_008_010_TeamPutOnSkill : _AALProtocolStructure
     {
         public GC2GS_008_010_TeamPutOnSkill() : base(8, 10) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private int _m_slot;
+        public int getSlot() { return _m_slot; }
+        public void setSlot(int _value) { _m_slot = _value; }
+        private int _m_skillId;
+        public int getSkillId() { return _m_skillId; }
+        public void setSkillId(int _value) { _m_skillId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_slot); _buf.field(ref _m_skillId); }
     }
 
     public class GC2GS_008_011_TeamPutDownSkill : _AALProtocolStructure
     {
         public GC2GS_008_011_TeamPutDownSkill() : base(8, 11) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        private int _m_slot;
+        public int getSlot() { return _m_slot; }
+        public void setSlot(int _value) { _m_slot = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_teamId); _buf.field(ref _m_slot); }
     }
 
     public class GC2GS_008_013_TeamProperty : _AALProtocolStructure
