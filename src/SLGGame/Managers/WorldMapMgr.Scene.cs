@@ -4,9 +4,9 @@ using UnityEngine;
 namespace SLGGame
 {
     /// <summary>
-    /// 进入世界地图与镜头去某个坐标：还没进入（或还没加载完）时先切到世界地图，加载完后再去；
-    /// 镜头移动结束后读入周围的地形块，发出 DONE_MOVE_WORLDMAPCAMERA（参数为目标格子），
-    /// 再调用一次 afterMoveCamera。
+    /// 进入世界地图与镜头去某个坐标：还没进入（或还没加载完）时先切到世界地图，加载完后再去，
+    /// 并向服务器要镜头所在区域的玩家主城；镜头移动结束后读入周围的地形块，要选中时打开目标格子的菜单，
+    /// 发出 DONE_MOVE_WORLDMAPCAMERA（参数为目标格子），再调用一次 afterMoveCamera。
     /// </summary>
     public partial class WorldMapMgr
     {
@@ -62,6 +62,7 @@ namespace SLGGame
                 _m_dLoadedWorldMapCallBack = null;
                 if (null != _t_callBack)
                     _t_callBack();
+                SendLoadWorldCity(-1);
             });
         }
 
@@ -113,6 +114,11 @@ namespace SLGGame
             if (!isEnter)
                 return;
             LoadMapAround(lastCenterCoordinate, null);
+            if (isSelectAfterMove)
+            {
+                isSelectAfterMove = false;
+                SelectCoordinate(selectCoordinate);
+            }
             SlgMsgSend.SendMsg(SlgMsgType.DONE_MOVE_WORLDMAPCAMERA, selectCoordinate);
             Action _t_after = afterMoveCamera;
             afterMoveCamera = null;
