@@ -30,26 +30,45 @@ namespace GarvaFen
         {
             setLabelTxt(_label, _value.ToString());
         }
+
+        /// <summary>
+        /// 设置文字，并按 _show 显示或隐藏文字对象
+        /// </summary>
+        public static void setLabelTxt(this Text _label, string _txt, bool _show)
+        {
+            setLabelTxt(_label, _txt);
+            setGameObjEnable(_label, _show);
+        }
+
+        public static void setLabelTxt(this Text _label, int _value, bool _show)
+        {
+            setLabelTxt(_label, _value.ToString(), _show);
+        }
+
+        public static void setLabelTxt(this Text _label, float _value)
+        {
+            setLabelTxt(_label, _value.ToString());
+        }
         #endregion
 
         #region 对象显示
         /// <summary>
         /// 设置对象是否激活
         /// </summary>
-        public static void setGameObjEnable(this GameObject _go, bool _enable = true)
+        public static void setGameObjEnable(this GameObject _go, bool val = true)
         {
             if (null == _go)
                 return;
             // Only a real change is applied, so OnEnable/OnDisable do not run again.
-            if (_go.activeSelf != _enable)
-                _go.SetActive(_enable);
+            if (_go.activeSelf != val)
+                _go.SetActive(val);
         }
 
-        public static void setGameObjEnable(this Component _comp, bool _enable = true)
+        public static void setGameObjEnable(this Component _comp, bool val = true)
         {
             if (null == _comp)
                 return;
-            setGameObjEnable(_comp.gameObject, _enable);
+            setGameObjEnable(_comp.gameObject, val);
         }
 
         /// <summary>
@@ -63,6 +82,14 @@ namespace GarvaFen
         public static void setGameObjDisable(this Component _comp)
         {
             setGameObjEnable(_comp, false);
+        }
+
+        /// <summary>
+        /// 隐藏（_disable 为 true）或显示对象
+        /// </summary>
+        public static void setGameObjDisable(this GameObject _go, bool _disable)
+        {
+            setGameObjEnable(_go, !_disable);
         }
         #endregion
 

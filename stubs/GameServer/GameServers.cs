@@ -315,6 +315,7 @@ namespace GameServerStandIn
                 s.sendMes(_r);
             });
             registerManagers();
+            registerShop();
             registerGuilds();
             _regChat();
             registerWorldMap();
