@@ -1,9 +1,10 @@
 // Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
 // notices, apply mode and members with their jobs, and the answers to the guild requests GuildMgr
 // sends (create, join, own guild info, leave, apply mode, code, flag, language, member job, kick,
-// the members' requests for help and help given).
+// the members' requests for help and help given, applications and their acceptance or refusal).
 using System;
 using System.Collections.Generic;
+using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p010_GuildOp;
 using GC2GS.p100_NoticeOp;
@@ -28,6 +29,8 @@ namespace GameServerStandIn
         /// <summary>The members' open requests for help, and whose each one is (by the help's sid).</summary>
         public readonly List<GC2GS_GuildHelp> helps = new List<GC2GS_GuildHelp>();
         public readonly Dictionary<long, long> helpOwners = new Dictionary<long, long>();
+        /// <summary>The players who applied to join, by uid, in the order they applied.</summary>
+        public readonly List<long> applicants = new List<long>();
     }
 
     public partial class GameServer
@@ -145,8 +148,38 @@ namespace GameServerStandIn
             return _change(_g);
         }
 
+        /// <summary>Sends a message to the members online whose job is at least vice president.</summary>
+        private void _toLeaders(Guild _g, _IALProtocolStructure _mes)
+        {
+            foreach (ServerSession _to in sessions())
+            {
+                int _job;
+                if (_to.account != null && _g.jobs.TryGetValue(_to.account.uid, out _job)
+                    && (_job == (int)GuildJob.President || _job == (int)GuildJob.VicePresident))
+                    _to.sendMes(_mes);
+            }
+        }
+
+        private ServerSession _sessionOf(long _uid)
+        {
+            foreach (ServerSession _s in sessions())
+                if (_s.account != null && _s.account.uid == _uid)
+                    return _s;
+            return null;
+        }
+
+        /// <summary>Takes an application off the guild and tells its leaders (029).</summary>
+        private void _dropApplication(Guild _g, long _uid)
+        {
+            _g.applicants.Remove(_uid);
+            GC2GS_010_029_GuildPresidentApplyDelRes _del = new GC2GS_010_029_GuildPresidentApplyDelRes();
+            _del.setUid(_uid);
+            _toLeaders(_g, _del);
+        }
+
         private void registerGuilds()
         {
+            registerTitles();
             on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
             on<GC2GS_010_001_GuildCreate>((s, m) =>
             {
@@ -196,6 +229,76 @@ namespace GameServerStandIn
                     return;
                 }
                 s.sendMes(_refused);
+            });
+            on<GC2GS_010_003_GuildMemberApply>((s, m) =>
+            {
+                // a player outside any guild applies to a guild that takes applications; its
+                // president and vice presidents online see the applicant (028)
+                Guild _g;
+                if (_guildOf(s.account) != null || !world.guilds.TryGetValue(m.getGuildId(), out _g)
+                    || _g.applyMode == (int)GuildApplyMode.Free || _g.applicants.Contains(s.account.uid))
+                    return;
+                _g.applicants.Add(s.account.uid);
+                GC2GS_MemberBasicInfo _basic = new GC2GS_MemberBasicInfo();
+                _basic.setUid(s.account.uid);
+                _basic.setName(s.account.name);
+                _basic.setLevel(s.account.level);
+                GC2GS_010_028_GuildPresidentApplyAddRes _add = new GC2GS_010_028_GuildPresidentApplyAddRes();
+                _add.setMember(_basic);
+                _toLeaders(_g, _add);
+            });
+            on<GC2GS_010_005_GuildMemberCancelApply>((s, m) =>
+            {
+                Guild _g;
+                if (world.guilds.TryGetValue(m.getGuildId(), out _g) && _g.applicants.Contains(s.account.uid))
+                    _dropApplication(_g, s.account.uid);
+            });
+            on<GC2GS_010_012_GuildPresidentAgreeApply>((s, m) =>
+            {
+                // the president or a vice president takes an applicant in (an applicant who has
+                // meanwhile joined another guild only leaves the list); the members online see the
+                // new member (025), the new member his guild
+                Guild _g = _guildOf(s.account);
+                if (_byLeader(s.account, true, g => 0) != 0 || !_g.applicants.Contains(m.getUid()))
+                    return;
+                _dropApplication(_g, m.getUid());
+                Account _a = world.accountsByUid[m.getUid()];
+                if (_a.guildId != 0)
+                    return;
+                _g.jobs[_a.uid] = (int)GuildJob.Member;
+                _g.joinTimes[_a.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                _a.guildId = _g.id;
+                foreach (Guild _other in world.guilds.Values)
+                    if (_other.applicants.Contains(_a.uid))
+                        _dropApplication(_other, _a.uid);
+                foreach (ServerSession _to in sessions())
+                    if (_to.account != null && _to.account.guildId == _g.id && _to.account.uid != _a.uid)
+                    {
+                        GC2GS_010_025_GuildMemberAddRes _add = new GC2GS_010_025_GuildMemberAddRes();
+                        _add.setMember(_memberInfo(_g, _a.uid));
+                        _to.sendMes(_add);
+                    }
+                ServerSession _joined = _sessionOf(_a.uid);
+                if (_joined != null)
+                {
+                    _joined.sendMes(_guildIdChange(_g));
+                    _joined.sendMes(_guildInfoRes(_a));
+                }
+            });
+            on<GC2GS_010_013_GuildPresidentRefuseApply>((s, m) =>
+            {
+                // the applicant, when online, hears of the refusal (039)
+                Guild _g = _guildOf(s.account);
+                if (_byLeader(s.account, true, g => 0) != 0 || !_g.applicants.Contains(m.getUid()))
+                    return;
+                _dropApplication(_g, m.getUid());
+                ServerSession _applicant = _sessionOf(m.getUid());
+                if (_applicant != null)
+                {
+                    GC2GS_010_039_GuildMemberApplyRefusedRes _r = new GC2GS_010_039_GuildMemberApplyRefusedRes();
+                    _r.setGuildId(_g.id);
+                    _applicant.sendMes(_r);
+                }
             });
             on<GC2GS_010_014_GuildMemberLeave>((s, m) =>
             {

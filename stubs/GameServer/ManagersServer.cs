@@ -1,6 +1,7 @@
 // Stand-in for the game server's answers to the managers' requests (part managers): each player's
 // city (its areas and buildings, building upgrades with their costs and times from the ref data
-// tables when they are loaded), each player's items (sent after the city; a use takes them away)
+// tables when they are loaded), each player's items (sent after the city; a use takes them away; a
+// buy-and-use takes the item's diamond price from the player's diamonds)
 // and the allied teams garrisoned on each player's city wall.
 using System;
 using System.Collections.Generic;
@@ -246,6 +247,26 @@ namespace GameServerStandIn
                 GC2GS_100_006_DeleteItemNotice _n = new GC2GS_100_006_DeleteItemNotice();
                 _n.getItemList().Add(_itemInfo(m.getItemId(), _have));
                 s.sendMes(_n);
+            });
+            on<GC2GS_006_002_ItemBuyToUse>((s, m) =>
+            {
+                // buys the items with diamonds and uses them at once (the stand-in keeps no item
+                // effects, so the items never reach the bag); tells the diamonds left. Needs the
+                // item table for the price; an unknown item or too few diamonds is ignored
+                if (m.getNum() <= 0 || !ItemTable.ContainsKey(m.getItemId()))
+                    return;
+                int _cost = ItemTable.ItemsByKey(m.getItemId()).DiamondPrice * m.getNum();
+                if (s.account.diamondFree < _cost)
+                    return;
+                s.account.diamondFree -= _cost;
+                for (int i = 0; i < ItemTable.Count; i++)
+                    if (ItemTable.Items(i).ItemType == EnumItemType.Diamond_S)
+                    {
+                        GC2GS_100_005_UserResNotice _res = new GC2GS_100_005_UserResNotice();
+                        _res.getItemList().Add(_itemInfo(ItemTable.Items(i).Id, s.account.diamondFree));
+                        s.sendMes(_res);
+                        break;
+                    }
             });
             on<GC2GS_012_001_GetGarrisonList>((s, m) =>
             {
