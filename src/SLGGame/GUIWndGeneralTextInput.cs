@@ -292,7 +292,7 @@ namespace SLGGame
 					
 				}
 				break;
-			case GUIWndGeneralTextInput.CreateNameType.GuildName:
+			case CreateNameType.GuildName:
 				if (GuildMgr.instance.IsPresident())
 				{
 					if(Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(EnumItemType.Diamond, GeneralTable.Instance.GuildReNameCost))
@@ -320,7 +320,7 @@ namespace SLGGame
 					SlgMsgSend.SendMsg(SlgMsgType.UPDATE_CREATE_NAME, new SlgMsgCreateName(createType, this.wnd.inputName.text));
 				}
 				break;
-			case GUIWndGeneralTextInput.CreateNameType.GuildCode:
+			case CreateNameType.GuildCode:
 				if (GuildMgr.instance.IsPresident())
 				{
 					if(Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(EnumItemType.Diamond, GeneralTable.Instance.GuildReCodeCost))

@@ -9,6 +9,6 @@ namespace SLGGame
 		public override string playerName { get {return "SLG";} }
 
 		// 是否是当前主玩家
-		public override bool isCurPlayer { get { return _m_lUid == Singleton<LANRARIAAccountMgr>.instance.UID; } }
+		public override bool isCurPlayer { get { return _m_lUid == Singleton<WCGAccountMgr>.instance.UID; } }
 	}
 }
