@@ -245,7 +245,7 @@ namespace SLGGame
             if (string.IsNullOrEmpty(_step.noticeRectStr))
                 return;
             _AWCGTutorialNoticeRectDealer _t_dealer = _AWCGTutorialNoticeRectDealer.readRectDealer(_step.noticeRectStr);
-            Rect _t_rect;
+            Rect _t_rect = new Rect();
             if (null == _t_dealer || !_t_dealer.getRect(out _t_rect))
             {
                 Debug.LogError("教程提示区域没有找到: " + _step.noticeRectStr + " " + Singleton<TutorialMgr>.instance.Warning);

@@ -100,6 +100,14 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 打开界面(界面的数据已设置好时)：显示界面
+        /// </summary>
+        public void OpenWnd()
+        {
+            showWnd();
+        }
+
+        /// <summary>
         /// 返回：关闭本界面
         /// </summary>
         protected void OnReturn()
