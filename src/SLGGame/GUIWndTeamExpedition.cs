@@ -880,7 +880,7 @@ namespace SLGGame
         /// <summary>
         /// 副本战斗显示 
         /// </summary>
-        public void InitToFightLevel(int _stageID, int _initTeam)
+        public void InitToFightLevel(int _stageID, int _initTeam = 0)
         {
             _m_BattleFightType = BattleFightType.Customs;
             _m_LocalStageID = _stageID;
