@@ -1,7 +1,7 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using HeroModule;
+    using static HeroModule;
     using SLGGame.RefData;
     using System;
     using System.Collections.Generic;

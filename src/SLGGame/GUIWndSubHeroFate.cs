@@ -87,7 +87,7 @@ namespace SLGGame
 						EnumQuality quality = itemInfo.itemRef.Quality;
 						SLGLanguageSqlite language = SLGLanguageSqlite.instance;
 						Actor actor = ActorTable.ActorsByKey(itemInfo.itemRef.Id);
-						heroItem.SetName(TransitionUtil.GetQualityString(quality, language.getLanguage((ushort)actor.Name), -1));
+						heroItem.SetName(TransitionUtil.GetQualityString(quality, language.getLanguage(actor.Name), -1));
 						this.wndFateHeroList[i].showWnd();
 					}
 					else

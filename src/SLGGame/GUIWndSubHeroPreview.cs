@@ -201,7 +201,7 @@ namespace SLGGame
 				this._m_wCampType.setTexture(HeroModule.BizHero.GetCampTypeSprite(actor.ActorCampType));
 			}
 			ALUGUICommon.setLabelTxt(base.wnd.txtCamp, HeroModule.BizHero.GetCampTypeDesc(actor.ActorCampType), 0);
-			ALUGUICommon.setLabelTxt(base.wnd.txtName, TransitionUtil.GetQualityString(this.heroId, SLGLanguageSqlite.instance.GetLanguage((ushort)actor.Name), -1), 0);
+			ALUGUICommon.setLabelTxt(base.wnd.txtName, TransitionUtil.GetQualityString(this.heroId, SLGLanguageSqlite.instance.GetLanguage(actor.Name), -1), 0);
 		}
 
 		private void SetRuneStage(int _runeStage)

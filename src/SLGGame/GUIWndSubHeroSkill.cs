@@ -73,7 +73,7 @@ namespace SLGGame
 			{
 				RefData.SkillLevel skillLevel = SkillLevelTable.SkillLevelsByKey((int)_skillIdId);
 				this._m_vSkillLevel = skillLevel;
-				ALUGUICommon.setLabelTxt(base.wnd.txtName, SLGLanguageSqlite.instance.getLanguage((ushort)skillLevel.Name), 0);
+				ALUGUICommon.setLabelTxt(base.wnd.txtName, SLGLanguageSqlite.instance.getLanguage(skillLevel.Name), 0);
 				if (this._m_wIcon != null)
 				{
 					// Only the first icon entry of the skill level is used.

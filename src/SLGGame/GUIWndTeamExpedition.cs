@@ -1262,7 +1262,7 @@ namespace SLGGame
                     {
                         // Only one simulated march may run, so any status other than None stops
                         // here.
-                        if (Singleton<WorldMapResource>.instance.simulateStatus != EBattleSimulateStatus.None)
+                        if (Singleton<WorldMapResource>.instance.simulateStatus != MarchingStatus.None)
                         {
                             Debug.LogError("已经有模拟行军的");
                             return;

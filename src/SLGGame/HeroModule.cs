@@ -918,6 +918,11 @@ namespace SLGGame
                 _hero.SetRuneList(_msg.getRuneInfoList());
             }
 
+            public static WCGGSpriteIndex GetArmyTypeSprite(int _type)
+            {
+                return GetArmyTypeSprite((EnumArmyKindType)_type);
+            }
+
             public static WCGGSpriteIndex GetArmyTypeSprite(EnumArmyKindType _type)
             {
                 // None and unlisted kinds keep the default sprite set here.

@@ -176,7 +176,7 @@ namespace SLGGame
                                         int type = GeneralTable.Instance.HeroAttackType(i);
        
                                         // Ranged slots are left out of this variant entirely.
-                                        if((EnumHeroAttackType)type == EnumHeroAttackType.ATT_RANGE)
+                                        if((EnumHeroAttackType)type == EnumHeroAttackType.Ranged)
                                         {
                                             continue;
                                         }

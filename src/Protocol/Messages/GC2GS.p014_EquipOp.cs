@@ -7,7 +7,13 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_001_EquipPutOn : _AALProtocolStructure
     {
         public GC2GS_014_001_EquipPutOn() : base(14, 1) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_actorId;
+        public int getActorId() { return _m_actorId; }
+        public void setActorId(int _value) { _m_actorId = _value; }
+        private List<long> _m_equipSid = new List<long>();
+        public List<long> getEquipSid() { return _m_equipSid; }
+        public void setEquipSid(List<long> _value) { _m_equipSid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorId); _buf.field(ref _m_equipSid); }
     }
 
     public class GC2GS_014_001_EquipPutOnRes : _AALProtocolStructure
@@ -28,7 +34,10 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_002_EquipTakeOff : _AALProtocolStructure
     {
         public GC2GS_014_002_EquipTakeOff() : base(14, 2) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private List<long> _m_equipSid = new List<long>();
+        public List<long> getEquipSid() { return _m_equipSid; }
+        public void setEquipSid(List<long> _value) { _m_equipSid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_equipSid); }
     }
 
     public class GC2GS_014_002_EquipTakeOffRes : _AALProtocolStructure
@@ -49,7 +58,10 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_003_EquipStrengthen : _AALProtocolStructure
     {
         public GC2GS_014_003_EquipStrengthen() : base(14, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_equipSid;
+        public long getEquipSid() { return _m_equipSid; }
+        public void setEquipSid(long _value) { _m_equipSid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_equipSid); }
     }
 
     public class GC2GS_014_003_EquipStrengthenRes : _AALProtocolStructure
@@ -88,7 +100,10 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_007_EquipAutoStrengthen : _AALProtocolStructure
     {
         public GC2GS_014_007_EquipAutoStrengthen() : base(14, 7) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_equipSid;
+        public long getEquipSid() { return _m_equipSid; }
+        public void setEquipSid(long _value) { _m_equipSid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_equipSid); }
     }
 
     public class GC2GS_014_007_EquipAutoStrengthenRes : _AALProtocolStructure
@@ -214,7 +229,10 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_016_EquipOneKeyStrengthen : _AALProtocolStructure
     {
         public GC2GS_014_016_EquipOneKeyStrengthen() : base(14, 16) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_actorId;
+        public int getActorId() { return _m_actorId; }
+        public void setActorId(int _value) { _m_actorId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorId); }
     }
 
     public class GC2GS_014_016_EquipOneKeyStrengthenRes : _AALProtocolStructure

@@ -1,3 +1,5 @@
+using SLGGame.RefData;
+
 namespace SLGGame
 {
     /// <summary>
@@ -24,6 +26,46 @@ namespace SLGGame
         public static int GetViewHeroShoutSound(int _actorId, int _audioFirstId)
         {
             return _actorId * 10000 + _audioFirstId + _c_ViewShoutSoundKind;
+        }
+
+        /// <summary>
+        /// 英雄技能（统帅技能）能到的最高等级：技能等级 = 星级 + 1（见 HeroModule.BizHero.GetPassiveEffectDic），
+        /// 取英雄配置中最高的星级
+        /// </summary>
+        public static int GetMaxHeroSkillLv(int _heroId)
+        {
+            return GetMaxHeroStarLv(_heroId) + 1;
+        }
+
+        /// <summary>
+        /// 装备强化配置 id：品质 * 1000 + 强化等级
+        /// </summary>
+        public static int GetEquipUpID(EnumQuality _quality, int _level)
+        {
+            return (int)_quality * 1000 + _level;
+        }
+
+        /// <summary>
+        /// 英雄品质颜色的名字；_fontSize 大于 0 时再带字号（小于等于 0 用文字框自己的字号）
+        /// </summary>
+        public static string GetQualityString(int _actorId, string _str, int _fontSize)
+        {
+            return _withFontSize(GetQualityString(_actorId, _str), _fontSize);
+        }
+
+        /// <summary>
+        /// 道具品质颜色的名字；_fontSize 同上
+        /// </summary>
+        public static string GetQualityString(EnumQuality _quality, string _str, int _fontSize)
+        {
+            return _withFontSize(GetQualityString(_quality, _str), _fontSize);
+        }
+
+        private static string _withFontSize(string _str, int _fontSize)
+        {
+            if (_fontSize <= 0)
+                return _str;
+            return StringUtil.StringBuild("<size=", _fontSize, ">", _str, "</size>");
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using GC2GS;
 using SLGGame.RefData;
+using UnityEngine;
 
 namespace SLGGame
 {
@@ -109,6 +110,294 @@ namespace SLGGame
         public bool IsEnoughRune(int _runeId)
         {
             return GetItemCount(_runeId) > 0;
+        }
+        #region 装备：列表
+        /// <summary>
+        /// 某部位的全部装备（含穿在武将身上的）
+        /// </summary>
+        public List<EquipmentInfo> GetAssignEquipSlotListWithWear(EnumEquipSlot _slot)
+        {
+            return _getEquipList(EnumItemType.Equip, _slot, true);
+        }
+
+        /// <summary>
+        /// 某部位没有穿在武将身上的装备
+        /// </summary>
+        public List<EquipmentInfo> GetAssignEquipSlotListWithNoWear(EnumEquipSlot _slot)
+        {
+            return _getEquipList(EnumItemType.Equip, _slot, false);
+        }
+
+        /// <summary>
+        /// 全部宝物（含穿在武将身上的）
+        /// </summary>
+        public List<EquipmentInfo> GetAssignArtifactListWithWear()
+        {
+            return _getEquipList(EnumItemType.Artifact, null, true);
+        }
+
+        /// <summary>
+        /// 没有穿在武将身上的宝物
+        /// </summary>
+        public List<EquipmentInfo> GetAssignArtifactListWithNoWear()
+        {
+            return _getEquipList(EnumItemType.Artifact, null, false);
+        }
+
+        /// <summary>
+        /// 穿在武将身上的宝物
+        /// </summary>
+        public List<EquipmentInfo> GetWearedArtifactList()
+        {
+            List<EquipmentInfo> _t_list = new List<EquipmentInfo>();
+            foreach (EquipmentInfo _t_equip in equipList.Values)
+            {
+                if (_t_equip.equipInfoRef.EquipType == EnumItemType.Artifact && _t_equip.ownerCardId > 0)
+                    _t_list.Add(_t_equip);
+            }
+            return _t_list;
+        }
+
+        private List<EquipmentInfo> _getEquipList(EnumItemType _type, EnumEquipSlot? _slot, bool _withWear)
+        {
+            List<EquipmentInfo> _t_list = new List<EquipmentInfo>();
+            foreach (EquipmentInfo _t_equip in equipList.Values)
+            {
+                if (_t_equip.equipInfoRef.EquipType != _type)
+                    continue;
+                if (_slot.HasValue && _t_equip.equipInfoRef.Slot != _slot.Value)
+                    continue;
+                if (!_withWear && _t_equip.ownerCardId > 0)
+                    continue;
+                _t_list.Add(_t_equip);
+            }
+            return _t_list;
+        }
+
+        /// <summary>
+        /// 武将某部位穿着的装备；没有时为 null
+        /// </summary>
+        public EquipmentInfo GetHeroEquipSlot(int _cardId, EnumEquipSlot _slot)
+        {
+            foreach (EquipmentInfo _t_equip in equipList.Values)
+            {
+                if (_t_equip.ownerCardId == _cardId && _t_equip.equipInfoRef.EquipType == EnumItemType.Equip
+                    && _t_equip.equipInfoRef.Slot == _slot)
+                    return _t_equip;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 武将穿着的宝物；没有时为 null
+        /// </summary>
+        public EquipmentInfo GetHeroEquipArtifact(int _cardId)
+        {
+            foreach (EquipmentInfo _t_equip in equipList.Values)
+            {
+                if (_t_equip.ownerCardId == _cardId && _t_equip.equipInfoRef.EquipType == EnumItemType.Artifact)
+                    return _t_equip;
+            }
+            return null;
+        }
+        #endregion
+
+        #region 装备：排序与比较
+        /// <summary>
+        /// 装备列表排序：_cardId 武将穿着的在最前，其次没人穿的，再次别的武将穿着的；
+        /// 同一组里品质高的在前，再按等级、表 id 从高到低
+        /// </summary>
+        public static void SortList(int _cardId, ref List<EquipmentInfo> _list)
+        {
+            _list.Sort((a, b) =>
+            {
+                int _t_res = _wearOrder(a, _cardId).CompareTo(_wearOrder(b, _cardId));
+                if (_t_res != 0)
+                    return _t_res;
+                _t_res = ComparerEquipInfo(b, a);
+                if (_t_res != 0)
+                    return _t_res;
+                return b.refID.CompareTo(a.refID);
+            });
+        }
+
+        private static int _wearOrder(EquipmentInfo _info, int _cardId)
+        {
+            if (_cardId > 0 && _info.ownerCardId == _cardId)
+                return 0;
+            return _info.ownerCardId > 0 ? 2 : 1;
+        }
+
+        /// <summary>
+        /// 两件装备比较：_other 比 _info 好（品质高，同品质等级高）为 1，一样为 0，差为 -1
+        /// </summary>
+        public static int ComparerEquipInfo(EquipmentInfo _info, EquipmentInfo _other)
+        {
+            int _t_res = ((int)_other.itemRef.Quality).CompareTo((int)_info.itemRef.Quality);
+            if (_t_res == 0)
+                _t_res = _other.level.CompareTo(_info.level);
+            return _t_res;
+        }
+
+        /// <summary>
+        /// 属性变化：每种属性之后的值减之前的值（没有的按 0）
+        /// </summary>
+        public Dictionary<EnumAttribute, float> GetAttrComparisonDic(Dictionary<EnumAttribute, float> _beforeDic, Dictionary<EnumAttribute, float> _afterDic)
+        {
+            Dictionary<EnumAttribute, float> _t_dic = new Dictionary<EnumAttribute, float>(EnumComparerUtil.enumAttribute);
+            if (_afterDic != null)
+            {
+                foreach (KeyValuePair<EnumAttribute, float> _t_attr in _afterDic)
+                    _t_dic[_t_attr.Key] = _t_attr.Value;
+            }
+            if (_beforeDic != null)
+            {
+                foreach (KeyValuePair<EnumAttribute, float> _t_attr in _beforeDic)
+                {
+                    float _t_after;
+                    _t_dic.TryGetValue(_t_attr.Key, out _t_after);
+                    _t_dic[_t_attr.Key] = _t_after - _t_attr.Value;
+                }
+            }
+            return _t_dic;
+        }
+        #endregion
+
+        #region 装备：强化
+        /// <summary>
+        /// 把装备强化到 _level 级的配置；_isMax：这一级已超出该品质的强化表（不能再用金币强化）
+        /// </summary>
+        public EquipUp GetEquipUpByLevel(EquipmentInfo _info, int _level, out bool _isMax)
+        {
+            int _t_id = TransitionUtil.GetEquipUpID(_info.itemRef.Quality, _level);
+            _isMax = !EquipUpTable.ContainsKey(_t_id);
+            if (_isMax)
+                return EquipUpTable.EquipUpsByKey(TransitionUtil.GetEquipUpID(_info.itemRef.Quality, _info.level));
+            return EquipUpTable.EquipUpsByKey(_t_id);
+        }
+
+        /// <summary>
+        /// 穿装备（_sids 里每个部位一件）
+        /// </summary>
+        public void Send_GCWriter_014_001_EquipPutOn(int _cardId, List<long> _sids)
+        {
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_014_001_EquipPutOn.make_014_001_EquipPutOn(_cardId, _sids));
+        }
+
+        /// <summary>
+        /// 卸下装备
+        /// </summary>
+        public void Send_GCWriter_014_002_EquipTakeOff(List<long> _sids)
+        {
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_014_002_EquipTakeOff.make_014_002_EquipTakeOff(_sids));
+        }
+
+        /// <summary>
+        /// 强化一级
+        /// </summary>
+        public void Send_GCWriter_014_003_EquipStrengthen(long _sid)
+        {
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_014_003_EquipStrengthen.make_014_003_EquipStrengthen(_sid));
+        }
+
+        /// <summary>
+        /// 自动强化（金币够几级强化几级）
+        /// </summary>
+        public void Send_GCWriter_014_007_EquipAutoStrengthen(long _sid)
+        {
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_014_007_EquipAutoStrengthen.make_014_007_EquipAutoStrengthen(_sid));
+        }
+
+        /// <summary>
+        /// 武将身上的装备一键强化
+        /// </summary>
+        public void Send_GCWriter_014_016_EquipOneKeyStrengthen(int _cardId)
+        {
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_014_016_EquipOneKeyStrengthen.make_014_016_EquipOneKeyStrengthen(_cardId));
+        }
+        #endregion
+
+        #region 宝物技能
+        /// <summary>
+        /// 宝物技能解锁的星级：技能表（每星级一项）里第一项有技能的下标；没有配置技能为 -1
+        /// </summary>
+        public int GetArtifactSkillLevel(EquipInfo _equipRef)
+        {
+            for (int i = 0; i < _equipRef.SkillIDLength; i++)
+            {
+                if (_equipRef.SkillID(i) > 0)
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// 宝物在某星级的技能描述；还没解锁时描述解锁技能并注明解锁星级；没有技能为空
+        /// </summary>
+        public string GetEquipSkillDesc(EquipInfo _equipRef, int _level = 0)
+        {
+            int _t_unlock = GetArtifactSkillLevel(_equipRef);
+            if (_t_unlock < 0)
+                return string.Empty;
+            int _t_index = Mathf.Clamp(_level, _t_unlock, _equipRef.SkillIDLength - 1);
+            int _t_skillId = _equipRef.SkillID(_t_index);
+            if (!SkillLevelTable.ContainsKey(_t_skillId))
+                return string.Empty;
+            SkillLevel _t_skill = SkillLevelTable.SkillLevelsByKey(_t_skillId);
+            string[] _t_args = new string[_t_skill.DescArgsLength];
+            for (int i = 0; i < _t_skill.DescArgsLength; i++)
+                _t_args[i] = _t_skill.DescArgs(i);
+            string _t_lock = _level >= _t_unlock ? string.Empty : StringUtil.StringBuild(" (", _t_unlock, "星解锁)");
+            return string.Format(_t_skill.Desc + _t_lock, _t_args);
+        }
+        #endregion
+
+        #region 符文
+        /// <summary>
+        /// 金币够买这个符文（道具的金币价格）
+        /// </summary>
+        public bool IsEnoughRuneGold(int _runeId)
+        {
+            return Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(EnumItemType.Gold, ItemTable.ItemsByKey(_runeId).Price);
+        }
+
+        /// <summary>
+        /// 武将当前符文阶还缺的符文里，有可获得途径（道具配置了产出）的
+        /// </summary>
+        public bool HasGetRunePath(int _heroId)
+        {
+            HeroModule.DataHero _t_hero = HeroModule.BizHero.GetDataHero(_heroId);
+            if (_t_hero == null)
+                return false;
+            // 符文阶的配置 id：RoleType * 100 + 阶 + 1（同 TutorialCommonDealer 的 EXIST_HERO_RUNE）
+            HeroRuneStage _t_stage = HeroRuneStageTable.HeroRuneStagesByKey((int)_t_hero.RoleType * 100 + _t_hero.RundStage + 1);
+            for (int i = 0; i < _t_stage.RankTalListLength; i++)
+            {
+                int _t_runeId = _t_stage.RankTalList(i);
+                if (_t_runeId == 0 || IsEnoughRune(_t_runeId))
+                    continue;
+                bool _t_worn = false;
+                for (int j = 0; j < _t_hero.RuneInfoList.Count; j++)
+                {
+                    if (_t_hero.RuneInfoList[j].getItemId() == _t_runeId)
+                        _t_worn = true;
+                }
+                if (!_t_worn && ItemTable.ItemsByKey(_t_runeId).ProduceIdListLength > 0)
+                    return true;
+            }
+            return false;
+        }
+        #endregion
+    }
+
+    /// <summary>
+    /// GetEquipUpByLevel 的 ref 形式（装备信息界面以 ref 传入是否满级）
+    /// </summary>
+    public static class ItemMgrEquipUpExtension
+    {
+        public static EquipUp GetEquipUpByLevel(this ItemMgr _mgr, EquipmentInfo _info, int _level, ref bool _isMax)
+        {
+            return _mgr.GetEquipUpByLevel(_info, _level, out _isMax);
         }
     }
 }

@@ -20,6 +20,11 @@ namespace SLGGame.RefData
     public float PercisionValue { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
     public int StarLv { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public float Troops { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+    /// <summary>
+    /// What it costs to reach this star from the one below: item id (ItemType) and count (ItemNum).
+    /// </summary>
+    public StructCostMaterialList? StarCost(int j) { int o = __p.__offset(20); return o != 0 ? (StructCostMaterialList?)(new StructCostMaterialList()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+    public int StarCostLength { get { int o = __p.__offset(20); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<HeroStar> CreateHeroStar(FlatBufferBuilder builder,
         int id = 0,
@@ -29,8 +34,10 @@ namespace SLGGame.RefData
         float dodgeValue = 0.0f,
         float percisionValue = 0.0f,
         int starLv = 0,
-        float troops = 0.0f) {
-      builder.StartTable(8);
+        float troops = 0.0f,
+        VectorOffset starCostOffset = default(VectorOffset)) {
+      builder.StartTable(9);
+      HeroStar.AddStarCost(builder, starCostOffset);
       HeroStar.AddTroops(builder, troops);
       HeroStar.AddStarLv(builder, starLv);
       HeroStar.AddPercisionValue(builder, percisionValue);
@@ -42,7 +49,7 @@ namespace SLGGame.RefData
       return HeroStar.EndHeroStar(builder);
     }
 
-    public static void StartHeroStar(FlatBufferBuilder builder) { builder.StartTable(8); }
+    public static void StartHeroStar(FlatBufferBuilder builder) { builder.StartTable(9); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddAnger(FlatBufferBuilder builder, float anger) { builder.AddFloat(1, anger, 0.0f); }
     public static void AddCritResistValue(FlatBufferBuilder builder, float critResistValue) { builder.AddFloat(2, critResistValue, 0.0f); }
@@ -51,6 +58,8 @@ namespace SLGGame.RefData
     public static void AddPercisionValue(FlatBufferBuilder builder, float percisionValue) { builder.AddFloat(5, percisionValue, 0.0f); }
     public static void AddStarLv(FlatBufferBuilder builder, int starLv) { builder.AddInt(6, starLv, 0); }
     public static void AddTroops(FlatBufferBuilder builder, float troops) { builder.AddFloat(7, troops, 0.0f); }
+    public static void AddStarCost(FlatBufferBuilder builder, VectorOffset starCostOffset) { builder.AddOffset(8, starCostOffset.Value, 0); }
+    public static void StartStarCostVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
     public static Offset<HeroStar> EndHeroStar(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<HeroStar>(o);
