@@ -101,6 +101,12 @@ namespace SLGGame
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_NOTICE, OnHeroUpdate);
 
             RefreshWnd();
+            // 页签显示为当前页（已选中时 Toggle 不再回调，所以下面再显示一次子界面）
+            for (int i = 0; i < _m_lTogList.Count; i++)
+            {
+                if (_m_lTogList[i].tabType == _m_eTogType)
+                    _m_lTogList[i].SetSelected(true);
+            }
             _showTogWnd(_m_eTogType);
         }
 

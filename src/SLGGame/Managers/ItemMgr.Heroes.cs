@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GC2GS;
 using SLGGame.RefData;
-using UnityEngine;
 
 namespace SLGGame
 {
@@ -331,25 +330,6 @@ namespace SLGGame
             return -1;
         }
 
-        /// <summary>
-        /// 宝物在某星级的技能描述；还没解锁时描述解锁技能并注明解锁星级；没有技能为空
-        /// </summary>
-        public string GetEquipSkillDesc(EquipInfo _equipRef, int _level = 0)
-        {
-            int _t_unlock = GetArtifactSkillLevel(_equipRef);
-            if (_t_unlock < 0)
-                return string.Empty;
-            int _t_index = Mathf.Clamp(_level, _t_unlock, _equipRef.SkillIDLength - 1);
-            int _t_skillId = _equipRef.SkillID(_t_index);
-            if (!SkillLevelTable.ContainsKey(_t_skillId))
-                return string.Empty;
-            SkillLevel _t_skill = SkillLevelTable.SkillLevelsByKey(_t_skillId);
-            string[] _t_args = new string[_t_skill.DescArgsLength];
-            for (int i = 0; i < _t_skill.DescArgsLength; i++)
-                _t_args[i] = _t_skill.DescArgs(i);
-            string _t_lock = _level >= _t_unlock ? string.Empty : StringUtil.StringBuild(" (", _t_unlock, "星解锁)");
-            return string.Format(_t_skill.Desc + _t_lock, _t_args);
-        }
         #endregion
 
         #region 符文
