@@ -4,6 +4,33 @@ using System.Collections.Generic;
 
 namespace SLGGame
 {
+    public static partial class GCWriter_007_OtherOp
+    {
+        public static global::GC2GS.p007_OtherOp.GC2GS_007_004_PlayerRank make_007_004_PlayerRank(int _rankType)
+        {
+            global::GC2GS.p007_OtherOp.GC2GS_007_004_PlayerRank _t_mes = new global::GC2GS.p007_OtherOp.GC2GS_007_004_PlayerRank();
+            _t_mes.setRankType(_rankType);
+            return _t_mes;
+        }
+
+        public static global::GC2GS.p007_OtherOp.GC2GS_007_005_GuildRank make_007_005_GuildRank(int _rankType)
+        {
+            global::GC2GS.p007_OtherOp.GC2GS_007_005_GuildRank _t_mes = new global::GC2GS.p007_OtherOp.GC2GS_007_005_GuildRank();
+            _t_mes.setRankType(_rankType);
+            return _t_mes;
+        }
+    }
+
+    public static partial class GCWriter_025_TitleOp
+    {
+        public static global::GC2GS.p025_TitleOp.GC2GS_025_001_TitleInfo make_025_001_TitleInfo(int _serverId)
+        {
+            global::GC2GS.p025_TitleOp.GC2GS_025_001_TitleInfo _t_mes = new global::GC2GS.p025_TitleOp.GC2GS_025_001_TitleInfo();
+            _t_mes.setServerId(_serverId);
+            return _t_mes;
+        }
+    }
+
     public static partial class GCWriter_028_006_ActicityClick
     {
         public static global::GC2GS.p028_ActivityOp.GC2GS_028_006_ActicityClick make_028_006_ActicityClick(int _activityId)

@@ -177,6 +177,16 @@ namespace SLGGame
             SlgMsgSend.SendMsg(SlgMsgType.ACTIVITY_HUNT, null);
         }
 
+        /// <summary>
+        /// 限时排行的通知：狩猎活动的积分与排名变了（奖励档不变）
+        /// </summary>
+        public void Recv_100_045_LimitRankInfoNoticeRes(GC2GS.p100_NoticeOp.GC2GS_100_045_LimitRankInfoNoticeRes _msg)
+        {
+            huntingIntegral = _msg.getIntegral();
+            huntingRank = _msg.getRank();
+            SlgMsgSend.SendMsg(SlgMsgType.ACTIVITY_HUNT, null);
+        }
+
         public void Recv_028_008_ActicityRankRes(GC2GS_028_008_ActicityRankRes _msg)
         {
             SlgMsgSend.SendMsg(SlgMsgType.RANK_SYSTEM, new SlgMsgRankSystem(_msg.getOwnerRank(), _msg.getRecordList()));

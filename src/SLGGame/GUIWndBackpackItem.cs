@@ -15,7 +15,7 @@ namespace SLGGame
     ///
     /// @file GUIWndItemInfoRewardItem.cs
     /// </summary>
-    public class GUIWndBackpackItem : _ATALUGUIBasicGridItemWnd<GUIMonoBackpackItem>
+    public partial class GUIWndBackpackItem : _ATALUGUIBasicGridItemWnd<GUIMonoBackpackItem>
     {
         #region [Variable Declarations]
         /// <summary>

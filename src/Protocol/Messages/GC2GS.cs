@@ -880,9 +880,9 @@ namespace GC2GS
 
     public class GC2GS_ItemGroup : _AALProtocolStructure
     {
-        private List<int> _m_itemList = new List<int>();
-        public List<int> getItemList() { return _m_itemList; }
-        public void setItemList(List<int> _value) { _m_itemList = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_itemList = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getItemList() { return _m_itemList; }
+        public void setItemList(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_itemList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_itemList); }
     }
 

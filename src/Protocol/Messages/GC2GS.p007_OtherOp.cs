@@ -43,13 +43,19 @@ namespace GC2GS.p007_OtherOp
     public class GC2GS_007_004_PlayerRank : _AALProtocolStructure
     {
         public GC2GS_007_004_PlayerRank() : base(7, 4) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_rankType;
+        public int getRankType() { return _m_rankType; }
+        public void setRankType(int _value) { _m_rankType = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_rankType); }
     }
 
     public class GC2GS_007_005_GuildRank : _AALProtocolStructure
     {
         public GC2GS_007_005_GuildRank() : base(7, 5) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_rankType;
+        public int getRankType() { return _m_rankType; }
+        public void setRankType(int _value) { _m_rankType = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_rankType); }
     }
 
     public class GC2GS_007_007_OneKeyBuyResource : _AALProtocolStructure

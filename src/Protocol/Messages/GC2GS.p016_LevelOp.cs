@@ -40,12 +40,12 @@ namespace GC2GS.p016_LevelOp
         private int _m_resultCode;
         public int getResultCode() { return _m_resultCode; }
         public void setResultCode(int _value) { _m_resultCode = _value; }
-        private int _m_prize;
-        public int getPrize() { return _m_prize; }
-        public void setPrize(int _value) { _m_prize = _value; }
-        private int _m_prizeExt;
-        public int getPrizeExt() { return _m_prizeExt; }
-        public void setPrizeExt(int _value) { _m_prizeExt = _value; }
+        private List<global::GC2GS.GC2GS_ItemGroup> _m_prize = new List<global::GC2GS.GC2GS_ItemGroup>();
+        public List<global::GC2GS.GC2GS_ItemGroup> getPrize() { return _m_prize; }
+        public void setPrize(List<global::GC2GS.GC2GS_ItemGroup> _value) { _m_prize = _value; }
+        private List<global::GC2GS.GC2GS_ItemInfo> _m_prizeExt = new List<global::GC2GS.GC2GS_ItemInfo>();
+        public List<global::GC2GS.GC2GS_ItemInfo> getPrizeExt() { return _m_prizeExt; }
+        public void setPrizeExt(List<global::GC2GS.GC2GS_ItemInfo> _value) { _m_prizeExt = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_prize); _buf.field(ref _m_prizeExt); }
     }
 
