@@ -23,6 +23,14 @@ namespace SLGGame
 
     public static partial class GCWriter_025_TitleOp
     {
+        public static global::GC2GS.p025_TitleOp.GC2GS_025_002_TitleAnnouncementUpdate make_025_002_TitleAnnouncementUpdate(int _serverId, string _announcement)
+        {
+            global::GC2GS.p025_TitleOp.GC2GS_025_002_TitleAnnouncementUpdate _t_mes = new global::GC2GS.p025_TitleOp.GC2GS_025_002_TitleAnnouncementUpdate();
+            _t_mes.setServerId(_serverId);
+            _t_mes.setAnnouncement(_announcement);
+            return _t_mes;
+        }
+
         public static global::GC2GS.p025_TitleOp.GC2GS_025_001_TitleInfo make_025_001_TitleInfo(int _serverId)
         {
             global::GC2GS.p025_TitleOp.GC2GS_025_001_TitleInfo _t_mes = new global::GC2GS.p025_TitleOp.GC2GS_025_001_TitleInfo();
@@ -37,6 +45,16 @@ namespace SLGGame
         {
             global::GC2GS.p028_ActivityOp.GC2GS_028_006_ActicityClick _t_mes = new global::GC2GS.p028_ActivityOp.GC2GS_028_006_ActicityClick();
             _t_mes.setActivityId(_activityId);
+            return _t_mes;
+        }
+    }
+
+    public static partial class GCWriter_028_013_ActicityDayLoginReward
+    {
+        public static global::GC2GS.p028_ActivityOp.GC2GS_028_013_ActicityDayLoginReward make_028_013_ActicityDayLoginReward(int _day)
+        {
+            global::GC2GS.p028_ActivityOp.GC2GS_028_013_ActicityDayLoginReward _t_mes = new global::GC2GS.p028_ActivityOp.GC2GS_028_013_ActicityDayLoginReward();
+            _t_mes.setDay(_day);
             return _t_mes;
         }
     }

@@ -5,7 +5,7 @@ namespace SLGGame
 {
     /// <summary>
     /// 国王界面：本王国的国王（没有时显示空缺）、王城的争夺/休战状态与剩余时间，
-    /// 进入个人头衔界面；打开时向服务器要头衔与王城的最新信息
+    /// 进入国政令与个人头衔界面；打开时向服务器要头衔与王城的最新信息
     /// </summary>
     public class GUIWndKing : SLGBasicUIWnd<GUIWndKing, GUIMonoKing>
     {
@@ -47,6 +47,7 @@ namespace SLGGame
 
             ALUGUICommon.combineBtnClick(wnd.btnClose, OnClickClose);
             ALUGUICommon.combineBtnClick(wnd.btnPersonalTitle, OnClickPersonalTitle);
+            ALUGUICommon.combineBtnClick(wnd.btnAnnounce, OnClickAnnounce);
         }
 
         protected override void _onShowWnd()
@@ -98,6 +99,11 @@ namespace SLGGame
         private void OnClickPersonalTitle(GameObject _go)
         {
             GUIWndKingdomPersonalTitle.instance.showWnd();
+        }
+
+        private void OnClickAnnounce(GameObject _go)
+        {
+            GUIWndKingdomAnnouncement.instance.showWnd();
         }
 
         private void UpdateKing(object _obj)
