@@ -151,6 +151,24 @@ namespace SLGGame
             hideWnd();
             GUIWndBuildingTreasure.instance.OpenWnd();
         }
+
+        /// <summary>
+        /// 任务跳转：打开界面，并选中当前页签里第一个能锻造的宝物
+        /// </summary>
+        public void OpenWndEx()
+        {
+            showWnd();
+            if (itemList == null)
+            {
+                return;
+            }
+            EquipmentInfo _t_item = itemList.Find(x => Singleton<ItemMgr>.instance.IsCanForge(x.refID) && IsUnlockArtifact(x));
+            if (_t_item != null)
+            {
+                curSelectItem = _t_item;
+                RefreshDetails();
+            }
+        }
         
         private void OnClickForge(GameObject _go)
         {

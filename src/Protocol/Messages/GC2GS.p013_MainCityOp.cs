@@ -40,7 +40,10 @@ namespace GC2GS.p013_MainCityOp
     public class GC2GS_013_005_ChangeIcon : _AALProtocolStructure
     {
         public GC2GS_013_005_ChangeIcon() : base(13, 5) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_iconId;
+        public int getIconId() { return _m_iconId; }
+        public void setIconId(int _value) { _m_iconId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_iconId); }
     }
 
     public class GC2GS_013_006_GarrisonWall : _AALProtocolStructure

@@ -121,7 +121,10 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_009_EquipForge : _AALProtocolStructure
     {
         public GC2GS_014_009_EquipForge() : base(14, 9) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_refId;
+        public int getRefId() { return _m_refId; }
+        public void setRefId(int _value) { _m_refId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_refId); }
     }
 
     public class GC2GS_014_009_EquipForgeRes : _AALProtocolStructure
@@ -166,7 +169,10 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_012_EquipForgeCancel : _AALProtocolStructure
     {
         public GC2GS_014_012_EquipForgeCancel() : base(14, 12) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_refId;
+        public int getRefId() { return _m_refId; }
+        public void setRefId(int _value) { _m_refId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_refId); }
     }
 
     public class GC2GS_014_012_EquipForgeCancelRes : _AALProtocolStructure
@@ -181,7 +187,10 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_013_EquipForgeFreeTime : _AALProtocolStructure
     {
         public GC2GS_014_013_EquipForgeFreeTime() : base(14, 13) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_refId;
+        public int getRefId() { return _m_refId; }
+        public void setRefId(int _value) { _m_refId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_refId); }
     }
 
     public class GC2GS_014_013_EquipForgeFreeTimeRes : _AALProtocolStructure

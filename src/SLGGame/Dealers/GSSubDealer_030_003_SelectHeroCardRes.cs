@@ -17,6 +17,7 @@ namespace SLGGame
             }
             Singleton<RechargeGiftMgr>.instance.SetMonthlyCardHeroCardId(_msg.getHeroCardId());
             SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.RefreshMonthCard();
+            GuiWndMonthlyCard.instance.RefreshMonthCard();
         }
     }
 }

@@ -20,6 +20,7 @@ namespace SLGGame
                 Singleton<RechargeGiftMgr>.instance.UpdateMonthlyCardInfo(_msg.getMonthGiftInfo());
             }
             SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.RefreshMonthCard();
+            GuiWndMonthlyCard.instance.RefreshMonthCard();
         }
     }
 }

@@ -14,6 +14,7 @@ namespace SLGGame
                 return;
             Singleton<RechargeGiftMgr>.instance.UpdateMonthlyCardInfo(_msg.getMonthGiftInfo());
             SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.RefreshMonthCard();
+            GuiWndMonthlyCard.instance.RefreshMonthCard();
         }
     }
 }

@@ -12,6 +12,7 @@ namespace SLGGame
         {
             Singleton<RechargeGiftMgr>.instance.SetMonthlyCardInfos(_msg.getMonthGiftInfos());
             SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.RefreshMonthCard();
+            GuiWndMonthlyCard.instance.RefreshMonthCard();
         }
     }
 }

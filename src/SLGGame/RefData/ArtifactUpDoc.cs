@@ -14,19 +14,31 @@ namespace SLGGame.RefData
 
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public float CostTime { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+    /// <summary>锻造（或由前一阶宝物升阶）该宝物消耗的材料道具</summary>
+    public StructRewardItemlList? CostItem(int j) { int o = __p.__offset(8); return o != 0 ? (StructRewardItemlList?)(new StructRewardItemlList()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+    public int CostItemLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
+    /// <summary>锻造消耗的金币</summary>
+    public int CostGold { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<ArtifactUpDoc> CreateArtifactUpDoc(FlatBufferBuilder builder,
         int id = 0,
-        float costTime = 0.0f) {
-      builder.StartTable(2);
+        float costTime = 0.0f,
+        VectorOffset costItemOffset = default(VectorOffset),
+        int costGold = 0) {
+      builder.StartTable(4);
+      ArtifactUpDoc.AddCostGold(builder, costGold);
+      ArtifactUpDoc.AddCostItem(builder, costItemOffset);
       ArtifactUpDoc.AddCostTime(builder, costTime);
       ArtifactUpDoc.AddId(builder, id);
       return ArtifactUpDoc.EndArtifactUpDoc(builder);
     }
 
-    public static void StartArtifactUpDoc(FlatBufferBuilder builder) { builder.StartTable(2); }
+    public static void StartArtifactUpDoc(FlatBufferBuilder builder) { builder.StartTable(4); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddCostTime(FlatBufferBuilder builder, float costTime) { builder.AddFloat(1, costTime, 0.0f); }
+    public static void AddCostItem(FlatBufferBuilder builder, VectorOffset costItemOffset) { builder.AddOffset(2, costItemOffset.Value, 0); }
+    public static void StartCostItemVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+    public static void AddCostGold(FlatBufferBuilder builder, int costGold) { builder.AddInt(3, costGold, 0); }
     public static Offset<ArtifactUpDoc> EndArtifactUpDoc(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<ArtifactUpDoc>(o);
@@ -74,6 +86,15 @@ namespace SLGGame.RefData
     static ArtifactUpDoc _m_FakeData;
     static Dictionary<int, ArtifactUpDoc> _DataDic = new Dictionary<int, ArtifactUpDoc>();
     static ArtifactUpDocTable _m_instace;
+
+    public static bool ContainsKey(int _key)
+    {
+      // Until LoadData succeeds the buffer is null, so every key reports absent.
+      if (_m_RefData.ByteBuffer == null)
+        return false;
+
+      return _DataDic.ContainsKey(_key);
+    }
 
     public static ArtifactUpDoc ArtifactUpDocsByKey(int _key)
     {

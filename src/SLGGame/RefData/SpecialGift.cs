@@ -13,16 +13,29 @@ namespace SLGGame.RefData
     public SpecialGift __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    /// <summary>礼包内的道具 id，与 Itemnum 按下标一一对应</summary>
+    public int Itemid(int j) { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+    public int ItemidLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public int Itemnum(int j) { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+    public int ItemnumLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<SpecialGift> CreateSpecialGift(FlatBufferBuilder builder,
-        int id = 0) {
-      builder.StartTable(1);
+        int id = 0,
+        VectorOffset itemidOffset = default(VectorOffset),
+        VectorOffset itemnumOffset = default(VectorOffset)) {
+      builder.StartTable(3);
+      SpecialGift.AddItemnum(builder, itemnumOffset);
+      SpecialGift.AddItemid(builder, itemidOffset);
       SpecialGift.AddId(builder, id);
       return SpecialGift.EndSpecialGift(builder);
     }
 
-    public static void StartSpecialGift(FlatBufferBuilder builder) { builder.StartTable(1); }
+    public static void StartSpecialGift(FlatBufferBuilder builder) { builder.StartTable(3); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
+    public static void AddItemid(FlatBufferBuilder builder, VectorOffset itemidOffset) { builder.AddOffset(1, itemidOffset.Value, 0); }
+    public static VectorOffset CreateItemidVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+    public static void AddItemnum(FlatBufferBuilder builder, VectorOffset itemnumOffset) { builder.AddOffset(2, itemnumOffset.Value, 0); }
+    public static VectorOffset CreateItemnumVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
     public static Offset<SpecialGift> EndSpecialGift(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<SpecialGift>(o);
@@ -59,8 +72,14 @@ namespace SLGGame.RefData
     public static void FinishSpecialGiftRefDataBuffer(FlatBufferBuilder builder, Offset<SpecialGiftRefData> offset) { builder.Finish(offset.Value); }
   };
 
+}
+
+namespace SLGGame
+{
+  using SLGGame.RefData;
+
   /// <summary>
-  /// Static lookup over SpecialGift.bytes. The instance exists only to hand this table to
+  /// Static lookup over SpecialGift.bytes (in SLGGame, where GUIWndSpecialGiftPreview looks for it). The instance exists only to hand this table to
   /// CLRefDataModule, whose Init makes it read its rows.
   /// </summary>
   public class SpecialGiftTable : IRefData
