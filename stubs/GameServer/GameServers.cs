@@ -316,6 +316,7 @@ namespace GameServerStandIn
             });
             registerManagers();
             registerShop();
+            registerLord();
             registerGuilds();
             _regChat();
             registerWorldMap();
