@@ -2,10 +2,12 @@
 // level, the prerequisites of MasterSkillDoc's RequireId2 and its Cost in talent points or ruse
 // points, kept per player; the answer lists every learned talent), a talent tree reset (costs
 // General's CostReset in diamonds, gives the spent points back) and the portrait change (an icon of
-// MasterIconDoc). Needs the ref data tables for the talents and icons.
+// MasterIconDoc), and the push switches of the settings (every push of PushMessageSwitch open until
+// the player closes it). Needs the ref data tables for the talents, icons and pushes.
 using System.Collections.Generic;
 using GC2GS;
 using GC2GS.p013_MainCityOp;
+using GC2GS.p029_JPushOp;
 using GC2GS.p100_NoticeOp;
 using SLGGame;
 using SLGGame.RefData;
@@ -18,6 +20,16 @@ namespace GameServerStandIn
         public readonly Dictionary<long, Dictionary<int, int>> talents = new Dictionary<long, Dictionary<int, int>>();
         /// <summary>Each player's portrait (MasterIconDoc id) once changed, by uid.</summary>
         public readonly Dictionary<long, int> headIcons = new Dictionary<long, int>();
+        /// <summary>The push types each player closed, by uid.</summary>
+        public readonly Dictionary<long, HashSet<int>> pushClosed = new Dictionary<long, HashSet<int>>();
+
+        private HashSet<int> _pushClosedOf(Account _a)
+        {
+            HashSet<int> _d;
+            if (!pushClosed.TryGetValue(_a.uid, out _d))
+                pushClosed[_a.uid] = _d = new HashSet<int>();
+            return _d;
+        }
 
         private Dictionary<int, int> _talentsOf(Account _a)
         {
@@ -191,6 +203,29 @@ namespace GameServerStandIn
                     headIcons[s.account.uid] = m.getIconId();
                     _r.setIconId(m.getIconId());
                 }
+                s.sendMes(_r);
+            });
+            on<GC2GS_029_001_JPushSwitchLoad>((s, m) =>
+            {
+                GC2GS_029_001_JPushSwitchLoadRes _r = new GC2GS_029_001_JPushSwitchLoadRes();
+                HashSet<int> _closed = _pushClosedOf(s.account);
+                for (int i = 0; i < PushMessageSwitchTable.Count; i++)
+                {
+                    int _type = (int)PushMessageSwitchTable.PushMessageSwitchs(i).Type;
+                    if (!_closed.Contains(_type) && !_r.getOpenTypes().Contains(_type))
+                        _r.getOpenTypes().Add(_type);
+                }
+                s.sendMes(_r);
+            });
+            on<GC2GS_029_002_JPushSwitchSetting>((s, m) =>
+            {
+                GC2GS_029_002_JPushSwitchSettingRes _r = new GC2GS_029_002_JPushSwitchSettingRes();
+                if (m.getIsOpen())
+                    _pushClosedOf(s.account).Remove(m.getType());
+                else
+                    _pushClosedOf(s.account).Add(m.getType());
+                _r.setType(m.getType());
+                _r.setIsOpen(m.getIsOpen());
                 s.sendMes(_r);
             });
         }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using GarvaFen;
+using SLGGame.RefData;
 using UnityEngine;
 
 namespace SLGGame
@@ -8,6 +10,9 @@ namespace SLGGame
     {
         /// <summary>音量按钮每次调整的量（音量 0-100）</summary>
         private const int VOLUME_STEP = 10;
+
+        /// <summary>推送分页的各行（第一行用界面上的行，其余按它复制）</summary>
+        private List<GUIWndSetUpPushItem> _m_lPushItems = new List<GUIWndSetUpPushItem>();
 
         public GUIWndSetUp() : base(EALUIWndLayer.NORMAL)
         {
@@ -37,7 +42,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnClose, OnClickClose);
             ALUGUICommon.combineBtnClick(wnd.btnAccount, OnClickAccount);
             ALUGUICommon.combineBtnClick(wnd.btnBase, (GameObject _go) => ShowPage(wnd.goBase));
-            ALUGUICommon.combineBtnClick(wnd.btnPush, (GameObject _go) => ShowPage(wnd.goPush));
+            ALUGUICommon.combineBtnClick(wnd.btnPush, OnClickPush);
             ALUGUICommon.combineBtnClick(wnd.btnLanguage, (GameObject _go) => ShowPage(wnd.goLanguage));
             ALUGUICommon.combineBtnClick(wnd.btnBug, (GameObject _go) => ShowPage(wnd.goBug));
             ALUGUICommon.combineBtnClick(wnd.btnOther, (GameObject _go) => ShowPage(wnd.goOther));
@@ -97,6 +102,11 @@ namespace SLGGame
 
         protected override void _onDiscard()
         {
+            for (int i = 0; i < _m_lPushItems.Count; i++)
+            {
+                _m_lPushItems[i].discard();
+            }
+            _m_lPushItems.Clear();
         }
 
         /// <summary>
@@ -206,6 +216,42 @@ namespace SLGGame
                 return;
             }
             Singleton<SettingMgr>.instance.SetLanguage(_language, true);
+        }
+
+        /// <summary>
+        /// 推送分页：向服务器要一次推送开关，各项推送一行（按当前的开关）
+        /// </summary>
+        private void OnClickPush(GameObject _go)
+        {
+            ShowPage(wnd.goPush);
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_029_001_JPushSwitchLoad.make_029_001_JPushSwitchLoad());
+            RefreshPush();
+        }
+
+        private void RefreshPush()
+        {
+            if (null == wnd.monoPushItem)
+            {
+                return;
+            }
+            for (int i = _m_lPushItems.Count; i < PushMessageSwitchTable.Count; i++)
+            {
+                GUIMonoSetUpPushItem _t_mono = i == 0 ? wnd.monoPushItem
+                    : Object.Instantiate(wnd.monoPushItem, wnd.monoPushItem.transform.parent);
+                _m_lPushItems.Add(new GUIWndSetUpPushItem(_t_mono));
+            }
+            for (int i = 0; i < _m_lPushItems.Count; i++)
+            {
+                if (i < PushMessageSwitchTable.Count)
+                {
+                    _m_lPushItems[i].showWnd();
+                    _m_lPushItems[i].SetData(PushMessageSwitchTable.PushMessageSwitchs(i));
+                }
+                else
+                {
+                    _m_lPushItems[i].hideWnd();
+                }
+            }
         }
 
         /// <summary>账号：绑定与切换账号的界面</summary>
