@@ -313,10 +313,13 @@ namespace GameServerStandIn
                 else
                     s.account.forgeSecondsLeft = 0;
                 s.sendMes(_r);
+                if (_r.getResultCode() == 0)
+                    _finishForgeNow(s);
             });
             registerManagers();
             registerShop();
             registerLord();
+            registerTreasure();
             registerGuilds();
             _regChat();
             registerWorldMap();
