@@ -412,7 +412,7 @@ namespace XLua
         /// <summary>
         /// A void call with an object and an SLGBuildingAreaColorType.
         /// </summary>
-        public void __Gen_Delegate_Imp1796(object p0,SLGBuildingAreaColorType p1)
+        public void __Gen_Delegate_Imp1796(object p0,SLGGame.SLGBuildingAreaColorType p1)
         {
             lock (luaEnv.luaEnvLock)
             {
@@ -530,7 +530,7 @@ namespace XLua
         /// <summary>
         /// The same as the method above, with a Vector3 as a third argument.
         /// </summary>
-        public void __Gen_Delegate_Imp1801(object p0,SLGBuildingAreaColorType p1,UnityEngine.Vector3 p2)
+        public void __Gen_Delegate_Imp1801(object p0,SLGGame.SLGBuildingAreaColorType p1,UnityEngine.Vector3 p2)
         {
             lock (luaEnv.luaEnvLock)
             {

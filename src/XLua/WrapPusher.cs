@@ -721,6 +721,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameQueueType(RealStatePtr L, SLGGame.QueueType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameRadarSearchType(RealStatePtr L, SLGGame.RadarSearchType val)
         {
             PushAny(L, val);

@@ -58,13 +58,28 @@ namespace GC2GS.p003_BldgOp
     public class GC2GS_003_006_Recruit : _AALProtocolStructure
     {
         public GC2GS_003_006_Recruit() : base(3, 6) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_soldierType;
+        public int getSoldierType() { return _m_soldierType; }
+        public void setSoldierType(int _value) { _m_soldierType = _value; }
+        private int _m_quanity;
+        public int getQuanity() { return _m_quanity; }
+        public void setQuanity(int _value) { _m_quanity = _value; }
+        private int _m_type;
+        public int getType() { return _m_type; }
+        public void setType(int _value) { _m_type = _value; }
+        private long _m_bldgUid;
+        public long getBldgUid() { return _m_bldgUid; }
+        public void setBldgUid(long _value) { _m_bldgUid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_soldierType); _buf.field(ref _m_quanity); _buf.field(ref _m_type); _buf.field(ref _m_bldgUid); }
     }
 
     public class GC2GS_003_007_CancelRecruit : _AALProtocolStructure
     {
         public GC2GS_003_007_CancelRecruit() : base(3, 7) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_bldgUid;
+        public long getBldgUid() { return _m_bldgUid; }
+        public void setBldgUid(long _value) { _m_bldgUid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_bldgUid); }
     }
 
     public class GC2GS_003_008_SpeedRecruit : _AALProtocolStructure
@@ -88,7 +103,13 @@ namespace GC2GS.p003_BldgOp
     public class GC2GS_003_012_UpApparatus : _AALProtocolStructure
     {
         public GC2GS_003_012_UpApparatus() : base(3, 12) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_apparatusId;
+        public int getApparatusId() { return _m_apparatusId; }
+        public void setApparatusId(int _value) { _m_apparatusId = _value; }
+        private int _m_type;
+        public int getType() { return _m_type; }
+        public void setType(int _value) { _m_type = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_apparatusId); _buf.field(ref _m_type); }
     }
 
     public class GC2GS_003_013_SpeedApparatus : _AALProtocolStructure
@@ -112,7 +133,10 @@ namespace GC2GS.p003_BldgOp
     public class GC2GS_003_014_CancelUpApparatus : _AALProtocolStructure
     {
         public GC2GS_003_014_CancelUpApparatus() : base(3, 14) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_apparatusId;
+        public int getApparatusId() { return _m_apparatusId; }
+        public void setApparatusId(int _value) { _m_apparatusId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_apparatusId); }
     }
 
     public class GC2GS_003_015_ApparatusInfos : _AALProtocolStructure
@@ -124,7 +148,13 @@ namespace GC2GS.p003_BldgOp
     public class GC2GS_003_016_Cure : _AALProtocolStructure
     {
         public GC2GS_003_016_Cure() : base(3, 16) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_type;
+        public int getType() { return _m_type; }
+        public void setType(int _value) { _m_type = _value; }
+        private List<global::GC2GS.GC2GS_SoldierInfo> _m_soldiers = new List<global::GC2GS.GC2GS_SoldierInfo>();
+        public List<global::GC2GS.GC2GS_SoldierInfo> getSoldiers() { return _m_soldiers; }
+        public void setSoldiers(List<global::GC2GS.GC2GS_SoldierInfo> _value) { _m_soldiers = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_type); _buf.field(ref _m_soldiers); }
     }
 
     public class GC2GS_003_017_CancelCure : _AALProtocolStructure

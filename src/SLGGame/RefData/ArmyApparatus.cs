@@ -22,6 +22,8 @@ namespace SLGGame.RefData
     public EnumAppType AppType { get { int o = __p.__offset(16); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumAppType.None; } }
     public StructBuildingUpgradeCost? CostType(int j) { int o = __p.__offset(18); return o != 0 ? (StructBuildingUpgradeCost?)(new StructBuildingUpgradeCost()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
     public int CostTypeLength { get { int o = __p.__offset(18); return o != 0 ? __p.__vector_len(o) : 0; } }
+    public int RequireBuilding(int j) { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+    public int RequireBuildingLength { get { int o = __p.__offset(20); return o != 0 ? __p.__vector_len(o) : 0; } }
 
     public static Offset<ArmyApparatus> CreateArmyApparatus(FlatBufferBuilder builder,
         int id = 0,
@@ -31,8 +33,10 @@ namespace SLGGame.RefData
         StringOffset appnameOffset = default(StringOffset),
         int appQuality = 0,
         EnumAppType appType = EnumAppType.None,
-        VectorOffset costTypeOffset = default(VectorOffset)) {
-      builder.StartTable(8);
+        VectorOffset costTypeOffset = default(VectorOffset),
+        VectorOffset requireBuildingOffset = default(VectorOffset)) {
+      builder.StartTable(9);
+      ArmyApparatus.AddRequireBuilding(builder, requireBuildingOffset);
       ArmyApparatus.AddCostType(builder, costTypeOffset);
       ArmyApparatus.AddAppQuality(builder, appQuality);
       ArmyApparatus.AddAppname(builder, appnameOffset);
@@ -44,7 +48,7 @@ namespace SLGGame.RefData
       return ArmyApparatus.EndArmyApparatus(builder);
     }
 
-    public static void StartArmyApparatus(FlatBufferBuilder builder) { builder.StartTable(8); }
+    public static void StartArmyApparatus(FlatBufferBuilder builder) { builder.StartTable(9); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddActorId(FlatBufferBuilder builder, int actorId) { builder.AddInt(1, actorId, 0); }
     public static void AddAppAttribute(FlatBufferBuilder builder, VectorOffset appAttributeOffset) { builder.AddOffset(2, appAttributeOffset.Value, 0); }
@@ -55,6 +59,9 @@ namespace SLGGame.RefData
     public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(6, (sbyte)appType, 0); }
     public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(7, costTypeOffset.Value, 0); }
     public static void StartCostTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+    public static void AddRequireBuilding(FlatBufferBuilder builder, VectorOffset requireBuildingOffset) { builder.AddOffset(8, requireBuildingOffset.Value, 0); }
+    public static VectorOffset CreateRequireBuildingVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+    public static void StartRequireBuildingVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<ArmyApparatus> EndArmyApparatus(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<ArmyApparatus>(o);

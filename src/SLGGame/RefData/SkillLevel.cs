@@ -16,7 +16,7 @@ namespace SLGGame.RefData
     public float ActionTime { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
     public float CastDistance { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
     public string Desc { get { int o = __p.__offset(10); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
-    public string DescArgs(int j) { int o = __p.__offset(12); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
+    public float DescArgs(int j) { int o = __p.__offset(12); return o != 0 ? __p.bb.GetFloat(__p.__vector(o) + j * 4) : (float)0.0f; }
     public int DescArgsLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
     public string GrowthDesc { get { int o = __p.__offset(14); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
     public StructCommonResource? Icon(int j) { int o = __p.__offset(16); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
@@ -57,7 +57,7 @@ namespace SLGGame.RefData
     public static void AddCastDistance(FlatBufferBuilder builder, float castDistance) { builder.AddFloat(2, castDistance, 0.0f); }
     public static void AddDesc(FlatBufferBuilder builder, StringOffset descOffset) { builder.AddOffset(3, descOffset.Value, 0); }
     public static void AddDescArgs(FlatBufferBuilder builder, VectorOffset descArgsOffset) { builder.AddOffset(4, descArgsOffset.Value, 0); }
-    public static VectorOffset CreateDescArgsVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+    public static VectorOffset CreateDescArgsVector(FlatBufferBuilder builder, float[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddFloat(data[i]); return builder.EndVector(); }
     public static void StartDescArgsVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static void AddGrowthDesc(FlatBufferBuilder builder, StringOffset growthDescOffset) { builder.AddOffset(5, growthDescOffset.Value, 0); }
     public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(6, iconOffset.Value, 0); }
