@@ -1,4 +1,5 @@
-// Request writers of the soldier buildings and the ordnance (GC2GS.p003_BldgOp): recruit, cure, apparatus upgrade and their cancels.
+// Request writers of the soldier buildings and the ordnance (GC2GS.p003_BldgOp): recruit, cure, apparatus upgrade and their cancels;
+// and of the recycle building: hero rebirth, hero and equipment decomposition.
 using System.Collections.Generic;
 
 namespace SLGGame
@@ -61,6 +62,36 @@ namespace SLGGame
         {
             global::GC2GS.p003_BldgOp.GC2GS_003_014_CancelUpApparatus _t_mes = new global::GC2GS.p003_BldgOp.GC2GS_003_014_CancelUpApparatus();
             _t_mes.setApparatusId(_apparatusId);
+            return _t_mes;
+        }
+    }
+
+    public static partial class GCWriter_004_009_ActorRebirth
+    {
+        public static global::GC2GS.p004_ActorOp.GC2GS_004_009_ActorRebirth make_004_009_ActorRebirth(int _actorId)
+        {
+            global::GC2GS.p004_ActorOp.GC2GS_004_009_ActorRebirth _t_mes = new global::GC2GS.p004_ActorOp.GC2GS_004_009_ActorRebirth();
+            _t_mes.setActorId(_actorId);
+            return _t_mes;
+        }
+    }
+
+    public static partial class GCWriter_004_010_ActorResolve
+    {
+        public static global::GC2GS.p004_ActorOp.GC2GS_004_010_ActorResolve make_004_010_ActorResolve(List<int> _actorIds)
+        {
+            global::GC2GS.p004_ActorOp.GC2GS_004_010_ActorResolve _t_mes = new global::GC2GS.p004_ActorOp.GC2GS_004_010_ActorResolve();
+            _t_mes.setActorIds(_actorIds);
+            return _t_mes;
+        }
+    }
+
+    public static partial class GCWriter_014_008_EquipResolve
+    {
+        public static global::GC2GS.p014_EquipOp.GC2GS_014_008_EquipResolve make_014_008_EquipResolve(List<long> _equipSids)
+        {
+            global::GC2GS.p014_EquipOp.GC2GS_014_008_EquipResolve _t_mes = new global::GC2GS.p014_EquipOp.GC2GS_014_008_EquipResolve();
+            _t_mes.setEquipSids(_equipSids);
             return _t_mes;
         }
     }

@@ -67,13 +67,19 @@ namespace GC2GS.p004_ActorOp
     public class GC2GS_004_009_ActorRebirth : _AALProtocolStructure
     {
         public GC2GS_004_009_ActorRebirth() : base(4, 9) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_actorId;
+        public int getActorId() { return _m_actorId; }
+        public void setActorId(int _value) { _m_actorId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorId); }
     }
 
     public class GC2GS_004_010_ActorResolve : _AALProtocolStructure
     {
         public GC2GS_004_010_ActorResolve() : base(4, 10) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private List<int> _m_actorIds = new List<int>();
+        public List<int> getActorIds() { return _m_actorIds; }
+        public void setActorIds(List<int> _value) { _m_actorIds = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actorIds); }
     }
 
     public class GC2GS_004_011_ActorCastleJobJoin : _AALProtocolStructure

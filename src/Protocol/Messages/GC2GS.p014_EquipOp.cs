@@ -103,7 +103,10 @@ namespace GC2GS.p014_EquipOp
     public class GC2GS_014_008_EquipResolve : _AALProtocolStructure
     {
         public GC2GS_014_008_EquipResolve() : base(14, 8) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private List<long> _m_equipSids = new List<long>();
+        public List<long> getEquipSids() { return _m_equipSids; }
+        public void setEquipSids(List<long> _value) { _m_equipSids = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_equipSids); }
     }
 
     public class GC2GS_014_008_EquipResolveRes : _AALProtocolStructure
