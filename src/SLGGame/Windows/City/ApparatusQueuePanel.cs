@@ -8,7 +8,7 @@ namespace SLGGame
 {
     /// <summary>
     /// 兵器工厂的武备页（兵器工厂界面 GUIWndBuildingApparatus 与建筑管理界面的兵器工厂页
-    /// GUIWndSoliderSubApparatus 共用）：拥有的各种机关武备（点一件看它各级的属性），正在升级的武备、
+    /// GUIWndSoliderSubApparatus 共用）：拥有的各种机关武备（点一件打开它的详情与升级界面 GUIWndBuildingApparatusNew），正在升级的武备、
     /// 倒计时、加速、免费完成与取消；没有在升级的时显示 nullGo。
     /// </summary>
     public class ApparatusQueuePanel
@@ -137,7 +137,7 @@ namespace SLGGame
         private void _onSelectApparatus(ApparatusItemModel _info)
         {
             if (null != _info)
-                SLGBasicUIWnd<GuiWndApparatusInfo, GuiMonoApparatusInfo>.instance.OpenWnd(EArmsType.Apparatus, _info.Id);
+                SLGBasicUIWnd<GUIWndBuildingApparatusNew, GUIMonoBuildingApparatusNew>.instance.OpenWnd(_info);
         }
 
         private void _onClickSpeedBtn(GameObject _go)
