@@ -78,5 +78,20 @@ namespace SLGGame
             _t_mes.setTaskId(_taskId);
             return _t_mes;
         }
+        public static global::GC2GS.p005_WorldCityOp.GC2GS_005_054_GetArenaOpenGift make_005_054_GetArenaOpenGift()
+        {
+            global::GC2GS.p005_WorldCityOp.GC2GS_005_054_GetArenaOpenGift _t_mes = new global::GC2GS.p005_WorldCityOp.GC2GS_005_054_GetArenaOpenGift();
+            return _t_mes;
+        }
+    }
+
+    public static partial class GCWriter_010_049_GuildCityLevelUp
+    {
+        public static global::GC2GS.p010_GuildOp.GC2GS_010_049_GuildCityLevelUp make_010_049_GuildCityLevelUp(long _citySid)
+        {
+            global::GC2GS.p010_GuildOp.GC2GS_010_049_GuildCityLevelUp _t_mes = new global::GC2GS.p010_GuildOp.GC2GS_010_049_GuildCityLevelUp();
+            _t_mes.setCitySid(_citySid);
+            return _t_mes;
+        }
     }
 }

@@ -69,7 +69,7 @@ namespace SLGGame
 		{
 			// On confirm, the guild window is hidden before the map moves to the city last passed
 			// to SetData.
-			GUIWndGeneralConfirm.instance.OpenShowInfoWnd(SLGLanguageSqlite.instance.getLanguage("ConfirmGotoWorldCity", SLGLanguageSqlite.instance.GetLanguage(info.refData.Name)), () => { GUIWndGuild.instance.hideWnd(); WorldMap.WorldMapMgr.instance.GoToCoordinate(new Vector2(info.refData.PosX, info.refData.PosY), false, true, false, (int) CoordinateType.City); }, null, true);
+			GUIWndGeneralConfirm.instance.OpenShowInfoWnd(SLGLanguageSqlite.instance.getLanguage("ConfirmGotoWorldCity", SLGLanguageSqlite.instance.GetLanguage(info.refData.Name)), () => { GUIWndGuild.instance.hideWnd(); WorldMapMgr.instance.GoToCoordinate(new Vector2(info.refData.PosX, info.refData.PosY), false, true, false, (int) CoordinateType.City); }, null, true);
 		}
 
 		public void SetData(WorldCityInfo _info)
@@ -83,9 +83,9 @@ namespace SLGGame
 			ALUGUICommon.setLabelTxt(wnd.txtCityName, SLGLanguageSqlite.instance.GetLanguage(_info.refData.Name));
 			ALUGUICommon.setLabelTxt(wnd.txtCityLevel, _info.level);
 			ALUGUICommon.setLabelTxt(wnd.txtCityPos, StringUtil.StringBuild("x:", _info.refData.PosX, ",y:" , _info.refData.PosY));
-			ALUGUICommon.setGameObjEnable(wnd.goSelf, HomeLand.CharacterMgr.instance.GuildId == _info.ownGuildId);
+			ALUGUICommon.setGameObjEnable(wnd.goSelf, CharacterMgr.instance.GuildId == _info.ownGuildId);
 			// This parses as (a == b) == false, so exactly one of goSelf and goOther is shown.
-			ALUGUICommon.setGameObjEnable(wnd.goOther, HomeLand.CharacterMgr.instance.GuildId == _info.ownGuildId == false);
+			ALUGUICommon.setGameObjEnable(wnd.goOther, CharacterMgr.instance.GuildId == _info.ownGuildId == false);
 			List<int> visitRewardItems = new List<int>();
 			// Only hero, hero card and hero shard items from all reward tables are collected, in
 			// table order, and duplicates are kept.
@@ -122,7 +122,7 @@ namespace SLGGame
 			BattleTeamInfo battleTeamInfo = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(0);
 
 			Vector2 cityPos = new Vector2(_info.refData.PosX, _info.refData.PosY);
-			Vector2 dts = HomeLand.CharacterMgr.instance.Pos - cityPos;
+			Vector2 dts = CharacterMgr.instance.Pos - cityPos;
 			int seconds = Mathf.CeilToInt(dts.magnitude / battleTeamInfo.MoveSpeed);
 			ALUGUICommon.setLabelTxt(wnd.txtMarchTime, TimeUtil.ConvertSecondsToFormatStringHMS(seconds));
 		}

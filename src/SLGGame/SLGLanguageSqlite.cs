@@ -297,7 +297,7 @@ namespace SLGGame
         /// lowercases, a missing "Hero_Name" comes back as "hero_name", which does not match, so
         /// formatting is still tried.
         /// </summary>
-        public string getLanguage(string _langKey, object[] _args)
+        public string getLanguage(string _langKey, params object[] _args)
         {
             using (zstring.Block())
             {

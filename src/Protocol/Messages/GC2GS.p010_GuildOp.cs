@@ -642,7 +642,10 @@ namespace GC2GS.p010_GuildOp
     public class GC2GS_010_049_GuildCityLevelUp : _AALProtocolStructure
     {
         public GC2GS_010_049_GuildCityLevelUp() : base(10, 49) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_citySid;
+        public long getCitySid() { return _m_citySid; }
+        public void setCitySid(long _value) { _m_citySid = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_citySid); }
     }
 
     public class GC2GS_010_049_GuildCityLevelUpRes : _AALProtocolStructure

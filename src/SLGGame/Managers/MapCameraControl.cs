@@ -6,7 +6,7 @@ namespace SLGGame
     /// 地图镜头控制（城内、世界地图、引导地图共用）：镜头平移到焦点（匀速，用时 spendTime 秒）与抖动，
     /// 移动按帧推进（SlgMsgType.UPDATE）。世界地图与引导地图是 XY 平面上的二维地图，镜头只改 x、y；
     /// 城内是斜视的三维地图（CityBuildCameraControl 改写焦点的换算）。
-    /// addDragOpSerialize 之后的下一段脚本移动期间，玩家的拖动不生效。
+    /// addDragOpSerialize 之后的下一段脚本移动期间，玩家的拖动不生效（没有脚本移动时不锁）。
     /// </summary>
     public abstract class MapCameraControl<T> : Singleton<T> where T : new()
     {
@@ -19,6 +19,7 @@ namespace SLGGame
         private float _m_fTime;
         private float _m_fDuration;
         private int _m_iDragOpLock;
+        private int _m_iDragOpPending;
         private float _m_fShakeTime;
         private Vector3 _m_vShakeBase;
         private bool _m_bRegistered;
@@ -44,7 +45,7 @@ namespace SLGGame
         /// </summary>
         public void addDragOpSerialize()
         {
-            _m_iDragOpLock++;
+            _m_iDragOpPending++;
         }
 
         /// <summary>
@@ -103,6 +104,7 @@ namespace SLGGame
         {
             _stop();
             _m_iDragOpLock = 0;
+            _m_iDragOpPending = 0;
             _m_fShakeTime = 0f;
         }
 
@@ -110,6 +112,13 @@ namespace SLGGame
         {
             if (camera == null)
                 return;
+            // 等待中的锁从这一段移动开始生效，移动结束时解除（_stop）
+            if (_m_iDragOpPending > 0)
+            {
+                if (!_m_bMoving)
+                    _m_iDragOpLock++;
+                _m_iDragOpPending = 0;
+            }
             _m_vFrom = camera.transform.position;
             _m_vTo = _toCameraPos(_worldPos);
             _m_fTime = 0f;

@@ -9,6 +9,8 @@ namespace SLGGame
         private const float MaxSize = 12f;
         private float _m_fPinchBegin;
         private float _m_fSizeBegin;
+        /// <summary>上一次双指缩放的帧：隔了帧的缩放是新的一次捏合</summary>
+        private int _m_iPinchFrame = -10;
 
         /// <summary>
         /// 双指缩放大地图：两指距离变大时拉近
@@ -18,7 +20,7 @@ namespace SLGGame
             if (camera == null)
                 return;
             float _t_dist = Vector2.Distance(_touch1.pos, _touch2.pos);
-            if (_m_fPinchBegin <= 0f || _t_dist <= 0f)
+            if (_isNewPinch() || _m_fPinchBegin <= 0f || _t_dist <= 0f)
             {
                 _m_fPinchBegin = _t_dist;
                 _m_fSizeBegin = camera.orthographicSize;
@@ -33,6 +35,22 @@ namespace SLGGame
         public void ScaleMiniMap(MouseOrTouch _touch1, MouseOrTouch _touch2)
         {
             afterMiniMap = true;
+            float _t_dist = Vector2.Distance(_touch1.pos, _touch2.pos);
+            if (_isNewPinch() || _m_fPinchBegin <= 0f || _t_dist <= 0f)
+            {
+                _m_fPinchBegin = _t_dist;
+                _m_fSizeBegin = MiniWorldMapMgr.instance.miniMapScale;
+                return;
+            }
+            // 两指距离变大时放大小地图
+            MiniWorldMapMgr.instance.SetScale(_m_fSizeBegin * _t_dist / _m_fPinchBegin);
+        }
+
+        private bool _isNewPinch()
+        {
+            bool _t_new = Time.frameCount - _m_iPinchFrame > 1;
+            _m_iPinchFrame = Time.frameCount;
+            return _t_new;
         }
     }
 }

@@ -11,6 +11,9 @@ namespace SLGGame
         /// <summary>刚操作过小地图，下一次拖动不移动大地图</summary>
         public bool afterMiniMap;
 
+        /// <summary>最近一次按下处的屏幕位置（操作小地图时也记录）</summary>
+        public Vector2 beginScreenPos { get; private set; }
+
         private bool _m_bRecording;
         private Vector3 _m_vBeginGround;
         private Vector3 _m_vBeginCameraPos;
@@ -20,6 +23,7 @@ namespace SLGGame
         /// </summary>
         public void RecordBegin(Vector2 _screenPos, bool _isMoveMap)
         {
+            beginScreenPos = _screenPos;
             _m_bRecording = _isMoveMap && camera != null;
             if (!_m_bRecording)
                 return;
@@ -42,8 +46,32 @@ namespace SLGGame
 
         public void onDragEnd()
         {
+            bool _t_moved = _m_bRecording && !afterMiniMap;
             _m_bRecording = false;
             afterMiniMap = false;
+            if (_t_moved)
+                WorldMapMgr.instance.RefreshPointAndFouceTip(true);
+        }
+
+        /// <summary>
+        /// 屏幕中心对着的地图上的点（XY 平面）
+        /// </summary>
+        public Vector3 GetCentreGround()
+        {
+            if (camera == null)
+                return Vector3.zero;
+            return _screenToGround(new Vector2(Screen.width / 2f, Screen.height / 2f));
+        }
+
+        /// <summary>
+        /// 地图上的点 _ground 在屏幕内
+        /// </summary>
+        public bool IsInScreen(Vector3 _ground)
+        {
+            if (camera == null)
+                return false;
+            Vector3 _t_pos = camera.WorldToScreenPoint(_ground);
+            return _t_pos.x >= 0f && _t_pos.x <= Screen.width && _t_pos.y >= 0f && _t_pos.y <= Screen.height;
         }
 
         /// <summary>

@@ -114,6 +114,7 @@ namespace SLGGame
             if (!isEnter)
                 return;
             LoadMapAround(lastCenterCoordinate, null);
+            RefreshPointAndFouceTip(false);
             if (isSelectAfterMove)
             {
                 isSelectAfterMove = false;

@@ -35,6 +35,37 @@ namespace SLGGame
             }
         }
 
+        #region 着火的主城
+        /// <summary>着火的其他玩家主城：玩家 uid 与火灭的时间</summary>
+        private Dictionary<long, DateTime> _m_dCastleFireDic = new Dictionary<long, DateTime>();
+
+        /// <summary>
+        /// 玩家 _uid 的主城着火到 _fireEndTm（服务器时间戳，秒；0 为已灭），之后发出 UPDATE_CITY_FIRE（参数为 uid）
+        /// </summary>
+        public void SetCastleFire(long _uid, long _fireEndTm)
+        {
+            if (_fireEndTm > 0)
+                _m_dCastleFireDic[_uid] = TimeUtil.GetDataTime(_fireEndTm);
+            else
+                _m_dCastleFireDic.Remove(_uid);
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_CITY_FIRE, _uid);
+        }
+
+        /// <summary>
+        /// 玩家 _uid 的主城正在着火
+        /// </summary>
+        public bool IsCastleFire(long _uid)
+        {
+            DateTime _t_end;
+            if (!_m_dCastleFireDic.TryGetValue(_uid, out _t_end))
+                return false;
+            if (_t_end > TimeUtil.GetCurrentTimeByClient())
+                return true;
+            _m_dCastleFireDic.Remove(_uid);
+            return false;
+        }
+        #endregion
+
         #region 模拟行军
         /// <summary>模拟行军</summary>
         public MarchInfo simulateMarch;

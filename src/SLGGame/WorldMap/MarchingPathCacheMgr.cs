@@ -27,6 +27,26 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 取一个路线对象登记为玩家 _uid 队伍 _teamId 的行军：有收回的用收回的，没有时用公共信息里的
+        /// 行军路线预制体（NewmarchingPathGo）新建一个；公共信息未加载时为 null
+        /// </summary>
+        public GameObject createItem(long _uid, int _teamId)
+        {
+            GameObject _t_go = popItem(_uid, _teamId);
+            if (null != _t_go)
+                return _t_go;
+            if (null == SLGGameCommonInfo.instance.obj || null == SLGGameCommonInfo.instance.obj.NewmarchingPathGo)
+            {
+                Debug.LogError("NewmarchingPathGo 行军路线预制体 为空");
+                return null;
+            }
+            _t_go = Object.Instantiate<GameObject>(SLGGameCommonInfo.instance.obj.NewmarchingPathGo);
+            _t_go.SetActive(true);
+            AddDicMarchingPathGoCacheItem(_t_go, _uid, _teamId);
+            return _t_go;
+        }
+
+        /// <summary>
         /// 登记显示中的行军路线
         /// </summary>
         public void AddDicMarchingPathGoCacheItem(GameObject _go, long _uid, int _teamId)
