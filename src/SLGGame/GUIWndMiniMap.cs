@@ -7,7 +7,7 @@ namespace SLGGame
 {
     /// <summary>
     /// 小地图：整张世界地图缩小显示（MiniWorldMapMgr 换算格子与图上的位置），王城的标记（GUIWndMiniCity，
-    /// 由 goCity 复制）、自己主城的旗子、选中处的旗子，选中处的坐标与选中王城的信息，以及世界战报（可收起）。
+    /// 由 goCity 复制）、自己主城的旗子、选中处的旗子，选中处的坐标与选中王城的信息（加成与访问奖励），以及世界战报（可收起）。
     /// 打开期间世界地图的输入交给小地图（点图选中格子、双指缩放图）；前往时世界地图的镜头去选中处并关闭小地图。
     /// </summary>
     public class GUIWndMiniMap : SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>
@@ -15,6 +15,8 @@ namespace SLGGame
         private List<GUIWndMiniCity> _m_lCityList = new List<GUIWndMiniCity>();
         private List<GUIWndSubMiniReport> _m_lReportList = new List<GUIWndSubMiniReport>();
         private WCGGuiWndSprite _m_wGuildIcon;
+        private List<GUIWndSubSkillIcon> _m_lSkillList = new List<GUIWndSubSkillIcon>();
+        private List<GUIWndBackpackItem> _m_lItemList = new List<GUIWndBackpackItem>();
         private bool _m_bReportShow;
 
         public GUIWndMiniMap()
@@ -46,6 +48,20 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnReportUp, _onClickReportUp);
             if (null != wnd.detailInfo && null != wnd.detailInfo.imgGuild)
                 _m_wGuildIcon = new WCGGuiWndSprite(wnd.detailInfo.imgGuild);
+            if (null != wnd.citySkillList)
+            {
+                for (int i = 0; i < wnd.citySkillList.Count; i++)
+                    _m_lSkillList.Add(new GUIWndSubSkillIcon(wnd.citySkillList[i]));
+            }
+            if (null != wnd.itemList)
+            {
+                for (int i = 0; i < wnd.itemList.Count; i++)
+                {
+                    GUIWndBackpackItem _t_item = new GUIWndBackpackItem(wnd.itemList[i]);
+                    _t_item._m_dClickItemDelegate = _onClickItem;
+                    _m_lItemList.Add(_t_item);
+                }
+            }
             // 模板只用来复制
             ALUGUICommon.setGameObjEnable(wnd.goCity, false);
             if (null != wnd.monoMiniReport)
@@ -87,6 +103,12 @@ namespace SLGGame
             if (null != _m_wGuildIcon)
                 _m_wGuildIcon.discard();
             _m_wGuildIcon = null;
+            for (int i = 0; i < _m_lSkillList.Count; i++)
+                _m_lSkillList[i].discard();
+            _m_lSkillList.Clear();
+            for (int i = 0; i < _m_lItemList.Count; i++)
+                _m_lItemList[i].discard();
+            _m_lItemList.Clear();
         }
 
         #region 小地图的图
@@ -202,6 +224,8 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.topCityInfo, null != _t_city);
             if (null != wnd.detailInfo)
                 ALUGUICommon.setGameObjEnable(wnd.detailInfo.goDetail, null != _t_city);
+            _refreshCitySkills(_t_city);
+            _refreshCityRewards(_t_city);
             if (null == _t_city)
                 return;
             string _t_name = SLGLanguageSqlite.instance.getLanguage(_t_city.refData.Name);
@@ -237,6 +261,67 @@ namespace SLGGame
                 ALUGUICommon.setLabelTxt(_t_detail.txtState, SLGLanguageSqlite.instance.getLanguage(_t_state));
         }
         #endregion
+
+        /// <summary>
+        /// 选中王城的加成（按顺序填进图标，多出的图标隐藏；没选中王城时全部隐藏）
+        /// </summary>
+        private void _refreshCitySkills(WorldCityInfo _city)
+        {
+            int _t_count = null == _city ? 0 : _city.refData.CityScienceLength;
+            for (int i = 0; i < _m_lSkillList.Count; i++)
+            {
+                if (i < _t_count)
+                {
+                    _m_lSkillList[i].RefreshIcon(_city.refData.CityScience(i), _city.level, false);
+                    _m_lSkillList[i].showWnd();
+                }
+                else
+                {
+                    _m_lSkillList[i].hideWnd();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 选中王城的访问奖励里的英雄、英雄卡与英雄碎片
+        /// </summary>
+        private void _refreshCityRewards(WorldCityInfo _city)
+        {
+            List<int> _t_items = new List<int>();
+            if (null != _city)
+            {
+                for (int i = 0; i < _city.refData.VisitRewardsLength; i++)
+                {
+                    RefData.Reward _t_reward = RefData.RewardTable.RewardsByKey(_city.refData.VisitRewards(i));
+                    for (int j = 0; j < _t_reward.RewardItemLength; j++)
+                    {
+                        RefData.Item _t_item = RefData.ItemTable.ItemsByKey(_t_reward.RewardItem(j).Value.ItemList);
+                        if (_t_item.ItemType == RefData.EnumItemType.HeroCardShard || _t_item.ItemType == RefData.EnumItemType.HeroCard
+                            || _t_item.ItemType == RefData.EnumItemType.Hero)
+                        {
+                            _t_items.Add(_t_item.Id);
+                        }
+                    }
+                }
+            }
+            for (int i = 0; i < _m_lItemList.Count; i++)
+            {
+                if (i < _t_items.Count)
+                {
+                    _m_lItemList[i].SetItemData(new ItemReward(_t_items[i], 0), false, false, true);
+                    _m_lItemList[i].showWnd();
+                }
+                else
+                {
+                    _m_lItemList[i].hideWnd();
+                }
+            }
+        }
+
+        private void _onClickItem(GUIWndBackpackItem _item)
+        {
+            ItemToolTips.instance.ShowItemDetail(_item);
+        }
 
         #region 世界战报
         private void _refreshReports()

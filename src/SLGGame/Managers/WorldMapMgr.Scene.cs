@@ -44,6 +44,8 @@ namespace SLGGame
             if (isEnter)
                 return;
             isEnter = true;
+            // 世界地图的触摸交给世界地图的输入处理
+            WCGInputListener.instance.currentInput = new WorldMapInputListener();
             Vector2 _t_centre = _m_bHasPending ? GetOccupyCentre(_m_vPendingCoordinate, _m_iPendingOccupy)
                 : (lastCenterCoordinate == Vector2.zero ? GetMyCityCentrePos() : lastCenterCoordinate);
             LoadMapAround(_t_centre, () =>
@@ -64,6 +66,23 @@ namespace SLGGame
                     _t_callBack();
                 SendLoadWorldCity(-1);
             });
+        }
+
+        /// <summary>
+        /// 离开世界地图（回主城前调用）：取消选中的行军，丢弃读入的地形块，不再处理世界地图的触摸
+        /// </summary>
+        public void OnQuit()
+        {
+            if (!isEnter)
+                return;
+            isEnter = false;
+            isInit = false;
+            _m_dLoadedWorldMapCallBack = null;
+            afterMoveCamera = null;
+            CleanShowMarching();
+            ClearMapBlocks();
+            if (WCGInputListener.instance.currentInput is WorldMapInputListener)
+                WCGInputListener.instance.currentInput = null;
         }
 
         /// <summary>
