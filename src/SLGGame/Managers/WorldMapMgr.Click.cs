@@ -18,6 +18,11 @@ namespace SLGGame
             SelectCoordinate(_t_coordinate);
         }
 
+        partial void _selectAfterMove(Vector2 _coordinate)
+        {
+            SelectCoordinate(_coordinate);
+        }
+
         /// <summary>
         /// 选中格子并打开它的菜单；地图外的格子关闭菜单
         /// </summary>

@@ -27,6 +27,11 @@ namespace SLGGame
             ViewMarching = false;
         }
 
+        partial void _cleanShowMarching()
+        {
+            CleanShowMarching();
+        }
+
         /// <summary>
         /// 取消选中
         /// </summary>

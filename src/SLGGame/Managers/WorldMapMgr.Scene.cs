@@ -7,6 +7,7 @@ namespace SLGGame
     /// 进入世界地图与镜头去某个坐标：还没进入（或还没加载完）时先切到世界地图，加载完后再去，
     /// 并向服务器要镜头所在区域的玩家主城；镜头移动结束后读入周围的地形块，要选中时打开目标格子的菜单，
     /// 发出 DONE_MOVE_WORLDMAPCAMERA（参数为目标格子），再调用一次 afterMoveCamera。
+    /// 切换界面、世界地图的输入、菜单与提示、选中的行军由各自的部分（WorldMapMgr.View/Click/Tip/Marching）处理。
     /// </summary>
     public partial class WorldMapMgr
     {
@@ -32,8 +33,20 @@ namespace SLGGame
         {
             if (isEnter)
                 return;
-            WCGGUISceneMain.instance.enterScene(SLGUIViewType.WORLDMAP);
+            _enterWorldMapView();
         }
+
+        /// <summary>切到世界地图的界面（WorldMapMgr.View）</summary>
+        partial void _enterWorldMapView();
+        /// <summary>进入与离开世界地图时换输入处理（WorldMapMgr.View）</summary>
+        partial void _onEnterWorldMap();
+        partial void _onQuitWorldMap();
+        /// <summary>镜头带选中到达后打开格子的菜单（WorldMapMgr.Click）</summary>
+        partial void _selectAfterMove(Vector2 _coordinate);
+        /// <summary>刷新主界面的坐标栏与回主城提示（WorldMapMgr.Tip）</summary>
+        partial void _refreshPointAndFouceTip(Vector2 _centre, Vector3 _centreGround);
+        /// <summary>镜头去别处时取消选中的行军（WorldMapMgr.Marching）</summary>
+        partial void _cleanShowMarching();
 
         /// <summary>
         /// 世界地图界面显示时调用：加载镜头所在（没有时为自己主城）周围的地形块，镜头对准它，
@@ -44,8 +57,7 @@ namespace SLGGame
             if (isEnter)
                 return;
             isEnter = true;
-            // 世界地图的触摸交给世界地图的输入处理
-            WCGInputListener.instance.currentInput = new WorldMapInputListener();
+            _onEnterWorldMap();
             Vector2 _t_centre = _m_bHasPending ? GetOccupyCentre(_m_vPendingCoordinate, _m_iPendingOccupy)
                 : (lastCenterCoordinate == Vector2.zero ? GetMyCityCentrePos() : lastCenterCoordinate);
             LoadMapAround(_t_centre, () =>
@@ -79,10 +91,9 @@ namespace SLGGame
             isInit = false;
             _m_dLoadedWorldMapCallBack = null;
             afterMoveCamera = null;
-            CleanShowMarching();
+            _cleanShowMarching();
             ClearMapBlocks();
-            if (WCGInputListener.instance.currentInput is WorldMapInputListener)
-                WCGInputListener.instance.currentInput = null;
+            _onQuitWorldMap();
         }
 
         /// <summary>
@@ -121,7 +132,7 @@ namespace SLGGame
             isShowFocusTip = _isFocusTip;
             Vector2 _t_centre = GetOccupyCentre(_coordinate, _occupy);
             lastCenterCoordinate = _t_centre;
-            CleanShowMarching();
+            _cleanShowMarching();
             WorldMapCameraControl.instance.MoveFocuUniform(GetArrayToScreenCoordinates(_t_centre), _isImmediately, false);
         }
 
@@ -137,13 +148,27 @@ namespace SLGGame
             if (isSelectAfterMove)
             {
                 isSelectAfterMove = false;
-                SelectCoordinate(selectCoordinate);
+                _selectAfterMove(selectCoordinate);
             }
             SlgMsgSend.SendMsg(SlgMsgType.DONE_MOVE_WORLDMAPCAMERA, selectCoordinate);
             Action _t_after = afterMoveCamera;
             afterMoveCamera = null;
             if (null != _t_after)
                 _t_after();
+        }
+
+        /// <summary>
+        /// 镜头移动、拖动或缩放后刷新坐标栏与回主城提示；_isRefreshCentre 时屏幕中心的格子记为 lastCenterCoordinate
+        /// </summary>
+        public void RefreshPointAndFouceTip(bool _isRefreshCentre)
+        {
+            if (!isEnter)
+                return;
+            Vector3 _t_centreGround = WorldMapCameraControl.instance.GetCentreGround();
+            Vector2 _t_centre = GetArrayCoordinates(new Vector2(_t_centreGround.x, _t_centreGround.y));
+            if (_isRefreshCentre)
+                lastCenterCoordinate = _t_centre;
+            _refreshPointAndFouceTip(_t_centre, _t_centreGround);
         }
 
         /// <summary>

@@ -9,23 +9,13 @@ namespace SLGGame
     /// </summary>
     public partial class WorldMapMgr
     {
-        /// <summary>
-        /// 镜头移动、拖动或缩放后刷新坐标栏与回主城提示；_isRefreshCentre 时屏幕中心的格子记为 lastCenterCoordinate
-        /// </summary>
-        public void RefreshPointAndFouceTip(bool _isRefreshCentre)
+        partial void _refreshPointAndFouceTip(Vector2 _centre, Vector3 _centreGround)
         {
-            if (!isEnter)
-                return;
-            Vector3 _t_centreGround = WorldMapCameraControl.instance.GetCentreGround();
-            Vector2 _t_centre = GetArrayCoordinates(new Vector2(_t_centreGround.x, _t_centreGround.y));
-            if (_isRefreshCentre)
-                lastCenterCoordinate = _t_centre;
-
             GUIMonoMain _t_wnd = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.wnd;
             if (null == _t_wnd)
                 return;
-            ALUGUICommon.setLabelTxt(_t_wnd.lbl_PosX, ((int)_t_centre.x).ToString());
-            ALUGUICommon.setLabelTxt(_t_wnd.lbl_PosY, ((int)_t_centre.y).ToString());
+            ALUGUICommon.setLabelTxt(_t_wnd.lbl_PosX, ((int)_centre.x).ToString());
+            ALUGUICommon.setLabelTxt(_t_wnd.lbl_PosY, ((int)_centre.y).ToString());
 
             Vector2 _t_myCity = GetMyCityCentrePos();
             Vector2 _t_cityGround = GetArrayToScreenCoordinates(_t_myCity);
@@ -34,10 +24,10 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(_t_wnd.point, _t_showTip);
             if (!_t_showTip)
                 return;
-            ALUGUICommon.setLabelTxt(_t_wnd.lblDistance, Mathf.RoundToInt(WorldMapResource.instance.GetDistance(_t_centre, _t_myCity)).ToString());
+            ALUGUICommon.setLabelTxt(_t_wnd.lblDistance, Mathf.RoundToInt(WorldMapResource.instance.GetDistance(_centre, _t_myCity)).ToString());
             if (null != _t_wnd.point)
             {
-                Vector2 _t_dir = _t_cityGround - new Vector2(_t_centreGround.x, _t_centreGround.y);
+                Vector2 _t_dir = _t_cityGround - new Vector2(_centreGround.x, _centreGround.y);
                 _t_wnd.point.transform.localEulerAngles = new Vector3(0f, 0f, (float)System.Math.Atan2(_t_dir.y, _t_dir.x) * Mathf.Rad2Deg);
             }
         }
