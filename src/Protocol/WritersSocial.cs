@@ -77,3 +77,48 @@ namespace SLGGame
         }
     }
 }
+
+namespace SLGGame
+{
+    public static partial class GCWriter_011_MailOp
+    {
+        public static global::GC2GS.p011_InteractionOp.GC2GS_011_001_GainMailItem make_011_001_GainMailItem(long _mailId)
+        {
+            global::GC2GS.p011_InteractionOp.GC2GS_011_001_GainMailItem _t_mes = new global::GC2GS.p011_InteractionOp.GC2GS_011_001_GainMailItem();
+            _t_mes.setMailId(_mailId);
+            return _t_mes;
+        }
+        public static global::GC2GS.p011_InteractionOp.GC2GS_011_002_SendMail make_011_002_SendMail(string _receiverName, string _title, string _content, int _type)
+        {
+            global::GC2GS.p011_InteractionOp.GC2GS_011_002_SendMail _t_mes = new global::GC2GS.p011_InteractionOp.GC2GS_011_002_SendMail();
+            _t_mes.setReceiverName(_receiverName);
+            _t_mes.setTitle(_title);
+            _t_mes.setContent(_content);
+            _t_mes.setType(_type);
+            return _t_mes;
+        }
+        public static global::GC2GS.p011_InteractionOp.GC2GS_011_006_MailList make_011_006_MailList()
+        {
+            return new global::GC2GS.p011_InteractionOp.GC2GS_011_006_MailList();
+        }
+        public static global::GC2GS.p011_InteractionOp.GC2GS_011_007_CancelCollectMail make_011_007_CancelCollectMail(long _mailId)
+        {
+            global::GC2GS.p011_InteractionOp.GC2GS_011_007_CancelCollectMail _t_mes = new global::GC2GS.p011_InteractionOp.GC2GS_011_007_CancelCollectMail();
+            _t_mes.setMailId(_mailId);
+            return _t_mes;
+        }
+        public static global::GC2GS.p011_MailOp.GC2GS_011_008_MailContent make_011_008_MailContent(long _mailId)
+        {
+            global::GC2GS.p011_MailOp.GC2GS_011_008_MailContent _t_mes = new global::GC2GS.p011_MailOp.GC2GS_011_008_MailContent();
+            _t_mes.setMailId(_mailId);
+            return _t_mes;
+        }
+        public static global::GC2GS.p011_InteractionOp.GC2GS_011_013_GetShareWarReport make_011_013_GetShareWarReport(long _uid, long _mailId)
+        {
+            global::GC2GS.p011_InteractionOp.GC2GS_011_013_GetShareWarReport _t_mes = new global::GC2GS.p011_InteractionOp.GC2GS_011_013_GetShareWarReport();
+            _t_mes.setUid(_uid);
+            _t_mes.setMailId(_mailId);
+            return _t_mes;
+        }
+    }
+}

@@ -87,15 +87,14 @@ namespace SLGGame
         {
             _m_MailInfo = _info;
 
-            // mailContent must be a MsgMap_UseCatsScoutTaskReward. Any other type makes the cast
-            // null and this line throws.
-            _m_vUid = (_info.mailContent as MsgMap_UseCatsScoutTaskReward).playerInfo.uid;
+            // The scout's uid comes with the mail's player info.
+            _m_vUid = _info.playerInfo.uid;
 
             ALUGUICommon.setGameObjEnable(wnd.goNew, !_info.isRead);
 
 
             // The level text stays empty when siteLv is 0 or less.
-            wnd.txtLv.setLabelTxt((_info.siteLv>0) ? StringUtil.StringBuild(SLGKeyValueLanguageSqlite.instance.GetLanguage("Level1"), _info.siteLv) : string.Empty);
+            wnd.txtLv.setLabelTxt((_info.siteLv>0) ? StringUtil.StringBuild(SLGLanguageSqlite.instance.GetLanguage("Level1"), _info.siteLv) : string.Empty);
 
             // Converts siteType by its name, so every value must have a same-named
             // MapObjectElement. Otherwise Enum.Parse throws.
@@ -122,9 +121,8 @@ namespace SLGGame
             {
                 if (_info.siteType == EnumMapObjectElement.City)
                 {
-                    // For city sites, the text depends on whether BaseStats "allyId" equals "1".
-                    // The key must exist, or the lookup throws.
-                    _contentText = ((_info.mailContent as MsgMap_UseCatsScoutTaskReward).playerInfo.BaseStats.Value as Dictionary<string,System.Object>)["allyId"].ToString() == "1" 
+                    // For city sites, the text depends on whether the mail's allyId equals 1.
+                    _contentText = _info.allyId == 1 
                         ?  "BeInvestigateContent2" :  "BeInvestigateContent4";
                 }
                 else
@@ -142,7 +140,7 @@ namespace SLGGame
             // read message again.
             if (!_info.isRead)
             {
-                UnityMessageManager.instance.sendServerMessage(GameServerCmd.gcmd_MailInfoChangeUpdate,
+                WCGGSClientListener.instance.sendMesByLog(
                     GCWriter_011_003_ReadMail.make_011_003_ReadMail(_info.sId));
             }
         }

@@ -254,6 +254,7 @@ namespace GameServerStandIn
                 s.sendMes(_r);
                 _sendCity(s);
                 _sendGuild(s);
+                _sendMails(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {

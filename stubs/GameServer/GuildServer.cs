@@ -180,6 +180,7 @@ namespace GameServerStandIn
         private void registerGuilds()
         {
             registerTitles();
+            registerMail();
             on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
             on<GC2GS_010_001_GuildCreate>((s, m) =>
             {

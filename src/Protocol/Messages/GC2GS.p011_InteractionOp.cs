@@ -7,13 +7,28 @@ namespace GC2GS.p011_InteractionOp
     public class GC2GS_011_001_GainMailItem : _AALProtocolStructure
     {
         public GC2GS_011_001_GainMailItem() : base(11, 1) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_mailId;
+        public long getMailId() { return _m_mailId; }
+        public void setMailId(long _value) { _m_mailId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_mailId); }
     }
 
     public class GC2GS_011_002_SendMail : _AALProtocolStructure
     {
         public GC2GS_011_002_SendMail() : base(11, 2) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private string _m_receiverName;
+        public string getReceiverName() { return _m_receiverName; }
+        public void setReceiverName(string _value) { _m_receiverName = _value; }
+        private string _m_title;
+        public string getTitle() { return _m_title; }
+        public void setTitle(string _value) { _m_title = _value; }
+        private string _m_content;
+        public string getContent() { return _m_content; }
+        public void setContent(string _value) { _m_content = _value; }
+        private int _m_type;
+        public int getType() { return _m_type; }
+        public void setType(int _value) { _m_type = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_receiverName); _buf.field(ref _m_title); _buf.field(ref _m_content); _buf.field(ref _m_type); }
     }
 
     public class GC2GS_011_003_ReadMail : _AALProtocolStructure
@@ -52,7 +67,10 @@ namespace GC2GS.p011_InteractionOp
     public class GC2GS_011_007_CancelCollectMail : _AALProtocolStructure
     {
         public GC2GS_011_007_CancelCollectMail() : base(11, 7) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_mailId;
+        public long getMailId() { return _m_mailId; }
+        public void setMailId(long _value) { _m_mailId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_mailId); }
     }
 
     public class GC2GS_011_010_OneKeyGainMailItem : _AALProtocolStructure
@@ -82,6 +100,12 @@ namespace GC2GS.p011_InteractionOp
     public class GC2GS_011_013_GetShareWarReport : _AALProtocolStructure
     {
         public GC2GS_011_013_GetShareWarReport() : base(11, 13) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private long _m_uid;
+        public long getUid() { return _m_uid; }
+        public void setUid(long _value) { _m_uid = _value; }
+        private long _m_mailId;
+        public long getMailId() { return _m_mailId; }
+        public void setMailId(long _value) { _m_mailId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_uid); _buf.field(ref _m_mailId); }
     }
 }

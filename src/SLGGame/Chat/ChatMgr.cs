@@ -202,6 +202,22 @@ namespace SLGGame
             SlgMsgSend.SendMsg(SlgMsgType.UPDATE_CHAT_Channel);
         }
 
+        /// <summary>
+        /// 文本翻译的结果：交给等待翻译的聊天条目
+        /// </summary>
+        public void Recv_018_007_TextTranslationRes(GC2GS_018_007_TextTranslationRes _msg)
+        {
+            SlgMsgSend.SendMsg(SlgMsgType.WAIT_FOR_TRANSLATE, new SlgMsgTranslate(_msg.getText() ?? string.Empty, _msg.getTranslateText()));
+        }
+
+        /// <summary>
+        /// 禁言的通知：结束时间在将来时禁言，为 0 或已过时解除
+        /// </summary>
+        public void Recv_100_051_BannedChatNoticeRes(GC2GS.p100_NoticeOp.GC2GS_100_051_BannedChatNoticeRes _msg)
+        {
+            IsBlock = _msg.getEndTime() > 0 && TimeUtil.GetDataTime(_msg.getEndTime()) > TimeUtil.GetCurrentTimeByClient();
+        }
+
         public void Recv_018_005_BlacklistDelRes(GC2GS_018_005_BlacklistDelRes _msg)
         {
             if (_msg.getResultCode() != 0)

@@ -1,0 +1,24 @@
+// Generated-style pushers (part social) that the bridges call for the social part's enums: each hands
+// the value to the translator like the others in WrapPusher.cs.
+using RealStatePtr = System.IntPtr;
+
+namespace XLua
+{
+    public partial class ObjectTranslator
+    {
+        public void PushSLGGameLeaderBoardType(RealStatePtr L, SLGGame.LeaderBoardType val)
+        {
+            PushAny(L, val);
+        }
+
+        public void PushSLGGameMailBattleResult(RealStatePtr L, SLGGame.MailBattleResult val)
+        {
+            PushAny(L, val);
+        }
+
+        public void PushSLGGameShareReportSourceType(RealStatePtr L, SLGGame.ShareReportSourceType val)
+        {
+            PushAny(L, val);
+        }
+    }
+}
