@@ -630,7 +630,7 @@ namespace SLGGame
                     {
                         case GuildMemberSortType.GuildJob:
                             // Job is the only column sorted low to high, putting smaller
-                            // GuildJobType values first. OpenViewInfo uses the same ordering: the
+                            // GuildJob values first. OpenViewInfo uses the same ordering: the
                             // viewer needs the smaller value to act on a member.
                             num = x.guildJob.CompareTo(y.guildJob);
                             break;
@@ -918,8 +918,8 @@ namespace SLGGame
                 // Job change needs the viewer's job value to be below the member's and no higher
                 // than President. Kick tightens the second bound to DeputyPresident. Both checks
                 // run again each time a member is opened.
-                ALUGUICommon.setGameObjEnable(base.wnd.btnJobChange, (Singleton<GuildMgr>.instance.memberInfo.guildJob < _info.guildJob) && (Singleton<GuildMgr>.instance.memberInfo.guildJob <= GuildJobType.President));
-                ALUGUICommon.setGameObjEnable(base.wnd.btnKickoutGuild, (Singleton<GuildMgr>.instance.memberInfo.guildJob < _info.guildJob) && (Singleton<GuildMgr>.instance.memberInfo.guildJob <= GuildJobType.DeputyPresident));
+                ALUGUICommon.setGameObjEnable(base.wnd.btnJobChange, (Singleton<GuildMgr>.instance.memberInfo.guildJob < _info.guildJob) && (Singleton<GuildMgr>.instance.memberInfo.guildJob <= GuildJob.President));
+                ALUGUICommon.setGameObjEnable(base.wnd.btnKickoutGuild, (Singleton<GuildMgr>.instance.memberInfo.guildJob < _info.guildJob) && (Singleton<GuildMgr>.instance.memberInfo.guildJob <= GuildJob.VicePresident));
                 this.showWnd();
             }
         }

@@ -177,10 +177,60 @@ namespace GameServerStandIn
             _toLeaders(_g, _del);
         }
 
+        private void _agreeApply(ServerSession s, long _uid)
+        {
+            // the president or a vice president takes an applicant in (an applicant who has
+            // meanwhile joined another guild only leaves the list); the members online see the
+            // new member (025), the new member his guild
+            Guild _g = _guildOf(s.account);
+            if (_byLeader(s.account, true, g => 0) != 0 || !_g.applicants.Contains(_uid))
+                return;
+            _dropApplication(_g, _uid);
+            Account _a = world.accountsByUid[_uid];
+            if (_a.guildId != 0)
+                return;
+            _g.jobs[_a.uid] = (int)GuildJob.Member;
+            _g.joinTimes[_a.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            _a.guildId = _g.id;
+            foreach (Guild _other in world.guilds.Values)
+                if (_other.applicants.Contains(_a.uid))
+                    _dropApplication(_other, _a.uid);
+            foreach (ServerSession _to in sessions())
+                if (_to.account != null && _to.account.guildId == _g.id && _to.account.uid != _a.uid)
+                {
+                    GC2GS_010_025_GuildMemberAddRes _add = new GC2GS_010_025_GuildMemberAddRes();
+                    _add.setMember(_memberInfo(_g, _a.uid));
+                    _to.sendMes(_add);
+                }
+            ServerSession _joined = _sessionOf(_a.uid);
+            if (_joined != null)
+            {
+                _joined.sendMes(_guildIdChange(_g));
+                _joined.sendMes(_guildInfoRes(_a));
+            }
+        }
+
+        private void _refuseApply(ServerSession s, long _uid)
+        {
+            // the applicant, when online, hears of the refusal (039)
+            Guild _g = _guildOf(s.account);
+            if (_byLeader(s.account, true, g => 0) != 0 || !_g.applicants.Contains(_uid))
+                return;
+            _dropApplication(_g, _uid);
+            ServerSession _applicant = _sessionOf(_uid);
+            if (_applicant != null)
+            {
+                GC2GS_010_039_GuildMemberApplyRefusedRes _r = new GC2GS_010_039_GuildMemberApplyRefusedRes();
+                _r.setGuildId(_g.id);
+                _applicant.sendMes(_r);
+            }
+        }
+
         private void registerGuilds()
         {
             registerTitles();
             registerMail();
+            registerItemSell();
             on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
             on<GC2GS_010_001_GuildCreate>((s, m) =>
             {
@@ -254,52 +304,28 @@ namespace GameServerStandIn
                 if (world.guilds.TryGetValue(m.getGuildId(), out _g) && _g.applicants.Contains(s.account.uid))
                     _dropApplication(_g, s.account.uid);
             });
-            on<GC2GS_010_012_GuildPresidentAgreeApply>((s, m) =>
+            on<GC2GS_010_012_GuildPresidentAgreeApply>((s, m) => _agreeApply(s, m.getUid()));
+            on<GC2GS_010_013_GuildPresidentRefuseApply>((s, m) => _refuseApply(s, m.getUid()));
+            on<GC2GS_010_030_GuildPresidentOneKeyAgree>((s, m) =>
             {
-                // the president or a vice president takes an applicant in (an applicant who has
-                // meanwhile joined another guild only leaves the list); the members online see the
-                // new member (025), the new member his guild
+                // every applicant in turn, as 012 takes one; then the answer
+                GC2GS_010_030_GuildPresidentOneKeyAgreeRes _r = new GC2GS_010_030_GuildPresidentOneKeyAgreeRes();
                 Guild _g = _guildOf(s.account);
-                if (_byLeader(s.account, true, g => 0) != 0 || !_g.applicants.Contains(m.getUid()))
-                    return;
-                _dropApplication(_g, m.getUid());
-                Account _a = world.accountsByUid[m.getUid()];
-                if (_a.guildId != 0)
-                    return;
-                _g.jobs[_a.uid] = (int)GuildJob.Member;
-                _g.joinTimes[_a.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-                _a.guildId = _g.id;
-                foreach (Guild _other in world.guilds.Values)
-                    if (_other.applicants.Contains(_a.uid))
-                        _dropApplication(_other, _a.uid);
-                foreach (ServerSession _to in sessions())
-                    if (_to.account != null && _to.account.guildId == _g.id && _to.account.uid != _a.uid)
-                    {
-                        GC2GS_010_025_GuildMemberAddRes _add = new GC2GS_010_025_GuildMemberAddRes();
-                        _add.setMember(_memberInfo(_g, _a.uid));
-                        _to.sendMes(_add);
-                    }
-                ServerSession _joined = _sessionOf(_a.uid);
-                if (_joined != null)
-                {
-                    _joined.sendMes(_guildIdChange(_g));
-                    _joined.sendMes(_guildInfoRes(_a));
-                }
+                _r.setResultCode(_byLeader(s.account, true, g => 0));
+                if (_r.getResultCode() == 0)
+                    foreach (long _uid in _g.applicants.ToArray())
+                        _agreeApply(s, _uid);
+                s.sendMes(_r);
             });
-            on<GC2GS_010_013_GuildPresidentRefuseApply>((s, m) =>
+            on<GC2GS_010_031_GuildPresidentOneKeyRefuse>((s, m) =>
             {
-                // the applicant, when online, hears of the refusal (039)
+                GC2GS_010_031_GuildPresidentOneKeyRefuseRes _r = new GC2GS_010_031_GuildPresidentOneKeyRefuseRes();
                 Guild _g = _guildOf(s.account);
-                if (_byLeader(s.account, true, g => 0) != 0 || !_g.applicants.Contains(m.getUid()))
-                    return;
-                _dropApplication(_g, m.getUid());
-                ServerSession _applicant = _sessionOf(m.getUid());
-                if (_applicant != null)
-                {
-                    GC2GS_010_039_GuildMemberApplyRefusedRes _r = new GC2GS_010_039_GuildMemberApplyRefusedRes();
-                    _r.setGuildId(_g.id);
-                    _applicant.sendMes(_r);
-                }
+                _r.setResultCode(_byLeader(s.account, true, g => 0));
+                if (_r.getResultCode() == 0)
+                    foreach (long _uid in _g.applicants.ToArray())
+                        _refuseApply(s, _uid);
+                s.sendMes(_r);
             });
             on<GC2GS_010_014_GuildMemberLeave>((s, m) =>
             {

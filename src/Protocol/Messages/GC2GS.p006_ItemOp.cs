@@ -49,6 +49,12 @@ namespace GC2GS.p006_ItemOp
     public class GC2GS_006_005_ItemSell : _AALProtocolStructure
     {
         public GC2GS_006_005_ItemSell() : base(6, 5) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_itemId;
+        public int getItemId() { return _m_itemId; }
+        public void setItemId(int _value) { _m_itemId = _value; }
+        private int _m_num;
+        public int getNum() { return _m_num; }
+        public void setNum(int _value) { _m_num = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_itemId); _buf.field(ref _m_num); }
     }
 }

@@ -103,6 +103,14 @@ namespace SLGGame
         }
 
         /// <summary>是否有达到而未领取的公会目标奖励</summary>
+        /// <summary>公会目标（按目标 id 排序）</summary>
+        public List<GuildTask> GetGoalTasks()
+        {
+            List<GuildTask> _t_list = new List<GuildTask>(_m_dGoalTasks.Values);
+            _t_list.Sort((a, b) => a.refID.CompareTo(b.refID));
+            return _t_list;
+        }
+
         public bool IsHaveDailyGoalReward()
         {
             foreach (GuildTask _t_task in _m_dGoalTasks.Values)
@@ -221,6 +229,18 @@ namespace SLGGame
         /// <param name="_refId">求助条目显示用的表 id</param>
         public void Send_GCWriter_010_038_GuildRequestHelp(long _id, int _type, int _refId) { _send(GCWriter_010_038_GuildRequestHelp.make_010_038_GuildRequestHelp(_id, _type, _refId)); }
         public void Send_GCWriter_010_041_GuildOwnCityList() { _send(GCWriter_010_041_GuildOwnCityList.make_010_041_GuildOwnCityList()); }
+        public void Send_GCWriter_010_021_GuildInternalAnnouceUpdate(string _annouce) { _send(GCWriter_010_GuildSocial.make_010_021_GuildInternalAnnouceUpdate(_annouce)); }
+        public void Send_GCWriter_010_030_GuildPresidentOneKeyAgree() { _send(GCWriter_010_GuildSocial.make_010_030_GuildPresidentOneKeyAgree()); }
+        public void Send_GCWriter_010_031_GuildPresidentOneKeyRefuse() { _send(GCWriter_010_GuildSocial.make_010_031_GuildPresidentOneKeyRefuse()); }
+        public void Send_GCWriter_010_061_GuildGoalInfo() { _send(GCWriter_010_GuildSocial.make_010_061_GuildGoalInfo()); }
+        public void Send_GCWriter_010_062_GuildGoalFetch() { _send(GCWriter_010_GuildSocial.make_010_062_GuildGoalFetch()); }
+        public void Send_GCWriter_010_070_QueryGuildBuyItemGiftList() { _send(GCWriter_010_GuildSocial.make_010_070_QueryGuildBuyItemGiftList()); }
+        public void Send_GCWriter_010_073_GetGuildBuyItemGiftOneKey() { _send(GCWriter_010_GuildSocial.make_010_073_GetGuildBuyItemGiftOneKey()); }
+        public void Send_GCWriter_010_074_RemoveGuildBuyItemGiftOneKey() { _send(GCWriter_010_GuildSocial.make_010_074_RemoveGuildBuyItemGiftOneKey()); }
+        public void Send_GCWriter_010_077_QueryGuildNormalGiftList() { _send(GCWriter_010_GuildSocial.make_010_077_QueryGuildNormalGiftList()); }
+        public void Send_GCWriter_010_080_GetGuildNormalGiftOneKey() { _send(GCWriter_010_GuildSocial.make_010_080_GetGuildNormalGiftOneKey()); }
+        public void Send_GCWriter_010_081_RemoveGuildNormalGiftOneKey() { _send(GCWriter_010_GuildSocial.make_010_081_RemoveGuildNormalGiftOneKey()); }
+        public void Send_GCWriter_010_084_GetGuildGiftDailyReward() { _send(GCWriter_010_GuildSocial.make_010_084_GetGuildGiftDailyReward()); }
         public void Send_GCWriter_010_069_GuildInfo(long _guildId) { _send(GCWriter_010_069_GuildInfo.make_010_069_GuildInfo(_guildId)); }
 
         // ---- 回复 ----

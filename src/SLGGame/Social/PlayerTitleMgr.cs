@@ -94,6 +94,12 @@ namespace SLGGame
             WCGGSClientListener.instance.sendMesByLog(GCWriter_025_TitleOp.make_025_005_TitleGrantPlayer(Singleton<CharacterMgr>.instance.ServerId, _titleId, _uid));
         }
 
+        /// <summary>国王把头衔授予联盟</summary>
+        public void ReqGuildTitle(long _guildId, int _titleId)
+        {
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_025_TitleOp.make_025_006_TitleGrantGuild(Singleton<CharacterMgr>.instance.ServerId, _titleId, _guildId));
+        }
+
         /// <summary>国王收回头衔</summary>
         public void ReqCancleTitle(int _titleId)
         {
