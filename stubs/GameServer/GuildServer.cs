@@ -231,6 +231,7 @@ namespace GameServerStandIn
             registerTitles();
             registerMail();
             registerItemSell();
+            registerGuildGifts();
             on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
             on<GC2GS_010_001_GuildCreate>((s, m) =>
             {

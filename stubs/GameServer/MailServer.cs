@@ -118,18 +118,14 @@ namespace GameServerStandIn
                 _s.sendMes(_n);
         }
 
-        /// <summary>Gives a mail's rewards to the player: resources to the account, other items to the items kept.</summary>
-        private bool _gainMail(ServerSession _s, MailEntry _e)
+        /// <summary>
+        /// Gives items to the player: resources to the account (100_005), other items to the items
+        /// kept (100_002); both notices carry the new totals, as the client takes them.
+        /// </summary>
+        private void _giveItems(ServerSession _s, List<GC2GS_ItemInfo> _all)
         {
-            GC2GS_MailInfo _m = _e.info;
-            if (_m.getIsGain() || (_m.getItems().Count == 0 && _m.getResources().Count == 0))
-                return false;
-            _m.setIsGain(true);
-            _m.setIsRead(true);
             GC2GS_100_005_UserResNotice _res = new GC2GS_100_005_UserResNotice();
             GC2GS_100_002_GainNewItemNotice _items = new GC2GS_100_002_GainNewItemNotice();
-            List<GC2GS_ItemInfo> _all = new List<GC2GS_ItemInfo>(_m.getItems());
-            _all.AddRange(_m.getResources());
             Dictionary<int, int> _kept = itemsOf(_s.account);
             foreach (GC2GS_ItemInfo _i in _all)
             {
@@ -144,13 +140,26 @@ namespace GameServerStandIn
                     int _have;
                     _kept.TryGetValue(_i.getItemId(), out _have);
                     _kept[_i.getItemId()] = _have + _i.getQuanity();
-                    _items.getItemList().Add(_itemInfo(_i.getItemId(), _i.getQuanity()));
+                    _items.getItemList().Add(_itemInfo(_i.getItemId(), _kept[_i.getItemId()]));
                 }
             }
             if (_res.getItemList().Count > 0)
                 _s.sendMes(_res);
             if (_items.getItemList().Count > 0)
                 _s.sendMes(_items);
+        }
+
+        /// <summary>Gives a mail's rewards to the player: resources to the account, other items to the items kept.</summary>
+        private bool _gainMail(ServerSession _s, MailEntry _e)
+        {
+            GC2GS_MailInfo _m = _e.info;
+            if (_m.getIsGain() || (_m.getItems().Count == 0 && _m.getResources().Count == 0))
+                return false;
+            _m.setIsGain(true);
+            _m.setIsRead(true);
+            List<GC2GS_ItemInfo> _all = new List<GC2GS_ItemInfo>(_m.getItems());
+            _all.AddRange(_m.getResources());
+            _giveItems(_s, _all);
             return true;
         }
 

@@ -1,0 +1,237 @@
+// Stand-in for the game server's guild gifts and daily goals (part social). Gifts: each player's
+// normal and bought gifts (the host or a test hands them out with giveGuildGift, as the stand-in runs
+// no purchases or guild events), the lists (010_077 / 010_070), getting one or all (the items go to
+// the player), removing a received one or all received, and the red-point counts. Goals: each
+// guild's progress on the GuildGoals rows (raised by the host or a test with addGuildGoalProgress)
+// and each player's fetched stages; 010_061 answers the goals, 010_062 marks the reached stages
+// fetched (the table carries no rewards, so no items come with them).
+using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p010_GuildOp;
+using SLGGame;
+using SLGGame.RefData;
+
+namespace GameServerStandIn
+{
+    public partial class GameServer
+    {
+        /// <summary>Result code of the gift answers: no such gift, or it is not in the state the request needs.</summary>
+        private const int _c_NoGift = 1;
+
+        /// <summary>Each player's normal and bought gifts, by uid. Every access holds the lock on world.</summary>
+        public readonly Dictionary<long, List<GC2GS_GuildGiftInfo>> normalGifts = new Dictionary<long, List<GC2GS_GuildGiftInfo>>();
+        public readonly Dictionary<long, List<GC2GS_GuildGiftInfo>> rareGifts = new Dictionary<long, List<GC2GS_GuildGiftInfo>>();
+        /// <summary>Each guild's goal progress (GuildGoals id to value), by guild id.</summary>
+        public readonly Dictionary<long, Dictionary<int, int>> guildGoalProgress = new Dictionary<long, Dictionary<int, int>>();
+        /// <summary>Each player's fetched goal stages (GuildGoals id to stage indexes), by uid.</summary>
+        public readonly Dictionary<long, Dictionary<int, List<int>>> guildGoalFetched = new Dictionary<long, Dictionary<int, List<int>>>();
+        private long _m_lNextGiftSid = 1;
+
+        private static List<T> _listOf<T>(Dictionary<long, List<T>> _d, long _uid)
+        {
+            List<T> _l;
+            if (!_d.TryGetValue(_uid, out _l))
+                _d[_uid] = _l = new List<T>();
+            return _l;
+        }
+
+        /// <summary>Hands a player a gift ready to get (normal, or bought with _rare); returns its sid.</summary>
+        public long giveGuildGift(long _uid, bool _rare, int _itemId, int _num)
+        {
+            lock (world)
+            {
+                GC2GS_GuildGiftInfo _g = new GC2GS_GuildGiftInfo();
+                _g.setSid(_m_lNextGiftSid++);
+                _g.setItemId(_itemId);
+                _g.setQuanity(_num);
+                _g.setState((int)GuildGiftState.Reach);
+                _listOf(_rare ? rareGifts : normalGifts, _uid).Add(_g);
+                return _g.getSid();
+            }
+        }
+
+        /// <summary>Raises a guild's progress on a goal.</summary>
+        public void addGuildGoalProgress(long _guildId, int _goalId, int _value)
+        {
+            lock (world)
+            {
+                Dictionary<int, int> _p;
+                if (!guildGoalProgress.TryGetValue(_guildId, out _p))
+                    guildGoalProgress[_guildId] = _p = new Dictionary<int, int>();
+                int _have;
+                _p.TryGetValue(_goalId, out _have);
+                _p[_goalId] = _have + _value;
+            }
+        }
+
+        /// <summary>Gets the gifts in _gifts that pass _which and are ready; the items go to the player. Returns the items.</summary>
+        private List<GC2GS_ItemInfo> _getGifts(ServerSession _s, List<GC2GS_GuildGiftInfo> _gifts, System.Predicate<GC2GS_GuildGiftInfo> _which)
+        {
+            List<GC2GS_ItemInfo> _items = new List<GC2GS_ItemInfo>();
+            foreach (GC2GS_GuildGiftInfo _g in _gifts)
+            {
+                if (_g.getState() != (int)GuildGiftState.Reach || !_which(_g))
+                    continue;
+                _g.setState((int)GuildGiftState.Recieved);
+                _items.Add(_itemInfo(_g.getItemId(), _g.getQuanity()));
+            }
+            if (_items.Count > 0)
+                _giveItems(_s, _items);
+            return _items;
+        }
+
+        private static int _reachNum(List<GC2GS_GuildGiftInfo> _gifts)
+        {
+            return _gifts.FindAll(x => x.getState() == (int)GuildGiftState.Reach).Count;
+        }
+
+        private List<GC2GS_GuildGoalInfo> _goalInfos(Account _a)
+        {
+            List<GC2GS_GuildGoalInfo> _l = new List<GC2GS_GuildGoalInfo>();
+            Dictionary<int, int> _p;
+            guildGoalProgress.TryGetValue(_a.guildId, out _p);
+            Dictionary<int, List<int>> _f;
+            guildGoalFetched.TryGetValue(_a.uid, out _f);
+            for (int i = 0; i < GuildGoalsTable.Count; i++)
+            {
+                int _id = GuildGoalsTable.GuildGoalss(i).Id;
+                GC2GS_GuildGoalInfo _g = new GC2GS_GuildGoalInfo();
+                _g.setRefId(_id);
+                int _v = 0;
+                if (_p != null)
+                    _p.TryGetValue(_id, out _v);
+                _g.setTaskValue(_v);
+                List<int> _stages;
+                if (_f != null && _f.TryGetValue(_id, out _stages))
+                    _g.setStage(new List<int>(_stages));
+                _l.Add(_g);
+            }
+            return _l;
+        }
+
+        private void registerGuildGifts()
+        {
+            on<GC2GS_010_077_QueryGuildNormalGiftList>((s, m) =>
+            {
+                GC2GS_010_077_QueryGuildNormalGiftListRes _r = new GC2GS_010_077_QueryGuildNormalGiftListRes();
+                _r.setGifts(new List<GC2GS_GuildGiftInfo>(_listOf(normalGifts, s.account.uid)));
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_070_QueryGuildBuyItemGiftList>((s, m) =>
+            {
+                GC2GS_010_070_QueryGuildBuyItemGiftListRes _r = new GC2GS_010_070_QueryGuildBuyItemGiftListRes();
+                _r.setGifts(new List<GC2GS_GuildGiftInfo>(_listOf(rareGifts, s.account.uid)));
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_078_GetGuildNormalGift>((s, m) =>
+            {
+                GC2GS_010_078_GetGuildNormalGiftRes _r = new GC2GS_010_078_GetGuildNormalGiftRes();
+                _r.setSid(m.getSid());
+                _r.setItems(_getGifts(s, _listOf(normalGifts, s.account.uid), g => g.getSid() == m.getSid()));
+                _r.setResultCode(_r.getItems().Count > 0 ? 0 : _c_NoGift);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_071_GetGuildBuyItemGift>((s, m) =>
+            {
+                GC2GS_010_071_GetGuildBuyItemGiftRes _r = new GC2GS_010_071_GetGuildBuyItemGiftRes();
+                _r.setSid(m.getSid());
+                _r.setItems(_getGifts(s, _listOf(rareGifts, s.account.uid), g => g.getSid() == m.getSid()));
+                _r.setResultCode(_r.getItems().Count > 0 ? 0 : _c_NoGift);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_080_GetGuildNormalGiftOneKey>((s, m) =>
+            {
+                GC2GS_010_080_GetGuildNormalGiftOneKeyRes _r = new GC2GS_010_080_GetGuildNormalGiftOneKeyRes();
+                _r.setItems(_getGifts(s, _listOf(normalGifts, s.account.uid), g => true));
+                _r.setResultCode(_r.getItems().Count > 0 ? 0 : _c_NoGift);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_073_GetGuildBuyItemGiftOneKey>((s, m) =>
+            {
+                GC2GS_010_073_GetGuildBuyItemGiftOneKeyRes _r = new GC2GS_010_073_GetGuildBuyItemGiftOneKeyRes();
+                _r.setItems(_getGifts(s, _listOf(rareGifts, s.account.uid), g => true));
+                _r.setResultCode(_r.getItems().Count > 0 ? 0 : _c_NoGift);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_079_RemoveGuildNormalGift>((s, m) =>
+            {
+                GC2GS_010_079_RemoveGuildNormalGiftRes _r = new GC2GS_010_079_RemoveGuildNormalGiftRes();
+                _r.setSid(m.getSid());
+                int _n = _listOf(normalGifts, s.account.uid).RemoveAll(g => g.getSid() == m.getSid() && g.getState() == (int)GuildGiftState.Recieved);
+                _r.setResultCode(_n > 0 ? 0 : _c_NoGift);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_072_RemoveGuildBuyItemGift>((s, m) =>
+            {
+                GC2GS_010_072_RemoveGuildBuyItemGiftRes _r = new GC2GS_010_072_RemoveGuildBuyItemGiftRes();
+                _r.setSid(m.getSid());
+                int _n = _listOf(rareGifts, s.account.uid).RemoveAll(g => g.getSid() == m.getSid() && g.getState() == (int)GuildGiftState.Recieved);
+                _r.setResultCode(_n > 0 ? 0 : _c_NoGift);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_081_RemoveGuildNormalGiftOneKey>((s, m) =>
+            {
+                GC2GS_010_081_RemoveGuildNormalGiftOneKeyRes _r = new GC2GS_010_081_RemoveGuildNormalGiftOneKeyRes();
+                _listOf(normalGifts, s.account.uid).RemoveAll(g => g.getState() == (int)GuildGiftState.Recieved);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_074_RemoveGuildBuyItemGiftOneKey>((s, m) =>
+            {
+                GC2GS_010_074_RemoveGuildBuyItemGiftOneKeyRes _r = new GC2GS_010_074_RemoveGuildBuyItemGiftOneKeyRes();
+                _listOf(rareGifts, s.account.uid).RemoveAll(g => g.getState() == (int)GuildGiftState.Recieved);
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_082_JudgeGuildNormalGiftRedPoint>((s, m) =>
+            {
+                GC2GS_010_082_JudgeGuildNormalGiftRedPointRes _r = new GC2GS_010_082_JudgeGuildNormalGiftRedPointRes();
+                _r.setReachNum(_reachNum(_listOf(normalGifts, s.account.uid)));
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_075_JudgeGuildBuyItemGiftRedPoint>((s, m) =>
+            {
+                GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes _r = new GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes();
+                _r.setReachNum(_reachNum(_listOf(rareGifts, s.account.uid)));
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_061_GuildGoalInfo>((s, m) =>
+            {
+                GC2GS_010_061_GuildGoalInfoRes _r = new GC2GS_010_061_GuildGoalInfoRes();
+                if (s.account.guildId != 0)
+                    _r.setGoalInfos(_goalInfos(s.account));
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_062_GuildGoalFetch>((s, m) =>
+            {
+                // every reached stage not fetched yet becomes fetched; the goals changed go back
+                GC2GS_010_062_GuildGoalFetchRes _r = new GC2GS_010_062_GuildGoalFetchRes();
+                if (s.account.guildId == 0)
+                {
+                    s.sendMes(_r);
+                    return;
+                }
+                Dictionary<int, List<int>> _f;
+                if (!guildGoalFetched.TryGetValue(s.account.uid, out _f))
+                    guildGoalFetched[s.account.uid] = _f = new Dictionary<int, List<int>>();
+                HashSet<int> _changed = new HashSet<int>();
+                foreach (GC2GS_GuildGoalInfo _g in _goalInfos(s.account))
+                {
+                    GuildGoals _row = GuildGoalsTable.GuildGoalssByKey(_g.getRefId());
+                    for (int i = 0; i < _row.GuildGoalsRequireListLength; i++)
+                    {
+                        if (_g.getTaskValue() < _row.GuildGoalsRequireList(i) || _g.getStage().Contains(i))
+                            continue;
+                        List<int> _stages;
+                        if (!_f.TryGetValue(_g.getRefId(), out _stages))
+                            _f[_g.getRefId()] = _stages = new List<int>();
+                        _stages.Add(i);
+                        _changed.Add(_g.getRefId());
+                    }
+                }
+                foreach (GC2GS_GuildGoalInfo _g in _goalInfos(s.account))
+                    if (_changed.Contains(_g.getRefId()))
+                        _r.getGoalInfos().Add(_g);
+                s.sendMes(_r);
+            });
+        }
+    }
+}
