@@ -1,3 +1,5 @@
+using SLGGame;
+
 /// <summary>
 /// 判断 move type
 /// </summary>

@@ -107,10 +107,13 @@ namespace GarvaFen
                 return;
             }
 
-            _t_resCore.loadAsset(_monoAssetPath, _monoObjName, _onAssetLoaded, null);
+            _t_resCore.loadAsset(_monoAssetPath, _monoObjName, _loadUIDelegate, null);
         }
 
-        private void _onAssetLoaded(bool _isSuc, ALAssetBundleObj _assetObj)
+        /// <summary>
+        /// 界面资源加载完成：创建界面对象放入层级根节点，需要时显示
+        /// </summary>
+        protected virtual void _loadUIDelegate(bool _isSuc, ALAssetBundleObj _assetObj)
         {
             // A load that finishes after discard is dropped.
             if (!isLoading)

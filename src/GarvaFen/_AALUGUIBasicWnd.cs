@@ -55,6 +55,17 @@ namespace GarvaFen
         }
 
         /// <summary>
+        /// 隐藏界面；_isForce时界面状态为未显示也隐藏界面对象并调用隐藏回调
+        /// (格子等子界面的对象可能在状态之外被激活)
+        /// </summary>
+        public void hideWnd(bool _isForce)
+        {
+            if (_isForce)
+                _m_bIsShow = true;
+            hideWnd();
+        }
+
+        /// <summary>
         /// 重置界面，用于下次显示
         /// </summary>
         public void resetWnd()
@@ -169,6 +180,13 @@ namespace GarvaFen
         /// </summary>
         protected static void setLabelTxt(UnityEngine.UI.Text _label, string _txt) { ALUGUICommon.setLabelTxt(_label, _txt); }
         protected static void setLabelTxt(UnityEngine.UI.Text _label, long _value) { ALUGUICommon.setLabelTxt(_label, _value); }
+
+        /// <summary>
+        /// 对象显示与点击：界面内不带对象调用的形式，同 ALUGUICommon.setGameObjEnable/combineBtnClick
+        /// </summary>
+        protected static void setGameObjEnable(GameObject _go, bool val = true) { ALUGUICommon.setGameObjEnable(_go, val); }
+        protected static void setGameObjEnable(Component _comp, bool val = true) { ALUGUICommon.setGameObjEnable(_comp, val); }
+        protected static void combineBtnClick(GameObject _go, System.Action<GameObject> _delegate) { ALUGUICommon.combineBtnClick(_go, _delegate); }
 
         /// <summary>
         /// 界面释放：隐藏后调用释放回调

@@ -7,7 +7,13 @@ namespace GC2GS.p017_AstrologyOp
     public class GC2GS_017_001_UpAstrologySkill : _AALProtocolStructure
     {
         public GC2GS_017_001_UpAstrologySkill() : base(17, 1) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_id;
+        public int getId() { return _m_id; }
+        public void setId(int _value) { _m_id = _value; }
+        private int _m_type;
+        public int getType() { return _m_type; }
+        public void setType(int _value) { _m_type = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); _buf.field(ref _m_type); }
     }
 
     public class GC2GS_017_002_SpeedUpAstrologySkill : _AALProtocolStructure
@@ -31,7 +37,10 @@ namespace GC2GS.p017_AstrologyOp
     public class GC2GS_017_003_CancelAstrologySkill : _AALProtocolStructure
     {
         public GC2GS_017_003_CancelAstrologySkill() : base(17, 3) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_id;
+        public int getId() { return _m_id; }
+        public void setId(int _value) { _m_id = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); }
     }
 
     public class GC2GS_017_004_AstrologySkillInfos : _AALProtocolStructure

@@ -137,6 +137,38 @@ namespace SLGGame
             return _getScreenRect(_t_trans as RectTransform, out _rect);
         }
 
+        /// <summary>
+        /// 功能(_type)入口中子项的屏幕区域：背包页签(_itemType，0为任一页签)中的道具(_itemNo)
+        /// </summary>
+        public bool getUIRectWithLockFuncType(SLGLockFuncType _type, int _itemType, int _itemNo, out Rect _rect)
+        {
+            _rect = new Rect();
+            if (SLGLockFuncType.BACKPACK != _type)
+            {
+                Warning = "功能没有子项区域: " + _type;
+                return false;
+            }
+            GUIWndBackpackView _t_view = GUIWndBackpackView.instance;
+            if (null == _t_view.wnd || !_t_view.IsShow || null == _t_view.BackpackGrid)
+            {
+                Warning = "背包界面未打开";
+                return false;
+            }
+            if (0 != _itemType && _t_view.curItemType != (ItemTogType)_itemType)
+            {
+                Warning = "背包未在页签: " + (ItemTogType)_itemType;
+                return false;
+            }
+            GUIWndBackpackItem _t_item = _t_view.BackpackGrid.getIndexWndItem(_itemNo);
+            GameObject _t_go = null == _t_item ? null : _t_item.getGameObj();
+            if (null == _t_go)
+            {
+                Warning = "背包中没有道具: " + _itemNo;
+                return false;
+            }
+            return _getScreenRect(_t_go.transform as RectTransform, out _rect);
+        }
+
         private static GameObject _getLockFuncGo(GUIMonoMain _main, SLGLockFuncType _type)
         {
             switch (_type)
