@@ -398,11 +398,6 @@ namespace SLGGame
             }
         }
 
-        public string getLanguage(string _langKey, object _arg1, object _arg2, object _arg3, object _arg4)
-        {
-            return getLanguage(_langKey, new object[] { _arg1, _arg2, _arg3, _arg4 });
-        }
-
         #endregion
 
 

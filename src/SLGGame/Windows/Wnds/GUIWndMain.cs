@@ -9,7 +9,7 @@ namespace SLGGame
     /// 主界面：主城与大地图的底层界面。资源栏与飞行目标、功能按钮的解锁显示、建造队列、
     /// 大地图坐标菜单、主城与大地图的切换
     /// </summary>
-    public class GUIWndMain : SLGBasicUIWnd<GUIWndMain, GUIMonoMain>
+    public partial class GUIWndMain : SLGBasicUIWnd<GUIWndMain, GUIMonoMain>
     {
         /// <summary>
         /// 无操作的累计时间(秒)，大地图输入监听每帧累加，按下时清零，超过4秒重新显示任务栏特效
@@ -66,6 +66,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnRightDownOpen, _go => _setRightDownOpen(true));
             ALUGUICommon.combineBtnClick(wnd.btnRightDownClose, _go => _setRightDownOpen(false));
             ALUGUICommon.combineBtnClick(wnd.btnHideMainUI, _onClickHideMainUI);
+            _initWorldMapBtns();
 
             _setObjListEnable(wnd.defaultHideList, false);
             _setObjListEnable(wnd.initShowList, true);
@@ -121,8 +122,21 @@ namespace SLGGame
                 WCGGStageMain.instance.enterStage(_t_viewType);
                 return;
             }
+            //回主城前先离开大地图(大地图进入中时主场景会把主城视图换成大地图)
+            if (_isMainCity)
+                _quitWorldMap();
             WCGGUISceneMain.instance.enterScene(_t_viewType);
         }
+
+        /// <summary>
+        /// 大地图的按钮(小地图、回到主城位置)，在大地图部分(GUIWndMain.WorldMap.cs)
+        /// </summary>
+        partial void _initWorldMapBtns();
+
+        /// <summary>
+        /// 离开大地图，在大地图部分(GUIWndMain.WorldMap.cs)
+        /// </summary>
+        partial void _quitWorldMap();
 
         /// <summary>
         /// 关闭界面栈中主界面之上的界面
