@@ -1,0 +1,54 @@
+// Generated-style wrap that XLua_Gen_Initer_Register__ registers and the first commit lacks: the
+// values of SLGGame.InvadeType and its __CastFrom, as the enum wraps beside it.
+using System;
+using XLua;
+using LuaAPI = XLua.LuaDLL.Lua;
+
+namespace XLua.CSObjectWrap
+{
+    public class SLGGameInvadeTypeWrap
+    {
+        public static void __Register(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            Utils.BeginObjectRegister(typeof(SLGGame.InvadeType), L, translator, 0, 0, 0, 0);
+            Utils.EndObjectRegister(typeof(SLGGame.InvadeType), L, translator, null, null, null, null, null);
+            Utils.BeginClassRegister(typeof(SLGGame.InvadeType), L, null, 3, 0, 0);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Invade", SLGGame.InvadeType.Invade);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "SpiedOn", SLGGame.InvadeType.SpiedOn);
+            Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", __CastFrom);
+            Utils.EndClassRegister(typeof(SLGGame.InvadeType), L, translator);
+        }
+
+        [MonoPInvokeCallbackAttribute(typeof(XLua.LuaDLL.lua_CSFunction))]
+        static int __CastFrom(IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            LuaTypes lua_type = LuaAPI.lua_type(L, 1);
+            if (lua_type == LuaTypes.LUA_TNUMBER)
+            {
+                translator.PushAny(L, (SLGGame.InvadeType)LuaAPI.xlua_tointeger(L, 1));
+            }
+            else if (lua_type == LuaTypes.LUA_TSTRING)
+            {
+                if (LuaAPI.xlua_is_eq_str(L, 1, "Invade"))
+                {
+                    translator.PushAny(L, SLGGame.InvadeType.Invade);
+                }
+                else if (LuaAPI.xlua_is_eq_str(L, 1, "SpiedOn"))
+                {
+                    translator.PushAny(L, SLGGame.InvadeType.SpiedOn);
+                }
+                else
+                {
+                    return LuaAPI.luaL_error(L, "invalid string for SLGGame.InvadeType!");
+                }
+            }
+            else
+            {
+                return LuaAPI.luaL_error(L, "invalid lua type for SLGGame.InvadeType! Expect number or string, got + " + lua_type);
+            }
+            return 1;
+        }
+    }
+}
