@@ -6,11 +6,6 @@ namespace XLua
 {
     public partial class ObjectTranslator
     {
-        public void PushSLGGameLeaderBoardType(RealStatePtr L, SLGGame.LeaderBoardType val)
-        {
-            PushAny(L, val);
-        }
-
         public void PushSLGGameMailBattleResult(RealStatePtr L, SLGGame.MailBattleResult val)
         {
             PushAny(L, val);
