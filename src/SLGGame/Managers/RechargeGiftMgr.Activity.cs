@@ -14,6 +14,7 @@ namespace SLGGame
         {
             _setOnlineReward(_msg.getOnlineRewardIndex(), _msg.getOnlineRewardTime());
             SetSevenDayReward(_msg.getLoginRewardState(), _msg.getLoginDays());
+            _refreshDailyCheckin();
         }
 
         /// <summary>领取在线奖励后：下一阶段与它可领取的时间</summary>
@@ -26,6 +27,16 @@ namespace SLGGame
         public void Recv_028_013_ActicityDayLoginRewardRes(GC2GS_028_013_ActicityDayLoginRewardRes _msg)
         {
             SetSevenDayReward(_msg.getLoginRewardState(), SevenDayCount);
+            _refreshDailyCheckin();
+        }
+
+        /// <summary>七日登录界面打开时按新的领取状态刷新</summary>
+        private static void _refreshDailyCheckin()
+        {
+            if (GuiWndDailyCheckin.instance.isShow)
+            {
+                GuiWndDailyCheckin.instance.RefreshUi();
+            }
         }
 
         private void _setOnlineReward(int _stage, long _timeStamp)
