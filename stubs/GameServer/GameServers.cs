@@ -315,6 +315,7 @@ namespace GameServerStandIn
                 s.sendMes(_r);
             });
             registerManagers();
+            registerCity();
             registerShop();
             registerGuilds();
             _regChat();

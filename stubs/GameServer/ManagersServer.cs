@@ -119,6 +119,7 @@ namespace GameServerStandIn
                 _bldgs.getBldgs().Add(_bldgInfo(_b));
             _s.sendMes(_bldgs);
             _sendItems(_s);
+            _sendSoldiers(_s);
         }
 
         /// <summary>The account's stock of a resource item type, or null for items the stand-in does not keep.</summary>
