@@ -254,6 +254,7 @@ namespace GameServerStandIn
                 s.sendMes(_r);
                 _sendCity(s);
                 _sendGuild(s);
+                _sendMails(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -313,10 +314,14 @@ namespace GameServerStandIn
                 else
                     s.account.forgeSecondsLeft = 0;
                 s.sendMes(_r);
+                if (_r.getResultCode() == 0)
+                    _finishForgeNow(s);
             });
             registerManagers();
             registerCity();
             registerShop();
+            registerLord();
+            registerTreasure();
             registerGuilds();
             _regChat();
             registerWorldMap();
