@@ -318,6 +318,7 @@ namespace GameServerStandIn
                     _finishForgeNow(s);
             });
             registerManagers();
+            registerCity();
             registerShop();
             registerLord();
             registerTreasure();
