@@ -1,12 +1,13 @@
 using GarvaFen;
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 namespace SLGGame
 {
     /// <summary>
     /// 每帧监听键盘输入并转为游戏消息; 新手引导移动镜头时关闭。
     /// 同时跟踪两个操作键的触点（OP_BTN：第一根手指或鼠标左键，ASSIST_BTN：第二根手指或鼠标右键），
-    /// 把按下、拖动、点击、按住等事件交给当前的场景输入处理者（currentInput）。
+    /// 把按下、拖动、点击、按住等事件交给当前的场景输入处理者（currentInput）。在界面上按下的不算场景的触摸。
     /// </summary>
     public class WCGInputListener : Singleton<WCGInputListener>
     {
@@ -26,6 +27,8 @@ namespace SLGGame
         private float[] _m_arrPressTime = new float[2];
         private bool[] _m_arrDragging = new bool[2];
         private bool[] _m_arrHoldSent = new bool[2];
+        /// <summary>各操作键在界面上按下（抬起前都不交给场景）</summary>
+        private bool[] _m_arrOnUI = new bool[2];
         /// <summary>上一次点击的时间</summary>
         private float _m_fLastClickTime = -1f;
 
@@ -76,19 +79,19 @@ namespace SLGGame
                     {
                         Touch _t_touch = Input.GetTouch(i);
                         bool _t_down = _t_touch.phase != TouchPhase.Ended && _t_touch.phase != TouchPhase.Canceled;
-                        _dealTouch(i, _t_down, _t_touch.position);
+                        _dealTouch(i, _t_down, _t_touch.position, _t_touch.fingerId);
                     }
                     else
                     {
-                        _dealTouch(i, false, _m_arrTouches[i].pos);
+                        _dealTouch(i, false, _m_arrTouches[i].pos, -1);
                     }
                 }
             }
             else
             {
                 Vector2 _t_mousePos = Input.mousePosition;
-                _dealTouch((int)EALGUIOpButtonType.OP_BTN, Input.GetMouseButton(0), _t_mousePos);
-                _dealTouch((int)EALGUIOpButtonType.ASSIST_BTN, Input.GetMouseButton(1), _t_mousePos);
+                _dealTouch((int)EALGUIOpButtonType.OP_BTN, Input.GetMouseButton(0), _t_mousePos, -1);
+                _dealTouch((int)EALGUIOpButtonType.ASSIST_BTN, Input.GetMouseButton(1), _t_mousePos, -1);
             }
 
             if (null != _m_iCurrentInput)
@@ -96,13 +99,23 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 操作键 _index 这一帧是否按着（_down）、在哪（_pos）：与上一帧比较，发出按下、拖动、按住、抬起、点击
+        /// 操作键 _index 这一帧是否按着（_down）、在哪（_pos）：与上一帧比较，发出按下、拖动、按住、抬起、点击。
+        /// _pointerId 为手指 id（鼠标为 -1），在界面上按下的不交给场景
         /// </summary>
-        private void _dealTouch(int _index, bool _down, Vector2 _pos)
+        private void _dealTouch(int _index, bool _down, Vector2 _pos, int _pointerId)
         {
             MouseOrTouch _t_touch = _m_arrTouches[_index];
+            if (!_down)
+                _m_arrOnUI[_index] = false;
+            if (_m_arrOnUI[_index])
+                return;
             if (_down && !_t_touch.pressStarted)
             {
+                if (null != EventSystem.current && EventSystem.current.IsPointerOverGameObject(_pointerId))
+                {
+                    _m_arrOnUI[_index] = true;
+                    return;
+                }
                 // 按下
                 _t_touch.pos = _pos;
                 _t_touch.pressStarted = true;
