@@ -71,9 +71,13 @@ namespace SLGGame
                 return;
             BattleTeamMgr.instance.RequestGetMyMarchList(() =>
             {
+                _refreshMarchPaths();
                 SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MARCH_START, _teamId);
             });
         }
+
+        /// <summary>按自己的行军列表刷新地图上的行军路线（WorldMapMgr.MarchShow）</summary>
+        partial void _refreshMarchPaths();
         #endregion
 
         #region 撤回与加速

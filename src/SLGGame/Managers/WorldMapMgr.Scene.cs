@@ -72,6 +72,7 @@ namespace SLGGame
                     _m_bHasPending = false;
                     GoToCoordinate(_m_vPendingCoordinate, _m_bPendingSelect, true, _m_bPendingFocusTip, _m_iPendingOccupy);
                 }
+                _refreshMarchPaths();
                 Action _t_callBack = _m_dLoadedWorldMapCallBack;
                 _m_dLoadedWorldMapCallBack = null;
                 if (null != _t_callBack)

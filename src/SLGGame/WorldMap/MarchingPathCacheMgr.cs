@@ -87,6 +87,18 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 玩家 _uid 显示中的行军路线的队伍 id
+        /// </summary>
+        public List<int> GetShowTeamIds(long _uid)
+        {
+            List<int> _t_result = new List<int>();
+            Dictionary<int, GameObject> _t_teams;
+            if (_m_dShowDic.TryGetValue(_uid, out _t_teams))
+                _t_result.AddRange(_t_teams.Keys);
+            return _t_result;
+        }
+
+        /// <summary>
         /// 行军路线不再显示：取消登记，隐藏后收回待用
         /// </summary>
         public void pushBack2DCacheItem(GameObject _go, long _uid, int _teamId)
