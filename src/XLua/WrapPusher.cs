@@ -661,6 +661,11 @@ namespace XLua
             PushAny(L, val);
         }
         
+        public void PushSLGGameLeaderBoardType(RealStatePtr L, SLGGame.LeaderBoardType val)
+        {
+            PushAny(L, val);
+        }
+        
         public void PushSLGGameGuildTogType(RealStatePtr L, SLGGame.GuildTogType val)
         {
             PushAny(L, val);
@@ -717,6 +722,11 @@ namespace XLua
         }
         
         public void PushSLGGamePriceExchangeType(RealStatePtr L, SLGGame.PriceExchangeType val)
+        {
+            PushAny(L, val);
+        }
+        
+        public void PushSLGGameQueueType(RealStatePtr L, SLGGame.QueueType val)
         {
             PushAny(L, val);
         }
