@@ -661,16 +661,6 @@ namespace XLua
             PushAny(L, val);
         }
         
-        public void PushSLGGameLeaderBoardType(RealStatePtr L, SLGGame.LeaderBoardType val)
-        {
-            PushAny(L, val);
-        }
-        
-        public void PushSLGGameQueueType(RealStatePtr L, SLGGame.QueueType val)
-        {
-            PushAny(L, val);
-        }
-        
         public void PushSLGGameGuildTogType(RealStatePtr L, SLGGame.GuildTogType val)
         {
             PushAny(L, val);
