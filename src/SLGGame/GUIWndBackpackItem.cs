@@ -538,16 +538,6 @@ namespace SLGGame
         ///  显示数量
         /// </summary>
         /// <param name="_isShow">是否显示</param>
-        /// <summary>
-        /// 隐藏格子；_reset 时同时清掉它显示的内容（下次显示前要重新 SetItemData）
-        /// </summary>
-        public void hideWnd(bool _reset)
-        {
-            hideWnd();
-            if (_reset)
-                resetWnd();
-        }
-
         public void ShowNum(bool _isShow)
         {
             ALUGUICommon.setGameObjEnable(wnd.number, _isShow);

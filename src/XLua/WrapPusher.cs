@@ -661,11 +661,6 @@ namespace XLua
             PushAny(L, val);
         }
         
-        public void PushSLGGameLeaderBoardType(RealStatePtr L, SLGGame.LeaderBoardType val)
-        {
-            PushAny(L, val);
-        }
-        
         public void PushSLGGameQueueType(RealStatePtr L, SLGGame.QueueType val)
         {
             PushAny(L, val);
@@ -727,11 +722,6 @@ namespace XLua
         }
         
         public void PushSLGGamePriceExchangeType(RealStatePtr L, SLGGame.PriceExchangeType val)
-        {
-            PushAny(L, val);
-        }
-        
-        public void PushSLGGameQueueType(RealStatePtr L, SLGGame.QueueType val)
         {
             PushAny(L, val);
         }
