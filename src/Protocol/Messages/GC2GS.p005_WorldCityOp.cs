@@ -390,7 +390,13 @@ namespace GC2GS.p005_WorldCityOp
     public class GC2GS_005_046_MarchCityVisit : _AALProtocolStructure
     {
         public GC2GS_005_046_MarchCityVisit() : base(5, 46) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_citySid;
+        public int getCitySid() { return _m_citySid; }
+        public void setCitySid(int _value) { _m_citySid = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_citySid); _buf.field(ref _m_teamId); }
     }
 
     public class GC2GS_005_047_SimulationHitMonster : _AALProtocolStructure
