@@ -138,7 +138,7 @@ namespace SLGGame
                 _m_BattleController.DestroyBattle();
                 _m_BattleController = null;
             }
-            _m_preLoadMgr.ClearCache();
+            PreLoadMgr.ClearCache();
             Singleton<ManekiMgr>.instance.discard();
         }
 
@@ -146,9 +146,8 @@ namespace SLGGame
         public void CreateSeigniorBattle(int _myTeamIndex, CityMap _cityMap) {
             if (_m_BattleController != null) {
                 DestroyBattle();
-            } else {
-                _m_BattleController = new BattleController();
             }
+            _m_BattleController = new BattleController();
             
             // Seignior and guild battles use the fixed seed 42; level battles draw a seed from 0
             // to 99.
@@ -158,9 +157,8 @@ namespace SLGGame
         public void CreateGuildBattle(int _myTeamID, int _enemyTeamID) {
             if (_m_BattleController != null) {
                 DestroyBattle();
-            } else {
-                _m_BattleController = new BattleController();
             }
+            _m_BattleController = new BattleController();
             
             _m_BattleController.CreateGuildBattle(_myTeamID, _enemyTeamID, !_quickRun,42);
         }
@@ -169,9 +167,8 @@ namespace SLGGame
         public void CreateLevelBattle(int _stageID, int _teamID) {
             if (_m_BattleController != null) {
                 DestroyBattle();
-            } else {
-                _m_BattleController = new BattleController();
             }
+            _m_BattleController = new BattleController();
             
             var seed = UnityEngine.Random.Range(0,100);
             _m_BattleController.CreateLevelBattle(_stageID, _teamID, !_quickRun,seed);

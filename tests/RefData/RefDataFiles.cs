@@ -28,6 +28,16 @@ public static class RefDataFiles
         General.AddBookMarksLimit(b, 50);
         General.AddWorldChatLevel(b, 5);
         General.AddWorldChatTime(b, 10);
+        // The battle's rules: rage, the damage formula, the wounded share, the time limit.
+        General.AddHeroAngerMaxValue(b, 100);
+        General.AddAddAngerByHPPercent(b, 10);
+        General.AddAddAngerByHPPercentValue(b, 5);
+        General.AddDamageCorrectionParameter(b, 1f);
+        General.AddForceSlopeParameter(b, 0.01f);
+        General.AddForceDisplacementParameter(b, 1f);
+        General.AddForceIndexParameter(b, 1f);
+        General.AddWoundedSoldiersPercent(b, 0.3f);
+        General.AddDungeonBattleTime(b, 90);
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }
