@@ -29,15 +29,18 @@ public class SdkEventPointTests : IDisposable
         SdkLoginTests.SetUpSdk(_php);
         new GameObject("main").AddComponent<TestMainMono>();
 
-        LANRARIALoginLogPointMgr.instance.addDetailLog(BRIDAVEXMivitoPHPEventIndex.GS_001_011_SUC);
+        // Points that earlier tests' logins queued (GS_001_011_SUC, TUTORIAL_INIT_DONE…) may still be
+        // sent to this PHP: only the two points added here are looked for.
+        string _main = "&eid=" + (int)BRIDAVEXMivitoPHPEventIndex.GAME_LOGIN + "&";
+        string _detail = "&eid=" + (int)BRIDAVEXMivitoPHPEventIndex.BEFORE_TUTORIAL_GSClient_ERROR + "&";
+        LANRARIALoginLogPointMgr.instance.addDetailLog(BRIDAVEXMivitoPHPEventIndex.BEFORE_TUTORIAL_GSClient_ERROR);
         LANRARIALoginLogPointMgr.instance.addMainLog(BRIDAVEXMivitoPHPEventIndex.GAME_LOGIN);
-        SdkLoginTests.RunUntil(() => _php.requestLog.Any(_r => _r.StartsWith("/Source/index/type/ad?")));
+        SdkLoginTests.RunUntil(() => _php.requestLog.Any(_r => _r.StartsWith("/Source/index/type/ad?") && _r.Contains(_main)));
         for (int i = 0; i < 5; i++)
             EngineHost.RunFrame();
 
         string[] _posted = _php.requestLog.Where(_r => _r.StartsWith("/Source/index/type/ad?")).ToArray();
-        Assert.Single(_posted);
-        Assert.Contains("&eid=" + (int)BRIDAVEXMivitoPHPEventIndex.GAME_LOGIN + "&", _posted[0]);
-        Assert.Contains("udid=" + AndroidDevice.deviceId, _posted[0]);
+        Assert.DoesNotContain(_posted, _r => _r.Contains(_detail));
+        Assert.Contains("udid=" + AndroidDevice.deviceId, _posted.First(_r => _r.Contains(_main)));
     }
 }
