@@ -170,7 +170,7 @@ public class HeroInfoWindowTests : IDisposable
 /// <summary>
 /// The guild area: the guild window's info page shows the guild the game server sent after login,
 /// as GuildMgr holds it, and its leave button (after the confirm dialog) takes the player out of
-/// the guild on the server.
+/// the guild on the server and closes the window.
 /// </summary>
 public class GuildWindowTests : IDisposable
 {
@@ -246,15 +246,13 @@ public class GuildWindowTests : IDisposable
         WindowTestKit.Press(_info.wnd.btnGuildExit);
         Assert.True(GUIWndGeneralConfirm.instance.isShow);
         WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-        Assert.True(_runFramesUntil(() => Singleton<CharacterMgr>.instance.GuildId == 0), "GSSubDealer_100_016_PlayerGuildIdChangeRes did not reach CharacterMgr");
+        Assert.True(_runFramesUntil(() => !GUIWndGuild.instance.isShow), "leaving the guild did not close the guild window");
+        Assert.False(_mgr.IsGuildMember());
         lock (_m_host.world)
         {
             Assert.False(_m_host.world.guilds[_guildId].jobs.ContainsKey(_memberUid));
             Assert.Equal(0, _m_host.world.accountsByUid[_memberUid].guildId);
         }
-
-        WindowTestKit.Press(_mono.btnClose);
-        Assert.False(GUIWndGuild.instance.isShow);
         Assert.False(_mono.gameObject.activeSelf);
     }
 }
