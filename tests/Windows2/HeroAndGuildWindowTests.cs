@@ -137,7 +137,7 @@ public class HeroInfoWindowTests : IDisposable
     }
 
     [Fact]
-    public void HeroCardOpensTheHeroInfoOnThatHeroAndTheArrowGoesToTheNext()
+    public void HeroInfoOpenedFromTheListShowsTheOwnedHeroAndItsArrowGoesToTheNext()
     {
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo> { _owned(HERO_A, 12, 3), _owned(HERO_B, 5, 1) });
 
@@ -146,7 +146,6 @@ public class HeroInfoWindowTests : IDisposable
         Assert.Equal(2, _list.Count);
         SLGBasicUIWnd<GUIWndHeroInfoNEW, GUIMonoHeroInfoNEW>.instance.OpenWnd(_list[0], _list);
         GUIWndHeroInfoNEW _info = GUIWndHeroInfoNEW.instance;
-        GUIMonoSubHeroPreview _preview = _info.wnd.monoHeroPreview;
         Assert.True(_info.isShow);
         Assert.NotNull(_info.CurHeroData);
         int _first = _info.CurHeroData.hero_id, _second = _first == HERO_A ? HERO_B : HERO_A;
