@@ -2,7 +2,7 @@
 // engine stand-in, starts on 127.0.0.1 what the game reaches over the network (the game's login
 // and game servers, the platform's PHP service and the resource server, each a stand-in), builds
 // the boot scene from the game's boot classes and runs frames until the game quits or the frame
-// limit (first argument, default 300) is reached.
+// limit (first argument, default 300, at 30 frames a second) is reached.
 using System;
 using GameResStandIn;
 using GarvaFen;
@@ -24,10 +24,14 @@ public static class HostProgram
         {
             BootScene.Build();
             int frames = 0;
+            var clock = System.Diagnostics.Stopwatch.StartNew();
             while (frames < frameLimit && !EngineHost.quitRequested)
             {
                 EngineHost.RunFrame();
                 frames++;
+                // Frames take their time, as on a device, so the network answers arrive between them.
+                int ahead = (int)(frames * EngineHost.frameTime * 1000 - clock.ElapsedMilliseconds);
+                if (ahead > 0) System.Threading.Thread.Sleep(ahead);
             }
             Console.WriteLine("host: ran " + frames + " frames" + (EngineHost.quitRequested ? ", the game quit" : ""));
         }

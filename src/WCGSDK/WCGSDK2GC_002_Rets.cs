@@ -9,6 +9,14 @@ public class WCGSDK2GC_002_002_RetLogin_MainScene : _IWCGSDKCallbackDealer
 {
     public void onSuc(string _res)
     {
+        saveLogin(_res);
+    }
+
+    /// <summary>
+    /// 解析并保存登录返回；解析失败时为 null
+    /// </summary>
+    public static PHPLoginCallBackData saveLogin(string _res)
+    {
         PHPLoginCallBackData _loginInfo = null;
         try
         {
@@ -19,12 +27,31 @@ public class WCGSDK2GC_002_002_RetLogin_MainScene : _IWCGSDKCallbackDealer
         catch (Exception e)
         {
             Debug.LogErrorFormat("登录返回解析失败:{0} {1}", e.Message, _res);
-            return;
+            return null;
         }
 
         Debug.LogFormat("登录成功 {0}", _loginInfo);
         WCGSDKLocalSave.instance.saveLoginType(_loginInfo);
         Dmyx2SDKUserRegistLocalSave.instance.SaveRegInfo(_loginInfo.player_info);
+        return _loginInfo;
+    }
+
+    public void onFail(int _errCode, string _res)
+    {
+        Debug.LogErrorFormat("登录失败 errCode:{0} res:{1}", _errCode, _res);
+    }
+}
+
+/// <summary>
+/// 登录场景中的SDK登录返回：保存登录信息后，以账号id与token登录登录服务器
+/// </summary>
+public class WCGSDK2GC_002_002_RetLogin : _IWCGSDKCallbackDealer
+{
+    public void onSuc(string _res)
+    {
+        PHPLoginCallBackData _loginInfo = WCGSDK2GC_002_002_RetLogin_MainScene.saveLogin(_res);
+        if (_loginInfo != null)
+            SLGGame.WCGPStageLogin.instance.loginLS(_loginInfo.id.ToString(), _loginInfo.token, _loginInfo.player_info);
     }
 
     public void onFail(int _errCode, string _res)

@@ -50,7 +50,32 @@ public class WCGSDKMainId001ProtocolMgr : IReqPermissionCallback
     /// </summary>
     public void reqLoadSDKRefdata(Action _done)
     {
-        // TODO(garvafen): read WCGSOAppLoginPlatformRefSet / WCGSOAppPayPlatformRefSet through the resource core.
+        WCGPHPUrlForLoginConfig _t_config = LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig;
+        string _t_userSignUrl = _t_config == null ? string.Empty : _t_config.userSignUrl;
+        WCGPRefCoreMgr _t_refMgr = LANRARIASingleton<WCGPRefCoreMgr>.instance;
+        List<WCGSDKLoginPlatformInfo> _t_loginList = new List<WCGSDKLoginPlatformInfo>();
+        foreach (BRIDAVEXAppLoginPlatformType _t_type in Enum.GetValues(typeof(BRIDAVEXAppLoginPlatformType)))
+        {
+            WCGAppLoginPlatformRefObj _t_ref = _t_refMgr.appLoginPlatformMap.getRef((int)_t_type);
+            if (_t_ref == null || _t_loginList.Exists(_i => _i.loginType == _t_type))
+                continue;
+            _t_loginList.Add(new WCGSDKLoginPlatformInfo
+            {
+                loginType = _t_type, loginName = _t_ref.name, loginIcon = _t_ref.icon == null ? null : _t_ref.icon.objName,
+                adfrom1 = _t_ref.adfrom, loginSignUrl = _t_userSignUrl + _t_ref.sign_address,
+                // 游客绑定状态的查询地址与 ReqIsBindTest 相同
+                chechBindSignUrl = _t_userSignUrl + "/Source/index/type/702", isUseGameTokenAutoLogin = _t_ref.isUseGameTokenAutoLogin,
+            });
+        }
+        List<WCGSDKPayPlatformInfo> _t_payList = new List<WCGSDKPayPlatformInfo>();
+        foreach (BRIDAVEXAppPayPlatformType _t_type in Enum.GetValues(typeof(BRIDAVEXAppPayPlatformType)))
+        {
+            WCGAppPayPlatformRefObj _t_ref = _t_refMgr.appPayPlatformMap.getRefObj((int)_t_type);
+            if (_t_ref == null)
+                continue;
+            _t_payList.Add(new WCGSDKPayPlatformInfo { payType = _t_type, gameOrderIdUrl = _t_userSignUrl + _t_ref.gameOrderId_address, gamePayCallBackUrl = _t_userSignUrl + _t_ref.pay_address });
+        }
+        LANRARIASingleton<WCGSDKDataMgr>.instance.setSDKRefData(_t_loginList, _t_payList);
         if (_done != null)
             _done();
     }

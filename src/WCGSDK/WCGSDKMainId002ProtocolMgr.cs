@@ -10,11 +10,11 @@ public class WCGSDKMainId002ProtocolMgr
     }
 
     /// <summary>
-    /// 以某个平台登录（游客为设备号登录），结果由 WCGSDK2GC_002_002_RetLogin_MainScene 处理
+    /// 登录场景中以某个平台登录（游客为设备号登录），结果由 WCGSDK2GC_002_002_RetLogin 处理
     /// </summary>
     public void reqLogin(BRIDAVEXAppLoginPlatformType _loginType)
     {
-        reqPlatformLogin(_loginType, new WCGSDK2GC_002_002_RetLogin_MainScene());
+        reqPlatformLogin(_loginType, new WCGSDK2GC_002_002_RetLogin());
     }
 
     /// <summary>

@@ -78,6 +78,19 @@ namespace UnityEngine
             return Load(file != null && File.Exists(file) ? File.ReadAllBytes(file) : null, name, type);
         }
 
+        /// <summary>A settings asset's file names its script as a Unity asset does ("m_Script": class name), so an untyped load gives that class.</summary>
+        static Type ScriptOf(byte[] bytes)
+        {
+            if (bytes.Length == 0 || bytes[0] != (byte)'{') return null;
+            try
+            {
+                using var doc = System.Text.Json.JsonDocument.Parse(bytes);
+                if (!doc.RootElement.TryGetProperty("m_Script", out var script) || script.ValueKind != System.Text.Json.JsonValueKind.String) return null;
+                return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(script.GetString())).FirstOrDefault(t => t != null && typeof(ScriptableObject).IsAssignableFrom(t));
+            }
+            catch (System.Text.Json.JsonException) { return null; }
+        }
+
         internal static Object Load(byte[] bytes, string name, Type type)
         {
             string shortName = Path.GetFileNameWithoutExtension(name.Replace('\\', '/'));
@@ -85,6 +98,7 @@ namespace UnityEngine
             {
                 string ext = Path.GetExtension(name).ToLowerInvariant();
                 if (ext == ".png" || ext == ".jpg") type = typeof(Texture2D);
+                else if (ScriptOf(bytes) is Type script) type = script;
                 else if (ext != ".prefab" && ext != ".mat" && ext != ".asset" && shortName != "AssetBundleManifest") type = typeof(TextAsset);
             }
             if ((type == typeof(Object) || type == typeof(AssetBundleManifest)) && bytes != null && shortName == "AssetBundleManifest") return new AssetBundleManifest(bytes);
