@@ -39,7 +39,7 @@ public class StartChainTests
             {
                 _buildBootScene();
                 Func<bool> nextStage = () => WCGPStageLogin.instance.LoginDone && Singleton<GameInitJobMgr>.instance.IsDone
-                    && ALGameStageCore.instance.curGameStage == GStageTutorial.instance;
+                    && ALGameStageCore.instance.curGameStage == GStageTutorial.instance && GStageTutorial.instance.isInited;
                 for (int i = 0; i < 1500 && !nextStage(); i++)
                 {
                     EngineHost.RunFrame();
@@ -55,8 +55,9 @@ public class StartChainTests
                 Assert.Equal(1, servers.world.online);
                 Assert.True(WCGPStageLogin.instance.LoginDone);
                 Assert.True(Singleton<GameInitJobMgr>.instance.IsDone);
-                // A new player with the battle tutorial on goes to the tutorial stage.
+                // A new player with the battle tutorial on goes to the tutorial stage, and its scene comes up.
                 Assert.Same(GStageTutorial.instance, ALGameStageCore.instance.curGameStage);
+                Assert.True(GStageTutorial.instance.isInited);
 
                 // The clients leave, and the event points the chain queued (one sent a frame) go out while the PHP service is here.
                 WCGLSClientListener.instance?.logout();
