@@ -77,7 +77,10 @@ public partial class Contexts : Entitas.IContexts {
             ActorType,
             logic.GetGroup(LogicMatcher.ActorType),
             (e, c) => ((global::SLGBattle.ActorTypeComponent)(c ?? e.actorType)).Value));
-        _initializeAIEntityIndex();
+        logic.AddEntityIndex(new Entitas.PrimaryEntityIndex<LogicEntity, int>(
+            AI,
+            logic.GetGroup(LogicMatcher.AI),
+            (e, c) => ((global::SLGBattle.AIComponent)(c ?? e.aI)).Id));
         logic.AddEntityIndex(new Entitas.EntityIndex<LogicEntity, uint>(
             Attacktarget,
             logic.GetGroup(LogicMatcher.Attacktarget),
@@ -112,9 +115,6 @@ public partial class Contexts : Entitas.IContexts {
             (e, c) => ((global::SLGBattle.SummonerComponent)(c ?? e.summoner)).OwnerId));
         logic.AddEntityIndex(new global::SLGBattle.CompEntityIndex(logic));
     }
-
-    // written with the component, in Generated/AIComponent.Generated.cs
-    partial void _initializeAIEntityIndex();
 }
 
 public static partial class ContextsExtensions {
@@ -137,6 +137,10 @@ public static partial class ContextsExtensions {
 
     public static System.Collections.Generic.HashSet<LogicEntity> GetEntitiesWithActorType(this LogicContext context, EnumActorType Value) {
         return ((Entitas.EntityIndex<LogicEntity, EnumActorType>)context.GetEntityIndex(Contexts.ActorType)).GetEntities(Value);
+    }
+
+    public static LogicEntity GetEntityWithAI(this LogicContext context, int Id) {
+        return ((Entitas.PrimaryEntityIndex<LogicEntity, int>)context.GetEntityIndex(Contexts.AI)).GetEntity(Id);
     }
 
     public static System.Collections.Generic.HashSet<LogicEntity> GetEntitiesWithAttacktarget(this LogicContext context, uint AttackTargetId) {

@@ -716,6 +716,51 @@ public sealed class DefenderGSSwitchEventSystem : Entitas.ReactiveSystem<LogicEn
     }
 }
 
+public interface IDelaySkillEffectListener {
+    void OnDelaySkillEffect(LogicEntity entity, int SkillID, uint CasterID, FP CastTime, FP EffectDelayTime, List<uint> TargetInstanceList, List<WCGEffectSerializeInfo> EffectInfoList, SLGGame.RefData.Effect EffectObj, bool IsHited, bool IsCastSkill, global::SLGBattle.BRIDAVEXSpecialHurtTipType HurtTipType);
+}
+
+[Logic]
+public sealed class DelaySkillEffectListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IDelaySkillEffectListener> value;
+}
+
+public sealed class DelaySkillEffectEventSystem : Entitas.ReactiveSystem<LogicEntity> {
+
+    readonly Entitas.IGroup<LogicEntity> _listeners;
+    readonly System.Collections.Generic.List<LogicEntity> _entityBuffer;
+    readonly System.Collections.Generic.List<IDelaySkillEffectListener> _listenerBuffer;
+
+    public DelaySkillEffectEventSystem(Contexts contexts) : base(contexts.logic) {
+        _listeners = contexts.logic.GetGroup(LogicMatcher.DelaySkillEffectListener);
+        _entityBuffer = new System.Collections.Generic.List<LogicEntity>();
+        _listenerBuffer = new System.Collections.Generic.List<IDelaySkillEffectListener>();
+    }
+
+    protected override Entitas.ICollector<LogicEntity> GetTrigger(Entitas.IContext<LogicEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector(
+            context, Entitas.TriggerOnEventMatcherExtension.Added(LogicMatcher.DelaySkillEffect)
+        );
+    }
+
+    protected override bool Filter(LogicEntity entity) {
+        return entity.hasDelaySkillEffect;
+    }
+
+    protected override void Execute(System.Collections.Generic.List<LogicEntity> entities) {
+        foreach (var e in entities) {
+            var component = e.delaySkillEffect;
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.delaySkillEffectListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnDelaySkillEffect(e, component.SkillID, component.CasterID, component.CastTime, component.EffectDelayTime, component.TargetInstanceList, component.EffectInfoList, component.EffectObj, component.IsHited, component.IsCastSkill, component.HurtTipType);
+                }
+            }
+        }
+    }
+}
+
 public interface IDirectionListener {
     void OnDirection(LogicEntity entity, FP x, FP y, FP z);
 }
@@ -1800,7 +1845,7 @@ public sealed partial class EventSystems : Feature {
         Add(new BuffManageEventSystem(contexts)); // priority: 0
         Add(new CityWallRemovedEventSystem(contexts)); // priority: 0
         Add(new DefenderGSSwitchEventSystem(contexts)); // priority: 0
-        _addDelaySkillEffectEventSystem(contexts); // priority: 0
+        Add(new DelaySkillEffectEventSystem(contexts)); // priority: 0
         Add(new DirectionEventSystem(contexts)); // priority: 0
         Add(new DodgeNoticeEventSystem(contexts)); // priority: 0
         Add(new DotChgEventSystem(contexts)); // priority: 0
@@ -1828,7 +1873,4 @@ public sealed partial class EventSystems : Feature {
         Add(new ImmuneNoticeEventSystem(contexts)); // priority: 1
         Add(new SkillEffectEventSystem(contexts)); // priority: 1
     }
-
-    // written with the component, in Generated/DelaySkillEffectComponent.Generated.cs
-    partial void _addDelaySkillEffectEventSystem(Contexts contexts);
 }

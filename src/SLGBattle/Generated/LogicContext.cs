@@ -279,7 +279,7 @@ public static class LogicComponentsLookup {
         typeof(global::BuffManageListenerComponent),
         typeof(global::CityWallRemovedListenerComponent),
         typeof(global::DefenderGSSwitchListenerComponent),
-        System.Type.GetType("DelaySkillEffectListenerComponent"),
+        typeof(global::DelaySkillEffectListenerComponent),
         typeof(global::DirectionListenerComponent),
         typeof(global::DodgeNoticeListenerComponent),
         typeof(global::DotChgListenerComponent),
@@ -310,7 +310,7 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.ActorStateComponent),
         typeof(global::SLGBattle.ActorTypeComponent),
         typeof(global::SLGBattle.AddHeroStatusComponent),
-        System.Type.GetType("SLGBattle.AIComponent"),
+        typeof(global::SLGBattle.AIComponent),
         typeof(global::SLGBattle.AiEnableComponent),
         typeof(global::SLGBattle.AngerSkillChgComponent),
         typeof(global::SLGBattle.AstrologyBulletInstanceComponent),
@@ -330,7 +330,7 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.CityWallComponent),
         typeof(global::SLGBattle.CreateActorCommandComponent),
         typeof(global::SLGBattle.DefenderGSSwitchComponent),
-        System.Type.GetType("SLGBattle.DelaySkillEffectComponent"),
+        typeof(global::SLGBattle.DelaySkillEffectComponent),
         typeof(global::SLGBattle.DestroyCompleteComponent),
         typeof(global::SLGBattle.DirectionComponent),
         typeof(global::SLGBattle.DodgeNoticeComponent),
@@ -356,7 +356,7 @@ public static class LogicComponentsLookup {
         typeof(global::SLGBattle.MoveTargetComponent),
         typeof(global::SLGBattle.NeedDestroyComponent),
         typeof(global::SLGBattle.PlayerSkillAttackShowNoticeComponent),
-        System.Type.GetType("SLGBattle.PlayerSkillCommandComponent"),
+        typeof(global::SLGBattle.PlayerSkillCommandComponent),
         typeof(global::SLGBattle.PlayerSkillDefenceShowNoticeComponent),
         typeof(global::SLGBattle.PlayerSkillExhibitionComponent),
         typeof(global::SLGBattle.PlayerSkillMessageComponent),
@@ -1460,6 +1460,27 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.DefenderGSSwitchListener);
     }
 
+    public global::DelaySkillEffectListenerComponent delaySkillEffectListener { get { return (global::DelaySkillEffectListenerComponent)GetComponent(LogicComponentsLookup.DelaySkillEffectListener); } }
+    public bool hasDelaySkillEffectListener { get { return HasComponent(LogicComponentsLookup.DelaySkillEffectListener); } }
+
+    public void AddDelaySkillEffectListener(System.Collections.Generic.List<IDelaySkillEffectListener> newValue) {
+        var index = LogicComponentsLookup.DelaySkillEffectListener;
+        var component = (global::DelaySkillEffectListenerComponent)CreateComponent(index, typeof(global::DelaySkillEffectListenerComponent));
+        component.value = newValue;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDelaySkillEffectListener(System.Collections.Generic.List<IDelaySkillEffectListener> newValue) {
+        var index = LogicComponentsLookup.DelaySkillEffectListener;
+        var component = (global::DelaySkillEffectListenerComponent)CreateComponent(index, typeof(global::DelaySkillEffectListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDelaySkillEffectListener() {
+        RemoveComponent(LogicComponentsLookup.DelaySkillEffectListener);
+    }
+
     public global::DirectionListenerComponent directionListener { get { return (global::DirectionListenerComponent)GetComponent(LogicComponentsLookup.DirectionListener); } }
     public bool hasDirectionListener { get { return HasComponent(LogicComponentsLookup.DirectionListener); } }
 
@@ -2114,6 +2135,29 @@ public sealed partial class LogicEntity : Entitas.Entity {
         RemoveComponent(LogicComponentsLookup.AddHeroStatus);
     }
 
+    public global::SLGBattle.AIComponent aI { get { return (global::SLGBattle.AIComponent)GetComponent(LogicComponentsLookup.AI); } }
+    public bool hasAI { get { return HasComponent(LogicComponentsLookup.AI); } }
+
+    public void AddAI(int newId, MainAIRef newAiRef) {
+        var index = LogicComponentsLookup.AI;
+        var component = (global::SLGBattle.AIComponent)CreateComponent(index, typeof(global::SLGBattle.AIComponent));
+        component.Id = newId;
+        component.aiRef = newAiRef;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceAI(int newId, MainAIRef newAiRef) {
+        var index = LogicComponentsLookup.AI;
+        var component = (global::SLGBattle.AIComponent)CreateComponent(index, typeof(global::SLGBattle.AIComponent));
+        component.Id = newId;
+        component.aiRef = newAiRef;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveAI() {
+        RemoveComponent(LogicComponentsLookup.AI);
+    }
+
     static readonly global::SLGBattle.AiEnableComponent aiEnableComponent = new global::SLGBattle.AiEnableComponent();
 
     public bool isAiEnable {
@@ -2597,6 +2641,45 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemoveDefenderGSSwitch() {
         RemoveComponent(LogicComponentsLookup.DefenderGSSwitch);
+    }
+
+    public global::SLGBattle.DelaySkillEffectComponent delaySkillEffect { get { return (global::SLGBattle.DelaySkillEffectComponent)GetComponent(LogicComponentsLookup.DelaySkillEffect); } }
+    public bool hasDelaySkillEffect { get { return HasComponent(LogicComponentsLookup.DelaySkillEffect); } }
+
+    public void AddDelaySkillEffect(int newSkillID, uint newCasterID, FP newCastTime, FP newEffectDelayTime, List<uint> newTargetInstanceList, List<WCGEffectSerializeInfo> newEffectInfoList, SLGGame.RefData.Effect newEffectObj, bool newIsHited, bool newIsCastSkill, global::SLGBattle.BRIDAVEXSpecialHurtTipType newHurtTipType) {
+        var index = LogicComponentsLookup.DelaySkillEffect;
+        var component = (global::SLGBattle.DelaySkillEffectComponent)CreateComponent(index, typeof(global::SLGBattle.DelaySkillEffectComponent));
+        component.SkillID = newSkillID;
+        component.CasterID = newCasterID;
+        component.CastTime = newCastTime;
+        component.EffectDelayTime = newEffectDelayTime;
+        component.TargetInstanceList = newTargetInstanceList;
+        component.EffectInfoList = newEffectInfoList;
+        component.EffectObj = newEffectObj;
+        component.IsHited = newIsHited;
+        component.IsCastSkill = newIsCastSkill;
+        component.HurtTipType = newHurtTipType;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceDelaySkillEffect(int newSkillID, uint newCasterID, FP newCastTime, FP newEffectDelayTime, List<uint> newTargetInstanceList, List<WCGEffectSerializeInfo> newEffectInfoList, SLGGame.RefData.Effect newEffectObj, bool newIsHited, bool newIsCastSkill, global::SLGBattle.BRIDAVEXSpecialHurtTipType newHurtTipType) {
+        var index = LogicComponentsLookup.DelaySkillEffect;
+        var component = (global::SLGBattle.DelaySkillEffectComponent)CreateComponent(index, typeof(global::SLGBattle.DelaySkillEffectComponent));
+        component.SkillID = newSkillID;
+        component.CasterID = newCasterID;
+        component.CastTime = newCastTime;
+        component.EffectDelayTime = newEffectDelayTime;
+        component.TargetInstanceList = newTargetInstanceList;
+        component.EffectInfoList = newEffectInfoList;
+        component.EffectObj = newEffectObj;
+        component.IsHited = newIsHited;
+        component.IsCastSkill = newIsCastSkill;
+        component.HurtTipType = newHurtTipType;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveDelaySkillEffect() {
+        RemoveComponent(LogicComponentsLookup.DelaySkillEffect);
     }
 
     static readonly global::SLGBattle.DestroyCompleteComponent destroyCompleteComponent = new global::SLGBattle.DestroyCompleteComponent();
@@ -3174,6 +3257,29 @@ public sealed partial class LogicEntity : Entitas.Entity {
 
     public void RemovePlayerSkillAttackShowNotice() {
         RemoveComponent(LogicComponentsLookup.PlayerSkillAttackShowNotice);
+    }
+
+    public global::SLGBattle.PlayerSkillCommandComponent playerSkillCommand { get { return (global::SLGBattle.PlayerSkillCommandComponent)GetComponent(LogicComponentsLookup.PlayerSkillCommand); } }
+    public bool hasPlayerSkillCommand { get { return HasComponent(LogicComponentsLookup.PlayerSkillCommand); } }
+
+    public void AddPlayerSkillCommand(global::SLGBattle.Comp newPlayerComp, global::SLGBattle.PlayerSkillInfo newSkillInfo) {
+        var index = LogicComponentsLookup.PlayerSkillCommand;
+        var component = (global::SLGBattle.PlayerSkillCommandComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillCommandComponent));
+        component.PlayerComp = newPlayerComp;
+        component.SkillInfo = newSkillInfo;
+        AddComponent(index, component);
+    }
+
+    public void ReplacePlayerSkillCommand(global::SLGBattle.Comp newPlayerComp, global::SLGBattle.PlayerSkillInfo newSkillInfo) {
+        var index = LogicComponentsLookup.PlayerSkillCommand;
+        var component = (global::SLGBattle.PlayerSkillCommandComponent)CreateComponent(index, typeof(global::SLGBattle.PlayerSkillCommandComponent));
+        component.PlayerComp = newPlayerComp;
+        component.SkillInfo = newSkillInfo;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemovePlayerSkillCommand() {
+        RemoveComponent(LogicComponentsLookup.PlayerSkillCommand);
     }
 
     public global::SLGBattle.PlayerSkillDefenceShowNoticeComponent playerSkillDefenceShowNotice { get { return (global::SLGBattle.PlayerSkillDefenceShowNoticeComponent)GetComponent(LogicComponentsLookup.PlayerSkillDefenceShowNotice); } }
@@ -4130,6 +4236,24 @@ public sealed partial class LogicEntity : Entitas.Entity {
         }
     }
 
+    public void AddDelaySkillEffectListener(IDelaySkillEffectListener value) {
+        var listeners = hasDelaySkillEffectListener
+            ? delaySkillEffectListener.value
+            : new System.Collections.Generic.List<IDelaySkillEffectListener>();
+        listeners.Add(value);
+        ReplaceDelaySkillEffectListener(listeners);
+    }
+
+    public void RemoveDelaySkillEffectListener(IDelaySkillEffectListener value, bool removeComponentWhenEmpty = true) {
+        var listeners = delaySkillEffectListener.value;
+        listeners.Remove(value);
+        if (removeComponentWhenEmpty && listeners.Count == 0) {
+            RemoveDelaySkillEffectListener();
+        } else {
+            ReplaceDelaySkillEffectListener(listeners);
+        }
+    }
+
     public void AddDirectionListener(IDirectionListener value) {
         var listeners = hasDirectionListener
             ? directionListener.value
@@ -4787,6 +4911,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherDelaySkillEffectListener;
+
+    public static Entitas.IMatcher<LogicEntity> DelaySkillEffectListener {
+        get {
+            if (_matcherDelaySkillEffectListener == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DelaySkillEffectListener);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDelaySkillEffectListener = matcher;
+            }
+
+            return _matcherDelaySkillEffectListener;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherDirectionListener;
 
     public static Entitas.IMatcher<LogicEntity> DirectionListener {
@@ -5207,6 +5345,20 @@ public sealed partial class LogicMatcher {
         }
     }
 
+    static Entitas.IMatcher<LogicEntity> _matcherAI;
+
+    public static Entitas.IMatcher<LogicEntity> AI {
+        get {
+            if (_matcherAI == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.AI);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherAI = matcher;
+            }
+
+            return _matcherAI;
+        }
+    }
+
     static Entitas.IMatcher<LogicEntity> _matcherAiEnable;
 
     public static Entitas.IMatcher<LogicEntity> AiEnable {
@@ -5470,6 +5622,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherDefenderGSSwitch;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherDelaySkillEffect;
+
+    public static Entitas.IMatcher<LogicEntity> DelaySkillEffect {
+        get {
+            if (_matcherDelaySkillEffect == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.DelaySkillEffect);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherDelaySkillEffect = matcher;
+            }
+
+            return _matcherDelaySkillEffect;
         }
     }
 
@@ -5820,6 +5986,20 @@ public sealed partial class LogicMatcher {
             }
 
             return _matcherPlayerSkillAttackShowNotice;
+        }
+    }
+
+    static Entitas.IMatcher<LogicEntity> _matcherPlayerSkillCommand;
+
+    public static Entitas.IMatcher<LogicEntity> PlayerSkillCommand {
+        get {
+            if (_matcherPlayerSkillCommand == null) {
+                var matcher = (Entitas.Matcher<LogicEntity>)Entitas.Matcher<LogicEntity>.AllOf(LogicComponentsLookup.PlayerSkillCommand);
+                matcher.componentNames = LogicComponentsLookup.componentNames;
+                _matcherPlayerSkillCommand = matcher;
+            }
+
+            return _matcherPlayerSkillCommand;
         }
     }
 

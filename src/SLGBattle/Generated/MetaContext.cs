@@ -41,7 +41,7 @@ public static class MetaComponentsLookup {
         typeof(global::SLGBattle.RecorderComponent),
         typeof(global::SLGBattle.ReplayComponent),
         typeof(global::SLGBattle.ReplayDataComponent),
-        System.Type.GetType("SLGBattle.ServiceComponent"),
+        typeof(global::SLGBattle.ServiceComponent),
         typeof(global::SLGBattle.SkipComponent),
     };
 }
@@ -134,6 +134,33 @@ public sealed partial class MetaContext : Entitas.Context<MetaEntity> {
 
     public void RemoveReplayData() {
         replayDataEntity.Destroy();
+    }
+
+    public MetaEntity serviceEntity { get { return GetGroup(MetaMatcher.Service).GetSingleEntity(); } }
+    public global::SLGBattle.ServiceComponent service { get { return serviceEntity.service; } }
+    public bool hasService { get { return serviceEntity != null; } }
+
+    public MetaEntity SetService(global::SLGBattle.IServices newI) {
+        if (hasService) {
+            throw new Entitas.EntitasException("Could not set Service!\n" + this + " already has an entity with ServiceComponent!",
+                "You should check if the context already has a serviceEntity before setting it or use context.ReplaceService().");
+        }
+        var entity = CreateEntity();
+        entity.AddService(newI);
+        return entity;
+    }
+
+    public void ReplaceService(global::SLGBattle.IServices newI) {
+        var entity = serviceEntity;
+        if (entity == null) {
+            entity = SetService(newI);
+        } else {
+            entity.ReplaceService(newI);
+        }
+    }
+
+    public void RemoveService() {
+        serviceEntity.Destroy();
     }
 
     public MetaEntity skipEntity { get { return GetGroup(MetaMatcher.Skip).GetSingleEntity(); } }
@@ -285,6 +312,27 @@ public sealed partial class MetaEntity : Entitas.Entity {
         RemoveComponent(MetaComponentsLookup.ReplayData);
     }
 
+    public global::SLGBattle.ServiceComponent service { get { return (global::SLGBattle.ServiceComponent)GetComponent(MetaComponentsLookup.Service); } }
+    public bool hasService { get { return HasComponent(MetaComponentsLookup.Service); } }
+
+    public void AddService(global::SLGBattle.IServices newI) {
+        var index = MetaComponentsLookup.Service;
+        var component = (global::SLGBattle.ServiceComponent)CreateComponent(index, typeof(global::SLGBattle.ServiceComponent));
+        component.I = newI;
+        AddComponent(index, component);
+    }
+
+    public void ReplaceService(global::SLGBattle.IServices newI) {
+        var index = MetaComponentsLookup.Service;
+        var component = (global::SLGBattle.ServiceComponent)CreateComponent(index, typeof(global::SLGBattle.ServiceComponent));
+        component.I = newI;
+        ReplaceComponent(index, component);
+    }
+
+    public void RemoveService() {
+        RemoveComponent(MetaComponentsLookup.Service);
+    }
+
     static readonly global::SLGBattle.SkipComponent skipComponent = new global::SLGBattle.SkipComponent();
 
     public bool isSkip {
@@ -424,6 +472,20 @@ public sealed partial class MetaMatcher {
             }
 
             return _matcherReplayData;
+        }
+    }
+
+    static Entitas.IMatcher<MetaEntity> _matcherService;
+
+    public static Entitas.IMatcher<MetaEntity> Service {
+        get {
+            if (_matcherService == null) {
+                var matcher = (Entitas.Matcher<MetaEntity>)Entitas.Matcher<MetaEntity>.AllOf(MetaComponentsLookup.Service);
+                matcher.componentNames = MetaComponentsLookup.componentNames;
+                _matcherService = matcher;
+            }
+
+            return _matcherService;
         }
     }
 
