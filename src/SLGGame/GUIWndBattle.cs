@@ -269,6 +269,9 @@ namespace SLGGame
         /// </summary>
         public void SetBattlegroundShow(int _curBattleGround, int _maxBattleNum)
         {
+            //战斗加载时界面尚未加载, 打开时由OpenCallBack设置
+            if (null == wnd)
+                return;
             ALUGUICommon.setLabelTxt(wnd.txtWave, StringUtil.StringBuild(_curBattleGround, "/", _maxBattleNum));
         }
 
@@ -308,6 +311,8 @@ namespace SLGGame
         /// </summary>
         public void RefreshEnemyHpMax(float _hp)
         {
+            if (null == wnd)
+                return;
             _m_fEnemyHpMax = _hp;
             wnd.sldEnemyHp.value = 1f;
             wnd.sldEnemyHpShadow.value = 1f;
@@ -378,6 +383,8 @@ namespace SLGGame
         /// </summary>
         public void SetEnemyHalo(List<int> _haloList)
         {
+            if (null == wnd)
+                return;
             ALUGUICommon.setLabelTxt(wnd.txtEnemyNum, _haloList.Count);
             if (null != _m_EnemyHalo)
                 _m_EnemyHalo.SetHalo(_haloList);
@@ -485,6 +492,8 @@ namespace SLGGame
 
         private void _refreshSkillBtn()
         {
+            if (null == wnd)
+                return;
             bool _t_canCast = _m_bCanCastSkill && !_m_bIsReplay;
             ALUGUICommon.setGameObjEnable(wnd.btnSkill1, _t_canCast && null != _m_Skill1);
             ALUGUICommon.setGameObjEnable(wnd.btnSkill2, _t_canCast && null != _m_Skill2);

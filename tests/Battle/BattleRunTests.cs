@@ -23,7 +23,7 @@ public class BattleRunTests
     /// Hero 9101 leads soldiers 9102; monster 9111 is it at level 1, 9112 at level 20. Team 9121
     /// has two strong monsters, team 9122 one weak one.
     /// </summary>
-    static void WriteTables()
+    internal static void WriteTables()
     {
         var b = new FlatBufferBuilder(256);
         Actor.StartActor(b);

@@ -10,6 +10,7 @@ public static class RefDataFiles
     public static readonly (string file, Func<byte[]> build)[] Shipped =
     {
         ("General.bytes", BuildGeneral),
+        ("Sfx.bytes", BuildSfx),
     };
 
     /// <summary>General.bytes: the game-wide settings (one table, no rows).</summary>
@@ -38,7 +39,23 @@ public static class RefDataFiles
         General.AddForceIndexParameter(b, 1f);
         General.AddWoundedSoldiersPercent(b, 0.3f);
         General.AddDungeonBattleTime(b, 90);
+        // The flash a hero's skill cast shows (Sfx.bytes).
+        General.AddHeroSkilllFlashSfx(b, 1001);
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>Sfx.bytes: the battle's effects; the one every battle preloads, the skill flash.</summary>
+    static byte[] BuildSfx()
+    {
+        var b = new FlatBufferBuilder(128);
+        Sfx.StartSfx(b);
+        Sfx.AddId(b, 1001);
+        Sfx.AddMaxCacheCount(b, 5);
+        Sfx.AddSfxIndex(b, StructCommonResource.CreateStructCommonResource(b, 6000, 1));
+        Sfx.AddDuration(b, 1000);
+        var flash = Sfx.EndSfx(b);
+        SfxRefData.FinishSfxRefDataBuffer(b, SfxRefData.CreateSfxRefData(b, SfxRefData.CreateSfxsVector(b, new[] { flash })));
         return b.SizedByteArray();
     }
 }

@@ -53,6 +53,9 @@ namespace SLGBattle.View
         /// </summary>
         public void EnterScene(WCGGSceneIndex _sceneIndex, Action _loadedNotice, Action<float> _processNotice)
         {
+            // 战斗的界面场景在第一次加载战斗场景时进入
+            if (!isEntered)
+                enterScene(SLGUIViewType.NONE);
             _releaseSceneAssetBundle();
             int _t_serialize = ++_m_iLoadSerialize;
             SLGGameResModule.instance.loadAssetBundle(_sceneIndex.assetPath, (_isSuc, _assetObj) =>
@@ -98,9 +101,14 @@ namespace SLGBattle.View
             }
         }
 
+        /// <summary>
+        /// 显示血条界面, 加载战斗面板(战斗开始时打开)后初始化完成
+        /// </summary>
         protected override void _onEnterScene()
         {
-            setSceneInited();
+            WCGGGUIWndBlood.instance.showWnd();
+            SlgUIMgr.instance.AddInitUIObj(GUIWndBattle.instance);
+            SlgUIMgr.instance.loadAllObj(setSceneInited);
         }
 
         protected override void _onSceneInited()

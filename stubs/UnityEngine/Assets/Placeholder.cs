@@ -66,12 +66,13 @@ namespace UnityEngine
             return c;
         }
 
-        internal static void Fill(object target)
+        // A serializable class's own object fields are blank children of the component that holds it.
+        internal static void Fill(object target, Component owner = null)
         {
             foreach (FieldInfo f in Cloner.SerializedFields(target.GetType()))
             {
                 if (f.GetValue(target) != null && !(f.GetValue(target) is Object o && !o)) continue;
-                object value = Blank(target as Component, f.Name, f.FieldType);
+                object value = Blank(owner ?? target as Component, f.Name, f.FieldType);
                 if (value != null) f.SetValue(target, value);
             }
         }
@@ -81,6 +82,8 @@ namespace UnityEngine
         {
             if (type == typeof(string)) return "";
             if (IsSceneObject(type)) return owner != null ? Child(owner, name, type) : null;
+            // An engine component's own asset (an animator's controller) is blank too.
+            if (owner != null && !(owner is MonoBehaviour) && typeof(Object).IsAssignableFrom(type)) return Make(name, type);
             if (type.IsArray)
             {
                 Type element = type.GetElementType();
@@ -99,7 +102,12 @@ namespace UnityEngine
             }
             if (type.IsClass && !type.IsAbstract && !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
                 && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
-                return Activator.CreateInstance(type, true);
+            {
+                object value = Activator.CreateInstance(type, true);
+                if (owner != null && s_filling.Add(type))
+                    try { Fill(value, owner); } finally { s_filling.Remove(type); }
+                return value;
+            }
             return null;
         }
 

@@ -111,7 +111,8 @@ namespace UnityEngine
         string m_state;
         float m_stateStartedAt;
 
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        [SerializeField] RuntimeAnimatorController m_Controller;
+        public RuntimeAnimatorController runtimeAnimatorController { get { return m_Controller; } set { m_Controller = value; } }
         public float speed { get; set; } = 1f;
         public AnimatorUpdateMode updateMode { get; set; }
 
