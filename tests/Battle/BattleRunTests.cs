@@ -32,6 +32,7 @@ public class BattleRunTests
         Actor.AddArmyType(b, 9102);
         Actor.AddArmyNum(b, 10);
         Actor.AddHeroAttackType(b, EnumHeroAttackType.Melee);
+        Actor.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, 9101));
         Actor.AddRadius(b, 1);
         Actor.AddAttackInterval(b, 1f);
         Actor.AddBulletOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));

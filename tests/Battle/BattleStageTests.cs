@@ -1,8 +1,11 @@
 // The battle stages: a stage enters the battle scene, runs the battle with its views (actors, life
-// bars, the battle window) and opens the result window when it is over. Here a war report: the
-// record of BattleRunTests' battle (run without views, as a server runs it) is replayed by the
-// replay stage, as the mail and arena replays enter it, and ends as its record did.
+// bars, the battle window) and opens the result window when it is over. A level stage fights the
+// player's team against the level's monsters, shows the defeat, and the result window's replay
+// plays the battle's record to the same end; a war report (the record of BattleRunTests' battle,
+// run without views as a server runs it) replayed by the replay stage ends as its record did.
 using System.Collections.Generic;
+using GC2GS;
+using Google.FlatBuffers;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -119,5 +122,97 @@ public class BattleStageTests : System.IDisposable
         WindowTestKit.RunUntil(() => GUIWndReplaySettlement.instance.isShow);
         Assert.True(GUIWndReplaySettlement.instance.wnd.goWin.activeSelf);
         Assert.False(GUIWndReplaySettlement.instance.wnd.goLose.activeSelf);
+    }
+
+    static void Table(string _file, FlatBufferBuilder _b)
+    {
+        File.WriteAllBytes(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, _file), _b.SizedByteArray());
+    }
+
+    /// <summary>
+    /// Level 9161 (its scene the first fight scene of chapter 9171) is held by monster team 9121;
+    /// the player's team 0 is hero 9101 at level 1 leading 10 soldiers 9102, as the server sends them.
+    /// </summary>
+    static void LevelAndTeam()
+    {
+        var b = new FlatBufferBuilder(128);
+        var level = LevelDoc.CreateLevelDoc(b, id: 9161, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9121 }), sceneChapterId: 9171);
+        LevelDocRefData.FinishLevelDocRefDataBuffer(b, LevelDocRefData.CreateLevelDocRefData(b, LevelDocRefData.CreateLevelDocsVector(b, new[] { level })));
+        Table("LevelDoc.bytes", b);
+        b = new FlatBufferBuilder(128);
+        ChapterDoc.StartSceneFightVector(b, 1);
+        StructCommonResource.CreateStructCommonResource(b, 4, 2);
+        var scenes = b.EndVector();
+        ChapterDoc.StartChapterDoc(b);
+        ChapterDoc.AddId(b, 9171);
+        ChapterDoc.AddSceneFight(b, scenes);
+        var chapter = ChapterDoc.EndChapterDoc(b);
+        ChapterDocRefData.FinishChapterDocRefDataBuffer(b, ChapterDocRefData.CreateChapterDocRefData(b, ChapterDocRefData.CreateChapterDocsVector(b, new[] { chapter })));
+        Table("ChapterDoc.bytes", b);
+        b = new FlatBufferBuilder(64);
+        SoliderDocRefData.FinishSoliderDocRefDataBuffer(b, SoliderDocRefData.CreateSoliderDocRefData(b, SoliderDocRefData.CreateSoliderDocsVector(b, new[] { SoliderDoc.CreateSoliderDoc(b, id: 9102) })));
+        Table("SoliderDoc.bytes", b);
+        b = new FlatBufferBuilder(64);
+        HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, HeroStarRefData.CreateHeroStarsVector(b, new[] { HeroStar.CreateHeroStar(b, id: TransitionUtil.GetHeroStarID(9101, 0)) })));
+        Table("HeroStar.bytes", b);
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+
+        var hero = new GC2GS_ActorInfo();
+        hero.setRefId(9101);
+        hero.setLevel(1);
+        hero.setRuneList(new List<GC2GS_RuneInfo>());
+        hero.setEquipSid(new List<long>());
+        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo> { hero });
+        var member = new GC2GS_TeamHeroInfo();
+        member.setHeroId(9101);
+        member.setArmyType(9102);
+        member.setArmyQuanity(10);
+        var team = new GC2GS_BattleTeamInfo();
+        team.setHeroes(new List<GC2GS_TeamHeroInfo> { member });
+        Singleton<BattleTeamMgr>.instance.SetTeams(new List<GC2GS_BattleTeamInfo> { team });
+    }
+
+    [Fact]
+    public void ALevelStageLosesToItsMonstersShowsTheDefeatAndItsReplayEndsTheSame()
+    {
+        LevelAndTeam();
+        try
+        {
+            // The expedition window enters the level's stage with the chosen team.
+            new NewBattleStage(9161, 0).enterStage();
+            LogicContext logic = Contexts.sharedInstance.logic;
+            WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
+            // The battle window shows the first of the level's one battleground; a life bar is over
+            // each of the three heroes (the player's and the two monsters).
+            Assert.True(GUIWndBattle.instance.isShow);
+            Assert.Equal("1/1", GUIWndBattle.instance.wnd.txtWave.text);
+            Assert.Equal(3, WindowTestKit.ShownCopies(WCGGGUIWndBlood.instance.wnd.selfHeroBloodBarUI.monoBloodBar).Count);
+            int over = RunToOver(logic);
+            Assert.False(logic.battleState.Victory);
+            List<uint> dead = Dead(logic);
+            Assert.NotEmpty(dead);
+            WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
+            DMGGUIMonoBattleResult result = DMGGUIWndBattleResult.instance.wnd;
+            Assert.True(result.imagefaild.activeSelf);
+            Assert.False(result.imagewin.activeSelf);
+            Assert.DoesNotContain(result.goStartList, star => star.activeSelf);
+
+            // Its replay button plays the battle's record again, to the same end.
+            WindowTestKit.Press(result.btnReplay);
+            WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
+            Assert.False(DMGGUIWndBattleResult.instance.isShow);
+            Assert.Equal(over, RunToOver(logic));
+            Assert.False(logic.battleState.Victory);
+            Assert.Equal(dead, Dead(logic));
+            WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
+            Assert.True(result.imagefaild.activeSelf);
+        }
+        finally
+        {
+            HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+            typeof(Singleton<BattleTeamMgr>).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            foreach (string table in new[] { "LevelDoc.bytes", "ChapterDoc.bytes", "SoliderDoc.bytes", "HeroStar.bytes" })
+                File.Delete(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, table));
+        }
     }
 }

@@ -39,8 +39,14 @@ public static class RefDataFiles
         General.AddForceIndexParameter(b, 1f);
         General.AddWoundedSoldiersPercent(b, 0.3f);
         General.AddDungeonBattleTime(b, 90);
-        // The flash a hero's skill cast shows (Sfx.bytes).
+        // The flash a hero's skill cast shows (Sfx.bytes); the frames of the heroes' portraits by quality.
         General.AddHeroSkilllFlashSfx(b, 1001);
+        General.AddHeroFrameGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 11));
+        General.AddHeroFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 12));
+        General.AddHeroFramePurple(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 13));
+        General.AddHeroFrameOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 14));
+        General.AddHeroFrameRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 15));
+        General.AddHeroFrameGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 16));
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }

@@ -60,6 +60,8 @@ namespace UnityEngine
             {
                 c = go.AddComponent(type);
                 if (c != null) Fill(c);
+                // A blank renderer draws with one blank material, as a prefab's renderer does.
+                if (c is Renderer r && r.sharedMaterials.Length == 0) r.sharedMaterial = (Material)Make(go.name, typeof(Material));
             }
             finally { Lifecycle.s_suspended--; s_filling.Remove(type); }
             if (c != null && go.activeInHierarchy) Lifecycle.Activate(go);
