@@ -2,6 +2,7 @@
 // of two monster teams, seed 42, from the ref data tables written below); its Update steps the
 // battle frame by frame until one side has no living hero, and the record keeps the result.
 using System.IO;
+using System.Linq;
 using GarvaFen;
 using Google.FlatBuffers;
 using SLGBattle;
@@ -20,8 +21,9 @@ public class BattleRunTests
     }
 
     /// <summary>
-    /// Hero 9101 leads soldiers 9102; monster 9111 is it at level 1, 9112 at level 20. Team 9121
-    /// has two strong monsters, team 9122 one weak one.
+    /// Hero 9101 leads soldiers 9102; it starts with full rage for its active skill 9132. Monster
+    /// 9111 is it at level 1, 9112 at level 20. Team 9121 has two strong monsters, team 9122 one
+    /// weak one.
     /// </summary>
     internal static void WriteTables()
     {
@@ -50,8 +52,11 @@ public class BattleRunTests
         Write("Actor.bytes", b);
 
         b = new FlatBufferBuilder(256);
+        var active = ActorLvl.CreateActiveSkillIdVector(b, new[] { 9132 });
         ActorLvl.StartActorLvl(b);
         ActorLvl.AddId(b, 9101);
+        ActorLvl.AddActiveSkillId(b, active);
+        ActorLvl.AddAnger(b, 100);
         ActorLvl.AddTroops(b, 10);
         ActorLvl.AddGrowTroops(b, 5);
         ActorLvl.AddHeroPhyAtk(b, 50);
@@ -60,6 +65,7 @@ public class BattleRunTests
         ActorLvl.AddMoveSpeed(b, 2);
         ActorLvl.AddPercisionValue(b, 10000);
         ActorLvl.AddAttackSkillId(b, 9131);
+        ActorLvl.AddAiId(b, 9151);
         ActorLvl.AddDefenceAiId(b, 9151);
         ActorLvl.AddModel(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
         var heroLvl = ActorLvl.EndActorLvl(b);
@@ -87,45 +93,59 @@ public class BattleRunTests
         MonsterTeamRefData.FinishMonsterTeamRefDataBuffer(b, MonsterTeamRefData.CreateMonsterTeamRefData(b, MonsterTeamRefData.CreateMonsterTeamsVector(b, new[] { strongTeam, weakTeam })));
         Write("MonsterTeam.bytes", b);
 
-        // The heroes' normal attack: a cast of 0.5 s that hits its target at 0.2 s for 100 plus
-        // its attack, reaching 2 beyond the two radii.
+        // The heroes' normal attack (9131): a cast of 0.5 s that hits its target at 0.2 s for 100
+        // plus its attack, reaching 2 beyond the two radii; their active skill (9132) the same,
+        // for 300, cast in 0.8 s.
         b = new FlatBufferBuilder(256);
-        SkillLevel.StartSkillLevel(b);
-        SkillLevel.AddId(b, 9131);
-        SkillLevel.AddActionTime(b, 500);
-        SkillLevel.AddCastDistance(b, 200);
-        var attack = SkillLevel.EndSkillLevel(b);
-        SkillLevelRefData.FinishSkillLevelRefDataBuffer(b, SkillLevelRefData.CreateSkillLevelRefData(b, SkillLevelRefData.CreateSkillLevelsVector(b, new[] { attack })));
+        var skills = new[] { (9131, 500, 200, 9141, "DMG:TAR:PHYS|100|10000|0"), (9132, 800, 300, 9142, "DMG:TAR:PHYS|300|10000|0") };
+        var levels = skills.Select(k =>
+        {
+            SkillLevel.StartSkillLevel(b);
+            SkillLevel.AddId(b, k.Item1);
+            SkillLevel.AddActionTime(b, k.Item2);
+            SkillLevel.AddCastDistance(b, 200);
+            return SkillLevel.EndSkillLevel(b);
+        }).ToArray();
+        SkillLevelRefData.FinishSkillLevelRefDataBuffer(b, SkillLevelRefData.CreateSkillLevelRefData(b, SkillLevelRefData.CreateSkillLevelsVector(b, levels)));
         Write("SkillLevel.bytes", b);
 
         b = new FlatBufferBuilder(256);
-        SkillActiveEffectGroup.StartSkillActiveEffectGroup(b);
-        SkillActiveEffectGroup.AddId(b, 9131);
-        SkillActiveEffectGroup.AddTriggerTime(b, 200);
-        var group = SkillActiveEffectGroup.EndSkillActiveEffectGroup(b);
+        var groups = skills.Select(k =>
+        {
+            SkillActiveEffectGroup.StartSkillActiveEffectGroup(b);
+            SkillActiveEffectGroup.AddId(b, k.Item1);
+            SkillActiveEffectGroup.AddTriggerTime(b, k.Item3);
+            return SkillActiveEffectGroup.EndSkillActiveEffectGroup(b);
+        }).ToArray();
         SkillActiveEffectGroupRefData.FinishSkillActiveEffectGroupRefDataBuffer(b, SkillActiveEffectGroupRefData.CreateSkillActiveEffectGroupRefData(b,
-            SkillActiveEffectGroupRefData.CreateSkillActiveEffectGroupsVector(b, new[] { group })));
+            SkillActiveEffectGroupRefData.CreateSkillActiveEffectGroupsVector(b, groups)));
         Write("SkillActiveEffectGroup.bytes", b);
 
         b = new FlatBufferBuilder(256);
-        var effects = SkillActiveEffect.CreateActiveEffectListVector(b, new[] { 9141 });
-        SkillActiveEffect.StartSkillActiveEffect(b);
-        SkillActiveEffect.AddId(b, 9131);
-        SkillActiveEffect.AddActiveEffectList(b, effects);
-        var active = SkillActiveEffect.EndSkillActiveEffect(b);
+        var actives = skills.Select(k =>
+        {
+            var effects = SkillActiveEffect.CreateActiveEffectListVector(b, new[] { k.Item4 });
+            SkillActiveEffect.StartSkillActiveEffect(b);
+            SkillActiveEffect.AddId(b, k.Item1);
+            SkillActiveEffect.AddActiveEffectList(b, effects);
+            return SkillActiveEffect.EndSkillActiveEffect(b);
+        }).ToArray();
         SkillActiveEffectRefData.FinishSkillActiveEffectRefDataBuffer(b, SkillActiveEffectRefData.CreateSkillActiveEffectRefData(b,
-            SkillActiveEffectRefData.CreateSkillActiveEffectsVector(b, new[] { active })));
+            SkillActiveEffectRefData.CreateSkillActiveEffectsVector(b, actives)));
         Write("SkillActiveEffect.bytes", b);
 
         b = new FlatBufferBuilder(256);
-        var hit = b.CreateString("DMG:TAR:PHYS|100|10000|0");
-        Effect.StartEffect(b);
-        Effect.AddId(b, 9141);
-        Effect.AddRangeType(b, EnumRangeType.SINGLE);
-        Effect.AddRangePos(b, EnumRangePos.TAR);
-        Effect.AddEffectInfoList(b, hit);
-        var effect = Effect.EndEffect(b);
-        EffectRefData.FinishEffectRefDataBuffer(b, EffectRefData.CreateEffectRefData(b, EffectRefData.CreateEffectsVector(b, new[] { effect })));
+        var hits = skills.Select(k =>
+        {
+            var hit = b.CreateString(k.Item5);
+            Effect.StartEffect(b);
+            Effect.AddId(b, k.Item4);
+            Effect.AddRangeType(b, EnumRangeType.SINGLE);
+            Effect.AddRangePos(b, EnumRangePos.TAR);
+            Effect.AddEffectInfoList(b, hit);
+            return Effect.EndEffect(b);
+        }).ToArray();
+        EffectRefData.FinishEffectRefDataBuffer(b, EffectRefData.CreateEffectRefData(b, EffectRefData.CreateEffectsVector(b, hits)));
         Write("Effect.bytes", b);
 
         // The heroes' AI: attack the chosen target, walking up to it first; read from its loose

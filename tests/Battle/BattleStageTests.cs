@@ -1,15 +1,16 @@
 // The battle stages: a stage enters the battle scene, runs the battle with its views (actors, life
 // bars, the battle window) and opens the result window when it is over. A level stage fights the
-// player's team against the level's monsters, shows the defeat, and the result window's replay
-// plays the battle's record to the same end; a war report (the record of BattleRunTests' battle,
-// run without views as a server runs it) replayed by the replay stage ends as its record did.
+// player's team (its hero casting its skill from its portrait) against the level's monsters and
+// shows the defeat; the result window's replay plays the battle's record, the skill cast on its
+// frame, to the same end. A war report (the record of BattleRunTests' battle, run without views as
+// a server runs it) replayed by the replay stage ends as its record did.
 using System.Collections.Generic;
-using GC2GS;
-using Google.FlatBuffers;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using GarvaFen;
+using GC2GS;
+using Google.FlatBuffers;
 using SLGBattle;
 using SLGBattle.View;
 using SLGGame;
@@ -93,9 +94,11 @@ public class BattleStageTests : System.IDisposable
         return (int)_logic.time.FrameCount;
     }
 
-    static List<uint> Dead(LogicContext _logic)
+    /// <summary>How each actor ended: dead or alive, with the hp it kept.</summary>
+    static List<string> Ends(LogicContext _logic)
     {
-        return _logic.GetEntities().Where(e => e.hasActorInstance && e.isActorDead).Select(e => e.actorInstance.InstanceId).OrderBy(i => i).ToList();
+        return _logic.GetEntities().Where(e => e.hasActorInstance).OrderBy(e => e.actorInstance.InstanceId)
+            .Select(e => e.actorInstance.InstanceId + (e.isActorDead ? " dead " : " alive ") + e.actorHp.Hp).ToList();
     }
 
     [Fact]
@@ -107,9 +110,9 @@ public class BattleStageTests : System.IDisposable
         LogicContext logic = host.CurrentBattle.Contexts.logic;
         RunToOver(logic);
         BattleRecord record = host.CurrentBattle.Contexts.meta.replayData.RecordData;
-        List<uint> dead = Dead(logic);
+        List<string> ends = Ends(logic);
         Assert.True(record.Head.Victory);
-        Assert.NotEmpty(dead);
+        Assert.Contains(ends, end => end.Contains(" dead "));
 
         new ReplayBattleStage(record).enterStage();
         // The battle window opens when the fight starts.
@@ -117,7 +120,7 @@ public class BattleStageTests : System.IDisposable
         Assert.True(GUIWndBattle.instance.isShow);
         Assert.Equal(record.Head.TotalFrameCount, RunToOver(logic));
         Assert.True(logic.battleState.Victory);
-        Assert.Equal(dead, Dead(logic));
+        Assert.Equal(ends, Ends(logic));
         // The settlement shows the win.
         WindowTestKit.RunUntil(() => GUIWndReplaySettlement.instance.isShow);
         Assert.True(GUIWndReplaySettlement.instance.wnd.goWin.activeSelf);
@@ -131,7 +134,8 @@ public class BattleStageTests : System.IDisposable
 
     /// <summary>
     /// Level 9161 (its scene the first fight scene of chapter 9171) is held by monster team 9121;
-    /// the player's team 0 is hero 9101 at level 1 leading 10 soldiers 9102, as the server sends them.
+    /// the player's (1001) team 0 is hero 9101 at level 1 leading 10 soldiers 9102, as the server
+    /// sends them.
     /// </summary>
     static void LevelAndTeam()
     {
@@ -157,6 +161,9 @@ public class BattleStageTests : System.IDisposable
         Table("HeroStar.bytes", b);
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
 
+        var me = new GC2GS.p001_BasicOp.GC2GS_001_002_GetMyUserInfoRes();
+        me.setUid(1001);
+        Singleton<CharacterMgr>.instance.Init(me);
         var hero = new GC2GS_ActorInfo();
         hero.setRefId(9101);
         hero.setLevel(1);
@@ -187,10 +194,18 @@ public class BattleStageTests : System.IDisposable
             Assert.True(GUIWndBattle.instance.isShow);
             Assert.Equal("1/1", GUIWndBattle.instance.wnd.txtWave.text);
             Assert.Equal(3, WindowTestKit.ShownCopies(WCGGGUIWndBlood.instance.wnd.selfHeroBloodBarUI.monoBloodBar).Count);
+            // The hero starts with full rage: once it fights a monster, its portrait casts its
+            // active skill, a command the record keeps, and the rage is spent.
+            LogicEntity hero = logic.GetEntitiesWithActorInstanceComp(Comp.Attacker).Single();
+            WindowTestKit.RunUntil(() => hero.attacktarget.AttackTargetId != 0);
+            WindowTestKit.Press(GUIWndBattle.instance.wnd.gUIMonoBattleHeroItem[0].btnHeroSkill);
+            EngineHost.RunFrame();
+            Assert.Single(Contexts.sharedInstance.meta.replayData.RecordData.Data);
+            Assert.Equal(0, (int)hero.actorSp.Sp);
             int over = RunToOver(logic);
             Assert.False(logic.battleState.Victory);
-            List<uint> dead = Dead(logic);
-            Assert.NotEmpty(dead);
+            List<string> ends = Ends(logic);
+            Assert.Contains(ends, end => end.Contains(" dead "));
             WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
             DMGGUIMonoBattleResult result = DMGGUIWndBattleResult.instance.wnd;
             Assert.True(result.imagefaild.activeSelf);
@@ -203,14 +218,15 @@ public class BattleStageTests : System.IDisposable
             Assert.False(DMGGUIWndBattleResult.instance.isShow);
             Assert.Equal(over, RunToOver(logic));
             Assert.False(logic.battleState.Victory);
-            Assert.Equal(dead, Dead(logic));
+            Assert.Equal(ends, Ends(logic));
             WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
             Assert.True(result.imagefaild.activeSelf);
         }
         finally
         {
             HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
-            typeof(Singleton<BattleTeamMgr>).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            foreach (System.Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>) })
+                mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             foreach (string table in new[] { "LevelDoc.bytes", "ChapterDoc.bytes", "SoliderDoc.bytes", "HeroStar.bytes" })
                 File.Delete(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, table));
         }

@@ -51,17 +51,22 @@ public static class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>Sfx.bytes: the battle's effects; the one every battle preloads, the skill flash.</summary>
+    /// <summary>Sfx.bytes: the battle's effects every battle preloads, the hero skill flash (1001) and
+    /// the commanders' skill effect (900001).</summary>
     static byte[] BuildSfx()
     {
         var b = new FlatBufferBuilder(128);
-        Sfx.StartSfx(b);
-        Sfx.AddId(b, 1001);
-        Sfx.AddMaxCacheCount(b, 5);
-        Sfx.AddSfxIndex(b, StructCommonResource.CreateStructCommonResource(b, 6000, 1));
-        Sfx.AddDuration(b, 1000);
-        var flash = Sfx.EndSfx(b);
-        SfxRefData.FinishSfxRefDataBuffer(b, SfxRefData.CreateSfxRefData(b, SfxRefData.CreateSfxsVector(b, new[] { flash })));
+        Offset<Sfx> sfx(int _id, int _subId)
+        {
+            Sfx.StartSfx(b);
+            Sfx.AddId(b, _id);
+            Sfx.AddMaxCacheCount(b, 5);
+            Sfx.AddSfxIndex(b, StructCommonResource.CreateStructCommonResource(b, 6000, _subId));
+            Sfx.AddDuration(b, 1000);
+            return Sfx.EndSfx(b);
+        }
+        var rows = new[] { sfx(1001, 1), sfx(900001, 2) };
+        SfxRefData.FinishSfxRefDataBuffer(b, SfxRefData.CreateSfxRefData(b, SfxRefData.CreateSfxsVector(b, rows)));
         return b.SizedByteArray();
     }
 }
