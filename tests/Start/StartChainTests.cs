@@ -87,7 +87,7 @@ public class StartChainTests
     }
 
     /// <summary>A manager as a fresh start has it: earlier tests in this process leave theirs set up for their own servers.</summary>
-    static void _fresh(Type _singleton)
+    internal static void _fresh(Type _singleton)
     {
         _singleton.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
     }

@@ -8,7 +8,7 @@ namespace SLGGame
     /// 城内是斜视的三维地图（CityBuildCameraControl 改写焦点的换算）。
     /// addDragOpSerialize 之后的下一段脚本移动期间，玩家的拖动不生效（没有脚本移动时不锁）。
     /// </summary>
-    public abstract class MapCameraControl<T> : Singleton<T> where T : new()
+    public abstract class MapCameraControl<T> : Singleton<T>, GarvaFen._IALCameraPosController where T : new()
     {
         /// <summary>匀速移动的用时（秒）</summary>
         public float spendTime = 0.5f;
@@ -64,6 +64,7 @@ namespace SLGGame
         {
             if (camera != null)
                 camera.transform.position = _toCameraPos(_worldPos);
+            _takeCamera();
         }
 
         /// <summary>
@@ -112,6 +113,7 @@ namespace SLGGame
         {
             if (camera == null)
                 return;
+            _takeCamera();
             // 等待中的锁从这一段移动开始生效，移动结束时解除（_stop）
             if (_m_iDragOpPending > 0)
             {
@@ -180,6 +182,22 @@ namespace SLGGame
                 SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE, _update);
             }
         }
+
+        #region 摄像机的位置控制器
+        /// <summary>
+        /// 镜头由这里移动：摄像机控制器每帧取的位置就是镜头现在的位置，不再拉回场景设置的固定位置
+        /// </summary>
+        private void _takeCamera()
+        {
+            WCGCameraController.instance.setCameraPosController(this, false);
+        }
+
+        public GarvaFen._IALCameraPosController checkUpdate() { return null; }
+        public Vector3 cameraPos { get { return camera.transform.position; } }
+        public Vector3 cameraMoveSpeed { get { return Vector3.zero; } }
+        public Vector3 cameraTargetPos { get { return _m_bMoving ? _m_vTo : camera.transform.position; } }
+        public int priority { get { return 0; } }
+        #endregion
 
         /// <summary>
         /// 一段移动结束

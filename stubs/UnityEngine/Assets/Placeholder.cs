@@ -1,6 +1,7 @@
 // Stand-in for the engine's prefabs and art, which are not here: an asset loaded by name is a blank placeholder. A placeholder GameObject
 // carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them) filled
-// with blank child objects, so that a window or view can open and show its data.
+// with blank child objects, so that a window or view can open and show its data. Its renderers draw with a blank material, and a loaded
+// settings asset's links to prefabs are blank placeholder prefabs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,6 +34,7 @@ namespace UnityEngine
             {
                 ScriptableObject so = ScriptableObject.CreateInstance(type);
                 so.name = name;
+                FillPrefabLinks(so);
                 return so;
             }
             if (type == typeof(Sprite)) return Sprite.Create(new Texture2D(0, 0) { name = name }, new Rect(), new Vector2(0.5f, 0.5f));
@@ -60,6 +62,8 @@ namespace UnityEngine
             {
                 c = go.AddComponent(type);
                 if (c != null) Fill(c);
+                // a prefab's renderer draws with its material: here a blank one
+                if (c is Renderer r && r.sharedMaterial == null) r.sharedMaterial = new Material(Shader.Find(type.Name));
             }
             finally { Lifecycle.s_suspended--; s_filling.Remove(type); }
             if (c != null && go.activeInHierarchy) Lifecycle.Activate(go);
@@ -74,6 +78,13 @@ namespace UnityEngine
                 object value = Blank(target as Component, f.Name, f.FieldType);
                 if (value != null) f.SetValue(target, value);
             }
+        }
+
+        /// <summary>A loaded settings asset's links to prefabs (its GameObject and component fields its data leaves empty) are blank placeholder prefabs.</summary>
+        internal static void FillPrefabLinks(ScriptableObject so)
+        {
+            foreach (FieldInfo f in Cloner.SerializedFields(so.GetType()))
+                if (IsSceneObject(f.FieldType) && !(f.GetValue(so) is Object o && o)) f.SetValue(so, Make(f.Name, f.FieldType));
         }
 
         // What Unity's serializer would hand a field with no data: blank objects for references, empty collections, new serializable classes.

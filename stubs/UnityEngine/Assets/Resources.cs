@@ -109,6 +109,7 @@ namespace UnityEngine
                 var so = ScriptableObject.CreateInstance(type);
                 so.name = shortName;
                 JsonUtility.FromJsonOverwrite(System.Text.Encoding.UTF8.GetString(bytes), so);
+                Placeholder.FillPrefabLinks(so);
                 return so;
             }
             if ((type == typeof(Texture2D) || type == typeof(Texture)) && bytes != null)

@@ -55,7 +55,8 @@ namespace UnityEngine
 
     public class LineRenderer : Renderer
     {
-        [SerializeField] Vector3[] m_Positions = new Vector3[0];
+        // Unity's new line has two points, (0, 0, 0) and (0, 0, 1).
+        [SerializeField] Vector3[] m_Positions = { Vector3.zero, new Vector3(0f, 0f, 1f) };
         public int positionCount { get { return m_Positions.Length; } set { Array.Resize(ref m_Positions, Math.Max(0, value)); } }
         public bool useWorldSpace { get; set; } = true;
         public float startWidth { get; set; } = 1f;
