@@ -94,8 +94,9 @@ namespace Tests.Map
             Assert.True(WCGGUISceneMain.instance.MapRoot.activeSelf);
             Assert.False(WCGGUISceneMain.instance.MainCityRoot.activeSelf);
             Assert.Equal(CharacterMgr.instance.PlayerId, WorldMapResource.instance.UserDic[city].getUid());
-            Vector3 cam = WCGCameraController.instance.controlCamera.transform.position;
-            Assert.Equal(mgr.GetArrayToScreenCoordinates(city), new Vector2(cam.x, cam.y));
+            Transform cam = WCGCameraController.instance.controlCamera.transform;
+            Assert.Equal(mgr.GetArrayToScreenCoordinates(city), new Vector2(cam.position.x, cam.position.y));
+            Assert.Equal(Vector3.forward, cam.forward);
         }
 
         [Fact]

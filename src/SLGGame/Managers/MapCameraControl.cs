@@ -8,7 +8,7 @@ namespace SLGGame
     /// 城内是斜视的三维地图（CityBuildCameraControl 改写焦点的换算）。
     /// addDragOpSerialize 之后的下一段脚本移动期间，玩家的拖动不生效（没有脚本移动时不锁）。
     /// </summary>
-    public abstract class MapCameraControl<T> : Singleton<T>, GarvaFen._IALCameraPosController where T : new()
+    public abstract class MapCameraControl<T> : Singleton<T>, GarvaFen._IALCameraPosController, GarvaFen._IALCameraFocusController where T : new()
     {
         /// <summary>匀速移动的用时（秒）</summary>
         public float spendTime = 0.5f;
@@ -183,14 +183,19 @@ namespace SLGGame
             }
         }
 
-        #region 摄像机的位置控制器
+        #region 摄像机的位置与焦点控制器
         /// <summary>
-        /// 镜头由这里移动：摄像机控制器每帧取的位置就是镜头现在的位置，不再拉回场景设置的固定位置
+        /// 镜头由这里移动：摄像机控制器每帧取的位置就是镜头现在的位置、焦点在镜头正前方，
+        /// 不再拉回场景设置的固定位置，也不再转向场景设置的固定焦点
         /// </summary>
         private void _takeCamera()
         {
             WCGCameraController.instance.setCameraPosController(this, false);
+            WCGCameraController.instance.setCameraFocusController(this);
         }
+
+        GarvaFen._IALCameraFocusController GarvaFen._IALCameraFocusController.checkUpdate() { return null; }
+        public Vector3 focusPos { get { return camera.transform.position + camera.transform.forward; } }
 
         public GarvaFen._IALCameraPosController checkUpdate() { return null; }
         public Vector3 cameraPos { get { return camera.transform.position; } }
