@@ -1,4 +1,5 @@
-// The world map job: from the city the player goes to the world map; the game loads the map blocks
+// The world map job: the player enters the main stage in its world map view (as the main window's
+// world map button does from another stage); the game loads the map blocks
 // around the player's city, gets the cities there from the game server stand-in and points the map
 // camera at the player's city. A team the player sends to attack a castle shows on the map: its
 // march path from the city to the target, with its ship going along it.
