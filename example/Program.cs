@@ -22,6 +22,9 @@ public static class HostProgram
         using (var php = new PhpWebService(KeyUtils.SignKey, KeyUtils.RechargeOrderSignKey, new Uri(settings.phpUrlForLoginList[0]).Port))
         using (var gameServer = new GameServerHost(settings))
         {
+            // The login server keeps its accounts beside the engine data, so the token the game
+            // saved in an earlier run still logs it in.
+            gameServer.world.keepAccountsIn(System.IO.Path.Combine(Application.persistentDataPath, "..", "GameServerAccounts.txt"));
             BootScene.Build();
             int frames = 0;
             var clock = System.Diagnostics.Stopwatch.StartNew();

@@ -62,6 +62,7 @@ namespace GameServerStandIn
         public int gameServerPort;
         private long _nextId = 10001;
         private readonly Random _random = new Random();
+        private string _accountsFile;
 
         public long newId() { return _nextId++; }
 
@@ -70,6 +71,40 @@ namespace GameServerStandIn
             byte[] _b = new byte[16];
             _random.NextBytes(_b);
             return Convert.ToBase64String(_b);
+        }
+
+        /// <summary>Keeps the accounts and login tokens in _file between runs, as a server keeps
+        /// its database: loads what the file holds now, and saveAccounts writes it back.</summary>
+        public void keepAccountsIn(string _file)
+        {
+            _accountsFile = _file;
+            if (!System.IO.File.Exists(_file))
+                return;
+            foreach (string _line in System.IO.File.ReadAllLines(_file))
+            {
+                string[] _f = _line.Split('\t');
+                if (_f[0] == "account")
+                {
+                    Account _a = new Account { uid = long.Parse(_f[1]), userName = _f[2], password = _f[3], name = _f[4] };
+                    accountsByUser[_a.userName] = _a;
+                    accountsByUid[_a.uid] = _a;
+                    _nextId = Math.Max(_nextId, _a.uid + 1);
+                }
+                else if (_f[0] == "token")
+                    loginTokens[_f[1]] = long.Parse(_f[2]);
+            }
+        }
+
+        public void saveAccounts()
+        {
+            if (_accountsFile == null)
+                return;
+            List<string> _lines = new List<string>();
+            foreach (Account _a in accountsByUid.Values)
+                _lines.Add(string.Join("\t", "account", _a.uid, _a.userName, _a.password, _a.name));
+            foreach (KeyValuePair<string, long> _t in loginTokens)
+                _lines.Add(string.Join("\t", "token", _t.Key, _t.Value));
+            System.IO.File.WriteAllLines(_accountsFile, _lines);
         }
 
         public Account createAccount(string _userName, string _password)
@@ -151,6 +186,7 @@ namespace GameServerStandIn
             _session.account = _a;
             string _token = world.newKey();
             world.loginTokens[_token] = _a.uid;
+            world.saveAccounts();
             return _token;
         }
 
