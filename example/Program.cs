@@ -24,6 +24,7 @@ public static class HostProgram
         {
             // The login server keeps its accounts beside the engine data, so the token the game
             // saved in an earlier run still logs it in.
+            php.gameResUrls = new[] { settings.gameResURL };
             gameServer.world.keepAccountsIn(System.IO.Path.Combine(Application.persistentDataPath, "..", "GameServerAccounts.txt"));
             BootScene.Build();
             int frames = 0;

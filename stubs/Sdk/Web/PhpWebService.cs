@@ -142,12 +142,15 @@ namespace SdkStandIn
             }
         }
 
+        /// <summary>The resource servers the config names, tried in turn by the game's downloads.</summary>
+        public string[] gameResUrls = new string[0];
+
         private string _config()
         {
             return JsonSerializer.Serialize(new
             {
                 loginConfig = new { gameId = "1", platformId = 0, serverId = "1", carrier = "mobile", channel = "google", serverState = 0, userSignUrl = baseUrl },
-                gameResUrls = new string[0],
+                gameResUrls,
                 adUrl = baseUrl + "/Source/index/type/ad",
             });
         }
