@@ -148,7 +148,7 @@ namespace GarvaFen
         protected override void _onLoaded()
         {
             _setShowState(false);
-            _onWndInitDone();
+            _initWnd();
         }
 
         private void _doShowWnd()

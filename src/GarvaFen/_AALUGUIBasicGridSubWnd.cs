@@ -19,8 +19,13 @@ namespace GarvaFen
         protected _AALUGUIBasicGridSubWnd(TGridMono _gridMono)
             : base(_gridMono)
         {
-            // Hides the template now rather than on the first count change.
+        }
+
+        protected override void _onLoaded()
+        {
+            // Hides the template at init rather than on the first count change.
             _initItemList();
+            base._onLoaded();
         }
 
         /// <summary>
@@ -125,13 +130,13 @@ namespace GarvaFen
         {
             get
             {
+                _initOnUse();
                 _initItemList();
                 return _m_ilItemList;
             }
         }
 
-        // Also reached on first use, since the base constructor runs _onWndInitDone before this
-        // class's constructor body.
+        // Also reached after discard.
         private void _initItemList()
         {
             if (null != _m_ilItemList)

@@ -11,12 +11,16 @@ namespace GarvaFen
     {
         //点击界面外关闭的界面
         private static List<_AALUGUIBasicWnd> _g_lRaycasterWndList = new List<_AALUGUIBasicWnd>();
+        //正在初始化的界面中构造的子界面，该初始化完成后初始化；不在界面初始化中时为空
+        private static List<_AALUGUIBasicWnd> _g_lInitWaitWndList = null;
 
         private bool _m_bIsShow;
         //点击时不关闭的对象
         private List<GameObject> _m_lNoCloseGoList;
         //点击其它位置时关闭的对象，为空时隐藏界面
         private GameObject _m_goCloseGo;
+        //构造完成后等待初始化
+        private bool _m_bWaitInit;
 
         protected _AALUGUIBasicWnd()
         {
@@ -154,6 +158,49 @@ namespace GarvaFen
         }
 
         /// <summary>
+        /// 初始化界面：其中构造的子界面在_onWndInitDone完成后初始化，此时它们的构造函数都已执行完
+        /// </summary>
+        protected void _initWnd()
+        {
+            List<_AALUGUIBasicWnd> _t_outerList = _g_lInitWaitWndList;
+            List<_AALUGUIBasicWnd> _t_waitList = new List<_AALUGUIBasicWnd>();
+            _g_lInitWaitWndList = _t_waitList;
+            try
+            {
+                _onWndInitDone();
+            }
+            finally
+            {
+                _g_lInitWaitWndList = _t_outerList;
+            }
+            for (int i = 0; i < _t_waitList.Count; i++)
+                _t_waitList[i]._initOnUse();
+        }
+
+        /// <summary>
+        /// 子界面构造时调用：在界面初始化中构造时等待该初始化完成并返回true，否则需立即初始化
+        /// </summary>
+        protected bool _waitParentInit()
+        {
+            if (null == _g_lInitWaitWndList)
+                return false;
+            _m_bWaitInit = true;
+            _g_lInitWaitWndList.Add(this);
+            return true;
+        }
+
+        /// <summary>
+        /// 等待初始化的子界面在首次使用时初始化
+        /// </summary>
+        protected void _initOnUse()
+        {
+            if (!_m_bWaitInit)
+                return;
+            _m_bWaitInit = false;
+            load(null);
+        }
+
+        /// <summary>
         /// 设置显示状态，不调用回调
         /// </summary>
         protected void _setShowState(bool _isShow)
@@ -193,6 +240,7 @@ namespace GarvaFen
         /// </summary>
         protected override void _discard()
         {
+            _m_bWaitInit = false;
             if (!isLoaded)
                 return;
 

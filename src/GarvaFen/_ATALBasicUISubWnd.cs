@@ -4,7 +4,7 @@ namespace GarvaFen
 {
     /// <summary>
     /// 子界面逻辑对象基类
-    /// 界面对象由父界面提供，构造时即完成初始化
+    /// 界面对象由父界面提供，构造完成后初始化
     /// </summary>
     /// <typeparam name="T">界面对象脚本类型</typeparam>
     public abstract class _ATALBasicUISubWnd<T> : _AALUGUIBasicWnd where T : _AALBasicUIWndMono
@@ -14,9 +14,12 @@ namespace GarvaFen
         protected _ATALBasicUISubWnd(T _wnd)
         {
             _m_wnd = _wnd;
-            // The object comes from the parent's prefab, so loading finishes at once and
-            // _onWndInitDone runs before the subclass constructor body.
-            load(null);
+            _setShowState(null != _m_wnd && _m_wnd.gameObject.activeSelf);
+            // The object comes from the parent's prefab, so loading finishes at once. Made while a
+            // window initialises, it waits for that init to end (its constructor has run by then)
+            // or for its first use; made elsewhere, its maker uses it at once.
+            if (!_waitParentInit())
+                load(null);
         }
 
         /// <summary>
@@ -24,11 +27,16 @@ namespace GarvaFen
         /// </summary>
         public T wnd
         {
-            get { return _m_wnd; }
+            get
+            {
+                _initOnUse();
+                return _m_wnd;
+            }
         }
 
         public override GameObject getGameObj()
         {
+            _initOnUse();
             if (null == _m_wnd)
                 return null;
             return _m_wnd.gameObject;
@@ -49,8 +57,7 @@ namespace GarvaFen
 
         protected override void _onLoaded()
         {
-            _setShowState(null != _m_wnd && _m_wnd.gameObject.activeSelf);
-            _onWndInitDone();
+            _initWnd();
         }
 
         protected override void _discard()

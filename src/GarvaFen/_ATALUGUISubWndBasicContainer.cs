@@ -17,14 +17,19 @@ namespace GarvaFen
         where TContainerMono : _TALUGUIMonoContainerWnd<TItemMono>
         where TItemWnd : _ATALBasicUISubWnd<TItemMono>
     {
-        // Set by the initializer, which runs before the base constructor calls _onWndInitDone.
+        // Set by the initializer, which runs before the base constructor may initialise the window.
         private List<TItemWnd> _m_lItemWndList = new List<TItemWnd>();
         private TItemMono _m_itemTemplate;
 
         protected _ATALUGUISubWndBasicContainer(TContainerMono _containerMono)
             : base(_containerMono)
         {
+        }
+
+        protected override void _onLoaded()
+        {
             _initTemplate();
+            base._onLoaded();
         }
 
         /// <summary>

@@ -10,11 +10,11 @@ namespace SLGGame
 	public class GUIWndSubHeroSkillDetail : GarvaFen._ATALBasicUISubWnd<GUIMonoSubHeroSkillDetail>
 	{
 		private GUIWndSubSkillItem _m_wSkilldetail;
-		// Filled by _onWndInitDone, which the sub window base runs before this constructor's body.
-		private List<GUIWndAttribute> _m_wSkillDescList = new List<GUIWndAttribute>();
+		private List<GUIWndAttribute> _m_wSkillDescList;
 		
 		public GUIWndSubHeroSkillDetail(GUIMonoSubHeroSkillDetail _wnd):base(_wnd)
 		{
+			_m_wSkillDescList = new List<GUIWndAttribute>();
 		}
 		
 		protected override void _onWndInitDone()

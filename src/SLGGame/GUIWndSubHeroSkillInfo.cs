@@ -11,13 +11,13 @@ namespace SLGGame
 	{
 		private DataHero heroData;
 		private GUIWndSubSkillItem _m_wActiveSkill;
-		// Filled by _onWndInitDone, which the sub window base runs before this constructor's body.
-		private List<GUIWndSubSkillItem> _m_wPassiveSkill = new List<GUIWndSubSkillItem>();
+		private List<GUIWndSubSkillItem> _m_wPassiveSkill;
 		private GUIWndSubHeroSkillDetail wndHeroSkillDetail;
 		private int lastSkillId;
 
 		public GUIWndSubHeroSkillInfo (GUIMonoSubHeroSkillInfo _wnd) : base (_wnd)
 		{
+			_m_wPassiveSkill = new List<GUIWndSubSkillItem> ();
 		}
 		
 		protected override void _onWndInitDone () 
