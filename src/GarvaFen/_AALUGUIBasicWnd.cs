@@ -74,6 +74,7 @@ namespace GarvaFen
         /// </summary>
         public void resetWnd()
         {
+            _initOnUse();
             _onReset();
         }
 
