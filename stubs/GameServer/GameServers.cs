@@ -25,6 +25,8 @@ namespace GameServerStandIn
         public int renameTimes;
         public int level = 1;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
+        /// <summary>How many buildings may upgrade at once.</summary>
+        public int buildQueueNum = 1;
         public long guildId;
         /// <summary>The team garrisoned on the city wall; 0 when none.</summary>
         public int wallGarrisonTeam;
@@ -251,6 +253,7 @@ namespace GameServerStandIn
                 _r.setGrain(_a.grain);
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
+                _r.setBuildQueueNum(_a.buildQueueNum);
                 s.sendMes(_r);
                 _sendCity(s);
                 _sendGuild(s);

@@ -43,6 +43,7 @@ namespace Tests.Dealers
                 File.WriteAllBytes(generalFile, shippedGeneral);
             else
                 File.Delete(generalFile);
+            RefDataFiles.Restore("Item.bytes");
             EngineHost.Reset();
             EngineHost.Boot();
             CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));

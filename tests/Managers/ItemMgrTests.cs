@@ -35,6 +35,7 @@ namespace Tests.Managers
         {
             WCGGSClientListener.instance?.logout();
             host.Dispose();
+            RefDataFiles.Restore("Item.bytes");
             EngineHost.Reset();
         }
 

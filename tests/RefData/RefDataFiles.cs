@@ -2,15 +2,35 @@
 // generated FlatBuffers builders from the values written here. RefDataTests checks the shipped
 // files against these values; run the tests with REFDATA_WRITE=1 to write the files anew.
 using System;
+using System.IO;
 using Google.FlatBuffers;
 using SLGGame.RefData;
+using UnityEngine;
 
 public static class RefDataFiles
 {
     public static readonly (string file, Func<byte[]> build)[] Shipped =
     {
         ("General.bytes", BuildGeneral),
+        // the city: its first area, the castle, the castle's first upgrade and the resources it costs
+        ("CityMap.bytes", BuildCityMap),
+        ("BuildingInfo.bytes", BuildBuildingInfo),
+        ("BuildingUpgrade.bytes", BuildBuildingUpgrade),
+        ("Item.bytes", BuildItem),
     };
+
+    /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
+    public static void Restore(string file)
+    {
+        string path = Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, file);
+        foreach (var (name, build) in Shipped)
+            if (name == file)
+            {
+                File.WriteAllBytes(path, build());
+                return;
+            }
+        File.Delete(path);
+    }
 
     /// <summary>General.bytes: the game-wide settings (one table, no rows).</summary>
     static byte[] BuildGeneral()
@@ -39,6 +59,61 @@ public static class RefDataFiles
         General.AddWoundedSoldiersPercent(b, 0.3f);
         General.AddDungeonBattleTime(b, 90);
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>CityMap.bytes: area 1, the city's first area, unlocked for a new player.</summary>
+    static byte[] BuildCityMap()
+    {
+        var b = new FlatBufferBuilder(256);
+        StringOffset name = b.CreateString("CityMap_1"), tag = b.CreateString("Map_1");
+        CityMap.StartCityMap(b);
+        CityMap.AddId(b, 1);
+        CityMap.AddName(b, name);
+        CityMap.AddMapTag(b, tag);
+        Offset<CityMap> area = CityMap.EndCityMap(b);
+        CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, CityMapRefData.CreateCityMapsVector(b, new[] { area })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>BuildingInfo.bytes: building 1, the castle (4x4 cells, upgradable to level 25).</summary>
+    static byte[] BuildBuildingInfo()
+    {
+        var b = new FlatBufferBuilder(256);
+        Offset<BuildingInfo> castle = BuildingInfo.CreateBuildingInfo(b, id: 1, buildingNameOffset: b.CreateString("Building_Castle"),
+            buildingType: EnumBuildingType.Castle, orderId: 1, updateAble: true, maxLevel: 25, sizeX: 4, sizeY: 4);
+        BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, BuildingInfoRefData.CreateBuildingInfosVector(b, new[] { castle })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// BuildingUpgrade.bytes: the castle's levels 1 and 2 (id 10000 + building * 100 + level): the cost and time
+    /// of the upgrade to the next level, and what the level gives (the window shows the next row's exp and prosperity).
+    /// </summary>
+    static byte[] BuildBuildingUpgrade()
+    {
+        var b = new FlatBufferBuilder(256);
+        Offset<BuildingUpgrade>[] castle = new Offset<BuildingUpgrade>[2];
+        for (int level = 1; level <= 2; level++)
+        {
+            BuildingUpgrade.StartBuildingUpgradeCostVector(b, 2);
+            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, level == 1 ? 100 : 300);
+            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, level == 1 ? 200 : 600);
+            VectorOffset cost = b.EndVector();
+            castle[level - 1] = BuildingUpgrade.CreateBuildingUpgrade(b, id: 10100 + level, buildingUpgradeCostOffset: cost,
+                costTime: level == 1 ? 3 : 60, playerExp: level * 15, prosperity: level * 10, score: level * 100);
+        }
+        BuildingUpgradeRefData.FinishBuildingUpgradeRefDataBuffer(b, BuildingUpgradeRefData.CreateBuildingUpgradeRefData(b, BuildingUpgradeRefData.CreateBuildingUpgradesVector(b, castle)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>Item.bytes: the resources the castle upgrade costs (a resource's item id is its item type).</summary>
+    static byte[] BuildItem()
+    {
+        var b = new FlatBufferBuilder(256);
+        Offset<Item> wood = Item.CreateItem(b, id: (int)EnumItemType.Wood, itemType: EnumItemType.Wood, nameKeyOffset: b.CreateString("Item_Wood"));
+        Offset<Item> stone = Item.CreateItem(b, id: (int)EnumItemType.Stone, itemType: EnumItemType.Stone, nameKeyOffset: b.CreateString("Item_Stone"));
+        ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, new[] { wood, stone })));
         return b.SizedByteArray();
     }
 }

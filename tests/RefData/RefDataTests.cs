@@ -71,6 +71,8 @@ public class RefDataTests
         // The shipped General.bytes, copied beside the program, loaded with them.
         Assert.True(GeneralTable.IsLoaded);
         Assert.Equal(16, GeneralTable.Instance.GuildNameMax);
+        RefDataFiles.Restore("Item.bytes");
+        RefDataFiles.Restore("CityMap.bytes");
     }
 
     [Fact]

@@ -39,7 +39,7 @@ public class PlayerBannerWindowTests : System.IDisposable
     public void Dispose()
     {
         GUIWndPlayerInfolBanner.instance.discard();
-        File.Delete(_tablePath("Item.bytes"));
+        RefDataFiles.Restore("Item.bytes");
         File.Delete(_tablePath("Vip.bytes"));
         EngineHost.Reset();
     }

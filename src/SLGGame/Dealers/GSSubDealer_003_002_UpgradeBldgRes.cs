@@ -4,7 +4,7 @@ using GC2GS.p003_BldgOp;
 namespace SLGGame
 {
     /// <summary>
-    /// 建筑升级请求的结果：失败时提示；成功后的倒计时由计时器通知带来
+    /// 建筑升级请求的结果：失败时提示；成功时倒计时已由计时器通知带来，通知界面刷新
     /// </summary>
     public class GSSubDealer_003_002_UpgradeBldgRes : WCGSubDealer<GC2GS_003_002_UpgradeBldgRes>
     {
@@ -17,6 +17,7 @@ namespace SLGGame
             }
             BaseBuildingModel _t_model = Singleton<CityBuildModel>.instance.GetBuildingInfoByUId(_msg.getBldgUid());
             Singleton<CityBuildModel>.instance.CreateBuildingBubble(_t_model);
+            SlgMsgSend.SendMsg(SlgMsgType.UPGRADE_BUILDING_CALLBACK, _t_model);
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the engine's prefabs and art, which are not here: an asset loaded by name is a blank placeholder. A placeholder GameObject
-// carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them) filled
+// carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them, and those of its serializable classes) filled
 // with blank child objects, so that a window or view can open and show its data.
 using System;
 using System.Collections;
@@ -66,18 +66,21 @@ namespace UnityEngine
             return c;
         }
 
-        internal static void Fill(object target)
+        internal static void Fill(object target) { Fill(target, target as Component, 0); }
+
+        // A serializable class's fields are the owner component's too: their blank objects are the owner's children.
+        static void Fill(object target, Component owner, int depth)
         {
             foreach (FieldInfo f in Cloner.SerializedFields(target.GetType()))
             {
                 if (f.GetValue(target) != null && !(f.GetValue(target) is Object o && !o)) continue;
-                object value = Blank(target as Component, f.Name, f.FieldType);
+                object value = Blank(owner, f.Name, f.FieldType, depth);
                 if (value != null) f.SetValue(target, value);
             }
         }
 
         // What Unity's serializer would hand a field with no data: blank objects for references, empty collections, new serializable classes.
-        static object Blank(Component owner, string name, Type type)
+        static object Blank(Component owner, string name, Type type, int depth)
         {
             if (type == typeof(string)) return "";
             if (IsSceneObject(type)) return owner != null ? Child(owner, name, type) : null;
@@ -99,7 +102,11 @@ namespace UnityEngine
             }
             if (type.IsClass && !type.IsAbstract && !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
                 && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
-                return Activator.CreateInstance(type, true);
+            {
+                object nested = Activator.CreateInstance(type, true);
+                if (depth < 7) Fill(nested, owner, depth + 1);
+                return nested;
+            }
             return null;
         }
 
