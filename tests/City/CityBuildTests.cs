@@ -35,6 +35,7 @@ namespace Tests.City
         public void Dispose()
         {
             GUIWndBuildingUpLevel.instance.discard();
+            GUIWndResBundleUse.instance.discard();
             WCGGSClientListener.instance?.logout();
             host.Dispose();
             EngineHost.Reset();
@@ -101,6 +102,29 @@ namespace Tests.City
             Assert.Empty(Singleton<CityBuildModel>.instance.upgradeQueue);
             Assert.True(wnd.wnd.upgradeReadyFunction.parentGo.activeSelf);
             lock (host.world) Assert.Equal(2, host.gameServer.cityOf(account("builder")).buildings[0].level);
+        }
+
+        [Fact]
+        public void AnUpgradeWithTooLittleWoodOpensTheWoodSupplyInsteadOfStarting()
+        {
+            lock (host.world) host.world.createAccount("poor", "pw").wood = 150;
+            BaseBuildingModel castle = loginToCastle("poor");
+            Assert.True(runFramesUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == 150));
+
+            GUIWndBuildingUpLevel wnd = GUIWndBuildingUpLevel.instance;
+            wnd.OpenWnd(castle);
+            Assert.True(runFramesUntil(() => wnd.isShow && wnd.wnd != null));
+            WindowTestKit.Press(wnd.wnd.upgradeReadyFunction.upgradeBtn);
+
+            // the first short resource of the row (the stone is enough, the wood is not) opens its supply window: 150 of 200
+            GUIWndResBundleUse supply = GUIWndResBundleUse.instance;
+            Assert.True(runFramesUntil(() => supply.isShow && supply.wnd != null), "the wood supply window did not open");
+            Assert.Equal("150", supply.wnd.txtHaveRes.text);
+            Assert.Contains("200", supply.wnd.txtCostRes.text);
+            Assert.True(wnd.wnd.upgradeReadyFunction.parentGo.activeSelf);
+            runFramesUntil(() => false, 500);
+            Assert.False(castle.IsUpgrade);
+            lock (host.world) Assert.Equal(150, account("poor").wood);
         }
     }
 }
