@@ -2,7 +2,8 @@
 // (100_033); their dealers build CityMapModel's areas and CityBuildModel's buildings from the shipped
 // ref data (CityMap, BuildingInfo). The castle's upgrade window sends the upgrade (003_002) when the
 // player presses its button; the stand-in takes the cost (BuildingUpgrade, Item), starts the timer
-// (100_028) and at the row's time sends 100_001, and the castle stands one level higher.
+// (100_028) and at the row's time sends 100_001, and the castle stands one level higher. With too
+// little of a resource the button opens that resource's supply window instead, and nothing starts.
 using System;
 using System.Diagnostics;
 using GameServerStandIn;
