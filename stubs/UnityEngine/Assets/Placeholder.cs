@@ -1,5 +1,5 @@
 // Stand-in for the engine's prefabs and art, which are not here: an asset loaded by name is a blank placeholder. A placeholder GameObject
-// carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them, and those of its serializable classes) filled
+// carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them) filled
 // with blank child objects, so that a window or view can open and show its data.
 using System;
 using System.Collections;
@@ -14,6 +14,8 @@ namespace UnityEngine
         internal const int ListLength = 8;
         // The component types being filled: a field of one of them (a link back to an owner) stays empty.
         static readonly HashSet<Type> s_filling = new HashSet<Type>();
+        // How deep in serializable classes the filling is (Unity's serializer stops at 7 levels too).
+        static int s_nesting;
 
         /// <summary>A blank asset of the type asked for, named after its path's last part; null for a type that can't be blank.</summary>
         internal static Object Make(string path, Type type)
@@ -66,21 +68,18 @@ namespace UnityEngine
             return c;
         }
 
-        internal static void Fill(object target) { Fill(target, target as Component, 0); }
-
-        // A serializable class's fields are the owner component's too: their blank objects are the owner's children.
-        static void Fill(object target, Component owner, int depth)
+        internal static void Fill(object target, Component owner = null)
         {
             foreach (FieldInfo f in Cloner.SerializedFields(target.GetType()))
             {
                 if (f.GetValue(target) != null && !(f.GetValue(target) is Object o && !o)) continue;
-                object value = Blank(owner, f.Name, f.FieldType, depth);
+                object value = Blank(owner ?? target as Component, f.Name, f.FieldType);
                 if (value != null) f.SetValue(target, value);
             }
         }
 
         // What Unity's serializer would hand a field with no data: blank objects for references, empty collections, new serializable classes.
-        static object Blank(Component owner, string name, Type type, int depth)
+        static object Blank(Component owner, string name, Type type)
         {
             if (type == typeof(string)) return "";
             if (IsSceneObject(type)) return owner != null ? Child(owner, name, type) : null;
@@ -104,7 +103,12 @@ namespace UnityEngine
                 && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
             {
                 object nested = Activator.CreateInstance(type, true);
-                if (depth < 7) Fill(nested, owner, depth + 1);
+                // a serializable class's fields are its owner component's: their blank objects are the owner's children
+                if (owner != null && s_nesting < 7)
+                {
+                    s_nesting++;
+                    try { Fill(nested, owner); } finally { s_nesting--; }
+                }
                 return nested;
             }
             return null;
