@@ -15,6 +15,8 @@ namespace UnityEngine
         internal const int ListLength = 8;
         // The component types being filled: a field of one of them (a link back to an owner) stays empty.
         static readonly HashSet<Type> s_filling = new HashSet<Type>();
+        // How deep in serializable classes the filling is (Unity's serializer stops at 7 levels too).
+        static int s_nesting;
 
         /// <summary>A blank asset of the type asked for, named after its path's last part; null for a type that can't be blank.</summary>
         internal static Object Make(string path, Type type)
@@ -70,12 +72,12 @@ namespace UnityEngine
             return c;
         }
 
-        internal static void Fill(object target)
+        internal static void Fill(object target, Component owner = null)
         {
             foreach (FieldInfo f in Cloner.SerializedFields(target.GetType()))
             {
                 if (f.GetValue(target) != null && !(f.GetValue(target) is Object o && !o)) continue;
-                object value = Blank(target as Component, f.Name, f.FieldType);
+                object value = Blank(owner ?? target as Component, f.Name, f.FieldType);
                 if (value != null) f.SetValue(target, value);
             }
         }
@@ -110,7 +112,16 @@ namespace UnityEngine
             }
             if (type.IsClass && !type.IsAbstract && !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
                 && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
-                return Activator.CreateInstance(type, true);
+            {
+                object nested = Activator.CreateInstance(type, true);
+                // a serializable class's fields are its owner component's: their blank objects are the owner's children
+                if (owner != null && s_nesting < 7)
+                {
+                    s_nesting++;
+                    try { Fill(nested, owner); } finally { s_nesting--; }
+                }
+                return nested;
+            }
             return null;
         }
 
