@@ -55,20 +55,33 @@ namespace GameResStandIn
                 {
                     return;
                 }
-                string _file = Path.GetFullPath(Path.Combine(_m_root, Uri.UnescapeDataString(_ctx.Request.Url.AbsolutePath).TrimStart('/')));
-                if (_file.StartsWith(_m_root, StringComparison.Ordinal) && File.Exists(_file))
+                try
                 {
-                    byte[] _bytes = File.ReadAllBytes(_file);
-                    _ctx.Response.StatusCode = 200;
-                    _ctx.Response.ContentLength64 = _bytes.Length;
-                    _ctx.Response.OutputStream.Write(_bytes, 0, _bytes.Length);
+                    _answer(_ctx);
                 }
-                else
+                catch (Exception) when (!_m_listener.IsListening)
                 {
-                    _ctx.Response.StatusCode = 404;
+                    // the server was closed while it answered
+                    return;
                 }
-                _ctx.Response.Close();
             }
+        }
+
+        private void _answer(HttpListenerContext _ctx)
+        {
+            string _file = Path.GetFullPath(Path.Combine(_m_root, Uri.UnescapeDataString(_ctx.Request.Url.AbsolutePath).TrimStart('/')));
+            if (_file.StartsWith(_m_root, StringComparison.Ordinal) && File.Exists(_file))
+            {
+                byte[] _bytes = File.ReadAllBytes(_file);
+                _ctx.Response.StatusCode = 200;
+                _ctx.Response.ContentLength64 = _bytes.Length;
+                _ctx.Response.OutputStream.Write(_bytes, 0, _bytes.Length);
+            }
+            else
+            {
+                _ctx.Response.StatusCode = 404;
+            }
+            _ctx.Response.Close();
         }
     }
 }

@@ -117,11 +117,19 @@ namespace SdkStandIn
                     _answer = e.Message;
                 }
                 byte[] _bytes = Encoding.UTF8.GetBytes(_answer);
-                _ctx.Response.StatusCode = _status;
-                _ctx.Response.ContentType = "text/plain; charset=utf-8";
-                _ctx.Response.ContentLength64 = _bytes.Length;
-                _ctx.Response.OutputStream.Write(_bytes, 0, _bytes.Length);
-                _ctx.Response.Close();
+                try
+                {
+                    _ctx.Response.StatusCode = _status;
+                    _ctx.Response.ContentType = "text/plain; charset=utf-8";
+                    _ctx.Response.ContentLength64 = _bytes.Length;
+                    _ctx.Response.OutputStream.Write(_bytes, 0, _bytes.Length);
+                    _ctx.Response.Close();
+                }
+                catch (Exception) when (!_m_listener.IsListening)
+                {
+                    // the service was closed while it answered
+                    return;
+                }
             }
         }
 
