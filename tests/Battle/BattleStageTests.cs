@@ -3,7 +3,8 @@
 // player's team (its hero casting its skill from its portrait) against the level's monsters and
 // shows the defeat; the result window's replay plays the battle's record, the skill cast on its
 // frame, to the same end. A war report (the record of BattleRunTests' battle, run without views as
-// a server runs it) replayed by the replay stage ends as its record did.
+// a server runs it, delivered in its protocol form) replayed by the replay stage ends as its record
+// did.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -114,7 +115,15 @@ public class BattleStageTests : System.IDisposable
         Assert.True(record.Head.Victory);
         Assert.Contains(ends, end => end.Contains(" dead "));
 
-        new ReplayBattleStage(record).enterStage();
+        // The report comes in the record's protocol form, read back as the arena and mail read it.
+        var wire = new ALBasicProtocolPack.ALProtocolBuf();
+        record.GetSerializableStruct().writeBuf(wire);
+        var delivered = new US2FS.US2FS_BattleRecord();
+        delivered.readPackage(wire.toArray());
+        var report = new BattleRecord();
+        report.InitBySerializableStruct(delivered);
+
+        new ReplayBattleStage(report).enterStage();
         // The battle window opens when the fight starts.
         WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
         Assert.True(GUIWndBattle.instance.isShow);
