@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 namespace SLGBattle.View
 {
     /// <summary>
-    /// 战斗的界面场景(战斗、竞技场、引导战斗阶段), 并加载战斗的引擎场景:
+    /// 战斗的界面场景(战斗、竞技场、引导战斗阶段, 战斗面板与血条界面), 并加载战斗的引擎场景:
     /// 先下载场景所在的AssetBundle(进度的前一半), 再异步加载场景(后一半), 完成后通知调用者
     /// </summary>
     public class SLGBattleScene : _ATWCGBasicUIScene<SLGBattleScene>
@@ -53,9 +53,10 @@ namespace SLGBattle.View
         /// </summary>
         public void EnterScene(WCGGSceneIndex _sceneIndex, Action _loadedNotice, Action<float> _processNotice)
         {
-            // 战斗的界面场景在第一次加载战斗场景时进入
+            // 战斗的界面场景在第一次加载战斗场景时进入; 血条界面每场战斗显示(离开战斗关卡时隐藏)
             if (!isEntered)
                 enterScene(SLGUIViewType.NONE);
+            WCGGGUIWndBlood.instance.showWnd();
             _releaseSceneAssetBundle();
             int _t_serialize = ++_m_iLoadSerialize;
             SLGGameResModule.instance.loadAssetBundle(_sceneIndex.assetPath, (_isSuc, _assetObj) =>
@@ -102,11 +103,10 @@ namespace SLGBattle.View
         }
 
         /// <summary>
-        /// 显示血条界面, 加载战斗面板(战斗开始时打开)后初始化完成
+        /// 加载战斗面板(战斗开始时打开)后初始化完成
         /// </summary>
         protected override void _onEnterScene()
         {
-            WCGGGUIWndBlood.instance.showWnd();
             SlgUIMgr.instance.AddInitUIObj(GUIWndBattle.instance);
             SlgUIMgr.instance.loadAllObj(setSceneInited);
         }
