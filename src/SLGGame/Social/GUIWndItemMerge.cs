@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// 碎片合成：装备碎片（EquipChip，每次 ChipCount 个并花费 CostGold 金币）与武将卡碎片
     /// （HeroCardShard，每次 NeedShard 个）。滑条与加减按钮选择合成次数（1 到持有数能合成的次数），
-    /// 合成经 006_003 发出。
+    /// 合成经 006_003 发出。次数的选择见 ItemCountSelector。
     /// </summary>
     public class GUIWndItemMerge : SLGBasicUIWnd<GUIWndItemMerge, GUIMonoItemMerge>
     {
@@ -17,7 +17,7 @@ namespace SLGGame
         private int _m_iNeedCount;
         private int _m_iCostGold;
         private int _m_iMaxCount;
-        private int _m_iCurCount;
+        private ItemCountSelector _m_count = new ItemCountSelector();
 
         public GUIWndItemMerge()
             : base(EALUIWndLayer.NORMAL)
@@ -33,11 +33,8 @@ namespace SLGGame
             if (null != wnd.monoItem)
                 _m_wItem = new GUIWndBackpackItem(wnd.monoItem);
             ALUGUICommon.combineBtnClick(wnd.btnClose, _onClickClose);
-            ALUGUICommon.combineBtnClick(wnd.btnReduce, _onClickReduce);
-            ALUGUICommon.combineBtnClick(wnd.btnAdd, _onClickAdd);
             ALUGUICommon.combineBtnClick(wnd.btnMerge, _onClickMerge);
-            if (null != wnd.sliderMerge)
-                wnd.sliderMerge.onValueChanged.AddListener(_onSliderChange);
+            _m_count.Init(wnd.sliderMerge, wnd.btnReduce, wnd.btnAdd, wnd.btnMerge, wnd.txtCurMergeCount, wnd.txtMaxMergeCount);
         }
 
         protected override void _onShowWnd()
@@ -87,7 +84,7 @@ namespace SLGGame
             }
             int _t_have = Singleton<ItemMgr>.instance.GetItemCount(_item.refId);
             _m_iMaxCount = _m_iNeedCount > 0 ? _t_have / _m_iNeedCount : 0;
-            _m_iCurCount = _m_iMaxCount > 0 ? 1 : 0;
+            _m_count.SetMax(_m_iMaxCount);
             if (isShow)
                 _refresh();
             else
@@ -104,57 +101,20 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtCount, Singleton<ItemMgr>.instance.GetItemCount(_m_vItem.refId));
             ALUGUICommon.setLabelTxt(wnd.txtNeedCount, _m_iNeedCount);
             ALUGUICommon.setGameObjEnable(wnd.goMerge, _m_iMaxCount > 0);
-            if (null != wnd.sliderMerge)
-            {
-                wnd.sliderMerge.minValue = _m_iMaxCount > 0 ? 1 : 0;
-                wnd.sliderMerge.maxValue = _m_iMaxCount;
-                wnd.sliderMerge.value = _m_iCurCount;
-            }
-            _refreshCount();
-        }
-
-        private void _refreshCount()
-        {
-            ALUGUICommon.setLabelTxt(wnd.txtCurMergeCount, _m_iCurCount);
-            ALUGUICommon.setLabelTxt(wnd.txtMaxMergeCount, _m_iMaxCount);
-            ALUGUICommon.setButtonEnable(wnd.btnReduce, _m_iCurCount > 1);
-            ALUGUICommon.setButtonEnable(wnd.btnAdd, _m_iCurCount < _m_iMaxCount);
-            ALUGUICommon.setButtonEnable(wnd.btnMerge, _m_iCurCount > 0);
-        }
-
-        private void _setCount(int _count)
-        {
-            _m_iCurCount = Mathf.Clamp(_count, _m_iMaxCount > 0 ? 1 : 0, _m_iMaxCount);
-            if (null != wnd.sliderMerge && (int)wnd.sliderMerge.value != _m_iCurCount)
-                wnd.sliderMerge.value = _m_iCurCount;
-            _refreshCount();
-        }
-
-        private void _onSliderChange(float _value)
-        {
-            _setCount(Mathf.RoundToInt(_value));
-        }
-
-        private void _onClickReduce(GameObject _go)
-        {
-            _setCount(_m_iCurCount - 1);
-        }
-
-        private void _onClickAdd(GameObject _go)
-        {
-            _setCount(_m_iCurCount + 1);
+            _m_count.Refresh();
         }
 
         private void _onClickMerge(GameObject _go)
         {
-            if (_m_iCurCount <= 0)
+            int _t_count = _m_count.Count;
+            if (_t_count <= 0)
                 return;
-            if (_m_iCostGold > 0 && Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Gold) < (long)_m_iCostGold * _m_iCurCount)
+            if (_m_iCostGold > 0 && Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Gold) < (long)_m_iCostGold * _t_count)
             {
                 GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("GoldLack"));
                 return;
             }
-            WCGGSClientListener.instance.sendMesByLog(GCWriter_006_003_ItemSynthesis.make_006_003_ItemSynthesis(_m_vItem.refId, _m_iCurCount));
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_006_003_ItemSynthesis.make_006_003_ItemSynthesis(_m_vItem.refId, _t_count));
             hideWnd();
         }
 

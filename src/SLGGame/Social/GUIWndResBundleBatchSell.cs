@@ -6,14 +6,13 @@ namespace SLGGame
 {
     /// <summary>
     /// 批量出售一种物品：滑条与加减按钮选择数量（1 到持有数），显示得到的金币（物品的 Price 乘数量），
-    /// 出售经 006_005 发出
+    /// 出售经 006_005 发出（数量的选择见 ItemCountSelector）
     /// </summary>
     public class GUIWndResBundleBatchSell : SLGBasicUIWnd<GUIWndResBundleBatchSell, GUIMonoResBundleBatchSell>
     {
         private GUIWndBackpackItem _m_wItem;
         private ItemInfo _m_vItem;
-        private int _m_iMaxNum;
-        private int _m_iCurNum;
+        private ItemCountSelector _m_count = new ItemCountSelector();
 
         public GUIWndResBundleBatchSell()
             : base(EALUIWndLayer.NORMAL)
@@ -29,11 +28,9 @@ namespace SLGGame
             if (null != wnd.itemDetail)
                 _m_wItem = new GUIWndBackpackItem(wnd.itemDetail);
             ALUGUICommon.combineBtnClick(wnd.btnClose, _onClickClose);
-            ALUGUICommon.combineBtnClick(wnd.btnReduce, _onClickReduce);
-            ALUGUICommon.combineBtnClick(wnd.btnAdd, _onClickAdd);
             ALUGUICommon.combineBtnClick(wnd.btnSell, _onClickSell);
-            if (null != wnd.sliderUse)
-                wnd.sliderUse.onValueChanged.AddListener(_onSliderChange);
+            _m_count.onCountRefresh = _refreshSellGold;
+            _m_count.Init(wnd.sliderUse, wnd.btnReduce, wnd.btnAdd, wnd.btnSell, wnd.txtCurNum, wnd.txtMaxNum);
         }
 
         protected override void _onShowWnd()
@@ -62,8 +59,7 @@ namespace SLGGame
             if (null == _info)
                 return;
             _m_vItem = _info;
-            _m_iMaxNum = Singleton<ItemMgr>.instance.GetItemCount(_info.itemRef.Id);
-            _m_iCurNum = _m_iMaxNum > 0 ? 1 : 0;
+            _m_count.SetMax(Singleton<ItemMgr>.instance.GetItemCount(_info.itemRef.Id));
             if (isShow)
                 _refresh();
             else
@@ -76,53 +72,22 @@ namespace SLGGame
                 return;
             if (null != _m_wItem)
                 _m_wItem.SetItemData(_m_vItem, true, false);
-            if (null != wnd.sliderUse)
-            {
-                wnd.sliderUse.minValue = _m_iMaxNum > 0 ? 1 : 0;
-                wnd.sliderUse.maxValue = _m_iMaxNum;
-                wnd.sliderUse.value = _m_iCurNum;
-            }
-            _refreshNum();
+            _m_count.Refresh();
         }
 
-        private void _refreshNum()
+        /// <summary>
+        /// 得到的金币：物品的 Price 乘数量
+        /// </summary>
+        private void _refreshSellGold()
         {
-            ALUGUICommon.setLabelTxt(wnd.txtCurNum, _m_iCurNum);
-            ALUGUICommon.setLabelTxt(wnd.txtMaxNum, _m_iMaxNum);
-            ALUGUICommon.setLabelTxt(wnd.txtSellGold, StringUtil.UintConversion((long)_m_vItem.itemRef.Price * _m_iCurNum));
-            ALUGUICommon.setButtonEnable(wnd.btnReduce, _m_iCurNum > 1);
-            ALUGUICommon.setButtonEnable(wnd.btnAdd, _m_iCurNum < _m_iMaxNum);
-            ALUGUICommon.setButtonEnable(wnd.btnSell, _m_iCurNum > 0);
-        }
-
-        private void _setNum(int _num)
-        {
-            _m_iCurNum = Mathf.Clamp(_num, _m_iMaxNum > 0 ? 1 : 0, _m_iMaxNum);
-            if (null != wnd.sliderUse && (int)wnd.sliderUse.value != _m_iCurNum)
-                wnd.sliderUse.value = _m_iCurNum;
-            _refreshNum();
-        }
-
-        private void _onSliderChange(float _value)
-        {
-            _setNum(Mathf.RoundToInt(_value));
-        }
-
-        private void _onClickReduce(GameObject _go)
-        {
-            _setNum(_m_iCurNum - 1);
-        }
-
-        private void _onClickAdd(GameObject _go)
-        {
-            _setNum(_m_iCurNum + 1);
+            ALUGUICommon.setLabelTxt(wnd.txtSellGold, StringUtil.UintConversion((long)_m_vItem.itemRef.Price * _m_count.Count));
         }
 
         private void _onClickSell(GameObject _go)
         {
-            if (_m_iCurNum <= 0)
+            if (_m_count.Count <= 0)
                 return;
-            WCGGSClientListener.instance.sendMesByLog(GCWriter_006_005_ItemSell.make_006_005_ItemSell(_m_vItem.itemRef.Id, _m_iCurNum));
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_006_005_ItemSell.make_006_005_ItemSell(_m_vItem.itemRef.Id, _m_count.Count));
             hideWnd();
         }
 

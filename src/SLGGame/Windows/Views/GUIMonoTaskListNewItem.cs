@@ -5,9 +5,9 @@ using UnityEngine.UI;
 namespace SLGGame
 {
     /// <summary>
-    /// 一个任务：图标、名称、描述、进度、奖励与前往/领取按钮
+    /// 一个任务：图标、名称、描述、进度、奖励与前往/领取按钮（滚动列表中的格子 GUIMonoTaskListNewItem1 也是它）
     /// </summary>
-    public class GUIMonoTaskListNewItem : _AALBasicUIWndMono
+    public class GUIMonoTaskListNewItem : _TALUGUIMonoGridItem
     {
         public Image imgIcon;
         public GameObject goBtn;
