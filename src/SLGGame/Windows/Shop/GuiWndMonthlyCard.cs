@@ -18,9 +18,7 @@ namespace SLGGame
 
         private GuiWndRechargeGiftBagDetailsGrid heroTipGrid;
         private GuiWndRechargeGiftBagDetailsGrid kingTipGrid;
-        private GUIWndMonthlyCardHeroSelectGrid heroSelectGrid;
-        private WCGGuiWndSprite heroCardIcon;
-        private WCGGuiWndSprite heroCardFrame;
+        private MonthlyCardHeroPanel heroPanel;
 
         #endregion
 
@@ -53,9 +51,9 @@ namespace SLGGame
             }
             heroTipGrid = new GuiWndRechargeGiftBagDetailsGrid(wnd.heroMonthlyCardTipGrid);
             kingTipGrid = new GuiWndRechargeGiftBagDetailsGrid(wnd.kingMonthlyCardTipGrid);
-            heroSelectGrid = new GUIWndMonthlyCardHeroSelectGrid(wnd.heroSelectGrid);
-            heroCardIcon = new WCGGuiWndSprite(wnd.heroCardIconImg);
-            heroCardFrame = new WCGGuiWndSprite(wnd.heroCardFrameImg);
+            heroPanel = new MonthlyCardHeroPanel();
+            heroPanel.Init(wnd.heroSelectGrid, wnd.heroCardIconImg, wnd.heroCardFrameImg, wnd.heroCardNameTxt,
+                wnd.heroCardNullGo, wnd.selectHeroGo, wnd.heroCardBtn, wnd.selectHeroBtn);
 
             ALUGUICommon.combineBtnClick(wnd.closeBtn, OnClickCloseBtn);
             ALUGUICommon.combineBtnClick(wnd.heroMonthlyCardBuyBtn, OnClickHeroBuyBtn);
@@ -66,8 +64,6 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.kingMonthlyCardGiftBtn, OnClickKingGiftBtn);
             ALUGUICommon.combineBtnClick(wnd.heroMonthlyCardTipCloseBtn, OnClickHeroTipCloseBtn);
             ALUGUICommon.combineBtnClick(wnd.kingMonthlyCardTipCloseBtn, OnClickKingTipCloseBtn);
-            ALUGUICommon.combineBtnClick(wnd.heroCardBtn, OnClickHeroCardBtn);
-            ALUGUICommon.combineBtnClick(wnd.selectHeroBtn, OnClickSelectHeroBtn);
         }
 
         /// <summary>
@@ -104,20 +100,10 @@ namespace SLGGame
                 kingTipGrid.discard();
                 kingTipGrid = null;
             }
-            if (heroSelectGrid != null)
+            if (heroPanel != null)
             {
-                heroSelectGrid.discard();
-                heroSelectGrid = null;
-            }
-            if (heroCardIcon != null)
-            {
-                heroCardIcon.discard();
-                heroCardIcon = null;
-            }
-            if (heroCardFrame != null)
-            {
-                heroCardFrame.discard();
-                heroCardFrame = null;
+                heroPanel.Discard();
+                heroPanel = null;
             }
         }
 
@@ -171,27 +157,8 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.kingMonthlyCardTipGo, false);
         }
 
-        /// <summary>打开英雄选择（选中当前的月卡英雄）</summary>
-        private void OnClickHeroCardBtn(GameObject _go)
-        {
-            ALUGUICommon.setGameObjEnable(wnd.selectHeroGo, true);
-            heroSelectGrid.showWnd();
-            heroSelectGrid.RefreshListData();
-        }
-
-        /// <summary>确认选择：选了与当前不同的英雄才发请求</summary>
-        private void OnClickSelectHeroBtn(GameObject _go)
-        {
-            int _t_heroId = heroSelectGrid.selectActorId;
-            if (_t_heroId != 0 && _t_heroId != Singleton<RechargeGiftMgr>.instance.MonthlyCardHeroCardId)
-            {
-                WCGGSClientListener.instance.sendMesByLog(Writer_030_GiftOp.make_003_SelectHeroCard(_t_heroId));
-            }
-            ALUGUICommon.setGameObjEnable(wnd.selectHeroGo, false);
-        }
-
         /// <summary>
-        /// 与其它礼包相同的购买：需要SDK商品信息，且礼包不在购买保护中
+        /// 与其它礼包相同的购买（RechargeGiftBuy）
         /// </summary>
         private void _buy(int _giftId)
         {
@@ -199,28 +166,7 @@ namespace SLGGame
             {
                 return;
             }
-            GiftDoc _doc = GiftDocTable.GiftDocsByKey(_giftId);
-            var goodsInfo = WCGSingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(_giftId);
-            if (goodsInfo != null && !Singleton<RechargeGiftMgr>.instance.IsRechargeGiftTimeOut(_doc.Id))
-            {
-                WCGSingleton<WCGSDKAPIPayMgr>.instance.buy(goodsInfo.recharge_price,
-                    _doc.DiamondNum.ToString(), _doc.Id.ToString(), SLGLanguageSqlite.instance.getLanguage(_doc.Name),
-                    goodsInfo.sdkGoodsId, string.Empty, BuyGiftCallBack);
-            }
-            else
-            {
-                Debug.LogError("找不到SDK商品信息 giftId:" + _giftId);
-            }
-        }
-
-        private void BuyGiftCallBack(bool _isOk, string _id)
-        {
-            if (_isOk)
-            {
-                int _t_giftId = 0;
-                int.TryParse(_id, out _t_giftId);
-                Singleton<RechargeGiftMgr>.instance.SetRechargeGiftTimeOutProtect(_t_giftId);
-            }
+            RechargeGiftBuy.Buy(_giftId, null);
         }
 
         #endregion
@@ -242,7 +188,7 @@ namespace SLGGame
             _refreshCard(kingGiftId, 60002, wnd.kingMonthlyCardDiamondNumTxt, wnd.kingMonthlyCardBuyTxt,
                 wnd.kingMonthlyCardRewardCountTxt, wnd.kingMonthlyCardRewardCountDesTxt, wnd.kingMonthlyCardBuyBtn,
                 wnd.kingMonthlyCardRewardBtn, wnd.kingMonthlyCardGetGo);
-            _refreshHeroCard();
+            heroPanel.Refresh();
         }
 
         /// <summary>
@@ -324,39 +270,10 @@ namespace SLGGame
             GiftDoc _doc = GiftDocTable.GiftDocsByKey(_giftId);
             var ids = new List<int>();
             var nums = new List<int>();
-            for (int i = 0; i < _doc.ItemLength; i++)
-            {
-                if (_doc.Item(i).Value.ItemId != 0)
-                {
-                    ids.Add(_doc.Item(i).Value.ItemId);
-                    nums.Add(_doc.Item(i).Value.ItemNum);
-                }
-            }
+            RechargeGiftBuy.GetItems(_doc, ids, nums);
             ALUGUICommon.setGameObjEnable(_tipGo, true);
             _grid.showWnd();
             _grid.InitData(ids, nums, true, false);
-        }
-
-        /// <summary>
-        /// 英雄月卡选中的英雄：没有选时显示空位
-        /// </summary>
-        private void _refreshHeroCard()
-        {
-            int _t_heroId = Singleton<RechargeGiftMgr>.instance.MonthlyCardHeroCardId;
-            ALUGUICommon.setGameObjEnable(wnd.heroCardNullGo, _t_heroId == 0);
-            ALUGUICommon.setGameObjEnable(wnd.heroCardIconImg, _t_heroId != 0);
-            ALUGUICommon.setGameObjEnable(wnd.heroCardFrameImg, _t_heroId != 0);
-            if (_t_heroId == 0)
-            {
-                ALUGUICommon.setLabelTxt(wnd.heroCardNameTxt, string.Empty);
-                return;
-            }
-            Actor _actorRef = ActorTable.ActorsByKey(_t_heroId);
-            heroCardIcon.setTexture(_actorRef.Icon.Value.MainId, _actorRef.Icon.Value.SubId);
-            Item _itemRef = ItemTable.ItemsByKey(_t_heroId);
-            heroCardFrame.setTexture(Singleton<ItemMgr>.instance.GetItemFragmentTexture(_itemRef.Quality).MainId,
-                Singleton<ItemMgr>.instance.GetItemFragmentTexture(_itemRef.Quality).SubId);
-            ALUGUICommon.setLabelTxt(wnd.heroCardNameTxt, SLGLanguageSqlite.instance.GetLanguage(_actorRef.Name));
         }
 
         #endregion

@@ -105,32 +105,11 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 与礼包列表相同的购买：需要SDK商品信息，且礼包不在购买保护中
+        /// 与礼包列表相同的购买（RechargeGiftBuy）
         /// </summary>
         private void OnClickBuyBtn(GameObject _go)
         {
-            GiftDoc _doc = GiftDocTable.GiftDocsByKey(giftId);
-            var goodsInfo = WCGSingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(giftId);
-            if (goodsInfo != null && !Singleton<RechargeGiftMgr>.instance.IsRechargeGiftTimeOut(_doc.Id))
-            {
-                WCGSingleton<WCGSDKAPIPayMgr>.instance.buy(goodsInfo.recharge_price,
-                    _doc.DiamondNum.ToString(), _doc.Id.ToString(), SLGLanguageSqlite.instance.getLanguage(_doc.Name),
-                    goodsInfo.sdkGoodsId, string.Empty, BuyGiftCallBack);
-            }
-            else
-            {
-                Debug.LogError("找不到SDK商品信息 giftId:" + giftId);
-            }
-        }
-
-        private void BuyGiftCallBack(bool _isOk, string _id)
-        {
-            if (_isOk)
-            {
-                int _t_giftId = 0;
-                int.TryParse(_id, out _t_giftId);
-                Singleton<RechargeGiftMgr>.instance.SetRechargeGiftTimeOutProtect(_t_giftId);
-            }
+            RechargeGiftBuy.Buy(giftId, null);
         }
 
         /// <summary>

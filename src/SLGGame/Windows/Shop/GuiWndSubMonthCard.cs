@@ -20,9 +20,7 @@ namespace SLGGame
         private GuiWndRechargeGiftBagDetailsGrid heroRewardGrid2;
         private GuiWndRechargeGiftBagDetailsGrid kingRewardGrid;
         private GuiWndRechargeGiftBagDetailsGrid kingRewardGrid2;
-        private GUIWndMonthlyCardHeroSelectGrid heroSelectGrid;
-        private WCGGuiWndSprite heroCardIcon;
-        private WCGGuiWndSprite heroCardFrame;
+        private MonthlyCardHeroPanel heroPanel;
 
         #endregion
 
@@ -42,16 +40,14 @@ namespace SLGGame
             heroRewardGrid2 = new GuiWndRechargeGiftBagDetailsGrid(wnd.heroMonthCardRewardGrid2);
             kingRewardGrid = new GuiWndRechargeGiftBagDetailsGrid(wnd.kingMonthCardRewardGrid);
             kingRewardGrid2 = new GuiWndRechargeGiftBagDetailsGrid(wnd.kingMonthCardRewardGrid2);
-            heroSelectGrid = new GUIWndMonthlyCardHeroSelectGrid(wnd.heroSelectGrid);
-            heroCardIcon = new WCGGuiWndSprite(wnd.heroCardIconImg);
-            heroCardFrame = new WCGGuiWndSprite(wnd.heroCardFrameImg);
+            heroPanel = new MonthlyCardHeroPanel();
+            heroPanel.Init(wnd.heroSelectGrid, wnd.heroCardIconImg, wnd.heroCardFrameImg, wnd.heroCardNameTxt,
+                wnd.heroCardNullGo, wnd.selectHeroGo, wnd.heroCardBtn, wnd.selectHeroBtn);
 
             ALUGUICommon.combineBtnClick(wnd.heroMonthCardBuyBtn, OnClickHeroBuyBtn);
             ALUGUICommon.combineBtnClick(wnd.kingMonthCardBuyBtn, OnClickKingBuyBtn);
             ALUGUICommon.combineBtnClick(wnd.heroMonthCardGetDailyRewardBtn, OnClickHeroDailyRewardBtn);
             ALUGUICommon.combineBtnClick(wnd.kingMonthCardGetDailyRewardBtn, OnClickKingDailyRewardBtn);
-            ALUGUICommon.combineBtnClick(wnd.heroCardBtn, OnClickHeroCardBtn);
-            ALUGUICommon.combineBtnClick(wnd.selectHeroBtn, OnClickSelectHeroBtn);
             ALUGUICommon.setGameObjEnable(wnd.selectHeroGo, false);
         }
 
@@ -74,20 +70,10 @@ namespace SLGGame
             _discardGrid(ref heroRewardGrid2);
             _discardGrid(ref kingRewardGrid);
             _discardGrid(ref kingRewardGrid2);
-            if (heroSelectGrid != null)
+            if (heroPanel != null)
             {
-                heroSelectGrid.discard();
-                heroSelectGrid = null;
-            }
-            if (heroCardIcon != null)
-            {
-                heroCardIcon.discard();
-                heroCardIcon = null;
-            }
-            if (heroCardFrame != null)
-            {
-                heroCardFrame.discard();
-                heroCardFrame = null;
+                heroPanel.Discard();
+                heroPanel = null;
             }
         }
 
@@ -124,27 +110,8 @@ namespace SLGGame
             WCGGSClientListener.instance.sendMesByLog(Writer_030_GiftOp.make_004_GainMonthGiftItems(kingGiftId));
         }
 
-        /// <summary>打开英雄选择（选中当前的月卡英雄）</summary>
-        private void OnClickHeroCardBtn(GameObject _go)
-        {
-            ALUGUICommon.setGameObjEnable(wnd.selectHeroGo, true);
-            heroSelectGrid.showWnd();
-            heroSelectGrid.RefreshListData();
-        }
-
-        /// <summary>确认选择：选了与当前不同的英雄才发请求</summary>
-        private void OnClickSelectHeroBtn(GameObject _go)
-        {
-            int _t_heroId = heroSelectGrid.selectActorId;
-            if (_t_heroId != 0 && _t_heroId != Singleton<RechargeGiftMgr>.instance.MonthlyCardHeroCardId)
-            {
-                WCGGSClientListener.instance.sendMesByLog(Writer_030_GiftOp.make_003_SelectHeroCard(_t_heroId));
-            }
-            ALUGUICommon.setGameObjEnable(wnd.selectHeroGo, false);
-        }
-
         /// <summary>
-        /// 与其它礼包相同的购买：需要SDK商品信息，且礼包不在购买保护中
+        /// 与其它礼包相同的购买（RechargeGiftBuy）
         /// </summary>
         private void _buy(int _giftId)
         {
@@ -152,28 +119,7 @@ namespace SLGGame
             {
                 return;
             }
-            GiftDoc _doc = GiftDocTable.GiftDocsByKey(_giftId);
-            var goodsInfo = WCGSingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(_giftId);
-            if (goodsInfo != null && !Singleton<RechargeGiftMgr>.instance.IsRechargeGiftTimeOut(_doc.Id))
-            {
-                WCGSingleton<WCGSDKAPIPayMgr>.instance.buy(goodsInfo.recharge_price,
-                    _doc.DiamondNum.ToString(), _doc.Id.ToString(), SLGLanguageSqlite.instance.getLanguage(_doc.Name),
-                    goodsInfo.sdkGoodsId, string.Empty, BuyGiftCallBack);
-            }
-            else
-            {
-                Debug.LogError("找不到SDK商品信息 giftId:" + _giftId);
-            }
-        }
-
-        private void BuyGiftCallBack(bool _isOk, string _id)
-        {
-            if (_isOk)
-            {
-                int _t_giftId = 0;
-                int.TryParse(_id, out _t_giftId);
-                Singleton<RechargeGiftMgr>.instance.SetRechargeGiftTimeOutProtect(_t_giftId);
-            }
+            RechargeGiftBuy.Buy(_giftId, null);
         }
 
         #endregion
@@ -194,7 +140,7 @@ namespace SLGGame
             _refreshCard(heroGiftId, wnd.heroMonthCardNotBuyGo, wnd.heroMonthCardHaveBuyGo, heroRewardGrid, heroRewardGrid2,
                 wnd.heroMonthCardPriceTxt, wnd.heroMonthCardFirstBuyPriceTxt, wnd.heroMonthCardRewardCount, wnd.heroMonthCardGetDailyRewardBtn,
                 60001);
-            _refreshHeroCard();
+            heroPanel.Refresh();
         }
 
         public void RefreshKingMonthlyCardInfo()
@@ -221,14 +167,7 @@ namespace SLGGame
             GiftDoc _doc = GiftDocTable.GiftDocsByKey(_giftId);
             var ids = new List<int>();
             var nums = new List<int>();
-            for (int i = 0; i < _doc.ItemLength; i++)
-            {
-                if (_doc.Item(i).Value.ItemId != 0)
-                {
-                    ids.Add(_doc.Item(i).Value.ItemId);
-                    nums.Add(_doc.Item(i).Value.ItemNum);
-                }
-            }
+            RechargeGiftBuy.GetItems(_doc, ids, nums);
 
             GC2GS_MonthGiftInfo _info = Singleton<RechargeGiftMgr>.instance.GetMonthlyCardInfo(_giftId);
             bool _t_haveBuy = _info != null && _info.getRemainDays() > 0;
@@ -251,28 +190,6 @@ namespace SLGGame
                 _rewardGrid.showWnd();
                 _rewardGrid.InitData(ids, nums, true, false);
             }
-        }
-
-        /// <summary>
-        /// 英雄月卡选中的英雄：没有选时显示空位
-        /// </summary>
-        private void _refreshHeroCard()
-        {
-            int _t_heroId = Singleton<RechargeGiftMgr>.instance.MonthlyCardHeroCardId;
-            ALUGUICommon.setGameObjEnable(wnd.heroCardNullGo, _t_heroId == 0);
-            ALUGUICommon.setGameObjEnable(wnd.heroCardIconImg, _t_heroId != 0);
-            ALUGUICommon.setGameObjEnable(wnd.heroCardFrameImg, _t_heroId != 0);
-            if (_t_heroId == 0)
-            {
-                ALUGUICommon.setLabelTxt(wnd.heroCardNameTxt, string.Empty);
-                return;
-            }
-            Actor _actorRef = ActorTable.ActorsByKey(_t_heroId);
-            heroCardIcon.setTexture(_actorRef.Icon.Value.MainId, _actorRef.Icon.Value.SubId);
-            Item _itemRef = ItemTable.ItemsByKey(_t_heroId);
-            heroCardFrame.setTexture(Singleton<ItemMgr>.instance.GetItemFragmentTexture(_itemRef.Quality).MainId,
-                Singleton<ItemMgr>.instance.GetItemFragmentTexture(_itemRef.Quality).SubId);
-            ALUGUICommon.setLabelTxt(wnd.heroCardNameTxt, SLGLanguageSqlite.instance.GetLanguage(_actorRef.Name));
         }
 
         #endregion
