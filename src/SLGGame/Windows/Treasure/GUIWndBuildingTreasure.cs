@@ -9,6 +9,9 @@ namespace SLGGame
     /// </summary>
     public class GUIWndBuildingTreasure : SLGBasicUIWnd<GUIWndBuildingTreasure, GUIMonoBuildingTreasure>
     {
+        /// <summary>锻造中的宝物与计时</summary>
+        private ArtifactForgingPanel _m_forging;
+
         public GUIWndBuildingTreasure() : base(EALUIWndLayer.NORMAL)
         {
         }
@@ -37,9 +40,8 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnClose, OnClickClose);
             ALUGUICommon.combineBtnClick(wnd.btnForge, OnClickForge);
             ALUGUICommon.combineBtnClick(wnd.btnUpgrade, OnClickUpgrade);
-            ALUGUICommon.combineBtnClick(wnd.btnAccelerate, OnClickAccelerate);
-            ALUGUICommon.combineBtnClick(wnd.btnFree, OnClickFree);
-            ALUGUICommon.combineBtnClick(wnd.btnCancelForge, OnClickCancelForge);
+            _m_forging = new ArtifactForgingPanel();
+            _m_forging.Init(wnd.txtForgeName, wnd.txtForgeTime, wnd.sliderProgress, wnd.btnFree, wnd.btnAccelerate, wnd.btnCancelForge, RefreshWnd);
             ALUGUICommon.combineBtnClick(wnd.btnView, OnClickView);
         }
 
@@ -88,28 +90,8 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtTreasure, _artifactCount());
             if (_t_forging)
             {
-                int _t_forgeId = Singleton<ItemMgr>.instance.GetArtifactForgingId();
-                ALUGUICommon.setLabelTxt(wnd.txtForgeName, ItemTable.ContainsKey(_t_forgeId)
-                    ? SLGLanguageSqlite.instance.getLanguage(ItemTable.ItemsByKey(_t_forgeId).NameKey) : string.Empty);
-                RefreshTime();
+                _m_forging.Refresh();
             }
-        }
-
-        /// <summary>
-        /// 剩余时间与进度；剩余时间在免费时间内时显示免费完成，否则显示加速
-        /// </summary>
-        private void RefreshTime()
-        {
-            int _t_remain = Singleton<ItemMgr>.instance.GetArtifactForgingRemainTime();
-            ALUGUICommon.setLabelTxt(wnd.txtForgeTime, TimeUtil.ConvertSecondsToFormatStringHMS(_t_remain));
-            float _t_total = Singleton<ItemMgr>.instance.artifactTimerInfo != null ? Singleton<ItemMgr>.instance.artifactTimerInfo.getTotalTm() : 0f;
-            if (wnd.sliderProgress != null)
-            {
-                wnd.sliderProgress.value = _t_total > 0f ? Mathf.Clamp01(1f - _t_remain / _t_total) : 1f;
-            }
-            bool _t_free = _t_remain <= Singleton<CharacterMgr>.instance.FreeTime;
-            ALUGUICommon.setGameObjEnable(wnd.btnFree, _t_free);
-            ALUGUICommon.setGameObjEnable(wnd.btnAccelerate, !_t_free);
         }
 
         /// <summary>拥有的宝物件数</summary>
@@ -149,7 +131,7 @@ namespace SLGGame
                 }
                 return;
             }
-            RefreshTime();
+            _m_forging.RefreshTime();
         }
 
         private void OnForgeChanged(object _objs)
@@ -172,40 +154,6 @@ namespace SLGGame
         {
             hideWnd();
             SLGBasicUIWnd<GUIWndBuildingTreasureUpgradeSelect, GUIMonoBuildingTreasureUpgradeSelect>.instance.showWnd();
-        }
-
-        /// <summary>加速：锻造的加速界面（道具、钻石）</summary>
-        private void OnClickAccelerate(GameObject _go)
-        {
-            if (!Singleton<ItemMgr>.instance.IsArtifactForging())
-            {
-                return;
-            }
-            SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.InitForgeSpeedWnd(SpeedWinType.ForgeSpeed, RefreshWnd);
-        }
-
-        /// <summary>剩余时间在免费时间内：免费完成</summary>
-        private void OnClickFree(GameObject _go)
-        {
-            if (!Singleton<ItemMgr>.instance.IsArtifactForging())
-            {
-                return;
-            }
-            WCGGSClientListener.instance.sendMesByLog(GCWriter_014_013_EquipForgeFreeTime.make_014_013_EquipForgeFreeTime(Singleton<ItemMgr>.instance.GetArtifactForgingId()));
-        }
-
-        /// <summary>取消锻造：确认后发送</summary>
-        private void OnClickCancelForge(GameObject _go)
-        {
-            if (!Singleton<ItemMgr>.instance.IsArtifactForging())
-            {
-                return;
-            }
-            int _t_forgeId = Singleton<ItemMgr>.instance.GetArtifactForgingId();
-            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(SLGLanguageSqlite.instance.getLanguage("TreasureForgingCancel"), () =>
-            {
-                WCGGSClientListener.instance.sendMesByLog(GCWriter_014_012_EquipForgeCancel.make_014_012_EquipForgeCancel(_t_forgeId));
-            });
         }
 
         /// <summary>查看锻造中的宝物</summary>

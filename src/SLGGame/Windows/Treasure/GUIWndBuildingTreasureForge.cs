@@ -22,6 +22,8 @@ namespace SLGGame
         private List<GUIWndSubEquipSkillInfo> _m_lSkillInfoList;
         private List<GUIWndAttribute> _m_lAttrList;
         private List<GUIWndAttribute> _m_lAttrPerLevelList;
+        /// <summary>锻造中的宝物与计时</summary>
+        private ArtifactForgingPanel _m_forging;
 
         public GUIWndBuildingTreasureForge() : base(EALUIWndLayer.NORMAL)
         {
@@ -72,9 +74,8 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnForge, OnClickForge);
             ALUGUICommon.combineBtnClick(wnd.btnProduce, OnClickForge);
             ALUGUICommon.combineBtnClick(wnd.btnUpgrade, OnClickForge);
-            ALUGUICommon.combineBtnClick(wnd.btnAccelerate, OnClickAccelerate);
-            ALUGUICommon.combineBtnClick(wnd.btnFree, OnClickFree);
-            ALUGUICommon.combineBtnClick(wnd.btnCancel, OnClickCancel);
+            _m_forging = new ArtifactForgingPanel();
+            _m_forging.Init(wnd.txtForgeName, wnd.txtForgeTime, wnd.sliderProgress, wnd.btnFree, wnd.btnAccelerate, wnd.btnCancel, RefreshWnd);
             ALUGUICommon.combineBtnClick(wnd.btnSkillDetail, OnClickSkillDetail);
         }
 
@@ -345,24 +346,7 @@ namespace SLGGame
             {
                 return;
             }
-            int _t_forgeId = Singleton<ItemMgr>.instance.GetArtifactForgingId();
-            ALUGUICommon.setLabelTxt(wnd.txtForgeName, ItemTable.ContainsKey(_t_forgeId)
-                ? SLGLanguageSqlite.instance.getLanguage(ItemTable.ItemsByKey(_t_forgeId).NameKey) : string.Empty);
-            RefreshTime();
-        }
-
-        private void RefreshTime()
-        {
-            int _t_remain = Singleton<ItemMgr>.instance.GetArtifactForgingRemainTime();
-            ALUGUICommon.setLabelTxt(wnd.txtForgeTime, TimeUtil.ConvertSecondsToFormatStringHMS(_t_remain));
-            float _t_total = Singleton<ItemMgr>.instance.artifactTimerInfo != null ? Singleton<ItemMgr>.instance.artifactTimerInfo.getTotalTm() : 0f;
-            if (wnd.sliderProgress != null)
-            {
-                wnd.sliderProgress.value = _t_total > 0f ? Mathf.Clamp01(1f - _t_remain / _t_total) : 1f;
-            }
-            bool _t_free = _t_remain <= Singleton<CharacterMgr>.instance.FreeTime;
-            ALUGUICommon.setGameObjEnable(wnd.btnFree, _t_free);
-            ALUGUICommon.setGameObjEnable(wnd.btnAccelerate, !_t_free);
+            _m_forging.Refresh();
         }
 
         #endregion
@@ -373,7 +357,7 @@ namespace SLGGame
         {
             if (Singleton<ItemMgr>.instance.IsArtifactForging())
             {
-                RefreshTime();
+                _m_forging.RefreshTime();
             }
             else if (wnd.goForgeTime != null && wnd.goForgeTime.activeSelf)
             {
@@ -422,37 +406,6 @@ namespace SLGGame
                 return;
             }
             WCGGSClientListener.instance.sendMesByLog(GCWriter_014_009_EquipForge.make_014_009_EquipForge(targetInfo.refID));
-        }
-
-        private void OnClickAccelerate(GameObject _go)
-        {
-            if (!Singleton<ItemMgr>.instance.IsArtifactForging())
-            {
-                return;
-            }
-            SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.InitForgeSpeedWnd(SpeedWinType.ForgeSpeed, RefreshWnd);
-        }
-
-        private void OnClickFree(GameObject _go)
-        {
-            if (!Singleton<ItemMgr>.instance.IsArtifactForging())
-            {
-                return;
-            }
-            WCGGSClientListener.instance.sendMesByLog(GCWriter_014_013_EquipForgeFreeTime.make_014_013_EquipForgeFreeTime(Singleton<ItemMgr>.instance.GetArtifactForgingId()));
-        }
-
-        private void OnClickCancel(GameObject _go)
-        {
-            if (!Singleton<ItemMgr>.instance.IsArtifactForging())
-            {
-                return;
-            }
-            int _t_forgeId = Singleton<ItemMgr>.instance.GetArtifactForgingId();
-            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(SLGLanguageSqlite.instance.getLanguage("TreasureForgingCancel"), () =>
-            {
-                WCGGSClientListener.instance.sendMesByLog(GCWriter_014_012_EquipForgeCancel.make_014_012_EquipForgeCancel(_t_forgeId));
-            });
         }
 
         /// <summary>技能详情的开关</summary>
