@@ -169,13 +169,8 @@ namespace SLGGame
         /// </summary>
         private void _refreshUpgradeTime()
         {
-            float time = currentModel.UpgradeTime;
-            ALUGUICommon.setLabelTxt(wnd.upgradeInfo.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)time, false));
-            wnd.upgradeInfo.upgradeSlider.value = currentModel.GetUpgradeProgress();
-            bool isFree = time <= Singleton<CharacterMgr>.instance.FreeTime;
-            ALUGUICommon.setGameObjEnable(wnd.upgradeInfo.freeBtn, isFree);
-            ALUGUICommon.setGameObjEnable(wnd.upgradeInfo.speedBtn, !isFree);
-            ALUGUICommon.setGameObjEnable(wnd.upgradeInfo.helpBtn, currentModel.CanAskForHelp && Singleton<CharacterMgr>.instance.GuildId != 0);
+            UpgradeItemWndUtil.ShowUpgradeTime(currentModel, wnd.upgradeInfo.timeTxt, wnd.upgradeInfo.upgradeSlider,
+                wnd.upgradeInfo.freeBtn, wnd.upgradeInfo.speedBtn, wnd.upgradeInfo.helpBtn);
         }
 
         private void _update(object _obj)
@@ -239,16 +234,8 @@ namespace SLGGame
                 return;
             ScienceDoc doc = currentModel.RefData;
             // 第一项不够的资源打开补充界面，不发请求
-            for (int i = 0; i < doc.CostTypeLength; i++)
-            {
-                StructBuildingUpgradeCost cost = doc.CostType(i).Value;
-                Item item = ItemTable.ItemsByKey(cost.CostType);
-                if (Singleton<CurrencyMgr>.instance.GetItemAllValue(item.ItemType) < cost.CostNum)
-                {
-                    SLGBasicUIWnd<GUIWndResBundleUse, GUIMonoResBundleUse>.instance.OpenWindow(item.ItemType, cost.CostNum);
-                    return;
-                }
-            }
+            if (UpgradeItemWndUtil.OpenLackingCost(doc.CostTypeLength, (i) => doc.CostType(i).Value))
+                return;
             // 2：按时间研究
             WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_001_UpScience(doc.Id, 2));
         }
@@ -258,25 +245,9 @@ namespace SLGGame
             if (null == currentModel || !_checkRequire())
                 return;
             int docId = currentModel.RefData.Id;
-            if (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond) >= immediatelyCost)
-            {
-                SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(
-                    SLGLanguageSqlite.instance.getLanguage("BuildingUpgradeConfirm", immediatelyCost),
-                    () =>
-                    {
-                        // 1：钻石立即完成
-                        WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_001_UpScience(docId, 1));
-                    });
-            }
-            else
-            {
-                SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(
-                    SLGLanguageSqlite.instance.GetLanguage("ConfirmLackOfDiamond"),
-                    () =>
-                    {
-                        SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.showWnd();
-                    });
-            }
+            // 1：钻石立即完成
+            UpgradeItemWndUtil.ConfirmInstantly(immediatelyCost,
+                () => WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_001_UpScience(docId, 1)));
         }
 
         private void _onClickCancelBtn(GameObject _go)
@@ -284,12 +255,7 @@ namespace SLGGame
             if (null == currentModel || !currentModel.IsUpgrade)
                 return;
             int docId = currentModel.RefData.Id;
-            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(
-                SLGLanguageSqlite.instance.GetLanguage("ScienceCancelConfirm"),
-                () =>
-                {
-                    WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_003_CancelUpScience(docId));
-                });
+            UpgradeItemWndUtil.ConfirmCancel(() => WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_003_CancelUpScience(docId)));
         }
 
         private void _onClickSpeedBtn(GameObject _go)

@@ -114,16 +114,10 @@ namespace SLGGame
 
         private void _refreshSlotTime(int _slot, ScienceItemModel _model)
         {
-            float time = _model.UpgradeTime;
-            ALUGUICommon.setLabelTxt(_slot == 0 ? timeTxt : timeTxt2, TimeUtil.ConvertSecondsToStringByActivity((int)time, false));
-            Slider slider = _slot == 0 ? progressSlider : progressSlider2;
-            if (null != slider)
-                slider.value = _model.GetUpgradeProgress();
-            bool isFree = time <= Singleton<CharacterMgr>.instance.FreeTime;
-            ALUGUICommon.setGameObjEnable(_slot == 0 ? freeBtn : freeBtn2, isFree);
-            ALUGUICommon.setGameObjEnable(_slot == 0 ? speedBtn : speedBtn2, !isFree);
-            ALUGUICommon.setGameObjEnable(_slot == 0 ? helpBtn : helpBtn2,
-                _model.CanAskForHelp && Singleton<CharacterMgr>.instance.GuildId != 0);
+            if (_slot == 0)
+                UpgradeItemWndUtil.ShowUpgradeTime(_model, timeTxt, progressSlider, freeBtn, speedBtn, helpBtn);
+            else
+                UpgradeItemWndUtil.ShowUpgradeTime(_model, timeTxt2, progressSlider2, freeBtn2, speedBtn2, helpBtn2);
         }
 
         private void _update(object _obj)
@@ -142,12 +136,7 @@ namespace SLGGame
             if (null == model)
                 return;
             int docId = model.RefData.Id;
-            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(
-                SLGLanguageSqlite.instance.GetLanguage("ScienceCancelConfirm"),
-                () =>
-                {
-                    WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_003_CancelUpScience(docId));
-                });
+            UpgradeItemWndUtil.ConfirmCancel(() => WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_003_CancelUpScience(docId)));
         }
 
         private void _onClickHelpBtn(int _slot)
