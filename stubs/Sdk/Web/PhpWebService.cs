@@ -117,11 +117,19 @@ namespace SdkStandIn
                     _answer = e.Message;
                 }
                 byte[] _bytes = Encoding.UTF8.GetBytes(_answer);
-                _ctx.Response.StatusCode = _status;
-                _ctx.Response.ContentType = "text/plain; charset=utf-8";
-                _ctx.Response.ContentLength64 = _bytes.Length;
-                _ctx.Response.OutputStream.Write(_bytes, 0, _bytes.Length);
-                _ctx.Response.Close();
+                try
+                {
+                    _ctx.Response.StatusCode = _status;
+                    _ctx.Response.ContentType = "text/plain; charset=utf-8";
+                    _ctx.Response.ContentLength64 = _bytes.Length;
+                    _ctx.Response.OutputStream.Write(_bytes, 0, _bytes.Length);
+                    _ctx.Response.Close();
+                }
+                catch (Exception) when (!_m_listener.IsListening)
+                {
+                    // the service was closed while it answered
+                    return;
+                }
             }
         }
 
@@ -142,12 +150,15 @@ namespace SdkStandIn
             }
         }
 
+        /// <summary>The resource servers the config names, tried in turn by the game's downloads.</summary>
+        public string[] gameResUrls = new string[0];
+
         private string _config()
         {
             return JsonSerializer.Serialize(new
             {
                 loginConfig = new { gameId = "1", platformId = 0, serverId = "1", carrier = "mobile", channel = "google", serverState = 0, userSignUrl = baseUrl },
-                gameResUrls = new string[0],
+                gameResUrls,
                 adUrl = baseUrl + "/Source/index/type/ad",
             });
         }

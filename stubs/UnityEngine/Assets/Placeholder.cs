@@ -1,6 +1,7 @@
 // Stand-in for the engine's prefabs and art, which are not here: an asset loaded by name is a blank placeholder. A placeholder GameObject
 // carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them) filled
-// with blank child objects, so that a window or view can open and show its data.
+// with blank child objects, so that a window or view can open and show its data. Its renderers draw with a blank material, and a loaded
+// settings asset's links to prefabs are blank placeholder prefabs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,6 +15,8 @@ namespace UnityEngine
         internal const int ListLength = 8;
         // The component types being filled: a field of one of them (a link back to an owner) stays empty.
         static readonly HashSet<Type> s_filling = new HashSet<Type>();
+        // How deep in serializable classes the filling is (Unity's serializer stops at 7 levels too).
+        static int s_nesting;
 
         /// <summary>A blank asset of the type asked for, named after its path's last part; null for a type that can't be blank.</summary>
         internal static Object Make(string path, Type type)
@@ -33,6 +36,7 @@ namespace UnityEngine
             {
                 ScriptableObject so = ScriptableObject.CreateInstance(type);
                 so.name = name;
+                FillPrefabLinks(so);
                 return so;
             }
             if (type == typeof(Sprite)) return Sprite.Create(new Texture2D(0, 0) { name = name }, new Rect(), new Vector2(0.5f, 0.5f));
@@ -60,20 +64,29 @@ namespace UnityEngine
             {
                 c = go.AddComponent(type);
                 if (c != null) Fill(c);
+                // a prefab's renderer draws with its material: here a blank one
+                if (c is Renderer r && r.sharedMaterial == null) r.sharedMaterial = new Material(Shader.Find(type.Name));
             }
             finally { Lifecycle.s_suspended--; s_filling.Remove(type); }
             if (c != null && go.activeInHierarchy) Lifecycle.Activate(go);
             return c;
         }
 
-        internal static void Fill(object target)
+        internal static void Fill(object target, Component owner = null)
         {
             foreach (FieldInfo f in Cloner.SerializedFields(target.GetType()))
             {
                 if (f.GetValue(target) != null && !(f.GetValue(target) is Object o && !o)) continue;
-                object value = Blank(target as Component, f.Name, f.FieldType);
+                object value = Blank(owner ?? target as Component, f.Name, f.FieldType);
                 if (value != null) f.SetValue(target, value);
             }
+        }
+
+        /// <summary>A loaded settings asset's links to prefabs (its GameObject and component fields its data leaves empty) are blank placeholder prefabs.</summary>
+        internal static void FillPrefabLinks(ScriptableObject so)
+        {
+            foreach (FieldInfo f in Cloner.SerializedFields(so.GetType()))
+                if (IsSceneObject(f.FieldType) && !(f.GetValue(so) is Object o && o)) f.SetValue(so, Make(f.Name, f.FieldType));
         }
 
         // What Unity's serializer would hand a field with no data: blank objects for references, empty collections, new serializable classes.
@@ -99,7 +112,16 @@ namespace UnityEngine
             }
             if (type.IsClass && !type.IsAbstract && !typeof(Object).IsAssignableFrom(type) && !typeof(Delegate).IsAssignableFrom(type)
                 && type.IsDefined(typeof(SerializableAttribute), false) && type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
-                return Activator.CreateInstance(type, true);
+            {
+                object nested = Activator.CreateInstance(type, true);
+                // a serializable class's fields are its owner component's: their blank objects are the owner's children
+                if (owner != null && s_nesting < 7)
+                {
+                    s_nesting++;
+                    try { Fill(nested, owner); } finally { s_nesting--; }
+                }
+                return nested;
+            }
             return null;
         }
 
