@@ -21,13 +21,11 @@ namespace Tests.Dealers
     {
         const int RewardItem = 7301;
         readonly GameServerHost host;
-        readonly string generalFile = Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, "General.bytes");
-        readonly byte[] shippedGeneral;
+        readonly string refDataFolder = Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder);
 
         public MailTests()
         {
             EngineHost.Reset();
-            shippedGeneral = File.Exists(generalFile) ? File.ReadAllBytes(generalFile) : null;
             loadTables();
             host = new GameServerHost("127.0.0.1", 0, 0);
             WCGGSClientListener.reloginKey = null;
@@ -39,10 +37,6 @@ namespace Tests.Dealers
             SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance.discard();
             WCGGSClientListener.instance?.logout();
             host.Dispose();
-            if (shippedGeneral != null)
-                File.WriteAllBytes(generalFile, shippedGeneral);
-            else
-                File.Delete(generalFile);
             RefDataFiles.Restore("Item.bytes");
             EngineHost.Reset();
             EngineHost.Boot();
@@ -51,22 +45,12 @@ namespace Tests.Dealers
         }
 
         /// <summary>
-        /// The item table with the reward item (an ItemInfo reads its row, the server its type), and
-        /// the settings the mail windows read: the title length and the mail icons.
+        /// The item table with the reward item (an ItemInfo reads its row, the server its type); the
+        /// mail windows' settings (title length, mail icons, item frames) are the shipped General table's.
         /// </summary>
         void loadTables()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(generalFile));
-            var g = new FlatBufferBuilder(256);
-            General.StartGeneral(g);
-            General.AddMailTitleLimit(g, 30);
-            General.AddMailIconSystem(g, StructGuildFlag.CreateStructGuildFlag(g, 7, 1));
-            General.AddMailIconLetter(g, StructGuildFlag.CreateStructGuildFlag(g, 7, 2));
-            General.AddItemBgWhite(g, StructGuildFlag.CreateStructGuildFlag(g, 8, 1));
-            General.AddItemFrameWhite(g, StructGuildFlag.CreateStructGuildFlag(g, 8, 2));
-            General.FinishGeneralBuffer(g, General.EndGeneral(g));
-            File.WriteAllBytes(generalFile, g.SizedByteArray());
-
+            Directory.CreateDirectory(refDataFolder);
             var b = new FlatBufferBuilder(256);
             Item.StartIconVector(b, 1);
             StructGuildFlag.CreateStructGuildFlag(b, 9, 1);
@@ -74,7 +58,7 @@ namespace Tests.Dealers
             var potion = Item.CreateItem(b, id: RewardItem, itemType: EnumItemType.RecoverPotion, showInBag: true,
                 nameKeyOffset: b.CreateString("Potion"), iconOffset: icon);
             ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, new[] { potion })));
-            File.WriteAllBytes(Path.Combine(Path.GetDirectoryName(generalFile), "Item.bytes"), b.SizedByteArray());
+            File.WriteAllBytes(Path.Combine(refDataFolder, "Item.bytes"), b.SizedByteArray());
             EngineHost.Boot();
             CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         }

@@ -67,6 +67,19 @@ public static class RefDataFiles
         General.AddHeroFrameOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 14));
         General.AddHeroFrameRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 15));
         General.AddHeroFrameGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 16));
+        // The mail list's icons (letters, system mails); the items' frames and backgrounds by quality.
+        General.AddMailIconSystem(b, StructGuildFlag.CreateStructGuildFlag(b, 7, 1));
+        General.AddMailIconLetter(b, StructGuildFlag.CreateStructGuildFlag(b, 7, 2));
+        General.AddItemFrameWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 2));
+        General.AddItemFramePurple(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 4));
+        General.AddItemFrameOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 6));
+        General.AddItemFrameRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 8));
+        General.AddItemFrameGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 10));
+        General.AddItemBgWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 1));
+        General.AddItemBgPurple(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 3));
+        General.AddItemBgOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 5));
+        General.AddItemBgRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 7));
+        General.AddItemBgGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 9));
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }

@@ -15,6 +15,9 @@ public class SdkEventPointTests : IDisposable
     {
         EngineHost.Reset();
         PlayerPrefs.DeleteAll();
+        // A fresh event sender: an earlier test's one waits for a frame number of that test's clock,
+        // which the reset above started again.
+        StartChainTests._fresh(typeof(LANRARIASingleton<SLGGame.PostEventInApp>));
         _php = new PhpWebService(KeyUtils.SignKey, KeyUtils.RechargeOrderSignKey);
     }
 
