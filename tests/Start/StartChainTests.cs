@@ -134,6 +134,7 @@ public class StartChainTests
         main.uiCamera = uiCamera;
         main.audioListenerGo = audioListener;
         main.maskPlane = _child(camera, "MaskPlane");
+        main.maskPlane.AddComponent<MeshRenderer>();
         main.effectCamera = effectCamera.AddComponent<Camera>();
         main.canvasScaler = canvasScaler;
         main.loginBG = loginBG;
