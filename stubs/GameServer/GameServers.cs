@@ -364,6 +364,7 @@ namespace GameServerStandIn
             registerGuilds();
             _regChat();
             registerWorldMap();
+            registerLevel();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)

@@ -2,13 +2,15 @@
 // bars, the battle window) and opens the result window when it is over. A level stage fights the
 // player's team (its hero casting its skill from its portrait) against the level's monsters and
 // shows the defeat; the result window's replay plays the battle's record, the skill cast on its
-// frame, to the same end. A war report (the record of BattleRunTests' battle, run without views as
+// frame, to the same end. A level the team wins is committed to the game server stand-in, which
+// records it and answers its rewards and the hero's exp for the win window. A war report (the record of BattleRunTests' battle, run without views as
 // a server runs it, delivered in its protocol form) replayed by the replay stage ends as its record
 // did.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using GameServerStandIn;
 using GarvaFen;
 using GC2GS;
 using Google.FlatBuffers;
@@ -16,6 +18,7 @@ using SLGBattle;
 using SLGBattle.View;
 using SLGGame;
 using SLGGame.RefData;
+using Tests.Protocol;
 using UnityEngine;
 using Xunit;
 
@@ -81,6 +84,12 @@ public class BattleStageTests : System.IDisposable
         // No stage is left entered for the tests after this one.
         typeof(ALGameStageCore).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         File.Delete(_m_actorBundle);
+        // What LevelAndTeam set.
+        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+        foreach (System.Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>) })
+            mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        foreach (string table in new[] { "LevelDoc.bytes", "ChapterDoc.bytes", "SoliderDoc.bytes", "HeroStar.bytes" })
+            File.Delete(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, table));
         ALSOGlobalSetting.Instance.isRefLoadAB = _m_refLoadAB;
         Time.timeScale = 1f;
         EngineHost.Reset();
@@ -142,15 +151,20 @@ public class BattleStageTests : System.IDisposable
     }
 
     /// <summary>
-    /// Level 9161 (its scene the first fight scene of chapter 9171) is held by monster team 9121;
-    /// the player's (1001) team 0 is hero 9101 at level 1 leading 10 soldiers 9102, as the server
+    /// Level 9161 (its scene the first fight scene of chapter 9171) is held by monster team 9121,
+    /// level 9162 by team 9122 (its first pass gives 500 wood, then reward 1 each time); the
+    /// player's (1001) team 0 is hero 9101 at _heroLevel leading _soldiers soldiers 9102, as the server
     /// sends them.
     /// </summary>
-    static void LevelAndTeam()
+    static void LevelAndTeam(int _heroLevel, int _soldiers)
     {
         var b = new FlatBufferBuilder(128);
         var level = LevelDoc.CreateLevelDoc(b, id: 9161, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9121 }), sceneChapterId: 9171);
-        LevelDocRefData.FinishLevelDocRefDataBuffer(b, LevelDocRefData.CreateLevelDocRefData(b, LevelDocRefData.CreateLevelDocsVector(b, new[] { level })));
+        LevelDoc.StartFirstRewardVector(b, 1);
+        StructCostMaterialList.CreateStructCostMaterialList(b, (int)EnumItemType.Wood, 500);
+        var first = b.EndVector();
+        var won = LevelDoc.CreateLevelDoc(b, id: 9162, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9122 }), reward: 1, sceneChapterId: 9171, firstRewardOffset: first);
+        LevelDocRefData.FinishLevelDocRefDataBuffer(b, LevelDocRefData.CreateLevelDocRefData(b, LevelDocRefData.CreateLevelDocsVector(b, new[] { level, won })));
         Table("LevelDoc.bytes", b);
         b = new FlatBufferBuilder(128);
         ChapterDoc.StartSceneFightVector(b, 1);
@@ -175,14 +189,14 @@ public class BattleStageTests : System.IDisposable
         Singleton<CharacterMgr>.instance.Init(me);
         var hero = new GC2GS_ActorInfo();
         hero.setRefId(9101);
-        hero.setLevel(1);
+        hero.setLevel(_heroLevel);
         hero.setRuneList(new List<GC2GS_RuneInfo>());
         hero.setEquipSid(new List<long>());
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo> { hero });
         var member = new GC2GS_TeamHeroInfo();
         member.setHeroId(9101);
         member.setArmyType(9102);
-        member.setArmyQuanity(10);
+        member.setArmyQuanity(_soldiers);
         var team = new GC2GS_BattleTeamInfo();
         team.setHeroes(new List<GC2GS_TeamHeroInfo> { member });
         Singleton<BattleTeamMgr>.instance.SetTeams(new List<GC2GS_BattleTeamInfo> { team });
@@ -191,53 +205,95 @@ public class BattleStageTests : System.IDisposable
     [Fact]
     public void ALevelStageLosesToItsMonstersShowsTheDefeatAndItsReplayEndsTheSame()
     {
-        LevelAndTeam();
+        LevelAndTeam(1, 10);
+        // The expedition window enters the level's stage with the chosen team.
+        new NewBattleStage(9161, 0).enterStage();
+        LogicContext logic = Contexts.sharedInstance.logic;
+        WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
+        // The battle window shows the first of the level's one battleground; a life bar is over
+        // each of the three heroes (the player's and the two monsters).
+        Assert.True(GUIWndBattle.instance.isShow);
+        Assert.Equal("1/1", GUIWndBattle.instance.wnd.txtWave.text);
+        Assert.Equal(3, WindowTestKit.ShownCopies(WCGGGUIWndBlood.instance.wnd.selfHeroBloodBarUI.monoBloodBar).Count);
+        // The hero starts with full rage: once it fights a monster, its portrait casts its
+        // active skill, a command the record keeps, and the rage is spent.
+        LogicEntity hero = logic.GetEntitiesWithActorInstanceComp(Comp.Attacker).Single();
+        WindowTestKit.RunUntil(() => hero.attacktarget.AttackTargetId != 0);
+        WindowTestKit.Press(GUIWndBattle.instance.wnd.gUIMonoBattleHeroItem[0].btnHeroSkill);
+        EngineHost.RunFrame();
+        Assert.Single(Contexts.sharedInstance.meta.replayData.RecordData.Data);
+        Assert.Equal(0, (int)hero.actorSp.Sp);
+        int over = RunToOver(logic);
+        Assert.False(logic.battleState.Victory);
+        List<string> ends = Ends(logic);
+        Assert.Contains(ends, end => end.Contains(" dead "));
+        WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
+        DMGGUIMonoBattleResult result = DMGGUIWndBattleResult.instance.wnd;
+        Assert.True(result.imagefaild.activeSelf);
+        Assert.False(result.imagewin.activeSelf);
+        Assert.DoesNotContain(result.goStartList, star => star.activeSelf);
+
+        // Its replay button plays the battle's record again, to the same end.
+        WindowTestKit.Press(result.btnReplay);
+        WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
+        Assert.False(DMGGUIWndBattleResult.instance.isShow);
+        Assert.Equal(over, RunToOver(logic));
+        Assert.False(logic.battleState.Victory);
+        Assert.Equal(ends, Ends(logic));
+        WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
+        Assert.True(result.imagefaild.activeSelf);
+    }
+
+    [Fact]
+    public void ALevelStageItsTeamWinsShowsItsStarsAndTheRewardsTheServerAnswered()
+    {
+        var host = new GameServerHost("127.0.0.1", 0, 0);
         try
         {
-            // The expedition window enters the level's stage with the chosen team.
-            new NewBattleStage(9161, 0).enterStage();
+            WCGGSClientListener.reloginKey = null;
+            new LoginClient("127.0.0.1", host.loginPort, "levellord", "pw").start();
+            WindowTestKit.RunUntil(() => WCGGSClientListener.instance != null && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN);
+            Account account = host.world.accountsByUser["levellord"];
+            lock (host.world)
+            {
+                host.gameServer.heroes[account.uid] = new Dictionary<int, PlayerHero> { { 9101, new PlayerHero { level = 5 } } };
+                host.gameServer.teams[account.uid] = new Dictionary<int, List<int>> { { 0, new List<int> { 9101 } } };
+            }
+            LevelAndTeam(5, 30);
+
+            new NewBattleStage(9162, 0).enterStage();
             LogicContext logic = Contexts.sharedInstance.logic;
             WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
-            // The battle window shows the first of the level's one battleground; a life bar is over
-            // each of the three heroes (the player's and the two monsters).
-            Assert.True(GUIWndBattle.instance.isShow);
-            Assert.Equal("1/1", GUIWndBattle.instance.wnd.txtWave.text);
-            Assert.Equal(3, WindowTestKit.ShownCopies(WCGGGUIWndBlood.instance.wnd.selfHeroBloodBarUI.monoBloodBar).Count);
-            // The hero starts with full rage: once it fights a monster, its portrait casts its
-            // active skill, a command the record keeps, and the rage is spent.
-            LogicEntity hero = logic.GetEntitiesWithActorInstanceComp(Comp.Attacker).Single();
-            WindowTestKit.RunUntil(() => hero.attacktarget.AttackTargetId != 0);
-            WindowTestKit.Press(GUIWndBattle.instance.wnd.gUIMonoBattleHeroItem[0].btnHeroSkill);
-            EngineHost.RunFrame();
-            Assert.Single(Contexts.sharedInstance.meta.replayData.RecordData.Data);
-            Assert.Equal(0, (int)hero.actorSp.Sp);
-            int over = RunToOver(logic);
-            Assert.False(logic.battleState.Victory);
-            List<string> ends = Ends(logic);
-            Assert.Contains(ends, end => end.Contains(" dead "));
+            RunToOver(logic);
+            Assert.True(logic.battleState.Victory);
+            // The win goes to the server, whose answer opens the result window: three stars (the
+            // team lost no hero), the first pass's wood and the drop, and the hero's exp.
             WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
             DMGGUIMonoBattleResult result = DMGGUIWndBattleResult.instance.wnd;
-            Assert.True(result.imagefaild.activeSelf);
-            Assert.False(result.imagewin.activeSelf);
-            Assert.DoesNotContain(result.goStartList, star => star.activeSelf);
-
-            // Its replay button plays the battle's record again, to the same end.
-            WindowTestKit.Press(result.btnReplay);
-            WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
-            Assert.False(DMGGUIWndBattleResult.instance.isShow);
-            Assert.Equal(over, RunToOver(logic));
-            Assert.False(logic.battleState.Victory);
-            Assert.Equal(ends, Ends(logic));
-            WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
-            Assert.True(result.imagefaild.activeSelf);
+            Assert.True(result.imagewin.activeSelf);
+            Assert.False(result.imagefaild.activeSelf);
+            Assert.Equal(3, result.goStartList.Count(star => star.activeSelf));
+            WindowTestKit.RunUntil(() => result.goScrollItem.activeSelf);
+            var rewards = WindowTestKit.ShownCopies(result.gUIMonoItemReceiveGrid.itemTemplate);
+            Assert.Equal(3, rewards.Count);
+            Assert.True(rewards[0].txtTip.gameObject.activeSelf);
+            Assert.Equal("500", rewards[0].monobackpackItem.number.text);
+            var hero = WindowTestKit.ShownCopies(result.monoHeroUpgradeGrid.itemTemplate).Single();
+            Assert.Equal("+50", hero.txtExp.text);
+            lock (host.world)
+            {
+                Assert.Equal(3, host.gameServer.levels[account.uid][9162].getStar());
+                Assert.Equal(1500, account.wood);
+                int stone = account.stone - 1000;
+                Assert.Contains(rewards, r => r.monobackpackItem.number.text == stone.ToString());
+                Assert.InRange(stone, 80, 120);
+                Assert.Equal(50, host.gameServer.heroes[account.uid][9101].exp);
+            }
         }
         finally
         {
-            HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
-            foreach (System.Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>) })
-                mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            foreach (string table in new[] { "LevelDoc.bytes", "ChapterDoc.bytes", "SoliderDoc.bytes", "HeroStar.bytes" })
-                File.Delete(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, table));
+            WCGGSClientListener.instance?.logout();
+            host.Dispose();
         }
     }
 }

@@ -3,6 +3,7 @@
 // files against these values; run the tests with REFDATA_WRITE=1 to write the files anew.
 using System;
 using System.IO;
+using System.Linq;
 using Google.FlatBuffers;
 using SLGGame.RefData;
 using UnityEngine;
@@ -18,6 +19,9 @@ public static class RefDataFiles
         ("BuildingInfo.bytes", BuildBuildingInfo),
         ("BuildingUpgrade.bytes", BuildBuildingUpgrade),
         ("Item.bytes", BuildItem),
+        // a won level: the drop of the first levels, the heroes' exp to their next levels
+        ("Reward.bytes", BuildReward),
+        ("HeroExp.bytes", BuildHeroExp),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -148,13 +152,45 @@ public static class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>Item.bytes: the resources the castle upgrade costs (a resource's item id is its item type).</summary>
+    /// <summary>Item.bytes: the resources the castle upgrade costs and the team exp a level gives (a resource's item id is its
+    /// item type), each with its icon (sprite sheet 9, the item's id).</summary>
     static byte[] BuildItem()
     {
         var b = new FlatBufferBuilder(256);
-        Offset<Item> wood = Item.CreateItem(b, id: (int)EnumItemType.Wood, itemType: EnumItemType.Wood, nameKeyOffset: b.CreateString("Item_Wood"));
-        Offset<Item> stone = Item.CreateItem(b, id: (int)EnumItemType.Stone, itemType: EnumItemType.Stone, nameKeyOffset: b.CreateString("Item_Stone"));
-        ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, new[] { wood, stone })));
+        Offset<Item> item(EnumItemType _type, string _name)
+        {
+            Item.StartIconVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 9, (int)_type);
+            VectorOffset icon = b.EndVector();
+            return Item.CreateItem(b, id: (int)_type, itemType: _type, nameKeyOffset: b.CreateString(_name), iconOffset: icon);
+        }
+        var rows = new[] { item(EnumItemType.Wood, "Item_Wood"), item(EnumItemType.Stone, "Item_Stone"), item(EnumItemType.TeamExp, "Item_TeamExp") };
+        ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>Reward.bytes: reward 1, the first levels' drop: two of 80 to 120 stone and 50 team exp.</summary>
+    static byte[] BuildReward()
+    {
+        var b = new FlatBufferBuilder(128);
+        Reward.StartRewardNumVector(b, 1);
+        StructRewardNum.CreateStructRewardNum(b, 2, 1);
+        VectorOffset num = b.EndVector();
+        Reward.StartRewardItemVector(b, 2);
+        StructRewardItem.CreateStructRewardItem(b, (int)EnumItemType.TeamExp, 50, 50, 1);
+        StructRewardItem.CreateStructRewardItem(b, (int)EnumItemType.Stone, 80, 120, 1);
+        VectorOffset items = b.EndVector();
+        Offset<Reward> first = Reward.CreateReward(b, id: 1, rewardNumOffset: num, rewardItemOffset: items);
+        RewardRefData.FinishRewardRefDataBuffer(b, RewardRefData.CreateRewardRefData(b, RewardRefData.CreateRewardsVector(b, new[] { first })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>HeroExp.bytes: the exp a hero needs at levels 1 to 5 for the next level.</summary>
+    static byte[] BuildHeroExp()
+    {
+        var b = new FlatBufferBuilder(128);
+        var levels = Enumerable.Range(1, 5).Select(level => HeroExp.CreateHeroExp(b, level, 100 << (level - 1))).ToArray();
+        HeroExpRefData.FinishHeroExpRefDataBuffer(b, HeroExpRefData.CreateHeroExpRefData(b, HeroExpRefData.CreateHeroExpsVector(b, levels)));
         return b.SizedByteArray();
     }
 }
