@@ -266,7 +266,6 @@ namespace SLGGame {
 					refIdList.Sort (SortTaskRefId);
 					newRefIdList.AddRange (refIdList);
 				}
-				newRefIdList.AddRange (refIdList);
 			}
 			newTaskList.Clear ();
 			// Ids not found in mainLineTaskDic are skipped, so the grid only gets existing tasks.

@@ -294,6 +294,7 @@ namespace GameServerStandIn
                 _sendCity(s);
                 _sendGuild(s);
                 _sendMails(s);
+                _sendTasks(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -364,6 +365,7 @@ namespace GameServerStandIn
             registerGuilds();
             _regChat();
             registerWorldMap();
+            registerTasks();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)

@@ -210,6 +210,7 @@ namespace GameServerStandIn
             GC2GS_100_001_UpgradeSuccessNotify _r = new GC2GS_100_001_UpgradeSuccessNotify();
             _r.setBldg(_bldgInfo(_b));
             _s.sendMes(_r);
+            _tasksProgressed(_s);
         }
 
         /// <summary>Allied teams garrisoned on each player's wall, by the wall owner's uid. Every access holds the lock on world.</summary>

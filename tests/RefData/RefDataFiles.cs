@@ -18,6 +18,9 @@ public static class RefDataFiles
         ("BuildingInfo.bytes", BuildBuildingInfo),
         ("BuildingUpgrade.bytes", BuildBuildingUpgrade),
         ("Item.bytes", BuildItem),
+        // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
+        ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
+        ("TaskListDoc.bytes", BuildTaskListDoc),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -148,13 +151,56 @@ public static class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>Item.bytes: the resources the castle upgrade costs (a resource's item id is its item type).</summary>
+    /// <summary>Item.bytes: the resources the castle upgrade costs and the tasks give (a resource's item id is its
+    /// item type), with the icons a reward cell shows.</summary>
     static byte[] BuildItem()
     {
         var b = new FlatBufferBuilder(256);
-        Offset<Item> wood = Item.CreateItem(b, id: (int)EnumItemType.Wood, itemType: EnumItemType.Wood, nameKeyOffset: b.CreateString("Item_Wood"));
-        Offset<Item> stone = Item.CreateItem(b, id: (int)EnumItemType.Stone, itemType: EnumItemType.Stone, nameKeyOffset: b.CreateString("Item_Stone"));
+        VectorOffset icon(int _subId)
+        {
+            Item.StartIconVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 9, _subId);
+            return b.EndVector();
+        }
+        Offset<Item> wood = Item.CreateItem(b, id: (int)EnumItemType.Wood, itemType: EnumItemType.Wood, nameKeyOffset: b.CreateString("Item_Wood"), iconOffset: icon(11));
+        Offset<Item> stone = Item.CreateItem(b, id: (int)EnumItemType.Stone, itemType: EnumItemType.Stone, nameKeyOffset: b.CreateString("Item_Stone"), iconOffset: icon(12));
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, new[] { wood, stone })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>TaskBaseDoc.bytes: the task kind "upgrade a building" (keyed by its task type): name, text, icon.</summary>
+    static byte[] BuildTaskBaseDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        StringOffset name = b.CreateString("Task_SingleBuildingUpgrade"), des = b.CreateString("TaskDes_SingleBuildingUpgrade");
+        TaskBaseDoc.StartTaskIconVector(b, 1);
+        StructCommonResource.CreateStructCommonResource(b, 9, 1);
+        VectorOffset icon = b.EndVector();
+        var upgrade = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.SingleBuildingUpgrade, taskType: EnumTaskType.SingleBuildingUpgrade,
+            taskNameOffset: name, taskDesOffset: des, taskIconOffset: icon);
+        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// TaskListDoc.bytes: main-line tasks 101 (the castle, building 1, at level 2; 500 wood) and its next,
+    /// 102 (the castle at level 3; 300 stone). The level asked for is the second requirement.
+    /// </summary>
+    static byte[] BuildTaskListDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        Offset<TaskListDoc> task(int _id, int _level, int _next, EnumItemType _reward, int _num)
+        {
+            VectorOffset require = TaskListDoc.CreateRequireListVector(b, new[] { 1, _level });
+            TaskListDoc.StartRewardItemVector(b, 1);
+            StructRewardItemlList.CreateStructRewardItemlList(b, (int)_reward, _num);
+            VectorOffset reward = b.EndVector();
+            return TaskListDoc.CreateTaskListDoc(b, id: _id, taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.SingleBuildingUpgrade,
+                requireListOffset: require, taskRequireProgress: 2, nextTaskId: _next, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Build,
+                rewardItemOffset: reward);
+        }
+        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300) };
+        TaskListDocRefData.FinishTaskListDocRefDataBuffer(b, TaskListDocRefData.CreateTaskListDocRefData(b, TaskListDocRefData.CreateTaskListDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 }
