@@ -3,6 +3,8 @@
 // dealer hands them to TaskNewMgr and the task window lists them. The claim button of the finished
 // task sends 024_002; the stand-in gives the row's reward (100_005) and answers with the task done
 // and its next task (100_030), which the window lists in its place, with the go button, not the claim.
+// The main window's task bar offers the finished task's claim; its mail and task buttons open the
+// mail list and the task window.
 using System;
 using System.Diagnostics;
 using GameServerStandIn;
@@ -34,6 +36,8 @@ namespace Tests.Gameplay
         public void Dispose()
         {
             SLGBasicUIWnd<GUIWndTaskListNew, GUIMonoTaskListNew>.instance.discard();
+            SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance.discard();
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
             WCGGSClientListener.instance?.logout();
             host.Dispose();
             EngineHost.Reset();
@@ -102,6 +106,37 @@ namespace Tests.Gameplay
                 Assert.Equal((int)TaskStatusType.Recieved, host.gameServer.tasksOf(account)[101].getTaskStage());
                 Assert.Equal((int)TaskStatusType.UnReach, host.gameServer.tasksOf(account)[102].getTaskStage());
             }
+        }
+
+        [Fact]
+        public void TheMainWindowsMailAndTaskButtonsOpenTheMailListAndTheServersTask()
+        {
+            lock (host.world)
+                host.gameServer.cityOf(host.world.createAccount("hudder", "pw")).buildings[0].level = 2;
+            TaskNewMgr tasks = Singleton<TaskNewMgr>.instance;
+            new LoginClient("127.0.0.1", host.loginPort, "hudder", "pw").start();
+            Task finished;
+            Assert.True(runFramesUntil(() => tasks.mainLineTaskDic.TryGetValue(101, out finished) && finished.state == TaskStatusType.Reach));
+
+            GUIWndMain main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
+            main.showWnd();
+            Assert.True(runFramesUntil(() => main.isShow && main.wnd != null));
+            // the task bar offers the finished task's claim
+            Assert.True(main.wnd.btnTaskReceive.activeSelf);
+            Assert.False(main.wnd.btnGotoTask.activeSelf);
+
+            GUIWndMailList mail = SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance;
+            Assert.False(mail.isShow);
+            WindowTestKit.Press(main.wnd.btnMail);
+            Assert.True(runFramesUntil(() => mail.isShow && mail.wnd != null), "the mail button did not open the mail list");
+
+            GUIWndTaskListNew taskWnd = SLGBasicUIWnd<GUIWndTaskListNew, GUIMonoTaskListNew>.instance;
+            WindowTestKit.Press(main.wnd.btnTask);
+            Assert.True(runFramesUntil(() => taskWnd.isShow && taskWnd.wnd != null), "the task button did not open the task window");
+            taskWnd.wnd.togMainLine.isOn = true;
+            GUIMonoTaskListNewItem1 row = Assert.Single(WindowTestKit.ShownCopies(taskWnd.wnd.monoTaskMainlineGrid.itemTemplate));
+            Assert.Equal("2/2", row.txtCompleteness.text);
+            Assert.True(row.btnReceive.activeSelf);
         }
     }
 }

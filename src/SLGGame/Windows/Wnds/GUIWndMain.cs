@@ -67,6 +67,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnRightDownClose, _go => _setRightDownOpen(false));
             ALUGUICommon.combineBtnClick(wnd.btnHideMainUI, _onClickHideMainUI);
             _initWorldMapBtns();
+            _initFunctionBtns();
 
             _setObjListEnable(wnd.defaultHideList, false);
             _setObjListEnable(wnd.initShowList, true);
@@ -78,6 +79,7 @@ namespace SLGGame
             _refreshViewObjs();
             SetWorldMapMenuType(_m_eMenuType, _m_vMenuCoordinate, _m_eMenuResType);
             RefreshAnimMainSample(true, false);
+            _registerTaskBar(true);
 
             //主界面隐藏时保存的地图解锁在显示时播放
             if (CityMapModel.instance.NeedUnlockMapId != -1)
@@ -86,6 +88,7 @@ namespace SLGGame
 
         protected override void _onHideWnd()
         {
+            _registerTaskBar(false);
         }
 
         protected override void _onReset()
@@ -137,6 +140,12 @@ namespace SLGGame
         /// 离开大地图，在大地图部分(GUIWndMain.WorldMap.cs)
         /// </summary>
         partial void _quitWorldMap();
+
+        /// <summary>
+        /// 功能入口按钮与任务栏(注册时刷新)，在功能部分(GUIWndMain.Functions.cs)
+        /// </summary>
+        partial void _initFunctionBtns();
+        partial void _registerTaskBar(bool _register);
 
         /// <summary>
         /// 关闭界面栈中主界面之上的界面
