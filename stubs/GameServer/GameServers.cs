@@ -295,6 +295,7 @@ namespace GameServerStandIn
                 _sendGuild(s);
                 _sendMails(s);
                 _sendTasks(s);
+                _sendLevels(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {

@@ -3,8 +3,9 @@
 // records the level's best stars and attempts for the player and answers its rewards: LevelDoc's
 // FirstReward the first time it is passed, and each time the drop of its Reward row (RewardNum's
 // weights choose how many of RewardItem's items, their weights which ones, each between its min and
-// max), added to the player's resources or items; each hero of the team gets the rewards' team exp,
-// levelling by HeroExp up to the player's level. The level's progress goes out before the answer.
+// max), given to the player's resources or items as the other parts give them; each hero of the
+// team gets the rewards' team exp, levelling by HeroExp up to the player's level. The level's
+// progress goes out before the answer; the levels passed go out at login (016_001).
 // Needs the ref data tables for the levels, rewards, items and hero exp.
 using System;
 using System.Collections.Generic;
@@ -76,6 +77,14 @@ namespace GameServerStandIn
             return _r;
         }
 
+        /// <summary>The levels the player passed, with their stars and attempts (016_001), after the player info at login.</summary>
+        private void _sendLevels(ServerSession _s)
+        {
+            GC2GS_016_001_LevelListRes _r = new GC2GS_016_001_LevelListRes();
+            _r.getLevelInfos().AddRange(_of(levels, _s.account).Values);
+            _s.sendMes(_r);
+        }
+
         private void registerLevel()
         {
             on<GC2GS_016_006_LevelCommit>((s, m) =>
@@ -112,20 +121,15 @@ namespace GameServerStandIn
                 _r.setPrize(_drop(_level.Reward));
 
                 int _teamExp = 0;
+                List<GC2GS_ItemInfo> _gained = new List<GC2GS_ItemInfo>();
                 foreach (GC2GS_ItemInfo _i in _r.getFirstPass().Concat(_r.getPrize()))
                 {
-                    EnumItemType _type = ItemTable.ItemsByKey(_i.getItemId()).ItemType;
-                    if (_type == EnumItemType.TeamExp)
+                    if (ItemTable.ItemsByKey(_i.getItemId()).ItemType == EnumItemType.TeamExp)
                         _teamExp += _i.getQuanity();
-                    else if (_stock(s.account, _type) != null)
-                        _take(s.account, _type, -_i.getQuanity());
                     else
-                    {
-                        Dictionary<int, int> _items = itemsOf(s.account);
-                        _items.TryGetValue(_i.getItemId(), out int _have);
-                        _items[_i.getItemId()] = _have + _i.getQuanity();
-                    }
+                        _gained.Add(_i);
                 }
+                _giveItems(s, _gained);
                 Dictionary<int, PlayerHero> _heroes = _of(heroes, s.account);
                 foreach (int _id in _team)
                 {

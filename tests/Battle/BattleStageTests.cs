@@ -3,9 +3,10 @@
 // player's team (its hero casting its skill from its portrait) against the level's monsters and
 // shows the defeat; the result window's replay plays the battle's record, the skill cast on its
 // frame, to the same end. A level the team wins is committed to the game server stand-in, which
-// records it and answers its rewards and the hero's exp for the win window. A war report (the record of BattleRunTests' battle, run without views as
-// a server runs it, delivered in its protocol form) replayed by the replay stage ends as its record
-// did.
+// records it and answers its rewards and the hero's exp for the win window; a fresh login's level
+// list shows the won level with its stars in the chapter window. A war report (the record of
+// BattleRunTests' battle, run without views as a server runs it, delivered in its protocol form)
+// replayed by the replay stage ends as its record did.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -81,12 +82,14 @@ public class BattleStageTests : System.IDisposable
         GUIWndLoading.instance.discard();
         GUIWndReplaySettlement.instance.discard();
         DMGGUIWndBattleResult.instance.discard();
+        SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance.discard();
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
         // No stage is left entered for the tests after this one.
         typeof(ALGameStageCore).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         File.Delete(_m_actorBundle);
         // What LevelAndTeam set.
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
-        foreach (System.Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>) })
+        foreach (System.Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<CurrencyMgr>) })
             mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         foreach (string table in new[] { "LevelDoc.bytes", "ChapterDoc.bytes", "SoliderDoc.bytes", "HeroStar.bytes" })
             File.Delete(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, table));
@@ -151,28 +154,31 @@ public class BattleStageTests : System.IDisposable
     }
 
     /// <summary>
-    /// Level 9161 (its scene the first fight scene of chapter 9171) is held by monster team 9121,
-    /// level 9162 by team 9122 (its first pass gives 500 wood, then reward 1 each time); the
+    /// Level 9161 (its scene the first fight scene of chapter 1, whose normal levels are 9161 and
+    /// 9162) is held by monster team 9121, level 9162 by team 9122 (its first pass gives 500 wood, then reward 1 each time); the
     /// player's (1001) team 0 is hero 9101 at _heroLevel leading _soldiers soldiers 9102, as the server
     /// sends them.
     /// </summary>
     static void LevelAndTeam(int _heroLevel, int _soldiers)
     {
         var b = new FlatBufferBuilder(128);
-        var level = LevelDoc.CreateLevelDoc(b, id: 9161, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9121 }), sceneChapterId: 9171);
+        var level = LevelDoc.CreateLevelDoc(b, id: 9161, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9121 }), sceneChapterId: 1);
         LevelDoc.StartFirstRewardVector(b, 1);
         StructCostMaterialList.CreateStructCostMaterialList(b, (int)EnumItemType.Wood, 500);
         var first = b.EndVector();
-        var won = LevelDoc.CreateLevelDoc(b, id: 9162, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9122 }), reward: 1, sceneChapterId: 9171, firstRewardOffset: first);
+        var won = LevelDoc.CreateLevelDoc(b, id: 9162, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9122 }), reward: 1, sceneChapterId: 1, firstRewardOffset: first);
         LevelDocRefData.FinishLevelDocRefDataBuffer(b, LevelDocRefData.CreateLevelDocRefData(b, LevelDocRefData.CreateLevelDocsVector(b, new[] { level, won })));
         Table("LevelDoc.bytes", b);
         b = new FlatBufferBuilder(128);
         ChapterDoc.StartSceneFightVector(b, 1);
         StructCommonResource.CreateStructCommonResource(b, 4, 2);
         var scenes = b.EndVector();
+        var stages = ChapterDoc.CreateNormalStagesVector(b, new[] { 9161, 9162 });
         ChapterDoc.StartChapterDoc(b);
-        ChapterDoc.AddId(b, 9171);
+        ChapterDoc.AddId(b, 1);
         ChapterDoc.AddSceneFight(b, scenes);
+        ChapterDoc.AddNormalStages(b, stages);
+        ChapterDoc.AddSceneChapter(b, StructCommonResource.CreateStructCommonResource(b, 4, 1));
         var chapter = ChapterDoc.EndChapterDoc(b);
         ChapterDocRefData.FinishChapterDocRefDataBuffer(b, ChapterDocRefData.CreateChapterDocRefData(b, ChapterDocRefData.CreateChapterDocsVector(b, new[] { chapter })));
         Table("ChapterDoc.bytes", b);
@@ -244,31 +250,39 @@ public class BattleStageTests : System.IDisposable
         Assert.True(result.imagefaild.activeSelf);
     }
 
+    /// <summary>Logs _user in to the server stand-in with hero 9101 (level 5) as its team 0 and wins level 9162 with it.</summary>
+    static Account WinLevel(GameServerHost _host, string _user)
+    {
+        WCGGSClientListener.reloginKey = null;
+        new LoginClient("127.0.0.1", _host.loginPort, _user, "pw").start();
+        WindowTestKit.RunUntil(() => WCGGSClientListener.instance != null && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN);
+        Account account = _host.world.accountsByUser[_user];
+        lock (_host.world)
+        {
+            _host.gameServer.heroes[account.uid] = new Dictionary<int, PlayerHero> { { 9101, new PlayerHero { level = 5 } } };
+            _host.gameServer.teams[account.uid] = new Dictionary<int, List<int>> { { 0, new List<int> { 9101 } } };
+        }
+        LevelAndTeam(5, 30);
+
+        new NewBattleStage(9162, 0).enterStage();
+        LogicContext logic = Contexts.sharedInstance.logic;
+        WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
+        RunToOver(logic);
+        Assert.True(logic.battleState.Victory);
+        // The win goes to the server, whose answer opens the result window.
+        WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
+        return account;
+    }
+
     [Fact]
     public void ALevelStageItsTeamWinsShowsItsStarsAndTheRewardsTheServerAnswered()
     {
         var host = new GameServerHost("127.0.0.1", 0, 0);
         try
         {
-            WCGGSClientListener.reloginKey = null;
-            new LoginClient("127.0.0.1", host.loginPort, "levellord", "pw").start();
-            WindowTestKit.RunUntil(() => WCGGSClientListener.instance != null && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN);
-            Account account = host.world.accountsByUser["levellord"];
-            lock (host.world)
-            {
-                host.gameServer.heroes[account.uid] = new Dictionary<int, PlayerHero> { { 9101, new PlayerHero { level = 5 } } };
-                host.gameServer.teams[account.uid] = new Dictionary<int, List<int>> { { 0, new List<int> { 9101 } } };
-            }
-            LevelAndTeam(5, 30);
-
-            new NewBattleStage(9162, 0).enterStage();
-            LogicContext logic = Contexts.sharedInstance.logic;
-            WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
-            RunToOver(logic);
-            Assert.True(logic.battleState.Victory);
-            // The win goes to the server, whose answer opens the result window: three stars (the
-            // team lost no hero), the first pass's wood and the drop, and the hero's exp.
-            WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
+            Account account = WinLevel(host, "levellord");
+            // The result window: three stars (the team lost no hero), the first pass's wood and
+            // the drop, and the hero's exp.
             DMGGUIMonoBattleResult result = DMGGUIWndBattleResult.instance.wnd;
             Assert.True(result.imagewin.activeSelf);
             Assert.False(result.imagefaild.activeSelf);
@@ -289,6 +303,55 @@ public class BattleStageTests : System.IDisposable
                 Assert.InRange(stone, 80, 120);
                 Assert.Equal(50, host.gameServer.heroes[account.uid][9101].exp);
             }
+        }
+        finally
+        {
+            WCGGSClientListener.instance?.logout();
+            host.Dispose();
+        }
+    }
+
+    [Fact]
+    public void AFreshLoginsLevelListShowsTheWonLevelWithItsStarsInTheChapterWindow()
+    {
+        var host = new GameServerHost("127.0.0.1", 0, 0);
+        try
+        {
+            Account account = WinLevel(host, "chapterlord");
+            // The rewarded wood and stone reached the player's resources.
+            int wood, stone;
+            lock (host.world)
+            {
+                wood = account.wood;
+                stone = account.stone;
+            }
+            WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) == stone);
+            Assert.Equal(1500, wood);
+            Assert.Equal(wood, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood));
+
+            // A fresh login: the client knows no level until the server's list comes.
+            WCGGSClientListener.instance.logout();
+            typeof(Singleton<LevelMgr>).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            WCGGSClientListener.reloginKey = null;
+            new LoginClient("127.0.0.1", host.loginPort, "chapterlord", "pw").start();
+            WindowTestKit.RunUntil(() => Singleton<LevelMgr>.instance.GetLevelProgress(9162) != null);
+            Assert.Null(Singleton<LevelMgr>.instance.GetLevelProgress(9161));
+
+            // The main window's level button opens the chapter: level 9162 passed with its three
+            // stars, level 9161 open to fight.
+            GUIWndMain main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
+            main.showWnd();
+            WindowTestKit.RunUntil(() => main.isShow && main.wnd != null);
+            WindowTestKit.Press(main.wnd.btnLevel);
+            GUIWndChapter chapter = SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance;
+            WindowTestKit.RunUntil(() => chapter.isShow && chapter.wnd != null);
+            GUIMonoSubLevel[] levels = chapter.wnd.GetComponentsInChildren<GUIMonoSubLevel>();
+            GUIMonoSubLevel won = levels.Single(l => l.name == "Level_9162"), first = levels.Single(l => l.name == "Level_9161");
+            Assert.True(won.goPassed.activeSelf);
+            Assert.Equal(3, won.goStars.Count(star => star.activeSelf));
+            Assert.False(first.goPassed.activeSelf);
+            Assert.False(first.goLock.activeSelf);
+            Assert.Equal("3/15", chapter.wnd.txtStarsProgress.text);
         }
         finally
         {
