@@ -8,7 +8,7 @@ using Google.FlatBuffers;
 using SLGGame.RefData;
 using UnityEngine;
 
-public static class RefDataFiles
+public static partial class RefDataFiles
 {
     public static readonly (string file, Func<byte[]> build)[] Shipped =
     {
