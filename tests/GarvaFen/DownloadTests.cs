@@ -4,7 +4,10 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using GameResStandIn;
 using GarvaFen;
+using SdkStandIn;
+using SLGGame;
 using UnityEngine;
 using Xunit;
 
@@ -94,6 +97,51 @@ public class DownloadTests
         public void Dispose() { _listener.Close(); }
     }
 
+    // The resource server stand-in at the address the game's settings name, serving a folder of the test's own
+    // with a version text naming the bundles given; on dispose the game's patch record is left as it was.
+    sealed class ResourceSite : IDisposable
+    {
+        public readonly string root = Path.Combine(Path.GetTempPath(), "garvafen-res-" + Guid.NewGuid());
+        public readonly GameResServer server;
+        readonly string _localVersion = Patch(SLGGameResModule.VERSION_FILE);
+        readonly string _savedVersion;
+        readonly System.Collections.Generic.List<string> _names = new System.Collections.Generic.List<string>();
+
+        public ResourceSite(params string[] _bundles)
+        {
+            _names.AddRange(_bundles);
+            Directory.CreateDirectory(root);
+            File.WriteAllText(Path.Combine(root, SLGGameResModule.VERSION_FILE), "2 1.0.2\n" + string.Concat(System.Linq.Enumerable.Select(_bundles, _b => _b + " 2 6 h\n")));
+            server = new GameResServer(root, new Uri(ALSOGlobalSetting.Instance.platInfo.gameResURL).Port);
+            _savedVersion = File.Exists(_localVersion) ? File.ReadAllText(_localVersion) : null;
+        }
+
+        public static string Patch(string _name) { return Path.Combine(Application.persistentDataPath, SLGGameResModule.PATCH_PATH, _name); }
+
+        public void Put(string _name, string _text)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(root, _name)));
+            File.WriteAllText(Path.Combine(root, _name), _text);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            Directory.Delete(root, true);
+            foreach (string _name in _names) File.Delete(Patch(_name));
+            if (_savedVersion != null) File.WriteAllText(_localVersion, _savedVersion); else File.Delete(_localVersion);
+            SLGGameResModule.instance.init(null, false);
+        }
+    }
+
+    static TestMainMono StartMain()
+    {
+        EngineHost.Reset();
+        var main = new GameObject("main").AddComponent<TestMainMono>();
+        EngineHost.RunFrame();
+        return main;
+    }
+
     static void RunFramesUntil(Func<bool> _done)
     {
         for (int i = 0; i < 500 && !_done(); i++)
@@ -176,6 +224,112 @@ public class DownloadTests
             Assert.Equal(server.prefix + "missing.bin", errorUrl);
             Assert.Equal(DownloadErrorType.http_error, errorType);
             Assert.False(mgr.IsDownloading());
+        }
+    }
+
+    [Fact]
+    public void RangedDealerWritesTheBundleTheResourceServerAnswers()
+    {
+        StartMain();
+        string name = "external/ranged.unity3d", text = new string('r', 70000);
+        string dest = Path.Combine(Path.GetTempPath(), "garvafen-dl-" + Guid.NewGuid(), "ranged.unity3d");
+        using (var site = new ResourceSite())
+        {
+            site.Put(name, text);
+            var mgr = new UnityDownloadFileMgr();
+            var result = new ResultDelegate();
+            var dealer = new CLDownloadDealer(mgr, site.server.baseUrl + "/" + name, dest, text.Length, result, name);
+            mgr.addDownloadDealer(dealer, 3);
+
+            RunFramesUntil(() => result.calls > 0);
+
+            Assert.Equal(206, dealer.RespondCode);
+            Assert.True(string.IsNullOrEmpty(result.error));
+            Assert.Equal(text, File.ReadAllText(dest));
+            Assert.False(File.Exists(dest + ".tmp"));
+        }
+    }
+
+    [Fact]
+    public void VersionCheckReportsAMissingPatchAndARetriedCheckFetchesIt()
+    {
+        StartMain();
+        string name = "internal/dltest/patch_" + Guid.NewGuid().ToString("N") + ".bytes";
+        string errorUrl = null;
+        DownloadErrorType errorType = DownloadErrorType.none;
+        DownloadErrorHandler onError = (_url, _type) => { errorUrl = _url; errorType = _type; };
+        bool checkDone = false;
+        using (var site = new ResourceSite(name))
+        {
+            SLGGameResModule.instance.init(null, false);
+            SLGGameResModule.instance.OnDownloadError += onError;
+            try
+            {
+                Singleton<WCGGame>.instance.InitRemoveGameRes();
+                WCGSingleton<WCGClientVersionUpdateMgr>.instance.checkClientVersion(() => checkDone = true);
+                RunFramesUntil(() => errorUrl != null);
+
+                // The login stage hears the 404, and with nothing downloading its retry checks the version again.
+                Assert.Equal(site.server.baseUrl + "/" + name, errorUrl);
+                Assert.Equal(DownloadErrorType.http_error, errorType);
+                Assert.False(SLGGameResModule.instance.IsDownloading());
+                Assert.False(checkDone);
+                Assert.False(File.Exists(ResourceSite.Patch(name)));
+
+                site.Put(name, "patch!");
+                WCGSingleton<WCGClientVersionUpdateMgr>.instance.checkClientVersion(() => checkDone = true);
+                RunFramesUntil(() => checkDone);
+
+                Assert.Equal("patch!", File.ReadAllText(ResourceSite.Patch(name)));
+                Assert.Contains(name + " 2 6 h", File.ReadAllText(ResourceSite.Patch(SLGGameResModule.VERSION_FILE)));
+                Assert.False(SLGGameResModule.instance.IsDownloading());
+            }
+            finally
+            {
+                SLGGameResModule.instance.OnDownloadError -= onError;
+            }
+        }
+    }
+
+    [Fact]
+    public void BackgroundDownloadCountsAMissingBundleFailedAndFetchesItOnceItIsThere()
+    {
+        TestMainMono main = StartMain();
+        // As WCGMainCameraMono adds it.
+        main.gameObject.AddComponent<BackgroundDownloadMgr>();
+        string name = "external/dltest/bundle_" + Guid.NewGuid().ToString("N") + ".unity3d";
+        int rounds = 0;
+        Application.LogCallback onLog = (_text, _stack, _type) => { if (_text.StartsWith("后台下载开始")) rounds++; };
+        try
+        {
+            using (var site = new ResourceSite(name))
+            using (new PhpWebService(KeyUtils.SignKey, KeyUtils.RechargeOrderSignKey, new Uri(ALSOGlobalSetting.Instance.platInfo.phpUrlForLoginList[0]).Port) { gameResUrls = new[] { site.server.baseUrl } })
+            {
+                // The PHP config names the resource servers the background download takes its bundles from.
+                bool phpDone = false;
+                main.StartCoroutine(WCGSingleton<WCGPHPConfigMgr>.instance.DownloadPhpConfigTxtCoroutine(() => phpDone = true));
+                SLGGameResModule.instance.init(null, false);
+                Singleton<WCGGame>.instance.InitRemoveGameRes();
+                RunFramesUntil(() => phpDone && Singleton<WCGGame>.instance.RemoveResInited);
+                Application.logMessageReceived += onLog;
+                Singleton<WCGGame>.instance.UpdateRemoveRes();
+
+                // The 404 counts failed and leaves no file, so the next round asks for the bundle again.
+                RunFramesUntil(() => rounds >= 2);
+                Assert.False(BackgroundDownloadMgr.Instance.Done);
+                Assert.False(File.Exists(ResourceSite.Patch(name)));
+
+                site.Put(name, "bundle");
+                RunFramesUntil(() => BackgroundDownloadMgr.Instance.Done);
+                Assert.Equal("bundle", File.ReadAllText(ResourceSite.Patch(name)));
+                Assert.Equal(1f, BackgroundDownloadMgr.Instance.Progress);
+            }
+        }
+        finally
+        {
+            Application.logMessageReceived -= onLog;
+            EngineHost.Reset();
+            StartChainTests._fresh(typeof(LANRARIASingleton<WCGPHPConfigMgr>));
         }
     }
 }

@@ -263,6 +263,7 @@ namespace SLGGame
             public override void _onWWWLoaded(string _localFilePath, string _error)
             {
                 _m_module._onPatchDownloaded(_m_info, _error);
+                downloadDealer.DelegateDone();
             }
         }
     }

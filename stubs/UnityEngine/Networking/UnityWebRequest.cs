@@ -206,6 +206,7 @@ namespace UnityEngine.Networking
             if (!m_lengthDelivered && !m_networkFailure)
             {
                 m_lengthDelivered = true;
+                if (isHttpError) handler?.OnErrorResponse();
                 if (m_contentLength >= 0) handler?.OnContentLength(m_contentLength);
             }
             while (!m_networkFailure && m_chunks.TryDequeue(out byte[] chunk))
@@ -271,6 +272,8 @@ namespace UnityEngine.Networking
 
         internal virtual void OnContentLength(long length) { ReceiveContentLength((int)length); }
         internal virtual bool OnData(byte[] chunk) { return ReceiveData(chunk, chunk.Length); }
+        /// <summary>The answer is an HTTP error (400 and up); told before its body arrives.</summary>
+        internal virtual void OnErrorResponse() { }
         internal void OnComplete() { isDone = true; CompleteContent(); }
     }
 
@@ -281,11 +284,13 @@ namespace UnityEngine.Networking
         protected override bool ReceiveData(byte[] data, int dataLength) { m_buffer.Write(data, 0, dataLength); return true; }
     }
 
-    /// <summary>Writes what arrives to a file, from its start.</summary>
+    /// <summary>Writes what arrives to a file, from its start. As the engine does, an HTTP error's body is not written:
+    /// a failed request leaves no file behind (nor touches one already there).</summary>
     public sealed class DownloadHandlerFile : DownloadHandler
     {
         readonly string m_path;
         FileStream m_file;
+        bool m_errorResponse;
 
         public DownloadHandlerFile(string path) { m_path = path; }
         public DownloadHandlerFile(string path, bool append) { m_path = path; m_append = append; }
@@ -293,8 +298,9 @@ namespace UnityEngine.Networking
         public bool removeFileOnAbort { get; set; }
 
         FileStream File { get { return m_file ?? (m_file = new FileStream(m_path, m_append ? FileMode.Append : FileMode.Create, FileAccess.Write)); } }
-        protected override bool ReceiveData(byte[] data, int dataLength) { File.Write(data, 0, dataLength); return true; }
-        protected override void CompleteContent() { File.Dispose(); }
+        internal override void OnErrorResponse() { m_errorResponse = true; }
+        protected override bool ReceiveData(byte[] data, int dataLength) { if (!m_errorResponse) File.Write(data, 0, dataLength); return true; }
+        protected override void CompleteContent() { if (!m_errorResponse) File.Dispose(); }
         public override void Dispose()
         {
             bool complete = isDone;
