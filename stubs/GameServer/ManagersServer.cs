@@ -1,13 +1,15 @@
 // Stand-in for the game server's answers to the managers' requests (part managers): each player's
 // city (its areas and buildings, building upgrades with their costs and times from the ref data
 // tables when they are loaded), each player's items (sent after the city; a use takes them away; a
-// buy-and-use takes the item's diamond price from the player's diamonds)
+// buy-and-use takes the item's diamond price from the player's diamonds), the city wall's durability
 // and the allied teams garrisoned on each player's city wall.
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using GC2GS;
+using ALBasicProtocolPack;
 using GC2GS.p003_BldgOp;
+using GC2GS.p003_BldgOp.Extra;
 using GC2GS.p006_ItemOp;
 using GC2GS.p012_GarrisonTeamOp;
 using GC2GS.p100_NoticeOp;
@@ -37,9 +39,9 @@ namespace GameServerStandIn
 
     public partial class GameServer
     {
-        /// <summary>A new player's city: area 1 unlocked and the castle (building 1) at level 1.</summary>
+        /// <summary>A new player's city: area 1 unlocked, the castle (building 1) and the city wall (building 2) at level 1.</summary>
         public int[] startingAreas = { 1 };
-        public int[][] startingBuildings = { new[] { 1, 1, 1, 10, 10 } };
+        public int[][] startingBuildings = { new[] { 1, 1, 1, 10, 10 }, new[] { 2, 1, 1, 16, 10 } };
         /// <summary>Each player's city, by uid. Every access holds the lock on world.</summary>
         public readonly Dictionary<long, PlayerCity> cities = new Dictionary<long, PlayerCity>();
         private readonly List<Timer> _upgradeTimers = new List<Timer>();
@@ -116,10 +118,30 @@ namespace GameServerStandIn
             _s.sendMes(_areas);
             GC2GS_100_033_BldgPositionNoticeRes _bldgs = new GC2GS_100_033_BldgPositionNoticeRes();
             foreach (CityBuilding _b in _c.buildings)
-                _bldgs.getBldgs().Add(_bldgInfo(_b));
+            {
+                GC2GS_BldgInfo _i = _bldgInfo(_b);
+                if (_buildingType(_b) == EnumBuildingType.CityWall)
+                    _i.getFeature().AddRange(_wallFeature(_b));
+                _bldgs.getBldgs().Add(_i);
+            }
             _s.sendMes(_bldgs);
             _sendItems(_s);
             _sendSoldiers(_s);
+        }
+
+        /// <summary>
+        /// The wall's feature bytes: its durability is whole (the stand-in keeps no damage to the wall: the WallDoc
+        /// row of its level, when the table is loaded) and it has no tower.
+        /// </summary>
+        private static byte[] _wallFeature(CityBuilding _b)
+        {
+            GC2GS_CityWall_Feature _f = new GC2GS_CityWall_Feature();
+            for (int i = 0; i < WallDocTable.Count; i++)
+                if (WallDocTable.WallDocs(i).Id == 10000 + _b.refId * 100 + _b.level)
+                    _f.setWallBlood(WallDocTable.WallDocs(i).WallDur);
+            ALProtocolBuf _buf = new ALProtocolBuf();
+            _f.writeBuf(_buf);
+            return _buf.toArray();
         }
 
         /// <summary>The account's stock of a resource item type, or null for items the stand-in does not keep.</summary>

@@ -6,6 +6,7 @@
 // little of a resource the button opens that resource's supply window instead, and nothing starts.
 using System;
 using System.Diagnostics;
+using System.Linq;
 using GameServerStandIn;
 using GarvaFen;
 using SLGGame;
@@ -74,7 +75,7 @@ namespace Tests.City
             Assert.NotNull(area);
             Assert.Equal(CityMapUnlockState.Unlock, area.UnLockState);
             Assert.Equal("Map_1", area.RefData.MapTag);
-            Assert.Single(Singleton<CityBuildModel>.instance.GetBuildingInfo());
+            Assert.Equal(new[] { EnumBuildingType.Castle, EnumBuildingType.CityWall }, Singleton<CityBuildModel>.instance.GetBuildingInfo().Select(b => b.RefData.BuildingType));
             Assert.Equal(1, castle.Level);
             Assert.Equal(1, castle.MapId);
             Assert.Equal("Building_Castle", castle.RefData.BuildingName);

@@ -25,6 +25,7 @@ public static partial class RefDataFiles
         // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
+        ("WallDoc.bytes", BuildWallDoc),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -124,13 +125,15 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>BuildingInfo.bytes: building 1, the castle (4x4 cells, upgradable to level 25).</summary>
+    /// <summary>BuildingInfo.bytes: building 1, the castle (4x4 cells, upgradable to level 25); building 2, the city wall.</summary>
     static byte[] BuildBuildingInfo()
     {
         var b = new FlatBufferBuilder(256);
         Offset<BuildingInfo> castle = BuildingInfo.CreateBuildingInfo(b, id: 1, buildingNameOffset: b.CreateString("Building_Castle"),
             buildingType: EnumBuildingType.Castle, orderId: 1, updateAble: true, maxLevel: 25, sizeX: 4, sizeY: 4);
-        BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, BuildingInfoRefData.CreateBuildingInfosVector(b, new[] { castle })));
+        Offset<BuildingInfo> wall = BuildingInfo.CreateBuildingInfo(b, id: 2, buildingNameOffset: b.CreateString("Building_CityWall"),
+            buildingType: EnumBuildingType.CityWall, orderId: 2, maxLevel: 1, sizeX: 2, sizeY: 2);
+        BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, BuildingInfoRefData.CreateBuildingInfosVector(b, new[] { castle, wall })));
         return b.SizedByteArray();
     }
 

@@ -1,0 +1,102 @@
+// Windows a new player reaches after a login on the shipped data: the city wall's window, from the wall's
+// building menu (the stand-in's new city has its wall, whose durability and garrison limits come from
+// WallDoc), and the account window's third-party logins, from the settings window (the platform table
+// lists the platforms the switch window offers).
+using System;
+using System.Linq;
+using GameServerStandIn;
+using GarvaFen;
+using SLGGame;
+using SLGGame.RefData;
+using Tests.Protocol;
+using UnityEngine;
+using Xunit;
+
+public class WallAndAccountWindowTests : IDisposable
+{
+    readonly GameServerHost host;
+
+    public WallAndAccountWindowTests()
+    {
+        EngineHost.Reset();
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        // the city of an earlier login in this process goes, as on a fresh start
+        Singleton<CityMapModel>.instance.ClearData();
+        Singleton<CityBuildModel>.instance.ClearData();
+        Singleton<UserInfoTimerMgr>.instance.ClearData();
+        // and the garrisons an earlier test's login listed
+        StartChainTests._fresh(typeof(Singleton<WorldMapMgr>));
+        StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
+        host = new GameServerHost("127.0.0.1", 0, 0);
+        WCGGSClientListener.reloginKey = null;
+    }
+
+    public void Dispose()
+    {
+        CityBuildGuiWndBuildingFuncMenu.instance.discard();
+        SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance.discard();
+        GUIWndSetUp.instance.discard();
+        SLGBasicUIWnd<GUIWndLandAndBinding, GUIMonoLandAndBinding>.instance.discard();
+        GUIWndAppSwitch.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        host.Dispose();
+        EngineHost.Reset();
+    }
+
+    void login(string _user)
+    {
+        new LoginClient("127.0.0.1", host.loginPort, _user, "pw").start();
+        WindowTestKit.RunUntil(() => WCGGSClientListener.instance != null && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN);
+    }
+
+    [Fact]
+    public void TheWallsMenuOpensTheWallWindowWithItsGarrisonsAndDurability()
+    {
+        login("waller");
+        CityBuildModel city = Singleton<CityBuildModel>.instance;
+        WindowTestKit.RunUntil(() => city.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall) != null);
+        WallBuidlingModel wall = Assert.IsType<WallBuidlingModel>(city.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall));
+        Assert.Equal(1000, (int)wall.CurrentDurable);
+
+        // the wall's menu offers its guard function, which opens the wall window
+        CityBuildGuiWndBuildingFuncMenu menu = CityBuildGuiWndBuildingFuncMenu.instance;
+        menu.OpenWnd(wall);
+        WindowTestKit.RunUntil(() => menu.isShow && menu.wnd != null);
+        Assert.True(menu.wnd.guardBtn.activeSelf);
+        GUIWndBuildingWall wallWnd = SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance;
+        WindowTestKit.Press(menu.wnd.guardBtn);
+        WindowTestKit.RunUntil(() => wallWnd.isShow && wallWnd.wnd != null);
+        Assert.False(menu.isShow);
+
+        // no allied and no own team on the wall of WallDoc's 2 and 1; the wall whole
+        Assert.Equal("0/2", wallWnd.wnd.helpDefenseItem.progressTxt.text);
+        Assert.Equal("0/1", wallWnd.wnd.myselfDefenseItem.progressTxt.text);
+        Assert.Equal("1000/1000", wallWnd.wnd.wallDurableItem.progressTxt.text);
+    }
+
+    [Fact]
+    public void TheAccountWindowsThirdPartyLoginListsThePlatformTablesPlatforms()
+    {
+        login("binder");
+        // the platform tables, as the start loads them
+        bool platTables = false;
+        WCGSingleton<WCGPRefCoreMgr>.instance.InitAllRefCore(() => platTables = true);
+        WindowTestKit.RunUntil(() => platTables);
+
+        GUIWndSetUp.instance.showWnd();
+        WindowTestKit.RunUntil(() => GUIWndSetUp.instance.isShow && GUIWndSetUp.instance.wnd != null);
+        GUIWndLandAndBinding account = SLGBasicUIWnd<GUIWndLandAndBinding, GUIMonoLandAndBinding>.instance;
+        WindowTestKit.Press(GUIWndSetUp.instance.wnd.btnAccount);
+        WindowTestKit.RunUntil(() => account.isShow && account.wnd != null);
+        // a guest's account: not bound, the bind button offered
+        Assert.True(account.wnd.bindingBtn.activeSelf);
+
+        GUIWndAppSwitch switchWnd = GUIWndAppSwitch.instance;
+        WindowTestKit.Press(account.wnd.btnThirdLogin);
+        WindowTestKit.RunUntil(() => switchWnd.isShow && switchWnd.wnd != null);
+        // each tile titled by its platform's name in the table (the language tables hold no text for it: the key, lowered)
+        Assert.Equal(new[] { "facebook", "vk" }, switchWnd.wnd.goParent.transform.Cast<Transform>()
+            .Where(t => t.gameObject.activeSelf).Select(t => t.GetComponent<GUIMonoSubAppSwitch>().txtApp.text));
+    }
+}
