@@ -25,7 +25,9 @@ public static partial class RefDataFiles
         // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
+        // the city wall: its level 1 and the science its durability window prices the repair with
         ("WallDoc.bytes", BuildWallDoc),
+        ("ScienceDoc.bytes", BuildScienceDoc),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>

@@ -1,6 +1,6 @@
 // Windows a new player reaches after a login on the shipped data: the city wall's window, from the wall's
 // building menu (the stand-in's new city has its wall, whose durability and garrison limits come from
-// WallDoc), and the account window's third-party logins, from the settings window (the platform table
+// WallDoc), with its durability window, and the account window's third-party logins, from the settings window (the platform table
 // lists the platforms the switch window offers).
 using System;
 using System.Linq;
@@ -36,6 +36,7 @@ public class WallAndAccountWindowTests : IDisposable
     {
         CityBuildGuiWndBuildingFuncMenu.instance.discard();
         SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance.discard();
+        SLGBasicUIWnd<GUIWndWallHp, GUIMonoWallHp>.instance.discard();
         GUIWndSetUp.instance.discard();
         SLGBasicUIWnd<GUIWndLandAndBinding, GUIMonoLandAndBinding>.instance.discard();
         GUIWndAppSwitch.instance.discard();
@@ -73,6 +74,18 @@ public class WallAndAccountWindowTests : IDisposable
         Assert.Equal("0/2", wallWnd.wnd.helpDefenseItem.progressTxt.text);
         Assert.Equal("0/1", wallWnd.wnd.myselfDefenseItem.progressTxt.text);
         Assert.Equal("1000/1000", wallWnd.wnd.wallDurableItem.progressTxt.text);
+
+        // the durability row opens the durability window: the wall whole, not recovering; its close goes back to the wall window
+        GUIWndWallHp hpWnd = SLGBasicUIWnd<GUIWndWallHp, GUIMonoWallHp>.instance;
+        WindowTestKit.Press(wallWnd.wnd.wallDurableItem.enterBtn);
+        WindowTestKit.RunUntil(() => hpWnd.isShow && hpWnd.wnd != null);
+        Assert.Equal("1000", hpWnd.wnd.durableTxt.text);
+        Assert.Equal("1000/1000", hpWnd.wnd.progressTxt.text);
+        Assert.True(hpWnd.wnd.maxGo.activeSelf);
+        Assert.False(hpWnd.wnd.timeGo.activeSelf);
+        WindowTestKit.Press(hpWnd.wnd.closeBtn);
+        Assert.False(hpWnd.isShow);
+        Assert.True(wallWnd.isShow);
     }
 
     [Fact]
