@@ -1,6 +1,8 @@
-// Stand-in for UnityEngine.SceneManagement: scenes are names with no content (the scenes are engine assets and are not here). Loading a
-// scene alone destroys the objects of the scenes before it, but those kept with DontDestroyOnLoad; an asynchronous load finishes on a
-// later frame (or, with allowSceneActivation off, once it is turned on).
+// Stand-in for UnityEngine.SceneManagement: the scenes are engine assets and are not here. A scene is its name and, as a placeholder,
+// the named empty objects the code finds in it: an open asset bundle's text entry named after the scene lists them, one a line by
+// its path ("MainCityRoot/MainCityBG/MainCityInternal"); a scene without one has no objects. Loading a scene alone destroys the
+// objects of the scenes before it, but those kept with DontDestroyOnLoad; an asynchronous load finishes on a later frame (or, with
+// allowSceneActivation off, once it is turned on).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -89,7 +91,32 @@ namespace UnityEngine.SceneManagement
             int h = s_next++;
             s_loaded[h] = sceneName;
             if (mode == LoadSceneMode.Single || s_active == 0) s_active = h;
+            BuildObjects(sceneName, h);
             sceneLoaded?.Invoke(new Scene { m_handle = h }, mode);
+        }
+
+        // The scene's placeholder objects, from the list an open bundle holds under the scene's name.
+        static void BuildObjects(string sceneName, int handle)
+        {
+            AssetBundle bundle = AssetBundle.GetAllLoadedAssetBundles().FirstOrDefault(b => b.Contains(sceneName));
+            TextAsset list = bundle != null ? bundle.LoadAsset<TextAsset>(sceneName) : null;
+            if (list == null) return;
+            var roots = new Dictionary<string, Transform>();
+            foreach (string line in list.text.Split('\n'))
+            {
+                Transform parent = null;
+                foreach (string name in line.Trim().Split('/', StringSplitOptions.RemoveEmptyEntries))
+                {
+                    Transform t = parent != null ? parent.Find(name) : roots.GetValueOrDefault(name);
+                    if (t == null)
+                    {
+                        t = new GameObject(name).transform;
+                        if (parent != null) t.SetParent(parent, false);
+                        else s_sceneOf[(roots[name] = t).gameObject] = handle;
+                    }
+                    parent = t;
+                }
+            }
         }
 
         static void Unload(int handle)
