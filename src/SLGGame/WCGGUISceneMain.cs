@@ -142,13 +142,9 @@ namespace SLGGame
 				WorldMapMgr.instance.OnEnter();
 			}
 
-			// preViewType is taken before mainType is updated. mainType only takes the world map
-			// value here.
+			// preViewType is taken before mainType is updated to the view now shown.
 			var preViewType = mainType;
-			if (viewInt == 2)
-			{
-				mainType = _m_eViewType;
-			}
+			mainType = _m_eViewType;
 
 			// An empty or null top of the UI context skips the tutorial window push.
 			var u = SlgUIMgr.instance.UiContext.Peek();

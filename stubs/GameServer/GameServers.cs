@@ -75,7 +75,7 @@ namespace GameServerStandIn
             return Convert.ToBase64String(_b);
         }
 
-        /// <summary>Keeps the accounts and login tokens in _file between runs, as a server keeps
+        /// <summary>Keeps the accounts (with their tutorial progress) and login tokens in _file between runs, as a server keeps
         /// its database: loads what the file holds now, and saveAccounts writes it back.</summary>
         public void keepAccountsIn(string _file)
         {
@@ -87,7 +87,7 @@ namespace GameServerStandIn
                 string[] _f = _line.Split('\t');
                 if (_f[0] == "account")
                 {
-                    Account _a = new Account { uid = long.Parse(_f[1]), userName = _f[2], password = _f[3], name = _f[4] };
+                    Account _a = new Account { uid = long.Parse(_f[1]), userName = _f[2], password = _f[3], name = _f[4], guideInfo = _f.Length > 5 ? int.Parse(_f[5]) : 0 };
                     accountsByUser[_a.userName] = _a;
                     accountsByUid[_a.uid] = _a;
                     _nextId = Math.Max(_nextId, _a.uid + 1);
@@ -103,7 +103,7 @@ namespace GameServerStandIn
                 return;
             List<string> _lines = new List<string>();
             foreach (Account _a in accountsByUid.Values)
-                _lines.Add(string.Join("\t", "account", _a.uid, _a.userName, _a.password, _a.name));
+                _lines.Add(string.Join("\t", "account", _a.uid, _a.userName, _a.password, _a.name, _a.guideInfo));
             foreach (KeyValuePair<string, long> _t in loginTokens)
                 _lines.Add(string.Join("\t", "token", _t.Key, _t.Value));
             System.IO.File.WriteAllLines(_accountsFile, _lines);
@@ -258,6 +258,7 @@ namespace GameServerStandIn
             on<GC2GS_001_009_SetGuideInfo>((s, m) =>
             {
                 s.account.guideInfo = m.getInfo();
+                world.saveAccounts();
                 s.sendMes(new GC2GS_001_009_SetGuideInfoRes());
             });
             on<GC2GS_001_011_GetGuideInfo>((s, m) =>
@@ -267,6 +268,12 @@ namespace GameServerStandIn
                 s.sendMes(_r);
             });
             on<WCGGC2GS_001_002_HeartPack>((s, m) => { });
+            on<GC2GS_001_005_GetServerTime>((s, m) =>
+            {
+                GC2GS_001_005_GetServerTimeRes _r = new GC2GS_001_005_GetServerTimeRes();
+                _r.setServerTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+                s.sendMes(_r);
+            });
             on<GC2GS_001_002_GetMyUserInfo>((s, m) =>
             {
                 Account _a = s.account;

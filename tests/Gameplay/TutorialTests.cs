@@ -80,6 +80,7 @@ namespace Tests.Gameplay
             {
                 SlgMsgSend.UnregisterMsg(SlgMsgType.TRIGGER_TUTORIAL, onTrigger);
                 Singleton<WCGOutCombatTutorialMgr>.instance.quitCurTutorial();
+                RefDataFiles.Restore("Tutorial.bytes");
             }
         }
     }

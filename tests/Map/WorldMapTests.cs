@@ -60,7 +60,7 @@ namespace Tests.Map
             EngineHost.Reset();
         }
 
-        /// <summary>The main camera with its UI layers, and the main scene's roots of the city and of the world map.</summary>
+        /// <summary>The main camera with its UI layers (the main stage loads the main scene with the roots of the city and of the world map).</summary>
         static void _buildMainScene()
         {
             var uiRoot = new GameObject("UIRoot", typeof(RectTransform));
@@ -74,8 +74,9 @@ namespace Tests.Map
                 return new ALUILayerInfo { layer = layer, layerRootGo = layerGo.transform, cavasObj = layerGo.AddComponent<Canvas>() };
             });
             camera.SetActive(true);
-            new GameObject("MainCityRoot");
-            new GameObject("MapRoot");
+            // kept across the main scene's load, as the game keeps its main camera and UI
+            UnityEngine.Object.DontDestroyOnLoad(camera);
+            UnityEngine.Object.DontDestroyOnLoad(uiRoot);
         }
 
         Vector2 cityCell() { lock (host.world) return host.gameServer.cityCellOf(host.world.accountsByUser["lord"]); }

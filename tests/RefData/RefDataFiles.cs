@@ -25,6 +25,8 @@ public static partial class RefDataFiles
         // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
+        // the start: the first tutorials, ending in the main stage
+        ("Tutorial.bytes", BuildTutorial),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -110,15 +112,18 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>CityMap.bytes: area 1, the city's first area, unlocked for a new player.</summary>
+    /// <summary>CityMap.bytes: area 1, the city's first area, unlocked for a new player; its terrain is terrain_1, its lock
+    /// in the main scene Map_1_Lock (the main scene's placeholder has none, as the area starts unlocked).</summary>
     static byte[] BuildCityMap()
     {
         var b = new FlatBufferBuilder(256);
-        StringOffset name = b.CreateString("CityMap_1"), tag = b.CreateString("Map_1");
+        StringOffset name = b.CreateString("CityMap_1"), tag = b.CreateString("Map_1"), go = b.CreateString("Map_1_Lock");
         CityMap.StartCityMap(b);
         CityMap.AddId(b, 1);
         CityMap.AddName(b, name);
         CityMap.AddMapTag(b, tag);
+        CityMap.AddFileName(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+        CityMap.AddGo(b, go);
         Offset<CityMap> area = CityMap.EndCityMap(b);
         CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, CityMapRefData.CreateCityMapsVector(b, new[] { area })));
         return b.SizedByteArray();

@@ -2,7 +2,10 @@
 // LoginMono and LuaMainMono beside it) boots with the servers' stand-ins on this machine at the ports
 // the game's settings name. The chain loads the platform tables, the PHP config and the remote version,
 // reads the SDK platform tables, logs the guest in through the PHP service, the login server and the
-// game server, runs the game init jobs and leaves the login stage for the next stage.
+// game server, runs the game init jobs and leaves the login stage: a new player runs the first
+// tutorials in the tutorial stage, whose last switches to the main stage; a player whose battle
+// tutorial is off goes there with the player info answer. The main stage loads the main scene (its
+// roots from its placeholder bundle), the city's map and buildings, and shows the main window.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -20,16 +23,106 @@ using Xunit;
 public class StartChainTests
 {
     [Fact]
-    public void BootLogsTheGuestInRunsTheInitJobsAndEntersTheNextStage()
+    public void ANewPlayerBootsThroughTheFirstTutorialsToTheMainWindowOverTheCity()
     {
+        _boot(true, (servers, php) =>
+        {
+            bool tutorialStage = false;
+            _runUntil(() =>
+            {
+                tutorialStage |= ALGameStageCore.instance.curGameStage == GStageTutorial.instance && GStageTutorial.instance.isInited;
+                return _inMainCity() && !Singleton<WCGGame>.instance.isInTutorial;
+            }, 3000);
+
+            // The platform tables came from the shipped plat_refdata bundle and gave the SDK its login addresses.
+            Assert.Equal("guest", WCGSingleton<WCGPRefCoreMgr>.instance.appLoginPlatformMap.getRef((int)BRIDAVEXAppLoginPlatformType.GUEST).adfrom);
+            Assert.Equal(php.baseUrl + "/Source/index/type/701", WCGSingleton<WCGSDKDataMgr>.instance.getSDKLoginPlatformInfo(BRIDAVEXAppLoginPlatformType.GUEST).loginSignUrl);
+            // The login server holds the account the SDK login gave, and the game server let it in.
+            string uid = WCGLoginTokenSetting.instance.GetLoginUID();
+            Assert.True(servers.world.accountsByUser.ContainsKey(uid), "the login server has no account " + uid);
+            Assert.Equal(1, servers.world.online);
+            Assert.True(Singleton<GameInitJobMgr>.instance.IsDone);
+            // The AppsFlyer SDK's answer reached the boot scene's callback object: the install's status.
+            Assert.Equal("Organic", Singleton<AppsFlyerMgr>.instance.GetAFStatus());
+            // A new player with the battle tutorial on went to the tutorial stage; its tutorials ran their
+            // windows' steps, the first one's switched to the main stage, and the game server keeps the progress.
+            Assert.True(tutorialStage);
+            Assert.True(Singleton<TutorialMgr>.instance.GetTutorialInfo(DmConstant.Head_Tutorial_Id));
+            Assert.True(Singleton<TutorialMgr>.instance.GetTutorialInfo(DmConstant.First_Tutorial_Id));
+            lock (servers.world) Assert.Equal(DmConstant.First_Tutorial_Id, servers.world.accountsByUser[uid].guideInfo);
+            Assert.Null(Singleton<WCGOutCombatTutorialMgr>.instance.curTutorialRef);
+            // The main window over the city: the castle the server sent stands on the city's map, its view under the main scene's city root.
+            BaseBuildingModel castle = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(SLGGame.RefData.EnumBuildingType.Castle);
+            Assert.NotNull(castle);
+            Assert.Equal(castle.BuildingUid, Singleton<CityMapModel>.instance.GetBuildingTerrainsById(castle.MapId)[castle.Position.x, castle.Position.z]);
+            CityBuildingView castleView = CityBuildMgr.instance.GetCityBuildingView(SLGGame.RefData.EnumBuildingType.Castle);
+            Assert.NotNull(castleView);
+            Assert.Same(WCGGUISceneMain.instance.MainCityRoot.transform, castleView.Trans.parent);
+            Assert.True(castleView.Go.activeInHierarchy);
+            Assert.True(GUIWndMain.instance.wnd.gameObject.activeInHierarchy);
+        });
+    }
+
+    [Fact]
+    public void TheMainWindowGoesToTheWorldMapAndBackTwice()
+    {
+        // The battle tutorial switched off on this device: the player info answer starts normal play.
+        _boot(false, (servers, php) =>
+        {
+            _runUntil(_inMainCity, 1500);
+            Assert.False(GStageTutorial.instance.isEntered);
+            GameObject city = WCGGUISceneMain.instance.MainCityRoot, map = WCGGUISceneMain.instance.MapRoot;
+            for (int i = 0; i < 2; i++)
+            {
+                WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
+                _runUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.WORLDMAP && WorldMapMgr.instance.isInit, 300);
+                Assert.True(map.activeSelf, "the world map's root is hidden, time " + (i + 1));
+                Assert.False(city.activeSelf);
+                Assert.False(GUIWndMain.instance.wnd.btnWorldMapBtn.activeSelf);
+
+                WindowTestKit.Press(GUIWndMain.instance.wnd.btnHome);
+                _runUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY, 300);
+                Assert.True(city.activeSelf);
+                Assert.False(map.activeSelf);
+                Assert.True(GUIWndMain.instance.wnd.btnWorldMapBtn.activeSelf);
+            }
+        });
+    }
+
+    static bool _inMainCity()
+    {
+        return ALGameStageCore.instance.curGameStage == WCGGStageMain.instance && WCGGStageMain.instance.isInited
+            && WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY && GUIWndMain.instance.isShow;
+    }
+
+    static void _runUntil(Func<bool> _done, int _frames)
+    {
+        for (int i = 0; i < _frames && !_done(); i++)
+        {
+            EngineHost.RunFrame();
+            Thread.Sleep(10);
+        }
+        Assert.True(_done(), "in " + ALGameStageCore.instance.curGameStage + ", tutorial " + Singleton<WCGOutCombatTutorialMgr>.instance.curTutorialRef?.id);
+    }
+
+    /// <summary>Boots the boot scene on a fresh device (its battle tutorial on or off) with the servers' stand-ins on this
+    /// machine, as the example does, runs _body, and ends the run.</summary>
+    static void _boot(bool _battleTutorial, Action<GameServerHost, PhpWebService> _body)
+    {
+        _discardSceneWindows();
         EngineHost.Reset();
+        EngineHost.Boot();
         PlayerPrefs.DeleteAll();
-        _fresh(typeof(LANRARIASingleton<WCGPHPConfigMgr>));
-        _fresh(typeof(LANRARIASingleton<WCGSDKDataMgr>));
-        _fresh(typeof(Singleton<GameInitJobMgr>));
-        _fresh(typeof(ALGameStageCore));
-        _fresh(typeof(WCGPStageLogin));
-        _fresh(typeof(GStageTutorial));
+        if (!_battleTutorial)
+            LocalSave.SetBool("SLGTutorialBattleToggle", false);
+        foreach (Type t in new[] { typeof(LANRARIASingleton<WCGPHPConfigMgr>), typeof(LANRARIASingleton<WCGSDKDataMgr>), typeof(Singleton<GameInitJobMgr>),
+            typeof(ALGameStageCore), typeof(WCGPStageLogin), typeof(GStageTutorial), typeof(WCGGStageMain), typeof(Singleton<TutorialMgr>),
+            typeof(Singleton<WCGOutCombatTutorialMgr>), typeof(Singleton<TutorialMapMgr>), typeof(Singleton<WorldMapMgr>), typeof(Singleton<CharacterMgr>) })
+            _fresh(t);
+        Singleton<CityMapModel>.instance.ClearData();
+        Singleton<CityBuildModel>.instance.ClearData();
+        RefDataFiles.Restore("Tutorial.bytes");
+        WCGSDK.AppsFlyerCallbacks.AFCoversionData = null;
         WCGPlatLoginInfo settings = ALSOGlobalSetting.Instance.platInfo;
         try
         {
@@ -38,26 +131,7 @@ public class StartChainTests
             using (var servers = new GameServerHost(settings))
             {
                 _buildBootScene();
-                Func<bool> nextStage = () => WCGPStageLogin.instance.LoginDone && Singleton<GameInitJobMgr>.instance.IsDone
-                    && ALGameStageCore.instance.curGameStage == GStageTutorial.instance && GStageTutorial.instance.isInited;
-                for (int i = 0; i < 1500 && !nextStage(); i++)
-                {
-                    EngineHost.RunFrame();
-                    Thread.Sleep(10);
-                }
-
-                // The platform tables came from the shipped plat_refdata bundle and gave the SDK its login addresses.
-                Assert.Equal("guest", WCGSingleton<WCGPRefCoreMgr>.instance.appLoginPlatformMap.getRef((int)BRIDAVEXAppLoginPlatformType.GUEST).adfrom);
-                Assert.Equal(php.baseUrl + "/Source/index/type/701", WCGSingleton<WCGSDKDataMgr>.instance.getSDKLoginPlatformInfo(BRIDAVEXAppLoginPlatformType.GUEST).loginSignUrl);
-                // The login server holds the account the SDK login gave, and the game server let it in.
-                string uid = WCGLoginTokenSetting.instance.GetLoginUID();
-                Assert.True(servers.world.accountsByUser.ContainsKey(uid), "the login server has no account " + uid);
-                Assert.Equal(1, servers.world.online);
-                Assert.True(WCGPStageLogin.instance.LoginDone);
-                Assert.True(Singleton<GameInitJobMgr>.instance.IsDone);
-                // A new player with the battle tutorial on goes to the tutorial stage, and its scene comes up.
-                Assert.Same(GStageTutorial.instance, ALGameStageCore.instance.curGameStage);
-                Assert.True(GStageTutorial.instance.isInited);
+                _body(servers, php);
 
                 // The clients leave, and the event points the chain queued (one sent a frame) go out while the PHP service is here.
                 WCGLSClientListener.instance?.logout();
@@ -76,6 +150,9 @@ public class StartChainTests
         {
             WCGLSClientListener.instance?.logout();
             WCGGSClientListener.instance?.logout();
+            WorldMapMgr.instance.OnQuit();
+            WCGGUISceneMain.instance.quitScene();
+            _discardSceneWindows();
             EngineHost.Reset();
             PlayerPrefs.DeleteAll();
             // The tests after this one find no PHP config or SDK login addresses of this one's servers, and no tutorial running.
@@ -84,6 +161,15 @@ public class StartChainTests
             _fresh(typeof(Singleton<TutorialMgr>));
             _fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
         }
+    }
+
+    /// <summary>The windows the main and tutorial scenes load go with the run's UI (an earlier test's are on its destroyed UI).</summary>
+    static void _discardSceneWindows()
+    {
+        GUIWndMain.instance.discard();
+        GUIWndTipMessage.instance.discard();
+        GUIWndWorldMapSelect.instance.discard();
+        SLGBasicUIWnd<GUIWndNoviceGuideDialogue, GUIMonoNoviceGuideDialogue>.instance.discard();
     }
 
     /// <summary>A manager as a fresh start has it: earlier tests in this process leave theirs set up for their own servers.</summary>
@@ -97,6 +183,7 @@ public class StartChainTests
     {
         Camera uiCamera = new GameObject("UI Camera").AddComponent<Camera>();
         var uiRoot = new GameObject("UIRoot", typeof(RectTransform));
+        uiRoot.transform.SetParent(uiCamera.transform, false);
         Canvas fullCanvas = uiRoot.AddComponent<Canvas>();
         CanvasScaler canvasScaler = uiRoot.AddComponent<CanvasScaler>();
         var layers = (EALUIWndLayer[])Enum.GetValues(typeof(EALUIWndLayer));
@@ -109,6 +196,7 @@ public class StartChainTests
             return new ALUILayerInfo { layer = layer, layerRootGo = layerGo.transform, cavasObj = layerCanvas };
         }).ToArray();
         EventSystem eventSystem = new GameObject("EventSystem").AddComponent<EventSystem>();
+        eventSystem.transform.SetParent(uiCamera.transform, false);
 
         var camera = new GameObject("Main Camera");
         camera.SetActive(false);
@@ -144,6 +232,7 @@ public class StartChainTests
         main.uiRootRectTrans = uiRoot.GetComponent<RectTransform>();
         main.uiLayerInfos = layerInfos;
         camera.AddComponent<LuaMainMono>();
+        _child(camera, "AppsFlyerCallbacks").AddComponent<WCGSDK.AppsFlyerCallbacks>();
 
         camera.SetActive(true);
         loginBG.SetActive(true);

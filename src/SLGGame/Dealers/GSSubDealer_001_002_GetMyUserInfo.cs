@@ -1,10 +1,11 @@
 using ALBasicProtocolPack;
 using GC2GS.p001_BasicOp;
+using GarvaFen;
 
 namespace SLGGame
 {
     /// <summary>
-    /// 玩家信息返回：角色信息与货币
+    /// 玩家信息返回：角色信息与货币；登录关卡请求的玩家信息(登录完成后)开始正常游戏，进入主关卡的主城
     /// </summary>
     public class GSSubDealer_001_002_GetMyUserInfo : WCGSubDealer<GC2GS_001_002_GetMyUserInfoRes>
     {
@@ -12,6 +13,8 @@ namespace SLGGame
         {
             Singleton<CharacterMgr>.instance.Init(_msg);
             Singleton<CurrencyMgr>.instance.Init(_msg);
+            if (ALGameStageCore.instance.curGameStage == WCGPStageLogin.instance && WCGPStageLogin.instance.LoginDone)
+                WCGGStageMain.instance.enterStage(SLGUIViewType.MAINCITY);
         }
     }
 }

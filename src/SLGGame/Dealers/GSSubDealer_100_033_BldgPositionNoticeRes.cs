@@ -25,10 +25,11 @@ namespace SLGGame
                 }
                 else
                 {
-                    Singleton<CityMapModel>.instance.ResetTerrainData(_t_model);
+                    // 地图格子要等主城地图加载后才有
+                    if (Singleton<CityMapModel>.instance.GetMapInfoByMapId(_t_model.MapId)?.MapTerrains != null)
+                        Singleton<CityMapModel>.instance.ResetTerrainData(_t_model);
                     _t_city.ReSetBuildingData(_t_info, _t_ref, _t_model);
                 }
-                // 地图格子要等主城地图加载后才有
                 if (Singleton<CityMapModel>.instance.GetMapInfoByMapId(_t_model.MapId)?.MapTerrains != null)
                     Singleton<CityMapModel>.instance.SetMapTerrainInfo(_t_model);
                 _t_city.SetBuildingBehavior(_t_info.getFeature().ToArray(), _t_model);

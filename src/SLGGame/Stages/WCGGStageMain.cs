@@ -1,10 +1,11 @@
 using System;
+using System.Collections.Generic;
 using GarvaFen;
 
 namespace SLGGame
 {
     /// <summary>
-    /// 主关卡: 主城与大地图, 进入时进入主场景
+    /// 主关卡: 主城与大地图, 进入时加载主场景(引擎场景), 主城的地图与建筑就位后进入主场景的视图
     /// </summary>
     public class WCGGStageMain : _ATWCGBasicGameStage
     {
@@ -67,8 +68,29 @@ namespace SLGGame
 
             SLGUIViewType _t_viewType = _m_eEnterViewType;
             _m_eEnterViewType = SLGUIViewType.NONE;
-            WCGGUISceneMain.instance.regInitDelegate(_onMainSceneInited);
-            WCGGUISceneMain.instance.enterScene(_t_viewType);
+            _ATWCGBasicTDScene<WCGGTDSceneNormal>.instance.enterScene(WCGGTDSceneNormal.mainSceneIndex, () =>
+            {
+                Singleton<CityMapModel>.instance.LoadMap(() =>
+                {
+                    if (ALGameStageCore.instance.curGameStage != this)
+                        return;
+                    _buildCity();
+                    WCGGUISceneMain.instance.regInitDelegate(_onMainSceneInited);
+                    WCGGUISceneMain.instance.enterScene(_t_viewType);
+                });
+            }, false);
+        }
+
+        /// <summary>
+        /// 主城: 建筑登记进加载好的地图格子, 建筑视图建在主场景的主城根节点下
+        /// </summary>
+        private void _buildCity()
+        {
+            List<BaseBuildingModel> _t_list = Singleton<CityBuildModel>.instance.GetBuildingInfo();
+            for (int i = 0; i < _t_list.Count; i++)
+                Singleton<CityMapModel>.instance.SetMapTerrainInfo(_t_list[i]);
+            Singleton<CityBuildMgr>.instance.Release();
+            Singleton<CityBuildMgr>.instance.Init(WCGGUISceneMain.instance.MainCityRoot.transform);
         }
 
         private void _onMainSceneInited()
@@ -77,6 +99,7 @@ namespace SLGGame
                 return;
 
             setStageInited();
+            UnityEngine.Debug.Log("---进入主关卡: " + WCGGUISceneMain.instance.viewType);
 
             Action _t_delegate = enterOverDelegate;
             enterOverDelegate = null;
@@ -87,6 +110,7 @@ namespace SLGGame
         protected override void _onQuitStage()
         {
             WCGGUISceneMain.instance.quitScene();
+            _ATWCGBasicTDScene<WCGGTDSceneNormal>.instance.quitScene();
         }
     }
 }

@@ -80,6 +80,14 @@ namespace SLGGame
             isInTutorial = true;
         }
 
+        /// <summary>
+        /// 离开新手教程状态
+        /// </summary>
+        public void closeIsInTutorial()
+        {
+            isInTutorial = false;
+        }
+
         #region AI数据
         public void AddAI(string _name, string _content)
         {

@@ -80,6 +80,27 @@ namespace SLGGame
             ViewTypeToUIName.Add((int)SLGUIViewType.MAINCITY, "GUIWndMain");
             ViewTypeToUIName.Add((int)SLGUIViewType.WORLDMAP, "GUIWndMain");
             UINameToViewType.Add("GUIWndMain", (int)SLGUIViewType.MAINCITY);
+
+            SlgMsgSend.RegisterMsg(SlgMsgType.TRIGGER_TUTORIAL, _onTriggerTutorial);
+        }
+
+        /// <summary>
+        /// 开始的教程显示其教程窗口; 窗口的场景退出(步骤走完)时教程结束
+        /// </summary>
+        private static void _onTriggerTutorial(object _obj)
+        {
+            WCGOutCombatTutorialRef _t_ref = _obj as WCGOutCombatTutorialRef;
+            if (null == _t_ref || null == _t_ref.tutorialInfo)
+                return;
+            Debug.Log("开始教程: " + _t_ref.id);
+            WCGGGUIAddSceneOutCombatTutorial.instance.showTutorial(_t_ref.tutorialInfo);
+            WCGGGUIAddSceneOutCombatTutorial.instance.regQuitDelegate(_onTutorialWndQuit);
+        }
+
+        private static void _onTutorialWndQuit()
+        {
+            Singleton<WCGGame>.instance.closeIsInTutorial();
+            Singleton<WCGOutCombatTutorialMgr>.instance.onTutorialEnd();
         }
 
         /// <summary>
