@@ -128,7 +128,7 @@ public class DownloadTests
         {
             server.Dispose();
             Directory.Delete(root, true);
-            foreach (string _name in _names) File.Delete(Patch(_name));
+            foreach (string _name in _names) if (File.Exists(Patch(_name))) File.Delete(Patch(_name));
             if (_savedVersion != null) File.WriteAllText(_localVersion, _savedVersion); else File.Delete(_localVersion);
             SLGGameResModule.instance.init(null, false);
         }
