@@ -25,6 +25,24 @@ public static partial class RefDataFiles
         // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
+        // the windows' tables (RefDataFiles.Tables.cs)
+        ("ScienceTypeDoc.bytes", BuildScienceTypeDoc),
+        ("AstrologyTypeDoc.bytes", BuildAstrologyTypeDoc),
+        ("AstrologyDoc.bytes", BuildAstrologyDoc),
+        ("MasterSkillTypeDoc.bytes", BuildMasterSkillTypeDoc),
+        ("MasterSkillDoc.bytes", BuildMasterSkillDoc),
+        ("MasterIconDoc.bytes", BuildMasterIconDoc),
+        ("WordColorDoc.bytes", BuildWordColorDoc),
+        ("Vip.bytes", BuildVip),
+        ("AltarDoc.bytes", BuildAltarDoc),
+        ("GuildDonate.bytes", BuildGuildDonate),
+        ("GuildJurisdictionDoc.bytes", BuildGuildJurisdictionDoc),
+        ("GrandMapTitle.bytes", BuildGrandMapTitle),
+        ("MilitaryRankDoc.bytes", BuildMilitaryRankDoc),
+        ("NormalReward.bytes", BuildNormalReward),
+        ("ArtifactAccessDoc.bytes", BuildArtifactAccessDoc),
+        ("FunctionOpenDoc.bytes", BuildFunctionOpenDoc),
+        ("Audio.bytes", BuildAudio),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -44,6 +62,8 @@ public static partial class RefDataFiles
     static byte[] BuildGeneral()
     {
         var b = new FlatBufferBuilder(1024);
+        // (tables) The guild flag's frames, colours and icons (sprite sheet 10); a new guild's flag is the first of each.
+        VectorOffset flagFrame = GuildFlagParts(b, 1), flagColor = GuildFlagParts(b, 11), flagIcon = GuildFlagParts(b, 21);
         General.StartGeneral(b);
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
@@ -87,6 +107,28 @@ public static partial class RefDataFiles
         General.AddItemBgOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 5));
         General.AddItemBgRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 7));
         General.AddItemBgGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 9));
+        // (tables) The flag; the heroes' portrait and level backgrounds by quality; the background music of the city,
+        // the world, the guild and the battles (Audio.bytes).
+        General.AddGuildFlagFrame(b, flagFrame);
+        General.AddGuildFlagColor(b, flagColor);
+        General.AddGuildFlagIcon(b, flagIcon);
+        General.AddHeroBgGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 21));
+        General.AddHeroBgBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 22));
+        General.AddHeroBgPurple(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 23));
+        General.AddHeroBgOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 24));
+        General.AddHeroBgRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 25));
+        General.AddHeroBgGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 26));
+        General.AddHeroLvBgGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 31));
+        General.AddHeroLvBgBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 32));
+        General.AddHeroLvBgPurple(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 33));
+        General.AddHeroLvBgOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 34));
+        General.AddHeroLvBgRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 35));
+        General.AddHeroLvBgGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 36));
+        General.AddBGMCity(b, 10001);
+        General.AddBGMWorld(b, 10002);
+        General.AddBGMGuild(b, 10003);
+        General.AddBGMPvP(b, 10004);
+        General.AddBGMPvE(b, 10005);
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }
@@ -131,44 +173,6 @@ public static partial class RefDataFiles
         Offset<BuildingInfo> castle = BuildingInfo.CreateBuildingInfo(b, id: 1, buildingNameOffset: b.CreateString("Building_Castle"),
             buildingType: EnumBuildingType.Castle, orderId: 1, updateAble: true, maxLevel: 25, sizeX: 4, sizeY: 4);
         BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, BuildingInfoRefData.CreateBuildingInfosVector(b, new[] { castle })));
-        return b.SizedByteArray();
-    }
-
-    /// <summary>
-    /// BuildingUpgrade.bytes: the castle's levels 1 and 2 (id 10000 + building * 100 + level): the cost and time
-    /// of the upgrade to the next level, and what the level gives (the window shows the next row's exp and prosperity).
-    /// </summary>
-    static byte[] BuildBuildingUpgrade()
-    {
-        var b = new FlatBufferBuilder(256);
-        Offset<BuildingUpgrade>[] castle = new Offset<BuildingUpgrade>[2];
-        for (int level = 1; level <= 2; level++)
-        {
-            BuildingUpgrade.StartBuildingUpgradeCostVector(b, 2);
-            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, level == 1 ? 100 : 300);
-            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, level == 1 ? 200 : 600);
-            VectorOffset cost = b.EndVector();
-            castle[level - 1] = BuildingUpgrade.CreateBuildingUpgrade(b, id: 10100 + level, buildingUpgradeCostOffset: cost,
-                costTime: level == 1 ? 3 : 60, playerExp: level * 15, prosperity: level * 10, score: level * 100);
-        }
-        BuildingUpgradeRefData.FinishBuildingUpgradeRefDataBuffer(b, BuildingUpgradeRefData.CreateBuildingUpgradeRefData(b, BuildingUpgradeRefData.CreateBuildingUpgradesVector(b, castle)));
-        return b.SizedByteArray();
-    }
-
-    /// <summary>Item.bytes: the resources the castle upgrade costs and the tasks give, and the team exp a level gives (a
-    /// resource's item id is its item type), each with its icon (sprite sheet 9, the item's id).</summary>
-    static byte[] BuildItem()
-    {
-        var b = new FlatBufferBuilder(256);
-        Offset<Item> item(EnumItemType _type, string _name)
-        {
-            Item.StartIconVector(b, 1);
-            StructCommonResource.CreateStructCommonResource(b, 9, (int)_type);
-            VectorOffset icon = b.EndVector();
-            return Item.CreateItem(b, id: (int)_type, itemType: _type, nameKeyOffset: b.CreateString(_name), iconOffset: icon);
-        }
-        var rows = new[] { item(EnumItemType.Wood, "Item_Wood"), item(EnumItemType.Stone, "Item_Stone"), item(EnumItemType.TeamExp, "Item_TeamExp") };
-        ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();
     }
 

@@ -13,30 +13,9 @@ using Xunit;
 /// </summary>
 public class SubWindowTests : IDisposable
 {
-    private static readonly string s_table = Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, "MilitaryRankDoc.bytes");
-
     public SubWindowTests()
     {
         EngineHost.Reset();
-        // ranks 1..9, none with daily or promotion rewards
-        FlatBufferBuilder _b = new FlatBufferBuilder(1024);
-        Offset<MilitaryRankDoc>[] _ranks = new Offset<MilitaryRankDoc>[9];
-        for (int i = 0; i < _ranks.Length; i++)
-        {
-            StringOffset _name = _b.CreateString("rank_" + (i + 1));
-            MilitaryRankDoc.StartMilitaryRankIconVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 40, i + 1);
-            VectorOffset _icon = _b.EndVector();
-            MilitaryRankDoc.StartMilitaryRankIconNumberVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 41, i + 1);
-            VectorOffset _number = _b.EndVector();
-            _ranks[i] = MilitaryRankDoc.CreateMilitaryRankDoc(_b, id: i + 1, rankNameOffset: _name, militaryRankIconOffset: _icon,
-                militaryRankIconNumberOffset: _number, playerLv: (i + 1) * 5, feats: (i + 1) * 100);
-        }
-        MilitaryRankDocRefData.FinishMilitaryRankDocRefDataBuffer(_b, MilitaryRankDocRefData.CreateMilitaryRankDocRefData(_b, MilitaryRankDocRefData.CreateMilitaryRankDocsVector(_b, _ranks)));
-        Directory.CreateDirectory(Path.GetDirectoryName(s_table));
-        File.WriteAllBytes(s_table, _b.SizedByteArray());
-
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
     }
@@ -44,7 +23,6 @@ public class SubWindowTests : IDisposable
     public void Dispose()
     {
         GUIWndMilitaryRank.instance.discard();
-        File.Delete(s_table);
         EngineHost.Reset();
     }
 
@@ -60,7 +38,7 @@ public class SubWindowTests : IDisposable
         for (int i = 0; i < _mono.rankItem.Count; i++)
         {
             GUIMonoMilitaryRankItem _card = _mono.rankItem[i];
-            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("rank_" + (i + 1)), _card.titleTxt.text);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("MilitaryRank_" + (i + 1)), _card.titleTxt.text);
             int _need = (i + 1) * 5;
             Assert.Equal(_level < _need ? DmConstant.DmColorStringRed + _level + DmConstant.DmColorEnd + "/" + _need : _level + "/" + _need, _card.levelRequireTxt.text);
             Assert.All(_card.dayRewards, x => Assert.False(x.gameObject.activeSelf));

@@ -27,11 +27,7 @@ public class PlayerBannerWindowTests : System.IDisposable
         Offset<Item> _energy = Item.CreateItem(_b, id: ENERGY_ID, itemType: EnumItemType.Energy);
         ItemRefData.FinishItemRefDataBuffer(_b, ItemRefData.CreateItemRefData(_b, ItemRefData.CreateItemsVector(_b, new[] { _gold, _diamond, _safeGold, _safeDiamond, _energy })));
         _writeTable("Item.bytes", _b.SizedByteArray());
-        // the player's VIP level (0) gives the energy and token limits
-        _b = new FlatBufferBuilder(256);
-        Offset<Vip> _vip = Vip.CreateVip(_b, id: 0, vipEnergyLimit: 60, vipWarTokenLimit: 20, vipHuntTokenLimit: 10);
-        VipRefData.FinishVipRefDataBuffer(_b, VipRefData.CreateVipRefData(_b, VipRefData.CreateVipsVector(_b, new[] { _vip })));
-        _writeTable("Vip.bytes", _b.SizedByteArray());
+        // the player's VIP level (0) gives the energy and token limits (the shipped Vip.bytes: 60, 20, 10)
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
     }
@@ -40,7 +36,6 @@ public class PlayerBannerWindowTests : System.IDisposable
     {
         GUIWndPlayerInfolBanner.instance.discard();
         RefDataFiles.Restore("Item.bytes");
-        File.Delete(_tablePath("Vip.bytes"));
         EngineHost.Reset();
     }
 

@@ -1,0 +1,335 @@
+// The tables of the game's windows (issue 19, part tables): the items and the castle's upgrades, and the rows
+// that the science, astrology, talent, altar, vip, guild, title, rank, unlock and audio windows read, each in
+// its plainest working form. Sprite sheets: 9 the items, 10 the guild flags, 12 the portraits, 13 the vip
+// badges, 14 the sciences, 15 the astrologies, 16 the talents, 17 the titles, 40/41 the ranks.
+using System.Linq;
+using Google.FlatBuffers;
+using SLGGame.RefData;
+
+public static partial class RefDataFiles
+{
+    static VectorOffset Icon(FlatBufferBuilder b, int _mainId, int _subId)
+    {
+        b.StartVector(8, 1, 4);
+        StructCommonResource.CreateStructCommonResource(b, _mainId, _subId);
+        return b.EndVector();
+    }
+
+    /// <summary>Three parts of the guild flag (sprite sheet 10, _firstSubId on), the first of them first.</summary>
+    static VectorOffset GuildFlagParts(FlatBufferBuilder b, int _firstSubId)
+    {
+        b.StartVector(8, 3, 4);
+        for (int i = 2; i >= 0; i--)
+            StructGuildFlag.CreateStructGuildFlag(b, 10, _firstSubId + i);
+        return b.EndVector();
+    }
+
+    /// <summary>
+    /// BuildingUpgrade.bytes: the castle's levels 1 to 25 (id 10000 + building * 100 + level): the cost and time
+    /// of the upgrade to the next level, and what the level gives (the window shows the next row's exp and prosperity).
+    /// </summary>
+    static byte[] BuildBuildingUpgrade()
+    {
+        var b = new FlatBufferBuilder(2048);
+        Offset<BuildingUpgrade>[] castle = new Offset<BuildingUpgrade>[25];
+        for (int level = 1; level <= castle.Length; level++)
+        {
+            BuildingUpgrade.StartBuildingUpgradeCostVector(b, 2);
+            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, level == 1 ? 100 : 300 * (level - 1));
+            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, level == 1 ? 200 : 600 * (level - 1));
+            VectorOffset cost = b.EndVector();
+            castle[level - 1] = BuildingUpgrade.CreateBuildingUpgrade(b, id: 10100 + level, buildingUpgradeCostOffset: cost,
+                costTime: level == 1 ? 3 : 60 * (level - 1), playerExp: level * 15, prosperity: level * 10, score: level * 100);
+        }
+        BuildingUpgradeRefData.FinishBuildingUpgradeRefDataBuffer(b, BuildingUpgradeRefData.CreateBuildingUpgradeRefData(b, BuildingUpgradeRefData.CreateBuildingUpgradesVector(b, castle)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives and the
+    /// diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
+    /// its item type); the altar's reels (65, 66),
+    /// kept in the backpack. Each with its icon (sprite sheet 9, the item's id).
+    /// </summary>
+    static byte[] BuildItem()
+    {
+        var b = new FlatBufferBuilder(512);
+        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false)
+        {
+            VectorOffset icon = Icon(b, 9, _id);
+            return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? EnumQuality.purple : EnumQuality.None, showInBag: _inBag,
+                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: _inBag ? b.CreateString(_name + "_Des") : default(StringOffset));
+        }
+        var rows = new[]
+        {
+            item((int)EnumItemType.Wood, EnumItemType.Wood, "Item_Wood"), item((int)EnumItemType.Stone, EnumItemType.Stone, "Item_Stone"),
+            item((int)EnumItemType.TeamExp, EnumItemType.TeamExp, "Item_TeamExp"),
+            item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
+            item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
+            item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
+        };
+        ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>ScienceTypeDoc.bytes: the academy's sciences, three of each tree's first (id: tree * 100 + n), up to level 5 each.</summary>
+    static byte[] BuildScienceTypeDoc()
+    {
+        var b = new FlatBufferBuilder(2048);
+        var rows = Enumerable.Range(1, 8).SelectMany(tree => Enumerable.Range(1, 3).Select(n =>
+        {
+            int id = tree * 100 + n;
+            VectorOffset icon = Icon(b, 14, id);
+            return ScienceTypeDoc.CreateScienceTypeDoc(b, id: id, scienceIntroduceOffset: b.CreateString("ScienceDes_" + id), scienceLvLimt: 5,
+                scienceNameOffset: b.CreateString("Science_" + id), scienceIconOffset: icon);
+        })).ToArray();
+        ScienceTypeDocRefData.FinishScienceTypeDocRefDataBuffer(b, ScienceTypeDocRefData.CreateScienceTypeDocRefData(b, ScienceTypeDocRefData.CreateScienceTypeDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>AstrologyTypeDoc.bytes: the astrologies 1 to 3 (their passive types), up to level 5 each.</summary>
+    static byte[] BuildAstrologyTypeDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = Enumerable.Range(1, 3).Select(id =>
+        {
+            VectorOffset icon = Icon(b, 15, id);
+            return AstrologyTypeDoc.CreateAstrologyTypeDoc(b, id: id, astrologyIconOffset: icon, astrologyNameOffset: b.CreateString("Astrology_" + id),
+                skillLvMax: 5, skillReleaseTime: 10);
+        }).ToArray();
+        AstrologyTypeDocRefData.FinishAstrologyTypeDocRefDataBuffer(b, AstrologyTypeDocRefData.CreateAstrologyTypeDocRefData(b, AstrologyTypeDocRefData.CreateAstrologyTypeDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>AstrologyDoc.bytes: the astrologies' levels 0 to 5 (id: passive type * 100 + level): the wood and stone to the next level.</summary>
+    static byte[] BuildAstrologyDoc()
+    {
+        var b = new FlatBufferBuilder(1024);
+        var rows = Enumerable.Range(1, 3).SelectMany(type => Enumerable.Range(0, 6).Select(level =>
+        {
+            AstrologyDoc.StartCostTypeVector(b, level < 5 ? 2 : 0);
+            if (level < 5)
+            {
+                StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, 100 * (level + 1));
+                StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, 200 * (level + 1));
+            }
+            VectorOffset cost = b.EndVector();
+            return AstrologyDoc.CreateAstrologyDoc(b, id: type * 100 + level, costTypeOffset: cost, passiveType: type, skillLv: level);
+        })).ToArray();
+        AstrologyDocRefData.FinishAstrologyDocRefDataBuffer(b, AstrologyDocRefData.CreateAstrologyDocRefData(b, AstrologyDocRefData.CreateAstrologyDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>MasterSkillTypeDoc.bytes: the lord's talents, 101 and 102 of the interior tree, 201 and 202 of the military one, up to level 3.</summary>
+    static byte[] BuildMasterSkillTypeDoc()
+    {
+        var b = new FlatBufferBuilder(512);
+        var rows = new[] { 101, 102, 201, 202 }.Select(id =>
+        {
+            VectorOffset icon = Icon(b, 16, id);
+            return MasterSkillTypeDoc.CreateMasterSkillTypeDoc(b, id: id, scienceNameOffset: b.CreateString("Talent_" + id), scienceLvLimt: 3, ScienceIconOffset: icon,
+                scienceType: id < 200 ? EnumMasterSkillType.Talent : EnumMasterSkillType.Military, scienceIntroduceOffset: b.CreateString("TalentDes_" + id));
+        }).ToArray();
+        MasterSkillTypeDocRefData.FinishMasterSkillTypeDocRefDataBuffer(b, MasterSkillTypeDocRefData.CreateMasterSkillTypeDocRefData(b, MasterSkillTypeDocRefData.CreateMasterSkillTypeDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// MasterSkillDoc.bytes: the talents' levels 0 to 3 (id: talent * 100 + level): the talent points to the next
+    /// level (1) and the prerequisite (the second talent of a tree asks its first at level 1).
+    /// </summary>
+    static byte[] BuildMasterSkillDoc()
+    {
+        var b = new FlatBufferBuilder(1024);
+        var rows = new[] { 101, 102, 201, 202 }.SelectMany(talent => Enumerable.Range(0, 4).Select(level =>
+        {
+            VectorOffset require = MasterSkillDoc.CreateRequireId2Vector(b, talent % 100 == 2 ? new[] { (talent - 1) * 100 + 1 } : new int[0]);
+            return MasterSkillDoc.CreateMasterSkillDoc(b, id: talent * 100 + level, scienceId: talent, scienceLv: level, requireId2Offset: require, cost: level < 3 ? 1 : 0);
+        })).ToArray();
+        MasterSkillDocRefData.FinishMasterSkillDocRefDataBuffer(b, MasterSkillDocRefData.CreateMasterSkillDocRefData(b, MasterSkillDocRefData.CreateMasterSkillDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>MasterIconDoc.bytes: the lord's portraits 1 to 3 (sprite sheet 12), open from the start.</summary>
+    static byte[] BuildMasterIconDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = Enumerable.Range(1, 3).Select(id =>
+        {
+            MasterIconDoc.StartMasterIconDoc(b);
+            MasterIconDoc.AddId(b, id);
+            MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 12, id));
+            return MasterIconDoc.EndMasterIconDoc(b);
+        }).ToArray();
+        MasterIconDocRefData.FinishMasterIconDocRefDataBuffer(b, MasterIconDocRefData.CreateMasterIconDocRefData(b, MasterIconDocRefData.CreateMasterIconDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>WordColorDoc.bytes: the text colours the windows name by key (rich text openings): 20 white, 23 grey, 24 cyan, 28 red.</summary>
+    static byte[] BuildWordColorDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[] { (20, "<color=#FFFFFFFF>"), (23, "<color=#878787FF>"), (24, "<color=#00FFFFFF>"), (28, "<color=#E14848FF>") }
+            .Select(c => WordColorDoc.CreateWordColorDoc(b, c.Item1, b.CreateString(c.Item2))).ToArray();
+        WordColorDocRefData.FinishWordColorDocRefDataBuffer(b, WordColorDocRefData.CreateWordColorDocRefData(b, WordColorDocRefData.CreateWordColorDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// Vip.bytes: vip levels 0 to 3 (keyed by level): the exp to the next level, the energy and token limits, the
+    /// badge (sprite sheet 13) and the privileges the vip window lists.
+    /// </summary>
+    static byte[] BuildVip()
+    {
+        var b = new FlatBufferBuilder(1024);
+        var rows = Enumerable.Range(0, 4).Select(level =>
+        {
+            VectorOffset icon = Icon(b, 13, level);
+            VectorOffset types = Vip.CreateVipPrivilegeTypeVector(b, new[] { b.CreateString("vipEnergyLimit"), b.CreateString("vipFreeSpeedUpTime") });
+            VectorOffset values = Vip.CreateVipPrivilegeValueVector(b, new[] { 60f + 10 * level, 300f * (level + 1) });
+            return Vip.CreateVip(b, id: level, iconOffset: icon, vipEnergyLimit: 60 + 10 * level, vipExp: 100 << level, vipHuntTokenLimit: 10 + level,
+                vipLv: level, vipMarchSpeedUpTimes: level, vipNameOffset: b.CreateString("Vip" + level), vipPrivilegeTypeOffset: types,
+                vipPrivilegeValueOffset: values, vipWarTokenLimit: 20 + level);
+        }).ToArray();
+        VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, VipRefData.CreateVipsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// AltarDoc.bytes: the altar's draws, 1 normal (basic reels) and 2 senior (senior reels, else diamonds; the
+    /// points that open the altar's reward).
+    /// </summary>
+    static byte[] BuildAltarDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[]
+        {
+            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, item1oncePrice: 1, item1tenTimesPrice: 10),
+            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, item1oncePrice: 1, item1tenTimesPrice: 10, item2oncePrice: 200, item2tenTimesPrice: 1800, rewardPoint: 100f),
+        };
+        AltarDocRefData.FinishAltarDocRefDataBuffer(b, AltarDocRefData.CreateAltarDocRefData(b, AltarDocRefData.CreateAltarDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// GuildDonate.bytes: the guild's donations, 1 normal (1000 gold) and 2 advanced (50 diamonds): the guild exp,
+    /// liveness and contribution each gives, and the guild currency it rewards.
+    /// </summary>
+    static byte[] BuildGuildDonate()
+    {
+        var b = new FlatBufferBuilder(256);
+        Offset<GuildDonate> donate(int _id, EnumItemType _cost, int _costNum, int _reward)
+        {
+            GuildDonate.StartDonateCostVector(b, 1);
+            StructCostMaterialList.CreateStructCostMaterialList(b, (int)_cost, _costNum);
+            VectorOffset cost = b.EndVector();
+            GuildDonate.StartDonateRewardVector(b, 1);
+            StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.GuildCurrency, _reward);
+            VectorOffset reward = b.EndVector();
+            return GuildDonate.CreateGuildDonate(b, id: _id, donateCostOffset: cost, donateRewardOffset: reward, guildContribution: _reward,
+                guildExp: _reward * 2, guildLiveness: _reward / 2);
+        }
+        var rows = new[] { donate(1, EnumItemType.Gold, 1000, 10), donate(2, EnumItemType.Diamond, 50, 60) };
+        GuildDonateRefData.FinishGuildDonateRefDataBuffer(b, GuildDonateRefData.CreateGuildDonateRefData(b, GuildDonateRefData.CreateGuildDonatesVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// GuildJurisdictionDoc.bytes: each guild job's rights, keyed by the job + 1 as the windows read it: the
+    /// president all, the vice president all but the name, code and flag, the guardian the applications and notices,
+    /// the elite and the member none.
+    /// </summary>
+    static byte[] BuildGuildJurisdictionDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[]
+        {
+            GuildJurisdictionDoc.CreateGuildJurisdictionDoc(b, 2, true, true, true, true, true, true, true, true),
+            GuildJurisdictionDoc.CreateGuildJurisdictionDoc(b, 3, true, false, false, true, true, false, true, true),
+            GuildJurisdictionDoc.CreateGuildJurisdictionDoc(b, 4, auditApplication: true, changeInternalRep: true, changePublicRep: true),
+            GuildJurisdictionDoc.CreateGuildJurisdictionDoc(b, 5),
+            GuildJurisdictionDoc.CreateGuildJurisdictionDoc(b, 6),
+        };
+        GuildJurisdictionDocRefData.FinishGuildJurisdictionDocRefDataBuffer(b, GuildJurisdictionDocRefData.CreateGuildJurisdictionDocRefData(b, GuildJurisdictionDocRefData.CreateGuildJurisdictionDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>GrandMapTitle.bytes: the kingdom's titles: the king (1, the first row) and the personal titles 2 to 4 (two good, one bad), without buffs.</summary>
+    static byte[] BuildGrandMapTitle()
+    {
+        var b = new FlatBufferBuilder(512);
+        var rows = Enumerable.Range(1, 4).Select(id =>
+        {
+            VectorOffset icon = Icon(b, 17, id);
+            return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id != 4, nameKeyOffset: b.CreateString("Title_" + id));
+        }).ToArray();
+        GrandMapTitleRefData.FinishGrandMapTitleRefDataBuffer(b, GrandMapTitleRefData.CreateGrandMapTitleRefData(b, GrandMapTitleRefData.CreateGrandMapTitlesVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>MilitaryRankDoc.bytes: the ranks 0 (a new player's, none) to 9: their names, badges, and the player level and feats each asks.</summary>
+    static byte[] BuildMilitaryRankDoc()
+    {
+        var b = new FlatBufferBuilder(1024);
+        var rows = Enumerable.Range(0, 10).Select(id =>
+        {
+            StringOffset name = b.CreateString("MilitaryRank_" + id);
+            VectorOffset icon = Icon(b, 40, id), number = Icon(b, 41, id);
+            return MilitaryRankDoc.CreateMilitaryRankDoc(b, id: id, rankNameOffset: name, militaryRankIconOffset: icon, militaryRankIconNumberOffset: number,
+                playerLv: id * 5, feats: id * 100);
+        }).ToArray();
+        MilitaryRankDocRefData.FinishMilitaryRankDocRefDataBuffer(b, MilitaryRankDocRefData.CreateMilitaryRankDocRefData(b, MilitaryRankDocRefData.CreateMilitaryRankDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>NormalReward.bytes: the rewards a box or an award gives: 1 (500 wood), 2 (300 stone and 20 diamonds).</summary>
+    static byte[] BuildNormalReward()
+    {
+        var b = new FlatBufferBuilder(256);
+        NormalReward.StartRewardVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Wood, 500);
+        VectorOffset first = b.EndVector();
+        NormalReward.StartRewardVector(b, 2);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Diamond, 20);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Stone, 300);
+        VectorOffset second = b.EndVector();
+        var rows = new[] { NormalReward.CreateNormalReward(b, 1, first), NormalReward.CreateNormalReward(b, 2, second) };
+        NormalRewardRefData.FinishNormalRewardRefDataBuffer(b, NormalRewardRefData.CreateNormalRewardRefData(b, NormalRewardRefData.CreateNormalRewardsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>ArtifactAccessDoc.bytes: artifact 1's ways to be had: none listed yet (access 0, an empty list).</summary>
+    static byte[] BuildArtifactAccessDoc()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { ArtifactAccessDoc.CreateArtifactAccessDoc(b, id: 1, acessIdListOffset: ArtifactAccessDoc.CreateAcessIdListVector(b, new int[0])) };
+        ArtifactAccessDocRefData.FinishArtifactAccessDocRefDataBuffer(b, ArtifactAccessDocRefData.CreateArtifactAccessDocRefData(b, ArtifactAccessDocRefData.CreateArtifactAccessDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>FunctionOpenDoc.bytes: the functions that open later (keyed by function type): the hero manual at player level 5.</summary>
+    static byte[] BuildFunctionOpenDoc()
+    {
+        var b = new FlatBufferBuilder(128);
+        StringOffset desc = b.CreateString("FunctionOpen_Manual");
+        VectorOffset icon = Icon(b, 9, 1);
+        var rows = new[] { FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.Manual, descOffset: desc, iconOffset: icon, state: 1,
+            functionType: EnumFunctionType.Manual, limitType: EnumLimitType.Player, limitLevel: 5) };
+        FunctionOpenDocRefData.FinishFunctionOpenDocRefDataBuffer(b, FunctionOpenDocRefData.CreateFunctionOpenDocRefData(b, FunctionOpenDocRefData.CreateFunctionOpenDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// Audio.bytes: the sounds the code plays by id (mainId * 10000 + subId, from the blank bundle audio/audio_mainId):
+    /// the background music (General's BGM*, bundle 1) and the windows' sounds (bundle 2).
+    /// </summary>
+    static byte[] BuildAudio()
+    {
+        var b = new FlatBufferBuilder(256);
+        int[] ids = { 10001, 10002, 10003, 10004, 10005, 20012, 20013, 20035, 20040, 20057, 20058, 20092, 20093, 20094, 20108,
+            20124, 20125, 20127, 20128, 20129, 20130, 20131 };
+        var rows = ids.Select(id => Audio.CreateAudio(b, id)).ToArray();
+        AudioRefData.FinishAudioRefDataBuffer(b, AudioRefData.CreateAudioRefData(b, AudioRefData.CreateAudiosVector(b, rows)));
+        return b.SizedByteArray();
+    }
+}
