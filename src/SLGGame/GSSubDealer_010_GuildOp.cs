@@ -258,4 +258,25 @@ namespace SLGGame
             Singleton<GuildMgr>.instance.Recv_010_084_GetGuildGiftDailyRewardRes(_msg);
         }
     }
+    public class GSSubDealer_010_002_GuildListRes : WCGSubDealer<GC2GS.p010_GuildOp.GC2GS_010_002_GuildListRes>
+    {
+        protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS.p010_GuildOp.GC2GS_010_002_GuildListRes _msg)
+        {
+            Singleton<GuildMgr>.instance.Recv_010_002_GuildListRes(_msg);
+        }
+    }
+    public class GSSubDealer_010_004_GuildMemberApplyListRes : WCGSubDealer<GC2GS.p010_GuildOp.GC2GS_010_004_GuildMemberApplyListRes>
+    {
+        protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS.p010_GuildOp.GC2GS_010_004_GuildMemberApplyListRes _msg)
+        {
+            Singleton<GuildMgr>.instance.Recv_010_004_GuildMemberApplyListRes(_msg);
+        }
+    }
+    public class GSSubDealer_010_006_GuildMemberInviteListRes : WCGSubDealer<GC2GS.p010_GuildOp.GC2GS_010_006_GuildMemberInviteListRes>
+    {
+        protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS.p010_GuildOp.GC2GS_010_006_GuildMemberInviteListRes _msg)
+        {
+            Singleton<GuildMgr>.instance.Recv_010_006_GuildMemberInviteListRes(_msg);
+        }
+    }
 }

@@ -59,6 +59,7 @@ namespace SLGGame
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_CURRENCY_Energy, OnRefresh);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_SHOP_GOODS, OnRefresh);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_SHOP_GOODSLIST, OnRefresh);
+            Singleton<ShopMgr>.instance.ReqShopInfo();
             if (null != _m_wContainer)
                 _m_wContainer.showWnd();
             RefreshWnd();

@@ -300,12 +300,20 @@ namespace GameServerStandIn
             on<GC2GS_001_012_UserName>((s, m) =>
             {
                 GC2GS_001_012_UserNameRes _r = new GC2GS_001_012_UserNameRes();
-                if (string.IsNullOrWhiteSpace(m.getName()))
-                    _r.setResultCode(1);
-                else
+                // the name check's result; a rename after the first costs the General table's diamonds (10 too few)
+                _r.setResultCode((int)_checkName(SLGGame.CreateNameType.RoleName, m.getName(), s.account));
+                int _price = s.account.renameTimes > 0 ? SLGGame.RefData.GeneralTable.Instance.RePlayerName : 0;
+                if (_r.getResultCode() == 0 && s.account.diamondFree < _price)
+                    _r.setResultCode(10);
+                if (_r.getResultCode() == 0)
                 {
                     s.account.name = m.getName();
                     s.account.renameTimes++;
+                    if (_price > 0)
+                    {
+                        s.account.diamondFree -= _price;
+                        s.sendMes(_freeDiamondNotice(s.account));
+                    }
                 }
                 _r.setNewName(s.account.name);
                 _r.setRenameTimes(s.account.renameTimes);
@@ -368,6 +376,7 @@ namespace GameServerStandIn
             registerWorldMap();
             registerLevel();
             registerTasks();
+            registerNames();
         }
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)

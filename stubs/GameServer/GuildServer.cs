@@ -1,7 +1,9 @@
 // Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
 // notices, apply mode and members with their jobs, and the answers to the guild requests GuildMgr
 // sends (create, join, own guild info, leave, apply mode, code, flag, language, member job, kick,
-// the members' requests for help and help given, applications and their acceptance or refusal).
+// the members' requests for help and help given, applications and their acceptance or refusal,
+// invitations, and the lists a player outside a guild asks for: the guilds to join, found by name
+// and language a page at a time, the guilds applied to and the invitations).
 using System;
 using System.Collections.Generic;
 using ALBasicProtocolPack;
@@ -31,6 +33,8 @@ namespace GameServerStandIn
         public readonly Dictionary<long, long> helpOwners = new Dictionary<long, long>();
         /// <summary>The players who applied to join, by uid, in the order they applied.</summary>
         public readonly List<long> applicants = new List<long>();
+        /// <summary>The players invited to join, by uid, with the time (Unix seconds) the invitation expires.</summary>
+        public readonly Dictionary<long, long> invitations = new Dictionary<long, long>();
     }
 
     public partial class GameServer
@@ -44,6 +48,10 @@ namespace GameServerStandIn
 
         /// <summary>How many members may help one request.</summary>
         public int guildHelpChance = 5;
+        /// <summary>How many guilds one page of the guild list holds.</summary>
+        public int guildListPage = 10;
+        /// <summary>How long an invitation lasts, in seconds.</summary>
+        public int guildInviteSeconds = 24 * 3600;
         /// <summary>How often each player has helped today, by uid.</summary>
         public readonly Dictionary<long, int> helpTimesToday = new Dictionary<long, int>();
 
@@ -127,6 +135,20 @@ namespace GameServerStandIn
                 _r.setGuildCode(_g.code);
             }
             return _r;
+        }
+
+        private static bool _isInvited(Guild _g, Account _a)
+        {
+            long _expires;
+            return _g.invitations.TryGetValue(_a.uid, out _expires) && _expires > DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+
+        private GC2GS_GuildInvite _invite(Guild _g, long _uid)
+        {
+            GC2GS_GuildInvite _i = new GC2GS_GuildInvite();
+            _i.setGuildBase(_guildBase(world, _g));
+            _i.setExpiredTime(_g.invitations[_uid]);
+            return _i;
         }
 
         /// <summary>The player's own guild, sent after the player info when the player is in one.</summary>
@@ -269,10 +291,11 @@ namespace GameServerStandIn
                     _refused.setResultCode(_c_NotInGuild);
                 else if (!world.guilds.TryGetValue(m.getGuildId(), out _g))
                     _refused.setResultCode(_c_NoMember);
-                else if (_g.applyMode != (int)GuildApplyMode.Free)
+                else if (_g.applyMode != (int)GuildApplyMode.Free && !_isInvited(_g, s.account))
                     _refused.setResultCode(_c_NoRight);
                 else
                 {
+                    _g.invitations.Remove(s.account.uid);
                     _g.jobs[s.account.uid] = (int)GuildJob.Member;
                     _g.joinTimes[s.account.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                     s.account.guildId = _g.id;
@@ -298,6 +321,67 @@ namespace GameServerStandIn
                 GC2GS_010_028_GuildPresidentApplyAddRes _add = new GC2GS_010_028_GuildPresidentApplyAddRes();
                 _add.setMember(_basic);
                 _toLeaders(_g, _add);
+            });
+            on<GC2GS_010_002_GuildList>((s, m) =>
+            {
+                // the guilds whose name or code holds the name searched for, in the language
+                // searched for ("GuildLanguage_0", the search's default, is any), a page from index
+                GC2GS_010_002_GuildListRes _r = new GC2GS_010_002_GuildListRes();
+                _r.setIndex(m.getIndex());
+                string _name = m.getName() ?? string.Empty, _lang = m.getLang() ?? string.Empty;
+                List<Guild> _found = new List<Guild>();
+                foreach (Guild _g in world.guilds.Values)
+                    if ((_g.name.IndexOf(_name, StringComparison.OrdinalIgnoreCase) >= 0 || _g.code.IndexOf(_name, StringComparison.OrdinalIgnoreCase) >= 0)
+                        && (_lang.Length == 0 || _lang == "GuildLanguage_0" || _g.lang == _lang))
+                        _found.Add(_g);
+                for (int i = Math.Max(m.getIndex(), 0); i < _found.Count && i < m.getIndex() + guildListPage; i++)
+                {
+                    GC2GS_GuildApplyStateList _row = new GC2GS_GuildApplyStateList();
+                    _row.setGuildBase(_guildBase(world, _found[i]));
+                    _row.setState((int)(_found[i].applicants.Contains(s.account.uid) ? GuildApplyState.Applyed
+                        : _found[i].applyMode == (int)GuildApplyMode.Free ? GuildApplyState.Join : GuildApplyState.Apply));
+                    _r.getGuildList().Add(_row);
+                }
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_004_GuildMemberApplyList>((s, m) =>
+            {
+                GC2GS_010_004_GuildMemberApplyListRes _r = new GC2GS_010_004_GuildMemberApplyListRes();
+                foreach (Guild _g in world.guilds.Values)
+                    if (_g.applicants.Contains(s.account.uid))
+                        _r.getGuildList().Add(_guildBase(world, _g));
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_006_GuildMemberInviteList>((s, m) =>
+            {
+                GC2GS_010_006_GuildMemberInviteListRes _r = new GC2GS_010_006_GuildMemberInviteListRes();
+                foreach (Guild _g in world.guilds.Values)
+                    if (_isInvited(_g, s.account))
+                        _r.getInviteList().Add(_invite(_g, s.account.uid));
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_009_GuildPresidentInvite>((s, m) =>
+            {
+                // a president or vice president invites a player outside any guild; the player,
+                // when online, sees the invitation (024)
+                Account _a;
+                if (_byLeader(s.account, true, g => 0) != 0 || !world.accountsByUid.TryGetValue(m.getUid(), out _a) || _a.guildId != 0)
+                    return;
+                Guild _g = _guildOf(s.account);
+                _g.invitations[_a.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + guildInviteSeconds;
+                ServerSession _to = _sessionOf(_a.uid);
+                if (_to != null)
+                {
+                    GC2GS_010_024_GuildMemberInviteAddRes _add = new GC2GS_010_024_GuildMemberInviteAddRes();
+                    _add.setInvite(_invite(_g, _a.uid));
+                    _to.sendMes(_add);
+                }
+            });
+            on<GC2GS_010_007_GuildMemberRefuseInvite>((s, m) =>
+            {
+                Guild _g;
+                if (world.guilds.TryGetValue(m.getGuildId(), out _g))
+                    _g.invitations.Remove(s.account.uid);
             });
             on<GC2GS_010_005_GuildMemberCancelApply>((s, m) =>
             {

@@ -1,7 +1,8 @@
 // Stand-in for the game server's answers to the shop's requests (part shop): the gift list (every
 // gift of the gift table when it is loaded; no monthly card, since billing answers unpaid), the
-// daily recharge reward once a day, the monthly card's hero, and the shops' goods, bought with the
-// player's resources or free diamonds and given as items.
+// daily recharge reward once a day, the monthly card's hero, and the shops' goods, each a row of
+// the Shop table, bought with the player's resources or free diamonds and given as the other
+// rewards are (resources to the account, other items to the items kept).
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -14,8 +15,6 @@ namespace GameServerStandIn
 {
     public partial class GameServer
     {
-        /// <summary>The goods every shop sells (purchase times are kept per player); empty unless set.</summary>
-        public readonly List<GC2GS_ShopGoodsInfo> shopGoods = new List<GC2GS_ShopGoodsInfo>();
         /// <summary>Each player's purchase times per goods id, by uid. Every access holds the lock on world.</summary>
         public readonly Dictionary<long, Dictionary<int, int>> goodsPurchases = new Dictionary<long, Dictionary<int, int>>();
         /// <summary>The day (UTC) each player last took the daily recharge reward, by uid.</summary>
@@ -37,23 +36,40 @@ namespace GameServerStandIn
             return dailyGiftTaken.TryGetValue(_a.uid, out _day) && _day == DateTime.UtcNow.Date;
         }
 
-        /// <summary>A goods as this player sees it: the shop's goods with the player's purchase times.</summary>
-        private GC2GS_ShopGoodsInfo _goodsFor(Account _a, GC2GS_ShopGoodsInfo _g)
+        /// <summary>A goods (a Shop row) as this player sees it, with the player's purchase times.</summary>
+        private GC2GS_ShopGoodsInfo _goodsFor(Account _a, Shop _row)
         {
             GC2GS_ShopGoodsInfo _r = new GC2GS_ShopGoodsInfo();
-            _r.setGoodsId(_g.getGoodsId());
-            _r.setShopType(_g.getShopType());
-            _r.setGoodsType(_g.getGoodsType());
-            _r.setItemId(_g.getItemId());
-            _r.setCount(_g.getCount());
-            _r.setCurrencyId(_g.getCurrencyId());
-            _r.setCurrencyNum(_g.getCurrencyNum());
-            _r.setLimitTimes(_g.getLimitTimes());
+            _r.setGoodsId(_row.Id);
+            _r.setShopType((int)_row.ShopType);
+            _r.setGoodsType((int)_row.GoodsType);
+            _r.setItemId(_row.ItemId);
+            _r.setCount(_row.ItemNum);
+            _r.setCurrencyId(_row.CurrencyId);
+            _r.setCurrencyNum(_row.Price);
+            _r.setLimitTimes(_row.LimitTimes);
             int _times;
-            _purchasesOf(_a).TryGetValue(_g.getGoodsId(), out _times);
+            _purchasesOf(_a).TryGetValue(_row.Id, out _times);
             _r.setPurchaseTimes(_times);
-            _r.setIsLock(_g.getIsLock());
             return _r;
+        }
+
+        private static Shop? _goodsRow(int _goodsId)
+        {
+            for (int i = 0; i < ShopTable.Count; i++)
+                if (ShopTable.Shops(i).Id == _goodsId)
+                    return ShopTable.Shops(i);
+            return null;
+        }
+
+        /// <summary>The player's free diamonds, told as the safe diamond item (the client keeps them apart from bought ones).</summary>
+        private static GC2GS_100_005_UserResNotice _freeDiamondNotice(Account _a)
+        {
+            GC2GS_100_005_UserResNotice _res = new GC2GS_100_005_UserResNotice();
+            for (int i = 0; i < ItemTable.Count; i++)
+                if (ItemTable.Items(i).ItemType == EnumItemType.Diamond_S)
+                    _res.getItemList().Add(_itemInfo(ItemTable.Items(i).Id, _a.diamondFree));
+            return _res;
         }
 
         /// <summary>
@@ -65,28 +81,35 @@ namespace GameServerStandIn
         {
             Dictionary<int, int> _purchases = _purchasesOf(_s.account);
             _purchases.TryGetValue(_goodsId, out _times);
-            GC2GS_ShopGoodsInfo _g = shopGoods.Find(x => x.getGoodsId() == _goodsId);
-            if (_g == null || _count <= 0)
+            Shop? _found = _goodsRow(_goodsId);
+            if (_found == null || _count <= 0 || !ItemTable.ContainsKey(_found.Value.CurrencyId))
                 return 1;
-            if (_g.getLimitTimes() > 0 && _times + _count > _g.getLimitTimes())
+            Shop _g = _found.Value;
+            if (_g.LimitTimes > 0 && _times + _count > _g.LimitTimes)
                 return 2;
-            EnumItemType _type = ItemTable.ItemsByKey(_g.getCurrencyId()).ItemType;
-            int _cost = _g.getCurrencyNum() * _count;
-            int? _have = _type == EnumItemType.Diamond ? _s.account.diamondFree : _stock(_s.account, _type);
+            EnumItemType _type = ItemTable.ItemsByKey(_g.CurrencyId).ItemType;
+            bool _diamond = _type == EnumItemType.Diamond || _type == EnumItemType.Diamond_S;
+            int _cost = _g.Price * _count;
+            int? _have = _diamond ? _s.account.diamondFree : _stock(_s.account, _type);
             if (!_have.HasValue)
                 return 3;
             if (_have.Value < _cost)
                 return 4;
-            if (_type == EnumItemType.Diamond)
+            if (_diamond)
+            {
                 _s.account.diamondFree -= _cost;
+                _s.sendMes(_freeDiamondNotice(_s.account));
+            }
             else
+            {
                 _take(_s.account, _type, _cost);
-            GC2GS_100_005_UserResNotice _res = new GC2GS_100_005_UserResNotice();
-            _res.getItemList().Add(_itemInfo(_g.getCurrencyId(), _have.Value - _cost));
-            _s.sendMes(_res);
+                GC2GS_100_005_UserResNotice _res = new GC2GS_100_005_UserResNotice();
+                _res.getItemList().Add(_itemInfo(_g.CurrencyId, _have.Value - _cost));
+                _s.sendMes(_res);
+            }
 
             if (!_isUse)
-                _give(_s, _g.getItemId(), _g.getCount() * _count);
+                _give(_s, _g.ItemId, _g.ItemNum * _count);
             _times += _count;
             _purchases[_goodsId] = _times;
             return 0;
@@ -94,13 +117,7 @@ namespace GameServerStandIn
 
         private void _give(ServerSession _s, int _itemId, int _num)
         {
-            Dictionary<int, int> _items = itemsOf(_s.account);
-            int _held;
-            _items.TryGetValue(_itemId, out _held);
-            _items[_itemId] = _held + _num;
-            GC2GS_100_002_GainNewItemNotice _gain = new GC2GS_100_002_GainNewItemNotice();
-            _gain.getItemList().Add(_itemInfo(_itemId, _items[_itemId]));
-            _s.sendMes(_gain);
+            _giveItems(_s, new List<GC2GS_ItemInfo> { _itemInfo(_itemId, _num) });
         }
 
         private void registerShop()
@@ -154,8 +171,8 @@ namespace GameServerStandIn
             on<GC2GS_021_001_LoadShopInfo>((s, m) =>
             {
                 GC2GS_021_001_LoadShopInfoRes _r = new GC2GS_021_001_LoadShopInfoRes();
-                foreach (GC2GS_ShopGoodsInfo _g in shopGoods)
-                    _r.getGoodsList().Add(_goodsFor(s.account, _g));
+                for (int i = 0; i < ShopTable.Count; i++)
+                    _r.getGoodsList().Add(_goodsFor(s.account, ShopTable.Shops(i)));
                 s.sendMes(_r);
             });
             on<GC2GS_021_003_BuyGoods>((s, m) =>

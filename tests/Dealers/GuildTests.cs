@@ -6,6 +6,7 @@ using System.Diagnostics;
 using GameServerStandIn;
 using GarvaFen;
 using SLGGame;
+using SLGGame.RefData;
 using Tests.Protocol;
 using UnityEngine;
 using Xunit;
@@ -25,6 +26,10 @@ namespace Tests.Dealers
 
         public void Dispose()
         {
+            GUIWndGeneralTextInput.instance.discard();
+            GUIWndGuildNoneBehavior.instance.discard();
+            GUIWndGuildNone.instance.discard();
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
             WCGGSClientListener.instance?.logout();
             host.Dispose();
             EngineHost.Reset();
@@ -50,6 +55,101 @@ namespace Tests.Dealers
             Assert.True(runFramesUntil(() => WCGGSClientListener.instance != null
                 && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN
                 && Singleton<CurrencyMgr>.instance.NormalGold == _gold), "no game server login");
+        }
+
+        /// <summary>Types a name into the name input the create tab opened and confirms it once the server's check passed it.</summary>
+        static void enterName(GameObject _button, string _name)
+        {
+            WindowTestKit.Press(_button);
+            GUIWndGeneralTextInput input = GUIWndGeneralTextInput.instance;
+            Assert.True(runFramesUntil(() => input.isShow && input.wnd != null));
+            input.wnd.inputName.text = _name;
+            Assert.True(runFramesUntil(() => input.wnd.goLegal.activeSelf), "the name check did not pass " + _name);
+            WindowTestKit.Press(input.wnd.btnSure);
+            Assert.False(input.isShow);
+        }
+
+        /// <summary>The main window's guild button: outside a guild it opens the no-guild window, whose buttons open its tabs.</summary>
+        static GUIWndGuildNoneBehavior openNoGuildTab(bool _create)
+        {
+            GUIWndMain main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
+            main.showWnd();
+            Assert.True(runFramesUntil(() => main.isShow && main.wnd != null));
+            WindowTestKit.Press(main.wnd.btnGuild);
+            GUIWndGuildNone none = GUIWndGuildNone.instance;
+            Assert.True(runFramesUntil(() => none.isShow && none.wnd != null), "the guild button did not open the no-guild window");
+            WindowTestKit.Press(_create ? none.wnd.btnCreateGuild : none.wnd.btnJoinGuild);
+            GUIWndGuildNoneBehavior tabs = GUIWndGuildNoneBehavior.instance;
+            Assert.True(runFramesUntil(() => tabs.isShow && tabs.wnd != null));
+            return tabs;
+        }
+
+        [Fact]
+        public void AGuildCreatedFromTheMainWindowIsFoundAndJoinedByASecondPlayer()
+        {
+            EngineHost.Boot();
+            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+            lock (host.world)
+            {
+                host.world.createAccount("founder2", "pw");
+                host.world.createAccount("joiner", "pw");
+            }
+            login("founder2", 1212);
+            GUIWndGuildNoneBehavior tabs = openNoGuildTab(true);
+            GUIMonoSubGuildCreate create = tabs.wnd.subMonoCreate;
+            enterName(create.btnGuildName, "Falcons");
+            Assert.Equal("Falcons", create.txtGuildName.text);
+            enterName(create.btnGuildCode, "FLC");
+            WindowTestKit.Press(create.btnCreate);
+            GuildMgr mgr = Singleton<GuildMgr>.instance;
+            Assert.True(runFramesUntil(() => mgr.IsGuildMember() && mgr.guildInfo.guildName == "Falcons"), "the created guild did not reach GuildMgr");
+            Assert.False(tabs.isShow);
+            WCGGSClientListener.instance.logout();
+
+            // the second player finds it on the join tab and joins (a new guild takes whoever joins)
+            login("joiner", 3434);
+            Assert.False(mgr.IsGuildMember());
+            tabs = openNoGuildTab(false);
+            GUIMonoGuildListItem template = tabs.wnd.subMonoJoin.monoJoinGrid.itemTemplate;
+            Assert.True(runFramesUntil(() => WindowTestKit.ShownCopies(template).Count == 1), "the join tab lists no guild");
+            GUIMonoGuildListItem row = WindowTestKit.ShownCopies(template)[0];
+            Assert.Equal("[FLC]Falcons", row.txtGuildName.text);
+            Assert.True(row.btnJoin.activeSelf);
+            WindowTestKit.Press(row.btnJoin);
+            Assert.True(runFramesUntil(() => mgr.IsGuildMember() && mgr.memberList.Count == 2), "the joined guild did not reach GuildMgr");
+            Assert.Equal("Falcons", mgr.guildInfo.guildName);
+            lock (host.world) Assert.Equal(2, host.world.guilds[mgr.guildInfo.guildSid].jobs.Count);
+        }
+
+        [Fact]
+        public void TheNoGuildWindowGetsTheGuildsAppliedToAndTheInvitationsFromTheServer()
+        {
+            long ravens, owls;
+            lock (host.world)
+            {
+                Account applicant = host.world.createAccount("seeker", "pw");
+                Guild applied = host.world.createGuild(host.world.createAccount("raven", "pw"), "Ravens");
+                applied.applyMode = 1;
+                applied.applicants.Add(applicant.uid);
+                Guild inviting = host.world.createGuild(host.world.createAccount("owl", "pw"), "Owls");
+                inviting.applyMode = 1;
+                inviting.invitations[applicant.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 60;
+                // an invitation that has run out is not listed
+                host.world.createGuild(host.world.createAccount("bat", "pw"), "Bats").invitations[applicant.uid] = 1;
+                ravens = applied.id;
+                owls = inviting.id;
+            }
+            login("seeker", 5656);
+            GuildMgr mgr = Singleton<GuildMgr>.instance;
+            mgr.Send_GCWriter_010_004_GuildMemberApplyList();
+            mgr.Send_GCWriter_010_006_GuildMemberInvitationList();
+            Assert.True(runFramesUntil(() => mgr.guildApplyList.ContainsKey(ravens) && mgr.guildInvitList.ContainsKey(owls)));
+            Assert.Single(mgr.guildApplyList);
+            Assert.Single(mgr.guildInvitList);
+
+            // an invited player may join a guild that takes applications only
+            mgr.Send_GCWriter_010_008_GuildMemberJoin(owls);
+            Assert.True(runFramesUntil(() => mgr.IsGuildMember() && mgr.guildInfo.guildName == "Owls"));
         }
 
         [Fact]

@@ -43,6 +43,13 @@ public static partial class RefDataFiles
         ("ArtifactAccessDoc.bytes", BuildArtifactAccessDoc),
         ("FunctionOpenDoc.bytes", BuildFunctionOpenDoc),
         ("Audio.bytes", BuildAudio),
+        // names, guilds, shops and gifts: the shops' goods, random names, the player's levels, guild languages and levels
+        ("Shop.bytes", BuildShop),
+        ("PlayerName.bytes", BuildPlayerName),
+        ("PlayerExp.bytes", BuildPlayerExp),
+        ("MasterLevelDoc.bytes", BuildMasterLevelDoc),
+        ("GuildLanguageIndex.bytes", BuildGuildLanguageIndex),
+        ("GuildLevel.bytes", BuildGuildLevel),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -71,6 +78,10 @@ public static partial class RefDataFiles
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);
         General.AddGuildCodeMax(b, 3);
+        // a player's name: its length (a Chinese character counts two) and the diamonds a rename after the first costs
+        General.AddMasterNameMin(b, 4);
+        General.AddMasterNameMax(b, 16);
+        General.AddRePlayerName(b, 100);
         General.AddMailTitleLimit(b, 30);
         General.AddMailCharacterLimit(b, 500);
         General.AddBookMarksLimit(b, 50);

@@ -88,3 +88,97 @@ public class PlayerBannerWindowTests : System.IDisposable
         Assert.Equal("2M", _mono.goldTxt.text);
     }
 }
+
+/// <summary>
+/// The main window's head button opens the player's own info; its rename button opens the name input
+/// with a random name. Each name typed is checked in the window, then by the game server stand-in
+/// (007_002): a short one is refused and the confirm does nothing, a name another player holds is
+/// refused by the server, a valid one passes and the confirm renames the player (001_012).
+/// </summary>
+public class PlayerRenameTests : System.IDisposable
+{
+    private readonly GameServerStandIn.GameServerHost _host;
+
+    public PlayerRenameTests()
+    {
+        EngineHost.Reset();
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        _host = new GameServerStandIn.GameServerHost("127.0.0.1", 0, 0);
+        WCGGSClientListener.reloginKey = null;
+    }
+
+    public void Dispose()
+    {
+        GUIWndGeneralTextInput.instance.discard();
+        GUIWndPlayerInfoDetail.instance.discard();
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        _host.Dispose();
+        EngineHost.Reset();
+    }
+
+    /// <summary>Runs frames until _done holds, for up to ten seconds (the network answers arrive between frames).</summary>
+    private static void _runUntil(System.Func<bool> _done)
+    {
+        System.Diagnostics.Stopwatch _watch = System.Diagnostics.Stopwatch.StartNew();
+        while (!_done() && _watch.ElapsedMilliseconds < 10000)
+        {
+            EngineHost.RunFrame();
+            System.Threading.Thread.Sleep(2);
+        }
+        Assert.True(_done());
+    }
+
+    [Fact]
+    public void TheHeadButtonsInfoRenamesToAValidNameAndRefusesAShortOrAHeldOne()
+    {
+        lock (_host.world)
+        {
+            _host.world.createAccount("renamer", "pw").gold = 5151;
+            _host.world.createAccount("holder", "pw").name = "Ironhand";
+        }
+        new Tests.Protocol.LoginClient("127.0.0.1", _host.loginPort, "renamer", "pw").start();
+        // the player info and the city that follows it
+        _runUntil(() => WCGGSClientListener.instance != null && Singleton<CurrencyMgr>.instance.NormalGold == 5151
+            && Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Castle) != null);
+        GUIWndMain _main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
+        _main.showWnd();
+        _runUntil(() => _main.isShow && _main.wnd != null);
+
+        WindowTestKit.Press(_main.wnd.headBtn);
+        GUIWndPlayerInfoDetail _detail = GUIWndPlayerInfoDetail.instance;
+        _runUntil(() => _detail.isShow && _detail.wnd != null);
+        Assert.False(_main.isShow);
+        Assert.Equal(Singleton<CharacterMgr>.instance.PlayerName, _detail.wnd.playerInfoItem.nameTxt.text);
+
+        WindowTestKit.Press(_detail.wnd.playerInfoItem.changeNameBtn);
+        GUIWndGeneralTextInput _input = GUIWndGeneralTextInput.instance;
+        _runUntil(() => _input.isShow && _input.wnd != null);
+        // the random name is made of the shipped name parts, and passes the server's check
+        Assert.Matches("^(Arthur|Edmund|Roland) (Stone|Vale|Hale)$", _input.wnd.inputName.text);
+        _runUntil(() => _input.wnd.goLegal.activeSelf);
+
+        // held by another player: the server refuses it
+        _input.wnd.inputName.text = "Ironhand";
+        _runUntil(() => _input.wnd.goIllegal.activeSelf && !_input.wnd.goLegal.activeSelf);
+
+        // too short: refused in the window, and the confirm sends nothing
+        _input.wnd.inputName.text = new string('a', GeneralTable.Instance.MasterNameMin - 1);
+        Assert.True(_input.wnd.goIllegal.activeSelf);
+        WindowTestKit.Press(_input.wnd.btnSure);
+        Assert.True(_input.isShow);
+
+        _input.wnd.inputName.text = "Valiant";
+        _runUntil(() => _input.wnd.goLegal.activeSelf);
+        WindowTestKit.Press(_input.wnd.btnSure);
+        Assert.False(_input.isShow);
+        _runUntil(() => Singleton<CharacterMgr>.instance.PlayerName == "Valiant");
+        Assert.Equal("Valiant", _detail.wnd.playerInfoItem.nameTxt.text);
+        lock (_host.world)
+        {
+            Assert.Equal("Valiant", _host.world.accountsByUser["renamer"].name);
+            Assert.Equal(1, _host.world.accountsByUser["renamer"].renameTimes);
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using SLGGame;
+using SLGGame.RefData;
 using UnityEngine;
 using Xunit;
 
@@ -104,5 +105,86 @@ public class SiegeVictoryWindowTests : System.IDisposable
 
         WindowTestKit.RunUntil(() => !GUIWndVictoryInSiege.instance.isShow);
         Assert.False(GUIWndVictoryInSiege.instance.wnd.gameObject.activeSelf);
+    }
+}
+
+/// <summary>
+/// The main window's shop button opens the diamond shop, which asks the game server stand-in for the
+/// shops' goods (021_001, from the shipped Shop table) and lists the recommended ones; a purchase
+/// (021_003) takes its price in diamonds and gives the goods.
+/// </summary>
+public class DiamondShopTests : System.IDisposable
+{
+    private readonly GameServerStandIn.GameServerHost _host;
+
+    public DiamondShopTests()
+    {
+        EngineHost.Reset();
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        _host = new GameServerStandIn.GameServerHost("127.0.0.1", 0, 0);
+        WCGGSClientListener.reloginKey = null;
+    }
+
+    public void Dispose()
+    {
+        SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance.discard();
+        SLGBasicUIWnd<GUIWndRechargeShop, GUIMonoRechargeShop>.instance.discard();
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        _host.Dispose();
+        EngineHost.Reset();
+    }
+
+    /// <summary>Runs frames until _done holds, for up to ten seconds (the network answers arrive between frames).</summary>
+    private static void _runUntil(System.Func<bool> _done)
+    {
+        System.Diagnostics.Stopwatch _watch = System.Diagnostics.Stopwatch.StartNew();
+        while (!_done() && _watch.ElapsedMilliseconds < 10000)
+        {
+            EngineHost.RunFrame();
+            System.Threading.Thread.Sleep(2);
+        }
+        Assert.True(_done());
+    }
+
+    [Fact]
+    public void TheShopButtonListsTheShopsGoodsAndAPurchaseTakesItsPriceInDiamonds()
+    {
+        GameServerStandIn.Account _buyer;
+        lock (_host.world)
+        {
+            _buyer = _host.world.createAccount("shopper", "pw");
+            _buyer.gold = 7373;
+        }
+        new Tests.Protocol.LoginClient("127.0.0.1", _host.loginPort, "shopper", "pw").start();
+        _runUntil(() => WCGGSClientListener.instance != null && Singleton<CurrencyMgr>.instance.NormalGold == 7373);
+        GUIWndMain _main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
+        _main.showWnd();
+        _runUntil(() => _main.isShow && _main.wnd != null);
+
+        WindowTestKit.Press(_main.wnd.btnRechargeShop);
+        GUIWndRechargeShop _shop = SLGBasicUIWnd<GUIWndRechargeShop, GUIMonoRechargeShop>.instance;
+        _runUntil(() => _shop.isShow && _shop.wnd != null);
+        GUIMonoRechargeShopItem _template = _shop.wnd.RechargeShopGridMono.itemTemplate;
+        _runUntil(() => WindowTestKit.ShownCopies(_template).Count == 1);
+        GUIMonoRechargeShopItem _row = WindowTestKit.ShownCopies(_template)[0];
+        Assert.Equal("1000", _row.txtItemNum.text);
+        Assert.Equal("50", _row.txtCurrency.text);
+
+        int _diamonds = Singleton<CurrencyMgr>.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond);
+        int _wood = Singleton<CurrencyMgr>.instance.NormalWood;
+        WindowTestKit.Press(_row.btnBuy);
+        GUIWndRechargeShopItemUse _buy = SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance;
+        _runUntil(() => _buy.isShow && _buy.wnd != null);
+        WindowTestKit.Press(_buy.wnd.btnBuy);
+        _runUntil(() => Singleton<CurrencyMgr>.instance.NormalWood == _wood + 1000);
+        Assert.Equal(_diamonds - 50, Singleton<CurrencyMgr>.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond));
+        Assert.Equal(1, Singleton<ShopMgr>.instance.GetGoodsInfo(1).purchaseTimes);
+        lock (_host.world)
+        {
+            Assert.Equal(_diamonds - 50, _buyer.diamondFree);
+            Assert.Equal(_wood + 1000, _buyer.wood);
+        }
     }
 }

@@ -277,6 +277,43 @@ namespace SLGGame
             _memberListChanged();
         }
 
+        /// <summary>可加入的公会一页：接在列表后（第一页请求时列表已清空），界面按是否翻页追加或重排</summary>
+        public void Recv_010_002_GuildListRes(GC2GS_010_002_GuildListRes _msg)
+        {
+            foreach (GC2GS_GuildApplyStateList _t_data in _msg.getGuildList())
+            {
+                GuildApplyInfo _t_info = new GuildApplyInfo();
+                _t_info.SetData(_t_data);
+                guildJoinList.Add(_t_info);
+            }
+            SlgMsgSend.SendMsg(SlgMsgType.GUILD_UPDATE_JOIN, new SlgMsgBool(_msg.getIndex() > 0));
+        }
+
+        /// <summary>自己已申请的公会（无公会界面打开时请求）</summary>
+        public void Recv_010_004_GuildMemberApplyListRes(GC2GS_010_004_GuildMemberApplyListRes _msg)
+        {
+            guildApplyList.Clear();
+            foreach (GC2GS_GuildBase _t_data in _msg.getGuildList())
+            {
+                GuildInfo _t_info = new GuildInfo();
+                _t_info.SetData(_t_data);
+                guildApplyList[_t_info.guildSid] = _t_info;
+            }
+        }
+
+        /// <summary>收到的公会邀请（无公会界面打开时请求）</summary>
+        public void Recv_010_006_GuildMemberInviteListRes(GC2GS_010_006_GuildMemberInviteListRes _msg)
+        {
+            guildInvitList.Clear();
+            foreach (GC2GS_GuildInvite _t_data in _msg.getInviteList())
+            {
+                GuildInvitationInfo _t_info = new GuildInvitationInfo();
+                _t_info.SetData(_t_data);
+                guildInvitList[_t_info.guildSid] = _t_info;
+            }
+            SlgMsgSend.SendMsg(SlgMsgType.GUILD_INVITE);
+        }
+
         public void Recv_010_016_GuildApplyModeUpdateRes(GC2GS_010_016_GuildApplyModeUpdateRes _msg)
         {
             guildInfo.applyMode = (GuildApplyMode)_msg.getApplyMode();

@@ -36,8 +36,13 @@ namespace SLGGame
             SlgMsgSend.SendMsg(SlgMsgType.UPDATE_NOTICE);
         }
 
+        /// <summary>
+        /// 道具数量；钻石、资源等货币不在背包里，取 CurrencyMgr 的数量（普通与安全的合计），如商店的价格
+        /// </summary>
         public int GetItemCount(int _itemId)
         {
+            if (ItemTable.ContainsKey(_itemId) && Singleton<CurrencyMgr>.instance.IsCurrencyType(ItemTable.ItemsByKey(_itemId).ItemType))
+                return Singleton<CurrencyMgr>.instance.GetItemAllValue(ItemTable.ItemsByKey(_itemId).ItemType);
             ItemInfo _t_info;
             return itemList.TryGetValue(_itemId, out _t_info) ? _t_info.count : 0;
         }

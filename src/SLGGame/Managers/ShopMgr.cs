@@ -82,6 +82,14 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 向服务器要全部商店的商品（商店界面打开时），到达后广播 UPDATE_SHOP_GOODSLIST
+        /// </summary>
+        public void ReqShopInfo()
+        {
+            WCGGSClientListener.instance.sendMesByLog(Writer_021_ShopOp.make_001_LoadShopInfo());
+        }
+
+        /// <summary>
         /// 登记下一次购买成功后执行的动作（先登记，再购买）
         /// </summary>
         public void ReqGoodsAction(Action _action)

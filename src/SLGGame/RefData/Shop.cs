@@ -15,22 +15,48 @@ namespace SLGGame.RefData
     public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public string Name { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
     public EnumShopType ShopType { get { int o = __p.__offset(8); return o != 0 ? (EnumShopType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumShopType.Mystery; } }
+    // The row is one goods of its shop (the game server's goods list): its page in the diamond
+    // shop, the item sold and how many, its price (currency item and count) and its daily limit.
+    public EnumGoodsType GoodsType { get { int o = __p.__offset(10); return o != 0 ? (EnumGoodsType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumGoodsType.Other; } }
+    public int ItemId { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int ItemNum { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int CurrencyId { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int Price { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int LimitTimes { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<Shop> CreateShop(FlatBufferBuilder builder,
         int id = 0,
         StringOffset nameOffset = default(StringOffset),
-        EnumShopType shopType = EnumShopType.Mystery) {
-      builder.StartTable(3);
+        EnumShopType shopType = EnumShopType.Mystery,
+        EnumGoodsType goodsType = EnumGoodsType.Other,
+        int itemId = 0,
+        int itemNum = 0,
+        int currencyId = 0,
+        int price = 0,
+        int limitTimes = 0) {
+      builder.StartTable(9);
+      Shop.AddLimitTimes(builder, limitTimes);
+      Shop.AddPrice(builder, price);
+      Shop.AddCurrencyId(builder, currencyId);
+      Shop.AddItemNum(builder, itemNum);
+      Shop.AddItemId(builder, itemId);
       Shop.AddName(builder, nameOffset);
       Shop.AddId(builder, id);
+      Shop.AddGoodsType(builder, goodsType);
       Shop.AddShopType(builder, shopType);
       return Shop.EndShop(builder);
     }
 
-    public static void StartShop(FlatBufferBuilder builder) { builder.StartTable(3); }
+    public static void StartShop(FlatBufferBuilder builder) { builder.StartTable(9); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(1, nameOffset.Value, 0); }
     public static void AddShopType(FlatBufferBuilder builder, EnumShopType shopType) { builder.AddSbyte(2, (sbyte)shopType, 0); }
+    public static void AddGoodsType(FlatBufferBuilder builder, EnumGoodsType goodsType) { builder.AddSbyte(3, (sbyte)goodsType, 0); }
+    public static void AddItemId(FlatBufferBuilder builder, int itemId) { builder.AddInt(4, itemId, 0); }
+    public static void AddItemNum(FlatBufferBuilder builder, int itemNum) { builder.AddInt(5, itemNum, 0); }
+    public static void AddCurrencyId(FlatBufferBuilder builder, int currencyId) { builder.AddInt(6, currencyId, 0); }
+    public static void AddPrice(FlatBufferBuilder builder, int price) { builder.AddInt(7, price, 0); }
+    public static void AddLimitTimes(FlatBufferBuilder builder, int limitTimes) { builder.AddInt(8, limitTimes, 0); }
     public static Offset<Shop> EndShop(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<Shop>(o);

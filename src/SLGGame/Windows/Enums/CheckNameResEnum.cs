@@ -7,5 +7,7 @@ namespace SLGGame
         NameLengthLong,
         NameWrongFormat,
         NameSensitive,
+        /// <summary>服务器上已有同名的玩家或公会</summary>
+        NameRepeat,
     }
 }

@@ -41,6 +41,7 @@ namespace SLGGame
             SlgMsgSend.RegisterMsg(SlgMsgType.TimerInSecond, RefreshTime);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_SHOP_GOODSLIST, RefreshGoods);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_SHOP_GOODS, RefreshGoods);
+            Singleton<ShopMgr>.instance.ReqShopInfo();
             _toggleOf(_m_eType).isOn = true;
             RefreshGoods(null);
             RefreshTime(null);

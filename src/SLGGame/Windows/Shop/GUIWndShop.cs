@@ -58,6 +58,7 @@ namespace SLGGame
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_SHOP_GOODSLIST, RefreshGoods);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_SHOP_GOODS, RefreshGoods);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_NOTICE, RefreshCurrency);
+            Singleton<ShopMgr>.instance.ReqShopInfo();
             _toggleOf(_m_eShopType).isOn = true;
             RefreshGoods(null);
             RefreshTime(null);

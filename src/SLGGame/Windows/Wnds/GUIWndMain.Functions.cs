@@ -30,6 +30,8 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnProsperity, _go => SLGBasicUIWnd<GUIWndProsperity, GUIMonoProsperity>.instance.InitWnd());
             ALUGUICommon.combineBtnClick(wnd.btnTaskReceive, _onClickTaskReceive);
             ALUGUICommon.combineBtnClick(wnd.btnGotoTask, _onClickGotoTask);
+            // 头像：打开自己的领主信息（其关闭按钮再显示主界面）
+            ALUGUICommon.combineBtnClick(wnd.headBtn, _go => { hideWnd(); SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance.showWnd(); });
         }
 
         private void _onClickGuild(GameObject _go)
