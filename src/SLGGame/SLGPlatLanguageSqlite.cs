@@ -11,9 +11,10 @@ namespace SLGGame
 {
     /// <summary>
     /// Platform text layer that SLGLanguageSqlite checks first. Data comes only from the
-    /// WCGPlatResCore bundle, with no Resources fallback. Not registered with TextTranslate.
+    /// WCGPlatResCore bundle, with no Resources fallback. Registered with TextTranslate, so a
+    /// language change clears its cache as it does the game table's.
     /// </summary>
-    public class SLGPlatLanguageSqlite : _ATALBasicSingleRefObj<TextAsset>
+    public class SLGPlatLanguageSqlite : _ATALBasicSingleRefObj<TextAsset>, _IWCGLanguageSqliteInterface
     {
         SQLiteConnection _connection;
         readonly string dbPath;
@@ -53,6 +54,8 @@ namespace SLGGame
             dbPath = Application.persistentDataPath + @"/plat_language.db";
             languageMap = new
                 Dictionary<string, WCGLanguageObj>(StringComparer.OrdinalIgnoreCase);
+
+            TextTranslate.instance.regTranslateObj(this);
         }
 
         void _onInit()

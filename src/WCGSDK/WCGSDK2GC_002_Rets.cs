@@ -61,13 +61,16 @@ public class WCGSDK2GC_002_002_RetLogin : _IWCGSDKCallbackDealer
 }
 
 /// <summary>
-/// 游客绑定状态查询的返回（WCGSDKDataMgr.isBindGuest 已由SDK更新）
+/// 游客绑定状态查询的返回（WCGSDKDataMgr.isBindGuest 已由SDK更新）：绑定的平台账号交给设置，再通知界面
 /// </summary>
 public class WCGSDK2GC_002_010_RetIsGuestBind : _IWCGSDKCallbackDealer
 {
     public void onSuc(string _res)
     {
         Debug.LogFormat("游客绑定状态: {0} ({1})", LANRARIASingleton<WCGSDKDataMgr>.instance.isBindGuest ? "已绑定" : "未绑定", _res);
+        SLGSDKReturn_IsBind _result = JsonMapper.ToObject<SLGSDKReturn_IsBind>(_res);
+        SLGGame.Singleton<SLGGame.SettingMgr>.instance.SetPlatAccountList(_result.binuid);
+        SLGGame.SlgMsgSend.SendMsg(SLGGame.SlgMsgType.UPDATE_PLAYER_BIND);
     }
 
     public void onFail(int _errCode, string _res)
@@ -77,7 +80,7 @@ public class WCGSDK2GC_002_010_RetIsGuestBind : _IWCGSDKCallbackDealer
 }
 
 /// <summary>
-/// 游客绑定的返回：成功时保存绑定后的账号
+/// 游客绑定的返回：成功时保存绑定后的账号并通知界面，再查询绑定状态（带回绑定的平台账号）
 /// </summary>
 public class WCGSDK2GC_002_011_RetBindGuest : _IWCGSDKCallbackDealer
 {
@@ -95,7 +98,10 @@ public class WCGSDK2GC_002_011_RetBindGuest : _IWCGSDKCallbackDealer
         catch (Exception e)
         {
             Debug.LogErrorFormat("绑定返回解析失败:{0} {1}", e.Message, _res);
+            return;
         }
+        SLGGame.SlgMsgSend.SendMsg(SLGGame.SlgMsgType.UPDATE_PLAYER_BIND);
+        LANRARIASingleton<WCGSDKMainId002ProtocolMgr>.instance.reqGuestBindState();
     }
 
     public void onFail(int _errCode, string _res)

@@ -1,4 +1,4 @@
-// The social part's tables: the shops' goods, the random names, the player's levels and
+// The social part's tables: the shops' goods, the gifts, the random names, the player's levels and
 // the guild languages, each built with its table's generated builders from the values written here.
 using System.Linq;
 using Google.FlatBuffers;
@@ -21,6 +21,26 @@ public static partial class RefDataFiles
         }
         var rows = new[] { goods(1, "Shop_Wood", EnumGoodsType.Recommend, EnumItemType.Wood, 50, 5), goods(2, "Shop_Stone", EnumGoodsType.Resource, EnumItemType.Stone, 60, 0) };
         ShopRefData.FinishShopRefDataBuffer(b, ShopRefData.CreateShopRefData(b, ShopRefData.CreateShopsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// GiftDoc.bytes: gift 20001, a limited-time gift (5000 wood and 300 diamonds), bought through the
+    /// platform's billing; the PHP service's config holds its goods.
+    /// </summary>
+    static byte[] BuildGiftDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        StringOffset name = b.CreateString("Gift_Starter"), des = b.CreateString("GiftDes_Starter");
+        GiftDoc.StartItemVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Wood, 5000);
+        VectorOffset item = b.EndVector();
+        GiftDoc.StartBackgroundVector(b, 1);
+        StructCommonResource.CreateStructCommonResource(b, 10, 1);
+        VectorOffset background = b.EndVector();
+        var starter = GiftDoc.CreateGiftDoc(b, id: 20001, type: EnumGiftType.Activity, nameOffset: name, desOffset: des, limit: 1,
+            diamondNum: 300, itemOffset: item, backgroundOffset: background);
+        GiftDocRefData.FinishGiftDocRefDataBuffer(b, GiftDocRefData.CreateGiftDocRefData(b, GiftDocRefData.CreateGiftDocsVector(b, new[] { starter })));
         return b.SizedByteArray();
     }
 

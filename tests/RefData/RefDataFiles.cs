@@ -43,8 +43,9 @@ public static partial class RefDataFiles
         ("ArtifactAccessDoc.bytes", BuildArtifactAccessDoc),
         ("FunctionOpenDoc.bytes", BuildFunctionOpenDoc),
         ("Audio.bytes", BuildAudio),
-        // names, guilds, shops and gifts: the shops' goods, random names, the player's levels, guild languages and levels
+        // names, guilds, shops and gifts: the shops' goods, the gifts, random names, the player's levels, guild languages and levels
         ("Shop.bytes", BuildShop),
+        ("GiftDoc.bytes", BuildGiftDoc),
         ("PlayerName.bytes", BuildPlayerName),
         ("PlayerExp.bytes", BuildPlayerExp),
         ("MasterLevelDoc.bytes", BuildMasterLevelDoc),

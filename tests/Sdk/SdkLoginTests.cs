@@ -44,13 +44,8 @@ public class SdkLoginTests : IDisposable
     /// </summary>
     internal static void SetUpSdk(PhpWebService _php)
     {
-        WCGPHPConfigMgr _config = WCGSingleton<WCGPHPConfigMgr>.instance;
-        _config.phpConfigUrl = _php.baseUrl + "/phpconfig.txt";
-        bool _done = false;
-        new GameObject("ConfigLoader").AddComponent<SDK_Host>().StartCoroutine(_config.DownloadPhpConfigTxtCoroutine(() => _done = true));
-        RunUntil(() => _done);
-        Assert.True(_config.isDownloadSuc);
-
+        _downloadConfig(_php);
+        _setUpDevice();
         string _type = _php.baseUrl + "/Source/index/type/";
         WCGSingleton<WCGSDKDataMgr>.instance.setSDKRefData(
             new List<WCGSDKLoginPlatformInfo>
@@ -63,7 +58,35 @@ public class SdkLoginTests : IDisposable
             {
                 new WCGSDKPayPlatformInfo { payType = BRIDAVEXAppPayPlatformType.GOOGLE, gameOrderIdUrl = _type + "order", gamePayCallBackUrl = _type + "pay" },
             });
+    }
 
+    /// <summary>
+    /// As the start does it: the PHP config from the service, the platform tables from the shipped
+    /// plat_refdata bundle, and the SDK's platform lists read from both.
+    /// </summary>
+    internal static void SetUpSdkFromShippedTables(PhpWebService _php)
+    {
+        _downloadConfig(_php);
+        _setUpDevice();
+        WCGPlatResCore.instance.init(null);
+        bool _tables = false;
+        WCGSingleton<WCGPRefCoreMgr>.instance.InitAllRefCore(() => _tables = true);
+        RunUntil(() => _tables);
+        WCGSingleton<WCGSDKMainId001ProtocolMgr>.instance.reqLoadSDKRefdata(null);
+    }
+
+    private static void _downloadConfig(PhpWebService _php)
+    {
+        WCGPHPConfigMgr _config = WCGSingleton<WCGPHPConfigMgr>.instance;
+        _config.phpConfigUrl = _php.baseUrl + "/phpconfig.txt";
+        bool _done = false;
+        new GameObject("ConfigLoader").AddComponent<SDK_Host>().StartCoroutine(_config.DownloadPhpConfigTxtCoroutine(() => _done = true));
+        RunUntil(() => _done);
+        Assert.True(_config.isDownloadSuc);
+    }
+
+    private static void _setUpDevice()
+    {
         // The game makes the object that receives the device's replies once per run; the engine reset between tests destroys it.
         SDKUtils.InitAndroidSdklib();
         if (!SDKLibCallbacks.IsValid())

@@ -1,12 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using SdkStandIn;
 using SLGGame;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Purchases through the order centre and the device's billing, and QQ sign-in through the device
-/// and the PHP login, each signed with CryptoUtils.
+/// Purchases through the order centre and the device's billing, and QQ sign-in (on the shipped
+/// platform table) through the device and the PHP login, each signed with CryptoUtils.
 /// </summary>
 public class SdkPayAndQQTests : IDisposable
 {
@@ -22,6 +24,7 @@ public class SdkPayAndQQTests : IDisposable
 
     public void Dispose()
     {
+        WCGPGUIWndSDKLogin.instance.discard();
         AndroidDevice.SetBillingPaid(false);
         _php.Dispose();
     }
@@ -88,9 +91,13 @@ public class SdkPayAndQQTests : IDisposable
     }
 
     [Fact]
-    public void QQSignInIsSignedAndReachesTheCallback()
+    public void QQIsOfferedOnTheShippedPlatformTableAndItsSignInReachesTheDeviceAndTheCallback()
     {
-        SdkLoginTests.SetUpSdk(_php);
+        SdkLoginTests.SetUpSdkFromShippedTables(_php);
+        // the login screen's SDK login window offers each platform the shipped table lists
+        WCGPGUIWndSDKLogin.instance.showWnd();
+        List<WCGPGUIMonoSDKLoginGridItem> _items = WindowTestKit.ShownCopies(WCGPGUIWndSDKLogin.instance.wnd.loginGrid.itemTemplate);
+        Assert.Contains("QQ", _items.Select(_i => _i.txtName.text));
         Result _login = new Result();
 
         Singleton<QQMgr>.instance.Login(_login);

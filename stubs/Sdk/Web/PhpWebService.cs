@@ -1,4 +1,4 @@
-// Stand-in for the platform's PHP web service (user centre and order centre) on 127.0.0.1: sign-in and registration, account binding, bind state, server state, game order ids and the PHP config file, kept in memory; requests are checked against the shared sign keys.
+// Stand-in for the platform's PHP web service (user centre and order centre) on 127.0.0.1: sign-in and registration, account binding, bind state, server state, game order ids and the PHP config file (with the recharge goods of the game's gifts, phpgoods.json), kept in memory; requests are checked against the shared sign keys.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -153,6 +153,19 @@ namespace SdkStandIn
         /// <summary>The resource servers the config names, tried in turn by the game's downloads.</summary>
         public string[] gameResUrls = new string[0];
 
+        /// <summary>
+        /// The recharge goods the config offers, one for each gift the game's tables offer (by the
+        /// gift's id): the price charged and shown, the platform's product id and the diamonds it gives.
+        /// </summary>
+        public JsonElement goods = _readGoods();
+
+        private static JsonElement _readGoods()
+        {
+            using (Stream _s = typeof(PhpWebService).Assembly.GetManifestResourceStream("phpgoods.json"))
+            using (JsonDocument _doc = JsonDocument.Parse(_s))
+                return _doc.RootElement.Clone();
+        }
+
         private string _config()
         {
             return JsonSerializer.Serialize(new
@@ -160,6 +173,7 @@ namespace SdkStandIn
                 loginConfig = new { gameId = "1", platformId = 0, serverId = "1", carrier = "mobile", channel = "google", serverState = 0, userSignUrl = baseUrl },
                 gameResUrls,
                 adUrl = baseUrl + "/Source/index/type/ad",
+                goods,
             });
         }
 

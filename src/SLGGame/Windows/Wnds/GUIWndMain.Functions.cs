@@ -23,6 +23,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnGuildHelp, _onClickGuildHelp);
             ALUGUICommon.combineBtnClick(wnd.btnRechargeShop, _go => SLGBasicUIWnd<GUIWndRechargeShop, GUIMonoRechargeShop>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnAddDiamond, _go => SLGBasicUIWnd<GUIWndRechargeShop, GUIMonoRechargeShop>.instance.showWnd(null));
+            ALUGUICommon.combineBtnClick(wnd.RechargeGiftBagBtn, _go => SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnActivity, _go => SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnActivityDaily, _go => SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnRoadTodConquest, _go => SLGBasicUIWnd<GUIWndActivityRoadToConquest, GUIMonoActivityRoadToConquest>.instance.showWnd(null));
