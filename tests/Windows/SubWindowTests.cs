@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using Google.FlatBuffers;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
