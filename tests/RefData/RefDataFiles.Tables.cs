@@ -72,17 +72,20 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>ScienceTypeDoc.bytes: the academy's sciences, three of each tree's first (id: tree * 100 + n), up to level 5 each.</summary>
+    /// <summary>
+    /// ScienceTypeDoc.bytes: the academy's sciences, the first three of each tree (id: tree * 1000 + n) and the castle
+    /// defence's wall repair (2011, which the wall reads), up to level 5 each.
+    /// </summary>
     static byte[] BuildScienceTypeDoc()
     {
         var b = new FlatBufferBuilder(2048);
-        var rows = Enumerable.Range(1, 8).SelectMany(tree => Enumerable.Range(1, 3).Select(n =>
+        var ids = Enumerable.Range(1, 8).SelectMany(tree => Enumerable.Range(1, 3).Select(n => tree * 1000 + n)).Append(2011).OrderBy(id => id);
+        var rows = ids.Select(id =>
         {
-            int id = tree * 100 + n;
             VectorOffset icon = Icon(b, 14, id);
             return ScienceTypeDoc.CreateScienceTypeDoc(b, id: id, scienceIntroduceOffset: b.CreateString("ScienceDes_" + id), scienceLvLimt: 5,
                 scienceNameOffset: b.CreateString("Science_" + id), scienceIconOffset: icon);
-        })).ToArray();
+        }).ToArray();
         ScienceTypeDocRefData.FinishScienceTypeDocRefDataBuffer(b, ScienceTypeDocRefData.CreateScienceTypeDocRefData(b, ScienceTypeDocRefData.CreateScienceTypeDocsVector(b, rows)));
         return b.SizedByteArray();
     }

@@ -184,8 +184,8 @@ public class ShippedTablesWindowTests : IDisposable
         {
             // the placeholder's nodes carry no science id: the table's first science stands in, as for any id it lacks
             ScienceTypeDoc _science = ScienceTypeDocTable.ScienceTypeDocsByKey(_node.scienceId);
-            Assert.Equal(101, _science.Id);
-            Assert.Equal(_lang("Science_101"), _node.icon.itemNameTxt.text);
+            Assert.Equal(1001, _science.Id);
+            Assert.Equal(_lang("Science_1001"), _node.icon.itemNameTxt.text);
             Assert.Equal("0/5", _node.icon.progressTxt.text);
             Assert.False(_node.downLineGo.activeSelf);
             Assert.False(_node.upHorizontalLineGo.activeSelf);
