@@ -25,6 +25,9 @@ public static partial class RefDataFiles
         // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
+        // the city wall: its level 1 and the science its durability window prices the repair with
+        ("WallDoc.bytes", BuildWallDoc),
+        ("ScienceDoc.bytes", BuildScienceDoc),
         // the windows' tables (RefDataFiles.Tables.cs)
         ("ScienceTypeDoc.bytes", BuildScienceTypeDoc),
         ("AstrologyTypeDoc.bytes", BuildAstrologyTypeDoc),
@@ -51,9 +54,6 @@ public static partial class RefDataFiles
         ("MasterLevelDoc.bytes", BuildMasterLevelDoc),
         ("GuildLanguageIndex.bytes", BuildGuildLanguageIndex),
         ("GuildLevel.bytes", BuildGuildLevel),
-        // the city wall: its level 1 and the science its durability window prices the repair with
-        ("WallDoc.bytes", BuildWallDoc),
-        ("ScienceDoc.bytes", BuildScienceDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
     };
