@@ -1,6 +1,8 @@
 // The guild job: GuildMgr's requests go out through the game server client, the game server
 // stand-in answers from the guilds it keeps, and the answers reach the GSSubDealer_010_* dealers,
-// which update GuildMgr only when the server accepted the request.
+// which update GuildMgr only when the server accepted the request. From the main window: a guild
+// created on the no-guild window's create tab (its name and code checked by the server) is found on
+// the join tab by a second player, who joins it.
 using System;
 using System.Diagnostics;
 using GameServerStandIn;
@@ -122,7 +124,7 @@ namespace Tests.Dealers
         }
 
         [Fact]
-        public void TheNoGuildWindowGetsTheGuildsAppliedToAndTheInvitationsFromTheServer()
+        public void TheApplicationsAndUnexpiredInvitationsComeFromTheGuildsTheServerKeeps()
         {
             long ravens, owls;
             lock (host.world)
