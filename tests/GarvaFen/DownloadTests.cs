@@ -294,6 +294,8 @@ public class DownloadTests
     [Fact]
     public void BackgroundDownloadCountsAMissingBundleFailedAndFetchesItOnceItIsThere()
     {
+        // The PHP config is asked for at the settings' address, not at an earlier test's.
+        StartChainTests._fresh(typeof(LANRARIASingleton<WCGPHPConfigMgr>));
         TestMainMono main = StartMain();
         // As WCGMainCameraMono adds it.
         main.gameObject.AddComponent<BackgroundDownloadMgr>();
