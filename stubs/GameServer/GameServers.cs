@@ -303,6 +303,7 @@ namespace GameServerStandIn
                 _sendMails(s);
                 _sendTasks(s);
                 _sendLevels(s);
+                _sendHeroes(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -382,6 +383,7 @@ namespace GameServerStandIn
             _regChat();
             registerWorldMap();
             registerLevel();
+            registerHeroes();
             registerTasks();
             registerNames();
         }

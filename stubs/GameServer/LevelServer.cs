@@ -27,8 +27,8 @@ namespace GameServerStandIn
     {
         /// <summary>Each player's heroes (hero ref id to hero), by uid.</summary>
         public readonly Dictionary<long, Dictionary<int, PlayerHero>> heroes = new Dictionary<long, Dictionary<int, PlayerHero>>();
-        /// <summary>Each player's teams (team id to its heroes' ref ids), by uid.</summary>
-        public readonly Dictionary<long, Dictionary<int, List<int>>> teams = new Dictionary<long, Dictionary<int, List<int>>>();
+        /// <summary>Each player's teams (team id to its hero slots), by uid.</summary>
+        public readonly Dictionary<long, Dictionary<int, List<TeamSlot>>> teams = new Dictionary<long, Dictionary<int, List<TeamSlot>>>();
         /// <summary>The levels each player passed (level ref id to its progress), by uid.</summary>
         public readonly Dictionary<long, Dictionary<int, GC2GS_LevelInfo>> levels = new Dictionary<long, Dictionary<int, GC2GS_LevelInfo>>();
         private readonly Random _dropRandom = new Random();
@@ -91,9 +91,9 @@ namespace GameServerStandIn
             {
                 GC2GS_016_006_LevelCommitRes _r = new GC2GS_016_006_LevelCommitRes();
                 Dictionary<int, GC2GS_LevelInfo> _passed = _of(levels, s.account);
-                List<int> _team;
+                List<TeamSlot> _team;
                 if (!LevelDocTable.ContainsKey(m.getRefId()) || m.getStar() < 1 || m.getStar() > 3
-                    || !_of(teams, s.account).TryGetValue(m.getTeamId(), out _team))
+                    || !teamsOf(s.account).TryGetValue(m.getTeamId(), out _team))
                 {
                     _r.setResultCode(1);
                     s.sendMes(_r);
@@ -130,9 +130,12 @@ namespace GameServerStandIn
                         _gained.Add(_i);
                 }
                 _giveItems(s, _gained);
-                Dictionary<int, PlayerHero> _heroes = _of(heroes, s.account);
-                foreach (int _id in _team)
+                Dictionary<int, PlayerHero> _heroes = heroesOf(s.account);
+                foreach (TeamSlot _slot in _team)
                 {
+                    if (_slot.heroId == 0)
+                        continue;
+                    int _id = _slot.heroId;
                     PlayerHero _h = _heroes[_id];
                     GC2GS_ActorExp _e = new GC2GS_ActorExp();
                     _e.setActorItemId(_id);

@@ -1,20 +1,20 @@
 // The battle stages: a stage enters the battle scene, runs the battle with its views (actors, life
-// bars, the battle window) and opens the result window when it is over. A level stage fights the
-// player's team (its hero casting its skill from its portrait) against the level's monsters and
-// shows the defeat; the result window's replay plays the battle's record, the skill cast on its
-// frame, to the same end. A level the team wins is committed to the game server stand-in, which
-// records it and answers its rewards and the hero's exp for the win window; a fresh login's level
-// list shows the won level with its stars in the chapter window. A war report (the record of
+// bars, the battle window) and opens the result window when it is over. A new player, logged in to
+// the game server stand-in, goes from the main window's level button to the chapter, a level and
+// the expedition window: an empty team shows the "no hero" tip and starts nothing; its team 0 (the
+// heroes the tables give a new player) fights the level, the win is committed to the stand-in, which
+// records it and answers its rewards and the heroes' exp for the win window, the rewards reach the
+// player, and a fresh login's level list shows the won level with its stars in the chapter window.
+// A level stage its team loses shows the defeat; the result window's replay plays the battle's
+// record, a skill cast from a portrait on its frame, to the same end. A war report (the record of
 // BattleRunTests' battle, run without views as a server runs it, delivered in its protocol form)
 // replayed by the replay stage ends as its record did.
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using GameServerStandIn;
 using GarvaFen;
 using GC2GS;
-using Google.FlatBuffers;
 using SLGBattle;
 using SLGBattle.View;
 using SLGGame;
@@ -25,38 +25,32 @@ using Xunit;
 
 public class BattleStageTests : System.IDisposable
 {
-    /// <summary>
-    /// The game's main camera once the game has started (its login chain is not run here): its
-    /// mask plane and effect camera, the UI root; kept across scene loads, as LuaMainMono on it
-    /// keeps it.
-    /// </summary>
+    /// <summary>The game's main camera once the game has started (its login chain is not run here).</summary>
     class StartedMainCamera : WCGMainCameraMono
     {
         protected override void _onStart() { WCGCameraController.instance.setControlCamera(GetComponent<Camera>()); }
     }
 
-    readonly string _m_actorBundle = Path.Combine(Application.streamingAssetsPath, "actor", "actor_1");
     readonly bool _m_refLoadAB = ALSOGlobalSetting.Instance.isRefLoadAB;
 
     public BattleStageTests()
     {
         EngineHost.Boot();
-        BattleRunTests.WriteTables();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         EngineHost.Reset();
         ALSOGlobalSetting.Instance.isRefLoadAB = false;
         SLGGameCommonInfo.instance.init(null);
-        // The actors' model bundle (ActorLvl's model 1): blank, the art is not here.
-        Directory.CreateDirectory(Path.GetDirectoryName(_m_actorBundle));
-        File.WriteAllBytes(_m_actorBundle, new byte[0]);
-        // The life bar window's prefab names its two bars' kinds in the inspector.
-        SLGGameResModule.instance.loadAssetBundle(WCGGGUIMonoBlood.assetPath, (_ok, _bundle) =>
-        {
-            WCGGGUIMonoBlood _blood = _bundle.load<WCGGGUIMonoBlood>(WCGGGUIMonoBlood.objName);
-            _blood.selfHeroBloodBarUI.bar_type = BRIDAVEXBloodBarType.HERO_BLOOD;
-            _blood.enemyHeroBloodBarUI.bar_type = BRIDAVEXBloodBarType.ENEMY_HERO_BLOOD;
-        });
 
+        StartMainCamera();
+        EngineHost.RunFrame();
+    }
+
+    /// <summary>
+    /// The game's main camera once the game has started: its mask plane and effect camera, the UI
+    /// root; kept across scene loads, as LuaMainMono on it keeps it.
+    /// </summary>
+    internal static void StartMainCamera()
+    {
         GameObject _camera = new GameObject("Main Camera");
         _camera.SetActive(false);
         _camera.AddComponent<Camera>();
@@ -69,7 +63,6 @@ public class BattleStageTests : System.IDisposable
         _main.uiRootRectTrans.SetParent(_camera.transform);
         Object.DontDestroyOnLoad(_camera);
         _camera.SetActive(true);
-        EngineHost.RunFrame();
     }
 
     public void Dispose()
@@ -84,15 +77,18 @@ public class BattleStageTests : System.IDisposable
         DMGGUIWndBattleResult.instance.discard();
         SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance.discard();
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
-        // No stage is left entered for the tests after this one.
+        // No stage is left entered, nor its music playing, for the tests after this one.
+        Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
         typeof(ALGameStageCore).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        File.Delete(_m_actorBundle);
-        // What LevelAndTeam set.
+        SLGBasicUIWnd<GUIWndDungeonInfo, GUIMonoDungeonInfo>.instance.discard();
+        GUIWndTeamExpedition.instance.discard();
+        GUIWndTipMessage.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        _m_host?.Dispose();
+        // What the logins set.
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
         foreach (System.Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<CurrencyMgr>) })
             mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        foreach (string table in new[] { "LevelDoc.bytes", "ChapterDoc.bytes", "SoliderDoc.bytes", "HeroStar.bytes" })
-            File.Delete(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, table));
         ALSOGlobalSetting.Instance.isRefLoadAB = _m_refLoadAB;
         Time.timeScale = 1f;
         EngineHost.Reset();
@@ -148,82 +144,43 @@ public class BattleStageTests : System.IDisposable
         Assert.False(GUIWndReplaySettlement.instance.wnd.goLose.activeSelf);
     }
 
-    static void Table(string _file, FlatBufferBuilder _b)
+    GameServerHost _m_host;
+
+    /// <summary>Logs _user in to a game server stand-in as a new player; its heroes and teams come after the login.</summary>
+    Account Login(string _user)
     {
-        File.WriteAllBytes(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, _file), _b.SizedByteArray());
+        _m_host = _m_host ?? new GameServerHost("127.0.0.1", 0, 0);
+        return FreshLogin(_m_host, _user);
     }
 
-    /// <summary>
-    /// Level 9161 (its scene the first fight scene of chapter 1, whose normal levels are 9161 and
-    /// 9162) is held by monster team 9121, level 9162 by team 9122 (its first pass gives 500 wood, then reward 1 each time); the
-    /// player's (1001) team 0 is hero 9101 at _heroLevel leading _soldiers soldiers 9102, as the server
-    /// sends them.
-    /// </summary>
-    static void LevelAndTeam(int _heroLevel, int _soldiers)
+    /// <summary>Logs _user in to _host, the client's heroes and teams as a fresh start has them (none), until the server's come.</summary>
+    internal static Account FreshLogin(GameServerHost _host, string _user)
     {
-        var b = new FlatBufferBuilder(128);
-        var level = LevelDoc.CreateLevelDoc(b, id: 9161, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9121 }), sceneChapterId: 1);
-        LevelDoc.StartFirstRewardVector(b, 1);
-        StructCostMaterialList.CreateStructCostMaterialList(b, (int)EnumItemType.Wood, 500);
-        var first = b.EndVector();
-        var won = LevelDoc.CreateLevelDoc(b, id: 9162, monsterIdsListOffset: LevelDoc.CreateMonsterIdsListVector(b, new[] { 9122 }), reward: 1, sceneChapterId: 1, firstRewardOffset: first);
-        LevelDocRefData.FinishLevelDocRefDataBuffer(b, LevelDocRefData.CreateLevelDocRefData(b, LevelDocRefData.CreateLevelDocsVector(b, new[] { level, won })));
-        Table("LevelDoc.bytes", b);
-        b = new FlatBufferBuilder(128);
-        ChapterDoc.StartSceneFightVector(b, 1);
-        StructCommonResource.CreateStructCommonResource(b, 4, 2);
-        var scenes = b.EndVector();
-        var stages = ChapterDoc.CreateNormalStagesVector(b, new[] { 9161, 9162 });
-        ChapterDoc.StartChapterDoc(b);
-        ChapterDoc.AddId(b, 1);
-        ChapterDoc.AddSceneFight(b, scenes);
-        ChapterDoc.AddNormalStages(b, stages);
-        ChapterDoc.AddSceneChapter(b, StructCommonResource.CreateStructCommonResource(b, 4, 1));
-        var chapter = ChapterDoc.EndChapterDoc(b);
-        ChapterDocRefData.FinishChapterDocRefDataBuffer(b, ChapterDocRefData.CreateChapterDocRefData(b, ChapterDocRefData.CreateChapterDocsVector(b, new[] { chapter })));
-        Table("ChapterDoc.bytes", b);
-        b = new FlatBufferBuilder(64);
-        SoliderDocRefData.FinishSoliderDocRefDataBuffer(b, SoliderDocRefData.CreateSoliderDocRefData(b, SoliderDocRefData.CreateSoliderDocsVector(b, new[] { SoliderDoc.CreateSoliderDoc(b, id: 9102) })));
-        Table("SoliderDoc.bytes", b);
-        b = new FlatBufferBuilder(64);
-        HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, HeroStarRefData.CreateHeroStarsVector(b, new[] { HeroStar.CreateHeroStar(b, id: TransitionUtil.GetHeroStarID(9101, 0)) })));
-        Table("HeroStar.bytes", b);
-        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
-
-        var me = new GC2GS.p001_BasicOp.GC2GS_001_002_GetMyUserInfoRes();
-        me.setUid(1001);
-        Singleton<CharacterMgr>.instance.Init(me);
-        var hero = new GC2GS_ActorInfo();
-        hero.setRefId(9101);
-        hero.setLevel(_heroLevel);
-        hero.setRuneList(new List<GC2GS_RuneInfo>());
-        hero.setEquipSid(new List<long>());
-        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo> { hero });
-        var member = new GC2GS_TeamHeroInfo();
-        member.setHeroId(9101);
-        member.setArmyType(9102);
-        member.setArmyQuanity(_soldiers);
-        var team = new GC2GS_BattleTeamInfo();
-        team.setHeroes(new List<GC2GS_TeamHeroInfo> { member });
-        Singleton<BattleTeamMgr>.instance.SetTeams(new List<GC2GS_BattleTeamInfo> { team });
+        StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
+        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+        WCGGSClientListener.reloginKey = null;
+        new LoginClient("127.0.0.1", _host.loginPort, _user, "pw").start();
+        WindowTestKit.RunUntil(() => Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(0) != null && HeroModule.BizHero.GetDataHeroList().Count > 0);
+        lock (_host.world)
+            return _host.world.accountsByUser[_user];
     }
 
     [Fact]
     public void ALevelStageLosesToItsMonstersShowsTheDefeatAndItsReplayEndsTheSame()
     {
-        LevelAndTeam(1, 10);
-        // The expedition window enters the level's stage with the chosen team.
-        new NewBattleStage(9161, 0).enterStage();
+        Login("loselord");
+        // The expedition window enters the level's stage (9162: two monsters of level 20) with the chosen team.
+        new NewBattleStage(9162, 0).enterStage();
         LogicContext logic = Contexts.sharedInstance.logic;
         WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
         // The battle window shows the first of the level's one battleground; a life bar is over
-        // each of the three heroes (the player's and the two monsters).
+        // each of the four heroes (the player's two and the two monsters).
         Assert.True(GUIWndBattle.instance.isShow);
         Assert.Equal("1/1", GUIWndBattle.instance.wnd.txtWave.text);
-        Assert.Equal(3, WindowTestKit.ShownCopies(WCGGGUIWndBlood.instance.wnd.selfHeroBloodBarUI.monoBloodBar).Count);
-        // The hero starts with full rage: once it fights a monster, its portrait casts its
+        Assert.Equal(4, WindowTestKit.ShownCopies(WCGGGUIWndBlood.instance.wnd.selfHeroBloodBarUI.monoBloodBar).Count);
+        // The first hero starts with full rage: once it fights a monster, its portrait casts its
         // active skill, a command the record keeps, and the rage is spent.
-        LogicEntity hero = logic.GetEntitiesWithActorInstanceComp(Comp.Attacker).Single();
+        LogicEntity hero = logic.GetEntitiesWithActorInstanceComp(Comp.Attacker).OrderBy(e => e.actorInstance.InstanceId).First();
         WindowTestKit.RunUntil(() => hero.attacktarget.AttackTargetId != 0);
         WindowTestKit.Press(GUIWndBattle.instance.wnd.gUIMonoBattleHeroItem[0].btnHeroSkill);
         EngineHost.RunFrame();
@@ -250,113 +207,137 @@ public class BattleStageTests : System.IDisposable
         Assert.True(result.imagefaild.activeSelf);
     }
 
-    /// <summary>Logs _user in to the server stand-in with hero 9101 (level 5) as its team 0 and wins level 9162 with it.</summary>
-    static Account WinLevel(GameServerHost _host, string _user)
+    /// <summary>The main window, and the tip window the main scene shows (as a fresh start has them: an earlier test's are gone with its scene).</summary>
+    internal static GUIWndMain ShowMainWindow()
     {
-        WCGGSClientListener.reloginKey = null;
-        new LoginClient("127.0.0.1", _host.loginPort, _user, "pw").start();
-        WindowTestKit.RunUntil(() => WCGGSClientListener.instance != null && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN);
-        Account account = _host.world.accountsByUser[_user];
-        lock (_host.world)
-        {
-            _host.gameServer.heroes[account.uid] = new Dictionary<int, PlayerHero> { { 9101, new PlayerHero { level = 5 } } };
-            _host.gameServer.teams[account.uid] = new Dictionary<int, List<int>> { { 0, new List<int> { 9101 } } };
-        }
-        LevelAndTeam(5, 30);
-
-        new NewBattleStage(9162, 0).enterStage();
-        LogicContext logic = Contexts.sharedInstance.logic;
-        WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
-        RunToOver(logic);
-        Assert.True(logic.battleState.Victory);
-        // The win goes to the server, whose answer opens the result window.
-        WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
-        return account;
+        GUIWndTipMessage.instance.discard();
+        GUIWndTipMessage.instance.showWnd();
+        GUIWndMain main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
+        main.discard();
+        main.showWnd();
+        WindowTestKit.RunUntil(() => main.isShow && main.wnd != null);
+        return main;
     }
 
-    [Fact]
-    public void ALevelStageItsTeamWinsShowsItsStarsAndTheRewardsTheServerAnswered()
+    /// <summary>The main window's level button: the chapter window.</summary>
+    static GUIWndChapter OpenChapter()
     {
-        var host = new GameServerHost("127.0.0.1", 0, 0);
+        WindowTestKit.Press(ShowMainWindow().wnd.btnLevel);
+        GUIWndChapter chapter = SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance;
+        WindowTestKit.RunUntil(() => chapter.isShow && chapter.wnd != null);
+        return chapter;
+    }
+
+    /// <summary>Main window, level button, chapter 1's first level, its fight button: the expedition window on team 0.</summary>
+    static GUIWndTeamExpedition FirstLevelsExpedition()
+    {
+        GUIMonoSubLevel level = OpenChapter().wnd.GetComponentsInChildren<GUIMonoSubLevel>().Single(l => l.name == "Level_9161");
+        WindowTestKit.Press(level.btnGo);
+        GUIWndDungeonInfo dungeon = SLGBasicUIWnd<GUIWndDungeonInfo, GUIMonoDungeonInfo>.instance;
+        WindowTestKit.RunUntil(() => dungeon.isShow);
+        WindowTestKit.Press(dungeon.wnd.btnFight);
+        GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+        WindowTestKit.RunUntil(() => expedition.isShow);
+        Assert.True(expedition.wnd.goBattle.activeSelf);
+        Assert.Equal(0, expedition.SelectTeam);
+        return expedition;
+    }
+
+    /// <summary>
+    /// The expedition's team 0 fights the level and wins, its views (the monster archer's arrows too)
+    /// shown without a fault; the server's answer opens the result window.
+    /// </summary>
+    static DMGGUIMonoBattleResult WinWithTeam0(GUIWndTeamExpedition _expedition)
+    {
+        WindowTestKit.Press(_expedition.wnd.teamListItemList[0].btnTeam);
+        WindowTestKit.Press(_expedition.wnd.btnBattleLevel);
+        WindowTestKit.RunUntil(() => ALGameStageCore.instance.curGameStage is NewBattleStage);
+        LogicContext logic = Contexts.sharedInstance.logic;
+        WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
+        List<string> faults = new List<string>();
+        Application.LogCallback onLog = (_condition, _stack, _type) => { if (_condition.Contains("Exception")) lock (faults) faults.Add(_condition); };
+        Application.logMessageReceived += onLog;
         try
         {
-            Account account = WinLevel(host, "levellord");
-            // The result window: three stars (the team lost no hero), the first pass's wood and
-            // the drop, and the hero's exp.
-            DMGGUIMonoBattleResult result = DMGGUIWndBattleResult.instance.wnd;
-            Assert.True(result.imagewin.activeSelf);
-            Assert.False(result.imagefaild.activeSelf);
-            Assert.Equal(3, result.goStartList.Count(star => star.activeSelf));
-            WindowTestKit.RunUntil(() => result.goScrollItem.activeSelf);
-            var rewards = WindowTestKit.ShownCopies(result.gUIMonoItemReceiveGrid.itemTemplate);
-            Assert.Equal(3, rewards.Count);
-            Assert.True(rewards[0].txtTip.gameObject.activeSelf);
-            Assert.Equal("500", rewards[0].monobackpackItem.number.text);
-            var hero = WindowTestKit.ShownCopies(result.monoHeroUpgradeGrid.itemTemplate).Single();
-            Assert.Equal("+50", hero.txtExp.text);
-            lock (host.world)
-            {
-                Assert.Equal(3, host.gameServer.levels[account.uid][9162].getStar());
-                Assert.Equal(1500, account.wood);
-                int stone = account.stone - 1000;
-                Assert.Contains(rewards, r => r.monobackpackItem.number.text == stone.ToString());
-                Assert.InRange(stone, 80, 120);
-                Assert.Equal(50, host.gameServer.heroes[account.uid][9101].exp);
-            }
+            RunToOver(logic);
         }
         finally
         {
-            WCGGSClientListener.instance?.logout();
-            host.Dispose();
+            Application.logMessageReceived -= onLog;
         }
+        Assert.Empty(faults);
+        Assert.True(logic.battleState.Victory);
+        WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
+        return DMGGUIWndBattleResult.instance.wnd;
+    }
+
+    [Fact]
+    public void ANewPlayerFightsTheFirstLevelFromTheMainWindowWithItsTeamAndTheWinIsRewarded()
+    {
+        Account account = Login("levellord");
+        GUIWndTeamExpedition expedition = FirstLevelsExpedition();
+
+        // Team 1 has no hero: the fight shows the tip and starts nothing.
+        WindowTestKit.Press(expedition.wnd.teamListItemList[1].btnTeam);
+        Assert.Equal(1, expedition.SelectTeam);
+        WindowTestKit.Press(expedition.wnd.btnBattleLevel);
+        Assert.Equal(SLGLanguageSqlite.instance.getLanguage("TeamNoHero"), GUIWndTipMessage.instance.wnd.txtContent.text);
+        for (int i = 0; i < 10; i++)
+            EngineHost.RunFrame();
+        Assert.IsNotType<NewBattleStage>(ALGameStageCore.instance?.curGameStage);
+
+        // Team 0, the new player's two heroes with 10 soldiers each, wins: three stars (the team
+        // lost no hero), the first pass's wood, the drop and the heroes' exp.
+        Assert.Equal(2, Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(0).GetBattleTeamHeroCount());
+        Assert.Equal(20f, Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(0).TotalTroops);
+        DMGGUIMonoBattleResult result = WinWithTeam0(expedition);
+        Assert.True(result.imagewin.activeSelf);
+        Assert.Equal(3, result.goStartList.Count(star => star.activeSelf));
+        WindowTestKit.RunUntil(() => result.goScrollItem.activeSelf);
+        var rewards = WindowTestKit.ShownCopies(result.gUIMonoItemReceiveGrid.itemTemplate);
+        Assert.Equal(3, rewards.Count);
+        Assert.Equal("500", rewards[0].monobackpackItem.number.text);
+        var heroes = WindowTestKit.ShownCopies(result.monoHeroUpgradeGrid.itemTemplate);
+        Assert.Equal(2, heroes.Count);
+        Assert.All(heroes, hero => Assert.Equal("+50", hero.txtExp.text));
+        int wood, stone;
+        lock (_m_host.world)
+        {
+            Assert.Equal(3, _m_host.gameServer.levels[account.uid][9161].getStar());
+            Assert.Equal(50, _m_host.gameServer.heroes[account.uid][9101].exp);
+            wood = account.wood;
+            stone = account.stone;
+        }
+        // The rewards reach the player's resources.
+        Assert.Equal(1500, wood);
+        Assert.InRange(stone - 1000, 80, 120);
+        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) == stone);
+        Assert.Equal(wood, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood));
     }
 
     [Fact]
     public void AFreshLoginsLevelListShowsTheWonLevelWithItsStarsInTheChapterWindow()
     {
-        var host = new GameServerHost("127.0.0.1", 0, 0);
-        try
-        {
-            Account account = WinLevel(host, "chapterlord");
-            // The rewarded wood and stone reached the player's resources.
-            int wood, stone;
-            lock (host.world)
-            {
-                wood = account.wood;
-                stone = account.stone;
-            }
-            WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) == stone);
-            Assert.Equal(1500, wood);
-            Assert.Equal(wood, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood));
+        Login("chapterlord");
+        WinWithTeam0(FirstLevelsExpedition());
 
-            // A fresh login: the client knows no level until the server's list comes.
-            WCGGSClientListener.instance.logout();
-            typeof(Singleton<LevelMgr>).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            WCGGSClientListener.reloginKey = null;
-            new LoginClient("127.0.0.1", host.loginPort, "chapterlord", "pw").start();
-            WindowTestKit.RunUntil(() => Singleton<LevelMgr>.instance.GetLevelProgress(9162) != null);
-            Assert.Null(Singleton<LevelMgr>.instance.GetLevelProgress(9161));
+        // A fresh login: the client knows no level until the server's list comes.
+        WCGGSClientListener.instance.logout();
+        typeof(Singleton<LevelMgr>).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance.discard();
+        WCGGSClientListener.reloginKey = null;
+        new LoginClient("127.0.0.1", _m_host.loginPort, "chapterlord", "pw").start();
+        WindowTestKit.RunUntil(() => Singleton<LevelMgr>.instance.GetLevelProgress(9161) != null);
+        Assert.Null(Singleton<LevelMgr>.instance.GetLevelProgress(9162));
 
-            // The main window's level button opens the chapter: level 9162 passed with its three
-            // stars, level 9161 open to fight.
-            GUIWndMain main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
-            main.showWnd();
-            WindowTestKit.RunUntil(() => main.isShow && main.wnd != null);
-            WindowTestKit.Press(main.wnd.btnLevel);
-            GUIWndChapter chapter = SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance;
-            WindowTestKit.RunUntil(() => chapter.isShow && chapter.wnd != null);
-            GUIMonoSubLevel[] levels = chapter.wnd.GetComponentsInChildren<GUIMonoSubLevel>();
-            GUIMonoSubLevel won = levels.Single(l => l.name == "Level_9162"), first = levels.Single(l => l.name == "Level_9161");
-            Assert.True(won.goPassed.activeSelf);
-            Assert.Equal(3, won.goStars.Count(star => star.activeSelf));
-            Assert.False(first.goPassed.activeSelf);
-            Assert.False(first.goLock.activeSelf);
-            Assert.Equal("3/15", chapter.wnd.txtStarsProgress.text);
-        }
-        finally
-        {
-            WCGGSClientListener.instance?.logout();
-            host.Dispose();
-        }
+        // The main window's level button opens the chapter: level 9161 passed with its three
+        // stars, level 9162 after it open to fight.
+        GUIMonoSubLevel[] levels = OpenChapter().wnd.GetComponentsInChildren<GUIMonoSubLevel>();
+        GUIMonoSubLevel won = levels.Single(l => l.name == "Level_9161"), next = levels.Single(l => l.name == "Level_9162");
+        Assert.True(won.goPassed.activeSelf);
+        Assert.Equal(3, won.goStars.Count(star => star.activeSelf));
+        Assert.False(next.goPassed.activeSelf);
+        Assert.False(next.goLock.activeSelf);
+        Assert.Equal("3/15", SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance.wnd.txtStarsProgress.text);
     }
 }

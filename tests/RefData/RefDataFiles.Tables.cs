@@ -192,7 +192,9 @@ public static partial class RefDataFiles
             VectorOffset values = Vip.CreateVipPrivilegeValueVector(b, new[] { 60f + 10 * level, 300f * (level + 1) });
             return Vip.CreateVip(b, id: level, iconOffset: icon, vipEnergyLimit: 60 + 10 * level, vipExp: 100 << level, vipHuntTokenLimit: 10 + level,
                 vipLv: level, vipMarchSpeedUpTimes: level, vipNameOffset: b.CreateString("Vip" + level), vipPrivilegeTypeOffset: types,
-                vipPrivilegeValueOffset: values, vipWarTokenLimit: 20 + level);
+                vipPrivilegeValueOffset: values, vipWarTokenLimit: 20 + level,
+                // (heroes) the daily fights of a normal and of an elite level, which the level window checks
+                vipLevelTimeMax: 10, vipEliteLevelTimeMax: 5);
         }).ToArray();
         VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, VipRefData.CreateVipsVector(b, rows)));
         return b.SizedByteArray();

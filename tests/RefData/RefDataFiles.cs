@@ -25,6 +25,22 @@ public static partial class RefDataFiles
         // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
+        // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects; team halos; chapter 1's levels
+        ("Actor.bytes", BuildActor),
+        ("ActorLvl.bytes", BuildActorLvl),
+        ("HeroStar.bytes", BuildHeroStar),
+        ("HeroRuneStage.bytes", BuildHeroRuneStage),
+        ("SoliderDoc.bytes", BuildSoliderDoc),
+        ("Monster.bytes", BuildMonster),
+        ("MonsterTeam.bytes", BuildMonsterTeam),
+        ("SkillLevel.bytes", BuildSkillLevel),
+        ("SkillActiveEffectGroup.bytes", BuildSkillActiveEffectGroup),
+        ("SkillActiveEffect.bytes", BuildSkillActiveEffect),
+        ("Effect.bytes", BuildEffect),
+        ("Bullet.bytes", BuildBullet),
+        ("HaloDoc.bytes", BuildHaloDoc),
+        ("LevelDoc.bytes", BuildLevelDoc),
+        ("ChapterDoc.bytes", BuildChapterDoc),
         // the city wall: its level 1 and the science its durability window prices the repair with
         ("WallDoc.bytes", BuildWallDoc),
         ("ScienceDoc.bytes", BuildScienceDoc),
@@ -75,9 +91,36 @@ public static partial class RefDataFiles
     static byte[] BuildGeneral()
     {
         var b = new FlatBufferBuilder(1024);
+        // (heroes) A new player's initial items (its heroes 9101 and 9104: a hero's item id is its actor id) and the
+        // soldiers in its barracks; the teams (their unlock levels) and each team's hero slots (their unlock levels
+        // and attack types: three melee in front, three ranged behind).
+        General.StartPlayerInitialVector(b, 2);
+        StructRewardItemlList.CreateStructRewardItemlList(b, 9104, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, 9101, 1);
+        VectorOffset playerInitial = b.EndVector();
+        VectorOffset barracksSoldiers = General.CreateDefaultBarrackssoldiersVector(b, new[] { 9102 });
+        VectorOffset barracksNum = General.CreateDefaultBarracksnumVector(b, new[] { 100 });
+        VectorOffset teamUnlock = General.CreateArrayUnlockLevelVector(b, new sbyte[] { 1, 1, 1, 1, 1 });
+        VectorOffset slotUnlock = General.CreateHeroUnlockLevelVector(b, new sbyte[] { 1, 1, 1, 1, 1, 1 });
+        VectorOffset slotAttack = General.CreateHeroAttackTypeVector(b, new[] { 1, 1, 1, 2, 2, 2 });
         // (tables) The guild flag's frames, colours and icons (sprite sheet 10); a new guild's flag is the first of each.
         VectorOffset flagFrame = GuildFlagParts(b, 1), flagColor = GuildFlagParts(b, 11), flagIcon = GuildFlagParts(b, 21);
         General.StartGeneral(b);
+        General.AddPlayerInitial(b, playerInitial);
+        General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
+        General.AddDefaultBarracksnum(b, barracksNum);
+        General.AddArrayUnlockLevel(b, teamUnlock);
+        General.AddHeroUnlockLevel(b, slotUnlock);
+        General.AddHeroAttackType(b, slotAttack);
+        // (heroes) the badge of a hero's team: the first team's, the others' following it on the sheet
+        General.AddTeamIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 41));
+        // (heroes) the heroes' camp icons
+        General.AddActorCampTypeIconHistory(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 51));
+        General.AddActorCampTypeIconMyth(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 52));
+        General.AddActorCampTypeIconFantasy(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 53));
+        // (heroes) the frames of the soldiers a hero leads, of the green and blue qualities
+        General.AddItemFrameGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 17));
+        General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using GameServerStandIn;
 using GC2GS;
-using Google.FlatBuffers;
 using GarvaFen;
 using SLGGame;
 using SLGGame.RefData;
@@ -13,143 +11,63 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The hero area: the hero info window, opened on an owned hero as a card of the hero list opens it, shows its
-/// name in its quality's colour, its stars and (on the rune page) its level from HeroModule and the Actor table; its right arrow
-/// goes to the next hero of the list, and its close button closes it.
+/// The hero area: a new player logged in to the game server stand-in has the heroes the tables give a new
+/// player; the main window's hero button lists them, a card opens the hero info window on its hero (its
+/// name in its quality's colour, its level on the rune page), whose right arrow goes to the next hero of
+/// the list and whose close button closes it.
 /// </summary>
 public class HeroInfoWindowTests : IDisposable
 {
-    private const int HERO_A = 101, HERO_B = 102, SOLDIER = 9001;
-    private static readonly string[] s_tables = { "Actor.bytes", "ActorLvl.bytes", "HeroStar.bytes", "SoliderDoc.bytes", "HeroRuneStage.bytes" };
+    private readonly GameServerHost _m_host;
 
     public HeroInfoWindowTests()
     {
         EngineHost.Reset();
-        FlatBufferBuilder _b = new FlatBufferBuilder(512);
-        // no camp and no army kind: the General table the game ships has no camp or army icons
-        Offset<Actor> _actor(int _id, string _name, EnumHeroQuality _quality)
-        {
-            StringOffset _n = _b.CreateString(_name);
-            Actor.StartActor(_b);
-            Actor.AddId(_b, _id);
-            Actor.AddName(_b, _n);
-            Actor.AddHeroQuality(_b, _quality);
-            return Actor.EndActor(_b);
-        }
-        Offset<Actor>[] _actors =
-        {
-            _actor(HERO_A, "hero_a_name", EnumHeroQuality.blue),
-            _actor(HERO_B, "hero_b_name", EnumHeroQuality.purple),
-            _actor(SOLDIER, "soldier_name", EnumHeroQuality.green),
-        };
-        ActorRefData.FinishActorRefDataBuffer(_b, ActorRefData.CreateActorRefData(_b, ActorRefData.CreateActorsVector(_b, _actors)));
-        _writeTable("Actor.bytes", _b.SizedByteArray());
-
-        _b = new FlatBufferBuilder(512);
-        Offset<ActorLvl> _lvl(int _id)
-        {
-            ActorLvl.StartActorLvl(_b);
-            ActorLvl.AddId(_b, _id);
-            ActorLvl.AddStrength(_b, 10);
-            return ActorLvl.EndActorLvl(_b);
-        }
-        Offset<ActorLvl>[] _lvls = { _lvl(HERO_A), _lvl(HERO_B), _lvl(SOLDIER) };
-        ActorLvlRefData.FinishActorLvlRefDataBuffer(_b, ActorLvlRefData.CreateActorLvlRefData(_b, ActorLvlRefData.CreateActorLvlsVector(_b, _lvls)));
-        _writeTable("ActorLvl.bytes", _b.SizedByteArray());
-
-        _b = new FlatBufferBuilder(512);
-        List<Offset<HeroStar>> _stars = new List<Offset<HeroStar>>();
-        for (int _star = 0; _star <= 5; _star++)
-        {
-            _stars.Add(HeroStar.CreateHeroStar(_b, id: TransitionUtil.GetHeroStarID(HERO_A, _star), starLv: _star));
-            _stars.Add(HeroStar.CreateHeroStar(_b, id: TransitionUtil.GetHeroStarID(HERO_B, _star), starLv: _star));
-        }
-        HeroStarRefData.FinishHeroStarRefDataBuffer(_b, HeroStarRefData.CreateHeroStarRefData(_b, HeroStarRefData.CreateHeroStarsVector(_b, _stars.ToArray())));
-        _writeTable("HeroStar.bytes", _b.SizedByteArray());
-
-        _b = new FlatBufferBuilder(256);
-        Offset<SoliderDoc>[] _soldiers = { SoliderDoc.CreateSoliderDoc(_b, id: SOLDIER) };
-        SoliderDocRefData.FinishSoliderDocRefDataBuffer(_b, SoliderDocRefData.CreateSoliderDocRefData(_b, SoliderDocRefData.CreateSoliderDocsVector(_b, _soldiers)));
-        _writeTable("SoliderDoc.bytes", _b.SizedByteArray());
-
-        // the first rune stage of a hero without a role type: no runes to wear
-        _b = new FlatBufferBuilder(128);
-        Offset<HeroRuneStage>[] _runeStages = { HeroRuneStage.CreateHeroRuneStage(_b, id: 1, heroLevelLimit: 10) };
-        HeroRuneStageRefData.FinishHeroRuneStageRefDataBuffer(_b, HeroRuneStageRefData.CreateHeroRuneStageRefData(_b, HeroRuneStageRefData.CreateHeroRuneStagesVector(_b, _runeStages)));
-        _writeTable("HeroRuneStage.bytes", _b.SizedByteArray());
-
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        _m_host = new GameServerHost("127.0.0.1", 0, 0);
+        BattleStageTests.StartMainCamera();
     }
 
     public void Dispose()
     {
         GUIWndHeroInfoNEW.instance.discard();
+        SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance.discard();
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+        GUIWndTipMessage.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        _m_host.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
-        foreach (string _file in s_tables)
-            File.Delete(_tablePath(_file));
+        StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
         EngineHost.Reset();
     }
 
-    private static string _tablePath(string _file)
-    {
-        return Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, _file);
-    }
-
-    private static void _writeTable(string _file, byte[] _bytes)
-    {
-        Directory.CreateDirectory(Path.GetDirectoryName(_tablePath(_file)));
-        File.WriteAllBytes(_tablePath(_file), _bytes);
-    }
-
-    private static GC2GS_ActorInfo _owned(int _id, int _level, int _star)
-    {
-        GC2GS_ActorInfo _info = new GC2GS_ActorInfo();
-        _info.setRefId(_id);
-        _info.setLevel(_level);
-        _info.setStarLevel(_star);
-        _info.setRuneList(new List<GC2GS_RuneInfo>());
-        _info.setEquipSid(new List<long>());
-        return _info;
-    }
-
-    private static int _litStars(GUIMonoSubHeroPreview _preview)
-    {
-        return _preview.goStars.FindAll(x => x.activeSelf).Count;
-    }
-
-    /// <summary>The preview shows the hero's name in its quality colour and its stars, the rune page (the first tab) its level.</summary>
+    /// <summary>The preview shows the hero's name in its quality colour, the rune page (the first tab) its level.</summary>
     private static void _assertShows(GUIWndHeroInfoNEW _info, int _heroId)
     {
-        GUIMonoSubHeroPreview _preview = _info.wnd.monoHeroPreview;
-        if (_heroId == HERO_A)
-        {
-            Assert.Equal(DmConstant.DmColorStringBlue + SLGLanguageSqlite.instance.GetLanguage("hero_a_name") + DmConstant.DmColorEnd, _preview.txtName.text);
-            Assert.Equal(3, _litStars(_preview));
-            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Level1") + "12", _info.wnd.monoHeroRune.txtLevel.text);
-        }
-        else
-        {
-            Assert.Equal(DmConstant.DmColorStringPurple + SLGLanguageSqlite.instance.GetLanguage("hero_b_name") + DmConstant.DmColorEnd, _preview.txtName.text);
-            Assert.Equal(1, _litStars(_preview));
-            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Level1") + "5", _info.wnd.monoHeroRune.txtLevel.text);
-        }
+        string _colour = _heroId == 9101 ? DmConstant.DmColorStringBlue : DmConstant.DmColorStringPurple;
+        Assert.Equal(_colour + SLGLanguageSqlite.instance.GetLanguage("ActorName_" + _heroId) + DmConstant.DmColorEnd, _info.wnd.monoHeroPreview.txtName.text);
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Level1") + "1", _info.wnd.monoHeroRune.txtLevel.text);
     }
 
     [Fact]
-    public void HeroInfoOpenedFromTheListShowsTheOwnedHeroAndItsArrowGoesToTheNext()
+    public void ANewPlayersHeroesAreListedAndACardOpensTheHeroInfoWhoseArrowGoesToTheNext()
     {
-        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo> { _owned(HERO_A, 12, 3), _owned(HERO_B, 5, 1) });
+        BattleStageTests.FreshLogin(_m_host, "herolord");
+        Assert.Equal(2, HeroModule.BizHero.GetDataHeroList().Count);
 
-        // as a card of the hero list opens it: the card's hero, with the list to page through
-        List<HeroModule.DataHero> _list = HeroModule.BizHero.GetDataHeroList();
-        Assert.Equal(2, _list.Count);
-        SLGBasicUIWnd<GUIWndHeroInfoNEW, GUIMonoHeroInfoNEW>.instance.OpenWnd(_list[0], _list);
+        GUIWndMain _main = BattleStageTests.ShowMainWindow();
+        WindowTestKit.Press(_main.wnd.btnHeroInfo);
+        GUIWndHeroListNew _list = SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance;
+        Assert.True(_list.isShow);
+        List<GUIMonoHeroIconListItem> _cards = WindowTestKit.ShownCopies(_list.wnd.monoHeroGrid.itemTemplate);
+        Assert.Equal(2, _cards.Count);
+
+        WindowTestKit.Press(_cards[0].btnSelect);
         GUIWndHeroInfoNEW _info = GUIWndHeroInfoNEW.instance;
         Assert.True(_info.isShow);
-        Assert.NotNull(_info.CurHeroData);
-        int _first = _info.CurHeroData.hero_id, _second = _first == HERO_A ? HERO_B : HERO_A;
-        Assert.Contains(_first, new[] { HERO_A, HERO_B });
+        int _first = _info.CurHeroData.hero_id, _second = _first == 9101 ? 9104 : 9101;
+        Assert.Contains(_first, new[] { 9101, 9104 });
         _assertShows(_info, _first);
         Assert.False(_info.wnd.btnLeft.activeSelf);
         Assert.True(_info.wnd.btnRight.activeSelf);
@@ -163,6 +81,72 @@ public class HeroInfoWindowTests : IDisposable
         WindowTestKit.Press(_info.wnd.btnClose);
         Assert.False(_info.isShow);
         Assert.False(_info.wnd.gameObject.activeSelf);
+    }
+}
+
+/// <summary>
+/// The team edit window the main window's team button opens, on team 0 of a new player (its two heroes on the
+/// first two front slots): the first slot's hero opens the hero select, whose other hero put in that slot is
+/// saved by the game server stand-in, which moves it from its slot and sends the team back.
+/// </summary>
+public class TeamEditWindowTests : IDisposable
+{
+    private readonly GameServerHost _m_host;
+
+    public TeamEditWindowTests()
+    {
+        EngineHost.Reset();
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        _m_host = new GameServerHost("127.0.0.1", 0, 0);
+        BattleStageTests.StartMainCamera();
+    }
+
+    public void Dispose()
+    {
+        SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.discard();
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+        GUIWndTipMessage.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        _m_host.Dispose();
+        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+        StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
+        EngineHost.Reset();
+    }
+
+    [Fact]
+    public void AHeroPutInASlotOfTheTeamEditWindowIsSavedByTheServer()
+    {
+        Account _account = BattleStageTests.FreshLogin(_m_host, "teamlord");
+        BattleTeamInfo _team = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(0);
+        Assert.Equal(new[] { 9101, 9104, 0, 0, 0, 0 }, _team.HeroList.ConvertAll(x => x.HeroID));
+
+        GUIWndMain _main = BattleStageTests.ShowMainWindow();
+        WindowTestKit.Press(_main.wnd.btnBattleTeam);
+        GUIWndTeamEdit _edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+        Assert.True(_edit.isShow);
+        Assert.Equal(0, _edit.SelectTeam);
+        GUIMonoTeamDetailItem _first = _edit.wnd.teamDetailItemList[0], _second = _edit.wnd.teamDetailItemList[1];
+        string _name1 = SLGLanguageSqlite.instance.GetLanguage("ActorName_9101"), _name4 = SLGLanguageSqlite.instance.GetLanguage("ActorName_9104");
+        Assert.Contains(_name1, _first.txtHeroName.text);
+
+        // The first slot's hero opens the hero select, listing the two melee heroes; the other one goes in.
+        WindowTestKit.Press(_first.goHeroInfo);
+        Assert.True(_edit.wnd.goHeroSelect.activeSelf);
+        List<GUIMonoHeroSelectItem> _heroes = WindowTestKit.ShownCopies(_edit.wnd.heroSelectGrid.itemTemplate);
+        Assert.Equal(2, _heroes.Count);
+        WindowTestKit.Press(_heroes.Find(x => x.heroIconItem.txtName.text.Contains(_name4)).btnSelect);
+
+        WindowTestKit.RunUntil(() => _team.HeroList[0].HeroID == 9104);
+        Assert.Equal(0, _team.HeroList[1].HeroID);
+        Assert.Equal(10, _team.HeroList[0].ArmyQuanity);
+        Assert.Contains(_name4, _first.txtHeroName.text);
+        Assert.True(_second.btnAdd.activeSelf);
+        lock (_m_host.world)
+        {
+            List<TeamSlot> _saved = _m_host.gameServer.teams[_account.uid][0];
+            Assert.Equal(new[] { 9104, 0, 0, 0, 0, 0 }, _saved.ConvertAll(x => x.heroId));
+        }
     }
 }
 

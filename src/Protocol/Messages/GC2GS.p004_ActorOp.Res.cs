@@ -4,6 +4,16 @@ using ALBasicProtocolPack;
 
 namespace GC2GS.p004_ActorOp
 {
+    /// <summary>玩家拥有的英雄（登录后服务器推送）</summary>
+    public class GC2GS_004_001_ActorListRes : _AALProtocolStructure
+    {
+        public GC2GS_004_001_ActorListRes() : base(4, 1) { }
+        private List<global::GC2GS.GC2GS_ActorInfo> _m_actors = new List<global::GC2GS.GC2GS_ActorInfo>();
+        public List<global::GC2GS.GC2GS_ActorInfo> getActors() { return _m_actors; }
+        public void setActors(List<global::GC2GS.GC2GS_ActorInfo> _value) { _m_actors = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_actors); }
+    }
+
     public class GC2GS_004_002_ActorLvlUpRes : _AALProtocolStructure
     {
         public GC2GS_004_002_ActorLvlUpRes() : base(4, 2) { }

@@ -2,10 +2,14 @@
 // carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them) filled
 // with blank child objects, so that a window or view can open and show its data. Its renderers draw with a blank material, and a loaded
 // settings asset's links to prefabs are blank placeholder prefabs.
+// A prefab's file in its bundle may hold the values its inspector gives the component asked of it: JSON, its serialized fields by name, as
+// in {"selfHeroBloodBarUI": {"bar_type": "HERO_BLOOD"}} (enums by name or number); a field that links a component is filled in that
+// blank child ({"heroIconItem": {"index": 2}}), a list of them gets one blank child an element ([{"index": 0}, {"index": 1}]).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Text.Json;
 
 namespace UnityEngine
 {
@@ -125,6 +129,52 @@ namespace UnityEngine
                 return nested;
             }
             return null;
+        }
+
+        /// <summary>A placeholder prefab's component takes the inspector values its file's JSON gives.</summary>
+        internal static void Apply(string json, Component prefab)
+        {
+            using (JsonDocument doc = JsonDocument.Parse(json))
+                Apply(doc.RootElement, prefab, prefab);
+        }
+
+        /// <summary>Sets the fields of target (of owner, or owner itself) that values names.</summary>
+        static void Apply(JsonElement values, object target, Component owner)
+        {
+            foreach (JsonProperty p in values.EnumerateObject())
+            {
+                FieldInfo f = null;
+                foreach (FieldInfo s in Cloner.SerializedFields(target.GetType()))
+                    if (s.Name == p.Name) f = s;
+                if (f == null) continue;
+                object current = f.GetValue(target);
+                Type element = f.FieldType.IsArray ? f.FieldType.GetElementType()
+                    : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) ? f.FieldType.GetGenericArguments()[0] : null;
+                if (current is Component linked && p.Value.ValueKind == JsonValueKind.Object)
+                    Apply(p.Value, linked, linked);
+                else if (element != null && IsSceneObject(element) && p.Value.ValueKind == JsonValueKind.Array)
+                {
+                    // the prefab's list: as many children as it has elements
+                    IList old = (IList)current ?? new object[0];
+                    int n = p.Value.GetArrayLength();
+                    IList list = f.FieldType.IsArray ? (IList)Array.CreateInstance(element, n) : (IList)Activator.CreateInstance(f.FieldType);
+                    for (int i = 0; i < n; i++)
+                    {
+                        object item = i < old.Count ? old[i] : Child(owner, p.Name + i, element);
+                        if (f.FieldType.IsArray) list[i] = item; else list.Add(item);
+                        if (item is Component c && p.Value[i].ValueKind == JsonValueKind.Object) Apply(p.Value[i], c, c);
+                    }
+                    for (int i = n; i < old.Count; i++)
+                        if (old[i] is Component c) Object.DestroyImmediate(c.gameObject);
+                        else if (old[i] is GameObject g) Object.DestroyImmediate(g);
+                    f.SetValue(target, list);
+                }
+                else if (current != null && !(current is Object) && !(current is string) && !(current is IEnumerable) && !f.FieldType.IsValueType
+                    && p.Value.ValueKind == JsonValueKind.Object)
+                    Apply(p.Value, current, owner);
+                else if (!IsSceneObject(f.FieldType))
+                    JsonUtility.FromJsonOverwrite("{" + JsonSerializer.Serialize(p.Name) + ":" + p.Value.GetRawText() + "}", target);
+            }
         }
 
         static bool IsSceneObject(Type t) { return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t); }

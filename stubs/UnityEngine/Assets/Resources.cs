@@ -1,7 +1,8 @@
 // Stand-in for UnityEngine.Resources and AssetBundle: assets come from folders on this machine.
 // Resources.Load(path) reads <Application.dataPath>/Resources/<path>.<ext>; an asset bundle is a folder (its files are its assets) or a
 // single file (one asset), or a zip archive (its entries). A text or binary asset is read from its file and is null when there is none;
-// a settings asset (a ScriptableObject) is filled from its file's JSON, and so is the component asked of a prefab whose file holds JSON;
+// a settings asset (a ScriptableObject) is filled from its file's JSON, and so is the component asked of a prefab whose file holds JSON
+// (its links to other components of the prefab too, see Placeholder);
 // a prefab or any other asset is otherwise a blank placeholder (see Placeholder), as the art is not here.
 using System;
 using System.Collections.Generic;
@@ -112,10 +113,11 @@ namespace UnityEngine
                 Placeholder.FillPrefabLinks(so);
                 return so;
             }
-            // A prefab whose file is there: the component asked for carries the file's JSON (the data its editor set), its objects are blank.
+            // A prefab whose file is there: the component asked for carries the file's JSON (the data its editor set), its objects are blank
+            // but for the values the JSON gives them.
             if (typeof(Component).IsAssignableFrom(type) && bytes != null && bytes.Length > 0 && bytes[0] == (byte)'{' && Placeholder.Make(name, type) is Component prefab)
             {
-                JsonUtility.FromJsonOverwrite(System.Text.Encoding.UTF8.GetString(bytes), prefab);
+                Placeholder.Apply(System.Text.Encoding.UTF8.GetString(bytes), prefab);
                 return prefab;
             }
             if ((type == typeof(Texture2D) || type == typeof(Texture)) && bytes != null)

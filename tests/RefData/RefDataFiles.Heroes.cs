@@ -1,0 +1,297 @@
+// The heroes' and the battle's tables (part heroes): the heroes a new player gets and the soldiers they
+// lead, their levels and stars, the monsters and their teams, the skills and effects of a battle, the
+// team halos, and the first chapter's levels.
+using System.Linq;
+using Google.FlatBuffers;
+using SLGGame.RefData;
+
+public static partial class RefDataFiles
+{
+    /// <summary>
+    /// Actor.bytes: heroes 9101 and 9104 (melee, a new player's: General's PlayerInitial) lead soldiers
+    /// 9102; the monsters are hero 9101 and the archer 9105 at their levels.
+    /// </summary>
+    static byte[] BuildActor()
+    {
+        var b = new FlatBufferBuilder(512);
+        Offset<Actor> hero(int _id, EnumActorCampType _camp, EnumHeroQuality _quality, EnumHeroAttackType _attack = EnumHeroAttackType.Melee)
+        {
+            StringOffset name = b.CreateString("ActorName_" + _id);
+            Actor.StartActor(b);
+            Actor.AddId(b, _id);
+            Actor.AddName(b, name);
+            Actor.AddActorType(b, EnumActorType.HERO);
+            Actor.AddActorCampType(b, _camp);
+            Actor.AddHeroQuality(b, _quality);
+            Actor.AddArmyType(b, 9102);
+            Actor.AddArmyNum(b, 10);
+            Actor.AddHeroAttackType(b, _attack);
+            Actor.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, _id));
+            Actor.AddRadius(b, 1);
+            Actor.AddAttackInterval(b, 1f);
+            Actor.AddBulletOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));
+            Actor.AddHitOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));
+            return Actor.EndActor(b);
+        }
+        var first = hero(9101, EnumActorCampType.History, EnumHeroQuality.blue);
+        var second = hero(9104, EnumActorCampType.Myth, EnumHeroQuality.purple);
+        var archer = hero(9105, EnumActorCampType.Fantasy, EnumHeroQuality.blue, EnumHeroAttackType.Ranged);
+        StringOffset soldierName = b.CreateString("ActorName_9102");
+        Actor.StartActor(b);
+        Actor.AddId(b, 9102);
+        Actor.AddName(b, soldierName);
+        Actor.AddActorType(b, EnumActorType.NORMAL);
+        Actor.AddHeroQuality(b, EnumHeroQuality.green);
+        Actor.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, 9102));
+        Actor.AddRadius(b, 1);
+        Actor.AddAttackInterval(b, 1f);
+        Actor.AddBulletOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));
+        Actor.AddHitOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));
+        var army = Actor.EndActor(b);
+        ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, ActorRefData.CreateActorsVector(b, new[] { first, army, second, archer })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// ActorLvl.bytes: the heroes start with full rage for their active skill 9132 and attack with 9131
+    /// (the archer with 9133, its arrows), AI 9151; their soldiers 9102.
+    /// </summary>
+    static byte[] BuildActorLvl()
+    {
+        var b = new FlatBufferBuilder(512);
+        Offset<ActorLvl> hero(int _id, int _attack = 9131)
+        {
+            var active = ActorLvl.CreateActiveSkillIdVector(b, new[] { 9132 });
+            ActorLvl.StartActorLvl(b);
+            ActorLvl.AddId(b, _id);
+            ActorLvl.AddActiveSkillId(b, active);
+            ActorLvl.AddAnger(b, 100);
+            ActorLvl.AddTroops(b, 10);
+            ActorLvl.AddGrowTroops(b, 5);
+            ActorLvl.AddHeroPhyAtk(b, 50);
+            ActorLvl.AddHeroGrowPhyAtk(b, 10);
+            ActorLvl.AddHeroPhyDef(b, 10);
+            ActorLvl.AddMoveSpeed(b, 2);
+            ActorLvl.AddPercisionValue(b, 10000);
+            ActorLvl.AddAttackSkillId(b, _attack);
+            ActorLvl.AddAiId(b, 9151);
+            ActorLvl.AddDefenceAiId(b, 9151);
+            ActorLvl.AddModel(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+            return ActorLvl.EndActorLvl(b);
+        }
+        var first = hero(9101);
+        var second = hero(9104);
+        var archer = hero(9105, 9133);
+        ActorLvl.StartActorLvl(b);
+        ActorLvl.AddId(b, 9102);
+        ActorLvl.AddSoldierHp(b, 100);
+        ActorLvl.AddSoldierGrowHP(b, 10);
+        ActorLvl.AddSoldierPhyAtk(b, 20);
+        ActorLvl.AddSoldierGrowPhyAtk(b, 5);
+        ActorLvl.AddSoldierPhyDef(b, 5);
+        ActorLvl.AddModel(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+        var army = ActorLvl.EndActorLvl(b);
+        ActorLvlRefData.FinishActorLvlRefDataBuffer(b, ActorLvlRefData.CreateActorLvlRefData(b, ActorLvlRefData.CreateActorLvlsVector(b, new[] { first, army, second, archer })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>HeroStar.bytes: the heroes at star 0.</summary>
+    static byte[] BuildHeroStar()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[] { 9101, 9104 }.Select(hero => HeroStar.CreateHeroStar(b, id: hero * 100)).ToArray();
+        HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, HeroStarRefData.CreateHeroStarsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>HeroRuneStage.bytes: the first rune stage, up to hero level 10.</summary>
+    static byte[] BuildHeroRuneStage()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { HeroRuneStage.CreateHeroRuneStage(b, id: 1, heroLevelLimit: 10) };
+        HeroRuneStageRefData.FinishHeroRuneStageRefDataBuffer(b, HeroRuneStageRefData.CreateHeroRuneStageRefData(b, HeroRuneStageRefData.CreateHeroRuneStagesVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>SoliderDoc.bytes: soldier 9102, of the barracks, one load each.</summary>
+    static byte[] BuildSoliderDoc()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { SoliderDoc.CreateSoliderDoc(b, id: 9102, barracksType: EnumBarracksType.Barracks, weight: 1) };
+        SoliderDocRefData.FinishSoliderDocRefDataBuffer(b, SoliderDocRefData.CreateSoliderDocRefData(b, SoliderDocRefData.CreateSoliderDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>Monster.bytes: monster 9111 is the archer 9105 at level 1, 9112 hero 9101 at level 20.</summary>
+    static byte[] BuildMonster()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { Monster.CreateMonster(b, 9111, 9105, 1), Monster.CreateMonster(b, 9112, 9101, 20) };
+        MonsterRefData.FinishMonsterRefDataBuffer(b, MonsterRefData.CreateMonsterRefData(b, MonsterRefData.CreateMonstersVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>MonsterTeam.bytes: team 9121 has two strong monsters, team 9122 one weak one.</summary>
+    static byte[] BuildMonsterTeam()
+    {
+        var b = new FlatBufferBuilder(64);
+        var strong = MonsterTeam.CreateMonsterTeam(b, 9121, MonsterTeam.CreateMonsterIdVector(b, new[] { 9112, 9112 }));
+        var weak = MonsterTeam.CreateMonsterTeam(b, 9122, MonsterTeam.CreateMonsterIdVector(b, new[] { 9111 }));
+        MonsterTeamRefData.FinishMonsterTeamRefDataBuffer(b, MonsterTeamRefData.CreateMonsterTeamRefData(b, MonsterTeamRefData.CreateMonsterTeamsVector(b, new[] { strong, weak })));
+        return b.SizedByteArray();
+    }
+
+    // The heroes' normal attack (9131): a cast of 0.5 s that hits its target at 0.2 s for 100 plus its
+    // attack, reaching 2 beyond the two radii; their active skill (9132) the same, for 300, cast in 0.8 s.
+    // The archer's attack (9133) looses at 0.2 s an arrow (bullet 9171) that hits as the normal attack,
+    // reaching 6.
+    static readonly (int id, int actionTime, int triggerTime, int effect, string hit, int distance, int bullet)[] s_skills =
+    {
+        (9131, 500, 200, 9141, "DMG:TAR:PHYS|100|10000|0", 200, 0), (9132, 800, 300, 9142, "DMG:TAR:PHYS|300|10000|0", 200, 0),
+        (9133, 500, 200, 9141, null, 600, 9171),
+    };
+
+    /// <summary>SkillLevel.bytes: the heroes' two skills.</summary>
+    static byte[] BuildSkillLevel()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = s_skills.Select(k =>
+        {
+            SkillLevel.StartSkillLevel(b);
+            SkillLevel.AddId(b, k.id);
+            SkillLevel.AddActionTime(b, k.actionTime);
+            SkillLevel.AddCastDistance(b, k.distance);
+            return SkillLevel.EndSkillLevel(b);
+        }).ToArray();
+        SkillLevelRefData.FinishSkillLevelRefDataBuffer(b, SkillLevelRefData.CreateSkillLevelRefData(b, SkillLevelRefData.CreateSkillLevelsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>SkillActiveEffectGroup.bytes: when each skill hits.</summary>
+    static byte[] BuildSkillActiveEffectGroup()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = s_skills.Select(k =>
+        {
+            SkillActiveEffectGroup.StartSkillActiveEffectGroup(b);
+            SkillActiveEffectGroup.AddId(b, k.id);
+            SkillActiveEffectGroup.AddTriggerTime(b, k.triggerTime);
+            return SkillActiveEffectGroup.EndSkillActiveEffectGroup(b);
+        }).ToArray();
+        SkillActiveEffectGroupRefData.FinishSkillActiveEffectGroupRefDataBuffer(b, SkillActiveEffectGroupRefData.CreateSkillActiveEffectGroupRefData(b,
+            SkillActiveEffectGroupRefData.CreateSkillActiveEffectGroupsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>SkillActiveEffect.bytes: the effect each skill's hit applies.</summary>
+    static byte[] BuildSkillActiveEffect()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = s_skills.Select(k =>
+        {
+            var effects = SkillActiveEffect.CreateActiveEffectListVector(b, k.bullet != 0 ? new int[0] : new[] { k.effect });
+            SkillActiveEffect.StartSkillActiveEffect(b);
+            SkillActiveEffect.AddId(b, k.id);
+            SkillActiveEffect.AddActiveEffectList(b, effects);
+            SkillActiveEffect.AddBulletId(b, k.bullet);
+            return SkillActiveEffect.EndSkillActiveEffect(b);
+        }).ToArray();
+        SkillActiveEffectRefData.FinishSkillActiveEffectRefDataBuffer(b, SkillActiveEffectRefData.CreateSkillActiveEffectRefData(b,
+            SkillActiveEffectRefData.CreateSkillActiveEffectsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>Effect.bytes: the skills' damage to their single target.</summary>
+    static byte[] BuildEffect()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = s_skills.Where(k => k.hit != null).Select(k =>
+        {
+            var hit = b.CreateString(k.hit);
+            Effect.StartEffect(b);
+            Effect.AddId(b, k.effect);
+            Effect.AddRangeType(b, EnumRangeType.SINGLE);
+            Effect.AddRangePos(b, EnumRangePos.TAR);
+            Effect.AddEffectInfoList(b, hit);
+            return Effect.EndEffect(b);
+        }).ToArray();
+        EffectRefData.FinishEffectRefDataBuffer(b, EffectRefData.CreateEffectRefData(b, EffectRefData.CreateEffectsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>Bullet.bytes: the archer's arrow 9171, flying straight at 20 a second (its effect Sfx 1001), hitting as the normal attack.</summary>
+    static byte[] BuildBullet()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { Bullet.CreateBullet(b, id: 9171, activeEffectListOffset: Bullet.CreateActiveEffectListVector(b, new[] { 9141 }),
+            bulletType: EnumBulletType.LINE, sfxIdOffset: Bullet.CreateSfxIdVector(b, new[] { 1001 }), speed: 2000) };
+        BulletRefData.FinishBulletRefDataBuffer(b, BulletRefData.CreateBulletRefData(b, BulletRefData.CreateBulletsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>HaloDoc.bytes: the halos of three heroes of one camp, a camp each.</summary>
+    static byte[] BuildHaloDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var camps = new[] { EnumActorCampType.History, EnumActorCampType.Myth, EnumActorCampType.Fantasy };
+        var rows = camps.Select((camp, i) =>
+        {
+            StringOffset name = b.CreateString("HaloName_" + (i + 1));
+            HaloDoc.StartHaloDoc(b);
+            HaloDoc.AddId(b, i + 1);
+            HaloDoc.AddHaloName(b, name);
+            HaloDoc.AddHaloCamp(b, camp);
+            HaloDoc.AddHaloNum(b, 3);
+            HaloDoc.AddHaloIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, 9200 + i + 1));
+            return HaloDoc.EndHaloDoc(b);
+        }).ToArray();
+        HaloDocRefData.FinishHaloDocRefDataBuffer(b, HaloDocRefData.CreateHaloDocRefData(b, HaloDocRefData.CreateHaloDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// LevelDoc.bytes: chapter 1's normal levels. Level 9161 (5 energy) is held by the weak monster team
+    /// 9122; its first pass gives 500 wood, then reward 1 each time. Level 9162, after it, by the strong
+    /// team 9121.
+    /// </summary>
+    static byte[] BuildLevelDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        Offset<LevelDoc> level(int _id, int _num, int _team, int _boss, int _pre, int _firstWood)
+        {
+            StringOffset name = b.CreateString("LevelName_" + _id), intro = b.CreateString("LevelIntro_" + _id);
+            VectorOffset monsters = LevelDoc.CreateMonsterIdsListVector(b, new[] { _team });
+            VectorOffset pre = LevelDoc.CreatePreLevelIDVector(b, new[] { _pre });
+            LevelDoc.StartFirstRewardVector(b, _firstWood > 0 ? 1 : 0);
+            if (_firstWood > 0)
+                StructCostMaterialList.CreateStructCostMaterialList(b, (int)EnumItemType.Wood, _firstWood);
+            VectorOffset first = b.EndVector();
+            return LevelDoc.CreateLevelDoc(b, id: _id, dungeonsType: EnumDungeonsType.Normal, energy: 5, introOffset: intro, levelBoss: _boss,
+                levelNum: _num, monsterIdsListOffset: monsters, nameOffset: name, preLevelIDOffset: pre, recommendedTroops: _num * 20,
+                reward: 1, sceneChapterId: 1, firstRewardOffset: first);
+        }
+        var rows = new[] { level(9161, 1, 9122, 9111, 0, 500), level(9162, 2, 9121, 9112, 9161, 0) };
+        LevelDocRefData.FinishLevelDocRefDataBuffer(b, LevelDocRefData.CreateLevelDocRefData(b, LevelDocRefData.CreateLevelDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>ChapterDoc.bytes: chapter 1 (its scene 4-1, its fights in scene 4-2) with its normal levels 9161 and 9162.</summary>
+    static byte[] BuildChapterDoc()
+    {
+        var b = new FlatBufferBuilder(128);
+        StringOffset name = b.CreateString("ChapterName_1");
+        ChapterDoc.StartSceneFightVector(b, 1);
+        StructCommonResource.CreateStructCommonResource(b, 4, 2);
+        var scenes = b.EndVector();
+        var stages = ChapterDoc.CreateNormalStagesVector(b, new[] { 9161, 9162 });
+        ChapterDoc.StartChapterDoc(b);
+        ChapterDoc.AddId(b, 1);
+        ChapterDoc.AddName(b, name);
+        ChapterDoc.AddSceneFight(b, scenes);
+        ChapterDoc.AddNormalStages(b, stages);
+        ChapterDoc.AddSceneChapter(b, StructCommonResource.CreateStructCommonResource(b, 4, 1));
+        var chapter = ChapterDoc.EndChapterDoc(b);
+        ChapterDocRefData.FinishChapterDocRefDataBuffer(b, ChapterDocRefData.CreateChapterDocRefData(b, ChapterDocRefData.CreateChapterDocsVector(b, new[] { chapter })));
+        return b.SizedByteArray();
+    }
+}
