@@ -377,6 +377,8 @@ public class ShippedTablesWindowTests : IDisposable
     [Fact]
     public void TheCitysMusicAndTheWindowsSoundsPlayFromTheirBundles()
     {
+        // (the music an earlier stage in this process started went with the engine's reset)
+        Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
         // as the main stage plays it on entering, and the sound of a window
         Singleton<PlayAudioMgr>.instance.playBackgroundMusic(GeneralTable.Instance.BGMCity);
         Assert.True(AudioTable.ContainsKey(GeneralTable.Instance.BGMCity));
