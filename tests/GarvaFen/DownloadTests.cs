@@ -128,7 +128,7 @@ public class DownloadTests
         {
             server.Dispose();
             Directory.Delete(root, true);
-            foreach (string _name in _names) File.Delete(Patch(_name));
+            foreach (string _name in _names) if (File.Exists(Patch(_name))) File.Delete(Patch(_name));
             if (_savedVersion != null) File.WriteAllText(_localVersion, _savedVersion); else File.Delete(_localVersion);
             SLGGameResModule.instance.init(null, false);
         }
@@ -294,6 +294,8 @@ public class DownloadTests
     [Fact]
     public void BackgroundDownloadCountsAMissingBundleFailedAndFetchesItOnceItIsThere()
     {
+        // The PHP config is asked for at the settings' address, not at an earlier test's.
+        StartChainTests._fresh(typeof(LANRARIASingleton<WCGPHPConfigMgr>));
         TestMainMono main = StartMain();
         // As WCGMainCameraMono adds it.
         main.gameObject.AddComponent<BackgroundDownloadMgr>();

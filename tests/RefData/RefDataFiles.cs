@@ -46,6 +46,16 @@ public static partial class RefDataFiles
         ("ArtifactAccessDoc.bytes", BuildArtifactAccessDoc),
         ("FunctionOpenDoc.bytes", BuildFunctionOpenDoc),
         ("Audio.bytes", BuildAudio),
+        // names, guilds, shops and gifts: the shops' goods, the gifts, random names, the player's levels, guild languages and levels
+        ("Shop.bytes", BuildShop),
+        ("GiftDoc.bytes", BuildGiftDoc),
+        ("PlayerName.bytes", BuildPlayerName),
+        ("PlayerExp.bytes", BuildPlayerExp),
+        ("MasterLevelDoc.bytes", BuildMasterLevelDoc),
+        ("GuildLanguageIndex.bytes", BuildGuildLanguageIndex),
+        ("GuildLevel.bytes", BuildGuildLevel),
+        // the start: the first tutorials, ending in the main stage
+        ("Tutorial.bytes", BuildTutorial),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -74,6 +84,10 @@ public static partial class RefDataFiles
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);
         General.AddGuildCodeMax(b, 3);
+        // a player's name: its length (a Chinese character counts two) and the diamonds a rename after the first costs
+        General.AddMasterNameMin(b, 4);
+        General.AddMasterNameMax(b, 16);
+        General.AddRePlayerName(b, 100);
         General.AddMailTitleLimit(b, 30);
         General.AddMailCharacterLimit(b, 500);
         General.AddBookMarksLimit(b, 50);
@@ -155,15 +169,18 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>CityMap.bytes: area 1, the city's first area, unlocked for a new player.</summary>
+    /// <summary>CityMap.bytes: area 1, the city's first area, unlocked for a new player; its terrain is terrain_1, its lock
+    /// in the main scene Map_1_Lock (the main scene's placeholder has none, as the area starts unlocked).</summary>
     static byte[] BuildCityMap()
     {
         var b = new FlatBufferBuilder(256);
-        StringOffset name = b.CreateString("CityMap_1"), tag = b.CreateString("Map_1");
+        StringOffset name = b.CreateString("CityMap_1"), tag = b.CreateString("Map_1"), go = b.CreateString("Map_1_Lock");
         CityMap.StartCityMap(b);
         CityMap.AddId(b, 1);
         CityMap.AddName(b, name);
         CityMap.AddMapTag(b, tag);
+        CityMap.AddFileName(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+        CityMap.AddGo(b, go);
         Offset<CityMap> area = CityMap.EndCityMap(b);
         CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, CityMapRefData.CreateCityMapsVector(b, new[] { area })));
         return b.SizedByteArray();

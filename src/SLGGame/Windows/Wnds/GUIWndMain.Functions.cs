@@ -23,6 +23,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnGuildHelp, _onClickGuildHelp);
             ALUGUICommon.combineBtnClick(wnd.btnRechargeShop, _go => SLGBasicUIWnd<GUIWndRechargeShop, GUIMonoRechargeShop>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnAddDiamond, _go => SLGBasicUIWnd<GUIWndRechargeShop, GUIMonoRechargeShop>.instance.showWnd(null));
+            ALUGUICommon.combineBtnClick(wnd.RechargeGiftBagBtn, _go => SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnActivity, _go => SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnActivityDaily, _go => SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnRoadTodConquest, _go => SLGBasicUIWnd<GUIWndActivityRoadToConquest, GUIMonoActivityRoadToConquest>.instance.showWnd(null));
@@ -30,6 +31,8 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnProsperity, _go => SLGBasicUIWnd<GUIWndProsperity, GUIMonoProsperity>.instance.InitWnd());
             ALUGUICommon.combineBtnClick(wnd.btnTaskReceive, _onClickTaskReceive);
             ALUGUICommon.combineBtnClick(wnd.btnGotoTask, _onClickGotoTask);
+            // 头像：打开自己的领主信息（其关闭按钮再显示主界面）
+            ALUGUICommon.combineBtnClick(wnd.headBtn, _go => { hideWnd(); SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance.showWnd(); });
         }
 
         private void _onClickGuild(GameObject _go)
