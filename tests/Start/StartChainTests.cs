@@ -45,11 +45,11 @@ public class StartChainTests
             // The AppsFlyer SDK's answer reached the boot scene's callback object: the install's status.
             Assert.Equal("Organic", Singleton<AppsFlyerMgr>.instance.GetAFStatus());
             // A new player with the battle tutorial on went to the tutorial stage; its tutorials ran their
-            // windows' steps, the first one's switched to the main stage, and the game server keeps the progress.
+            // windows' steps, the forced tutorials' end switched to the main stage, and the game server keeps the progress.
             Assert.True(tutorialStage);
             Assert.True(Singleton<TutorialMgr>.instance.GetTutorialInfo(DmConstant.Head_Tutorial_Id));
             Assert.True(Singleton<TutorialMgr>.instance.GetTutorialInfo(DmConstant.First_Tutorial_Id));
-            lock (servers.world) Assert.Equal(DmConstant.First_Tutorial_Id, servers.world.accountsByUser[uid].guideInfo);
+            lock (servers.world) Assert.Equal(DmConstant.ForceTutorialEndId, servers.world.accountsByUser[uid].guideInfo);
             Assert.Null(Singleton<WCGOutCombatTutorialMgr>.instance.curTutorialRef);
             // The main window over the city: the castle the server sent stands on the city's map, its view under the main scene's city root.
             BaseBuildingModel castle = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(SLGGame.RefData.EnumBuildingType.Castle);
@@ -60,6 +60,9 @@ public class StartChainTests
             Assert.Same(WCGGUISceneMain.instance.MainCityRoot.transform, castleView.Trans.parent);
             Assert.True(castleView.Go.activeInHierarchy);
             Assert.True(GUIWndMain.instance.wnd.gameObject.activeInHierarchy);
+            // The forced tutorials are done: the main window shows its whole look, not the tutorial's.
+            Assert.True(GUIWndMain.instance.wnd.goShowMainUI.activeSelf);
+            Assert.False(GUIWndMain.instance.wnd.goHideMainUI.activeSelf);
         });
     }
 
