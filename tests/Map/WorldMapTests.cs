@@ -51,7 +51,7 @@ namespace Tests.Map
         {
             WorldMapMgr.instance.OnQuit();
             WCGGUISceneMain.instance.quitScene();
-            GUIWndTipMessage.instance.discard();
+            StartChainTests._discardSceneWindows();
             // the main scene checked for tutorials
             StartChainTests._fresh(typeof(Singleton<TutorialMgr>));
             StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));

@@ -164,7 +164,7 @@ public class StartChainTests
     }
 
     /// <summary>The windows the main and tutorial scenes load go with the run's UI (an earlier test's are on its destroyed UI).</summary>
-    static void _discardSceneWindows()
+    internal static void _discardSceneWindows()
     {
         GUIWndMain.instance.discard();
         GUIWndTipMessage.instance.discard();
