@@ -59,6 +59,7 @@ namespace Tests.Dealers
                 nameKeyOffset: b.CreateString("Potion"), iconOffset: icon);
             ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, new[] { potion })));
             File.WriteAllBytes(Path.Combine(refDataFolder, "Item.bytes"), b.SizedByteArray());
+            RefDataFiles.Forget("Item.bytes");
             EngineHost.Boot();
             CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         }

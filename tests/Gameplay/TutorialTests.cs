@@ -33,6 +33,7 @@ namespace Tests.Gameplay
             string dir = Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder);
             Directory.CreateDirectory(dir);
             File.WriteAllBytes(Path.Combine(dir, "Tutorial.bytes"), b.SizedByteArray());
+            RefDataFiles.Forget("Tutorial.bytes");
             EngineHost.Boot();
             CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
 

@@ -49,6 +49,7 @@ namespace Tests.Managers
             string dir = Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder);
             Directory.CreateDirectory(dir);
             File.WriteAllBytes(Path.Combine(dir, "Item.bytes"), b.SizedByteArray());
+            RefDataFiles.Forget("Item.bytes");
             EngineHost.Boot();
             CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         }

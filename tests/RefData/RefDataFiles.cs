@@ -2,8 +2,10 @@
 // generated FlatBuffers builders from the values written here. RefDataTests checks the shipped
 // files against these values; run the tests with REFDATA_WRITE=1 to write the files anew.
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Google.FlatBuffers;
 using SLGGame.RefData;
 using UnityEngine;
@@ -78,6 +80,7 @@ public static partial class RefDataFiles
     public static void Restore(string file)
     {
         string path = Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, file);
+        Forget(file);
         foreach (var (name, build) in Shipped)
             if (name == file)
             {
@@ -85,6 +88,24 @@ public static partial class RefDataFiles
                 return;
             }
         File.Delete(path);
+    }
+
+    /// <summary>
+    /// A table keeps the rows it read for the whole process (the first row read for an id wins) and its fallback row:
+    /// a test that writes a table file of its own, or puts the shipped one back, lets the table forget them, so that
+    /// the next load reads the rows of the file.
+    /// </summary>
+    public static void Forget(string file)
+    {
+        const BindingFlags statics = BindingFlags.Static | BindingFlags.NonPublic;
+        foreach (Type table in typeof(CLRefDataModule).Assembly.GetTypes())
+        {
+            if (table.GetField("dataFile", statics)?.GetValue(null) as string != file)
+                continue;
+            (table.GetField("_DataDic", statics)?.GetValue(null) as IDictionary)?.Clear();
+            FieldInfo fake = table.GetField("_m_FakeData", statics);
+            fake?.SetValue(null, Activator.CreateInstance(fake.FieldType));
+        }
     }
 
     /// <summary>General.bytes: the game-wide settings (one table, no rows).</summary>

@@ -15,6 +15,7 @@ public class RefDataTests
     {
         Directory.CreateDirectory(RefDataDir);
         File.WriteAllBytes(Path.Combine(RefDataDir, file), b.SizedByteArray());
+        RefDataFiles.Forget(file);
     }
 
     [Fact]

@@ -48,6 +48,7 @@ public class PlayerBannerWindowTests : System.IDisposable
     {
         Directory.CreateDirectory(Path.GetDirectoryName(_tablePath(_file)));
         File.WriteAllBytes(_tablePath(_file), _bytes);
+        RefDataFiles.Forget(_file);
     }
 
     private static void _resourceNotice(params (int id, int count)[] _items)
