@@ -178,7 +178,9 @@ public class DiamondShopTests : System.IDisposable
         GUIWndRechargeShopItemUse _buy = SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance;
         _runUntil(() => _buy.isShow && _buy.wnd != null);
         WindowTestKit.Press(_buy.wnd.btnBuy);
-        _runUntil(() => Singleton<CurrencyMgr>.instance.NormalWood == _wood + 1000);
+        // the purchase's answer comes after the notices of the diamonds it took and the wood it gave
+        _runUntil(() => Singleton<ShopMgr>.instance.GetGoodsInfo(1).purchaseTimes != 0);
+        Assert.Equal(_wood + 1000, Singleton<CurrencyMgr>.instance.NormalWood);
         Assert.Equal(_diamonds - 50, Singleton<CurrencyMgr>.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond));
         Assert.Equal(1, Singleton<ShopMgr>.instance.GetGoodsInfo(1).purchaseTimes);
         lock (_host.world)
