@@ -27,8 +27,9 @@ public class ShippedTablesWindowTests : IDisposable
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         Singleton<CityMapModel>.instance.ClearData();
         Singleton<CityBuildModel>.instance.ClearData();
-        // (an earlier login in this process may have left its items in ItemMgr)
+        // (an earlier login in this process may have left its items in ItemMgr, and its player, of the same uid, in CharacterMgr)
         Singleton<ItemMgr>.instance.itemList.Clear();
+        StartChainTests._fresh(typeof(Singleton<CharacterMgr>));
         _m_host = new GameServerHost("127.0.0.1", 0, 0);
         WCGGSClientListener.reloginKey = null;
         Application.logMessageReceived += _onLog;
