@@ -18,12 +18,16 @@ namespace Tests.Gameplay
         public ChatTests()
         {
             EngineHost.Reset();
+            // an earlier login's player may hold this one's uid
+            StartChainTests._fresh(typeof(Singleton<CharacterMgr>));
             host = new GameServerHost("127.0.0.1", 0, 0);
             WCGGSClientListener.reloginKey = null;
             LoginClient ls = new LoginClient("127.0.0.1", host.loginPort, "talker", "pw");
             ls.start();
+            // a message is the player's own when its sender is the player of the player info
             Assert.True(runFramesUntil(() => WCGGSClientListener.instance != null
-                && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN), "no game server login");
+                && WCGGSClientListener.instance.getClientStat() == ClientStat.LOGIN
+                && Singleton<CharacterMgr>.instance.PlayerId != 0), "no game server login");
         }
 
         public void Dispose()
