@@ -22,6 +22,9 @@ namespace Tests.Dealers
         public GuildTests()
         {
             EngineHost.Reset();
+            // the login asks for the player info once the ref data is loaded
+            EngineHost.Boot();
+            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
             host = new GameServerHost("127.0.0.1", 0, 0);
             WCGGSClientListener.reloginKey = null;
         }
@@ -89,8 +92,6 @@ namespace Tests.Dealers
         [Fact]
         public void AGuildCreatedFromTheMainWindowIsFoundAndJoinedByASecondPlayer()
         {
-            EngineHost.Boot();
-            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
             lock (host.world)
             {
                 host.world.createAccount("founder2", "pw");

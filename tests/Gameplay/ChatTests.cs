@@ -5,6 +5,7 @@ using System.Diagnostics;
 using GameServerStandIn;
 using GarvaFen;
 using SLGGame;
+using SLGGame.RefData;
 using Tests.Protocol;
 using UnityEngine;
 using Xunit;
@@ -18,7 +19,9 @@ namespace Tests.Gameplay
         public ChatTests()
         {
             EngineHost.Reset();
-            // an earlier login's player may hold this one's uid
+            // the login asks for the player info once the ref data is loaded; an earlier login's player may hold this one's uid
+            EngineHost.Boot();
+            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
             StartChainTests._fresh(typeof(Singleton<CharacterMgr>));
             host = new GameServerHost("127.0.0.1", 0, 0);
             WCGGSClientListener.reloginKey = null;

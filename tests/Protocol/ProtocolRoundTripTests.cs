@@ -3,10 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Reflection;
 using ALBasicProtocolPack;
 using GameServerStandIn;
 using GarvaFen;
 using SLGGame;
+using SLGGame.RefData;
 using UnityEngine;
 using Xunit;
 
@@ -37,6 +39,9 @@ namespace Tests.Protocol
         public ProtocolRoundTripTests()
         {
             EngineHost.Reset();
+            // the login asks for the player info once the ref data is loaded
+            EngineHost.Boot();
+            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
             host = new GameServerHost("127.0.0.1", 0, 0);
             WCGGSClientListener.reloginKey = null;
             Application.logMessageReceived += onLog;
@@ -100,6 +105,33 @@ namespace Tests.Protocol
             WCGGSClientListener.instance.sendMesByLog(new GC2GS.p014_EquipOp.GC2GS_014_013_EquipForgeFreeTime());
             Assert.True(runFramesUntil(() => { lock (errors) return errors.Contains("错误结果：1"); }),
                 "the answer did not reach GSSubDealer_014_013_EquipForgeFreeTimeRes");
+        }
+
+        [Fact]
+        public void ThePlayerInfoIsAskedForOnceTheRefDataIsLoaded()
+        {
+            // as at a start whose init jobs are still loading the tables
+            FieldInfo inited = typeof(CLRefDataModule).GetField("_m_Inited", BindingFlags.Static | BindingFlags.NonPublic);
+            inited.SetValue(null, false);
+            Singleton<CityBuildModel>.instance.ClearData();
+            try
+            {
+                lock (host.world) host.world.createAccount("player5", "pw").gold = 8642;
+                new LoginClient("127.0.0.1", host.loginPort, "player5", "pw").start();
+                Assert.True(runFramesUntil(() => WCGGSClientListener.reloginKey != null));
+                // the answer to a later request comes back with no player info before it
+                WCGGSClientListener.instance.sendMesByLog(new GC2GS.p014_EquipOp.GC2GS_014_013_EquipForgeFreeTime());
+                Assert.True(runFramesUntil(() => { lock (errors) return errors.Contains("错误结果：1"); }));
+                Assert.NotEqual(8642, Singleton<CurrencyMgr>.instance.NormalGold);
+            }
+            finally
+            {
+                CLRefDataModule.Init(null);
+            }
+            // the end of the init jobs sends the kept requests: the player info and its city arrive
+            WCGGSClientListener.onLocalResLoadOver();
+            Assert.True(runFramesUntil(() => Singleton<CurrencyMgr>.instance.NormalGold == 8642
+                && Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Castle) != null));
         }
 
         [Fact]

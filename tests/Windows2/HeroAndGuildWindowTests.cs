@@ -162,6 +162,9 @@ public class GuildWindowTests : IDisposable
     public GuildWindowTests()
     {
         EngineHost.Reset();
+        // the login asks for the player info, and the guild that follows it, once the ref data is loaded
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         _m_host = new GameServerHost("127.0.0.1", 0, 0);
         WCGGSClientListener.reloginKey = null;
     }
