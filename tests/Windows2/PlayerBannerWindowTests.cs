@@ -119,18 +119,6 @@ public class PlayerRenameTests : System.IDisposable
         EngineHost.Reset();
     }
 
-    /// <summary>Runs frames until _done holds, for up to ten seconds (the network answers arrive between frames).</summary>
-    private static void _runUntil(System.Func<bool> _done)
-    {
-        System.Diagnostics.Stopwatch _watch = System.Diagnostics.Stopwatch.StartNew();
-        while (!_done() && _watch.ElapsedMilliseconds < 10000)
-        {
-            EngineHost.RunFrame();
-            System.Threading.Thread.Sleep(2);
-        }
-        Assert.True(_done());
-    }
-
     [Fact]
     public void TheHeadButtonsInfoRenamesToAValidNameAndRefusesAShortOrAHeldOne()
     {
@@ -141,28 +129,28 @@ public class PlayerRenameTests : System.IDisposable
         }
         new Tests.Protocol.LoginClient("127.0.0.1", _host.loginPort, "renamer", "pw").start();
         // the player info and the city that follows it
-        _runUntil(() => WCGGSClientListener.instance != null && Singleton<CurrencyMgr>.instance.NormalGold == 5151
+        WindowTestKit.RunUntil(() => WCGGSClientListener.instance != null && Singleton<CurrencyMgr>.instance.NormalGold == 5151
             && Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Castle) != null);
         GUIWndMain _main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
         _main.showWnd();
-        _runUntil(() => _main.isShow && _main.wnd != null);
+        WindowTestKit.RunUntil(() => _main.isShow && _main.wnd != null);
 
         WindowTestKit.Press(_main.wnd.headBtn);
         GUIWndPlayerInfoDetail _detail = GUIWndPlayerInfoDetail.instance;
-        _runUntil(() => _detail.isShow && _detail.wnd != null);
+        WindowTestKit.RunUntil(() => _detail.isShow && _detail.wnd != null);
         Assert.False(_main.isShow);
         Assert.Equal(Singleton<CharacterMgr>.instance.PlayerName, _detail.wnd.playerInfoItem.nameTxt.text);
 
         WindowTestKit.Press(_detail.wnd.playerInfoItem.changeNameBtn);
         GUIWndGeneralTextInput _input = GUIWndGeneralTextInput.instance;
-        _runUntil(() => _input.isShow && _input.wnd != null);
+        WindowTestKit.RunUntil(() => _input.isShow && _input.wnd != null);
         // the random name is made of the shipped name parts, and passes the server's check
         Assert.Matches("^(Arthur|Edmund|Roland) (Stone|Vale|Hale)$", _input.wnd.inputName.text);
-        _runUntil(() => _input.wnd.goLegal.activeSelf);
+        WindowTestKit.RunUntil(() => _input.wnd.goLegal.activeSelf);
 
         // held by another player: the server refuses it
         _input.wnd.inputName.text = "Ironhand";
-        _runUntil(() => _input.wnd.goIllegal.activeSelf && !_input.wnd.goLegal.activeSelf);
+        WindowTestKit.RunUntil(() => _input.wnd.goIllegal.activeSelf && !_input.wnd.goLegal.activeSelf);
 
         // too short: refused in the window, and the confirm sends nothing
         _input.wnd.inputName.text = new string('a', GeneralTable.Instance.MasterNameMin - 1);
@@ -171,10 +159,10 @@ public class PlayerRenameTests : System.IDisposable
         Assert.True(_input.isShow);
 
         _input.wnd.inputName.text = "Valiant";
-        _runUntil(() => _input.wnd.goLegal.activeSelf);
+        WindowTestKit.RunUntil(() => _input.wnd.goLegal.activeSelf);
         WindowTestKit.Press(_input.wnd.btnSure);
         Assert.False(_input.isShow);
-        _runUntil(() => Singleton<CharacterMgr>.instance.PlayerName == "Valiant");
+        WindowTestKit.RunUntil(() => Singleton<CharacterMgr>.instance.PlayerName == "Valiant");
         Assert.Equal("Valiant", _detail.wnd.playerInfoItem.nameTxt.text);
         lock (_host.world)
         {

@@ -136,18 +136,6 @@ public class DiamondShopTests : System.IDisposable
         EngineHost.Reset();
     }
 
-    /// <summary>Runs frames until _done holds, for up to ten seconds (the network answers arrive between frames).</summary>
-    private static void _runUntil(System.Func<bool> _done)
-    {
-        System.Diagnostics.Stopwatch _watch = System.Diagnostics.Stopwatch.StartNew();
-        while (!_done() && _watch.ElapsedMilliseconds < 10000)
-        {
-            EngineHost.RunFrame();
-            System.Threading.Thread.Sleep(2);
-        }
-        Assert.True(_done());
-    }
-
     [Fact]
     public void TheShopButtonListsTheShopsGoodsAndAPurchaseTakesItsPriceInDiamonds()
     {
@@ -158,16 +146,16 @@ public class DiamondShopTests : System.IDisposable
             _buyer.gold = 7373;
         }
         new Tests.Protocol.LoginClient("127.0.0.1", _host.loginPort, "shopper", "pw").start();
-        _runUntil(() => WCGGSClientListener.instance != null && Singleton<CurrencyMgr>.instance.NormalGold == 7373);
+        WindowTestKit.RunUntil(() => WCGGSClientListener.instance != null && Singleton<CurrencyMgr>.instance.NormalGold == 7373);
         GUIWndMain _main = SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance;
         _main.showWnd();
-        _runUntil(() => _main.isShow && _main.wnd != null);
+        WindowTestKit.RunUntil(() => _main.isShow && _main.wnd != null);
 
         WindowTestKit.Press(_main.wnd.btnRechargeShop);
         GUIWndRechargeShop _shop = SLGBasicUIWnd<GUIWndRechargeShop, GUIMonoRechargeShop>.instance;
-        _runUntil(() => _shop.isShow && _shop.wnd != null);
+        WindowTestKit.RunUntil(() => _shop.isShow && _shop.wnd != null);
         GUIMonoRechargeShopItem _template = _shop.wnd.RechargeShopGridMono.itemTemplate;
-        _runUntil(() => WindowTestKit.ShownCopies(_template).Count == 1);
+        WindowTestKit.RunUntil(() => WindowTestKit.ShownCopies(_template).Count == 1);
         GUIMonoRechargeShopItem _row = WindowTestKit.ShownCopies(_template)[0];
         Assert.Equal("1000", _row.txtItemNum.text);
         Assert.Equal("50", _row.txtCurrency.text);
@@ -176,10 +164,10 @@ public class DiamondShopTests : System.IDisposable
         int _wood = Singleton<CurrencyMgr>.instance.NormalWood;
         WindowTestKit.Press(_row.btnBuy);
         GUIWndRechargeShopItemUse _buy = SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance;
-        _runUntil(() => _buy.isShow && _buy.wnd != null);
+        WindowTestKit.RunUntil(() => _buy.isShow && _buy.wnd != null);
         WindowTestKit.Press(_buy.wnd.btnBuy);
         // the purchase's answer comes after the notices of the diamonds it took and the wood it gave
-        _runUntil(() => Singleton<ShopMgr>.instance.GetGoodsInfo(1).purchaseTimes != 0);
+        WindowTestKit.RunUntil(() => Singleton<ShopMgr>.instance.GetGoodsInfo(1).purchaseTimes != 0);
         Assert.Equal(_wood + 1000, Singleton<CurrencyMgr>.instance.NormalWood);
         Assert.Equal(_diamonds - 50, Singleton<CurrencyMgr>.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond));
         Assert.Equal(1, Singleton<ShopMgr>.instance.GetGoodsInfo(1).purchaseTimes);
