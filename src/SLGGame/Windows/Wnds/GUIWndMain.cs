@@ -68,6 +68,9 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnHideMainUI, _onClickHideMainUI);
             _initWorldMapBtns();
             _initFunctionBtns();
+            _initMainChat();
+            _initMainView();
+            _initMainBtns();
 
             _setObjListEnable(wnd.defaultHideList, false);
             _setObjListEnable(wnd.initShowList, true);
@@ -80,6 +83,8 @@ namespace SLGGame
             SetWorldMapMenuType(_m_eMenuType, _m_vMenuCoordinate, _m_eMenuResType);
             RefreshAnimMainSample(true, false);
             _registerTaskBar(true);
+            _registerMainView(true);
+            _registerMainBtns(true);
 
             //主界面隐藏时保存的地图解锁在显示时播放
             if (CityMapModel.instance.NeedUnlockMapId != -1)
@@ -89,6 +94,8 @@ namespace SLGGame
         protected override void _onHideWnd()
         {
             _registerTaskBar(false);
+            _registerMainView(false);
+            _registerMainBtns(false);
         }
 
         protected override void _onReset()
@@ -146,6 +153,23 @@ namespace SLGGame
         /// </summary>
         partial void _initFunctionBtns();
         partial void _registerTaskBar(bool _register);
+
+        /// <summary>
+        /// 聊天条(GUIMonoMain.monoMainChat)，在聊天部分(GUIWndMain.Chat.cs)
+        /// </summary>
+        partial void _initMainChat();
+
+        /// <summary>
+        /// 资源栏、玩家信息、队列、联盟推送与红点的显示(注册时刷新)，在显示部分(GUIWndMain.View.cs)
+        /// </summary>
+        partial void _initMainView();
+        partial void _registerMainView(bool _register);
+
+        /// <summary>
+        /// 其余按钮与其倒计时，在按钮部分(GUIWndMain.Buttons.cs)
+        /// </summary>
+        partial void _initMainBtns();
+        partial void _registerMainBtns(bool _register);
 
         /// <summary>
         /// 关闭界面栈中主界面之上的界面
