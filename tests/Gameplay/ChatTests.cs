@@ -122,3 +122,66 @@ namespace Tests.Gameplay
         }
     }
 }
+
+namespace Tests.Gameplay
+{
+    /// <summary>
+    /// Chat from the main window: its chat strip opens the chat window, whose world channel sends a message
+    /// through the game server stand-in; it comes back into the window's list and the strip's last messages.
+    /// </summary>
+    public class MainWindowChatTests : IDisposable
+    {
+        readonly GameServerHost host;
+
+        public MainWindowChatTests()
+        {
+            EngineHost.Reset();
+            EngineHost.Boot();
+            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+            StartChainTests._fresh(typeof(Singleton<ChatMgr>));
+            host = new GameServerHost("127.0.0.1", 0, 0);
+            BattleStageTests.StartMainCamera();
+        }
+
+        public void Dispose()
+        {
+            SLGBasicUIWnd<GUIWndChat, GUIMonoChat>.instance.discard();
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+            GUIWndTipMessage.instance.discard();
+            WCGGSClientListener.instance?.logout();
+            host.Dispose();
+            StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
+            StartChainTests._fresh(typeof(Singleton<ChatMgr>));
+            EngineHost.Reset();
+        }
+
+        [Fact]
+        public void TheMainWindowsChatStripOpensTheChatWindowWhereAWorldMessageIsSentAndShown()
+        {
+            // a named player of the world chat's level
+            lock (host.world)
+            {
+                Account a = host.world.createAccount("chatlord", "pw");
+                a.level = GeneralTable.Instance.WorldChatLevel;
+                a.renameTimes = 1;
+            }
+            BattleStageTests.FreshLogin(host, "chatlord");
+            GUIWndMain main = BattleStageTests.ShowMainWindow();
+            WindowTestKit.Press(main.wnd.monoMainChat.btnChat);
+            GUIWndChat chat = SLGBasicUIWnd<GUIWndChat, GUIMonoChat>.instance;
+            WindowTestKit.RunUntil(() => chat.isShow);
+            Assert.True(chat.wnd.goBlank.activeSelf);
+
+            chat.wnd.inputMessage.text = "hello world";
+            WindowTestKit.Press(chat.wnd.btnSend);
+            WindowTestKit.RunUntil(() => Singleton<ChatMgr>.instance.GetChatInfoList(ChatChannel.World).Count == 1);
+            Assert.False(chat.wnd.goBlank.activeSelf);
+            GUIMonoChatItem row = Assert.Single(WindowTestKit.ShownCopies(chat.wnd.monoContainer.itemTemplate));
+            // the player's own message, on the right
+            Assert.True(row.monoChatRight.gameObject.activeSelf);
+            Assert.Contains("hello world", row.monoChatRight.txtContent.text);
+            Assert.Equal("hello world", main.wnd.monoMainChat.monoMainChatInfoList[0].txtSendContent.text);
+            Assert.False(main.wnd.monoMainChat.monoMainChatInfoList[1].gameObject.activeSelf);
+        }
+    }
+}
