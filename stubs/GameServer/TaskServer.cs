@@ -4,6 +4,7 @@
 // other kinds keep the progress they have), the whole list after the player info at login (024_001)
 // and the claim of a finished task's reward (024_002): the row's rewards go to the player, the task
 // is done and its next task comes. Changes go back as 100_030. An unfinished task is not claimed.
+// The road to conquest's tasks are kept here too (RoadToConquestServer.cs), out of the main-line list.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -34,6 +35,7 @@ namespace GameServerStandIn
                 if (_row.TaskMainType == EnumTagType.MainLine && !_next.Contains(_row.Id))
                     _addTask(_a, _d, _row);
             }
+            _addRoadToConquestTasks(_a, _d);
             return _d;
         }
 
@@ -73,20 +75,21 @@ namespace GameServerStandIn
             _s.sendMes(_n);
         }
 
-        /// <summary>The player's tasks not yet done (024_001), after the player info at login.</summary>
+        /// <summary>The player's main-line tasks not yet done (024_001), after the player info at login; then its road to conquest.</summary>
         private void _sendTasks(ServerSession _s)
         {
             GC2GS_024_001_TaskListRes _r = new GC2GS_024_001_TaskListRes();
             foreach (GC2GS_TaskInfo _t in tasksOf(_s.account).Values)
             {
                 _taskProgress(_s.account, _t);
-                if (_t.getTaskStage() != (int)TaskStatusType.Recieved)
+                if (_t.getTaskStage() != (int)TaskStatusType.Recieved && TaskListDocTable.TaskListDocsByKey(_t.getTaskId()).TaskMainType == EnumTagType.MainLine)
                     _r.getMainLineInfos().Add(_t);
             }
             GC2GS_ChapterTaskInfo _chapter = new GC2GS_ChapterTaskInfo();
             _chapter.setChapterId(1);
             _r.setChapterTaskInfo(_chapter);
             _s.sendMes(_r);
+            _sendRoadToConquest(_s);
         }
 
         /// <summary>Tells the player of the tasks whose progress moved (after a building's upgrade).</summary>

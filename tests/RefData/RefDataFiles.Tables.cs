@@ -312,14 +312,18 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>FunctionOpenDoc.bytes: the functions that open later (keyed by function type): the hero manual at player level 5.</summary>
+    /// <summary>
+    /// FunctionOpenDoc.bytes: the functions that open later (keyed by function type): the hero manual at player level 5;
+    /// the road to conquest, with no limit (its button shows while the player has road-to-conquest tasks).
+    /// </summary>
     static byte[] BuildFunctionOpenDoc()
     {
         var b = new FlatBufferBuilder(128);
         StringOffset desc = b.CreateString("FunctionOpen_Manual");
         VectorOffset icon = Icon(b, 9, 1);
         var rows = new[] { FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.Manual, descOffset: desc, iconOffset: icon, state: 1,
-            functionType: EnumFunctionType.Manual, limitType: EnumLimitType.Player, limitLevel: 5) };
+            functionType: EnumFunctionType.Manual, limitType: EnumLimitType.Player, limitLevel: 5),
+            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.RoadTodConquest, state: 1, functionType: EnumFunctionType.RoadTodConquest) };
         FunctionOpenDocRefData.FinishFunctionOpenDocRefDataBuffer(b, FunctionOpenDocRefData.CreateFunctionOpenDocRefData(b, FunctionOpenDocRefData.CreateFunctionOpenDocsVector(b, rows)));
         return b.SizedByteArray();
     }

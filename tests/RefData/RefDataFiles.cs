@@ -24,9 +24,10 @@ public static partial class RefDataFiles
         // a won level: the drop of the first levels, the heroes' exp to their next levels
         ("Reward.bytes", BuildReward),
         ("HeroExp.bytes", BuildHeroExp),
-        // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
+        // the tasks: the castle's main-line chain (level 2, then level 3), the road to conquest's tasks and their task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
+        ("TaskRoadToConquestDoc.bytes", BuildTaskRoadToConquestDoc),
         // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects; team halos; chapter 1's levels
         ("Actor.bytes", BuildActor),
         ("ActorLvl.bytes", BuildActorLvl),
@@ -303,23 +304,40 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// TaskListDoc.bytes: main-line tasks 101 (the castle, building 1, at level 2; 500 wood) and its next,
-    /// 102 (the castle at level 3; 300 stone). The level asked for is the second requirement.
+    /// 102 (the castle at level 3; 300 stone); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
+    /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement.
     /// </summary>
     static byte[] BuildTaskListDoc()
     {
-        var b = new FlatBufferBuilder(256);
-        Offset<TaskListDoc> task(int _id, int _level, int _next, EnumItemType _reward, int _num)
+        var b = new FlatBufferBuilder(512);
+        Offset<TaskListDoc> task(int _id, int _level, int _next, EnumItemType _reward, int _num, EnumTagType _main = EnumTagType.MainLine)
         {
             VectorOffset require = TaskListDoc.CreateRequireListVector(b, new[] { 1, _level });
             TaskListDoc.StartRewardItemVector(b, 1);
             StructRewardItemlList.CreateStructRewardItemlList(b, (int)_reward, _num);
             VectorOffset reward = b.EndVector();
-            return TaskListDoc.CreateTaskListDoc(b, id: _id, taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.SingleBuildingUpgrade,
+            return TaskListDoc.CreateTaskListDoc(b, id: _id, taskMainType: _main, taskType: EnumTaskType.SingleBuildingUpgrade,
                 requireListOffset: require, taskRequireProgress: 2, nextTaskId: _next, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Build,
                 rewardItemOffset: reward);
         }
-        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300) };
+        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300),
+            task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) };
         TaskListDocRefData.FinishTaskListDocRefDataBuffer(b, TaskListDocRefData.CreateTaskListDocRefData(b, TaskListDocRefData.CreateTaskListDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>TaskRoadToConquestDoc.bytes: the road to conquest's tasks (TaskListDoc's 201 and 202): their text and icon.</summary>
+    static byte[] BuildTaskRoadToConquestDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        Offset<TaskRoadToConquestDoc> row(int _id)
+        {
+            StringOffset des = b.CreateString("RoadToConquestDes_" + _id);
+            return TaskRoadToConquestDoc.CreateTaskRoadToConquestDoc(b, id: _id, roadToConquestDesOffset: des, roadToConquestSpiteOffset: Icon(b, 9, 1));
+        }
+        var rows = new[] { row(201), row(202) };
+        TaskRoadToConquestDocRefData.FinishTaskRoadToConquestDocRefDataBuffer(b,
+            TaskRoadToConquestDocRefData.CreateTaskRoadToConquestDocRefData(b, TaskRoadToConquestDocRefData.CreateTaskRoadToConquestDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 }

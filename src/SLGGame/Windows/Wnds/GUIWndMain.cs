@@ -85,6 +85,8 @@ namespace SLGGame
             _registerTaskBar(true);
             _registerMainView(true);
             _registerMainBtns(true);
+            //功能按钮按解锁条件显示
+            Singleton<UnlockFunctionMgr>.instance.ShowUnlock(false);
 
             //主界面隐藏时保存的地图解锁在显示时播放
             if (CityMapModel.instance.NeedUnlockMapId != -1)
