@@ -263,7 +263,7 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 某队伍的行军（没有为 null）
+        /// 某队伍的行军（不在外的队伍为空的行军信息，其 SeverMarchInfo 为 null）
         /// </summary>
         public MyWorldMarchInfo GetMyMarchInfo(int _teamIndex)
         {
@@ -272,7 +272,7 @@ namespace SLGGame
                 if (_m_lMyMarch[i].SeverMarchInfo.getTeamId() == _teamIndex)
                     return _m_lMyMarch[i];
             }
-            return null;
+            return new MyWorldMarchInfo();
         }
         #endregion
 
