@@ -74,6 +74,8 @@ public static partial class RefDataFiles
         ("GuildLevel.bytes", BuildGuildLevel),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
+        // the world map: a player's city object (RefDataFiles.WorldMap.cs)
+        ("GrandMapObject.bytes", BuildGrandMapObject),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>

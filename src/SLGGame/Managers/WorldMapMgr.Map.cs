@@ -96,10 +96,12 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 格子上的地图物件（格子未加载或没有物件时为 null）
+        /// 格子上的地图物件：玩家主城的格子为物件表里的主城物件；格子未加载或没有物件时为 null
         /// </summary>
         public GroundMapObjectRef GetGroundMapObjectRef(Vector2 _pos)
         {
+            if (WorldMapResource.instance.UserDic.ContainsKey(_pos))
+                return GetGroundMapObjectRef(_getPlayerCityObjectId());
             GroundMapRefObj _t_cell;
             if (!_m_dMapRefObj.TryGetValue(_pos, out _t_cell) || _t_cell.topObj == 0)
                 return null;
@@ -122,13 +124,22 @@ namespace SLGGame
         /// </summary>
         public int GetPlayerCityOccupy()
         {
+            GroundMapObjectRef _t_city = GetGroundMapObjectRef(_getPlayerCityObjectId());
+            return null == _t_city ? 1 : Mathf.Max(_t_city.occupy, 1);
+        }
+
+        /// <summary>
+        /// 物件表里的主城物件的 id（没有为 0）
+        /// </summary>
+        private int _getPlayerCityObjectId()
+        {
             for (int i = 0; i < GrandMapObjectTable.Count; i++)
             {
                 GrandMapObject _t_obj = GrandMapObjectTable.GrandMapObjects(i);
                 if (_t_obj.MapObjectElement == EnumMapObjectElement.City)
-                    return Mathf.Max(_t_obj.Occupy, 1);
+                    return _t_obj.Id;
             }
-            return 1;
+            return 0;
         }
 
         private void _initRefObjDic()
