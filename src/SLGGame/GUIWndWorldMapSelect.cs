@@ -1,9 +1,12 @@
 using GarvaFen;
+using GC2GS;
+using UnityEngine;
 
 namespace SLGGame
 {
 	/// <summary>
-	/// 大地图选中格子的界面（空地、资源点、野怪、玩家城、世界城市）
+	/// 大地图选中格子的界面（空地、资源点、野怪、玩家城、世界城市），主界面的大地图菜单(SetWorldMapMenuType)打开与关闭它；
+	/// 按钮打开格子上的东西的界面：出征(GUIWndTeamExpedition)、野怪、世界城市的地块、拜访、玩家信息、书签
 	/// 进入主场景时与主界面一起预加载（WCGGUISceneMain），视图为 GUIMonoWorldMapSelect
 	/// 视图里的 worldMapGrid 是大地图城池地块的模板：加载后交给 WorldMapGridCacheMgr 建缓存池，界面卸载时一起回收
 	/// </summary>
@@ -11,6 +14,9 @@ namespace SLGGame
 	{
         //地块缓存池由本界面建立
         private bool _m_bGridCacheInited;
+        //选中的格子与格子上的东西
+        private Vector2 _m_vCoordinate;
+        private WorldMapMenuResType _m_eResType;
 
 		public GUIWndWorldMapSelect()
 		:base(EALUIWndLayer.ADDITION)
@@ -54,7 +60,83 @@ namespace SLGGame
                 _m_bGridCacheInited = true;
                 ALUGUICommon.setGameObjEnable(wnd.worldMapGrid, false);
             }
+            foreach (GameObject _t_btn in new[] { wnd.btnEnemyAttack, wnd.btnGarrisonCityGuildMember, wnd.btnAttackMob, wnd.btnGather, wnd.btnWorldCityAttack, wnd.btnWorldCityGarrison })
+                ALUGUICommon.combineBtnClick(_t_btn, _onClickExpedition);
+            ALUGUICommon.combineBtnClick(wnd.btnViewMob, _go => SLGBasicUIWnd<GUIWndMobInfo, GUIMonoMobInfo>.instance.showWnd(() => SLGBasicUIWnd<GUIWndMobInfo, GUIMonoMobInfo>.instance.RefreshMobInfo(_m_vCoordinate)));
+            ALUGUICommon.combineBtnClick(wnd.btnWorldCityView, _go => GUIWndWorldGridInfo.instance.showWnd(() => GUIWndWorldGridInfo.instance.RefreshWorldGridInfo(_getWorldCity())));
+            ALUGUICommon.combineBtnClick(wnd.visitBtn, _go => GuiWndVisitCity.instance.OpenWnd(_getWorldCity()));
+            ALUGUICommon.combineBtnClick(wnd.btnEnemyView, _onClickPlayerView);
+            ALUGUICommon.combineBtnClick(wnd.btnViewCityGuildMember, _onClickPlayerView);
+            ALUGUICommon.combineBtnClick(wnd.btnBookmark, _onClickBookmark);
+            ALUGUICommon.combineBtnClick(wnd.btnWorldCityBookmark, _onClickBookmark);
 		}
+
+        /// <summary>
+        /// 显示选中的格子 _coordinate：格子上是什么(_resType)决定显示的部分；玩家城分自己的、盟友的与敌人的
+        /// </summary>
+        public void ShowSelect(Vector2 _coordinate, WorldMapMenuResType _resType)
+        {
+            _m_vCoordinate = _coordinate;
+            _m_eResType = _resType;
+            showWnd(_refreshSelect);
+        }
+
+        private void _refreshSelect()
+        {
+            ALUGUICommon.setGameObjEnable(wnd.goBlank, _m_eResType == WorldMapMenuResType.Space);
+            ALUGUICommon.setGameObjEnable(wnd.goResPoint, _m_eResType == WorldMapMenuResType.Resource);
+            ALUGUICommon.setGameObjEnable(wnd.goMob, _m_eResType == WorldMapMenuResType.Monster);
+            ALUGUICommon.setGameObjEnable(wnd.goPlayerCity, _m_eResType == WorldMapMenuResType.PlayerCity);
+            ALUGUICommon.setGameObjEnable(wnd.goWorldCity, _m_eResType == WorldMapMenuResType.WorldCity);
+            ALUGUICommon.setLabelTxt(wnd.txtPos, StringUtil.StringBuild((int)_m_vCoordinate.x, ",", (int)_m_vCoordinate.y));
+
+            GC2GS_WorldCityUserInfo _t_user;
+            if (_m_eResType != WorldMapMenuResType.PlayerCity || !WorldMapResource.instance.UserDic.TryGetValue(_m_vCoordinate, out _t_user))
+                return;
+            //没有公会的玩家互为敌人
+            bool _t_self = _t_user.getUid() == CharacterMgr.instance.PlayerId;
+            bool _t_guildMember = !_t_self && _t_user.getGuildId() != 0 && _t_user.getGuildId() == CharacterMgr.instance.GuildId;
+            ALUGUICommon.setGameObjEnable(wnd.goPlayerCitySelf, _t_self);
+            ALUGUICommon.setGameObjEnable(wnd.goPlayerCityGuildMember, _t_guildMember);
+            ALUGUICommon.setGameObjEnable(wnd.goPlayerCityEnemy, !_t_self && !_t_guildMember);
+            ALUGUICommon.setLabelTxt(wnd.txtPlayerName, TransitionUtil.GetNameWithGuildCode(_t_user.getGuildCode(), _t_user.getName()));
+        }
+
+        /// <summary>
+        /// 出征到选中的格子：关闭菜单，出征界面从第一支队伍开始
+        /// </summary>
+        private void _onClickExpedition(GameObject _go)
+        {
+            Vector2 _t_coordinate = _m_vCoordinate;
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
+            GUIWndTeamExpedition.instance.showWnd(() => GUIWndTeamExpedition.instance.InitGroundMapInfo(ViewMarchingType.None, _t_coordinate, 0));
+        }
+
+        private void _onClickPlayerView(GameObject _go)
+        {
+            GC2GS_WorldCityUserInfo _t_user;
+            if (WorldMapResource.instance.UserDic.TryGetValue(_m_vCoordinate, out _t_user))
+                SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance.OpenWindow(_t_user.getUid());
+        }
+
+        private void _onClickBookmark(GameObject _go)
+        {
+            GC2GS_PositionInfo _t_pos = new GC2GS_PositionInfo();
+            _t_pos.setX((int)_m_vCoordinate.x);
+            _t_pos.setY((int)_m_vCoordinate.y);
+            _t_pos.setServerId(CharacterMgr.instance.ServerId);
+            GC2GS_BookmarkInfo _t_info = new GC2GS_BookmarkInfo();
+            _t_info.setPos(_t_pos);
+            GUIWndBookmarks.instance.OpenBookmarksWnd(_t_info, false);
+        }
+
+        /// <summary>
+        /// 选中的世界城市(格子上的城池物件所属的城池)
+        /// </summary>
+        private WorldCityInfo _getWorldCity()
+        {
+            return WorldMapCityMgr.instance.WorldCityDic[WorldMapMgr.instance.GetGroundMapObjectRef(_m_vCoordinate).relateId];
+        }
 
 		protected override void _onShowWnd()
 		{

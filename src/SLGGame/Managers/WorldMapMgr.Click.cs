@@ -24,7 +24,7 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 选中格子并打开它的菜单；地图外的格子关闭菜单
+        /// 选中格子并打开它的菜单；格子上有自己在路上的行军时选中这支行军（打开行军信息）；地图外的格子关闭菜单
         /// </summary>
         public void SelectCoordinate(Vector2 _coordinate)
         {
@@ -32,6 +32,16 @@ namespace SLGGame
             {
                 SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
                 return;
+            }
+            long _t_myId = CharacterMgr.instance.PlayerId;
+            foreach (int _t_teamId in MarchingPathCacheMgr.instance.GetShowTeamIds(_t_myId))
+            {
+                MarchingAirShipMono _t_ship = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(_t_myId, _t_teamId).GetComponent<MarchingPathMono>()._CurShowShip;
+                if (null != _t_ship && GetArrayCoordinates(_t_ship.transform.position) == _coordinate)
+                {
+                    SetSelectMarchingAndStart(_t_ship);
+                    return;
+                }
             }
             selectCoordinate = _coordinate;
             SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.Menu, _coordinate, GetMenuResType(_coordinate));

@@ -232,7 +232,8 @@ namespace SLGGame
 
         #region 大地图菜单
         /// <summary>
-        /// 大地图菜单状态：None时隐藏坐标，否则显示所选坐标及与主城的距离
+        /// 大地图菜单状态：None时隐藏坐标与选中格子的界面，否则显示所选坐标及与主城的距离，
+        /// 选中格子的界面(GUIWndWorldMapSelect)显示格子上的东西
         /// </summary>
         public void SetWorldMapMenuType(WorldMapMenuType _type, Vector2 _coordinate, WorldMapMenuResType _resType)
         {
@@ -240,10 +241,15 @@ namespace SLGGame
             _m_vMenuCoordinate = _coordinate;
             _m_eMenuResType = _resType;
 
+            bool _t_show = _type != WorldMapMenuType.None;
+            if (_t_show)
+                GUIWndWorldMapSelect.instance.ShowSelect(_coordinate, _resType);
+            else if (GUIWndWorldMapSelect.instance.isShow)
+                GUIWndWorldMapSelect.instance.hideWnd();
+
             if (null == wnd)
                 return;
 
-            bool _t_show = _type != WorldMapMenuType.None;
             ALUGUICommon.setGameObjEnable(wnd.pos, _t_show);
             if (!_t_show)
                 return;
