@@ -61,7 +61,7 @@ namespace Tests.Map
         }
 
         /// <summary>The main camera with its UI layers (the main stage loads the main scene with the roots of the city and of the world map).</summary>
-        static void _buildMainScene()
+        internal static void _buildMainScene()
         {
             var uiRoot = new GameObject("UIRoot", typeof(RectTransform));
             var camera = new GameObject("Main Camera");

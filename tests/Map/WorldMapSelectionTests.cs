@@ -1,0 +1,134 @@
+// The world map's selection, as a player reaches it: a new player logs in, goes from the main window's
+// world map button to the map and selects a cell there; the selection window shows what the cell
+// holds. The neighbour's city (a guildless player is an enemy) offers its attack: the expedition
+// window, on team 0, whose battle button sends team 0's march there; an empty team chosen in it gets
+// the "no hero" tip in words and sends nothing. A cell that one's own march is passing shows that
+// march's information.
+using System;
+using System.Linq;
+using GameServerStandIn;
+using GarvaFen;
+using SLGGame;
+using SLGGame.RefData;
+using Tests.Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Map
+{
+    public class WorldMapSelectionTests : IDisposable
+    {
+        readonly GameServerHost host;
+        readonly Account lord;
+        readonly Vector2 neighbourCity;
+
+        public WorldMapSelectionTests()
+        {
+            EngineHost.Reset();
+            foreach (Type t in new[] { typeof(Singleton<WorldMapMgr>), typeof(Singleton<WorldMapResource>), typeof(Singleton<MarchingPathCacheMgr>),
+                typeof(Singleton<CharacterMgr>), typeof(ALGameStageCore), typeof(WCGGStageMain) })
+                StartChainTests._fresh(t);
+            WorldMapTests._buildMainScene();
+            EngineHost.Boot();
+            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+            // what the game init jobs load: the ref data, the game's common info and its language table
+            bool commonInfo = false, language = false;
+            SLGGameCommonInfo.instance.init(() => commonInfo = true);
+            SLGLanguageSqlite.instance.initDB(() => language = true);
+            WindowTestKit.RunUntil(() => commonInfo && language);
+
+            host = new GameServerHost("127.0.0.1", 0, 0);
+            // a player who came to the map first: the centre is its city
+            lock (host.world)
+                neighbourCity = host.gameServer.cityCellOf(host.world.createAccount("neighbour", "pw"));
+            lord = BattleStageTests.FreshLogin(host, "lord");
+
+            // the main stage over the city, its world map button: the map around the player's city
+            WCGGStageMain.instance.enterStage(SLGUIViewType.MAINCITY);
+            WindowTestKit.RunUntil(() => GUIWndMain.instance.isShow && WCGGUISceneMain.instance.isInited);
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
+            WindowTestKit.RunUntil(() => WorldMapMgr.instance.isInit && WorldMapResource.instance.UserDic.Count == 2);
+        }
+
+        public void Dispose()
+        {
+            WorldMapMgr.instance.OnQuit();
+            WCGGUISceneMain.instance.quitScene();
+            StartChainTests._discardSceneWindows();
+            GUIWndTeamExpedition.instance.discard();
+            SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance.discard();
+            StartChainTests._fresh(typeof(Singleton<TutorialMgr>));
+            StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
+            SLGLanguageSqlite.instance.clear();
+            WCGGSClientListener.instance?.logout();
+            host.Dispose();
+            EngineHost.Reset();
+        }
+
+        GC2GS.GC2GS_MyWorldMarchInfo[] marchesOnServer() { lock (host.world) return host.gameServer.marchesOf(lord).ToArray(); }
+
+        [Fact]
+        public void ExpeditionFromTheWorldMap()
+        {
+            WorldMapMgr.instance.SelectCoordinate(neighbourCity);
+            GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
+            Assert.True(GUIWndWorldMapSelect.instance.isShow);
+            Assert.True(select.goPlayerCity.activeSelf && select.goPlayerCityEnemy.activeSelf);
+            Assert.False(select.goPlayerCitySelf.activeSelf || select.goPlayerCityGuildMember.activeSelf || select.goBlank.activeSelf);
+
+            // its attack: the expedition window on team 0, the city its target; the selection closes
+            WindowTestKit.Press(select.btnEnemyAttack);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            Assert.False(GUIWndWorldMapSelect.instance.isShow);
+            Assert.Equal(0, expedition.SelectTeam);
+            Assert.True(expedition.wnd.goGOInfo.activeSelf);
+            Assert.Equal(neighbourCity.x + "," + neighbourCity.y, expedition.wnd.txtTargetPos.text);
+
+            // an empty team, chosen in the window's team list: its battle button shows the tip in words and sends nothing
+            int empty = BattleTeamMgr.instance.GetAllTeams().First(t => t.GetBattleTeamHeroCount() == 0).index;
+            WindowTestKit.Press(expedition.wnd.teamListItemList[empty].btnTeam);
+            Assert.Equal(empty, expedition.SelectTeam);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            Assert.Equal("A team without heroes cannot march", GUIWndTipMessage.instance.wnd.txtContent.text);
+            EngineHost.RunFrame();
+            Assert.Empty(marchesOnServer());
+
+            // team 0's battle button: its march to the neighbour's city; the window closes as it sets out
+            WindowTestKit.Press(expedition.wnd.teamListItemList[0].btnTeam);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            WindowTestKit.RunUntil(() => !expedition.isShow);
+            GC2GS.GC2GS_MyWorldMarchInfo march = Assert.Single(marchesOnServer());
+            Assert.Equal((0, (int)MarchTypeEnum.OtherCastles, neighbourCity.x, neighbourCity.y), (march.getTeamId(), march.getMarchType(), march.getTargetX(), march.getTargetY()));
+            Assert.Equal("The march has set out", GUIWndTipMessage.instance.wnd.txtContent.text);
+        }
+
+        [Fact]
+        public void WorldMapsSelection()
+        {
+            // the player's own city: its own part of the window, not the attack
+            WorldMapMgr.instance.SelectCoordinate(CharacterMgr.instance.Pos);
+            GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
+            Assert.True(select.goPlayerCity.activeSelf && select.goPlayerCitySelf.activeSelf);
+            Assert.False(select.goPlayerCityEnemy.activeSelf);
+
+            // a cell that team 0's march is passing: its information (the player's, from the city to the target)
+            long uid = CharacterMgr.instance.PlayerId;
+            Vector2 target = CharacterMgr.instance.Pos + new Vector2(0, 12);
+            WorldMapMgr.instance.RequestMarchMonster(new DLMapPos(target), 0);
+            WindowTestKit.RunUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(uid, 0) != null);
+            for (int i = 0; i < 60; i++)
+                EngineHost.RunFrame();
+            MarchingAirShipMono ship = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(uid, 0).GetComponent<MarchingPathMono>()._CurShowShip;
+            Vector2 passing = WorldMapMgr.instance.GetArrayCoordinates(ship.transform.position);
+            Assert.NotEqual(CharacterMgr.instance.Pos, passing);
+            WorldMapMgr.instance.SelectCoordinate(passing);
+            GUIWndMarchInformation information = SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance;
+            WindowTestKit.RunUntil(() => information.isShow);
+            Assert.Same(ship, WorldMapMgr.instance.SelectMarchingShowMono);
+            Assert.Equal(CharacterMgr.instance.PlayerName, information.wnd.txtName.text);
+            Assert.Equal(target.x + "," + target.y, information.wnd.txtTargetPos.text);
+            Assert.True(information.wnd.goResPointMyTeam.activeSelf);
+        }
+    }
+}
