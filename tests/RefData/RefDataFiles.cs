@@ -210,6 +210,14 @@ public static partial class RefDataFiles
         General.AddBGMGuild(b, 10003);
         General.AddBGMPvP(b, 10004);
         General.AddBGMPvE(b, 10005);
+        // (main window) the icons of the main window's queue rows: building, research, astrology, ordnance, curing, recruiting
+        General.AddQueueListIconBuild(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 61));
+        General.AddQueueListIconScience(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 62));
+        General.AddQueueListIconAstrology(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 63));
+        General.AddQueueListIconApparatus(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 64));
+        General.AddQueueListIconCure(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
+        General.AddQueueListIconSoldierPhysics(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 66));
+        General.AddQueueListIconSoldierMagic(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 67));
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }

@@ -198,6 +198,7 @@ namespace SLGGame
         public void SetPower(long _power)
         {
             Power = _power;
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_PLAYER_POWER);
         }
 
         /// <summary>

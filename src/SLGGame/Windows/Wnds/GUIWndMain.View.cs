@@ -1,0 +1,223 @@
+using System.Collections.Generic;
+using GarvaFen;
+using SLGGame.RefData;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// 主界面的显示部分：资源栏(持有量；木石铁粮另有相对仓库容量的进度与满仓标记)、玩家信息(头像、等级、ID、战力)、
+    /// 队列(建筑升级、研究、武备、占星、招募与治疗，每秒刷新剩余时间)、联盟推送、邮件未读数与各功能的红点。
+    /// 显示时全部刷新，之后随各管理器发出的消息刷新
+    /// </summary>
+    public partial class GUIWndMain
+    {
+        private WCGGuiWndSprite _m_wHeadIcon;
+        private GUIWndSubPushGuild _m_wPushGuild;
+        //显示时注册的消息与其刷新
+        private List<KeyValuePair<SlgMsgType, MsgCallBack>> _m_lViewMsgs;
+        //本次刷新已填入的队列项数
+        private int _m_iQueueCount;
+
+        partial void _initMainView()
+        {
+            _m_wHeadIcon = new WCGGuiWndSprite(wnd.headIcon);
+            if (null != wnd.monoPushGuild)
+                _m_wPushGuild = new GUIWndSubPushGuild(wnd.monoPushGuild);
+
+            _m_lViewMsgs = new List<KeyValuePair<SlgMsgType, MsgCallBack>>();
+            //仓库容量随建筑等级变化
+            _addViewMsgs(_refreshResources, SlgMsgType.UPDATE_CURRENCY_GOLD, SlgMsgType.UPDATE_CURRENCY_GOLD_S, SlgMsgType.UPDATE_CURRENCY_WOOD, SlgMsgType.UPDATE_CURRENCY_WOOD_S,
+                SlgMsgType.UPDATE_CURRENCY_STONE, SlgMsgType.UPDATE_CURRENCY_STONE_S, SlgMsgType.UPDATE_CURRENCY_IRON, SlgMsgType.UPDATE_CURRENCY_IRON_S,
+                SlgMsgType.UPDATE_CURRENCY_GRAIN, SlgMsgType.UPDATE_CURRENCY_GRAIN_S, SlgMsgType.BUILDING_LEVEL_CHANGE);
+            _addViewMsgs(_refreshPlayerInfo, SlgMsgType.UPDATE_PLAYER_LEVELUP, SlgMsgType.UPDATE_CREATE_NAME, SlgMsgType.RECHANGE_HEADICON_CALLBACK, SlgMsgType.UPDATE_PLAYER_POWER);
+            _addViewMsgs(_refreshQueue, SlgMsgType.TimerInSecond, SlgMsgType.UPGRADE_BUILDING_CALLBACK, SlgMsgType.CANCEL_UPGRADEBUILDING_CALLBACK, SlgMsgType.SPEED_BUILDING_CALLBACK,
+                SlgMsgType.UPGRADE_SCIENCE_CALLABCK, SlgMsgType.CANCEL_SCIENCE_CALLBACK, SlgMsgType.UPGRADE_APPARATUS_CALLBACK, SlgMsgType.CANCEL_APPARATUS_CALLBACK,
+                SlgMsgType.UPGRADE_ASTROLOGY_CALLABCK, SlgMsgType.CANCEL_ASTROLOGY_CALLABCK, SlgMsgType.UPDATE_ARMYQUEUE_CALLBACK, SlgMsgType.SPEED_RECRUITORCURE_CALLBACK);
+            _addViewMsgs(_refreshMail, SlgMsgType.UPDATE_MAIL_UNREADNUM);
+            _addViewMsgs(_onAddMail, SlgMsgType.ON_ADD_MAIL);
+            _addViewMsgs(_refreshPushGuild, SlgMsgType.GUILD_UPDATE_PUSH);
+            _addViewMsgs(_refreshRedIcons, SlgMsgType.UPDATE_TASK, SlgMsgType.UPDATE_MAINLINE_TASK, SlgMsgType.UPDATE_ACTIVITY_TASK, SlgMsgType.UPDATE_TASK_BOX,
+                SlgMsgType.GUILD_UPDATE_RED, SlgMsgType.UPDATE_GUILD_APPLY_MEMBER_LIST, SlgMsgType.UPDATE_GUILD_HELP_LIST, SlgMsgType.GUILD_INVITE, SlgMsgType.UPDATE_PLAYER_GUILD_CHANGE,
+                SlgMsgType.ACTIVITY_ADD, SlgMsgType.ACTIVITY_DEL, SlgMsgType.ACTIVITY_CLICK_RED, SlgMsgType.UPDATE_WORLDCITY_HEGEMONY, SlgMsgType.UPDATE_WORLDCITY_HEGEMONY_REWARD);
+            ALUGUICommon.setGameObjEnable(wnd.goNewMailUI, false);
+            ALUGUICommon.setGameObjEnable(wnd.goNewMailSfx, false);
+        }
+
+        private void _addViewMsgs(MsgCallBack _callBack, params SlgMsgType[] _types)
+        {
+            for (int i = 0; i < _types.Length; i++)
+                _m_lViewMsgs.Add(new KeyValuePair<SlgMsgType, MsgCallBack>(_types[i], _callBack));
+        }
+
+        partial void _registerMainView(bool _register)
+        {
+            for (int i = 0; i < _m_lViewMsgs.Count; i++)
+            {
+                if (_register)
+                    SlgMsgSend.RegisterMsg(_m_lViewMsgs[i].Key, _m_lViewMsgs[i].Value);
+                else
+                    SlgMsgSend.UnregisterMsg(_m_lViewMsgs[i].Key, _m_lViewMsgs[i].Value);
+            }
+            if (!_register)
+                return;
+            _refreshResources(null);
+            _refreshPlayerInfo(null);
+            _refreshQueue(null);
+            _refreshMail(null);
+            _refreshPushGuild(null);
+            _refreshRedIcons(null);
+        }
+
+        #region 资源栏
+        private void _refreshResources(object _obj)
+        {
+            if (null == wnd)
+                return;
+            _setResource(EnumItemType.Gold, wnd.txtGold, null, null, EnumBuildingType.GoldMine);
+            _setResource(EnumItemType.Wood, wnd.txtWood, wnd.sliderWood, wnd.goMaxWood, EnumBuildingType.Sawmill);
+            _setResource(EnumItemType.Stone, wnd.txtStone, wnd.sliderStone, wnd.goMaxStone, EnumBuildingType.Quarry);
+            _setResource(EnumItemType.Iron, wnd.txtIron, wnd.sliderIron, wnd.goMaxIron, EnumBuildingType.Smelt);
+            _setResource(EnumItemType.Grain, wnd.txtGrain, wnd.sliderGrain, wnd.goMaxGrain, EnumBuildingType.Farm);
+        }
+
+        /// <summary>
+        /// 持有量(普通与保护的合计)；进度为持有量对仓库容量(资源建筑共用的容量，没有该资源的建筑或容量为0时不显示)
+        /// </summary>
+        private void _setResource(EnumItemType _type, Text _txt, Slider _slider, GameObject _maxGo, EnumBuildingType _buildingType)
+        {
+            int _t_value = Singleton<CurrencyMgr>.instance.GetItemAllValue(_type);
+            ALUGUICommon.setLabelTxt(_txt, StringUtil.UintConversion(_t_value));
+            if (null == _slider)
+                return;
+            ResourcesBuildingModel _t_building = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(_buildingType) as ResourcesBuildingModel;
+            int _t_capacity = null == _t_building ? 0 : _t_building.GetMaxCapacity();
+            ALUGUICommon.setGameObjEnable(_slider, _t_capacity > 0);
+            ALUGUICommon.setGameObjEnable(_maxGo, _t_capacity > 0 && _t_value >= _t_capacity);
+            if (_t_capacity > 0)
+                ALUGUICommon.setSliderScale(_slider, Mathf.Clamp01((float)_t_value / _t_capacity));
+        }
+        #endregion
+
+        #region 玩家信息
+        private void _refreshPlayerInfo(object _obj)
+        {
+            if (null == wnd)
+                return;
+            CharacterMgr _t_player = Singleton<CharacterMgr>.instance;
+            _m_wHeadIcon.setTexture(_t_player.HeadId);
+            GUIMonoPlayerInfo _t_info = wnd.gUIMonoPlayerInfo;
+            if (null == _t_info)
+                return;
+            ALUGUICommon.setLabelTxt(_t_info.txtPlayerLevel, _t_player.PlayerLevel);
+            ALUGUICommon.setLabelTxt(_t_info.txtPlayerUID, _t_player.PlayerId);
+            ALUGUICommon.setLabelTxt(_t_info.txtPower, _t_player.Power);
+        }
+        #endregion
+
+        #region 队列
+        /// <summary>
+        /// 进行中的队列依次填入队列项(项数为其上限)，其余隐藏；建筑队列显示 使用数/队列数
+        /// </summary>
+        private void _refreshQueue(object _obj)
+        {
+            if (null == wnd || null == wnd.queueItemList)
+                return;
+            _m_iQueueCount = 0;
+            CityBuildModel _t_city = Singleton<CityBuildModel>.instance;
+            foreach (BaseBuildingModel _t_building in _t_city.upgradeQueue)
+                _setQueueItem(_t_building.BuildingUid, QueueType.Building, _t_building.UpgradeTime, _t_building.GetUpgradeProgress());
+            foreach (ScienceItemModel _t_science in Singleton<ScienceModel>.instance.upgradeQueue)
+                _setQueueItem(_t_science.RefData.Id, QueueType.Science, _t_science.UpgradeTime, _t_science.GetUpgradeProgress());
+            foreach (ApparatusItemModel _t_apparatus in Singleton<ApparatusModel>.instance.upgradeQueue)
+                _setQueueItem(_t_apparatus.Id, QueueType.Apparatus, _t_apparatus.UpgradeTime, _t_apparatus.GetUpgradeProgress());
+            foreach (AstrologyItemModel _t_astrology in Singleton<AstrologyModel>.instance.upgradeQueue)
+                _setQueueItem(_t_astrology.RefData.Id, QueueType.Astrology, _t_astrology.UpgradeTime, _t_astrology.GetUpgradeProgress());
+            foreach (BaseBuildingModel _t_building in _t_city.GetBuildingInfo())
+            {
+                ArmyBuildingModel _t_army = _t_building as ArmyBuildingModel;
+                if (null == _t_army || _t_army.ManageTime <= 0f)
+                    continue;
+                if (_t_army.RefData.BuildingType == EnumBuildingType.Hospital && _t_army.cureingList.Count > 0)
+                    _setQueueItem(_t_army.BuildingUid, QueueType.Curing, _t_army.ManageTime, _t_army.GetManageProgress());
+                else if (null != _t_army.recruiting)
+                    _setQueueItem(_t_army.BuildingUid, _t_army.RefData.BuildingType == EnumBuildingType.MagicBarracks ? QueueType.MagicRecruiting : QueueType.Recruiting,
+                        _t_army.ManageTime, _t_army.GetManageProgress());
+            }
+            for (int i = _m_iQueueCount; i < wnd.queueItemList.Length; i++)
+                ALUGUICommon.setGameObjEnable(wnd.queueItemList[i], false);
+
+            ALUGUICommon.setLabelTxt(wnd.queueCountTxt, _m_iQueueCount);
+            ALUGUICommon.setGameObjEnable(wnd.queueCountGo, _m_iQueueCount > 0);
+            ALUGUICommon.setLabelTxt(wnd.txtUpgradeQueue, StringUtil.StringBuild(_t_city.upgradeQueue.Count, "/", Singleton<CharacterMgr>.instance.HoldUpgradeNum));
+        }
+
+        private void _setQueueItem(long _id, QueueType _type, float _time, float _progress)
+        {
+            if (_m_iQueueCount >= wnd.queueItemList.Length)
+                return;
+            GuiMonoQueueItem _t_item = wnd.queueItemList[_m_iQueueCount++];
+            ALUGUICommon.setGameObjEnable(_t_item, true);
+            _t_item.SetInfo(_id, _type, (int)_time, _progress);
+        }
+        #endregion
+
+        #region 联盟推送
+        /// <summary>
+        /// 有推荐加入的公会时显示推送条(关闭或加入后推送清除)
+        /// </summary>
+        private void _refreshPushGuild(object _obj)
+        {
+            if (null == _m_wPushGuild)
+                return;
+            GuildMgr _t_guild = Singleton<GuildMgr>.instance;
+            if (_t_guild.isPushGuild && null != _t_guild.pushGuildInfo)
+            {
+                _m_wPushGuild.showWnd();
+                _m_wPushGuild.SetData(_t_guild.pushGuildInfo);
+            }
+            else
+                _m_wPushGuild.hideWnd();
+        }
+        #endregion
+
+        #region 邮件与红点
+        private void _refreshMail(object _obj)
+        {
+            if (null == wnd)
+                return;
+            int _t_unread = Singleton<MailMgr>.instance.GetUnReadCount();
+            ALUGUICommon.setGameObjEnable(wnd.goMailRedDot, _t_unread > 0);
+            ALUGUICommon.setLabelTxt(wnd.txtMailRedDotNum, _t_unread);
+            //新邮件提示在邮件都读过后消失
+            if (_t_unread == 0)
+            {
+                ALUGUICommon.setGameObjEnable(wnd.goNewMailUI, false);
+                ALUGUICommon.setGameObjEnable(wnd.goNewMailSfx, false);
+            }
+        }
+
+        private void _onAddMail(object _obj)
+        {
+            MailInfo _t_mail = _obj as MailInfo;
+            if (null == wnd || null == _t_mail || _t_mail.isRead)
+                return;
+            ALUGUICommon.setGameObjEnable(wnd.goNewMailUI, true);
+            ALUGUICommon.setGameObjEnable(wnd.goNewMailSfx, true);
+        }
+
+        private void _refreshRedIcons(object _obj)
+        {
+            if (null == wnd)
+                return;
+            ALUGUICommon.setGameObjEnable(wnd.goTaskRedIcon, Singleton<TaskNewMgr>.instance.IsHaveTaskRed());
+            ALUGUICommon.setGameObjEnable(wnd.goGuildRedIcon, SLGBasicUIWnd<GUIWndGuild, GUIMonoGuild>.instance.GetGuildRedCount() > 0);
+            ALUGUICommon.setGameObjEnable(wnd.goActivityRedIcon, Singleton<ActivityMgr>.instance.HasUnclickedActivity(false));
+            ALUGUICommon.setGameObjEnable(wnd.goActivityDailyRedIcon, Singleton<ActivityMgr>.instance.HasUnclickedActivity(true));
+            ALUGUICommon.setGameObjEnable(wnd.goHegemonyRedIcon, Singleton<WorldMapCityMgr>.instance.GetHegemonyRed());
+            ALUGUICommon.setGameObjEnable(wnd.rechargeGiftRedIconGo, !Singleton<RechargeGiftMgr>.instance.IsGetRechargeDailyReward);
+        }
+        #endregion
+    }
+}
