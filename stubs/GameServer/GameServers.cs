@@ -281,6 +281,7 @@ namespace GameServerStandIn
                 _r.setUid(_a.uid);
                 _r.setName(_a.name);
                 _r.setLevel(_a.level);
+                _r.setIcon(_headIconOf(_a));
                 _r.setRenameTimes(_a.renameTimes);
                 _r.setGuildId(_a.guildId);
                 Guild _g;
@@ -300,6 +301,7 @@ namespace GameServerStandIn
                 s.sendMes(_r);
                 _sendCity(s);
                 _sendGuild(s);
+                _sendGuildPush(s);
                 _sendMails(s);
                 _sendTasks(s);
                 _sendLevels(s);

@@ -12,7 +12,8 @@ using Xunit;
 /// What the main window shows: a new player logged in to the game server stand-in sees the stand-in's
 /// resources in the resources bar and the player's level and id in the head panel; the castle's upgrade
 /// takes its cost from the bar and shows in the queue with its time until the server's notice ends it;
-/// a mail that comes in shows the mail count and the new mail mark.
+/// a mail that comes in shows the mail count and the new mail mark. A player outside any guild sees the
+/// guild the server recommends in the guild push strip, whose join button takes the player in.
 /// </summary>
 public class MainWindowViewTests : IDisposable
 {
@@ -40,7 +41,8 @@ public class MainWindowViewTests : IDisposable
         _m_host.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
         StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
-        StartChainTests._fresh(typeof(Singleton<MailMgr>));
+        foreach (Type _mgr in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<GuildMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>) })
+            StartChainTests._fresh(_mgr);
         EngineHost.Reset();
     }
 
@@ -87,5 +89,28 @@ public class MainWindowViewTests : IDisposable
         WindowTestKit.RunUntil(() => _main.goMailRedDot.activeSelf);
         Assert.Equal("1", _main.txtMailRedDotNum.text);
         Assert.True(_main.goNewMailUI.activeSelf);
+    }
+
+    [Fact]
+    public void AGuildlessPlayerSeesTheRecommendedGuildInThePushStripAndJoinsIt()
+    {
+        long _guildId;
+        lock (_m_host.world)
+        {
+            Guild _guild = _m_host.world.createGuild(_m_host.world.createAccount("chief", "pw"), "Ravens");
+            _guild.code = "RVN";
+            _guild.jobs[_guild.presidentUid] = (int)GuildJob.President;
+            _guildId = _guild.id;
+        }
+        BattleStageTests.FreshLogin(_m_host, "pushlord");
+        WindowTestKit.RunUntil(() => Singleton<GuildMgr>.instance.isPushGuild);
+        GUIMonoMain _main = BattleStageTests.ShowMainWindow().wnd;
+        Assert.True(_main.monoPushGuild.gameObject.activeSelf);
+        Assert.Equal("[RVN] Ravens", _main.monoPushGuild.txtGuildName.text);
+
+        WindowTestKit.Press(_main.monoPushGuild.btnJoin);
+        Assert.False(_main.monoPushGuild.gameObject.activeSelf);
+        WindowTestKit.RunUntil(() => Singleton<GuildMgr>.instance.IsGuildMember());
+        Assert.Equal(_guildId, Singleton<CharacterMgr>.instance.GuildId);
     }
 }
