@@ -27,10 +27,10 @@ namespace SLGGame
                 _m_wPushGuild = new GUIWndSubPushGuild(wnd.monoPushGuild);
 
             _m_lViewMsgs = new List<KeyValuePair<SlgMsgType, MsgCallBack>>();
-            //仓库容量随建筑等级变化
+            //仓库容量在资源建筑收到建筑升级消息时更新(它们先于主界面注册)
             _addViewMsgs(_refreshResources, SlgMsgType.UPDATE_CURRENCY_GOLD, SlgMsgType.UPDATE_CURRENCY_GOLD_S, SlgMsgType.UPDATE_CURRENCY_WOOD, SlgMsgType.UPDATE_CURRENCY_WOOD_S,
                 SlgMsgType.UPDATE_CURRENCY_STONE, SlgMsgType.UPDATE_CURRENCY_STONE_S, SlgMsgType.UPDATE_CURRENCY_IRON, SlgMsgType.UPDATE_CURRENCY_IRON_S,
-                SlgMsgType.UPDATE_CURRENCY_GRAIN, SlgMsgType.UPDATE_CURRENCY_GRAIN_S, SlgMsgType.BUILDING_LEVEL_CHANGE);
+                SlgMsgType.UPDATE_CURRENCY_GRAIN, SlgMsgType.UPDATE_CURRENCY_GRAIN_S, SlgMsgType.UPGRADE_BUILDING_CALLBACK);
             _addViewMsgs(_refreshPlayerInfo, SlgMsgType.UPDATE_PLAYER_LEVELUP, SlgMsgType.UPDATE_CREATE_NAME, SlgMsgType.RECHANGE_HEADICON_CALLBACK, SlgMsgType.UPDATE_PLAYER_POWER);
             _addViewMsgs(_refreshQueue, SlgMsgType.TimerInSecond, SlgMsgType.UPGRADE_BUILDING_CALLBACK, SlgMsgType.CANCEL_UPGRADEBUILDING_CALLBACK, SlgMsgType.SPEED_BUILDING_CALLBACK,
                 SlgMsgType.UPGRADE_SCIENCE_CALLABCK, SlgMsgType.CANCEL_SCIENCE_CALLBACK, SlgMsgType.UPGRADE_APPARATUS_CALLBACK, SlgMsgType.CANCEL_APPARATUS_CALLBACK,
@@ -169,7 +169,7 @@ namespace SLGGame
         /// </summary>
         private void _refreshPushGuild(object _obj)
         {
-            if (null == _m_wPushGuild)
+            if (null == wnd || null == _m_wPushGuild)
                 return;
             GuildMgr _t_guild = Singleton<GuildMgr>.instance;
             if (_t_guild.isPushGuild && null != _t_guild.pushGuildInfo)
