@@ -91,11 +91,15 @@ namespace SLGGame
         {
             Debug.LogError("与游戏服务器断开: " + _reason);
             _g_instance = null;
+            // 断线：显示重新登录界面，用重登录码重新登录，登录成功时关闭
+            GUIWndRelogin.instance.showWnd();
+            login(getConnectIP(), getConnectPort(), getClientType(), getUserName(), reloginKey);
         }
 
         public override void LoginSuc(string _customRetMsg)
         {
             Debug.Log("GS LoginSuc");
+            GUIWndRelogin.instance.hideWnd();
             sendMesByLog(WCGGSWriter_001_BasicOp.make_001_001_ReqBasicInfo());
             if (_g_localResLoaded)
                 _sendCacheMes();

@@ -247,6 +247,8 @@ namespace GameServerStandIn
         {
             on<WCGGC2GS_001_001_ReqBasicInfo>((s, m) =>
             {
+                if (_loginBanned(s))
+                    return;
                 WCGGS2GC_001_001_RetBasicInfo _r = new WCGGS2GC_001_001_RetBasicInfo();
                 _r.setUid(s.account.uid);
                 _r.setServerTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
@@ -297,6 +299,7 @@ namespace GameServerStandIn
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
                 _r.setBuildQueueNum(_a.buildQueueNum);
+                _growthInfo(_a, _r);
                 s.sendMes(_r);
                 _sendCity(s);
                 _sendGuild(s);

@@ -232,6 +232,7 @@ namespace GameServerStandIn
             GC2GS_100_001_UpgradeSuccessNotify _r = new GC2GS_100_001_UpgradeSuccessNotify();
             _r.setBldg(_bldgInfo(_b));
             _s.sendMes(_r);
+            _buildingUpgraded(_s, _b);
             _tasksProgressed(_s);
         }
 

@@ -54,11 +54,21 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>PlayerExp.bytes: the exp the player needs at levels 1 to 5 for the next level.</summary>
+    /// <summary>
+    /// PlayerExp.bytes: the exp the player needs at levels 1 to 5 for the next level (the castle's first upgrade
+    /// gives the first level's); levels 2 to 5 reward 100 VIP exp.
+    /// </summary>
     static byte[] BuildPlayerExp()
     {
-        var b = new FlatBufferBuilder(128);
-        var levels = Enumerable.Range(1, 5).Select(level => PlayerExp.CreatePlayerExp(b, id: level, exp: 200 * level)).ToArray();
+        var b = new FlatBufferBuilder(256);
+        var levels = Enumerable.Range(1, 5).Select(level =>
+        {
+            PlayerExp.StartPlayerUpgradeRewardVector(b, level > 1 ? 1 : 0);
+            if (level > 1)
+                StructPlayerUpgradeReward.CreateStructPlayerUpgradeReward(b, (int)EnumItemType.VipExp, 100);
+            VectorOffset reward = b.EndVector();
+            return PlayerExp.CreatePlayerExp(b, id: level, exp: 30 * level, playerUpgradeRewardOffset: reward);
+        }).ToArray();
         PlayerExpRefData.FinishPlayerExpRefDataBuffer(b, PlayerExpRefData.CreatePlayerExpRefData(b, PlayerExpRefData.CreatePlayerExpsVector(b, levels)));
         return b.SizedByteArray();
     }

@@ -46,8 +46,8 @@ public static partial class RefDataFiles
     }
 
     /// <summary>
-    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives and the
-    /// diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
+    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives, the VIP exp
+    /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
     /// its item type); the altar's reels (65, 66),
     /// kept in the backpack. Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
@@ -63,7 +63,7 @@ public static partial class RefDataFiles
         var rows = new[]
         {
             item((int)EnumItemType.Wood, EnumItemType.Wood, "Item_Wood"), item((int)EnumItemType.Stone, EnumItemType.Stone, "Item_Stone"),
-            item((int)EnumItemType.TeamExp, EnumItemType.TeamExp, "Item_TeamExp"),
+            item((int)EnumItemType.TeamExp, EnumItemType.TeamExp, "Item_TeamExp"), item((int)EnumItemType.VipExp, EnumItemType.VipExp, "Item_VipExp"),
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
             item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),

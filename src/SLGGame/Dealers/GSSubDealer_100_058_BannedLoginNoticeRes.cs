@@ -5,7 +5,7 @@ using UnityEngine;
 namespace SLGGame
 {
     /// <summary>
-    /// 账号被禁止登录：断开与游戏服务器的连接，提示解禁时间，确认后退出游戏
+    /// 账号被禁止登录：断开与游戏服务器的连接，打开封号界面显示解禁的剩余时间（解禁时间小于 0 为永久封号）
     /// </summary>
     public class GSSubDealer_100_058_BannedLoginNoticeRes : WCGSubDealer<GC2GS_100_058_BannedLoginNoticeRes>
     {
@@ -15,9 +15,8 @@ namespace SLGGame
             if (null != WCGGSClientListener.instance)
                 WCGGSClientListener.instance.logout();
 
-            string _t_endTime = TimeUtil.GetDefiniteNormTimeFormat(TimeUtil.GetLocalTime(_msg.getEndTime()));
-            WCGPMesMgr.instance.showOneBtnMes(SLGLanguageSqlite.instance.getLanguage("BannedLogin", new object[] { _t_endTime }),
-                SLGLanguageSqlite.instance.getLanguage("#confirm"), Application.Quit);
+            GUIWndAccountLockout.instance.OpenWnd(_msg.getEndTime() < 0 ? -1
+                : (int)TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetDataTime(_msg.getEndTime()), TimeUtil.GetCurrentTimeByClient()));
         }
     }
 }
