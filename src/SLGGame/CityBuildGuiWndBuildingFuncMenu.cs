@@ -227,7 +227,7 @@ namespace SLGGame
         private void _onClickFireBtn(GameObject _go)
         {
             hideWnd();
-            SLGBasicUIWnd<GUIWndProsperity, GUIMonoProsperity>.instance.InitWnd();
+            SLGBasicUIWnd<GUIWndQuench, GUIMonoQuench>.instance.showWnd();
         }
 
         /// <summary>

@@ -299,7 +299,7 @@ namespace GameServerStandIn
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
                 _r.setBuildQueueNum(_a.buildQueueNum);
-                _growthInfo(_a, _r);
+                _growthInfo(s, _r);
                 s.sendMes(_r);
                 _sendCity(s);
                 _sendGuild(s);

@@ -3,8 +3,10 @@
 // by PlayerExp's Exp, each level giving its PlayerUpgradeReward (a VipExp reward raises the VIP exp,
 // which levels by Vip's VipExp); the power, the sum of the buildings' BuildingUpgrade Score at their
 // levels. Each goes to the player when it changes (100_012, 100_013, 100_032) and with the player
-// info. A login ban (banLogin, for the host and tests) answers the next login's basic info request
-// with 100_058. Needs the ref data tables for the upgrades, player exp and VIP.
+// info. The day's first login counts the days logged in in a row and gives that day's General
+// SignVipExp (the seventh's from then on); its player info asks for the daily login. A login ban
+// (banLogin, for the host and tests) answers the next login's basic info request with 100_058.
+// Needs the ref data tables for the upgrades, player exp, VIP and General.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -20,6 +22,11 @@ namespace GameServerStandIn
     {
         public int exp, vipLevel, vipExp;
         public long power;
+        /// <summary>The day (unix days) of the last player info, and the days in a row it came.</summary>
+        public long signDay;
+        public int signDays;
+        /// <summary>The connection of the day's first login: its player info asks for the daily login.</summary>
+        public ServerSession signSession;
         /// <summary>End of a login ban (unix seconds; -1 for ever); 0 when not banned.</summary>
         public long bannedUntil;
     }
@@ -55,10 +62,22 @@ namespace GameServerStandIn
             return true;
         }
 
-        /// <summary>The exp, VIP and power of the player info.</summary>
-        private void _growthInfo(Account _a, GC2GS_001_002_GetMyUserInfoRes _r)
+        /// <summary>The exp, VIP and power of the player info, after the day's login.</summary>
+        private void _growthInfo(ServerSession _s, GC2GS_001_002_GetMyUserInfoRes _r)
         {
-            LordGrowth _g = growthOf(_a);
+            LordGrowth _g = growthOf(_s.account);
+            long _today = DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400;
+            if (_g.signDay != _today)
+            {
+                _g.signDays = _g.signDay == _today - 1 ? _g.signDays + 1 : 1;
+                _g.signDay = _today;
+                _g.signSession = _s;
+                int _i = Math.Min(_g.signDays, 7) - 1;
+                if (_i < GeneralTable.Instance.SignVipExpLength)
+                    _addVipExp(_g, GeneralTable.Instance.SignVipExp(_i));
+            }
+            _r.setContinuousLoginDays(_g.signDays);
+            _r.setHintDailyLogin(_g.signSession == _s);
             _r.setExp(_g.exp);
             _r.setVipLevel(_g.vipLevel);
             _r.setVipExp(_g.vipExp);
@@ -124,11 +143,10 @@ namespace GameServerStandIn
         }
 
         /// <summary>VIP exp: levels up to the table's last VIP level.</summary>
-        private void _gainVipExp(ServerSession _s, int _exp)
+        private static void _addVipExp(LordGrowth _g, int _exp)
         {
             if (_exp <= 0 || VipTable.Count == 0)
                 return;
-            LordGrowth _g = growthOf(_s.account);
             _g.vipExp += _exp;
             int _max = VipTable.Vips(VipTable.Count - 1).VipLv;
             while (_g.vipLevel < _max && _g.vipExp >= VipTable.VipsByKey(_g.vipLevel).VipExp)
@@ -136,6 +154,14 @@ namespace GameServerStandIn
                 _g.vipExp -= VipTable.VipsByKey(_g.vipLevel).VipExp;
                 _g.vipLevel++;
             }
+        }
+
+        private void _gainVipExp(ServerSession _s, int _exp)
+        {
+            if (_exp <= 0)
+                return;
+            LordGrowth _g = growthOf(_s.account);
+            _addVipExp(_g, _exp);
             GC2GS_100_013_UserVipNotice _n = new GC2GS_100_013_UserVipNotice();
             _n.setVipLevel(_g.vipLevel);
             _n.setVipExp(_g.vipExp);

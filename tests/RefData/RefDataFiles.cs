@@ -126,6 +126,7 @@ public static partial class RefDataFiles
         VectorOffset slotAttack = General.CreateHeroAttackTypeVector(b, new[] { 1, 1, 1, 2, 2, 2 });
         // (tables) The guild flag's frames, colours and icons (sprite sheet 10); a new guild's flag is the first of each.
         VectorOffset flagFrame = GuildFlagParts(b, 1), flagColor = GuildFlagParts(b, 11), flagIcon = GuildFlagParts(b, 21);
+        VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -142,6 +143,8 @@ public static partial class RefDataFiles
         // (heroes) the frames of the soldiers a hero leads, of the green and blue qualities
         General.AddItemFrameGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 17));
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
+        // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
+        General.AddSignVipExp(b, signVipExp);
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);

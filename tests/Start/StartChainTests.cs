@@ -74,6 +74,12 @@ public class StartChainTests
         {
             _runUntil(_inMainCity, 1500);
             Assert.False(GStageTutorial.instance.isEntered);
+            // The day's first login: the daily login shows over the city, the server gave the first day's VIP exp.
+            Assert.True(GUIWndEveryDayLoad.instance.isShow);
+            Assert.Equal(1, Singleton<CharacterMgr>.instance.ContinuousLandingNum);
+            Assert.Equal(10, Singleton<CharacterMgr>.instance.VipExp);
+            WindowTestKit.Press(GUIWndEveryDayLoad.instance.wnd.btnClose);
+            Assert.False(Singleton<CharacterMgr>.instance.HintDailyLogIn);
             GameObject city = WCGGUISceneMain.instance.MainCityRoot, map = WCGGUISceneMain.instance.MapRoot;
             for (int i = 0; i < 2; i++)
             {

@@ -5,7 +5,8 @@ using GarvaFen;
 namespace SLGGame
 {
     /// <summary>
-    /// 玩家信息返回：角色信息与货币；登录关卡请求的玩家信息(登录完成后)开始正常游戏，进入主关卡的主城
+    /// 玩家信息返回：角色信息与货币；登录关卡请求的玩家信息(登录完成后)开始正常游戏，进入主关卡的主城，
+    /// 今日首次登录时进入后提示每日登录奖励
     /// </summary>
     public class GSSubDealer_001_002_GetMyUserInfo : WCGSubDealer<GC2GS_001_002_GetMyUserInfoRes>
     {
@@ -14,7 +15,11 @@ namespace SLGGame
             Singleton<CharacterMgr>.instance.Init(_msg);
             Singleton<CurrencyMgr>.instance.Init(_msg);
             if (ALGameStageCore.instance.curGameStage == WCGPStageLogin.instance && WCGPStageLogin.instance.LoginDone)
+            {
+                if (Singleton<CharacterMgr>.instance.HintDailyLogIn)
+                    WCGGStageMain.instance.enterOverDelegate += () => GUIWndEveryDayLoad.instance.showWnd();
                 WCGGStageMain.instance.enterStage(SLGUIViewType.MAINCITY);
+            }
         }
     }
 }

@@ -19,6 +19,7 @@ namespace SLGGame
         private Dictionary<int, int> _m_dExploitRankCount = new Dictionary<int, int>();
         /// <summary>今日是否还要提示每日登录奖励</summary>
         private bool _m_bHintDailyLogIn;
+        public bool HintDailyLogIn { get { return _m_bHintDailyLogIn; } }
 
         public long PlayerId { get; private set; }
         public string PlayerName { get; private set; }

@@ -5,7 +5,7 @@ using UnityEngine;
 namespace SLGGame
 {
     /// <summary>
-    /// 道具提示：点击道具格（技能、科技）时在它的一侧弹出提示框（GUIWndItemToolTip），武将类道具按道具 id 显示；
+    /// 道具提示：点击道具格（技能、科技）时在它的一侧弹出提示框（GUIWndItemToolTip），武将类道具按道具 id 显示卡牌详情（GUIWndCardDetails）；
     /// 另把界面里的弹出框摆到点击处或目标的一侧
     /// </summary>
     public partial class ItemToolTips : Singleton<ItemToolTips>
@@ -32,13 +32,13 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 按道具 id 的提示（武将类道具）：道具说明与背包里现有的数量
+        /// 按道具 id 的提示（武将类道具）：卡牌详情（武将卡按武将 id，碎片另显示数量）；点 _target 不关闭
         /// </summary>
         public void ShowItemTips(GameObject _target, UGUISide _side, int _itemId)
         {
             if (!ItemTable.ContainsKey(_itemId))
                 return;
-            ShowItemTips(_target, _side, new ItemInfo(_itemId));
+            SLGBasicUIWnd<GUIWndCardDetails, GUIMonoCardDetails>.instance.OpenWindow(_itemId, _target);
         }
 
         /// <summary>
