@@ -36,6 +36,8 @@ namespace Tests.Gameplay
             RefDataFiles.Forget("Tutorial.bytes");
             EngineHost.Boot();
             CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+            // no tutorial of an earlier login in this process is running
+            StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
 
             List<long> started = new List<long>();
             MsgCallBack onTrigger = o => started.Add(((WCGOutCombatTutorialRef)o).id);
