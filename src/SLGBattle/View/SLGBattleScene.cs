@@ -57,6 +57,13 @@ namespace SLGBattle.View
             if (!isEntered)
                 enterScene(SLGUIViewType.NONE);
             WCGGGUIWndBlood.instance.showWnd();
+            // 已在该战斗场景(回放刚结束的战斗)时不重新加载: 控制器保留的特效缓存挂在场景中
+            if (null != _m_aboSceneAssetBundle && SceneManager.GetActiveScene().name == _sceneIndex.objName)
+            {
+                _processNotice?.Invoke(1f);
+                _loadedNotice?.Invoke();
+                return;
+            }
             _releaseSceneAssetBundle();
             int _t_serialize = ++_m_iLoadSerialize;
             SLGGameResModule.instance.loadAssetBundle(_sceneIndex.assetPath, (_isSuc, _assetObj) =>
