@@ -263,6 +263,10 @@ namespace SLGBattle
 		{
 		}
 
+		public void UpdateLifeBarBuff (LogicEntity _logicEntity)
+		{
+		}
+
 		public void DestroyLifeBar (LogicEntity logicEntity)
 		{
 			

@@ -92,6 +92,7 @@ namespace SLGBattle
         void UpdateLifeBarPos(LogicEntity _logicEntity);
         void UpdateActorSp(LogicEntity _logicEntity, FP _sp);
         void UpdateActorHp(LogicEntity _logicEntity, FP _hp);
+        void UpdateLifeBarBuff(LogicEntity _logicEntity);
         void DestroyLifeBar(LogicEntity logicEntity);
         void UpdateActorViewPosition(LogicEntity logicEntity);
         void UpdateActorViewDirection(LogicEntity logicEntity);

@@ -5,8 +5,10 @@
 // heroes the tables give a new player) fights the level, the win is committed to the stand-in, which
 // records it and answers its rewards and the heroes' exp for the win window, the rewards reach the
 // player, and a fresh login's level list shows the won level with its stars in the chapter window.
-// A level stage its team loses shows the defeat; the result window's replay plays the battle's
-// record, a skill cast from a portrait on its frame, to the same end. A war report (the record of
+// In the first level the first hero's portrait casts its active skill, whose bleeding ticks on the
+// monster archer with its icon over the archer's life bar; the result window's replay plays the won
+// battle's record, the skill cast on its frame and the archer's arrows, to the same end. A level stage
+// its team loses shows the defeat. A war report (the record of
 // BattleRunTests' battle, run without views as a server runs it, delivered in its protocol form)
 // replayed by the replay stage ends as its record did.
 using System.Collections.Generic;
@@ -36,6 +38,8 @@ public class BattleStageTests : System.IDisposable
     public BattleStageTests()
     {
         EngineHost.Boot();
+        // The tables that register after the first scene (the buffs') have, as at the game's start, before the ref data loads.
+        EngineHost.RunFrame();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         EngineHost.Reset();
         ALSOGlobalSetting.Instance.isRefLoadAB = false;
@@ -166,7 +170,7 @@ public class BattleStageTests : System.IDisposable
     }
 
     [Fact]
-    public void ALevelStageLosesToItsMonstersShowsTheDefeatAndItsReplayEndsTheSame()
+    public void ALevelStageLostToItsMonstersShowsTheDefeat()
     {
         Login("loselord");
         // The expedition window enters the level's stage (9162: two monsters of level 20) with the chosen team.
@@ -178,33 +182,39 @@ public class BattleStageTests : System.IDisposable
         Assert.True(GUIWndBattle.instance.isShow);
         Assert.Equal("1/1", GUIWndBattle.instance.wnd.txtWave.text);
         Assert.Equal(4, WindowTestKit.ShownCopies(WCGGGUIWndBlood.instance.wnd.selfHeroBloodBarUI.monoBloodBar).Count);
-        // The first hero starts with full rage: once it fights a monster, its portrait casts its
-        // active skill, a command the record keeps, and the rage is spent.
-        LogicEntity hero = logic.GetEntitiesWithActorInstanceComp(Comp.Attacker).OrderBy(e => e.actorInstance.InstanceId).First();
-        WindowTestKit.RunUntil(() => hero.attacktarget.AttackTargetId != 0);
-        WindowTestKit.Press(GUIWndBattle.instance.wnd.gUIMonoBattleHeroItem[0].btnHeroSkill);
-        EngineHost.RunFrame();
-        Assert.Single(Contexts.sharedInstance.meta.replayData.RecordData.Data);
-        Assert.Equal(0, (int)hero.actorSp.Sp);
-        int over = RunToOver(logic);
+        RunToOver(logic);
         Assert.False(logic.battleState.Victory);
-        List<string> ends = Ends(logic);
-        Assert.Contains(ends, end => end.Contains(" dead "));
+        Assert.Contains(Ends(logic), end => end.Contains(" dead "));
         WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
         DMGGUIMonoBattleResult result = DMGGUIWndBattleResult.instance.wnd;
         Assert.True(result.imagefaild.activeSelf);
         Assert.False(result.imagewin.activeSelf);
         Assert.DoesNotContain(result.goStartList, star => star.activeSelf);
+    }
 
-        // Its replay button plays the battle's record again, to the same end.
-        WindowTestKit.Press(result.btnReplay);
-        WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
-        Assert.False(DMGGUIWndBattleResult.instance.isShow);
-        Assert.Equal(over, RunToOver(logic));
-        Assert.False(logic.battleState.Victory);
+    [Fact]
+    public void AWonLevelsResultWindowReplaysItsRecordToTheSameEnd()
+    {
+        Login("replaylord");
+        DMGGUIMonoBattleResult result = WinWithTeam0(FirstLevelsExpedition());
+        LogicContext logic = Contexts.sharedInstance.logic;
+        BattleRecord record = Contexts.sharedInstance.meta.replayData.RecordData;
+        List<string> ends = Ends(logic);
+
+        // Its replay button plays the battle's record again (the portrait's cast on its frame, the
+        // archer's arrows), to the same end.
+        NoExceptionLogged(() =>
+        {
+            WindowTestKit.Press(result.btnReplay);
+            WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
+            Assert.False(DMGGUIWndBattleResult.instance.isShow);
+            WindowTestKit.RunUntil(ArrowShown);
+            Assert.Equal(record.Head.TotalFrameCount, RunToOver(logic));
+        });
+        Assert.True(logic.battleState.Victory);
         Assert.Equal(ends, Ends(logic));
         WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
-        Assert.True(result.imagefaild.activeSelf);
+        Assert.True(result.imagewin.activeSelf);
     }
 
     /// <summary>The main window, and the tip window the main scene shows (as a fresh start has them: an earlier test's are gone with its scene).</summary>
@@ -243,9 +253,35 @@ public class BattleStageTests : System.IDisposable
         return expedition;
     }
 
+    /// <summary>Runs _run, which logs no exception.</summary>
+    static void NoExceptionLogged(System.Action _run)
+    {
+        List<string> faults = new List<string>();
+        Application.LogCallback onLog = (_condition, _stack, _type) => { if (_condition.Contains("Exception")) lock (faults) faults.Add(_condition); };
+        Application.logMessageReceived += onLog;
+        try
+        {
+            _run();
+        }
+        finally
+        {
+            Application.logMessageReceived -= onLog;
+        }
+        Assert.Empty(faults);
+    }
+
+    /// <summary>An arrow of the monster archer is drawn (its effect under the actors' views).</summary>
+    static bool ArrowShown()
+    {
+        return BattleControllerMono.Instance.ActorViewRoot.Cast<Transform>().Any(t => t.gameObject.activeSelf && t.GetComponent<WCGSfxMono>() != null);
+    }
+
     /// <summary>
     /// The expedition's team 0 fights the level and wins, its views (the monster archer's arrows too)
-    /// shown without a fault; the server's answer opens the result window.
+    /// shown without a fault: the first hero starts with full rage, and once it fights the archer its
+    /// portrait casts its active skill (a command the record keeps), whose bleeding deals its 20 to the
+    /// archer every half second, the debuff's icon over the archer's life bar. The server's answer opens
+    /// the result window.
     /// </summary>
     static DMGGUIMonoBattleResult WinWithTeam0(GUIWndTeamExpedition _expedition)
     {
@@ -254,18 +290,39 @@ public class BattleStageTests : System.IDisposable
         WindowTestKit.RunUntil(() => ALGameStageCore.instance.curGameStage is NewBattleStage);
         LogicContext logic = Contexts.sharedInstance.logic;
         WindowTestKit.RunUntil(() => logic.battleState.BattleState == BattleState.Doing);
-        List<string> faults = new List<string>();
-        Application.LogCallback onLog = (_condition, _stack, _type) => { if (_condition.Contains("Exception")) lock (faults) faults.Add(_condition); };
-        Application.logMessageReceived += onLog;
-        try
+        LogicEntity hero = logic.GetEntitiesWithActorInstanceComp(Comp.Attacker).OrderBy(e => e.actorInstance.InstanceId).First();
+        LogicEntity archer = logic.GetEntitiesWithActorInstanceComp(Comp.Defender).Single(e => e.actorInstance.ActorRef.ActorType == EnumActorType.HERO);
+        // The life bars (both sides' are copies of like-named templates) that show the debuff's icon.
+        System.Func<int> barsWithIcon = () => WindowTestKit.ShownCopies(WCGGGUIWndBlood.instance.wnd.selfHeroBloodBarUI.monoBloodBar)
+            .Count(bar => bar.imgBuffIcon[0].gameObject.activeSelf && !bar.imgBuffIcon[1].gameObject.activeSelf);
+        List<int> bleeding = new List<int>();
+        Entitas.IGroup<LogicEntity> wounds = logic.GetGroup(LogicMatcher.Wound);
+        Entitas.GroupChanged<LogicEntity> onWound = (_group, _e, _index, _component) =>
         {
+            if (_e.wound.HurtTipType == BRIDAVEXSpecialHurtTipType.BLEED && _e.wound.InjuredInstanceId == archer.actorInstance.InstanceId)
+                bleeding.Add((int)_e.wound.DamageValue);
+        };
+        NoExceptionLogged(() =>
+        {
+            WindowTestKit.RunUntil(() => hero.attacktarget.AttackTargetId != 0);
+            Assert.Equal(0, barsWithIcon());
+            wounds.OnEntityAdded += onWound;
+            try
+            {
+                WindowTestKit.Press(GUIWndBattle.instance.wnd.gUIMonoBattleHeroItem[0].btnHeroSkill);
+                EngineHost.RunFrame();
+                Assert.Single(Contexts.sharedInstance.meta.replayData.RecordData.Data);
+                Assert.Equal(0, (int)hero.actorSp.Sp);
+                WindowTestKit.RunUntil(() => bleeding.Count >= 2);
+            }
+            finally
+            {
+                wounds.OnEntityAdded -= onWound;
+            }
+            Assert.All(bleeding, wound => Assert.Equal(20, wound));
+            Assert.Equal(1, barsWithIcon());
             RunToOver(logic);
-        }
-        finally
-        {
-            Application.logMessageReceived -= onLog;
-        }
-        Assert.Empty(faults);
+        });
         Assert.True(logic.battleState.Victory);
         WindowTestKit.RunUntil(() => DMGGUIWndBattleResult.instance.isShow);
         return DMGGUIWndBattleResult.instance.wnd;

@@ -1,6 +1,6 @@
 // The heroes' and the battle's tables (part heroes): the heroes a new player gets and the soldiers they
-// lead, their levels and stars, the monsters and their teams, the skills and effects of a battle, the
-// team halos, and the first chapter's levels.
+// lead, their levels and stars, the monsters and their teams, the skills, effects and buffs of a battle,
+// the team halos, and the first chapter's levels.
 using System.Linq;
 using Google.FlatBuffers;
 using SLGGame.RefData;
@@ -142,12 +142,12 @@ public static partial class RefDataFiles
     }
 
     // The heroes' normal attack (9131): a cast of 0.5 s that hits its target at 0.2 s for 100 plus its
-    // attack, reaching 2 beyond the two radii; their active skill (9132) the same, for 300, cast in 0.8 s.
-    // The archer's attack (9133) looses at 0.2 s an arrow (bullet 9171) that hits as the normal attack,
-    // reaching 6.
+    // attack, reaching 2 beyond the two radii; their active skill (9132) the same, for 300, cast in 0.8 s,
+    // and leaves the target bleeding (buff 9181) for 2 s. The archer's attack (9133) looses at 0.2 s an
+    // arrow (bullet 9171) that hits as the normal attack, reaching 6.
     static readonly (int id, int actionTime, int triggerTime, int effect, string hit, int distance, int bullet)[] s_skills =
     {
-        (9131, 500, 200, 9141, "DMG:TAR:PHYS|100|10000|0", 200, 0), (9132, 800, 300, 9142, "DMG:TAR:PHYS|300|10000|0", 200, 0),
+        (9131, 500, 200, 9141, "DMG:TAR:PHYS|100|10000|0", 200, 0), (9132, 800, 300, 9142, "DMG:TAR:PHYS|300|10000|0;ADD_BUF:TAR:9181|2000", 200, 0),
         (9133, 500, 200, 9141, null, 600, 9171),
     };
 
@@ -201,11 +201,11 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>Effect.bytes: the skills' damage to their single target.</summary>
+    /// <summary>Effect.bytes: the skills' damage to their single target; the bleeding's 20 a tick (9143).</summary>
     static byte[] BuildEffect()
     {
         var b = new FlatBufferBuilder(128);
-        var rows = s_skills.Where(k => k.hit != null).Select(k =>
+        var rows = s_skills.Where(k => k.hit != null).Select(k => (effect: k.effect, hit: k.hit)).Append((effect: 9143, hit: "DMG:TAR:PHYS|20|0|0")).Select(k =>
         {
             var hit = b.CreateString(k.hit);
             Effect.StartEffect(b);
@@ -216,6 +216,46 @@ public static partial class RefDataFiles
             return Effect.EndEffect(b);
         }).ToArray();
         EffectRefData.FinishEffectRefDataBuffer(b, EffectRefData.CreateEffectRefData(b, EffectRefData.CreateEffectsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// Buff.bytes: the active skill's bleeding 9181, a debuff that deals its effect 9143 every half second
+    /// (at most 3 times) while it lasts.
+    /// </summary>
+    static byte[] BuildBuff()
+    {
+        var b = new FlatBufferBuilder(64);
+        Buff.StartBuff(b);
+        Buff.AddId(b, 9181);
+        Buff.AddBuffAdditionType(b, EnumBuffAdditionType.DEBUFF);
+        Buff.AddBuffType(b, EnumBuffType.Dot);
+        Buff.AddIntervalCheckTime(b, 500f);
+        Buff.AddIntervalEffect(b, 9143);
+        Buff.AddMaxIntervalCount(b, 3);
+        var rows = new[] { Buff.EndBuff(b) };
+        BuffRefData.FinishBuffRefDataBuffer(b, BuffRefData.CreateBuffRefData(b, BuffRefData.CreateBuffsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>BuffIcon.bytes: the icon a life bar shows over a hero with a debuff.</summary>
+    static byte[] BuildBuffIcon()
+    {
+        var b = new FlatBufferBuilder(64);
+        BuffIcon.StartBuffIcon(b);
+        BuffIcon.AddId(b, 1);
+        BuffIcon.AddBuffIconAdditionType(b, EnumBuffAdditionType.DEBUFF);
+        BuffIcon.AddBuffIconIndex(b, StructCommonResource.CreateStructCommonResource(b, 9, 9301));
+        var rows = new[] { BuffIcon.EndBuffIcon(b) };
+        BuffIconRefData.FinishBuffIconRefDataBuffer(b, BuffIconRefData.CreateBuffIconRefData(b, BuffIconRefData.CreateBuffIconsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>BuffEffect.bytes: no rows (the buffs that items give the player; no shipped item gives one).</summary>
+    static byte[] BuildBuffEffect()
+    {
+        var b = new FlatBufferBuilder(16);
+        BuffEffectRefData.FinishBuffEffectRefDataBuffer(b, BuffEffectRefData.CreateBuffEffectRefData(b, BuffEffectRefData.CreateBuffEffectsVector(b, new Offset<BuffEffect>[0])));
         return b.SizedByteArray();
     }
 

@@ -27,7 +27,7 @@ public static partial class RefDataFiles
         // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
-        // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects; team halos; chapter 1's levels
+        // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects, buffs; team halos; chapter 1's levels
         ("Actor.bytes", BuildActor),
         ("ActorLvl.bytes", BuildActorLvl),
         ("HeroStar.bytes", BuildHeroStar),
@@ -39,6 +39,9 @@ public static partial class RefDataFiles
         ("SkillActiveEffectGroup.bytes", BuildSkillActiveEffectGroup),
         ("SkillActiveEffect.bytes", BuildSkillActiveEffect),
         ("Effect.bytes", BuildEffect),
+        ("Buff.bytes", BuildBuff),
+        ("BuffIcon.bytes", BuildBuffIcon),
+        ("BuffEffect.bytes", BuildBuffEffect),
         ("Bullet.bytes", BuildBullet),
         ("HaloDoc.bytes", BuildHaloDoc),
         ("LevelDoc.bytes", BuildLevelDoc),

@@ -199,6 +199,26 @@ namespace SLGBattle.View
             }
         }
 
+        /// <summary>
+        /// 血条上的BUFF图标: 角色身上的BUFF有哪些增减益类型, 就按图标表的顺序显示这些类型的图标
+        /// </summary>
+        public void UpdateLifeBarBuff(LogicEntity _logicEntity)
+        {
+            LifeBarViewObj _bar;
+            if (!_m_dicLifeBar.TryGetValue(_logicEntity.actorInstance.InstanceId, out _bar) || _bar.BloodBar == null)
+                return;
+            var _types = new HashSet<EnumBuffAdditionType>();
+            foreach (var _buffId in _logicEntity.buffManage.BuffDic.Keys)
+                _types.Add(BuffTable.BuffsByKey((int)_buffId).BuffAdditionType);
+            var _icons = new List<BuffIcon>();
+            for (int i = 0; i < BuffIconTable.Count; i++)
+            {
+                if (_types.Contains(BuffIconTable.BuffIcons(i).BuffIconAdditionType))
+                    _icons.Add(BuffIconTable.BuffIcons(i));
+            }
+            _bar.BloodBar.RefreshBuffIcon(_icons);
+        }
+
         public void DestroyLifeBar(LogicEntity logicEntity)
         {
             LifeBarViewObj _bar;
