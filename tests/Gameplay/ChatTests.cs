@@ -98,6 +98,9 @@ namespace Tests.Gameplay
         public void TheWorldChatCooldownCountsDownOnceASecondToReady()
         {
             EngineHost.Reset();
+            // no countdown of an earlier test's chat is pending
+            StartChainTests._fresh(typeof(GarvaFen.ALMonoTaskMgr));
+            StartChainTests._fresh(typeof(Singleton<ChatMgr>));
             new GameObject("main").AddComponent<TestMainMono>();
             System.Collections.Generic.List<int> told = new System.Collections.Generic.List<int>();
             MsgCallBack onTime = o => told.Add((int)o);

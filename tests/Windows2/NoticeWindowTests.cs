@@ -27,10 +27,22 @@ public class NoticeWindowTests : IDisposable
         Singleton<CityMapModel>.instance.ClearData();
         Singleton<CityBuildModel>.instance.ClearData();
         Singleton<UserInfoTimerMgr>.instance.ClearData();
+        _discardWnds();
         _host = new GameServerHost("127.0.0.1", 0, 0);
     }
 
     public void Dispose()
+    {
+        _discardWnds();
+        WCGGSClientListener.instance?.logout();
+        _host.Dispose();
+        foreach (Type _mgr in new[] { typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>) })
+            _mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        EngineHost.Reset();
+    }
+
+    /// <summary>The windows this test opens, and the relogin window an earlier test's lost connection showed.</summary>
+    private static void _discardWnds()
     {
         GUIWndBuildingUpLevel.instance.discard();
         GUIWndPlayerLevelUp.instance.discard();
@@ -38,11 +50,6 @@ public class NoticeWindowTests : IDisposable
         GUIWndPowerChange.instance.discard();
         GUIWndRelogin.instance.discard();
         GUIWndAccountLockout.instance.discard();
-        WCGGSClientListener.instance?.logout();
-        _host.Dispose();
-        foreach (Type _mgr in new[] { typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>) })
-            _mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        EngineHost.Reset();
     }
 
     /// <summary>The game server drops every connection and takes new ones again.</summary>
