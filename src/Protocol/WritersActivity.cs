@@ -49,6 +49,16 @@ namespace SLGGame
         }
     }
 
+    public static partial class GCWriter_028_012_ActicityOnlineTotalReward
+    {
+        public static global::GC2GS.p028_ActivityOp.GC2GS_028_012_ActicityOnlineTotalReward make_028_012_ActicityOnlineTotalReward(int _index)
+        {
+            global::GC2GS.p028_ActivityOp.GC2GS_028_012_ActicityOnlineTotalReward _t_mes = new global::GC2GS.p028_ActivityOp.GC2GS_028_012_ActicityOnlineTotalReward();
+            _t_mes.setIndex(_index);
+            return _t_mes;
+        }
+    }
+
     public static partial class GCWriter_028_013_ActicityDayLoginReward
     {
         public static global::GC2GS.p028_ActivityOp.GC2GS_028_013_ActicityDayLoginReward make_028_013_ActicityDayLoginReward(int _day)

@@ -304,6 +304,7 @@ namespace GameServerStandIn
                 _sendTasks(s);
                 _sendLevels(s);
                 _sendHeroes(s);
+                _sendOnlineAndLoginRewards(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {

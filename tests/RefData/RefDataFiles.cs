@@ -126,6 +126,9 @@ public static partial class RefDataFiles
         VectorOffset slotAttack = General.CreateHeroAttackTypeVector(b, new[] { 1, 1, 1, 2, 2, 2 });
         // (tables) The guild flag's frames, colours and icons (sprite sheet 10); a new guild's flag is the first of each.
         VectorOffset flagFrame = GuildFlagParts(b, 1), flagColor = GuildFlagParts(b, 11), flagIcon = GuildFlagParts(b, 21);
+        // (mainbuttons) The online rewards: the online seconds each stage waits (the first is due at login) and its reward (NormalReward.bytes).
+        VectorOffset onlineTime = General.CreateOnlineRewardTimeVector(b, new[] { 0, 1800 });
+        VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -193,6 +196,8 @@ public static partial class RefDataFiles
         General.AddGuildFlagFrame(b, flagFrame);
         General.AddGuildFlagColor(b, flagColor);
         General.AddGuildFlagIcon(b, flagIcon);
+        General.AddOnlineRewardTime(b, onlineTime);
+        General.AddOnlineRewardNormalRewardID(b, onlineReward);
         General.AddHeroBgGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 21));
         General.AddHeroBgBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 22));
         General.AddHeroBgPurple(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 23));

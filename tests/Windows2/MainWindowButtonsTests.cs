@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using GameServerStandIn;
+using GC2GS;
+using GarvaFen;
+using SLGGame;
+using SLGGame.RefData;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The main window's buttons, after a new player's login to the game server stand-in: each opens the
+/// window the code names for it; the online reward's first stage is due at login, its claim gives its
+/// reward and the button counts down to the next; the seven-day window lists seven days, the first reached
+/// and claimable once.
+/// </summary>
+public class MainWindowButtonsTests : IDisposable
+{
+    private readonly GameServerHost _m_host;
+
+    public MainWindowButtonsTests()
+    {
+        EngineHost.Reset();
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        _m_host = new GameServerHost("127.0.0.1", 0, 0);
+        BattleStageTests.StartMainCamera();
+    }
+
+    public void Dispose()
+    {
+        foreach (_AALUGUIBasicWnd _w in _opened())
+            _w.discard();
+        SLGBasicUIWnd<GUIWndOnlineGift, GUIMonoOnlineGift>.instance.discard();
+        GuiWndDailyCheckin.instance.discard();
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+        GUIWndTipMessage.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        _m_host.Dispose();
+        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+        StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
+        StartChainTests._fresh(typeof(Singleton<RechargeGiftMgr>));
+        EngineHost.Reset();
+    }
+
+    private static _AALUGUIBasicWnd[] _opened()
+    {
+        return new _AALUGUIBasicWnd[]
+        {
+            SLGBasicUIWnd<GUIWndResBundleUse, GUIMonoResBundleUse>.instance,
+            SLGBasicUIWnd<CityBuildGuiWndBuildingShop, CityBuildGuiMonoBuildingShop>.instance,
+            SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance,
+            SLGBasicUIWnd<GUIWndBookmarksView, GUIMonoBookmarksView>.instance,
+            SLGBasicUIWnd<GuiWndBuildingList, GuiMonoBuildingList>.instance,
+            GUIWndKing.instance,
+            SLGBasicUIWnd<GUIWndPlayerBuff, GUIMonoPlayerBuff>.instance,
+            SLGBasicUIWnd<GUIWndNoviceGuideChapter, GUIMonoNoviceGuideChapter>.instance,
+            SLGBasicUIWnd<GUIWndTaskListNew, GUIMonoTaskListNew>.instance,
+        };
+    }
+
+    [Fact]
+    public void TheMainWindowsButtonsOpenTheirWindowsAndTheOnlineAndSevenDayRewardsAreClaimed()
+    {
+        BattleStageTests.FreshLogin(_m_host, "buttonlord");
+        WindowTestKit.RunUntil(() => RechargeGiftMgr.instance.SevenDayRewardState.Count == 7);
+        GUIWndMain _main = BattleStageTests.ShowMainWindow();
+        GUIMonoMain _m = _main.wnd;
+
+        // Resources, building shop, invade (on the server's march list), bookmarks, building list, king,
+        // buffs (no shield or war fever: the plain mark), tutorial chapter, main line.
+        Assert.True(_m.buffShopNormalGo.activeSelf);
+        Assert.False(_m.goBuffTime.activeSelf);
+        GameObject[] _btns = { _m.btnWood, _m.btnBuildingShop, _m.btnInvade, _m.btnCollection, _m.btnBuidling, _m.btnCapital, _m.btnBuffShop, _m.btnTutorial, _m.btnMainLine };
+        _AALUGUIBasicWnd[] _wnds = _opened();
+        for (int i = 0; i < _btns.Length; i++)
+        {
+            WindowTestKit.Press(_btns[i]);
+            WindowTestKit.RunUntil(() => _wnds[i].isShow);
+            _wnds[i].hideWnd();
+        }
+        Assert.True(_main.isShow);
+        Assert.Equal("0", _m.txtInvadeNum.text);
+
+        // The online reward's first stage is due: its window shows the claim, which gives its 500 wood.
+        Assert.True(_m.onlineRewardCanGetGo.activeSelf);
+        GUIWndOnlineGift _gift = SLGBasicUIWnd<GUIWndOnlineGift, GUIMonoOnlineGift>.instance;
+        WindowTestKit.Press(_m.onlineRewardBtn);
+        Assert.True(_gift.isShow);
+        Assert.True(_gift.wnd.btnReach.activeSelf);
+        int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
+        WindowTestKit.Press(_gift.wnd.btnReach);
+        Assert.False(_gift.isShow);
+        WindowTestKit.RunUntil(() => RechargeGiftMgr.instance.GetOnlineRewardState() == 1 && Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == _wood + 500);
+        // The next waits its half hour: at the next second's tick (the started game's timer task sends it;
+        // the test's login skips the launch that adds the task) the button counts down; its window shows the wait.
+        SlgMsgSend.SendMsg(SlgMsgType.TimerInSecond);
+        Assert.True(_m.onlineRewardTimeGo.activeSelf);
+        Assert.False(_m.onlineRewardCanGetGo.activeSelf);
+        Assert.Matches("^00:(30:00|29:..)$", _m.onlineRewardTxt.text);
+        WindowTestKit.Press(_m.onlineRewardBtn);
+        Assert.True(_gift.wnd.btnUnReach.activeSelf);
+        Assert.False(_gift.wnd.btnReach.activeSelf);
+
+        // Seven days, the first reached (a new player's one login); its claim marks it claimed.
+        WindowTestKit.Press(_m.sevenDayRewardBtn);
+        Assert.True(GuiWndDailyCheckin.instance.isShow);
+        List<GuiMonoDailyCheckinGridItem> _days = WindowTestKit.ShownCopies(GuiWndDailyCheckin.instance.wnd.grid.itemTemplate);
+        Assert.Equal(7, _days.Count);
+        Assert.True(_days[0].getBtn.activeSelf);
+        Assert.True(_days[1].lockGo.activeSelf);
+        WindowTestKit.Press(_days[0].getBtn);
+        WindowTestKit.RunUntil(() => _days[0].unlockGo.activeSelf);
+        Assert.False(_days[0].getBtn.activeSelf);
+    }
+}
