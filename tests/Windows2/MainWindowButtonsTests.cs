@@ -52,6 +52,7 @@ public class MainWindowButtonsTests : IDisposable
             SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance,
             SLGBasicUIWnd<GUIWndBookmarksView, GUIMonoBookmarksView>.instance,
             SLGBasicUIWnd<GuiWndBuildingList, GuiMonoBuildingList>.instance,
+            SLGBasicUIWnd<GuiWndSoliderManage, GuiMonoSoliderManage>.instance,
             GUIWndKing.instance,
             SLGBasicUIWnd<GUIWndPlayerBuff, GUIMonoPlayerBuff>.instance,
             SLGBasicUIWnd<GUIWndNoviceGuideChapter, GUIMonoNoviceGuideChapter>.instance,
@@ -67,11 +68,11 @@ public class MainWindowButtonsTests : IDisposable
         GUIWndMain _main = BattleStageTests.ShowMainWindow();
         GUIMonoMain _m = _main.wnd;
 
-        // Resources, building shop, invade (on the server's march list), bookmarks, building list, king,
+        // Resources, building shop, invade (on the server's march list), bookmarks, building list, army buildings, king,
         // buffs (no shield or war fever: the plain mark), tutorial chapter, main line.
         Assert.True(_m.buffShopNormalGo.activeSelf);
         Assert.False(_m.goBuffTime.activeSelf);
-        GameObject[] _btns = { _m.btnWood, _m.btnBuildingShop, _m.btnInvade, _m.btnCollection, _m.btnBuidling, _m.btnCapital, _m.btnBuffShop, _m.btnTutorial, _m.btnMainLine };
+        GameObject[] _btns = { _m.btnWood, _m.btnBuildingShop, _m.btnInvade, _m.btnCollection, _m.btnBuidling, _m.btnArmyBuilding, _m.btnCapital, _m.btnBuffShop, _m.btnTutorial, _m.btnMainLine };
         _AALUGUIBasicWnd[] _wnds = _opened();
         for (int i = 0; i < _btns.Length; i++)
         {

@@ -5,7 +5,7 @@ using UnityEngine;
 namespace SLGGame
 {
     /// <summary>
-    /// 主界面的其余按钮：资源补充、建筑商店、出征(来袭数)、世界地图、收藏、建筑列表、国王、回城、
+    /// 主界面的其余按钮：资源补充、建筑商店、出征(来袭数)、世界地图、收藏、建筑列表、军事建筑、国王、回城、
     /// 增益商店(护盾/战争狂热的标记与倒计时)、新手引导、主线、累计在线奖励(倒计时与可领取)、七日签到
     /// </summary>
     public partial class GUIWndMain
@@ -24,6 +24,8 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnCollection, _go => SLGBasicUIWnd<GUIWndBookmarksView, GUIMonoBookmarksView>.instance.OpenBookmarksViewWnd());
             // 建筑列表，选中第一座
             ALUGUICommon.combineBtnClick(wnd.btnBuidling, _go => QuickSkipUi.OpenBulidingList(-1));
+            // 兵营与医院等军事建筑的管理
+            ALUGUICommon.combineBtnClick(wnd.btnArmyBuilding, _go => SLGBasicUIWnd<GuiWndSoliderManage, GuiMonoSoliderManage>.instance.OpenWnd());
             ALUGUICommon.combineBtnClick(wnd.btnCapital, _go => GUIWndKing.instance.showWnd());
             ALUGUICommon.combineBtnClick(wnd.btnGoto, _onClickHome);
             // 领主增益(任务跳转 EudallordBuff 打开的界面)
@@ -71,13 +73,13 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 每秒：增益商店的护盾/战争狂热标记与剩余时间，在线奖励的倒计时或可领取
+        /// 每秒：增益商店的护盾(免战保护)/战争狂热标记与剩余时间，在线奖励的倒计时或可领取
         /// </summary>
         private void _refreshBtnTimes(object _obj)
         {
             if (null == wnd)
                 return;
-            int _t_safe = CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection);
+            int _t_safe = Mathf.Max(CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection), CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection_DontAttack));
             int _t_shadow = CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.WarFever);
             int _t_buffTime = _t_safe > 0 ? _t_safe : _t_shadow;
             ALUGUICommon.setGameObjEnable(wnd.buffShopSafeGo, _t_safe > 0);
