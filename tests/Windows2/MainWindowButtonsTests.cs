@@ -69,7 +69,7 @@ public class MainWindowButtonsTests : IDisposable
         GUIMonoMain _m = _main.wnd;
 
         // Resources, building shop, invade (on the server's march list), bookmarks, building list, army buildings, king,
-        // buffs (no shield or war fever: the plain mark), tutorial chapter, main line.
+        // buffs (no shield or war fever: the plain mark), tutorial chapter, the task list on its main-line tab.
         Assert.True(_m.buffShopNormalGo.activeSelf);
         Assert.False(_m.goBuffTime.activeSelf);
         GameObject[] _btns = { _m.btnWood, _m.btnBuildingShop, _m.btnInvade, _m.btnCollection, _m.btnBuidling, _m.btnArmyBuilding, _m.btnCapital, _m.btnBuffShop, _m.btnTutorial, _m.btnMainLine };
@@ -80,6 +80,9 @@ public class MainWindowButtonsTests : IDisposable
             WindowTestKit.RunUntil(() => _wnds[i].isShow);
             _wnds[i].hideWnd();
         }
+        GUIMonoTaskListNew _tasks = SLGBasicUIWnd<GUIWndTaskListNew, GUIMonoTaskListNew>.instance.wnd;
+        Assert.True(_tasks.goMainline.activeSelf);
+        Assert.False(_tasks.goActivity.activeSelf);
         Assert.True(_main.isShow);
         Assert.Equal("0", _m.txtInvadeNum.text);
 

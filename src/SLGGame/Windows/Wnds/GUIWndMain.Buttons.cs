@@ -31,7 +31,7 @@ namespace SLGGame
             // 领主增益(任务跳转 EudallordBuff 打开的界面)
             ALUGUICommon.combineBtnClick(wnd.btnBuffShop, _go => SLGBasicUIWnd<GUIWndPlayerBuff, GUIMonoPlayerBuff>.instance.showWnd(null));
             ALUGUICommon.combineBtnClick(wnd.btnTutorial, _go => SLGBasicUIWnd<GUIWndNoviceGuideChapter, GUIMonoNoviceGuideChapter>.instance.showWnd());
-            ALUGUICommon.combineBtnClick(wnd.btnMainLine, _go => SLGBasicUIWnd<GUIWndTaskListNew, GUIMonoTaskListNew>.instance.OpenWnd());
+            ALUGUICommon.combineBtnClick(wnd.btnMainLine, _onClickMainLine);
             ALUGUICommon.combineBtnClick(wnd.onlineRewardBtn, _onClickOnlineReward);
             ALUGUICommon.combineBtnClick(wnd.sevenDayRewardBtn, _go => GuiWndDailyCheckin.instance.showWnd());
         }
@@ -97,6 +97,15 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.onlineRewardTimeGo, _t_countDown != 0);
             if (_t_countDown != 0)
                 ALUGUICommon.setLabelTxt(wnd.onlineRewardTxt, TimeUtil.ConvertSecondsToStringByActivity(_t_countDown));
+        }
+
+        /// <summary>
+        /// 任务界面的主线页签(任务按钮打开的是活跃页签)
+        /// </summary>
+        private void _onClickMainLine(GameObject _go)
+        {
+            GUIWndTaskListNew _t_wnd = SLGBasicUIWnd<GUIWndTaskListNew, GUIMonoTaskListNew>.instance;
+            _t_wnd.showWnd(() => _t_wnd.wnd.togMainLine.isOn = true);
         }
 
         /// <summary>
