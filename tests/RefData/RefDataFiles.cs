@@ -24,9 +24,10 @@ public static partial class RefDataFiles
         // a won level: the drop of the first levels, the heroes' exp to their next levels
         ("Reward.bytes", BuildReward),
         ("HeroExp.bytes", BuildHeroExp),
-        // the tasks: the castle's main-line chain (level 2, then level 3) and its task kind
+        // the tasks: the castle's main-line chain (level 2, then level 3), the road to conquest's tasks and their task kind
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
+        ("TaskRoadToConquestDoc.bytes", BuildTaskRoadToConquestDoc),
         // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects; team halos; chapter 1's levels
         ("Actor.bytes", BuildActor),
         ("ActorLvl.bytes", BuildActorLvl),
@@ -74,6 +75,8 @@ public static partial class RefDataFiles
         ("GuildLevel.bytes", BuildGuildLevel),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
+        // the world map: a player's city object (RefDataFiles.WorldMap.cs)
+        ("GrandMapObject.bytes", BuildGrandMapObject),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -129,6 +132,7 @@ public static partial class RefDataFiles
         // (mainbuttons) The online rewards: the online seconds each stage waits (the first is due at login) and its reward (NormalReward.bytes).
         VectorOffset onlineTime = General.CreateOnlineRewardTimeVector(b, new[] { 0, 1800 });
         VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
+        VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -145,6 +149,8 @@ public static partial class RefDataFiles
         // (heroes) the frames of the soldiers a hero leads, of the green and blue qualities
         General.AddItemFrameGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 17));
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
+        // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
+        General.AddSignVipExp(b, signVipExp);
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);
@@ -215,6 +221,14 @@ public static partial class RefDataFiles
         General.AddBGMGuild(b, 10003);
         General.AddBGMPvP(b, 10004);
         General.AddBGMPvE(b, 10005);
+        // (main window) the icons of the main window's queue rows: building, research, astrology, ordnance, curing, recruiting
+        General.AddQueueListIconBuild(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 61));
+        General.AddQueueListIconScience(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 62));
+        General.AddQueueListIconAstrology(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 63));
+        General.AddQueueListIconApparatus(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 64));
+        General.AddQueueListIconCure(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
+        General.AddQueueListIconSoldierPhysics(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 66));
+        General.AddQueueListIconSoldierMagic(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 67));
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }
@@ -308,23 +322,40 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// TaskListDoc.bytes: main-line tasks 101 (the castle, building 1, at level 2; 500 wood) and its next,
-    /// 102 (the castle at level 3; 300 stone). The level asked for is the second requirement.
+    /// 102 (the castle at level 3; 300 stone); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
+    /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement.
     /// </summary>
     static byte[] BuildTaskListDoc()
     {
-        var b = new FlatBufferBuilder(256);
-        Offset<TaskListDoc> task(int _id, int _level, int _next, EnumItemType _reward, int _num)
+        var b = new FlatBufferBuilder(512);
+        Offset<TaskListDoc> task(int _id, int _level, int _next, EnumItemType _reward, int _num, EnumTagType _main = EnumTagType.MainLine)
         {
             VectorOffset require = TaskListDoc.CreateRequireListVector(b, new[] { 1, _level });
             TaskListDoc.StartRewardItemVector(b, 1);
             StructRewardItemlList.CreateStructRewardItemlList(b, (int)_reward, _num);
             VectorOffset reward = b.EndVector();
-            return TaskListDoc.CreateTaskListDoc(b, id: _id, taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.SingleBuildingUpgrade,
+            return TaskListDoc.CreateTaskListDoc(b, id: _id, taskMainType: _main, taskType: EnumTaskType.SingleBuildingUpgrade,
                 requireListOffset: require, taskRequireProgress: 2, nextTaskId: _next, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Build,
                 rewardItemOffset: reward);
         }
-        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300) };
+        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300),
+            task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) };
         TaskListDocRefData.FinishTaskListDocRefDataBuffer(b, TaskListDocRefData.CreateTaskListDocRefData(b, TaskListDocRefData.CreateTaskListDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>TaskRoadToConquestDoc.bytes: the road to conquest's tasks (TaskListDoc's 201 and 202): their text and icon.</summary>
+    static byte[] BuildTaskRoadToConquestDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        Offset<TaskRoadToConquestDoc> row(int _id)
+        {
+            StringOffset des = b.CreateString("RoadToConquestDes_" + _id);
+            return TaskRoadToConquestDoc.CreateTaskRoadToConquestDoc(b, id: _id, roadToConquestDesOffset: des, roadToConquestSpiteOffset: Icon(b, 9, 1));
+        }
+        var rows = new[] { row(201), row(202) };
+        TaskRoadToConquestDocRefData.FinishTaskRoadToConquestDocRefDataBuffer(b,
+            TaskRoadToConquestDocRefData.CreateTaskRoadToConquestDocRefData(b, TaskRoadToConquestDocRefData.CreateTaskRoadToConquestDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 }
