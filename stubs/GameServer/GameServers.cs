@@ -392,16 +392,10 @@ namespace GameServerStandIn
             registerHeroes();
             registerTasks();
             registerNames();
-            registerRoadToConquest();
-            registerNotices();
-            registerMainView();
             registerMainButtons();
         }
 
-        // Parts that register their handlers in their own files, where they have any.
-        partial void registerRoadToConquest();
-        partial void registerNotices();
-        partial void registerMainView();
+        // The main window's buttons' rewards, in MainButtonsServer.cs.
         partial void registerMainButtons();
 
         protected override string login(ServerSession _session, int _clientType, string _userName, string _password, string _customMsg)
