@@ -88,8 +88,11 @@ namespace GameServerStandIn
         {
             long _power = 0;
             foreach (CityBuilding _b in cityOf(_a).buildings)
-                if (BuildingUpgradeTable.ContainsKey(10000 + _b.refId * 100 + _b.level))
-                    _power += BuildingUpgradeTable.BuildingUpgradesByKey(10000 + _b.refId * 100 + _b.level).Score;
+            {
+                int _row = 10000 + _b.refId * 100 + _b.level;
+                if (BuildingUpgradeTable.ContainsKey(_row))
+                    _power += BuildingUpgradeTable.BuildingUpgradesByKey(_row).Score;
+            }
             return _power;
         }
 
