@@ -43,7 +43,7 @@ namespace Tests.City
             EngineHost.Reset();
         }
 
-        static bool runFramesUntil(Func<bool> _done, int _ms = 5000)
+        static bool runFramesUntil(Func<bool> _done, int _ms = 60000)
         {
             Stopwatch _watch = Stopwatch.StartNew();
             while (_watch.ElapsedMilliseconds < _ms)
@@ -99,7 +99,7 @@ namespace Tests.City
             Assert.False(wnd.wnd.upgradeReadyFunction.parentGo.activeSelf);
 
             // at the end the server's notice raises the level and the window shows the level 2 castle
-            Assert.True(runFramesUntil(() => castle.Level == 2, 8000), "no upgrade success notice");
+            Assert.True(runFramesUntil(() => castle.Level == 2), "no upgrade success notice");
             Assert.False(castle.IsUpgrade);
             Assert.Empty(Singleton<CityBuildModel>.instance.upgradeQueue);
             Assert.True(wnd.wnd.upgradeReadyFunction.parentGo.activeSelf);

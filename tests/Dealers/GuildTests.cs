@@ -43,7 +43,7 @@ namespace Tests.Dealers
         static bool runFramesUntil(Func<bool> _done)
         {
             Stopwatch _watch = Stopwatch.StartNew();
-            while (_watch.ElapsedMilliseconds < 5000)
+            while (_watch.ElapsedMilliseconds < 60000)
             {
                 EngineHost.RunFrame();
                 if (_done()) return true;

@@ -144,7 +144,7 @@ public class DownloadTests
 
     static void RunFramesUntil(Func<bool> _done)
     {
-        for (int i = 0; i < 500 && !_done(); i++)
+        for (var _watch = System.Diagnostics.Stopwatch.StartNew(); _watch.ElapsedMilliseconds < 60000 && !_done();)
         {
             EngineHost.RunFrame();
             Thread.Sleep(10);

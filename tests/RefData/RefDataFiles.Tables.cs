@@ -58,7 +58,7 @@ public static partial class RefDataFiles
         {
             VectorOffset icon = Icon(b, 9, _id);
             return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? EnumQuality.purple : EnumQuality.None, showInBag: _inBag,
-                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: _inBag ? b.CreateString(_name + "_Des") : default(StringOffset));
+                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: b.CreateString(_name + "_Des"));
         }
         var rows = new[]
         {

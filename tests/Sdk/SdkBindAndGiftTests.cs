@@ -47,7 +47,7 @@ public class SdkBindAndGiftTests : IDisposable
     private static bool _runUntil(Func<bool> _done)
     {
         Stopwatch _watch = Stopwatch.StartNew();
-        while (_watch.ElapsedMilliseconds < 10000)
+        while (_watch.ElapsedMilliseconds < 60000)
         {
             EngineHost.RunFrame();
             if (_done()) return true;

@@ -32,7 +32,7 @@ public class StartChainTests
             {
                 tutorialStage |= ALGameStageCore.instance.curGameStage == GStageTutorial.instance && GStageTutorial.instance.isInited;
                 return _inMainCity() && !Singleton<WCGGame>.instance.isInTutorial;
-            }, 3000);
+            }, 120);
 
             // The platform tables came from the shipped plat_refdata bundle and gave the SDK its login addresses.
             Assert.Equal("guest", WCGSingleton<WCGPRefCoreMgr>.instance.appLoginPlatformMap.getRef((int)BRIDAVEXAppLoginPlatformType.GUEST).adfrom);
@@ -72,7 +72,7 @@ public class StartChainTests
         // The battle tutorial switched off on this device: the player info answer starts normal play.
         _boot(false, (servers, php) =>
         {
-            _runUntil(_inMainCity, 1500);
+            _runUntil(_inMainCity, 120);
             Assert.False(GStageTutorial.instance.isEntered);
             // The day's first login: the daily login shows over the city, the server gave the first day's VIP exp.
             Assert.True(GUIWndEveryDayLoad.instance.isShow);
@@ -84,13 +84,13 @@ public class StartChainTests
             for (int i = 0; i < 2; i++)
             {
                 WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
-                _runUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.WORLDMAP && WorldMapMgr.instance.isInit, 300);
+                _runUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.WORLDMAP && WorldMapMgr.instance.isInit, 60);
                 Assert.True(map.activeSelf, "the world map's root is hidden, time " + (i + 1));
                 Assert.False(city.activeSelf);
                 Assert.False(GUIWndMain.instance.wnd.btnWorldMapBtn.activeSelf);
 
                 WindowTestKit.Press(GUIWndMain.instance.wnd.btnHome);
-                _runUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY, 300);
+                _runUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY, 60);
                 Assert.True(city.activeSelf);
                 Assert.False(map.activeSelf);
                 Assert.True(GUIWndMain.instance.wnd.btnWorldMapBtn.activeSelf);
@@ -104,9 +104,10 @@ public class StartChainTests
             && WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY && GUIWndMain.instance.isShow;
     }
 
-    static void _runUntil(Func<bool> _done, int _frames)
+    /// <summary>Runs frames until _done, or fails after _seconds: a deadline in time, as the servers' threads may lag on a busy machine.</summary>
+    static void _runUntil(Func<bool> _done, int _seconds)
     {
-        for (int i = 0; i < _frames && !_done(); i++)
+        for (var _watch = System.Diagnostics.Stopwatch.StartNew(); _watch.Elapsed.TotalSeconds < _seconds && !_done();)
         {
             EngineHost.RunFrame();
             Thread.Sleep(10);

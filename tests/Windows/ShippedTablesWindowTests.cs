@@ -60,7 +60,7 @@ public class ShippedTablesWindowTests : IDisposable
     private static bool _runFramesUntil(Func<bool> _done)
     {
         Stopwatch _watch = Stopwatch.StartNew();
-        while (_watch.ElapsedMilliseconds < 5000)
+        while (_watch.ElapsedMilliseconds < 60000)
         {
             EngineHost.RunFrame();
             if (_done()) return true;

@@ -122,6 +122,9 @@ public class DiamondShopTests : System.IDisposable
         EngineHost.Reset();
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        bool _language = false;
+        SLGLanguageSqlite.instance.initDB(() => _language = true);
+        WindowTestKit.RunUntil(() => _language);
         _host = new GameServerStandIn.GameServerHost("127.0.0.1", 0, 0);
         WCGGSClientListener.reloginKey = null;
     }
@@ -159,6 +162,9 @@ public class DiamondShopTests : System.IDisposable
         GUIMonoRechargeShopItem _row = WindowTestKit.ShownCopies(_template)[0];
         Assert.Equal("1000", _row.txtItemNum.text);
         Assert.Equal("50", _row.txtCurrency.text);
+        // the goods' words: the item's description and the day's limit
+        Assert.Equal("Wood, for building and training.", _row.txtDes.text);
+        Assert.Equal("Today: 5/5", _row.txtLimitTimes.text);
 
         int _diamonds = Singleton<CurrencyMgr>.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond);
         int _wood = Singleton<CurrencyMgr>.instance.NormalWood;
