@@ -101,7 +101,8 @@ public class MainWindowButtonsTests : IDisposable
         SlgMsgSend.SendMsg(SlgMsgType.TimerInSecond);
         Assert.True(_m.onlineRewardTimeGo.activeSelf);
         Assert.False(_m.onlineRewardCanGetGo.activeSelf);
-        Assert.Matches("^00:(30:00|29:..)$", _m.onlineRewardTxt.text);
+        // (a second either way: the server counts in whole seconds, the client from its last time sync)
+        Assert.Matches("^00:(30:0[01]|29:..)$", _m.onlineRewardTxt.text);
         WindowTestKit.Press(_m.onlineRewardBtn);
         Assert.True(_gift.wnd.btnUnReach.activeSelf);
         Assert.False(_gift.wnd.btnReach.activeSelf);
