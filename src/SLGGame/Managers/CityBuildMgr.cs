@@ -37,6 +37,30 @@ namespace SLGGame
         }
 
         /// <summary>
+        /// 射线下的建筑：射线与主城地面（每块地图格子所在的水平面）的交点落在哪个格子，格子上登记的建筑；没有为空
+        /// </summary>
+        public BaseBuildingModel GetBuildingByRay(Ray _ray)
+        {
+            if (Mathf.Abs(_ray.direction.y) < 1e-6f)
+                return null;
+            foreach (BaseMapModel _t_map in Singleton<CityMapModel>.instance.CityMapIdDict.Values)
+            {
+                long[,] _t_buildings = _t_map.BuildingTerrains;
+                float _t_dist = (_t_map.OriginPos.y - _ray.origin.y) / _ray.direction.y;
+                if (null == _t_buildings || _t_dist < 0f)
+                    continue;
+                // 换算取最近的格子顶点，退半个格子即为交点所在的格子
+                Vector3 _t_half = (_t_map.MapPointToWorldPoint(new DLMapPos(1, 1)) - _t_map.MapPointToWorldPoint(new DLMapPos(0, 0))) * 0.5f;
+                DLMapPos _t_pos = _t_map.WorldPointToMapPoint(_ray.GetPoint(_t_dist) - _t_half);
+                if (_t_pos.x < 0 || _t_pos.z < 0 || _t_pos.x >= _t_buildings.GetLength(0) || _t_pos.z >= _t_buildings.GetLength(1))
+                    continue;
+                if (_t_buildings[_t_pos.x, _t_pos.z] != 0)
+                    return Singleton<CityBuildModel>.instance.GetBuildingInfoByUId(_t_buildings[_t_pos.x, _t_pos.z]);
+            }
+            return null;
+        }
+
+        /// <summary>
         /// 取消选中当前建筑（调用处都传 false）
         /// </summary>
         public void CancleBuilding(bool _isShowMenu)

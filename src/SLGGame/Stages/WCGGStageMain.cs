@@ -82,7 +82,7 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 主城: 建筑登记进加载好的地图格子, 建筑视图建在主场景的主城根节点下
+        /// 主城: 建筑登记进加载好的地图格子, 建筑视图建在主场景的主城根节点下, 建筑上方的气泡, 城内的触摸交给 CityInputListener
         /// </summary>
         private void _buildCity()
         {
@@ -91,6 +91,10 @@ namespace SLGGame
                 Singleton<CityMapModel>.instance.SetMapTerrainInfo(_t_list[i]);
             Singleton<CityBuildMgr>.instance.Release();
             Singleton<CityBuildMgr>.instance.Init(WCGGUISceneMain.instance.MainCityRoot.transform);
+            Singleton<BuildingBubbleMgr>.instance.Release();
+            Singleton<BuildingBubbleMgr>.instance.Init();
+            Singleton<BuildingBubbleMgr>.instance.InitData();
+            WCGInputListener.instance.currentInput = new CityInputListener();
         }
 
         private void _onMainSceneInited()
@@ -109,6 +113,8 @@ namespace SLGGame
 
         protected override void _onQuitStage()
         {
+            if (WCGInputListener.instance.currentInput is CityInputListener)
+                WCGInputListener.instance.currentInput = null;
             WCGGUISceneMain.instance.quitScene();
             _ATWCGBasicTDScene<WCGGTDSceneNormal>.instance.quitScene();
         }

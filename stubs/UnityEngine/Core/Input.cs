@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Input, Touch and KeyCode: there is no keyboard, mouse or touch screen, so no key is down and no finger touches.
+// Stand-in for UnityEngine.Input, Touch and KeyCode: there is no keyboard or touch screen, so no key is down and no finger touches; the
+// mouse is the device's, which only a host or test moves and presses (SetMouse), as a player's hand would.
 namespace UnityEngine
 {
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
@@ -25,10 +26,14 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
         public static bool GetKeyUp(KeyCode key) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
+        static Vector3 s_mousePosition;
+        static readonly bool[] s_mouseButtons = new bool[3];
+        /// <summary>The device's mouse: moves it to position and holds button down or lets it go (a host's or test's hand).</summary>
+        public static void SetMouse(Vector3 position, int button, bool down) { s_mousePosition = position; s_mouseButtons[button] = down; }
+        public static bool GetMouseButton(int button) { return button >= 0 && button < s_mouseButtons.Length && s_mouseButtons[button]; }
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static Vector3 mousePosition { get { return s_mousePosition; } }
         public static int touchCount { get { return 0; } }
         public static Touch GetTouch(int index) { throw new System.ArgumentException("Index out of bounds."); }
         public static bool multiTouchEnabled { get; set; } = true;
