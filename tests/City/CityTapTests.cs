@@ -1,5 +1,6 @@
 // The city's tap: a finger's tap on a building selects it and opens its menu over it; the menu's upgrade
-// opens the building's upgrade window; a tap where no building stands closes the menu.
+// opens the building's upgrade window, its info the building's levels (the castle's: BuildingCastle's
+// rows); a tap where no building stands closes the menu.
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
@@ -14,6 +15,7 @@ namespace Tests.City
         public override void Dispose()
         {
             GUIWndBuildingUpLevel.instance.discard();
+            GuiWndBuildingInfo.instance.discard();
             base.Dispose();
         }
 
@@ -29,6 +31,17 @@ namespace Tests.City
             Assert.False(CityBuildGuiWndBuildingFuncMenu.instance.isShow);
             Until(() => GUIWndBuildingUpLevel.instance.isShow);
             GUIWndBuildingUpLevel.instance.hideWnd();
+
+            // its info: the castle's 25 levels, the first unlocking the castle's first job
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.Castle).infoBtn);
+            GuiMonoBuildingInfo info = GuiWndBuildingInfo.instance.wnd;
+            Until(() => GuiWndBuildingInfo.instance.isShow);
+            Assert.Equal("Castle", info.buildingName.text);
+            Assert.Equal("1/25", info.levelProgress.text);
+            var levels = WindowTestKit.ShownCopies(info.infoGrid.itemTemplate);
+            Assert.Equal(25, levels.Count);
+            Assert.Equal("Job 1 unlocked", levels[0].contentList[0].text);
+            GuiWndBuildingInfo.instance.hideWnd();
 
             // a tap on the castle again, then on the ground away from every building
             TapBuilding(EnumBuildingType.Castle);

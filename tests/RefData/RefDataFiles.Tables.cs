@@ -1,4 +1,4 @@
-// The tables of the game's windows (issue 19, part tables): the items and the castle's upgrades, and the rows
+// The tables of the game's windows (issue 19, part tables): the items, and the rows
 // that the science, astrology, talent, altar, vip, guild, title, rank, unlock and audio windows read, each in
 // its plainest working form. Sprite sheets: 9 the items, 10 the guild flags, 12 the portraits, 13 the vip
 // badges, 14 the sciences, 15 the astrologies, 16 the talents, 17 the titles, 40/41 the ranks.
@@ -25,28 +25,7 @@ public static partial class RefDataFiles
     }
 
     /// <summary>
-    /// BuildingUpgrade.bytes: the castle's levels 1 to 25 (id 10000 + building * 100 + level): the cost and time
-    /// of the upgrade to the next level, and what the level gives (the window shows the next row's exp and prosperity).
-    /// </summary>
-    static byte[] BuildBuildingUpgrade()
-    {
-        var b = new FlatBufferBuilder(2048);
-        Offset<BuildingUpgrade>[] castle = new Offset<BuildingUpgrade>[25];
-        for (int level = 1; level <= castle.Length; level++)
-        {
-            BuildingUpgrade.StartBuildingUpgradeCostVector(b, 2);
-            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, level == 1 ? 100 : 300 * (level - 1));
-            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, level == 1 ? 200 : 600 * (level - 1));
-            VectorOffset cost = b.EndVector();
-            castle[level - 1] = BuildingUpgrade.CreateBuildingUpgrade(b, id: 10100 + level, buildingUpgradeCostOffset: cost,
-                costTime: level == 1 ? 3 : 60 * (level - 1), playerExp: level * 15, prosperity: level * 10, score: level * 100);
-        }
-        BuildingUpgradeRefData.FinishBuildingUpgradeRefDataBuffer(b, BuildingUpgradeRefData.CreateBuildingUpgradeRefData(b, BuildingUpgradeRefData.CreateBuildingUpgradesVector(b, castle)));
-        return b.SizedByteArray();
-    }
-
-    /// <summary>
-    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives, the VIP exp
+    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the gold, iron and grain the resource buildings make, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
     /// its item type); the altar's reels (65, 66),
     /// kept in the backpack. Each with its icon (sprite sheet 9, the item's id).
@@ -63,6 +42,8 @@ public static partial class RefDataFiles
         var rows = new[]
         {
             item((int)EnumItemType.Wood, EnumItemType.Wood, "Item_Wood"), item((int)EnumItemType.Stone, EnumItemType.Stone, "Item_Stone"),
+            item((int)EnumItemType.Gold, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.Iron, EnumItemType.Iron, "Item_Iron"),
+            item((int)EnumItemType.Grain, EnumItemType.Grain, "Item_Grain"),
             item((int)EnumItemType.TeamExp, EnumItemType.TeamExp, "Item_TeamExp"), item((int)EnumItemType.VipExp, EnumItemType.VipExp, "Item_VipExp"),
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),

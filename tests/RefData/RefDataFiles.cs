@@ -16,10 +16,17 @@ public static partial class RefDataFiles
     {
         ("General.bytes", BuildGeneral),
         ("Sfx.bytes", BuildSfx),
-        // the city: its first area, the castle, the castle's first upgrade and the resources it costs
+        // the city: its first area, its buildings and their levels, the resources they cost
         ("CityMap.bytes", BuildCityMap),
         ("BuildingInfo.bytes", BuildBuildingInfo),
         ("BuildingUpgrade.bytes", BuildBuildingUpgrade),
+        // each building type's own table (RefDataFiles.City.cs)
+        ("BuildingCastle.bytes", BuildBuildingCastle),
+        ("BuildingResource.bytes", BuildBuildingResource),
+        ("BuildingSoldiers.bytes", BuildBuildingSoldiers),
+        ("BuildingScience.bytes", BuildBuildingScience),
+        ("BuildingWarehouse.bytes", BuildBuildingWarehouse),
+        ("BuildingScout.bytes", BuildBuildingScout),
         ("Item.bytes", BuildItem),
         // a won level: the drop of the first levels, the heroes' exp to their next levels
         ("Reward.bytes", BuildReward),
@@ -269,18 +276,6 @@ public static partial class RefDataFiles
         CityMap.AddGo(b, go);
         Offset<CityMap> area = CityMap.EndCityMap(b);
         CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, CityMapRefData.CreateCityMapsVector(b, new[] { area })));
-        return b.SizedByteArray();
-    }
-
-    /// <summary>BuildingInfo.bytes: building 1, the castle (4x4 cells, upgradable to level 25); building 2, the city wall.</summary>
-    static byte[] BuildBuildingInfo()
-    {
-        var b = new FlatBufferBuilder(256);
-        Offset<BuildingInfo> castle = BuildingInfo.CreateBuildingInfo(b, id: 1, buildingNameOffset: b.CreateString("Building_Castle"),
-            buildingType: EnumBuildingType.Castle, orderId: 1, updateAble: true, maxLevel: 25, sizeX: 4, sizeY: 4);
-        Offset<BuildingInfo> wall = BuildingInfo.CreateBuildingInfo(b, id: 2, buildingNameOffset: b.CreateString("Building_CityWall"),
-            buildingType: EnumBuildingType.CityWall, orderId: 2, maxLevel: 1, sizeX: 2, sizeY: 2);
-        BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, BuildingInfoRefData.CreateBuildingInfosVector(b, new[] { castle, wall })));
         return b.SizedByteArray();
     }
 

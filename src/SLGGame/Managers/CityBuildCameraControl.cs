@@ -52,6 +52,14 @@ namespace SLGGame
             return _worldPos - _t_forward * _t_dist;
         }
 
+        /// <summary>
+        /// 斜视的镜头保持场景设置给它的朝向
+        /// </summary>
+        protected override Vector3 _viewForward
+        {
+            get { return camera.transform.forward; }
+        }
+
         public override void setPos(Vector3 _worldPos)
         {
             if (_m_bEnableRect)

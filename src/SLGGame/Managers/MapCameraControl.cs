@@ -185,7 +185,7 @@ namespace SLGGame
 
         #region 摄像机的位置与焦点控制器
         /// <summary>
-        /// 镜头由这里移动：摄像机控制器每帧取的位置就是镜头现在的位置、焦点在镜头正前方，
+        /// 镜头由这里移动：摄像机控制器每帧取的位置就是镜头现在的位置、焦点在镜头朝向的前方，
         /// 不再拉回场景设置的固定位置，也不再转向场景设置的固定焦点
         /// </summary>
         private void _takeCamera()
@@ -195,7 +195,15 @@ namespace SLGGame
         }
 
         GarvaFen._IALCameraFocusController GarvaFen._IALCameraFocusController.checkUpdate() { return null; }
-        public Vector3 focusPos { get { return camera.transform.position + camera.transform.forward; } }
+        public Vector3 focusPos { get { return camera.transform.position + _viewForward; } }
+
+        /// <summary>
+        /// 镜头的朝向：二维地图的镜头正对 XY 平面（沿 z 轴）
+        /// </summary>
+        protected virtual Vector3 _viewForward
+        {
+            get { return Vector3.forward; }
+        }
 
         public GarvaFen._IALCameraPosController checkUpdate() { return null; }
         public Vector3 cameraPos { get { return camera.transform.position; } }
