@@ -1,4 +1,4 @@
-// Request writers of the soldier buildings and the ordnance (GC2GS.p003_BldgOp): recruit, cure, apparatus upgrade and their cancels;
+// Request writers of a new building, of the soldier buildings and the ordnance (GC2GS.p003_BldgOp): recruit, cure, apparatus upgrade and their cancels;
 // and of the recycle building: hero rebirth, hero and equipment decomposition.
 using System.Collections.Generic;
 
@@ -6,6 +6,18 @@ namespace SLGGame
 {
     public static partial class Writer_003_CityBuild
     {
+        /// <summary>
+        /// 建造新建筑：配置 id，放在地图 _mapId 的格子 (_posX, _posZ)（建筑左下角）
+        /// </summary>
+        public static global::GC2GS.p003_BldgOp.GC2GS_003_001_AddNewBldg make_001_AddNewBldg(int _id, int _mapId, int _posX, int _posZ)
+        {
+            global::GC2GS.p003_BldgOp.GC2GS_003_001_AddNewBldg _t_mes = new global::GC2GS.p003_BldgOp.GC2GS_003_001_AddNewBldg();
+            _t_mes.setId(_id);
+            _t_mes.setMapId(_mapId);
+            _t_mes.setPosX(_posX);
+            _t_mes.setPosZ(_posZ);
+            return _t_mes;
+        }
         /// <summary>
         /// 招募士兵：_type 0 按时间招募，1 花水晶立即完成
         /// </summary>

@@ -382,6 +382,7 @@ namespace GameServerStandIn
             });
             registerManagers();
             registerCity();
+            registerCityBuildings();
             registerShop();
             registerLord();
             registerTreasure();

@@ -1,6 +1,6 @@
 // Stand-in for the game server's answers to the managers' requests (part managers): each player's
 // city (its areas and buildings, building upgrades with their costs and times from the ref data
-// tables when they are loaded), each player's items (sent after the city; a use takes them away; a
+// tables when they are loaded, as many at a time as the player's building queues), each player's items (sent after the city; a use takes them away; a
 // buy-and-use takes the item's diamond price from the player's diamonds), the city wall's durability
 // and the allied teams garrisoned on each player's city wall.
 using System;
@@ -44,7 +44,8 @@ namespace GameServerStandIn
         public int[][] startingBuildings = { new[] { 1, 1, 1, 10, 10 }, new[] { 2, 1, 1, 16, 10 } };
         /// <summary>Each player's city, by uid. Every access holds the lock on world.</summary>
         public readonly Dictionary<long, PlayerCity> cities = new Dictionary<long, PlayerCity>();
-        private readonly List<Timer> _upgradeTimers = new List<Timer>();
+        /// <summary>The running upgrade (or building) timer of each building, by building uid.</summary>
+        private readonly Dictionary<long, Timer> _upgradeTimers = new Dictionary<long, Timer>();
 
         public PlayerCity cityOf(Account _a)
         {
@@ -170,9 +171,15 @@ namespace GameServerStandIn
             }
         }
 
+        /// <summary>The city's building queue is full: as many buildings upgrading (or being built) as the player has queues.</summary>
+        private bool _buildQueueFull(Account _a)
+        {
+            return cityOf(_a).buildings.FindAll(x => x.upgradeEnd != DateTime.MinValue).Count >= _a.buildQueueNum;
+        }
+
         /// <summary>
         /// Starts an upgrade: 1 unknown building, 2 already upgrading, 3 max level (no upgrade row),
-        /// 4 not enough resources. The cost is taken at once; the level rises when the row's time is over.
+        /// 4 not enough resources, 5 the building queue full. The cost is taken at once; the level rises when the row's time is over.
         /// </summary>
         private int _upgrade(ServerSession _s, long _uid)
         {
@@ -181,6 +188,8 @@ namespace GameServerStandIn
                 return 1;
             if (_b.upgradeEnd != DateTime.MinValue)
                 return 2;
+            if (_buildQueueFull(_s.account))
+                return 5;
             int _upgradeId = 10000 + _b.refId * 100 + _b.level;
             if (!BuildingUpgradeTable.ContainsKey(_upgradeId))
                 return 3;
@@ -208,25 +217,63 @@ namespace GameServerStandIn
             if (_res.getItemList().Count > 0)
                 _s.sendMes(_res);
 
-            _b.upgradeEnd = DateTime.UtcNow.AddSeconds(_row.CostTime);
+            _startUpgradeTimer(_s, _b, _row.CostTime, _row.CostTime);
+            return 0;
+        }
+
+        /// <summary>The building's upgrade timer, as the client keeps it (100_028): _remain of _total seconds left.</summary>
+        private static void _sendUpgradeTimer(ServerSession _s, CityBuilding _b, int _remain, int _total)
+        {
             GC2GS_TimerInfo _timer = new GC2GS_TimerInfo();
             _timer.setTimerType((int)TimerTypeEnum.BLDG_UPGRADE);
             _timer.setObjectId(_b.uid);
-            _timer.setRemainSec(_row.CostTime);
-            _timer.setTotalTm(_row.CostTime);
+            _timer.setRemainSec(_remain);
+            _timer.setTotalTm(_total);
             GC2GS_100_028_TimerInfoNoticeRes _timers = new GC2GS_100_028_TimerInfoNoticeRes();
             _timers.getTimers().Add(_timer);
             _s.sendMes(_timers);
+        }
 
+        /// <summary>
+        /// The building's upgrade (or building) runs _remain more seconds of _total: the client is told, and the level
+        /// rises at its end. A timer already running for the building is replaced.
+        /// </summary>
+        private void _startUpgradeTimer(ServerSession _s, CityBuilding _b, int _remain, int _total)
+        {
+            _stopUpgradeTimer(_b);
+            _b.upgradeEnd = DateTime.UtcNow.AddSeconds(_remain);
+            _sendUpgradeTimer(_s, _b, _remain, _total);
             Timer _t = null;
-            _t = new Timer(_ => { lock (world) { _upgradeTimers.Remove(_t); _finishUpgrade(_s, _b); } _t.Dispose(); });
-            _upgradeTimers.Add(_t);
-            _t.Change(Math.Max(0, _row.CostTime) * 1000, Timeout.Infinite);
-            return 0;
+            _t = new Timer(_ =>
+            {
+                lock (world)
+                {
+                    Timer _cur;
+                    if (_upgradeTimers.TryGetValue(_b.uid, out _cur) && _cur == _t)
+                    {
+                        _upgradeTimers.Remove(_b.uid);
+                        _finishUpgrade(_s, _b);
+                    }
+                }
+                _t.Dispose();
+            });
+            _upgradeTimers[_b.uid] = _t;
+            _t.Change(Math.Max(0, _remain) * 1000, Timeout.Infinite);
+        }
+
+        private void _stopUpgradeTimer(CityBuilding _b)
+        {
+            Timer _t;
+            if (_upgradeTimers.TryGetValue(_b.uid, out _t))
+            {
+                _upgradeTimers.Remove(_b.uid);
+                _t.Dispose();
+            }
         }
 
         private void _finishUpgrade(ServerSession _s, CityBuilding _b)
         {
+            _stopUpgradeTimer(_b);
             _b.level++;
             _b.upgradeEnd = DateTime.MinValue;
             GC2GS_100_001_UpgradeSuccessNotify _r = new GC2GS_100_001_UpgradeSuccessNotify();

@@ -7,7 +7,19 @@ namespace GC2GS.p003_BldgOp
     public class GC2GS_003_001_AddNewBldg : _AALProtocolStructure
     {
         public GC2GS_003_001_AddNewBldg() : base(3, 1) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_id;
+        public int getId() { return _m_id; }
+        public void setId(int _value) { _m_id = _value; }
+        private int _m_mapId;
+        public int getMapId() { return _m_mapId; }
+        public void setMapId(int _value) { _m_mapId = _value; }
+        private int _m_posX;
+        public int getPosX() { return _m_posX; }
+        public void setPosX(int _value) { _m_posX = _value; }
+        private int _m_posZ;
+        public int getPosZ() { return _m_posZ; }
+        public void setPosZ(int _value) { _m_posZ = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_id); _buf.field(ref _m_mapId); _buf.field(ref _m_posX); _buf.field(ref _m_posZ); }
     }
 
     public class GC2GS_003_002_UpgradeBldg : _AALProtocolStructure

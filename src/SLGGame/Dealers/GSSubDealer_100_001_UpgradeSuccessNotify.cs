@@ -5,7 +5,7 @@ using GC2GS.p100_NoticeOp;
 namespace SLGGame
 {
     /// <summary>
-    /// 建筑升级完成：更新等级，移出升级队列，通知等级变化
+    /// 建筑升级完成：更新等级，移出升级队列，气泡换成升级后的状态，通知等级变化
     /// </summary>
     public class GSSubDealer_100_001_UpgradeSuccessNotify : WCGSubDealer<GC2GS_100_001_UpgradeSuccessNotify>
     {
@@ -21,6 +21,7 @@ namespace SLGGame
             _t_model.SetUpgradeTotalTime(0);
             _t_city.RemoveUpgradeInfo(_t_model);
             _t_city.SortUpgradeList();
+            _t_city.CreateBuildingBubble(_t_model);
             SlgMsgSend.SendMsg(SlgMsgType.BUILDING_LEVEL_CHANGE, _t_model);
             SlgMsgSend.SendMsg(SlgMsgType.UPGRADE_BUILDING_CALLBACK, _t_model);
         }

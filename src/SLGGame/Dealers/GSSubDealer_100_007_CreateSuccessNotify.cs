@@ -6,7 +6,7 @@ using SLGGame.RefData;
 namespace SLGGame
 {
     /// <summary>
-    /// 新建筑建造完成：建模型、登记进地图与气泡
+    /// 新建筑开始建造（等级 0，建造倒计时随后由计时器通知带来）：建模型、登记进地图、主城里建视图与气泡
     /// </summary>
     public class GSSubDealer_100_007_CreateSuccessNotify : WCGSubDealer<GC2GS_100_007_CreateSuccessNotify>
     {
@@ -17,6 +17,7 @@ namespace SLGGame
             BaseBuildingModel _t_model = _t_city.CreateBuildingData(_t_info, BuildingInfoTable.BuildingInfosByKey(_t_info.getId()));
             _t_city.AddBuildingInMap(_t_model);
             Singleton<CityMapModel>.instance.SetMapTerrainInfo(_t_model);
+            Singleton<CityBuildMgr>.instance.AddBuildingView(_t_model);
             _t_city.SetBuildingBehavior(_t_info.getFeature().ToArray(), _t_model);
             _t_city.InitResourcesCapacity(_t_model);
             _t_city.InitBuildingBubble(_t_model);

@@ -6,7 +6,7 @@ using SLGGame.RefData;
 namespace SLGGame
 {
     /// <summary>
-    /// 城内全部建筑（登录后与建筑移动后下发）：新的建筑建模型并登记进地图，已有的更新数据，再解析各自的行为数据
+    /// 城内全部建筑（登录后与建筑移动后下发）：新的建筑建模型并登记进地图（主城已建好时建视图），已有的更新数据，再解析各自的行为数据
     /// </summary>
     public class GSSubDealer_100_033_BldgPositionNoticeRes : WCGSubDealer<GC2GS_100_033_BldgPositionNoticeRes>
     {
@@ -32,6 +32,7 @@ namespace SLGGame
                 }
                 if (Singleton<CityMapModel>.instance.GetMapInfoByMapId(_t_model.MapId)?.MapTerrains != null)
                     Singleton<CityMapModel>.instance.SetMapTerrainInfo(_t_model);
+                Singleton<CityBuildMgr>.instance.AddBuildingView(_t_model);
                 _t_city.SetBuildingBehavior(_t_info.getFeature().ToArray(), _t_model);
             }
             _t_city.InitBuilding();

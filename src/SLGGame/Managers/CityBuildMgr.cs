@@ -5,12 +5,19 @@ using SLGGame.RefData;
 namespace SLGGame
 {
     /// <summary>
-    /// 城建：城内每座建筑的视图（由 buildingFactory 按模型创建），以及当前选中的建筑
+    /// 城建：城内每座建筑的视图（由 buildingFactory 按模型创建），当前选中的建筑，
+    /// 以及从建筑商店建造的新建筑的摆放（CITYBUILD_FIXBUILDING：Create 放到第一块空地并确认，FixOk 向服务器建造，Cancle 取消）
     /// </summary>
     public class CityBuildMgr : Singleton<CityBuildMgr>
     {
         /// <summary>建筑视图工厂</summary>
         public CityBuildingFactory buildingFactory = new CityBuildingFactory();
+
+        /// <summary>建筑视图的根节点（主城建好前为空）</summary>
+        private Transform _m_tRoot;
+        /// <summary>正在摆放、还没建造的建筑（没有为空）</summary>
+        public BaseBuildingModel FixingBuilding { get; private set; }
+        private CityBuildingView _m_vFixingView;
 
         /// <summary>当前选中的建筑（没有为空）</summary>
         public BaseBuildingModel CurrentBuildingInfo { get; private set; }
@@ -22,9 +29,93 @@ namespace SLGGame
         /// </summary>
         public void Init(Transform _root)
         {
+            _m_tRoot = _root;
             List<BaseBuildingModel> _t_list = Singleton<CityBuildModel>.instance.GetBuildingInfo();
             for (int i = 0; i < _t_list.Count; i++)
                 buildingFactory.CreateBuildingView(_t_list[i], _root);
+            SlgMsgSend.RegisterMsg(SlgMsgType.CITYBUILD_FIXBUILDING, _onFixBuilding);
+        }
+
+        /// <summary>
+        /// 主城建好后新来的建筑（服务器新建的）也建视图
+        /// </summary>
+        public void AddBuildingView(BaseBuildingModel _model)
+        {
+            if (null == _m_tRoot || null != buildingFactory.GetBuildingViewById(_model.ViewId))
+                return;
+            buildingFactory.CreateBuildingView(_model, _m_tRoot);
+        }
+
+        /// <summary>
+        /// 新建筑的摆放
+        /// </summary>
+        private void _onFixBuilding(object _obj)
+        {
+            FixBuildingMsgModel _t_msg = _obj as FixBuildingMsgModel;
+            if (null == _t_msg)
+                return;
+            switch (_t_msg.state)
+            {
+                case CityBuildingState.Create:
+                    _cancelFixing();
+                    _createFixing(_t_msg.id);
+                    break;
+                case CityBuildingState.FixOk:
+                    if (null != FixingBuilding)
+                    {
+                        BaseBuildingModel _t_fix = FixingBuilding;
+                        WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_001_AddNewBldg(
+                            _t_fix.RefData.Id, _t_fix.MapId, _t_fix.Position.x, _t_fix.Position.z));
+                    }
+                    _cancelFixing();
+                    break;
+                case CityBuildingState.Cancle:
+                    _cancelFixing();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 新建筑放到已解锁地图上第一块放得下的空地，在它上方确认建造
+        /// </summary>
+        private void _createFixing(int _id)
+        {
+            if (null == _m_tRoot)
+                return;
+            BuildingInfo _t_ref = BuildingInfoTable.BuildingInfosByKey(_id);
+            foreach (BaseMapModel _t_map in Singleton<CityMapModel>.instance.CityMapIdDict.Values)
+            {
+                if (null == _t_map.MapTerrains)
+                    continue;
+                for (int x = 0; x < _t_map.MapTerrains.GetLength(0); x++)
+                {
+                    for (int z = 0; z < _t_map.MapTerrains.GetLength(1); z++)
+                    {
+                        GC2GS.GC2GS_BldgInfo _t_info = new GC2GS.GC2GS_BldgInfo();
+                        _t_info.setId(_id);
+                        _t_info.setMapId(_t_map.RefData.Id);
+                        _t_info.setPosX(x);
+                        _t_info.setPosZ(z);
+                        BaseBuildingModel _t_model = Singleton<CityBuildModel>.instance.CreateBuildingData(_t_info, _t_ref);
+                        if (!Singleton<CityMapModel>.instance.IsCanSetByPosition(_t_model, _t_map, _t_model.Position))
+                            continue;
+                        FixingBuilding = _t_model;
+                        _m_vFixingView = new CityBuildingView(_t_model, _m_tRoot);
+                        CityBuildGuiWndBuildingCreate.instance.OpenWnd(_m_vFixingView);
+                        return;
+                    }
+                }
+            }
+            SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("BuildingNoPlace"));
+        }
+
+        private void _cancelFixing()
+        {
+            CityBuildGuiWndBuildingCreate.instance.hideWnd();
+            if (null != _m_vFixingView)
+                _m_vFixingView.Discard();
+            _m_vFixingView = null;
+            FixingBuilding = null;
         }
 
         /// <summary>
@@ -80,8 +171,11 @@ namespace SLGGame
 
         public void Release()
         {
+            SlgMsgSend.UnregisterMsg(SlgMsgType.CITYBUILD_FIXBUILDING, _onFixBuilding);
+            _cancelFixing();
             CancleBuilding(false);
             buildingFactory.Discard();
+            _m_tRoot = null;
         }
     }
 

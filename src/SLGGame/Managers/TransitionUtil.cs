@@ -159,13 +159,13 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 场景（_tdCamera 看到的）中的点换成界面（_uiCamera）中同一屏幕位置的点
+        /// 场景（_tdCamera 看到的）中的点换成界面（_uiCamera）中同一屏幕位置的点；界面没有镜头（覆盖屏幕的画布）时就是屏幕上的点
         /// </summary>
         public static Vector3 TdPositionToUiPosition(Vector3 _tdPos, Camera _tdCamera, Camera _uiCamera)
         {
             Vector3 _t_screen = _tdCamera.WorldToScreenPoint(_tdPos);
             _t_screen.z = 0f;
-            return _uiCamera.ScreenToWorldPoint(_t_screen);
+            return null == _uiCamera ? _t_screen : _uiCamera.ScreenToWorldPoint(_t_screen);
         }
         #endregion
     }

@@ -1,0 +1,99 @@
+// Building a new building, as a player does: the main window's shop button opens the building shop, whose
+// tabs list the buildable buildings; a building's buy button closes the shop and places the building on
+// the first free ground of the city with a confirm over it; the confirm sends it to the stand-in, which
+// takes its cost and builds it in its level 1 row's time (one building queue for each, here). One of each
+// type is built so. With too little wood, the buy opens the wood's supply instead and nothing is placed.
+using System.Linq;
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using Xunit;
+
+namespace Tests.City
+{
+    public class CityBuildShopTests : CityStage
+    {
+        public CityBuildShopTests() : base("shoplord", h => { lock (h.world) h.world.createAccount("shoplord", "pw").buildQueueNum = 20; }) { }
+
+        public override void Dispose()
+        {
+            CityBuildGuiWndBuildingShop.instance.discard();
+            CityBuildGuiWndBuildingCreate.instance.discard();
+            GUIWndResBundleUse.instance.discard();
+            base.Dispose();
+        }
+
+        /// <summary>The shop's tab: the names of the buildings it lists, and their goods.</summary>
+        static CityBuildGuiMonoBuildingShopGoods[] OpenTab(int _tab)
+        {
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnBuildingShop);
+            CityBuildGuiWndBuildingShop shop = CityBuildGuiWndBuildingShop.instance;
+            Until(() => shop.isShow);
+            WindowTestKit.Press(shop.wnd.tagBtnArray[_tab]);
+            return WindowTestKit.ShownCopies(shop.wnd.buildingShopGrid.itemTemplate).Select(i => i.goods).ToArray();
+        }
+
+        static string Name(EnumBuildingType _type) { return SLGLanguageSqlite.instance.GetLanguage("Building_" + _type); }
+
+        [Fact]
+        public void EveryBuildingTypeIsBuiltFromTheShop()
+        {
+            foreach (var (id, type, tab, _) in RefDataFiles.CityBuildings)
+            {
+                CityBuildGuiMonoBuildingShopGoods[] goods = OpenTab(tab);
+                Assert.Equal(RefDataFiles.CityBuildings.Where(c => c.tab == tab).Select(c => Name(c.type)).OrderBy(n => n), goods.Select(g => g.goodName.text).OrderBy(n => n));
+                CityBuildGuiMonoBuildingShopGoods good = goods.Single(g => g.goodName.text == Name(type));
+                Assert.Equal("0/1", good.canBuyNum.text);
+                WindowTestKit.Press(good.buyBtn);
+                Assert.False(CityBuildGuiWndBuildingShop.instance.isShow);
+                Until(() => CityBuildGuiWndBuildingCreate.instance.isShow);
+                BaseBuildingModel placed = Singleton<CityBuildMgr>.instance.FixingBuilding;
+                Assert.Equal(id, placed.RefData.Id);
+                WindowTestKit.Press(CityBuildGuiWndBuildingCreate.instance.wnd.confirmBtn);
+                Assert.False(CityBuildGuiWndBuildingCreate.instance.isShow);
+                // the stand-in's new building at level 0, being built where it was placed, with its view in the city
+                Until(() => Building(type) != null);
+                Assert.Equal((placed.Position.x, placed.Position.z), (Building(type).Position.x, Building(type).Position.z));
+                Assert.True(Building(type).Level == 1 || Building(type).IsUpgrade);
+                Assert.NotNull(View(type));
+            }
+            Until(() => RefDataFiles.CityBuildings.All(c => Building(c.type).Level == 1));
+            Assert.Empty(Singleton<CityBuildModel>.instance.upgradeQueue);
+            lock (host.world)
+            {
+                Assert.Equal(2 + RefDataFiles.CityBuildings.Length, host.gameServer.cityOf(lord).buildings.Count);
+                Assert.Equal(1000 - 50 * RefDataFiles.CityBuildings.Length, lord.wood);
+            }
+            // built: the shop shows it at its count
+            Assert.Equal("1/1", OpenTab(0).Single(g => g.goodName.text == Name(EnumBuildingType.Sawmill)).canBuyNum.text);
+        }
+    }
+
+    public class CityBuildShopRefusalTests : CityStage
+    {
+        public CityBuildShopRefusalTests() : base("poorbuilder", h => { lock (h.world) h.world.createAccount("poorbuilder", "pw").wood = 30; }) { }
+
+        public override void Dispose()
+        {
+            CityBuildGuiWndBuildingShop.instance.discard();
+            GUIWndResBundleUse.instance.discard();
+            base.Dispose();
+        }
+
+        [Fact]
+        public void WithTooLittleWoodTheShopsBuyOpensTheWoodsSupply()
+        {
+            Until(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == 30);
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnBuildingShop);
+            CityBuildGuiWndBuildingShop shop = CityBuildGuiWndBuildingShop.instance;
+            Until(() => shop.isShow);
+            CityBuildGuiMonoBuildingShopGoods sawmill = WindowTestKit.ShownCopies(shop.wnd.buildingShopGrid.itemTemplate).Select(i => i.goods)
+                .Single(g => g.goodName.text == SLGLanguageSqlite.instance.GetLanguage("Building_Sawmill"));
+            WindowTestKit.Press(sawmill.buyBtn);
+            Until(() => GUIWndResBundleUse.instance.isShow);
+            Assert.Equal("30", GUIWndResBundleUse.instance.wnd.txtHaveRes.text);
+            Assert.Null(Singleton<CityBuildMgr>.instance.FixingBuilding);
+            Assert.True(shop.isShow);
+        }
+    }
+}
