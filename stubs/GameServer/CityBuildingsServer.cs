@@ -1,8 +1,15 @@
 // Stand-in for the game server's answers to the city's buildings (part city): a new building from the
 // shop (003_001: its BuildingInfo row buildable, not yet built as often as the row allows, the castle's
 // level it asks for, its cells free in an unlocked area, a free building queue and its cost; it stands at
-// level 0 and is built in its level 1 row's time, then levels as an upgrade does).
+// level 0 and is built in its level 1 row's time, then levels as an upgrade does); each building's state
+// in its feature bytes; the resource buildings' production (their BuildingResource row's speed a second,
+// up to its capacity, nothing while upgrading) and its collection (003_011: while the player holds less
+// of the resource than the warehouse, building 3, stores; gold always).
+using System;
+using System.Collections.Generic;
+using ALBasicProtocolPack;
 using GC2GS;
+using GC2GS.p003_BldgOp.Extra;
 using GC2GS.p003_BldgOp;
 using GC2GS.p100_NoticeOp;
 using SLGGame.RefData;
@@ -82,8 +89,122 @@ namespace GameServerStandIn
             return _x < _b.posX + _other.SizeX && _b.posX < _x + _ref.SizeX && _z < _b.posZ + _other.SizeY && _b.posZ < _z + _ref.SizeY;
         }
 
+        /// <summary>A resource building's production banked so far and when it was banked, by building uid.</summary>
+        private readonly Dictionary<long, KeyValuePair<double, DateTime>> _reserves = new Dictionary<long, KeyValuePair<double, DateTime>>();
+
+        private static BuildingResource? _resourceRow(CityBuilding _b)
+        {
+            int _id = 10000 + _b.refId * 100 + _b.level;
+            for (int i = 0; i < BuildingResourceTable.Count; i++)
+                if (BuildingResourceTable.BuildingResources(i).Id == _id)
+                    return BuildingResourceTable.BuildingResources(i);
+            return null;
+        }
+
+        /// <summary>
+        /// What the resource building holds now: what it banked, and while it is not upgrading its speed since, up to its
+        /// capacity (it starts making when the server first looks at it).
+        /// </summary>
+        private double _reservesOf(CityBuilding _b)
+        {
+            KeyValuePair<double, DateTime> _banked;
+            if (!_reserves.TryGetValue(_b.uid, out _banked))
+                _reserves[_b.uid] = _banked = new KeyValuePair<double, DateTime>(0, DateTime.UtcNow);
+            BuildingResource? _row = _resourceRow(_b);
+            if (!_row.HasValue || _b.upgradeEnd != DateTime.MinValue)
+                return _banked.Key;
+            double _made = _banked.Key + _row.Value.ProductionSpeed * (DateTime.UtcNow - _banked.Value).TotalSeconds;
+            return Math.Min(_made, Math.Max(_banked.Key, _row.Value.Capacity));
+        }
+
+        /// <summary>Banks what the building holds now (before its level or upgrade changes).</summary>
+        private void _bankReserves(CityBuilding _b)
+        {
+            _reserves[_b.uid] = new KeyValuePair<double, DateTime>(_reservesOf(_b), DateTime.UtcNow);
+        }
+
+        /// <summary>What the player may store of a resource: the warehouse's capacity at its level (no warehouse, nothing).</summary>
+        private int _storage(Account _a)
+        {
+            CityBuilding _warehouse = cityOf(_a).buildings.Find(x => x.refId == 3 && x.level > 0);
+            if (_warehouse == null)
+                return 0;
+            int _id = 10000 + _warehouse.refId * 100 + _warehouse.level;
+            for (int i = 0; i < BuildingWarehouseTable.Count; i++)
+                if (BuildingWarehouseTable.BuildingWarehouses(i).Id == _id)
+                    return BuildingWarehouseTable.BuildingWarehouses(i).Capacity;
+            return 0;
+        }
+
+        private static EnumItemType? _resourceOf(EnumBuildingType? _type)
+        {
+            switch (_type)
+            {
+                case EnumBuildingType.GoldMine: return EnumItemType.Gold;
+                case EnumBuildingType.Sawmill: return EnumItemType.Wood;
+                case EnumBuildingType.Quarry: return EnumItemType.Stone;
+                case EnumBuildingType.Smelt: return EnumItemType.Iron;
+                case EnumBuildingType.Farm: return EnumItemType.Grain;
+            }
+            return null;
+        }
+
+        /// <summary>The building's state in its feature bytes, as its type's dealer reads them (none for the other types).</summary>
+        private byte[] _featureOf(Account _a, CityBuilding _b)
+        {
+            EnumBuildingType? _type = _buildingType(_b);
+            _AALProtocolStructure _feature = null;
+            if (_type == EnumBuildingType.CityWall)
+                return _wallFeature(_b);
+            if (_resourceOf(_type).HasValue)
+            {
+                GC2GS_RsBldg_Feature _r = new GC2GS_RsBldg_Feature();
+                _r.setPreRs((float)_reservesOf(_b));
+                _feature = _r;
+            }
+            if (_feature == null)
+                return new byte[0];
+            ALProtocolBuf _buf = new ALProtocolBuf();
+            _feature.writeBuf(_buf);
+            return _buf.toArray();
+        }
+
+        /// <summary>The building again with its feature bytes (100_033), after its state changed.</summary>
+        private void _sendBuilding(ServerSession _s, CityBuilding _b)
+        {
+            GC2GS_BldgInfo _info = _bldgInfo(_b);
+            _info.getFeature().AddRange(_featureOf(_s.account, _b));
+            GC2GS_100_033_BldgPositionNoticeRes _n = new GC2GS_100_033_BldgPositionNoticeRes();
+            _n.getBldgs().Add(_info);
+            _s.sendMes(_n);
+        }
+
+        /// <summary>
+        /// Collects a resource building: false, and nothing collected, for an unknown building, one of another kind, or
+        /// a resource (not gold) the player holds as much of as the warehouse stores.
+        /// </summary>
+        private bool _collect(ServerSession _s, long _uid)
+        {
+            CityBuilding _b = cityOf(_s.account).buildings.Find(x => x.uid == _uid);
+            EnumItemType? _item = _b == null ? null : _resourceOf(_buildingType(_b));
+            if (!_item.HasValue)
+                return false;
+            if (_item.Value != EnumItemType.Gold && _stock(_s.account, _item.Value) >= _storage(_s.account))
+                return false;
+            double _held = _reservesOf(_b);
+            int _got = (int)_held;
+            _reserves[_b.uid] = new KeyValuePair<double, DateTime>(_held - _got, DateTime.UtcNow);
+            _take(_s.account, _item.Value, -_got);
+            GC2GS_100_005_UserResNotice _res = new GC2GS_100_005_UserResNotice();
+            _res.getItemList().Add(_itemInfo((int)_item.Value, _stock(_s.account, _item.Value).Value));
+            _s.sendMes(_res);
+            _sendBuilding(_s, _b);
+            return true;
+        }
+
         private void registerCityBuildings()
         {
+            on<GC2GS_003_011_GainRs>((s, m) => _collect(s, m.getBuildingUid()));
             on<GC2GS_003_001_AddNewBldg>((s, m) =>
             {
                 // the protocol has no answer of its own: a refused building gets none

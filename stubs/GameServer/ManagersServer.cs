@@ -121,8 +121,7 @@ namespace GameServerStandIn
             foreach (CityBuilding _b in _c.buildings)
             {
                 GC2GS_BldgInfo _i = _bldgInfo(_b);
-                if (_buildingType(_b) == EnumBuildingType.CityWall)
-                    _i.getFeature().AddRange(_wallFeature(_b));
+                _i.getFeature().AddRange(_featureOf(_s.account, _b));
                 _bldgs.getBldgs().Add(_i);
             }
             _s.sendMes(_bldgs);
@@ -241,6 +240,7 @@ namespace GameServerStandIn
         private void _startUpgradeTimer(ServerSession _s, CityBuilding _b, int _remain, int _total)
         {
             _stopUpgradeTimer(_b);
+            _bankReserves(_b);
             _b.upgradeEnd = DateTime.UtcNow.AddSeconds(_remain);
             _sendUpgradeTimer(_s, _b, _remain, _total);
             Timer _t = null;
@@ -274,6 +274,7 @@ namespace GameServerStandIn
         private void _finishUpgrade(ServerSession _s, CityBuilding _b)
         {
             _stopUpgradeTimer(_b);
+            _bankReserves(_b);
             _b.level++;
             _b.upgradeEnd = DateTime.MinValue;
             GC2GS_100_001_UpgradeSuccessNotify _r = new GC2GS_100_001_UpgradeSuccessNotify();

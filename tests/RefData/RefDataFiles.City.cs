@@ -114,15 +114,15 @@ public static partial class RefDataFiles
     }
 
     /// <summary>
-    /// BuildingResource.bytes: the resource buildings' levels: 10 a second a level (the gold mine 2), holding 1000 a level
-    /// (the gold mine 200); level 0, while it is being built, makes nothing.
+    /// BuildingResource.bytes: the resource buildings' levels: 10 a second a level (the gold mine 2), holding 200 a level
+    /// (the gold mine 100); level 0, while it is being built, makes nothing.
     /// </summary>
     static byte[] BuildBuildingResource()
     {
         var b = new FlatBufferBuilder(1024);
         var rows = CityBuildings.Where(c => c.type >= EnumBuildingType.GoldMine && c.type <= EnumBuildingType.Farm).SelectMany(c =>
             Enumerable.Range(0, CityBuildingMaxLevel + 1).Select(level => BuildingResource.CreateBuildingResource(b, id: LevelId(c.id, level),
-                capacity: (c.type == EnumBuildingType.GoldMine ? 200 : 1000) * level, productionSpeed: (c.type == EnumBuildingType.GoldMine ? 2f : 10f) * level))).ToArray();
+                capacity: (c.type == EnumBuildingType.GoldMine ? 100 : 200) * level, productionSpeed: (c.type == EnumBuildingType.GoldMine ? 2f : 10f) * level))).ToArray();
         BuildingResourceRefData.FinishBuildingResourceRefDataBuffer(b, BuildingResourceRefData.CreateBuildingResourceRefData(b, BuildingResourceRefData.CreateBuildingResourcesVector(b, rows)));
         return b.SizedByteArray();
     }

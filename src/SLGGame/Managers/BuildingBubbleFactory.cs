@@ -237,12 +237,13 @@ namespace SLGGame
         {
             BubbleModelResCore.instance.loadObj(_index, (_resObj) =>
             {
-                if (null == _resObj || null == _resObj.obj)
+                GameObject _t_template = null == _resObj ? null : _resObj.createObj(null, false);
+                if (null == _t_template)
                 {
                     Debug.LogError("bubble model load failed: " + _index.assetPath + "/" + _index.objName);
                     return;
                 }
-                _delegate(_resObj.obj);
+                _delegate(_t_template);
             });
         }
     }
