@@ -156,6 +156,8 @@ namespace GameServerStandIn
             _AALProtocolStructure _feature = null;
             if (_type == EnumBuildingType.CityWall)
                 return _wallFeature(_b);
+            if (_type == EnumBuildingType.Barracks || _type == EnumBuildingType.MagicBarracks || _type == EnumBuildingType.Hospital)
+                _feature = _armyFeature(_a, _b, _type == EnumBuildingType.Hospital);
             if (_resourceOf(_type).HasValue)
             {
                 GC2GS_RsBldg_Feature _r = new GC2GS_RsBldg_Feature();

@@ -104,7 +104,13 @@ namespace GameServerStandIn
         /// <summary>The building with its recruit (barracks) or cure (hospital) state in its feature bytes.</summary>
         private void _sendArmyBuilding(ServerSession _s, CityBuilding _b, bool _hospital)
         {
-            PlayerArmy _army = armyOf(_s.account);
+            _sendBuilding(_s, _b);
+        }
+
+        /// <summary>The recruit (barracks) or cure (hospital) state of the building, its feature.</summary>
+        private _AALProtocolStructure _armyFeature(Account _a, CityBuilding _b, bool _hospital)
+        {
+            PlayerArmy _army = armyOf(_a);
             _AALProtocolStructure _feature;
             if (_hospital)
             {
@@ -123,13 +129,7 @@ namespace GameServerStandIn
                 _f.setRecruitingInfo(_r);
                 _feature = _f;
             }
-            ALProtocolBuf _buf = new ALProtocolBuf();
-            _feature.writeBuf(_buf);
-            GC2GS_BldgInfo _info = _bldgInfo(_b);
-            _info.getFeature().AddRange(_buf.toArray());
-            GC2GS_100_033_BldgPositionNoticeRes _n = new GC2GS_100_033_BldgPositionNoticeRes();
-            _n.getBldgs().Add(_info);
-            _s.sendMes(_n);
+            return _feature;
         }
 
         private void _sendArmyTimer(ServerSession _s, CityBuilding _b, TimerTypeEnum _type, int _sec)

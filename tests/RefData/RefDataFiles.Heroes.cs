@@ -9,7 +9,7 @@ public static partial class RefDataFiles
 {
     /// <summary>
     /// Actor.bytes: heroes 9101 and 9104 (melee, a new player's: General's PlayerInitial) lead soldiers
-    /// 9102; the monsters are hero 9101 and the archer 9105 at their levels.
+    /// 9102; the monsters are hero 9101 and the archer 9105 at their levels; 9103 is the magic barracks' soldier, a witch.
     /// </summary>
     static byte[] BuildActor()
     {
@@ -36,19 +36,25 @@ public static partial class RefDataFiles
         var first = hero(9101, EnumActorCampType.History, EnumHeroQuality.blue);
         var second = hero(9104, EnumActorCampType.Myth, EnumHeroQuality.purple);
         var archer = hero(9105, EnumActorCampType.Fantasy, EnumHeroQuality.blue, EnumHeroAttackType.Ranged);
-        StringOffset soldierName = b.CreateString("ActorName_9102");
-        Actor.StartActor(b);
-        Actor.AddId(b, 9102);
-        Actor.AddName(b, soldierName);
-        Actor.AddActorType(b, EnumActorType.NORMAL);
-        Actor.AddHeroQuality(b, EnumHeroQuality.green);
-        Actor.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, 9102));
-        Actor.AddRadius(b, 1);
-        Actor.AddAttackInterval(b, 1f);
-        Actor.AddBulletOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));
-        Actor.AddHitOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));
-        var army = Actor.EndActor(b);
-        ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, ActorRefData.CreateActorsVector(b, new[] { first, army, second, archer })));
+        Offset<Actor> soldier(int _id, EnumArmyKindType _kind)
+        {
+            StringOffset soldierName = b.CreateString("ActorName_" + _id);
+            Actor.StartActor(b);
+            Actor.AddId(b, _id);
+            Actor.AddName(b, soldierName);
+            Actor.AddActorType(b, EnumActorType.NORMAL);
+            Actor.AddHeroQuality(b, EnumHeroQuality.green);
+            Actor.AddArmyKindtype(b, _kind);
+            Actor.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, _id));
+            Actor.AddRadius(b, 1);
+            Actor.AddAttackInterval(b, 1f);
+            Actor.AddBulletOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));
+            Actor.AddHitOffset(b, StructBulletPos.CreateStructBulletPos(b, 0f, 1f, 0f));
+            return Actor.EndActor(b);
+        }
+        var army = soldier(9102, EnumArmyKindType.None);
+        var magicArmy = soldier(9103, EnumArmyKindType.Witch);
+        ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, ActorRefData.CreateActorsVector(b, new[] { first, army, second, archer, magicArmy })));
         return b.SizedByteArray();
     }
 
@@ -113,11 +119,24 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>SoliderDoc.bytes: soldier 9102, of the barracks, one load each.</summary>
+    /// <summary>
+    /// SoliderDoc.bytes: soldier 9102, of the barracks, and 9103, of the magic barracks, one load each, a share of one
+    /// of their barracks' recruit; each recruited and cured for 1 grain (9103 for 1 iron).
+    /// </summary>
     static byte[] BuildSoliderDoc()
     {
-        var b = new FlatBufferBuilder(64);
-        var rows = new[] { SoliderDoc.CreateSoliderDoc(b, id: 9102, barracksType: EnumBarracksType.Barracks, weight: 1) };
+        var b = new FlatBufferBuilder(256);
+        Offset<SoliderDoc> soldier(int _id, EnumBarracksType _barracks, EnumItemType _cost)
+        {
+            SoliderDoc.StartCruitCostVector(b, 1);
+            StructCostMaterialList.CreateStructCostMaterialList(b, (int)_cost, 1);
+            VectorOffset cruit = b.EndVector();
+            SoliderDoc.StartCureCostVector(b, 1);
+            StructCostMaterialList.CreateStructCostMaterialList(b, (int)_cost, 1);
+            VectorOffset cure = b.EndVector();
+            return SoliderDoc.CreateSoliderDoc(b, id: _id, barracksType: _barracks, cruitCostOffset: cruit, cureCostOffset: cure, productPram: 1, weight: 1);
+        }
+        var rows = new[] { soldier(9102, EnumBarracksType.Barracks, EnumItemType.Grain), soldier(9103, EnumBarracksType.MagicBarracks, EnumItemType.Iron) };
         SoliderDocRefData.FinishSoliderDocRefDataBuffer(b, SoliderDocRefData.CreateSoliderDocRefData(b, SoliderDocRefData.CreateSoliderDocsVector(b, rows)));
         return b.SizedByteArray();
     }

@@ -159,6 +159,8 @@ public static partial class RefDataFiles
         // (heroes) the frames of the soldiers a hero leads, of the green and blue qualities
         General.AddItemFrameGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 17));
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
+        // (city) the icon of the magic barracks' soldiers, the witches
+        General.AddWitch(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
         // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
         General.AddSignVipExp(b, signVipExp);
         General.AddWorldMapLoadRadius(b, 10);
