@@ -204,6 +204,22 @@ namespace GameServerStandIn
             _s.sendMes(_n);
         }
 
+        /// <summary>
+        /// A fight the player lost leaves _num soldiers of _soldierId wounded in the hospital (the fight takes them from
+        /// where they fought: the stand-in's level commits carry no loss, so only the world map's fights call this);
+        /// the player, when online, is told its soldiers. Holds the lock on world.
+        /// </summary>
+        public void woundSoldiers(Account _a, int _soldierId, int _num)
+        {
+            PlayerArmy _army = armyOf(_a);
+            int _have;
+            _army.wounded.TryGetValue(_soldierId, out _have);
+            _army.wounded[_soldierId] = _have + _num;
+            ServerSession _s = _sessionOf(_a.uid);
+            if (_s != null)
+                _sendSoldiers(_s);
+        }
+
         /// <summary>All the player's soldiers, ready and wounded.</summary>
         private void _sendSoldiers(ServerSession _s)
         {
