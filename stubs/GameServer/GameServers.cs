@@ -303,6 +303,7 @@ namespace GameServerStandIn
                 _growthInfo(s, _r);
                 s.sendMes(_r);
                 _sendCity(s);
+                _sendBuffs(s);
                 _sendGuild(s);
                 _sendGuildPush(s);
                 _sendMails(s);

@@ -1,7 +1,8 @@
 // Stand-in for the game server's answers to the managers' requests (part managers): each player's
 // city (its areas and buildings, building upgrades with their costs and times from the ref data
-// tables when they are loaded), each player's items (sent after the city; a use takes them away; a
-// buy-and-use takes the item's diamond price from the player's diamonds), the city wall's durability
+// tables when they are loaded), each player's items (sent after the city; a use takes them away and
+// gives their effect, ItemEffectServer.cs; a buy-and-use takes the item's diamond price from the
+// player's diamonds and gives the effect), the city wall's durability
 // and the allied teams garrisoned on each player's city wall.
 using System;
 using System.Collections.Generic;
@@ -258,8 +259,8 @@ namespace GameServerStandIn
             });
             on<GC2GS_006_001_ItemUse>((s, m) =>
             {
-                // the stand-in keeps no item effects: a use takes the items away and tells how many
-                // are left; a use of more than the player has is ignored
+                // a use takes the items away, tells how many are left and gives their effect; a use of
+                // more than the player has is ignored
                 Dictionary<int, int> _d = itemsOf(s.account);
                 int _have;
                 if (m.getNum() <= 0 || !_d.TryGetValue(m.getItemId(), out _have) || _have < m.getNum())
@@ -272,12 +273,13 @@ namespace GameServerStandIn
                 GC2GS_100_006_DeleteItemNotice _n = new GC2GS_100_006_DeleteItemNotice();
                 _n.getItemList().Add(_itemInfo(m.getItemId(), _have));
                 s.sendMes(_n);
+                _applyItem(s, m.getItemId(), m.getNum());
             });
             on<GC2GS_006_002_ItemBuyToUse>((s, m) =>
             {
-                // buys the items with diamonds and uses them at once (the stand-in keeps no item
-                // effects, so the items never reach the bag); tells the diamonds left. Needs the
-                // item table for the price; an unknown item or too few diamonds is ignored
+                // buys the items with diamonds and uses them at once (the items never reach the bag);
+                // tells the diamonds left and gives their effect. Needs the item table for the price;
+                // an unknown item or too few diamonds is ignored
                 if (m.getNum() <= 0 || !ItemTable.ContainsKey(m.getItemId()))
                     return;
                 int _cost = ItemTable.ItemsByKey(m.getItemId()).DiamondPrice * m.getNum();
@@ -292,6 +294,7 @@ namespace GameServerStandIn
                         s.sendMes(_res);
                         break;
                     }
+                _applyItem(s, m.getItemId(), m.getNum());
             });
             on<GC2GS_012_001_GetGarrisonList>((s, m) =>
             {

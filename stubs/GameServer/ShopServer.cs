@@ -75,7 +75,7 @@ namespace GameServerStandIn
         /// <summary>
         /// A purchase: 1 unknown goods or count, 2 over the purchase limit, 3 a currency the stand-in
         /// does not keep, 4 not enough currency. The price is taken and the items given at once; goods
-        /// bought to be used at once give no items (the stand-in keeps no item effects).
+        /// bought to be used at once give their effect instead (ItemEffectServer.cs).
         /// </summary>
         private int _buyGoods(ServerSession _s, int _goodsId, int _count, bool _isUse, out int _times)
         {
@@ -110,6 +110,8 @@ namespace GameServerStandIn
 
             if (!_isUse)
                 _give(_s, _g.ItemId, _g.ItemNum * _count);
+            else
+                _applyItem(_s, _g.ItemId, _g.ItemNum * _count);
             _times += _count;
             _purchases[_goodsId] = _times;
             return 0;

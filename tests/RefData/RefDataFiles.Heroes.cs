@@ -251,14 +251,6 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>BuffEffect.bytes: no rows (the buffs that items give the player; no shipped item gives one).</summary>
-    static byte[] BuildBuffEffect()
-    {
-        var b = new FlatBufferBuilder(16);
-        BuffEffectRefData.FinishBuffEffectRefDataBuffer(b, BuffEffectRefData.CreateBuffEffectRefData(b, BuffEffectRefData.CreateBuffEffectsVector(b, new Offset<BuffEffect>[0])));
-        return b.SizedByteArray();
-    }
-
     /// <summary>Bullet.bytes: the archer's arrow 9171, flying straight at 20 a second (its effect Sfx 1001), hitting as the normal attack.</summary>
     static byte[] BuildBullet()
     {

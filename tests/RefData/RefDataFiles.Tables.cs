@@ -49,16 +49,19 @@ public static partial class RefDataFiles
     /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
     /// its item type); the altar's reels (65, 66),
-    /// kept in the backpack. Each with its icon (sprite sheet 9, the item's id).
+    /// kept in the backpack, which the altar gives (their source, ProduceDoc 1); the gold the items sell for; the items with an effect (RefDataFiles.Items.cs). Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
     static byte[] BuildItem()
     {
         var b = new FlatBufferBuilder(512);
-        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false)
+        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, int _source = 0)
         {
             VectorOffset icon = Icon(b, 9, _id);
+            VectorOffset buttons = _source != 0 ? Item.CreateItemButtonVector(b, new[] { EnumItemButton.Acquire }) : default(VectorOffset);
+            VectorOffset sources = _source != 0 ? Item.CreateProduceIdListVector(b, new[] { _source }) : default(VectorOffset);
             return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? EnumQuality.purple : EnumQuality.None, showInBag: _inBag,
-                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: _inBag ? b.CreateString(_name + "_Des") : default(StringOffset));
+                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: _inBag ? b.CreateString(_name + "_Des") : default(StringOffset),
+                ItemButtonOffset: buttons, produceIdListOffset: sources);
         }
         var rows = new[]
         {
@@ -66,8 +69,9 @@ public static partial class RefDataFiles
             item((int)EnumItemType.TeamExp, EnumItemType.TeamExp, "Item_TeamExp"), item((int)EnumItemType.VipExp, EnumItemType.VipExp, "Item_VipExp"),
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
-            item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
-        };
+            item(65, EnumItemType.None, "Item_BasicAltarReel", true, 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, 1),
+            item((int)EnumItemType.Gold, EnumItemType.Gold, "Item_Gold"),
+        }.Concat(ItemEffectRows(b)).ToArray();
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();
     }
@@ -314,7 +318,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// FunctionOpenDoc.bytes: the functions that open later (keyed by function type): the hero manual at player level 5;
-    /// the road to conquest, with no limit (its button shows while the player has road-to-conquest tasks).
+    /// the road to conquest, with no limit (its button shows while the player has road-to-conquest tasks); the altar, open
+    /// from the start (an item source, ProduceDoc, reads its row).
     /// </summary>
     static byte[] BuildFunctionOpenDoc()
     {
@@ -323,7 +328,8 @@ public static partial class RefDataFiles
         VectorOffset icon = Icon(b, 9, 1);
         var rows = new[] { FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.Manual, descOffset: desc, iconOffset: icon, state: 1,
             functionType: EnumFunctionType.Manual, limitType: EnumLimitType.Player, limitLevel: 5),
-            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.RoadTodConquest, state: 1, functionType: EnumFunctionType.RoadTodConquest) };
+            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.RoadTodConquest, state: 1, functionType: EnumFunctionType.RoadTodConquest),
+            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.Altar, functionType: EnumFunctionType.Altar) };
         FunctionOpenDocRefData.FinishFunctionOpenDocRefDataBuffer(b, FunctionOpenDocRefData.CreateFunctionOpenDocRefData(b, FunctionOpenDocRefData.CreateFunctionOpenDocsVector(b, rows)));
         return b.SizedByteArray();
     }

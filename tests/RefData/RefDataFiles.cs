@@ -76,6 +76,11 @@ public static partial class RefDataFiles
         ("MasterLevelDoc.bytes", BuildMasterLevelDoc),
         ("GuildLanguageIndex.bytes", BuildGuildLanguageIndex),
         ("GuildLevel.bytes", BuildGuildLevel),
+        // the items' effects (RefDataFiles.Items.cs): resource bundles, the energy potion, the buff items' player buffs; the items' sources
+        ("ResBundle.bytes", BuildResBundle),
+        ("RecoverPotion.bytes", BuildRecoverPotion),
+        ("PlayerBuff.bytes", BuildPlayerBuff),
+        ("ProduceDoc.bytes", BuildProduceDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
@@ -154,6 +159,8 @@ public static partial class RefDataFiles
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
         // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
         General.AddSignVipExp(b, signVipExp);
+        // (items) the energy up to which an energy potion may be used
+        General.AddEnergyBundleUseLimit(b, 200);
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);

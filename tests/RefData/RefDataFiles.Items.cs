@@ -1,0 +1,94 @@
+// The tables of the items' effects (part items): the resource bundles, the energy potion and the lord's
+// buff items (their Item rows are added to Item.bytes by ItemEffectRows), what each gives when used, and
+// the player buffs the buff items start. The buff window's rows name their items in
+// ui/ui_game/Win_PlayerBuff.prefab.
+using System.Collections.Generic;
+using System.Linq;
+using Google.FlatBuffers;
+using SLGGame.RefData;
+
+public static partial class RefDataFiles
+{
+    /// <summary>The buff items 3121–3132, in the order of the buff window's rows, with the passive effect each starts
+    /// (None for the resources' production rows: no passive effect type names them) and the seconds it lasts.</summary>
+    static readonly (int id, EnumPassiveEffectType type, int time)[] BuffItems =
+    {
+        (3121, EnumPassiveEffectType.Protection, 28800), (3122, EnumPassiveEffectType.FinalDmgBounus, 3600),
+        (3123, EnumPassiveEffectType.FinalDmgReduction, 3600), (3124, EnumPassiveEffectType.CritValue, 3600),
+        (3125, EnumPassiveEffectType.CritResistValue, 3600), (3126, EnumPassiveEffectType.MarchSpdAllBonusPer, 3600),
+        (3127, EnumPassiveEffectType.None, 3600), (3128, EnumPassiveEffectType.None, 3600), (3129, EnumPassiveEffectType.None, 3600),
+        (3130, EnumPassiveEffectType.None, 3600), (3131, EnumPassiveEffectType.None, 3600), (3132, EnumPassiveEffectType.WorldCityVisitBuff, 0),
+    };
+
+    /// <summary>
+    /// The Item rows of the items with an effect, kept in the backpack (sprite sheet 9, the item's id): the wood and stone
+    /// bundles (3101, 3102: sold for 100 gold, 50 diamonds to buy and use), the energy potion (3111) and the buff items
+    /// (the shield 3121 for 50 diamonds, the others 20).
+    /// </summary>
+    static IEnumerable<Offset<Item>> ItemEffectRows(FlatBufferBuilder b)
+    {
+        Offset<Item> row(int _id, EnumItemType _type, string _name, int _price, int _diamonds, params EnumItemButton[] _buttons)
+        {
+            VectorOffset icon = Icon(b, 9, _id);
+            VectorOffset buttons = Item.CreateItemButtonVector(b, _buttons);
+            return Item.CreateItem(b, id: _id, itemType: _type, quality: EnumQuality.purple, price: _price, showInBag: true, nameKeyOffset: b.CreateString(_name),
+                iconOffset: icon, desOffset: b.CreateString(_name + "_Des"), ItemButtonOffset: buttons, diamondPrice: _diamonds);
+        }
+        yield return row(3101, EnumItemType.ResBundle, "Item_WoodBundle", 100, 50, EnumItemButton.Use, EnumItemButton.Sell);
+        yield return row(3102, EnumItemType.ResBundle, "Item_StoneBundle", 100, 50, EnumItemButton.Use, EnumItemButton.Sell);
+        yield return row(3111, EnumItemType.RecoverPotion, "Item_EnergyPotion", 0, 20, EnumItemButton.Use);
+        foreach (var buff in BuffItems)
+            yield return row(buff.id, EnumItemType.BuffEffect, "Item_Buff_" + buff.id, 0, buff.id == 3121 ? 50 : 20, EnumItemButton.Use);
+    }
+
+    /// <summary>ResBundle.bytes: the wood bundle (3101) gives 1000 wood, the stone bundle (3102) 1000 stone.</summary>
+    static byte[] BuildResBundle()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[]
+        {
+            ResBundle.CreateResBundle(b, id: 3101, itemType: EnumItemType.Wood, quantity: 1000),
+            ResBundle.CreateResBundle(b, id: 3102, itemType: EnumItemType.Stone, quantity: 1000),
+        };
+        ResBundleRefData.FinishResBundleRefDataBuffer(b, ResBundleRefData.CreateResBundleRefData(b, ResBundleRefData.CreateResBundlesVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>RecoverPotion.bytes: the energy potion (3111) gives 20 energy.</summary>
+    static byte[] BuildRecoverPotion()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { RecoverPotion.CreateRecoverPotion(b, id: 3111, recoverPotionType: EnumItemType.Energy, recoverPotionValue: 20) };
+        RecoverPotionRefData.FinishRecoverPotionRefDataBuffer(b, RecoverPotionRefData.CreateRecoverPotionRefData(b, RecoverPotionRefData.CreateRecoverPotionsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>BuffEffect.bytes: what each buff item starts (keyed by the item's id): its player buff (the same id) for its time.</summary>
+    static byte[] BuildBuffEffect()
+    {
+        var b = new FlatBufferBuilder(512);
+        var rows = BuffItems.Select(buff => BuffEffect.CreateBuffEffect(b, id: buff.id, nameOffset: b.CreateString("Item_Buff_" + buff.id),
+            playerBuffOffset: BuffEffect.CreatePlayerBuffVector(b, new[] { buff.id }), time: buff.time)).ToArray();
+        BuffEffectRefData.FinishBuffEffectRefDataBuffer(b, BuffEffectRefData.CreateBuffEffectRefData(b, BuffEffectRefData.CreateBuffEffectsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>PlayerBuff.bytes: the buff items' player buffs (keyed by the item's id): their passive effect type, 20% each.</summary>
+    static byte[] BuildPlayerBuff()
+    {
+        var b = new FlatBufferBuilder(512);
+        var rows = BuffItems.Select(buff => PlayerBuff.CreatePlayerBuff(b, id: buff.id, buffType: buff.type, buffValueType: EnumPlayerBuffValueType.Percent,
+            buffValue: 2000, desOffset: b.CreateString("Item_Buff_" + buff.id + "_Des"))).ToArray();
+        PlayerBuffRefData.FinishPlayerBuffRefDataBuffer(b, PlayerBuffRefData.CreatePlayerBuffRefData(b, PlayerBuffRefData.CreatePlayerBuffsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>ProduceDoc.bytes: the items' sources their rows list: the altar's draws (1, the altar's reels).</summary>
+    static byte[] BuildProduceDoc()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { ProduceDoc.CreateProduceDoc(b, id: 1, descOffset: b.CreateString("Produce_Summon"), produceType: EnumProduceType.Summon, functionType: EnumFunctionType.Altar) };
+        ProduceDocRefData.FinishProduceDocRefDataBuffer(b, ProduceDocRefData.CreateProduceDocRefData(b, ProduceDocRefData.CreateProduceDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+}
