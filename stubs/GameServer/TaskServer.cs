@@ -3,8 +3,10 @@
 // its next), their progress from what the stand-in keeps (a building's level from the player's city;
 // other kinds keep the progress they have), the whole list after the player info at login (024_001)
 // and the claim of a finished task's reward (024_002): the row's rewards go to the player, the task
-// is done and its next task comes. Changes go back as 100_030. An unfinished task is not claimed.
-// The road to conquest's tasks are kept here too (RoadToConquestServer.cs), out of the main-line list.
+// is done and its next task comes. Changes go back as 100_030. An unfinished task is not claimed; a
+// claim of a task the player does not have is answered with the whole list. The road to conquest's
+// tasks are kept here too (RoadToConquestServer.cs), out of the main-line list; the daily tasks and
+// the novice guide chapters' tasks too (DailyTaskServer.cs), sent in their parts of the list.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -75,7 +77,7 @@ namespace GameServerStandIn
             _s.sendMes(_n);
         }
 
-        /// <summary>The player's main-line tasks not yet done (024_001), after the player info at login; then its road to conquest.</summary>
+        /// <summary>The player's main-line tasks not yet done, the day's tasks and the chapter's (024_001), after the player info at login; then its road to conquest.</summary>
         private void _sendTasks(ServerSession _s)
         {
             GC2GS_024_001_TaskListRes _r = new GC2GS_024_001_TaskListRes();
@@ -85,9 +87,7 @@ namespace GameServerStandIn
                 if (_t.getTaskStage() != (int)TaskStatusType.Recieved && TaskListDocTable.TaskListDocsByKey(_t.getTaskId()).TaskMainType == EnumTagType.MainLine)
                     _r.getMainLineInfos().Add(_t);
             }
-            GC2GS_ChapterTaskInfo _chapter = new GC2GS_ChapterTaskInfo();
-            _chapter.setChapterId(1);
-            _r.setChapterTaskInfo(_chapter);
+            _dailyAndChapterInfos(_s, _r);
             _s.sendMes(_r);
             _sendRoadToConquest(_s);
         }
@@ -103,12 +103,17 @@ namespace GameServerStandIn
         private void registerTasks()
         {
             on<GC2GS_024_001_TaskList>((s, m) => _sendTasks(s));
+            registerDailyTasks();
             on<GC2GS_024_002_GainTaskReward>((s, m) =>
             {
                 Dictionary<int, GC2GS_TaskInfo> _d = tasksOf(s.account);
                 GC2GS_TaskInfo _t;
                 if (!_d.TryGetValue(m.getTaskId(), out _t))
+                {
+                    // a task the player no longer has (a past day's): the whole list again
+                    _sendTasks(s);
                     return;
+                }
                 _taskProgress(s.account, _t);
                 if (_t.getTaskStage() != (int)TaskStatusType.Reach)
                     return;
@@ -118,6 +123,7 @@ namespace GameServerStandIn
                 for (int i = 0; i < _row.RewardItemLength; i++)
                     _reward.Add(_itemInfo(_row.RewardItem(i).Value.ItemId, _row.RewardItem(i).Value.ItemNum));
                 _giveItems(s, _reward);
+                _dailyOrChapterClaimed(s, _row);
                 _sendTask(s, _t);
                 if (_row.NextTaskId != 0 && TaskListDocTable.ContainsKey(_row.NextTaskId) && !_d.ContainsKey(_row.NextTaskId))
                     _sendTask(s, _addTask(s.account, _d, TaskListDocTable.TaskListDocsByKey(_row.NextTaskId)));

@@ -23,6 +23,8 @@ public class ItemEffectTests : IDisposable
     {
         EngineHost.Reset();
         EngineHost.Boot();
+        // the tables that register after the first scene (the buffs') have, as at the game's start, before the ref data loads
+        EngineHost.RunFrame();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         _m_host = new GameServerHost("127.0.0.1", 0, 0);
         BattleStageTests.StartMainCamera();

@@ -28,6 +28,10 @@ public static partial class RefDataFiles
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
         ("TaskRoadToConquestDoc.bytes", BuildTaskRoadToConquestDoc),
+        // the daily tasks' group and boxes, the novice guide chapters (RefDataFiles.Daily.cs)
+        ("TaskActivityBoxGroupDoc.bytes", BuildTaskActivityBoxGroupDoc),
+        ("TaskActivityBoxRewardDoc.bytes", BuildTaskActivityBoxRewardDoc),
+        ("TutorialChapterTask.bytes", BuildTutorialChapterTask),
         // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects, buffs; team halos; chapter 1's levels
         ("Actor.bytes", BuildActor),
         ("ActorLvl.bytes", BuildActorLvl),
@@ -161,6 +165,8 @@ public static partial class RefDataFiles
         General.AddSignVipExp(b, signVipExp);
         // (items) the energy up to which an energy potion may be used
         General.AddEnergyBundleUseLimit(b, 200);
+        // (items) the activity the daily task window's bar is full at
+        General.AddTaskMaxActivity(b, 100);
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);
@@ -326,14 +332,18 @@ public static partial class RefDataFiles
         VectorOffset icon = b.EndVector();
         var upgrade = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.SingleBuildingUpgrade, taskType: EnumTaskType.SingleBuildingUpgrade,
             taskNameOffset: name, taskDesOffset: des, taskIconOffset: icon);
-        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade })));
+        // (items) the daily tasks' kinds: a lord buff used, a pub task sent
+        var daily = new[] { EnumTaskType.EudallordBuff, EnumTaskType.PubTask }.Select(type => TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)type, taskType: type,
+            taskNameOffset: b.CreateString("Task_" + type), taskDesOffset: b.CreateString("TaskDes_" + type), taskIconOffset: Icon(b, 9, 1)));
+        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade }.Concat(daily).ToArray())));
         return b.SizedByteArray();
     }
 
     /// <summary>
     /// TaskListDoc.bytes: main-line tasks 101 (the castle, building 1, at level 2; 500 wood) and its next,
     /// 102 (the castle at level 3; 300 stone); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
-    /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement.
+    /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement. The daily tasks and the
+    /// novice guide chapters' tasks follow (RefDataFiles.Daily.cs).
     /// </summary>
     static byte[] BuildTaskListDoc()
     {
@@ -349,7 +359,8 @@ public static partial class RefDataFiles
                 rewardItemOffset: reward);
         }
         var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300),
-            task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) };
+            task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) }
+            .Concat(DailyAndChapterTaskRows(b)).ToArray();
         TaskListDocRefData.FinishTaskListDocRefDataBuffer(b, TaskListDocRefData.CreateTaskListDocRefData(b, TaskListDocRefData.CreateTaskListDocsVector(b, rows)));
         return b.SizedByteArray();
     }
