@@ -1,11 +1,12 @@
-// Stand-in for the game server's answers to the shop's requests (part shop): the gift list (every
-// gift of the gift table when it is loaded; no monthly card, since billing answers unpaid), the
-// daily recharge reward once a day, the monthly card's hero, and the shops' goods, each a row of
+// Stand-in for the game server's answers to the shop's requests (part shop): the server's id and the
+// gift list (every gift of the gift table when it is loaded; no monthly card is held, since billing
+// answers unpaid), the daily recharge reward once a day, the monthly card's hero, and the shops' goods, each a row of
 // the Shop table, bought with the player's resources or free diamonds and given as the other
 // rewards are (resources to the account, other items to the items kept).
 using System;
 using System.Collections.Generic;
 using GC2GS;
+using GC2GS.p001_BasicOp;
 using GC2GS.p021_ShopOp;
 using GC2GS.p030_GiftOp;
 using GC2GS.p100_NoticeOp;
@@ -21,6 +22,8 @@ namespace GameServerStandIn
         public readonly Dictionary<long, DateTime> dailyGiftTaken = new Dictionary<long, DateTime>();
         /// <summary>The hero each player chose for the monthly card, by uid.</summary>
         public readonly Dictionary<long, int> monthCardHeroes = new Dictionary<long, int>();
+        /// <summary>This server's id, as the PHP centre's login config names it (server 1); the gift window asks it (001_013).</summary>
+        public int serverId = 1;
 
         private Dictionary<int, int> _purchasesOf(Account _a)
         {
@@ -124,6 +127,12 @@ namespace GameServerStandIn
 
         private void registerShop()
         {
+            on<GC2GS_001_013_GetServerInfo>((s, m) =>
+            {
+                GC2GS_001_013_GetServerInfoRes _r = new GC2GS_001_013_GetServerInfoRes();
+                _r.setServerId(serverId);
+                s.sendMes(_r);
+            });
             on<GC2GS_030_001_GiftInfoList>((s, m) =>
             {
                 GC2GS_030_001_GiftInfoListRes _r = new GC2GS_030_001_GiftInfoListRes();

@@ -91,4 +91,27 @@ public static partial class RefDataFiles
         ProduceDocRefData.FinishProduceDocRefDataBuffer(b, ProduceDocRefData.CreateProduceDocRefData(b, ProduceDocRefData.CreateProduceDocsVector(b, rows)));
         return b.SizedByteArray();
     }
+
+    /// <summary>
+    /// The gift window's other tabs (GiftDoc rows, each with its goods in the PHP config): the week gift 40001 (three wood
+    /// bundles, 100 diamonds), the month gift 50001 (ten wood bundles, 500 diamonds), the diamond gift 70001 (600
+    /// diamonds), and the monthly cards 60001 (the noble card: 100 diamonds a day) and 60002 (the king's card: 200).
+    /// </summary>
+    static IEnumerable<Offset<GiftDoc>> GiftTabRows(FlatBufferBuilder b)
+    {
+        Offset<GiftDoc> gift(int _id, EnumGiftType _type, string _name, int _diamonds, params (int id, int num)[] _items)
+        {
+            VectorOffset items = Rewards(b, _items);
+            b.StartVector(8, 1, 4);
+            StructCommonResource.CreateStructCommonResource(b, 10, 1);
+            VectorOffset background = b.EndVector();
+            return GiftDoc.CreateGiftDoc(b, id: _id, type: _type, nameOffset: b.CreateString(_name), desOffset: b.CreateString(_name + "_Des"), limit: 1,
+                diamondNum: _diamonds, itemOffset: items, backgroundOffset: background);
+        }
+        yield return gift(40001, EnumGiftType.WeekGift, "Gift_Week", 100, (3101, 3));
+        yield return gift(50001, EnumGiftType.MonthGift, "Gift_Month", 500, (3101, 10));
+        yield return gift(60001, EnumGiftType.Month, "Gift_NobleCard", 0, ((int)EnumItemType.Diamond_S, 100));
+        yield return gift(60002, EnumGiftType.Month, "Gift_KingCard", 0, ((int)EnumItemType.Diamond_S, 200));
+        yield return gift(70001, EnumGiftType.Pay, "Gift_Diamonds", 600);
+    }
 }

@@ -26,7 +26,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// GiftDoc.bytes: gift 20001, a limited-time gift (5000 wood and 300 diamonds), bought through the
-    /// platform's billing; the PHP service's config holds its goods.
+    /// platform's billing; the PHP service's config holds its goods. The gift window's other tabs' gifts
+    /// and the monthly cards follow (RefDataFiles.Items.cs).
     /// </summary>
     static byte[] BuildGiftDoc()
     {
@@ -40,7 +41,7 @@ public static partial class RefDataFiles
         VectorOffset background = b.EndVector();
         var starter = GiftDoc.CreateGiftDoc(b, id: 20001, type: EnumGiftType.Activity, nameOffset: name, desOffset: des, limit: 1,
             diamondNum: 300, itemOffset: item, backgroundOffset: background);
-        GiftDocRefData.FinishGiftDocRefDataBuffer(b, GiftDocRefData.CreateGiftDocRefData(b, GiftDocRefData.CreateGiftDocsVector(b, new[] { starter })));
+        GiftDocRefData.FinishGiftDocRefDataBuffer(b, GiftDocRefData.CreateGiftDocRefData(b, GiftDocRefData.CreateGiftDocsVector(b, new[] { starter }.Concat(GiftTabRows(b)).ToArray())));
         return b.SizedByteArray();
     }
 

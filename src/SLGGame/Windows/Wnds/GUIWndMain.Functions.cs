@@ -33,6 +33,9 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnGotoTask, _onClickGotoTask);
             // 头像：打开自己的领主信息（其关闭按钮再显示主界面）
             ALUGUICommon.combineBtnClick(wnd.headBtn, _go => { hideWnd(); SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance.showWnd(); });
+            // 头像栏的 VIP：VIP 界面（与其他入口相同）
+            if (null != wnd.gUIMonoPlayerInfo)
+                ALUGUICommon.combineBtnClick(wnd.gUIMonoPlayerInfo.btnVip, _go => SLGBasicUIWnd<GUIWndVip, GUIMonoVip>.instance.showWnd());
         }
 
         private void _onClickGuild(GameObject _go)
