@@ -392,6 +392,7 @@ namespace GameServerStandIn
             registerLevel();
             registerHeroes();
             registerTasks();
+            registerPubTasks();
             registerNames();
             registerMainButtons();
         }

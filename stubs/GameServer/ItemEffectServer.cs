@@ -3,7 +3,8 @@
 // row) gives its resource, an energy item (its RecoverPotion row) gives energy (100_014), a buff item
 // (its BuffEffect row) starts or lengthens each of its player buffs (PlayerBuff rows) by the row's
 // time: a timer of the buff's passive effect type (100_028 Item_Buff), or for the city visit buff one
-// visit more (001_015), and counts for the tasks of a lord buff used. The buffs running are kept per
+// visit more (001_015), and counts for the tasks of a lord buff used; a task reel adds a pub task
+// (PubTaskServer.cs). The buffs running are kept per
 // player and sent again after the items at login.
 using System;
 using System.Collections.Generic;
@@ -86,6 +87,11 @@ namespace GameServerStandIn
                     _startBuffs(_s, BuffEffectTable.BuffEffectsByKey(_itemId), _num);
                     countTasks(_s, EnumTaskType.EudallordBuff, _num);
                     return true;
+                case EnumItemType.PubRefresh:
+                    bool _added = false;
+                    for (int i = 0; i < _num; i++)
+                        _added |= _addPubTask(_s, _itemId);
+                    return _added;
                 default:
                     return false;
             }

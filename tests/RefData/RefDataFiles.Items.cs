@@ -22,8 +22,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// The Item rows of the items with an effect, kept in the backpack (sprite sheet 9, the item's id): the wood and stone
-    /// bundles (3101, 3102: sold for 100 gold, 50 diamonds to buy and use), the energy potion (3111) and the buff items
-    /// (the shield 3121 for 50 diamonds, the others 20).
+    /// bundles (3101, 3102: sold for 100 gold, 50 diamonds to buy and use), the energy potion (3111), the pub's task reels
+    /// (3141 basic, 3142 senior) and the buff items (the shield 3121 for 50 diamonds, the others 20).
     /// </summary>
     static IEnumerable<Offset<Item>> ItemEffectRows(FlatBufferBuilder b)
     {
@@ -37,6 +37,8 @@ public static partial class RefDataFiles
         yield return row(3101, EnumItemType.ResBundle, "Item_WoodBundle", 100, 50, EnumItemButton.Use, EnumItemButton.Sell);
         yield return row(3102, EnumItemType.ResBundle, "Item_StoneBundle", 100, 50, EnumItemButton.Use, EnumItemButton.Sell);
         yield return row(3111, EnumItemType.RecoverPotion, "Item_EnergyPotion", 0, 20, EnumItemButton.Use);
+        yield return row(3141, EnumItemType.PubRefresh, "Item_BasicPubReel", 0, 0, EnumItemButton.Use);
+        yield return row(3142, EnumItemType.PubRefresh, "Item_SeniorPubReel", 0, 0, EnumItemButton.Use);
         foreach (var buff in BuffItems)
             yield return row(buff.id, EnumItemType.BuffEffect, "Item_Buff_" + buff.id, 0, buff.id == 3121 ? 50 : 20, EnumItemButton.Use);
     }
@@ -113,5 +115,26 @@ public static partial class RefDataFiles
         yield return gift(60001, EnumGiftType.Month, "Gift_NobleCard", 0, ((int)EnumItemType.Diamond_S, 100));
         yield return gift(60002, EnumGiftType.Month, "Gift_KingCard", 0, ((int)EnumItemType.Diamond_S, 200));
         yield return gift(70001, EnumGiftType.Pay, "Gift_Diamonds", 600);
+    }
+
+    /// <summary>
+    /// PubTaskDoc.bytes: the pub tasks General's LowPubRefresh (1001–1003) and SeniorPubRefresh (1004) draw: a
+    /// hero for a minute (1001: 500 wood), two minutes (1002: 500 stone), two heroes for five (1003: two wood bundles);
+    /// the senior task, two heroes for ten minutes (1004: a shield).
+    /// </summary>
+    static byte[] BuildPubTaskDoc()
+    {
+        var b = new FlatBufferBuilder(512);
+        Offset<PubTaskDoc> task(int _id, int _star, int _time, int _heroes, int _reward, int _num)
+        {
+            VectorOffset require = PubTaskDoc.CreatePubTaskRequireVector(b, new[] { EnumPubTaskRequire.OneStar });
+            VectorOffset reward = Rewards(b, (_reward, _num));
+            return PubTaskDoc.CreatePubTaskDoc(b, id: _id, pubTaskNameOffset: b.CreateString("PubTask_" + _id), pubTaskStar: _star, pubTaskTime: _time,
+                pubTaskNeedHeros: _heroes, pubTaskNeedPowers: 0, pubTaskRequireOffset: require, pubTaskRewardOffset: reward);
+        }
+        var rows = new[] { task(1001, 1, 60, 1, (int)EnumItemType.Wood, 500), task(1002, 1, 120, 1, (int)EnumItemType.Stone, 500),
+            task(1003, 2, 300, 2, 3101, 2), task(1004, 3, 600, 2, 3121, 1) };
+        PubTaskDocRefData.FinishPubTaskDocRefDataBuffer(b, PubTaskDocRefData.CreatePubTaskDocRefData(b, PubTaskDocRefData.CreatePubTaskDocsVector(b, rows)));
+        return b.SizedByteArray();
     }
 }

@@ -70,7 +70,7 @@ public static partial class RefDataFiles
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
             item(65, EnumItemType.None, "Item_BasicAltarReel", true, 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, 1),
-            item((int)EnumItemType.Gold, EnumItemType.Gold, "Item_Gold"),
+            item(2, EnumItemType.Gold, "Item_Gold"),
         }.Concat(ItemEffectRows(b)).ToArray();
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();

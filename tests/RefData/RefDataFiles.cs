@@ -85,6 +85,7 @@ public static partial class RefDataFiles
         ("RecoverPotion.bytes", BuildRecoverPotion),
         ("PlayerBuff.bytes", BuildPlayerBuff),
         ("ProduceDoc.bytes", BuildProduceDoc),
+        ("PubTaskDoc.bytes", BuildPubTaskDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
@@ -145,6 +146,7 @@ public static partial class RefDataFiles
         VectorOffset onlineTime = General.CreateOnlineRewardTimeVector(b, new[] { 0, 1800 });
         VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
+        VectorOffset lowPub = General.CreateLowPubRefreshVector(b, new[] { 1001, 1002, 1003 }), seniorPub = General.CreateSeniorPubRefreshVector(b, new[] { 1004 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -167,6 +169,11 @@ public static partial class RefDataFiles
         General.AddEnergyBundleUseLimit(b, 200);
         // (items) the activity the daily task window's bar is full at
         General.AddTaskMaxActivity(b, 100);
+        // (items) the pub's tasks: those a day and a basic reel draw, those a senior reel draws, a refresh's diamonds a task, the star condition's icon
+        General.AddLowPubRefresh(b, lowPub);
+        General.AddSeniorPubRefresh(b, seniorPub);
+        General.AddPubRefreshCost(b, 20);
+        General.AddPubStarCondition(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);
