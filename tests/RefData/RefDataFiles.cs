@@ -35,6 +35,10 @@ public static partial class RefDataFiles
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
         ("TaskRoadToConquestDoc.bytes", BuildTaskRoadToConquestDoc),
+        // the daily tasks' group and boxes, the novice guide chapters (RefDataFiles.Daily.cs)
+        ("TaskActivityBoxGroupDoc.bytes", BuildTaskActivityBoxGroupDoc),
+        ("TaskActivityBoxRewardDoc.bytes", BuildTaskActivityBoxRewardDoc),
+        ("TutorialChapterTask.bytes", BuildTutorialChapterTask),
         // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects, buffs; team halos; chapter 1's levels
         ("Actor.bytes", BuildActor),
         ("ActorLvl.bytes", BuildActorLvl),
@@ -83,6 +87,12 @@ public static partial class RefDataFiles
         ("MasterLevelDoc.bytes", BuildMasterLevelDoc),
         ("GuildLanguageIndex.bytes", BuildGuildLanguageIndex),
         ("GuildLevel.bytes", BuildGuildLevel),
+        // the items' effects (RefDataFiles.Items.cs): resource bundles, the energy potion, the buff items' player buffs; the items' sources
+        ("ResBundle.bytes", BuildResBundle),
+        ("RecoverPotion.bytes", BuildRecoverPotion),
+        ("PlayerBuff.bytes", BuildPlayerBuff),
+        ("ProduceDoc.bytes", BuildProduceDoc),
+        ("PubTaskDoc.bytes", BuildPubTaskDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
@@ -143,6 +153,7 @@ public static partial class RefDataFiles
         VectorOffset onlineTime = General.CreateOnlineRewardTimeVector(b, new[] { 0, 1800 });
         VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
+        VectorOffset lowPub = General.CreateLowPubRefreshVector(b, new[] { 1001, 1002, 1003 }), seniorPub = General.CreateSeniorPubRefreshVector(b, new[] { 1004 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -163,6 +174,15 @@ public static partial class RefDataFiles
         General.AddWitch(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
         // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
         General.AddSignVipExp(b, signVipExp);
+        // (items) the energy up to which an energy potion may be used
+        General.AddEnergyBundleUseLimit(b, 200);
+        // (items) the activity the daily task window's bar is full at
+        General.AddTaskMaxActivity(b, 100);
+        // (items) the pub's tasks: those a day and a basic reel draw, those a senior reel draws, a refresh's diamonds a task, the star condition's icon
+        General.AddLowPubRefresh(b, lowPub);
+        General.AddSeniorPubRefresh(b, seniorPub);
+        General.AddPubRefreshCost(b, 20);
+        General.AddPubStarCondition(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);
@@ -316,14 +336,18 @@ public static partial class RefDataFiles
         VectorOffset icon = b.EndVector();
         var upgrade = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.SingleBuildingUpgrade, taskType: EnumTaskType.SingleBuildingUpgrade,
             taskNameOffset: name, taskDesOffset: des, taskIconOffset: icon);
-        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade })));
+        // (items) the daily tasks' kinds: a lord buff used, a pub task sent
+        var daily = new[] { EnumTaskType.EudallordBuff, EnumTaskType.PubTask }.Select(type => TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)type, taskType: type,
+            taskNameOffset: b.CreateString("Task_" + type), taskDesOffset: b.CreateString("TaskDes_" + type), taskIconOffset: Icon(b, 9, 1)));
+        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade }.Concat(daily).ToArray())));
         return b.SizedByteArray();
     }
 
     /// <summary>
     /// TaskListDoc.bytes: main-line tasks 101 (the castle, building 1, at level 2; 500 wood) and its next,
     /// 102 (the castle at level 3; 300 stone); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
-    /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement.
+    /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement. The daily tasks and the
+    /// novice guide chapters' tasks follow (RefDataFiles.Daily.cs).
     /// </summary>
     static byte[] BuildTaskListDoc()
     {
@@ -339,7 +363,8 @@ public static partial class RefDataFiles
                 rewardItemOffset: reward);
         }
         var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300),
-            task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) };
+            task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) }
+            .Concat(DailyAndChapterTaskRows(b)).ToArray();
         TaskListDocRefData.FinishTaskListDocRefDataBuffer(b, TaskListDocRefData.CreateTaskListDocRefData(b, TaskListDocRefData.CreateTaskListDocsVector(b, rows)));
         return b.SizedByteArray();
     }
