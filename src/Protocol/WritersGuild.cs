@@ -105,6 +105,15 @@ namespace SLGGame
         }
     }
 
+    public static partial class GCWriter_010_011_GuildPresidentApplyList
+    {
+        public static global::GC2GS.p010_GuildOp.GC2GS_010_011_GuildPresidentApplyList make_010_011_GuildPresidentApplyList()
+        {
+            global::GC2GS.p010_GuildOp.GC2GS_010_011_GuildPresidentApplyList _t_mes = new global::GC2GS.p010_GuildOp.GC2GS_010_011_GuildPresidentApplyList();
+            return _t_mes;
+        }
+    }
+
     public static partial class GCWriter_010_014_GuildMemberLeave
     {
         public static global::GC2GS.p010_GuildOp.GC2GS_010_014_GuildMemberLeave make_010_014_GuildMemberLeave()

@@ -242,6 +242,8 @@ namespace GameServerStandIn
     {
         /// <summary>Called when a player leaves, so the login server can let the next one in.</summary>
         public Action onPlayerLeft;
+        /// <summary>This server's id (the one the PHP service's login config names), sent with the player and its guild's members.</summary>
+        public int serverId = 1;
 
         public GameServer(GameWorld _world) : base(_world)
         {
@@ -281,6 +283,7 @@ namespace GameServerStandIn
                 Account _a = s.account;
                 GC2GS_001_002_GetMyUserInfoRes _r = new GC2GS_001_002_GetMyUserInfoRes();
                 _r.setUid(_a.uid);
+                _r.setServerId(serverId);
                 _r.setName(_a.name);
                 _r.setLevel(_a.level);
                 _r.setIcon(_headIconOf(_a));

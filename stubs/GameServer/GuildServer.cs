@@ -1,7 +1,8 @@
 // Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
 // notices, apply mode and members with their jobs, and the answers to the guild requests GuildMgr
-// sends (create, join, own guild info, leave, apply mode, code, flag, language, member job, kick,
-// the members' requests for help and help given, applications and their acceptance or refusal,
+// sends (create, join, own guild info and member list, leave, apply mode, code, flag, language, member
+// job, kick, the members' requests for help and help given, applications (the leaders' list of them)
+// and their acceptance or refusal,
 // invitations, and the lists a player outside a guild asks for: the guilds to join, found by name
 // and language a page at a time, the guilds applied to and the invitations).
 using System;
@@ -92,15 +93,22 @@ namespace GameServerStandIn
             return _b;
         }
 
-        private GC2GS_GuildMemberInfo _memberInfo(Guild _g, long _uid)
+        /// <summary>A player as a member or applicant row shows him.</summary>
+        private GC2GS_MemberBasicInfo _memberBasic(Account _a)
         {
-            Account _a = world.accountsByUid[_uid];
             GC2GS_MemberBasicInfo _basic = new GC2GS_MemberBasicInfo();
             _basic.setUid(_a.uid);
+            _basic.setServerId(serverId);
             _basic.setName(_a.name);
             _basic.setLevel(_a.level);
+            _basic.setForce(growthOf(_a).power);
+            return _basic;
+        }
+
+        private GC2GS_GuildMemberInfo _memberInfo(Guild _g, long _uid)
+        {
             GC2GS_GuildMemberInfo _m = new GC2GS_GuildMemberInfo();
-            _m.setMember(_basic);
+            _m.setMember(_memberBasic(world.accountsByUid[_uid]));
             _m.setGuildJob(_g.jobs[_uid]);
             _m.setJoinTime(_g.joinTimes[_uid]);
             return _m;
@@ -255,6 +263,17 @@ namespace GameServerStandIn
             registerItemSell();
             registerGuildGifts();
             on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
+            // the member list comes as the guild's info, which carries the members
+            on<GC2GS_010_010_GuildMemberInfoList>((s, m) => s.sendMes(_guildInfoRes(s.account)));
+            on<GC2GS_010_011_GuildPresidentApplyList>((s, m) =>
+            {
+                // the players waiting for an answer, for the president and vice presidents
+                GC2GS_010_011_GuildPresidentApplyListRes _r = new GC2GS_010_011_GuildPresidentApplyListRes();
+                if (_byLeader(s.account, true, g => 0) == 0)
+                    foreach (long _uid in _guildOf(s.account).applicants)
+                        _r.getMemberList().Add(_memberBasic(world.accountsByUid[_uid]));
+                s.sendMes(_r);
+            });
             on<GC2GS_010_001_GuildCreate>((s, m) =>
             {
                 int _code = 0;
@@ -314,12 +333,8 @@ namespace GameServerStandIn
                     || _g.applyMode == (int)GuildApplyMode.Free || _g.applicants.Contains(s.account.uid))
                     return;
                 _g.applicants.Add(s.account.uid);
-                GC2GS_MemberBasicInfo _basic = new GC2GS_MemberBasicInfo();
-                _basic.setUid(s.account.uid);
-                _basic.setName(s.account.name);
-                _basic.setLevel(s.account.level);
                 GC2GS_010_028_GuildPresidentApplyAddRes _add = new GC2GS_010_028_GuildPresidentApplyAddRes();
-                _add.setMember(_basic);
+                _add.setMember(_memberBasic(s.account));
                 _toLeaders(_g, _add);
             });
             on<GC2GS_010_002_GuildList>((s, m) =>

@@ -99,4 +99,13 @@ public static partial class RefDataFiles
         GuildLevelRefData.FinishGuildLevelRefDataBuffer(b, GuildLevelRefData.CreateGuildLevelRefData(b, GuildLevelRefData.CreateGuildLevelsVector(b, levels)));
         return b.SizedByteArray();
     }
+
+    /// <summary>ServerNameDoc.bytes: server 1, the game server stand-in's (a guild member's row shows its server's name).</summary>
+    static byte[] BuildServerNameDoc()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { ServerNameDoc.CreateServerNameDoc(b, 1, b.CreateString("ServerName_1")) };
+        ServerNameDocRefData.FinishServerNameDocRefDataBuffer(b, ServerNameDocRefData.CreateServerNameDocRefData(b, ServerNameDocRefData.CreateServerNameDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
 }

@@ -76,6 +76,8 @@ public static partial class RefDataFiles
         ("MasterLevelDoc.bytes", BuildMasterLevelDoc),
         ("GuildLanguageIndex.bytes", BuildGuildLanguageIndex),
         ("GuildLevel.bytes", BuildGuildLevel),
+        // the guild's members and own jobs, leaderboards, arena, prosperity, push switches (RefDataFiles.Social.cs)
+        ("ServerNameDoc.bytes", BuildServerNameDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)

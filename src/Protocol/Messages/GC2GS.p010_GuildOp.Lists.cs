@@ -1,4 +1,4 @@
-// The game protocol's guild list answers in GC2GS.p010_GuildOp (the guilds to join, the guilds a player applied to, the guilds that invited a player): ids, fields, getters and setters, and their binary form (ALProtocolBuf).
+// The game protocol's guild list answers in GC2GS.p010_GuildOp (the guilds to join, the guilds a player applied to, the players who applied to the own guild, the guilds that invited a player): ids, fields, getters and setters, and their binary form (ALProtocolBuf).
 using System.Collections.Generic;
 using ALBasicProtocolPack;
 
@@ -15,6 +15,16 @@ namespace GC2GS.p010_GuildOp
         public List<global::GC2GS.GC2GS_GuildApplyStateList> getGuildList() { return _m_guildList; }
         public void setGuildList(List<global::GC2GS.GC2GS_GuildApplyStateList> _value) { _m_guildList = _value; }
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_index); _buf.field(ref _m_guildList); }
+    }
+
+    /// <summary>申请加入本公会、等待会长或副会长处理的玩家</summary>
+    public class GC2GS_010_011_GuildPresidentApplyListRes : _AALProtocolStructure
+    {
+        public GC2GS_010_011_GuildPresidentApplyListRes() : base(10, 11) { }
+        private List<global::GC2GS.GC2GS_MemberBasicInfo> _m_memberList = new List<global::GC2GS.GC2GS_MemberBasicInfo>();
+        public List<global::GC2GS.GC2GS_MemberBasicInfo> getMemberList() { return _m_memberList; }
+        public void setMemberList(List<global::GC2GS.GC2GS_MemberBasicInfo> _value) { _m_memberList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_memberList); }
     }
 
     /// <summary>自己已申请、等待处理的公会</summary>

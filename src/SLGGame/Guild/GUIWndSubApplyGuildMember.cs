@@ -5,7 +5,7 @@ namespace SLGGame
 {
     /// <summary>
     /// 公会界面的申请页：申请加入本公会的玩家（会长、副会长在条目上同意或拒绝），
-    /// 全部同意（010_030）与全部拒绝（010_031）；显示时向服务器要申请列表（010_004）
+    /// 全部同意（010_030）与全部拒绝（010_031）；显示时向服务器要申请列表（010_011）
     /// </summary>
     public class GUIWndSubApplyGuildMember : _ATALBasicUISubWnd<GUIMonoSubApplyGuildMember>
     {
@@ -32,7 +32,7 @@ namespace SLGGame
             if (null != _m_wGrid)
                 _m_wGrid.showWnd();
             _refresh();
-            Singleton<GuildMgr>.instance.Send_GCWriter_010_004_GuildMemberApplyList();
+            Singleton<GuildMgr>.instance.Send_GCWriter_010_011_GuildPresidentApplyList();
         }
 
         protected override void _onHideWnd()

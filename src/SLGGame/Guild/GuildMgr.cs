@@ -209,6 +209,7 @@ namespace SLGGame
         public void Send_GCWriter_010_008_GuildMemberJoin(long _guildId) { _send(GCWriter_010_008_GuildMemberJoin.make_010_008_GuildMemberJoin(_guildId)); }
         public void Send_GCWriter_010_009_GuildPresidentInvite(long _uid) { _send(GCWriter_010_009_GuildPresidentInvite.make_010_009_GuildPresidentInvite(_uid)); }
         public void Send_GCWriter_010_010_GuildMemberInfoList() { _send(GCWriter_010_010_GuildMemberInfoList.make_010_010_GuildMemberInfoList()); }
+        public void Send_GCWriter_010_011_GuildPresidentApplyList() { _send(GCWriter_010_011_GuildPresidentApplyList.make_010_011_GuildPresidentApplyList()); }
         public void Send_GCWriter_010_012_GuildPresidentAgreeApply(long _uid) { _send(GCWriter_010_012_GuildPresidentAgreeApply.make_010_012_GuildPresidentAgreeApply(_uid)); }
         public void Send_GCWriter_010_013_GuildPresidentRefuseApply(long _uid) { _send(GCWriter_010_013_GuildPresidentRefuseApply.make_010_013_GuildPresidentRefuseApply(_uid)); }
         public void Send_GCWriter_010_014_GuildMemberLeave() { _send(GCWriter_010_014_GuildMemberLeave.make_010_014_GuildMemberLeave()); }
@@ -275,6 +276,9 @@ namespace SLGGame
             guildInvitList.Clear();
             SlgMsgSend.SendMsg(SlgMsgType.GUILD_ENTER);
             _memberListChanged();
+            // 会长、副会长：等待处理的入会申请
+            if (IsPresidentAndVice())
+                Send_GCWriter_010_011_GuildPresidentApplyList();
         }
 
         /// <summary>可加入的公会一页：接在列表后（第一页请求时列表已清空），界面按是否翻页追加或重排</summary>
@@ -392,6 +396,19 @@ namespace SLGGame
             GuildMemberBasicInfo _t_info = new GuildMemberBasicInfo();
             _t_info.SetData(_msg.getMember());
             guildApplyMemberList[_t_info.uid] = _t_info;
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_GUILD_APPLY_MEMBER_LIST);
+        }
+
+        /// <summary>等待处理的入会申请（会长、副会长，登录或打开申请页时）</summary>
+        public void Recv_010_011_GuildPresidentApplyListRes(GC2GS_010_011_GuildPresidentApplyListRes _msg)
+        {
+            guildApplyMemberList.Clear();
+            foreach (GC2GS_MemberBasicInfo _t_data in _msg.getMemberList())
+            {
+                GuildMemberBasicInfo _t_info = new GuildMemberBasicInfo();
+                _t_info.SetData(_t_data);
+                guildApplyMemberList[_t_info.uid] = _t_info;
+            }
             SlgMsgSend.SendMsg(SlgMsgType.UPDATE_GUILD_APPLY_MEMBER_LIST);
         }
 
