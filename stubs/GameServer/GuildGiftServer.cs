@@ -1,9 +1,10 @@
 // Stand-in for the game server's guild gifts and daily goals (part social). Gifts: each player's
 // normal and bought gifts (the host or a test hands them out with giveGuildGift, as the stand-in runs
-// no purchases or guild events), the lists (010_077 / 010_070), getting one or all (the items go to
-// the player), removing a received one or all received, and the red-point counts. Goals: each
-// guild's progress on the GuildGoals rows (raised by the host or a test with addGuildGoalProgress)
-// and each player's fetched stages; 010_061 answers the goals, 010_062 marks the reached stages
+// no purchases or guild events; a member keeps General's GuildGiftLimit), the lists (010_077 / 010_070),
+// getting one or all (the items go to the player, the gift's GuildGift exp to his guild), removing a
+// received one or all received, the red-point counts and the daily chest (010_084, once a day; no table
+// names its reward). Goals: each guild's progress on the GuildGoals rows (its members' donations and
+// helps raise it, GuildJobsServer.cs) and each player's fetched stages; 010_061 answers the goals, 010_062 marks the reached stages
 // fetched (the table carries no rewards, so no items come with them).
 using System.Collections.Generic;
 using GC2GS;
@@ -17,6 +18,8 @@ namespace GameServerStandIn
     {
         /// <summary>Result code of the gift answers: no such gift, or it is not in the state the request needs.</summary>
         private const int _c_NoGift = 1;
+        /// <summary>The day's record (no DailyRefreshValueType counts it) of the gift chest opened.</summary>
+        private const int _c_GiftChestRecord = 100;
 
         /// <summary>Each player's normal and bought gifts, by uid. Every access holds the lock on world.</summary>
         public readonly Dictionary<long, List<GC2GS_GuildGiftInfo>> normalGifts = new Dictionary<long, List<GC2GS_GuildGiftInfo>>();
@@ -45,7 +48,11 @@ namespace GameServerStandIn
                 _g.setItemId(_itemId);
                 _g.setQuanity(_num);
                 _g.setState((int)GuildGiftState.Reach);
-                _listOf(_rare ? rareGifts : normalGifts, _uid).Add(_g);
+                List<GC2GS_GuildGiftInfo> _gifts = _listOf(_rare ? rareGifts : normalGifts, _uid);
+                _gifts.Add(_g);
+                // a member keeps General's GuildGiftLimit gifts; the oldest go first
+                if (GeneralTable.Instance.GuildGiftLimit > 0 && _gifts.Count > GeneralTable.Instance.GuildGiftLimit)
+                    _gifts.RemoveRange(0, _gifts.Count - GeneralTable.Instance.GuildGiftLimit);
                 return _g.getSid();
             }
         }
@@ -74,6 +81,11 @@ namespace GameServerStandIn
                     continue;
                 _g.setState((int)GuildGiftState.Recieved);
                 _items.Add(_itemInfo(_g.getItemId(), _g.getQuanity()));
+                // the gift's GuildGift row gives the player's guild its exp
+                Guild _guild = _guildOf(_s.account);
+                for (int i = 0; _guild != null && i < GuildGiftTable.Count; i++)
+                    if (GuildGiftTable.GuildGifts(i).Id == _g.getItemId())
+                        _guildExp(_guild, GuildGiftTable.GuildGifts(i).Exp);
             }
             if (_items.Count > 0)
                 _giveItems(_s, _items);
@@ -191,6 +203,17 @@ namespace GameServerStandIn
             {
                 GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes _r = new GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes();
                 _r.setReachNum(_reachNum(_listOf(rareGifts, s.account.uid)));
+                s.sendMes(_r);
+            });
+            on<GC2GS_010_084_GetGuildGiftDailyReward>((s, m) =>
+            {
+                // the chest opens once a day; no table names its reward, so it gives none
+                GC2GS_010_084_GetGuildGiftDailyRewardRes _r = new GC2GS_010_084_GetGuildGiftDailyRewardRes();
+                Dictionary<int, int> _today = _recordsOf(s.account);
+                if (s.account.guildId == 0 || _today.ContainsKey(_c_GiftChestRecord))
+                    _r.setResultCode(_c_NoGift);
+                else
+                    _today[_c_GiftChestRecord] = 1;
                 s.sendMes(_r);
             });
             on<GC2GS_010_061_GuildGoalInfo>((s, m) =>

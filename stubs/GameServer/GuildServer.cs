@@ -76,10 +76,16 @@ namespace GameServerStandIn
             return false;
         }
 
-        private static GC2GS_GuildBase _guildBase(GameWorld _world, Guild _g)
+        private GC2GS_GuildBase _guildBase(GameWorld _world, Guild _g)
         {
             GC2GS_GuildBase _b = new GC2GS_GuildBase();
             _b.setGuildId(_g.id);
+            _b.setServerId(serverId);
+            _b.setGuildProsperity(_g.prosperity);
+            long _force = 0;
+            foreach (long _uid in _g.jobs.Keys)
+                _force += growthOf(_world.accountsByUid[_uid]).power;
+            _b.setGuildForce(_force);
             _b.setGuildName(_g.name);
             _b.setGuildCode(_g.code);
             _b.setGuildLevel(_g.level);
@@ -111,6 +117,8 @@ namespace GameServerStandIn
             _m.setMember(_memberBasic(world.accountsByUid[_uid]));
             _m.setGuildJob(_g.jobs[_uid]);
             _m.setJoinTime(_g.joinTimes[_uid]);
+            _m.setDonate(_contributionOf(_g, _uid));
+            _m.setTodayDonate(_todayContributionOf(_g, _uid));
             return _m;
         }
 
@@ -262,6 +270,7 @@ namespace GameServerStandIn
             registerMail();
             registerItemSell();
             registerGuildGifts();
+            registerGuildJobs();
             on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
             // the member list comes as the guild's info, which carries the members
             on<GC2GS_010_010_GuildMemberInfoList>((s, m) => s.sendMes(_guildInfoRes(s.account)));
@@ -557,7 +566,7 @@ namespace GameServerStandIn
                     _help.setHelpTimes(_help.getHelpTimes() + 1);
                     if (_help.getHelpTimes() >= _help.getMaxHelpTimes())
                         _g.helps.Remove(_help);
-                    helpTimesToday[s.account.uid] = _helpTimes(s.account) + 1;
+                    _helpGiven(s.account, _g);
                 }
                 _r.setHelpTimes(_helpTimes(s.account));
                 s.sendMes(_r);

@@ -154,6 +154,7 @@ namespace GameServerStandIn
                 case EnumItemType.Stone: return _a.stone;
                 case EnumItemType.Iron: return _a.iron;
                 case EnumItemType.Grain: return _a.grain;
+                case EnumItemType.GuildCurrency: return _a.guildCurrency;
                 default: return null;
             }
         }
@@ -167,6 +168,7 @@ namespace GameServerStandIn
                 case EnumItemType.Stone: _a.stone -= _num; break;
                 case EnumItemType.Iron: _a.iron -= _num; break;
                 case EnumItemType.Grain: _a.grain -= _num; break;
+                case EnumItemType.GuildCurrency: _a.guildCurrency -= _num; break;
             }
         }
 

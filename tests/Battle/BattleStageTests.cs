@@ -51,7 +51,7 @@ public class BattleStageTests : System.IDisposable
 
     /// <summary>
     /// The game's main camera once the game has started: its mask plane and effect camera, the UI
-    /// root; kept across scene loads, as LuaMainMono on it keeps it.
+    /// root and the flying items' root under it; kept across scene loads, as LuaMainMono on it keeps it.
     /// </summary>
     internal static void StartMainCamera()
     {
@@ -65,6 +65,8 @@ public class BattleStageTests : System.IDisposable
         _main.effectCamera.transform.SetParent(_camera.transform);
         _main.uiRootRectTrans = new GameObject("UIRoot", typeof(RectTransform)).GetComponent<RectTransform>();
         _main.uiRootRectTrans.SetParent(_camera.transform);
+        _main.flyItemRoot = new GameObject("FlyItemRoot", typeof(RectTransform));
+        _main.flyItemRoot.transform.SetParent(_main.uiRootRectTrans, false);
         Object.DontDestroyOnLoad(_camera);
         _camera.SetActive(true);
     }

@@ -9,7 +9,8 @@ public static partial class RefDataFiles
     /// <summary>
     /// Shop.bytes: the goods of the shops, a row each, sold for diamonds (item 12): 1000 wood on the
     /// diamond shop's recommended page (five a day) and 1000 stone on its resource page, both also in
-    /// the hero shop.
+    /// the hero shop; the guild shop's 500 wood and 500 stone for the guild currency (item 32) the
+    /// donations give, three of each a day.
     /// </summary>
     static byte[] BuildShop()
     {
@@ -19,7 +20,13 @@ public static partial class RefDataFiles
             return Shop.CreateShop(b, id: _id, nameOffset: b.CreateString(_name), shopType: EnumShopType.HeroShop, goodsType: _page,
                 itemId: (int)_item, itemNum: 1000, currencyId: (int)EnumItemType.Diamond, price: _price, limitTimes: _limit);
         }
-        var rows = new[] { goods(1, "Shop_Wood", EnumGoodsType.Recommend, EnumItemType.Wood, 50, 5), goods(2, "Shop_Stone", EnumGoodsType.Resource, EnumItemType.Stone, 60, 0) };
+        Offset<Shop> guildGoods(int _id, string _name, EnumItemType _item, int _price)
+        {
+            return Shop.CreateShop(b, id: _id, nameOffset: b.CreateString(_name), shopType: EnumShopType.GuildShop, goodsType: EnumGoodsType.Resource,
+                itemId: (int)_item, itemNum: 500, currencyId: (int)EnumItemType.GuildCurrency, price: _price, limitTimes: 3);
+        }
+        var rows = new[] { goods(1, "Shop_Wood", EnumGoodsType.Recommend, EnumItemType.Wood, 50, 5), goods(2, "Shop_Stone", EnumGoodsType.Resource, EnumItemType.Stone, 60, 0),
+            guildGoods(3, "Shop_GuildWood", EnumItemType.Wood, 10), guildGoods(4, "Shop_GuildStone", EnumItemType.Stone, 20) };
         ShopRefData.FinishShopRefDataBuffer(b, ShopRefData.CreateShopRefData(b, ShopRefData.CreateShopsVector(b, rows)));
         return b.SizedByteArray();
     }
@@ -106,6 +113,41 @@ public static partial class RefDataFiles
         var b = new FlatBufferBuilder(64);
         var rows = new[] { ServerNameDoc.CreateServerNameDoc(b, 1, b.CreateString("ServerName_1")) };
         ServerNameDocRefData.FinishServerNameDocRefDataBuffer(b, ServerNameDocRefData.CreateServerNameDocRefData(b, ServerNameDocRefData.CreateServerNameDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// GuildGoals.bytes: the guild's daily goals and their stages: 1, the members' donations (1, 3, 5), and 2, their
+    /// helps to each other's requests (5, 10, 20), as the game server stand-in counts them.
+    /// </summary>
+    static byte[] BuildGuildGoals()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[]
+        {
+            GuildGoals.CreateGuildGoals(b, 1, GuildGoals.CreateGuildGoalsRequireListVector(b, new[] { 1, 3, 5 })),
+            GuildGoals.CreateGuildGoals(b, 2, GuildGoals.CreateGuildGoalsRequireListVector(b, new[] { 5, 10, 20 })),
+        };
+        GuildGoalsRefData.FinishGuildGoalsRefDataBuffer(b, GuildGoalsRefData.CreateGuildGoalsRefData(b, GuildGoalsRefData.CreateGuildGoalssVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>GuildGift.bytes: the guild exp a gift gives its guild when a member gets it, by the gift's item: wood 10, stone 20.</summary>
+    static byte[] BuildGuildGift()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { GuildGift.CreateGuildGift(b, (int)EnumItemType.Wood, 10), GuildGift.CreateGuildGift(b, (int)EnumItemType.Stone, 20) };
+        GuildGiftRefData.FinishGuildGiftRefDataBuffer(b, GuildGiftRefData.CreateGuildGiftRefData(b, GuildGiftRefData.CreateGuildGiftsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>CityScienceTypeDoc.bytes: the city sciences the world cities give their guild: 1 and 2 (name, text, icon on sheet 14).</summary>
+    static byte[] BuildCityScienceTypeDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[] { 1, 2 }.Select(id => CityScienceTypeDoc.CreateCityScienceTypeDoc(b, id, b.CreateString("CityScienceType_" + id), Icon(b, 14, 100 + id),
+            b.CreateString("CityScienceDes_" + id), b.CreateString("CityScience_" + id))).ToArray();
+        CityScienceTypeDocRefData.FinishCityScienceTypeDocRefDataBuffer(b, CityScienceTypeDocRefData.CreateCityScienceTypeDocRefData(b, CityScienceTypeDocRefData.CreateCityScienceTypeDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 }

@@ -78,6 +78,9 @@ public static partial class RefDataFiles
         ("GuildLevel.bytes", BuildGuildLevel),
         // the guild's members and own jobs, leaderboards, arena, prosperity, push switches (RefDataFiles.Social.cs)
         ("ServerNameDoc.bytes", BuildServerNameDoc),
+        ("GuildGoals.bytes", BuildGuildGoals),
+        ("GuildGift.bytes", BuildGuildGift),
+        ("CityScienceTypeDoc.bytes", BuildCityScienceTypeDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
@@ -162,6 +165,12 @@ public static partial class RefDataFiles
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);
         General.AddGuildCodeMax(b, 3);
+        // (social) the guild languages to choose from (GuildLanguage_1 and _2); the contribution each help gives, for
+        // the day's first five; the gifts a member keeps
+        General.AddGuildLanguageCount(b, 2);
+        General.AddGuildHelpRewardOnce(b, 10);
+        General.AddGuildHelpRewardLimit(b, 5);
+        General.AddGuildGiftLimit(b, 20);
         // a player's name: its length (a Chinese character counts two) and the diamonds a rename after the first costs
         General.AddMasterNameMin(b, 4);
         General.AddMasterNameMax(b, 16);

@@ -49,7 +49,7 @@ public class GuildMembersTests : IDisposable
             Account _p = _host.world.createAccount(_president, "pw");
             Guild _g = _host.world.createGuild(_p, "Ravens");
             _g.code = "RVN";
-            _g.flagInfo = "1,11,21";
+            _g.flagInfo = "10:1;10:11;10:21";
             _g.applyMode = 1; // by application, not free
             _g.jobs[_p.uid] = (int)GuildJob.President;
             _g.joinTimes[_p.uid] = 0;

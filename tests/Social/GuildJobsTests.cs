@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using GameServerStandIn;
+using GC2GS;
+using GarvaFen;
+using SLGGame;
+using SLGGame.RefData;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The guild's own jobs, reached from the guild window's info page of a president logged in to the game server
+/// stand-in: the announcement, help to every request, the donation and the daily goals it counts for, the gifts
+/// and their chest, the guild shop, the city sciences and the guild's language.
+/// </summary>
+public class GuildJobsTests : IDisposable
+{
+    private readonly GameServerHost _m_host;
+
+    public GuildJobsTests()
+    {
+        EngineHost.Reset();
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        _m_host = new GameServerHost("127.0.0.1", 0, 0);
+        BattleStageTests.StartMainCamera();
+        // the game's common settings, as the start loads them (the flying items' prefab)
+        SLGGameCommonInfo.instance.init(null);
+    }
+
+    public void Dispose()
+    {
+        foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { GUIWndGuild.instance, SLGBasicUIWnd<GUIWndGuildHelp, GUIMonoGuildHelp>.instance,
+            SLGBasicUIWnd<GUIWndGuildDonate, GUIMonoGuildDonate>.instance, SLGBasicUIWnd<GUIWndGuildDailyGoals, GUIMonoGuildDailyGoals>.instance,
+            SLGBasicUIWnd<GUIWndGuildGift, GUIMonoGuildGift>.instance, GUIWndShop.instance, SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance, SLGBasicUIWnd<GUIWndGuildCityBuffInfo, GUIMonoGuildCityBuffInfo>.instance,
+            SLGBasicUIWnd<GUIWndGuildManage, GUIMonoGuildManage>.instance, GUIWndGuildLanguageSelection.instance, GUIWndGeneralConfirm.instance,
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance })
+            _w.discard();
+        WCGGSClientListener.instance?.logout();
+        _m_host.Dispose();
+        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+        StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
+        StartChainTests._fresh(typeof(Singleton<GuildMgr>));
+        StartChainTests._fresh(typeof(Singleton<DailyRefreshMgr>));
+        StartChainTests._fresh(typeof(Singleton<UiFlyItemMgr>));
+        EngineHost.Reset();
+    }
+
+    private GUIMonoSubGuildInfo _openInfo(string _user)
+    {
+        GUIWndGuild _guild = GuildMembersTests.OpenGuild(_m_host, _user);
+        Assert.True(_guild.WndSubGuildInfo.isShow);
+        return _guild.wnd.monoGuildInfo;
+    }
+
+    private static string _lang(string _key) { return SLGLanguageSqlite.instance.GetLanguage(_key); }
+
+    [Fact]
+    public void ThePresidentEditsTheAnnouncement()
+    {
+        Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss");
+        GUIMonoSubGuildInfo _info = _openInfo("boss");
+        Assert.True(_info.btnEdit.activeSelf);
+        WindowTestKit.Press(_info.btnEdit);
+        Assert.True(_info.goEditAnnouce.activeSelf);
+        _info.inputAnnounce.text = "Gather at dawn";
+        WindowTestKit.Press(_info.btnEditOk);
+        WindowTestKit.RunUntil(() => _info.txtInternalAnn.text == "Gather at dawn");
+        lock (_m_host.world)
+            Assert.Equal("Gather at dawn", _g.internalAnnouce);
+    }
+
+    [Fact]
+    public void HelpToEveryRequestGivesContribution()
+    {
+        Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss", "grunt");
+        lock (_m_host.world)
+        {
+            // the member asked for help with two upgrades
+            Account _grunt = _m_host.world.accountsByUser["grunt"];
+            for (int i = 0; i < 2; i++)
+            {
+                GC2GS_GuildHelp _request = new GC2GS_GuildHelp();
+                _request.setSid(100 + i);
+                _request.setMaxHelpTimes(5);
+                _request.setPlayerName(_grunt.name);
+                _g.helps.Add(_request);
+                _g.helpOwners[_request.getSid()] = _grunt.uid;
+            }
+        }
+        GuildMembersTests.OpenGuild(_m_host, "boss");
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.wnd.btnGuildHelp);
+        GUIWndGuildHelp _help = SLGBasicUIWnd<GUIWndGuildHelp, GUIMonoGuildHelp>.instance;
+        WindowTestKit.RunUntil(() => _help.isShow && Singleton<GuildMgr>.instance.guildHelpOtherAcce.Count == 2);
+        Assert.Equal("0/50", _help.wnd.txtProgress.text);
+        WindowTestKit.Press(_help.wnd.btnAllAccelerated);
+        WindowTestKit.RunUntil(() => _help.wnd.txtProgress.text == "20/50");
+        Assert.True(_help.wnd.goNoHelpTips.activeSelf);
+        Account _boss;
+        lock (_m_host.world)
+        {
+            _boss = _m_host.world.accountsByUser["boss"];
+            Assert.Equal(20, _g.contribution[_boss.uid]);
+            Assert.All(_g.helps, h => Assert.Equal(1, h.getHelpTimes()));
+        }
+        // with no request left to help, help-all is refused
+        WindowTestKit.Press(_help.wnd.btnAllAccelerated);
+        WindowTestKit.RunUntil(() => GUIWndTipMessage.instance.isShow);
+    }
+
+    [Fact]
+    public void ADonationGivesContributionAndCountsForTheGuildsDailyGoal()
+    {
+        Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss");
+        GUIMonoSubGuildInfo _info = _openInfo("boss");
+        WindowTestKit.Press(_info.btnGuildDonate);
+        GUIWndGuildDonate _donate = SLGBasicUIWnd<GUIWndGuildDonate, GUIMonoGuildDonate>.instance;
+        Assert.True(_donate.isShow);
+        Assert.Equal("1000", _donate.wnd.txtNormalCostGold.text);
+        WindowTestKit.Press(_donate.wnd.btnNormalDonate);
+        WindowTestKit.RunUntil(() => Singleton<DailyRefreshMgr>.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 1);
+        CurrencyMgr _cur = Singleton<CurrencyMgr>.instance;
+        WindowTestKit.RunUntil(() => _cur.GetItemAllValue(EnumItemType.Gold) == 0 && _cur.GuildCurrency == 10);
+        Assert.Equal(10, Singleton<GuildMgr>.instance.memberInfo.donate);
+        Assert.Equal(20, Singleton<GuildMgr>.instance.guildInfo.guildExperience);
+        // once a day: the second is refused with its tip before anything is sent
+        WindowTestKit.Press(_donate.wnd.btnNormalDonate);
+        Assert.True(GUIWndTipMessage.instance.isShow);
+        lock (_m_host.world)
+            Assert.Equal(5, _g.prosperity);
+        _donate.hideWnd();
+
+        // The daily goals: the donation reached the first stage of goal 1, whose reward is fetched.
+        WindowTestKit.Press(_info.btnGuildTask);
+        GUIWndGuildDailyGoals _goals = SLGBasicUIWnd<GUIWndGuildDailyGoals, GUIMonoGuildDailyGoals>.instance;
+        WindowTestKit.RunUntil(() => _goals.isShow && WindowTestKit.ShownCopies(_goals.wnd.GuildDailyGoalsContainerMono.itemTemplate).Count == 2);
+        GUIMonoGuildDailyGoalsItem _first = WindowTestKit.ShownCopies(_goals.wnd.GuildDailyGoalsContainerMono.itemTemplate)[0];
+        Assert.Equal("1", _first.txtProgress.text);
+        Assert.Equal("5", _first.txtTotal.text);
+        Assert.True(_first.btnRewardOpen[0].gameObject.activeSelf);
+        WindowTestKit.Press(_goals.wnd.btnGetRereward);
+        WindowTestKit.RunUntil(() => _first.btnRewardOpened[0].gameObject.activeSelf);
+        Assert.False(Singleton<GuildMgr>.instance.IsHaveDailyGoalReward());
+    }
+
+    [Fact]
+    public void AGiftIsGotAndGivesTheGuildItsExpAndTheChestOpens()
+    {
+        Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss");
+        Account _boss;
+        lock (_m_host.world)
+            _boss = _m_host.world.accountsByUser["boss"];
+        _m_host.gameServer.giveGuildGift(_boss.uid, false, (int)EnumItemType.Wood, 300);
+        GUIMonoSubGuildInfo _info = _openInfo("boss");
+        WindowTestKit.Press(_info.btnGift);
+        GUIWndGuildGift _gift = SLGBasicUIWnd<GUIWndGuildGift, GUIMonoGuildGift>.instance;
+        WindowTestKit.RunUntil(() => _gift.isShow && WindowTestKit.ShownCopies(_gift.wnd.monoGuildGiftNormalGrid.itemTemplate).Count == 1);
+        GUIMonoGuildGiftItem _row = WindowTestKit.ShownCopies(_gift.wnd.monoGuildGiftNormalGrid.itemTemplate)[0];
+        Assert.Equal("10", _row.txtExp.text);
+        int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
+        WindowTestKit.Press(_row.btnReceive);
+        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == _wood + 300);
+        WindowTestKit.RunUntil(() => _gift.wnd.txtCurExp.text == "10");
+        lock (_m_host.world)
+            Assert.Equal(10, _g.experience);
+
+        WindowTestKit.Press(_gift.wnd.btnChest);
+        WindowTestKit.RunUntil(() => _gift.wnd.imgChestOpen.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TheGuildShopSellsForTheGuildCurrency()
+    {
+        GuildMembersTests.MakeGuild(_m_host, "boss");
+        lock (_m_host.world)
+            _m_host.world.accountsByUser["boss"].guildCurrency = 25;
+        GUIMonoSubGuildInfo _info = _openInfo("boss");
+        WindowTestKit.Press(_info.btnShop);
+        GUIWndShop _shop = GUIWndShop.instance;
+        WindowTestKit.RunUntil(() => _shop.isShow && WindowTestKit.ShownCopies(_shop.wnd.ShopContainerMono.itemTemplate).Count == 2);
+        Assert.Equal("25", _shop.wnd.txtCurrency.text);
+        int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_shop.wnd.ShopContainerMono.itemTemplate)[0].btnBuy);
+        GUIWndRechargeShopItemUse _buy = SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance;
+        WindowTestKit.RunUntil(() => _buy.isShow && _buy.wnd != null);
+        WindowTestKit.Press(_buy.wnd.btnBuy);
+        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GuildCurrency == 15);
+        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == _wood + 500);
+        lock (_m_host.world)
+            Assert.Equal(15, _m_host.world.accountsByUser["boss"].guildCurrency);
+    }
+
+    [Fact]
+    public void TheCitySciencesAreListedAndOneShowsTheCitiesGivingIt()
+    {
+        GuildMembersTests.MakeGuild(_m_host, "boss");
+        GUIWndGuild _guild = GuildMembersTests.OpenGuild(_m_host, "boss");
+        _guild.wnd.togCity.isOn = true;
+        GUIMonoSubGuildCity _city = _guild.wnd.monoGuildCity;
+        _city.togBuff.isOn = true;
+        WindowTestKit.RunUntil(() => WindowTestKit.ShownCopies(_city.monoCityBuffContainer.itemTemplate).Count == 2);
+        GUIMonoCityBuffItem _science = WindowTestKit.ShownCopies(_city.monoCityBuffContainer.itemTemplate)[0];
+        Assert.Equal(_lang("CityScience_1"), _science.txtSkillName.text);
+        WindowTestKit.Press(_science.btnClickBuff);
+        GUIWndGuildCityBuffInfo _buff = SLGBasicUIWnd<GUIWndGuildCityBuffInfo, GUIMonoGuildCityBuffInfo>.instance;
+        WindowTestKit.RunUntil(() => _buff.isShow);
+        Assert.Equal(_lang("CityScienceDes_1"), _buff.wnd.txtSkillDesc.text);
+    }
+
+    [Fact]
+    public void ThePresidentChangesTheGuildsLanguageFromItsList()
+    {
+        Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss");
+        GUIMonoSubGuildInfo _info = _openInfo("boss");
+        WindowTestKit.Press(_info.btnGuildManage);
+        GUIWndGuildManage _manage = SLGBasicUIWnd<GUIWndGuildManage, GUIMonoGuildManage>.instance;
+        Assert.True(_manage.isShow);
+        WindowTestKit.Press(_manage.wnd.btnChangeLanguage);
+        GUIWndGuildLanguageSelection _select = GUIWndGuildLanguageSelection.instance;
+        WindowTestKit.RunUntil(() => _select.isShow);
+        List<GUIMonoGuildLanguageSelectionItem> _rows = WindowTestKit.ShownCopies(_select.wnd.GuildLanguageSelectionGridMono.itemTemplate);
+        Assert.Equal(2, _rows.Count);
+        Assert.Equal(_lang("GuildLanguage_2"), _rows[1].txtLanguage.text);
+        WindowTestKit.Press(_rows[1].tgSelect.gameObject);
+        WindowTestKit.Press(_select.wnd.btnSure);
+        WindowTestKit.RunUntil(() => Singleton<GuildMgr>.instance.guildInfo.guildLang == "GuildLanguage_2");
+        lock (_m_host.world)
+            Assert.Equal("GuildLanguage_2", _g.lang);
+    }
+}
