@@ -171,6 +171,15 @@ public static partial class RefDataFiles
         General.AddGuildHelpRewardOnce(b, 10);
         General.AddGuildHelpRewardLimit(b, 5);
         General.AddGuildGiftLimit(b, 20);
+        // (social) the leaderboards' row backgrounds (the player's own, the first three, the rest) and the first three's icons
+        General.AddRankBg0(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 70));
+        General.AddRankBg1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 71));
+        General.AddRankBg2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 72));
+        General.AddRankBg3(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 73));
+        General.AddRankBg4(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 74));
+        General.AddRankIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 75));
+        General.AddRankIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 76));
+        General.AddRankIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 77));
         // a player's name: its length (a Chinese character counts two) and the diamonds a rename after the first costs
         General.AddMasterNameMin(b, 4);
         General.AddMasterNameMax(b, 16);
