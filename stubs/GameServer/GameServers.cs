@@ -27,6 +27,8 @@ namespace GameServerStandIn
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
         /// <summary>The guild currency the donations give and the guild shop takes.</summary>
         public int guildCurrency;
+        /// <summary>The medals the arena gives.</summary>
+        public int medal;
         /// <summary>How many buildings may upgrade at once.</summary>
         public int buildQueueNum = 1;
         public long guildId;
@@ -305,6 +307,7 @@ namespace GameServerStandIn
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
                 _r.setGuildCurrency(_a.guildCurrency);
+                _r.setMedal(_a.medal);
                 _r.setBuildQueueNum(_a.buildQueueNum);
                 _growthInfo(s, _r);
                 s.sendMes(_r);

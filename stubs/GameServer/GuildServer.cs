@@ -272,6 +272,7 @@ namespace GameServerStandIn
             registerGuildGifts();
             registerGuildJobs();
             registerLeaderboards();
+            registerArena();
             on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
             // the member list comes as the guild's info, which carries the members
             on<GC2GS_010_010_GuildMemberInfoList>((s, m) => s.sendMes(_guildInfoRes(s.account)));

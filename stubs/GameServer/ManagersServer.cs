@@ -155,6 +155,7 @@ namespace GameServerStandIn
                 case EnumItemType.Iron: return _a.iron;
                 case EnumItemType.Grain: return _a.grain;
                 case EnumItemType.GuildCurrency: return _a.guildCurrency;
+                case EnumItemType.Medal: return _a.medal;
                 default: return null;
             }
         }
@@ -169,6 +170,7 @@ namespace GameServerStandIn
                 case EnumItemType.Iron: _a.iron -= _num; break;
                 case EnumItemType.Grain: _a.grain -= _num; break;
                 case EnumItemType.GuildCurrency: _a.guildCurrency -= _num; break;
+                case EnumItemType.Medal: _a.medal -= _num; break;
             }
         }
 

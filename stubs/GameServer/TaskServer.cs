@@ -1,7 +1,7 @@
 // Stand-in for the game server's tasks (part activity): each player's main-line tasks from the
 // TaskListDoc table (a new player starts with the head of each chain, the rows no other row names as
 // its next), their progress from what the stand-in keeps (a building's level from the player's city;
-// other kinds keep the progress they have), the whole list after the player info at login (024_001)
+// the challenges made in the arena; other kinds keep the progress they have), the whole list after the player info at login (024_001)
 // and the claim of a finished task's reward (024_002): the row's rewards go to the player, the task
 // is done and its next task comes. Changes go back as 100_030. An unfinished task is not claimed.
 // The road to conquest's tasks are kept here too (RoadToConquestServer.cs), out of the main-line list.
@@ -60,6 +60,8 @@ namespace GameServerStandIn
                 foreach (CityBuilding _b in cityOf(_a).buildings)
                     if (_b.refId == _row.RequireList(0))
                         _progress = Math.Max(_progress, _b.level);
+            if (_row.TaskType == EnumTaskType.ArenaChallenge)
+                _progress = Math.Max(_progress, arenaOf(_a).challenges);
             if (_progress == _t.getProgress())
                 return false;
             _t.setProgress(Math.Min(_progress, _t.getFinishValue()));

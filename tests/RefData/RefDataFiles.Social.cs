@@ -150,4 +150,17 @@ public static partial class RefDataFiles
         CityScienceTypeDocRefData.FinishCityScienceTypeDocRefDataBuffer(b, CityScienceTypeDocRefData.CreateCityScienceTypeDocRefData(b, CityScienceTypeDocRefData.CreateCityScienceTypeDocsVector(b, rows)));
         return b.SizedByteArray();
     }
+
+    /// <summary>Arena1RankRewardDoc.bytes: the arena's daily medals by rank: the first 100, the 2nd to 10th 50, the 11th to 1000th 10.</summary>
+    static byte[] BuildArena1RankRewardDoc()
+    {
+        var b = new FlatBufferBuilder(128);
+        Offset<Arena1RankRewardDoc> row(int _id, int _from, int _to, int _medals)
+        {
+            return Arena1RankRewardDoc.CreateArena1RankRewardDoc(b, _id, Arena1RankRewardDoc.CreateArena1PlayerRankingVector(b, new[] { _from, _to }), _medals);
+        }
+        var rows = new[] { row(1, 1, 1, 100), row(2, 2, 10, 50), row(3, 11, 1000, 10) };
+        Arena1RankRewardDocRefData.FinishArena1RankRewardDocRefDataBuffer(b, Arena1RankRewardDocRefData.CreateArena1RankRewardDocRefData(b, Arena1RankRewardDocRefData.CreateArena1RankRewardDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
 }

@@ -49,7 +49,7 @@ public static partial class RefDataFiles
     /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
     /// its item type); the altar's reels (65, 66),
-    /// kept in the backpack; gold (item 2, as the guild donation counts it) and the guild currency (32). Each with its icon (sprite sheet 9, the item's id).
+    /// kept in the backpack; gold (item 2, as the guild donation counts it), the guild currency (32) and the arena's medals (33). Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
     static byte[] BuildItem()
     {
@@ -69,6 +69,7 @@ public static partial class RefDataFiles
             item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
             // (social) gold, item 2 as the donation window counts it; the guild currency the donations give
             item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"),
+            item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
         };
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();

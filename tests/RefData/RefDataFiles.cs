@@ -81,6 +81,7 @@ public static partial class RefDataFiles
         ("GuildGoals.bytes", BuildGuildGoals),
         ("GuildGift.bytes", BuildGuildGift),
         ("CityScienceTypeDoc.bytes", BuildCityScienceTypeDoc),
+        ("Arena1RankRewardDoc.bytes", BuildArena1RankRewardDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
@@ -141,6 +142,12 @@ public static partial class RefDataFiles
         VectorOffset onlineTime = General.CreateOnlineRewardTimeVector(b, new[] { 0, 1800 });
         VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
+        General.StartArenaVictoryRewardVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 20);
+        VectorOffset arenaWin = b.EndVector();
+        General.StartArenaFailRewardVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 5);
+        VectorOffset arenaLoss = b.EndVector();
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -180,6 +187,11 @@ public static partial class RefDataFiles
         General.AddRankIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 75));
         General.AddRankIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 76));
         General.AddRankIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 77));
+        // (social) the arena: five challenges a day, bought again for 50 diamonds; the medals of a win and of a loss
+        General.AddArena1ChallengeNum(b, 5);
+        General.AddArena1Price(b, 50);
+        General.AddArenaVictoryReward(b, arenaWin);
+        General.AddArenaFailReward(b, arenaLoss);
         // a player's name: its length (a Chinese character counts two) and the diamonds a rename after the first costs
         General.AddMasterNameMin(b, 4);
         General.AddMasterNameMax(b, 16);
@@ -329,7 +341,7 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>TaskBaseDoc.bytes: the task kind "upgrade a building" (keyed by its task type): name, text, icon.</summary>
+    /// <summary>TaskBaseDoc.bytes: the task kinds "upgrade a building" and "challenge in the arena" (keyed by their task type): name, text, icon.</summary>
     static byte[] BuildTaskBaseDoc()
     {
         var b = new FlatBufferBuilder(256);
@@ -339,13 +351,16 @@ public static partial class RefDataFiles
         VectorOffset icon = b.EndVector();
         var upgrade = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.SingleBuildingUpgrade, taskType: EnumTaskType.SingleBuildingUpgrade,
             taskNameOffset: name, taskDesOffset: des, taskIconOffset: icon);
-        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade })));
+        // (social) the arena challenge
+        var arena = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.ArenaChallenge, taskType: EnumTaskType.ArenaChallenge,
+            taskNameOffset: b.CreateString("Task_ArenaChallenge"), taskDesOffset: b.CreateString("TaskDes_ArenaChallenge"), taskIconOffset: Icon(b, 9, 2));
+        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade, arena })));
         return b.SizedByteArray();
     }
 
     /// <summary>
     /// TaskListDoc.bytes: main-line tasks 101 (the castle, building 1, at level 2; 500 wood) and its next,
-    /// 102 (the castle at level 3; 300 stone); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
+    /// 102 (the castle at level 3; 300 stone) and its next, 103 (a challenge in the arena; 100 wood); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
     /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement.
     /// </summary>
     static byte[] BuildTaskListDoc()
@@ -361,7 +376,14 @@ public static partial class RefDataFiles
                 requireListOffset: require, taskRequireProgress: 2, nextTaskId: _next, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Build,
                 rewardItemOffset: reward);
         }
-        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300),
+        // (social) 103, after 102: a challenge in the arena (one; 100 wood)
+        VectorOffset arenaRequire = TaskListDoc.CreateRequireListVector(b, new[] { 1 });
+        TaskListDoc.StartRewardItemVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Wood, 100);
+        VectorOffset arenaReward = b.EndVector();
+        var arena = TaskListDoc.CreateTaskListDoc(b, id: 103, taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.ArenaChallenge,
+            requireListOffset: arenaRequire, taskRequireProgress: 1, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Challenge, rewardItemOffset: arenaReward);
+        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 103, EnumItemType.Stone, 300), arena,
             task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) };
         TaskListDocRefData.FinishTaskListDocRefDataBuffer(b, TaskListDocRefData.CreateTaskListDocRefData(b, TaskListDocRefData.CreateTaskListDocsVector(b, rows)));
         return b.SizedByteArray();
