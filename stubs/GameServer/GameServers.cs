@@ -312,6 +312,7 @@ namespace GameServerStandIn
                 _growthInfo(s, _r);
                 s.sendMes(_r);
                 _sendCity(s);
+                _sendProsperity(s);
                 _sendGuild(s);
                 _sendGuildPush(s);
                 _sendMails(s);

@@ -273,6 +273,7 @@ namespace GameServerStandIn
             registerGuildJobs();
             registerLeaderboards();
             registerArena();
+            registerCityView();
             on<GC2GS_010_015_GuildInfo>((s, m) => s.sendMes(_guildInfoRes(s.account)));
             // the member list comes as the guild's info, which carries the members
             on<GC2GS_010_010_GuildMemberInfoList>((s, m) => s.sendMes(_guildInfoRes(s.account)));

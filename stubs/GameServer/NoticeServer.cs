@@ -102,6 +102,7 @@ namespace GameServerStandIn
             int _row = 10000 + _b.refId * 100 + _b.level;
             if (BuildingUpgradeTable.ContainsKey(_row))
                 _gainExp(_s, BuildingUpgradeTable.BuildingUpgradesByKey(_row).PlayerExp);
+            _sendProsperity(_s);
             LordGrowth _g = growthOf(_s.account);
             long _power = _powerOf(_s.account);
             if (_power == _g.power)

@@ -148,6 +148,14 @@ public static partial class RefDataFiles
         General.StartArenaFailRewardVector(b, 1);
         StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 5);
         VectorOffset arenaLoss = b.EndVector();
+        // (social) the prosperity's tiers (their lowest prosperity, the bonus they show, their bonus in all, to building
+        // and to research, in ten-thousandths) and the bonus lost below a share of the most (pairs: share, bonus lost)
+        VectorOffset prosperityLimits = General.CreateProsperityLimitListVector(b, new[] { 10, 50, 100 });
+        VectorOffset prosperityBonus = General.CreateProsperityLimitBonusListVector(b, new[] { 500, 1000, 2000 });
+        VectorOffset prosperityPer = General.CreateProsperityPerListVector(b, new[] { 500, 1000, 2000 });
+        VectorOffset prosperityBuild = General.CreateProsperityPerListVector(b, new[] { 300, 600, 1000 });
+        VectorOffset prosperityScience = General.CreateProsperityPerListVector(b, new[] { 200, 400, 1000 });
+        VectorOffset prosperityPunishment = General.CreateProsperityPerPunishmentListVector(b, new[] { 5000, 1000, 10000, 500 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -192,6 +200,15 @@ public static partial class RefDataFiles
         General.AddArena1Price(b, 50);
         General.AddArenaVictoryReward(b, arenaWin);
         General.AddArenaFailReward(b, arenaLoss);
+        // (social) the prosperity: its tiers, 60 restored an hour, 2 diamonds a point restored at once
+        General.AddProsperityLimitList(b, prosperityLimits);
+        General.AddProsperityLimitBonusList(b, prosperityBonus);
+        General.AddProsperityPerList(b, prosperityPer);
+        General.AddProsperityPerBuildList(b, prosperityBuild);
+        General.AddProsperityPerScienceList(b, prosperityScience);
+        General.AddProsperityPerPunishmentList(b, prosperityPunishment);
+        General.AddProsperityRestoreSpeed(b, 60);
+        General.AddProsperityCostFix(b, 2f);
         // a player's name: its length (a Chinese character counts two) and the diamonds a rename after the first costs
         General.AddMasterNameMin(b, 4);
         General.AddMasterNameMax(b, 16);
