@@ -163,4 +163,17 @@ public static partial class RefDataFiles
         Arena1RankRewardDocRefData.FinishArena1RankRewardDocRefDataBuffer(b, Arena1RankRewardDocRefData.CreateArena1RankRewardDocRefData(b, Arena1RankRewardDocRefData.CreateArena1RankRewardDocsVector(b, rows)));
         return b.SizedByteArray();
     }
+
+    /// <summary>
+    /// PushMessageSwitch.bytes: the pushes the settings page lists, each a switch, open at first: 1 a building's upgrade
+    /// done, 2 a research done, 3 the city under attack (the push types are numbers; no enum names them).
+    /// </summary>
+    static byte[] BuildPushMessageSwitch()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[] { "PushSwitch_Building", "PushSwitch_Research", "PushSwitch_Attack" }.Select((key, i) =>
+            PushMessageSwitch.CreatePushMessageSwitch(b, i + 1, (EnumPushType)(i + 1), b.CreateString(key), 1)).ToArray();
+        PushMessageSwitchRefData.FinishPushMessageSwitchRefDataBuffer(b, PushMessageSwitchRefData.CreatePushMessageSwitchRefData(b, PushMessageSwitchRefData.CreatePushMessageSwitchsVector(b, rows)));
+        return b.SizedByteArray();
+    }
 }

@@ -82,6 +82,7 @@ public static partial class RefDataFiles
         ("GuildGift.bytes", BuildGuildGift),
         ("CityScienceTypeDoc.bytes", BuildCityScienceTypeDoc),
         ("Arena1RankRewardDoc.bytes", BuildArena1RankRewardDoc),
+        ("PushMessageSwitch.bytes", BuildPushMessageSwitch),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
