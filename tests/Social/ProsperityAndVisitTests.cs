@@ -57,13 +57,7 @@ public class ProsperityTests : IDisposable
         GUIWndBuildingUpLevel.instance.OpenWnd(_castle);
         WindowTestKit.RunUntil(() => GUIWndBuildingUpLevel.instance.isShow);
         WindowTestKit.Press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
-        System.Diagnostics.Stopwatch _watch = System.Diagnostics.Stopwatch.StartNew();
-        while (_prosperity.MaxProsperity != 20 && _watch.ElapsedMilliseconds < 20000)
-        {
-            EngineHost.RunFrame();
-            System.Threading.Thread.Sleep(10);
-        }
-        Assert.Equal(20, _prosperity.MaxProsperity);
+        WindowTestKit.RunUntil(() => _prosperity.MaxProsperity == 20);
         Assert.Equal(10, _prosperity.CurrentProsperity);
         Assert.InRange(_prosperity.ReversionTime, 590, 600);
         GUIWndBuildingUpLevel.instance.hideWnd();

@@ -22,9 +22,11 @@ internal static class WindowTestKit
         _listener.OnPointerClick(new PointerEventData(EventSystem.current));
     }
 
+    /// <summary>Runs frames until _done holds, for at most 30 seconds of wall-clock time (a busy machine runs fewer frames).</summary>
     internal static void RunUntil(Func<bool> _done)
     {
-        for (int i = 0; i < 300 && !_done(); i++)
+        System.Diagnostics.Stopwatch _watch = System.Diagnostics.Stopwatch.StartNew();
+        while (!_done() && _watch.ElapsedMilliseconds < 30000)
         {
             EngineHost.RunFrame();
             Thread.Sleep(10);
