@@ -3,8 +3,8 @@
 // no purchases or guild events; a member keeps General's GuildGiftLimit), the lists (010_077 / 010_070),
 // getting one or all (the items go to the player, the gift's GuildGift exp to his guild), removing a
 // received one or all received, the red-point counts and the daily chest (010_084, once a day; no table
-// names its reward). Goals: each guild's progress on the GuildGoals rows (its members' donations and
-// helps raise it, GuildJobsServer.cs) and each player's fetched stages; 010_061 answers the goals, 010_062 marks the reached stages
+// names its reward). Goals: each guild's progress of the day on the GuildGoals rows (its members'
+// donations and helps raise it, GuildJobsServer.cs) and each player's stages fetched that day; 010_061 answers the goals, 010_062 marks the reached stages
 // fetched (the table carries no rewards, so no items come with them).
 using System.Collections.Generic;
 using GC2GS;
@@ -28,6 +28,17 @@ namespace GameServerStandIn
         public readonly Dictionary<long, Dictionary<int, int>> guildGoalProgress = new Dictionary<long, Dictionary<int, int>>();
         /// <summary>Each player's fetched goal stages (GuildGoals id to stage indexes), by uid.</summary>
         public readonly Dictionary<long, Dictionary<int, List<int>>> guildGoalFetched = new Dictionary<long, Dictionary<int, List<int>>>();
+        /// <summary>The day the goals count; a new day starts them again.</summary>
+        private long _m_lGoalDay = -1;
+
+        private void _goalsToday()
+        {
+            if (_m_lGoalDay == _today())
+                return;
+            _m_lGoalDay = _today();
+            guildGoalProgress.Clear();
+            guildGoalFetched.Clear();
+        }
         private long _m_lNextGiftSid = 1;
 
         private static List<T> _listOf<T>(Dictionary<long, List<T>> _d, long _uid)
@@ -62,6 +73,7 @@ namespace GameServerStandIn
         {
             lock (world)
             {
+                _goalsToday();
                 Dictionary<int, int> _p;
                 if (!guildGoalProgress.TryGetValue(_guildId, out _p))
                     guildGoalProgress[_guildId] = _p = new Dictionary<int, int>();
@@ -99,6 +111,7 @@ namespace GameServerStandIn
 
         private List<GC2GS_GuildGoalInfo> _goalInfos(Account _a)
         {
+            _goalsToday();
             List<GC2GS_GuildGoalInfo> _l = new List<GC2GS_GuildGoalInfo>();
             Dictionary<int, int> _p;
             guildGoalProgress.TryGetValue(_a.guildId, out _p);
@@ -232,6 +245,7 @@ namespace GameServerStandIn
                     s.sendMes(_r);
                     return;
                 }
+                _goalsToday();
                 Dictionary<int, List<int>> _f;
                 if (!guildGoalFetched.TryGetValue(s.account.uid, out _f))
                     guildGoalFetched[s.account.uid] = _f = new Dictionary<int, List<int>>();

@@ -56,8 +56,16 @@ namespace GameServerStandIn
         /// <summary>How often each player has helped today, by uid.</summary>
         public readonly Dictionary<long, int> helpTimesToday = new Dictionary<long, int>();
 
+        private long _m_lHelpDay = -1;
+
         private int _helpTimes(Account _a)
         {
+            // a new day counts the helps again
+            if (_m_lHelpDay != _today())
+            {
+                _m_lHelpDay = _today();
+                helpTimesToday.Clear();
+            }
             int _n;
             return helpTimesToday.TryGetValue(_a.uid, out _n) ? _n : 0;
         }
