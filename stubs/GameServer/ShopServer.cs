@@ -22,8 +22,6 @@ namespace GameServerStandIn
         public readonly Dictionary<long, DateTime> dailyGiftTaken = new Dictionary<long, DateTime>();
         /// <summary>The hero each player chose for the monthly card, by uid.</summary>
         public readonly Dictionary<long, int> monthCardHeroes = new Dictionary<long, int>();
-        /// <summary>This server's id, as the PHP centre's login config names it (server 1); the gift window asks it (001_013).</summary>
-        public int serverId = 1;
 
         private Dictionary<int, int> _purchasesOf(Account _a)
         {

@@ -28,7 +28,8 @@ public static partial class RefDataFiles
     /// Item.bytes: the resources the castle upgrade costs and the tasks give, the gold, iron and grain the resource buildings make, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
     /// its item type); the altar's reels (65, 66),
-    /// kept in the backpack, which the altar gives (their source, ProduceDoc 1); the gold the items sell for; the items with an effect (RefDataFiles.Items.cs). Each with its icon (sprite sheet 9, the item's id).
+    /// kept in the backpack, which the altar gives (their source, ProduceDoc 1); the gold the items sell for (item 2, as the guild donation counts it), the guild
+    /// currency (32) and the arena's medals (33); the items with an effect (RefDataFiles.Items.cs). Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
     static byte[] BuildItem()
     {
@@ -51,6 +52,8 @@ public static partial class RefDataFiles
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
             item(65, EnumItemType.None, "Item_BasicAltarReel", true, 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, 1),
+            // (social) gold as item 2, as the donation window and the items' prices count it; the guild currency the donations give, the arena's medals
+            item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
         }.Concat(ItemEffectRows(b)).ToArray();
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();

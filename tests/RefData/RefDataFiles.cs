@@ -93,6 +93,13 @@ public static partial class RefDataFiles
         ("PlayerBuff.bytes", BuildPlayerBuff),
         ("ProduceDoc.bytes", BuildProduceDoc),
         ("PubTaskDoc.bytes", BuildPubTaskDoc),
+        // the guild's members and own jobs, leaderboards, arena, prosperity, push switches (RefDataFiles.Social.cs)
+        ("ServerNameDoc.bytes", BuildServerNameDoc),
+        ("GuildGoals.bytes", BuildGuildGoals),
+        ("GuildGift.bytes", BuildGuildGift),
+        ("CityScienceTypeDoc.bytes", BuildCityScienceTypeDoc),
+        ("Arena1RankRewardDoc.bytes", BuildArena1RankRewardDoc),
+        ("PushMessageSwitch.bytes", BuildPushMessageSwitch),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
@@ -154,6 +161,20 @@ public static partial class RefDataFiles
         VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
         VectorOffset lowPub = General.CreateLowPubRefreshVector(b, new[] { 1001, 1002, 1003 }), seniorPub = General.CreateSeniorPubRefreshVector(b, new[] { 1004 });
+        General.StartArenaVictoryRewardVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 20);
+        VectorOffset arenaWin = b.EndVector();
+        General.StartArenaFailRewardVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 5);
+        VectorOffset arenaLoss = b.EndVector();
+        // (social) the prosperity's tiers (their lowest prosperity, the bonus they show, their bonus in all, to building
+        // and to research, in ten-thousandths) and the bonus lost below a share of the most (pairs: share, bonus lost)
+        VectorOffset prosperityLimits = General.CreateProsperityLimitListVector(b, new[] { 10, 50, 100 });
+        VectorOffset prosperityBonus = General.CreateProsperityLimitBonusListVector(b, new[] { 500, 1000, 2000 });
+        VectorOffset prosperityPer = General.CreateProsperityPerListVector(b, new[] { 500, 1000, 2000 });
+        VectorOffset prosperityBuild = General.CreateProsperityPerListVector(b, new[] { 300, 600, 1000 });
+        VectorOffset prosperityScience = General.CreateProsperityPerListVector(b, new[] { 200, 400, 1000 });
+        VectorOffset prosperityPunishment = General.CreateProsperityPerPunishmentListVector(b, new[] { 5000, 1000, 10000, 500 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -189,6 +210,35 @@ public static partial class RefDataFiles
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);
         General.AddGuildCodeMax(b, 3);
+        // (social) the guild languages to choose from (GuildLanguage_1 and _2); the contribution each help gives, for
+        // the day's first five; the gifts a member keeps
+        General.AddGuildLanguageCount(b, 2);
+        General.AddGuildHelpRewardOnce(b, 10);
+        General.AddGuildHelpRewardLimit(b, 5);
+        General.AddGuildGiftLimit(b, 20);
+        // (social) the leaderboards' row backgrounds (the player's own, the first three, the rest) and the first three's icons
+        General.AddRankBg0(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 70));
+        General.AddRankBg1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 71));
+        General.AddRankBg2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 72));
+        General.AddRankBg3(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 73));
+        General.AddRankBg4(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 74));
+        General.AddRankIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 75));
+        General.AddRankIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 76));
+        General.AddRankIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 77));
+        // (social) the arena: five challenges a day, bought again for 50 diamonds; the medals of a win and of a loss
+        General.AddArena1ChallengeNum(b, 5);
+        General.AddArena1Price(b, 50);
+        General.AddArenaVictoryReward(b, arenaWin);
+        General.AddArenaFailReward(b, arenaLoss);
+        // (social) the prosperity: its tiers, 60 restored an hour, 2 diamonds a point restored at once
+        General.AddProsperityLimitList(b, prosperityLimits);
+        General.AddProsperityLimitBonusList(b, prosperityBonus);
+        General.AddProsperityPerList(b, prosperityPer);
+        General.AddProsperityPerBuildList(b, prosperityBuild);
+        General.AddProsperityPerScienceList(b, prosperityScience);
+        General.AddProsperityPerPunishmentList(b, prosperityPunishment);
+        General.AddProsperityRestoreSpeed(b, 60);
+        General.AddProsperityCostFix(b, 2f);
         // a player's name: its length (a Chinese character counts two) and the diamonds a rename after the first costs
         General.AddMasterNameMin(b, 4);
         General.AddMasterNameMax(b, 16);
@@ -326,7 +376,7 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>TaskBaseDoc.bytes: the task kind "upgrade a building" (keyed by its task type): name, text, icon.</summary>
+    /// <summary>TaskBaseDoc.bytes: the task kinds "upgrade a building" and "challenge in the arena" (keyed by their task type): name, text, icon.</summary>
     static byte[] BuildTaskBaseDoc()
     {
         var b = new FlatBufferBuilder(256);
@@ -336,16 +386,18 @@ public static partial class RefDataFiles
         VectorOffset icon = b.EndVector();
         var upgrade = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.SingleBuildingUpgrade, taskType: EnumTaskType.SingleBuildingUpgrade,
             taskNameOffset: name, taskDesOffset: des, taskIconOffset: icon);
-        // (items) the daily tasks' kinds: a lord buff used, a pub task sent
+        // (items) the daily tasks' kinds: a lord buff used, a pub task sent; (social) the arena challenge
         var daily = new[] { EnumTaskType.EudallordBuff, EnumTaskType.PubTask }.Select(type => TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)type, taskType: type,
             taskNameOffset: b.CreateString("Task_" + type), taskDesOffset: b.CreateString("TaskDes_" + type), taskIconOffset: Icon(b, 9, 1)));
-        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade }.Concat(daily).ToArray())));
+        var arena = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.ArenaChallenge, taskType: EnumTaskType.ArenaChallenge,
+            taskNameOffset: b.CreateString("Task_ArenaChallenge"), taskDesOffset: b.CreateString("TaskDes_ArenaChallenge"), taskIconOffset: Icon(b, 9, 2));
+        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade, arena }.Concat(daily).ToArray())));
         return b.SizedByteArray();
     }
 
     /// <summary>
     /// TaskListDoc.bytes: main-line tasks 101 (the castle, building 1, at level 2; 500 wood) and its next,
-    /// 102 (the castle at level 3; 300 stone); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
+    /// 102 (the castle at level 3; 300 stone) and its next, 103 (a challenge in the arena; 100 wood); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
     /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement. The daily tasks and the
     /// novice guide chapters' tasks follow (RefDataFiles.Daily.cs).
     /// </summary>
@@ -362,7 +414,14 @@ public static partial class RefDataFiles
                 requireListOffset: require, taskRequireProgress: 2, nextTaskId: _next, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Build,
                 rewardItemOffset: reward);
         }
-        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300),
+        // (social) 103, after 102: a challenge in the arena (one; 100 wood)
+        VectorOffset arenaRequire = TaskListDoc.CreateRequireListVector(b, new[] { 1 });
+        TaskListDoc.StartRewardItemVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Wood, 100);
+        VectorOffset arenaReward = b.EndVector();
+        var arena = TaskListDoc.CreateTaskListDoc(b, id: 103, taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.ArenaChallenge,
+            requireListOffset: arenaRequire, taskRequireProgress: 1, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Challenge, rewardItemOffset: arenaReward);
+        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 103, EnumItemType.Stone, 300), arena,
             task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) }
             .Concat(DailyAndChapterTaskRows(b)).ToArray();
         TaskListDocRefData.FinishTaskListDocRefDataBuffer(b, TaskListDocRefData.CreateTaskListDocRefData(b, TaskListDocRefData.CreateTaskListDocsVector(b, rows)));

@@ -22,9 +22,9 @@ internal static class WindowTestKit
         _listener.OnPointerClick(new PointerEventData(EventSystem.current));
     }
 
+    /// <summary>Runs frames until _done holds, for at most 60 seconds of wall-clock time (a busy machine runs fewer frames).</summary>
     internal static void RunUntil(Func<bool> _done)
     {
-        // a deadline in time, not in frames: the servers' threads may lag on a busy machine
         for (var _watch = System.Diagnostics.Stopwatch.StartNew(); _watch.ElapsedMilliseconds < 60000 && !_done();)
         {
             EngineHost.RunFrame();
