@@ -170,26 +170,29 @@ namespace SLGGame
             {
                 return;
             }
-            ActivityMgr.instance.ClickActivity(activityData);
+            // The click re-sorts the list (clicked rows go last), which hands this row another
+            // activity; the one clicked is kept for the window it opens.
+            ActivityGroup _t_data = activityData;
+            ActivityMgr.instance.ClickActivity(_t_data);
             ALUGUICommon.setGameObjEnable(wnd.goRedIcon, false);
-            switch (activityData.activityType)
+            switch (_t_data.activityType)
             {
                 case EnumActivityType.Hunt:
-                    SLGBasicUIWnd<GUIWndActivityHuntingCompetition, GUIMonoActivityHuntingCompetition>.instance.OpenWnd(activityData);
+                    SLGBasicUIWnd<GUIWndActivityHuntingCompetition, GUIMonoActivityHuntingCompetition>.instance.OpenWnd(_t_data);
                     break;
                 case EnumActivityType.Altar:
-                    SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance.OpenWnd(activityData);
+                    SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance.OpenWnd(_t_data);
                     break;
                 case EnumActivityType.FestivalExchange:
-                    SLGBasicUIWnd<GUIWndActivityExchange, GUIMonoActivityExchange>.instance.OpenWnd(activityData);
+                    SLGBasicUIWnd<GUIWndActivityExchange, GUIMonoActivityExchange>.instance.OpenWnd(_t_data);
                     break;
                 case EnumActivityType.FestivalShop:
-                    SLGBasicUIWnd<GUIWndActivityShop, GUIMonoActivityShop>.instance.OpenWnd(activityData);
+                    SLGBasicUIWnd<GUIWndActivityShop, GUIMonoActivityShop>.instance.OpenWnd(_t_data);
                     break;
                 default:
                     // The points window takes every activity summarised as Point and ignores the
                     // rest.
-                    SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance.OpenWnd(activityData);
+                    SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance.OpenWnd(_t_data);
                     break;
             }
         }

@@ -311,6 +311,7 @@ namespace GameServerStandIn
                 _sendLevels(s);
                 _sendHeroes(s);
                 _sendOnlineAndLoginRewards(s);
+                _sendActivities(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -393,6 +394,7 @@ namespace GameServerStandIn
             registerHeroes();
             registerTasks();
             registerPubTasks();
+            registerActivities();
             registerNames();
             registerMainButtons();
         }

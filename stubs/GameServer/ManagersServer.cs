@@ -235,6 +235,7 @@ namespace GameServerStandIn
             _s.sendMes(_r);
             _buildingUpgraded(_s, _b);
             _tasksProgressed(_s);
+            _buildingDeed(_s, _b);
         }
 
         /// <summary>Allied teams garrisoned on each player's wall, by the wall owner's uid. Every access holds the lock on world.</summary>

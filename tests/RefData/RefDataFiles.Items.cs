@@ -23,7 +23,7 @@ public static partial class RefDataFiles
     /// <summary>
     /// The Item rows of the items with an effect, kept in the backpack (sprite sheet 9, the item's id): the wood and stone
     /// bundles (3101, 3102: sold for 100 gold, 50 diamonds to buy and use), the energy potion (3111), the pub's task reels
-    /// (3141 basic, 3142 senior) and the buff items (the shield 3121 for 50 diamonds, the others 20).
+    /// (3141 basic, 3142 senior), the festival token (3151: the festival shop sells it, its exchange takes it) and the buff items (the shield 3121 for 50 diamonds, the others 20).
     /// </summary>
     static IEnumerable<Offset<Item>> ItemEffectRows(FlatBufferBuilder b)
     {
@@ -39,6 +39,7 @@ public static partial class RefDataFiles
         yield return row(3111, EnumItemType.RecoverPotion, "Item_EnergyPotion", 0, 20, EnumItemButton.Use);
         yield return row(3141, EnumItemType.PubRefresh, "Item_BasicPubReel", 0, 0, EnumItemButton.Use);
         yield return row(3142, EnumItemType.PubRefresh, "Item_SeniorPubReel", 0, 0, EnumItemButton.Use);
+        yield return row(3151, EnumItemType.None, "Item_FestivalToken", 0, 0);
         foreach (var buff in BuffItems)
             yield return row(buff.id, EnumItemType.BuffEffect, "Item_Buff_" + buff.id, 0, buff.id == 3121 ? 50 : 20, EnumItemButton.Use);
     }

@@ -86,6 +86,16 @@ public static partial class RefDataFiles
         ("PlayerBuff.bytes", BuildPlayerBuff),
         ("ProduceDoc.bytes", BuildProduceDoc),
         ("PubTaskDoc.bytes", BuildPubTaskDoc),
+        // the activities the stand-in runs (RefDataFiles.Activity.cs)
+        ("ActivityTypeDoc.bytes", BuildActivityTypeDoc),
+        ("ActivityInfernalDoc.bytes", BuildActivityInfernalDoc),
+        ("ActivitySingleDoc.bytes", BuildActivitySingleDoc),
+        ("ActivityRewardDoc.bytes", BuildActivityRewardDoc),
+        ("ActivityRankRewardDoc.bytes", BuildActivityRankRewardDoc),
+        ("ActivityFestivalExchangeDoc.bytes", BuildActivityFestivalExchangeDoc),
+        ("ActivityExchangeListDoc.bytes", BuildActivityExchangeListDoc),
+        ("ActivityFestivalShopDoc.bytes", BuildActivityFestivalShopDoc),
+        ("FestivalShopDoc.bytes", BuildFestivalShopDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
@@ -174,6 +184,21 @@ public static partial class RefDataFiles
         General.AddSeniorPubRefresh(b, seniorPub);
         General.AddPubRefreshCost(b, 20);
         General.AddPubStarCondition(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        // (items) the activities' rank icons and backgrounds, the rank rewards' backgrounds, the points sources' pictures (sprite sheet 9)
+        General.AddRankIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg0(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg1(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg2(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg3(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg4(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankRewardIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankRewardIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankRewardIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankRewardIcon4(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddActivityBuildingPicture(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddActivityResearchPicture(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);

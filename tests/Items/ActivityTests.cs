@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GameServerStandIn;
+using GC2GS;
+using SLGGame;
+using SLGGame.RefData;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The activities the game server stand-in runs, after a login: the activity button lists the four
+/// activities that are not daily, the daily button the daily one; the infernal challenge's row opens
+/// its points, which a castle upgrade raises past its first tier (its reward given), and its rank
+/// rewards; the hunt's row opens its panel and its ranking of the players; the festival shop sells
+/// tokens for wood, which the festival exchange takes for a bundle, each as many times as its row allows.
+/// </summary>
+public class ActivityTests : IDisposable
+{
+    private readonly GameServerHost _m_host;
+
+    public ActivityTests()
+    {
+        EngineHost.Reset();
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        _m_host = new GameServerHost("127.0.0.1", 0, 0);
+        BattleStageTests.StartMainCamera();
+    }
+
+    public void Dispose()
+    {
+        SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityRanking, GUIMonoActivityRanking>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityHuntingCompetition, GUIMonoActivityHuntingCompetition>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityShop, GUIMonoActivityShop>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityExchange, GUIMonoActivityExchange>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.discard();
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+        GUIWndTipMessage.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        _m_host.Dispose();
+        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+        foreach (Type _mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>),
+            typeof(Singleton<ActivityMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<CityBuildModel>) })
+            StartChainTests._fresh(_mgr);
+        EngineHost.Reset();
+    }
+
+    /// <summary>The activity window's row of an activity type, pressed: its window opens.</summary>
+    private static void _open(GUIWndMain _main, EnumActivityType _type)
+    {
+        WindowTestKit.Press(_main.wnd.btnActivity);
+        GUIWndActivity _list = SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance;
+        WindowTestKit.RunUntil(() => _list.isShow);
+        string _name = SLGLanguageSqlite.instance.GetLanguage("ActivityName_" + _type);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_list.wnd.monoActivityContainer.itemTemplate).Single(r => r.txtActivityName.text == _name).btnActivity);
+    }
+
+    private static GUIWndMain _login(GameServerHost _host, string _user)
+    {
+        GUIWndMain _main = ItemEffectTests.Login(_host, _user);
+        WindowTestKit.RunUntil(() => Singleton<ActivityMgr>.instance.activityDic.Count == 5 && Singleton<ActivityMgr>.instance.infernalRewardId == 1);
+        return _main;
+    }
+
+    [Fact]
+    public void TheListsShowTheActivitiesAndTheInfernalChallengesPointsComeFromACastleUpgrade()
+    {
+        GUIWndMain _main = _login(_m_host, "activitylord");
+        WindowTestKit.Press(_main.wnd.btnActivityDaily);
+        GUIWndActivityResident _daily = SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance;
+        WindowTestKit.RunUntil(() => _daily.isShow);
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ActivityName_Single"), Assert.Single(WindowTestKit.ShownCopies(_daily.wnd.monoActivityContainer.itemTemplate)).txtActivityName.text);
+        _daily.hideWnd();
+        WindowTestKit.Press(_main.wnd.btnActivity);
+        Assert.Equal(4, WindowTestKit.ShownCopies(SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.wnd.monoActivityContainer.itemTemplate).Count);
+
+        // The infernal challenge: no points yet; opened, it is clicked (its red mark gone for good).
+        _open(_main, EnumActivityType.Infernal);
+        GUIWndActivityDetail _detail = SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance;
+        WindowTestKit.RunUntil(() => _detail.isShow);
+        Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
+        Assert.Equal("100", _detail.wnd.txtFirstIntegralStage.text);
+        lock (_m_host.world)
+            Assert.Contains(1, _m_host.gameServer.activities[_m_host.world.accountsByUser["activitylord"].uid].clicked);
+
+        // The castle to level 2 (its BuildingUpgrade row's score, 200): past the first tier, whose 500 wood come.
+        int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
+        long _castle = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Castle).BuildingUid;
+        WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_002_UpgradeBldg(_castle, 1));
+        WindowTestKit.RunUntil(() => Singleton<ActivityMgr>.instance.infernalIntegral == 200);
+        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == _wood - 200 + 500);
+
+        // Its rank rewards: the first place and places 2 to 10.
+        _detail.hideWnd();
+        _open(_main, EnumActivityType.Infernal);
+        Assert.Equal("200", _detail.wnd.txtCurIntegral.text);
+        WindowTestKit.Press(_detail.wnd.btnRank);
+        GUIWndActivityLeaderBoard _board = SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance;
+        WindowTestKit.RunUntil(() => _board.isShow);
+        Assert.Equal(2, _board.wnd.goReward.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Length);
+    }
+
+    [Fact]
+    public void TheHuntsRankingListsThePlayersByTheirPoints()
+    {
+        lock (_m_host.world)
+            _m_host.world.createAccount("rival", "pw");
+        GUIWndMain _main = _login(_m_host, "huntlord");
+        _open(_main, EnumActivityType.Hunt);
+        GUIWndActivityHuntingCompetition _hunt = SLGBasicUIWnd<GUIWndActivityHuntingCompetition, GUIMonoActivityHuntingCompetition>.instance;
+        WindowTestKit.RunUntil(() => _hunt.isShow && Singleton<ActivityMgr>.instance.huntingRank == 2);
+        WindowTestKit.Press(_hunt.wnd.btnRank);
+        GUIWndActivityRanking _ranking = SLGBasicUIWnd<GUIWndActivityRanking, GUIMonoActivityRanking>.instance;
+        WindowTestKit.RunUntil(() => _ranking.isShow);
+        // its ranking tab: both players, this one second (the rival's uid first at equal points)
+        _ranking.wnd.togRank.isOn = true;
+        WindowTestKit.RunUntil(() => WindowTestKit.ShownCopies(_ranking.wnd.monoRankingGrid.itemTemplate).Count == 2);
+    }
+
+    [Fact]
+    public void TokensBoughtInTheFestivalShopAreExchangedForABundle()
+    {
+        GUIWndMain _main = _login(_m_host, "festivallord");
+        _open(_main, EnumActivityType.FestivalShop);
+        GUIWndActivityShop _shop = SLGBasicUIWnd<GUIWndActivityShop, GUIMonoActivityShop>.instance;
+        WindowTestKit.RunUntil(() => _shop.isShow);
+        GUIMonoActivityShopItem _token = WindowTestKit.ShownCopies(_shop.wnd.monoActivityShopContainer.itemTemplate)[0];
+        Assert.Equal("10", _token.txtRemainNum.text);
+        int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
+        WindowTestKit.Press(_token.btnBuy);
+        WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(3151) == 1);
+        WindowTestKit.Press(_token.btnBuy);
+        WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(3151) == 2 && _token.txtRemainNum.text == "8");
+        Assert.Equal(_wood - 200, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood));
+        _shop.hideWnd();
+
+        // Two tokens for a wood bundle; the shield's row asks five.
+        _open(_main, EnumActivityType.FestivalExchange);
+        GUIWndActivityExchange _exchange = SLGBasicUIWnd<GUIWndActivityExchange, GUIMonoActivityExchange>.instance;
+        WindowTestKit.RunUntil(() => _exchange.isShow && WindowTestKit.ShownCopies(_exchange.wnd.monoActivityExchangeContainer.itemTemplate).Count == 2);
+        List<GUIMonoActivityExchangeItem> _rows = WindowTestKit.ShownCopies(_exchange.wnd.monoActivityExchangeContainer.itemTemplate);
+        Assert.True(_rows[0].btnReceive.activeSelf);
+        Assert.False(_rows[1].btnReceive.activeSelf);
+        WindowTestKit.Press(_rows[0].btnReceive);
+        WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(3101) == 1 && _rows[0].txtRemainNum.text == "2");
+        Assert.Equal(0, Singleton<ItemMgr>.instance.GetItemCount(3151));
+        Assert.False(_rows[0].btnReceive.activeSelf);
+    }
+}
