@@ -67,6 +67,11 @@ public class ItemEffectTests : IDisposable
     /// </summary>
     internal static GUIWndMain Login(GameServerHost _host, string _user, Action<Account> _state = null)
     {
+        // what earlier logins in this process left: the items, the city, the timers, tasks and the functions already shown
+        StartChainTests._fresh(typeof(Singleton<ItemMgr>));
+        Singleton<CityMapModel>.instance.ClearData();
+        Singleton<CityBuildModel>.instance.ClearData();
+        Singleton<UserInfoTimerMgr>.instance.ClearData();
         StartChainTests._fresh(typeof(Singleton<TaskNewMgr>));
         StartChainTests._fresh(typeof(Singleton<UnlockFunctionMgr>));
         lock (_host.world)

@@ -24,7 +24,8 @@ internal static class WindowTestKit
 
     internal static void RunUntil(Func<bool> _done)
     {
-        for (int i = 0; i < 300 && !_done(); i++)
+        // a deadline in time, not in frames: the servers' threads may lag on a busy machine
+        for (var _watch = System.Diagnostics.Stopwatch.StartNew(); _watch.ElapsedMilliseconds < 60000 && !_done();)
         {
             EngineHost.RunFrame();
             Thread.Sleep(10);
