@@ -12,7 +12,8 @@ using Xunit;
 /// <summary>
 /// The daily tasks and the novice guide chapters, after a login to the game server stand-in: the task
 /// button lists the day's tasks; a lord buff bought and used reaches the first, whose claim gives its
-/// activity, which opens the first box, claimed for its bundle; the tutorial button's chapter lists its
+/// activity, which opens the first box, claimed for its bundle (once); a claim of a task the player
+/// does not have brings the whole list; the tutorial button's chapter lists its
 /// tasks, reached by the castle's level, each claimed, then the chapter's reward, once.
 /// </summary>
 public class TaskDayTests : IDisposable
@@ -99,6 +100,14 @@ public class TaskDayTests : IDisposable
         Assert.Equal(1, Singleton<ItemMgr>.instance.GetItemCount(3101));
         Assert.Equal(0, Singleton<ItemMgr>.instance.GetItemCount(3102));
         Assert.True(_boxes[1].goUnopenBox.activeSelf);
+
+        // A task the player does not have (as one of a past day): the whole list comes again.
+        int _lists = 0;
+        MsgCallBack _count = _o => _lists++;
+        SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_TASK, _count);
+        WCGGSClientListener.instance.sendMesByLog(GCWriter_024_002_GainTaskReward.make_024_002_GainTaskReward(999));
+        WindowTestKit.RunUntil(() => _lists == 1);
+        SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_TASK, _count);
     }
 
     [Fact]
