@@ -62,7 +62,8 @@ namespace Tests.City
             lock (host.world)
             {
                 Assert.Equal(2 + RefDataFiles.CityBuildings.Length, host.gameServer.cityOf(lord).buildings.Count);
-                Assert.Equal(1000 - 50 * RefDataFiles.CityBuildings.Length, lord.wood);
+                // (their stone: the wood also comes back from the infernal challenge's first points tier, which building reaches)
+                Assert.Equal(1000 - 20 * RefDataFiles.CityBuildings.Length, lord.stone);
             }
             // built: the shop shows it at its count
             Assert.Equal("1/1", OpenTab(0).Single(g => g.goodName.text == Name(EnumBuildingType.Sawmill)).canBuyNum.text);

@@ -29,6 +29,8 @@ namespace Tests.Gameplay
             Singleton<CityMapModel>.instance.ClearData();
             Singleton<CityBuildModel>.instance.ClearData();
             Singleton<UserInfoTimerMgr>.instance.ClearData();
+            // the tasks as a new client has them, not as an earlier login in this process left them
+            StartChainTests._fresh(typeof(Singleton<TaskNewMgr>));
             host = new GameServerHost("127.0.0.1", 0, 0);
             WCGGSClientListener.reloginKey = null;
         }
@@ -67,7 +69,6 @@ namespace Tests.Gameplay
             }
             TaskNewMgr tasks = Singleton<TaskNewMgr>.instance;
             new LoginClient("127.0.0.1", host.loginPort, "tasker", "pw").start();
-            // (an earlier login in this process may have left task 101 unfinished in TaskNewMgr)
             Task finished;
             Assert.True(runFramesUntil(() => tasks.mainLineTaskDic.TryGetValue(101, out finished) && finished.state == TaskStatusType.Reach),
                 "no task list after the game server login");

@@ -92,7 +92,7 @@ public class ArenaTests : IDisposable
         WindowTestKit.Press(_choice.wnd.opponentItemArray[0].battleBtn);
         GUIWndArenaTeamEdit _edit = GUIWndArenaTeamEdit.instance;
         WindowTestKit.RunUntil(() => _edit.isShow);
-        Assert.Contains("ActorName_9101".ToLower(), _edit.wnd.teamDetailItemList[0].txtHeroName.text.ToLower());
+        Assert.Contains(SLGLanguageSqlite.instance.GetLanguage("ActorName_9101").ToLower(), _edit.wnd.teamDetailItemList[0].txtHeroName.text.ToLower());
 
         // The challenge: won (the rival's arena team is empty), the first place taken, the medals of a win given.
         WindowTestKit.Press(_edit.wnd.btnFight);

@@ -75,7 +75,7 @@ public class StartChainTests
             _runUntil(_inMainCity, 120);
             Assert.False(GStageTutorial.instance.isEntered);
             // The day's first login: the daily login shows over the city, the server gave the first day's VIP exp.
-            Assert.True(GUIWndEveryDayLoad.instance.isShow);
+            _runUntil(() => GUIWndEveryDayLoad.instance.isShow, 60);
             Assert.Equal(1, Singleton<CharacterMgr>.instance.ContinuousLandingNum);
             Assert.Equal(10, Singleton<CharacterMgr>.instance.VipExp);
             WindowTestKit.Press(GUIWndEveryDayLoad.instance.wnd.btnClose);
