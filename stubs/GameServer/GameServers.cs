@@ -27,6 +27,8 @@ namespace GameServerStandIn
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
         /// <summary>How many buildings may upgrade at once.</summary>
         public int buildQueueNum = 1;
+        /// <summary>How many sciences may be researched at a time, and how many army buildings (barracks, hospital, studies) work at a time.</summary>
+        public int scienceQueueNum = 1, armsBuildingNum = 6;
         public long guildId;
         /// <summary>The team garrisoned on the city wall; 0 when none.</summary>
         public int wallGarrisonTeam;
@@ -300,7 +302,10 @@ namespace GameServerStandIn
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
                 _r.setBuildQueueNum(_a.buildQueueNum);
+                _r.setScienceQueueNum(_a.scienceQueueNum);
+                _r.setArmsBuildingNum(_a.armsBuildingNum);
                 _growthInfo(s, _r);
+                _r.setFreeTime(_freeTime(_a));
                 s.sendMes(_r);
                 _sendCity(s);
                 _sendGuild(s);
@@ -383,6 +388,7 @@ namespace GameServerStandIn
             registerManagers();
             registerCity();
             registerCityBuildings();
+            registerCitySpeedUps();
             registerShop();
             registerLord();
             registerTreasure();

@@ -164,4 +164,28 @@ public static partial class RefDataFiles
         BuildingScoutRefData.FinishBuildingScoutRefDataBuffer(b, BuildingScoutRefData.CreateBuildingScoutRefData(b, BuildingScoutRefData.CreateBuildingScoutsVector(b, rows)));
         return b.SizedByteArray();
     }
+
+    /// <summary>SpeedUp.bytes: the speed-up items: 101 any queue by 5 minutes, 102 a building, 103 a research, 104 an apparatus by 10.</summary>
+    static byte[] BuildSpeedUp()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[]
+        {
+            SpeedUp.CreateSpeedUp(b, id: 101, speedUpType: EnumSpeedUpType.General, time: 300),
+            SpeedUp.CreateSpeedUp(b, id: 102, speedUpType: EnumSpeedUpType.Build, time: 600),
+            SpeedUp.CreateSpeedUp(b, id: 103, speedUpType: EnumSpeedUpType.Research, time: 600),
+            SpeedUp.CreateSpeedUp(b, id: 104, speedUpType: EnumSpeedUpType.ArmyApparatus, time: 600),
+        };
+        SpeedUpRefData.FinishSpeedUpRefDataBuffer(b, SpeedUpRefData.CreateSpeedUpRefData(b, SpeedUpRefData.CreateSpeedUpsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>TimePriceExchange.bytes: a time finished at once costs a diamond a minute begun.</summary>
+    static byte[] BuildTimePriceExchange()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { TimePriceExchange.CreateTimePriceExchange(b, id: 1, maxValue: int.MaxValue, minValue: 1, price: 1f) };
+        TimePriceExchangeRefData.FinishTimePriceExchangeRefDataBuffer(b, TimePriceExchangeRefData.CreateTimePriceExchangeRefData(b, TimePriceExchangeRefData.CreateTimePriceExchangesVector(b, rows)));
+        return b.SizedByteArray();
+    }
 }

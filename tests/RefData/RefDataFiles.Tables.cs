@@ -27,7 +27,7 @@ public static partial class RefDataFiles
     /// <summary>
     /// Item.bytes: the resources the castle upgrade costs and the tasks give, the gold, iron and grain the resource buildings make, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
-    /// its item type); the altar's reels (65, 66),
+    /// its item type); the altar's reels (65, 66) and the speed-up items (101 to 104, SpeedUp's rows),
     /// kept in the backpack. Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
     static byte[] BuildItem()
@@ -48,6 +48,8 @@ public static partial class RefDataFiles
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
             item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
+            item(101, EnumItemType.SpeedUp, "Item_SpeedUp_101", true), item(102, EnumItemType.SpeedUp, "Item_SpeedUp_102", true),
+            item(103, EnumItemType.SpeedUp, "Item_SpeedUp_103", true), item(104, EnumItemType.SpeedUp, "Item_SpeedUp_104", true),
         };
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();

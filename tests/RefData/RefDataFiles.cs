@@ -27,6 +27,9 @@ public static partial class RefDataFiles
         ("BuildingScience.bytes", BuildBuildingScience),
         ("BuildingWarehouse.bytes", BuildBuildingWarehouse),
         ("BuildingScout.bytes", BuildBuildingScout),
+        // the speed-ups of the city's queues: the items' and the diamonds' (RefDataFiles.City.cs)
+        ("SpeedUp.bytes", BuildSpeedUp),
+        ("TimePriceExchange.bytes", BuildTimePriceExchange),
         ("Item.bytes", BuildItem),
         // a won level: the drop of the first levels, the heroes' exp to their next levels
         ("Reward.bytes", BuildReward),

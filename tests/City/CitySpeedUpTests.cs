@@ -1,0 +1,100 @@
+// Speeding up and cancelling a building's upgrade, as a player does, on a castle at level 12 (its upgrade
+// takes longer than the player's free time) beside a sawmill: while the castle upgrades the building queue is
+// full and the sawmill's upgrade is refused with a tip; the castle menu's speed-up opens the speed-up window,
+// whose diamonds finish the upgrade at the stand-in's price (a diamond a minute); the next upgrade is shortened
+// by a speed-up item to within the free time, and the window's free speed-up finishes it; the one after is
+// cancelled from the upgrade window, its wood given back.
+using System.Linq;
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.City
+{
+    public class CitySpeedUpTests : CityStage
+    {
+        public CitySpeedUpTests() : base("hastylord", h =>
+        {
+            lock (h.world)
+            {
+                Account a = h.world.createAccount("hastylord", "pw");
+                a.wood = a.stone = 30000;
+                h.gameServer.startingBuildings = new[] { new[] { 1, 12, 1, 10, 10 }, new[] { 2, 1, 1, 16, 10 }, new[] { 9, 1, 1, 0, 0 } };
+                h.gameServer.startingItems = new[] { new[] { 101, 1 } };
+            }
+        }) { }
+
+        public override void Dispose()
+        {
+            GUIWndBuildingUpLevel.instance.discard();
+            SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.discard();
+            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
+            base.Dispose();
+        }
+
+        static GUIMonoBuildingUpLevel UpgradeWindow(EnumBuildingType _type)
+        {
+            WindowTestKit.Press(TapBuilding(_type).updateBtn);
+            Until(() => GUIWndBuildingUpLevel.instance.isShow);
+            return GUIWndBuildingUpLevel.instance.wnd;
+        }
+
+        /// <summary>The castle menu's speed-up: the speed-up window's row whose button is shown.</summary>
+        static GameObject SpeedUpRow(System.Func<GuiMonoSpeedUpItem, GameObject> _button)
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.Castle).speedBtn);
+            GuiWndSpeedUp speed = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
+            Until(() => speed.isShow);
+            return WindowTestKit.ShownCopies(speed.wnd.listGird.itemTemplate).Select(_button).First(b => b.activeSelf);
+        }
+
+        [Fact]
+        public void TheCastlesUpgradeIsSpedUpWithDiamondsAnItemAndForFreeAndCancelled()
+        {
+            BaseBuildingModel castle = Building(EnumBuildingType.Castle);
+            WindowTestKit.Press(UpgradeWindow(EnumBuildingType.Castle).upgradeReadyFunction.upgradeBtn);
+            Until(() => castle.IsUpgrade);
+            Assert.True(castle.UpgradeTime > Singleton<CharacterMgr>.instance.FreeTime);
+
+            // one building queue: the sawmill waits
+            WindowTestKit.Press(UpgradeWindow(EnumBuildingType.Sawmill).upgradeReadyFunction.upgradeBtn);
+            Assert.Equal("The building queue is full", GUIWndTipMessage.instance.wnd.txtContent.text);
+            GUIWndBuildingUpLevel.instance.hideWnd();
+
+            // diamonds: a diamond a minute of the 11 minutes left
+            WindowTestKit.Press(SpeedUpRow(r => r.diamondSpeedBtn));
+            Until(() => castle.Level == 13);
+            Assert.False(SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.isShow);
+            lock (host.world) Assert.Equal(100 - 11, lord.diamondFree);
+
+            // the item's 5 minutes bring the 12 minutes within the free time
+            WindowTestKit.Press(UpgradeWindow(EnumBuildingType.Castle).upgradeReadyFunction.upgradeBtn);
+            Until(() => castle.IsUpgrade);
+            GUIWndBuildingUpLevel.instance.hideWnd();
+            WindowTestKit.Press(SpeedUpRow(r => r.doneBtn));
+            Until(() => castle.UpgradeTime <= Singleton<CharacterMgr>.instance.FreeTime);
+            Assert.True(castle.IsUpgrade);
+            lock (host.world) Assert.False(host.gameServer.itemsOf(lord).ContainsKey(101));
+            GuiWndSpeedUp speed = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
+            WindowTestKit.Press(WindowTestKit.ShownCopies(speed.wnd.listGird.itemTemplate).Select(r => r.freeBtn).First(b => b.activeSelf));
+            Until(() => castle.Level == 14);
+
+            // the next upgrade cancelled from its window: its 7800 wood back
+            GUIMonoBuildingUpLevel upgrade = UpgradeWindow(EnumBuildingType.Castle);
+            int wood;
+            lock (host.world) wood = lord.wood;
+            WindowTestKit.Press(upgrade.upgradeReadyFunction.upgradeBtn);
+            Until(() => castle.IsUpgrade);
+            lock (host.world) Assert.Equal(wood - 7800, lord.wood);
+            WindowTestKit.Press(upgrade.upgradeFunction.cancleBtn);
+            WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);
+            Until(() => !castle.IsUpgrade && Singleton<CityBuildModel>.instance.upgradeQueue.Count == 0);
+            Until(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == wood);
+            Assert.True(upgrade.upgradeReadyFunction.parentGo.activeSelf);
+            Assert.Equal(14, castle.Level);
+            lock (host.world) Assert.Equal(wood, lord.wood);
+        }
+    }
+}
