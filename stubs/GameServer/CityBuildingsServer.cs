@@ -158,6 +158,8 @@ namespace GameServerStandIn
                 return _wallFeature(_b);
             if (_type == EnumBuildingType.Barracks || _type == EnumBuildingType.MagicBarracks || _type == EnumBuildingType.Hospital)
                 _feature = _armyFeature(_a, _b, _type == EnumBuildingType.Hospital);
+            if (_type == EnumBuildingType.Institute || _type == EnumBuildingType.PetSchool)
+                _feature = _studyFeature(_a, _type);
             if (_resourceOf(_type).HasValue)
             {
                 GC2GS_RsBldg_Feature _r = new GC2GS_RsBldg_Feature();

@@ -389,6 +389,7 @@ namespace GameServerStandIn
             registerCity();
             registerCityBuildings();
             registerCitySpeedUps();
+            registerCityStudies();
             registerShop();
             registerLord();
             registerTreasure();

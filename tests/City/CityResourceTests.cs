@@ -30,7 +30,9 @@ namespace Tests.City
         [Fact]
         public void AQuarrysBubbleCollectsItsStoneAndAFullWarehouseCollectsNoWood()
         {
-            Until(() => Bubble() != null);
+            // the bubble shows by the client's clock (frames); the stand-in makes the stone in real time: a second's worth
+            System.Diagnostics.Stopwatch made = System.Diagnostics.Stopwatch.StartNew();
+            Until(() => Bubble() != null && made.ElapsedMilliseconds > 1000);
             int stone = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone);
             Tap(View(EnumBuildingType.Quarry).GetBubblePoint());
             Until(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) > stone);

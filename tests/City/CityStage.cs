@@ -53,6 +53,9 @@ namespace Tests.City
             StartChainTests._fresh(typeof(WCGGStageMain));
             StartChainTests._discardSceneWindows();
             CityBuildGuiWndBuildingFuncMenu.instance.discard();
+            // the studies the login's buildings brought
+            foreach (Type t in new[] { typeof(Singleton<ScienceModel>), typeof(Singleton<AstrologyModel>), typeof(Singleton<ApparatusModel>), typeof(Singleton<BuildingSetJobMgr>) })
+                StartChainTests._fresh(t);
             StartChainTests._fresh(typeof(Singleton<TutorialMgr>));
             StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
             SLGLanguageSqlite.instance.clear();

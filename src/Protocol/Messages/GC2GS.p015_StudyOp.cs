@@ -63,4 +63,13 @@ namespace GC2GS.p015_StudyOp
         public GC2GS_015_004_ScienceInfos() : base(15, 4) { }
         protected override void _fields(ALProtocolBuf _buf) { }
     }
+
+    public class GC2GS_015_004_ScienceInfosRes : _AALProtocolStructure
+    {
+        public GC2GS_015_004_ScienceInfosRes() : base(15, 4) { }
+        private List<int> _m_sciences = new List<int>();
+        public List<int> getSciences() { return _m_sciences; }
+        public void setSciences(List<int> _value) { _m_sciences = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_sciences); }
+    }
 }

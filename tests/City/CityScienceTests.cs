@@ -1,0 +1,78 @@
+// Research in the institute, as a player does: the institute's menu opens the academy, whose economics entry
+// asks the stand-in for the studied sciences (015_004) and opens the economics tree; its science opens the
+// research window. The first level is researched by time (015_001) and ends with its notice; the second, within
+// the free time, is finished by the window's free speed-up (015_002); the third at once (015_001 type 1, costing
+// nothing within the free time). The fourth's wood is lacking: the research opens the wood's supply instead.
+using System.Linq;
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.City
+{
+    public class CityScienceTests : CityStage
+    {
+        public CityScienceTests() : base("scholarlord", h =>
+        {
+            lock (h.world)
+            {
+                h.world.createAccount("scholarlord", "pw").wood = 320;
+                h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 4, 1, 1, 0, 0 } }).ToArray();
+            }
+        }) { }
+
+        public override void Dispose()
+        {
+            SLGBasicUIWnd<GUIWndScience, GUIMonoScience>.instance.discard();
+            GUIWndScienceTreeEconomics.instance.discard();
+            SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance.discard();
+            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
+            GUIWndResBundleUse.instance.discard();
+            base.Dispose();
+        }
+
+        static int Level() { return Singleton<ScienceModel>.instance.GetScienceItemModelBySciencId(1001).Level; }
+
+        [Fact]
+        public void TheInstituteResearchesByTimeForFreeAtOnceAndNotWithoutWood()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.Institute).scienceBtn);
+            GUIWndScience academy = SLGBasicUIWnd<GUIWndScience, GUIMonoScience>.instance;
+            Until(() => academy.isShow);
+            WindowTestKit.Press(academy.wnd.subSciences[0].enterBtn);
+            Until(() => GUIWndScienceTreeEconomics.instance.isShow);
+            WindowTestKit.Press(GUIWndScienceTreeEconomics.instance.wnd.monoItemlist[0].enterBtn);
+            GUIWndScienceResearch research = SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance;
+            Until(() => research.isShow);
+            GUIMonoScienceResearch wnd = research.wnd;
+
+            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+            Until(() => wnd.upgradeInfo.parentGo.activeSelf);
+            Until(() => Level() == 1 && wnd.readyUpgradeInfo.parentGo.activeSelf);
+            lock (host.world) Assert.Equal(1, host.gameServer.studiesOf(lord, TimerTypeEnum.Institute_Study).levels[1001]);
+
+            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+            Until(() => wnd.upgradeInfo.parentGo.activeSelf && wnd.upgradeInfo.freeBtn.activeSelf);
+            WindowTestKit.Press(wnd.upgradeInfo.freeBtn);
+            Until(() => Level() == 2 && wnd.readyUpgradeInfo.parentGo.activeSelf);
+
+            WindowTestKit.Press(wnd.readyUpgradeInfo.gradeInstantlyBtn);
+            WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);
+            Until(() => Level() == 3);
+            lock (host.world)
+            {
+                Assert.Equal(3, host.gameServer.studiesOf(lord, TimerTypeEnum.Institute_Study).levels[1001]);
+                Assert.Equal(20, lord.wood);
+                Assert.Equal(100, lord.diamondFree);
+            }
+
+            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+            Until(() => GUIWndResBundleUse.instance.isShow);
+            Assert.Equal("20", GUIWndResBundleUse.instance.wnd.txtHaveRes.text);
+            Assert.Equal(3, Level());
+            lock (host.world) Assert.Empty(host.gameServer.studiesOf(lord, TimerTypeEnum.Institute_Study).running);
+        }
+    }
+}
