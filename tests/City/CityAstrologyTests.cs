@@ -1,0 +1,74 @@
+// Astrology in the pet school, as a player does: the pet school's menu opens the astrology tree, whose first
+// astrology opens its research window. Its first level is studied by time (017_001) and ends with its notice;
+// while the second runs, the tree's second astrology is refused (one study at a time), and the running one is
+// cancelled (017_003), its wood given back.
+using System.Linq;
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.City
+{
+    public class CityAstrologyTests : CityStage
+    {
+        public CityAstrologyTests() : base("starlord", h =>
+        {
+            lock (h.world)
+                h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 14, 1, 1, 0, 0 } }).ToArray();
+        }) { }
+
+        public override void Dispose()
+        {
+            SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance.discard();
+            GUIWndAstrologyResearch.instance.discard();
+            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
+            base.Dispose();
+        }
+
+        static AstrologyItemModel First() { return Singleton<AstrologyModel>.instance.GetAstrologyItemModelBySciencId(1); }
+
+        [Fact]
+        public void ThePetSchoolStudiesAnAstrologyOneAtATimeAndCancelsIt()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.PetSchool).petSchoolBtn);
+            GUIWndAstrologyTree tree = SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance;
+            Until(() => tree.isShow);
+            WindowTestKit.Press(tree.wnd.monoItemlist[0].enterBtn);
+            GUIWndAstrologyResearch research = GUIWndAstrologyResearch.instance;
+            Until(() => research.isShow);
+            GUIMonoAstrologyResearch wnd = research.wnd;
+
+            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+            Until(() => wnd.upgradeInfo.parentGo.activeSelf);
+            Until(() => First().Level == 1 && wnd.readyUpgradeInfo.parentGo.activeSelf);
+            lock (host.world) Assert.Equal(1, host.gameServer.studiesOf(lord, TimerTypeEnum.PetSchool_AstologyUp).levels[1]);
+
+            int wood;
+            lock (host.world) wood = lord.wood;
+            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+            Until(() => wnd.upgradeInfo.parentGo.activeSelf);
+            lock (host.world) Assert.Equal(wood - 400, lord.wood);
+
+            // the second astrology waits for the first
+            WindowTestKit.Press(tree.wnd.monoItemlist[1].enterBtn);
+            Until(() => wnd.readyUpgradeInfo.parentGo.activeSelf);
+            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("AstrologyResearching1"), GUIWndTipMessage.instance.wnd.txtContent.text);
+
+            // back to the first: cancelled, its wood back
+            WindowTestKit.Press(tree.wnd.monoItemlist[0].enterBtn);
+            Until(() => wnd.upgradeInfo.parentGo.activeSelf);
+            WindowTestKit.Press(wnd.upgradeInfo.cancelBtn);
+            WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);
+            Until(() => wnd.readyUpgradeInfo.parentGo.activeSelf && Singleton<AstrologyModel>.instance.upgradeQueue.Count == 0);
+            Assert.Equal(1, First().Level);
+            lock (host.world)
+            {
+                Assert.Equal(wood, lord.wood);
+                Assert.Empty(host.gameServer.studiesOf(lord, TimerTypeEnum.PetSchool_AstologyUp).running);
+            }
+        }
+    }
+}
