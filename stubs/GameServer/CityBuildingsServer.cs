@@ -158,7 +158,7 @@ namespace GameServerStandIn
                 return _wallFeature(_b);
             if (_type == EnumBuildingType.Barracks || _type == EnumBuildingType.MagicBarracks || _type == EnumBuildingType.Hospital)
                 _feature = _armyFeature(_a, _b, _type == EnumBuildingType.Hospital);
-            if (_type == EnumBuildingType.Institute || _type == EnumBuildingType.PetSchool)
+            if (_type == EnumBuildingType.Institute || _type == EnumBuildingType.PetSchool || _type == EnumBuildingType.Ordnance)
                 _feature = _studyFeature(_a, _type);
             if (_resourceOf(_type).HasValue)
             {

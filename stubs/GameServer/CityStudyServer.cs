@@ -2,8 +2,11 @@
 // ScienceDoc: a row a level, its cost and time to the next, its required building levels and sciences, as
 // many at a time as the player's science queues) and the pet school's astrologies (017_001-003, AstrologyDoc:
 // a row a level, its cost; the client keeps no astrology time, so a level takes astrologySecPerLevel seconds a
-// level reached, one at a time). A study by time runs its timer (100_028, the level's row id) and ends with its
-// notice (100_021, 100_023); a science may be finished at once for the diamonds of its time beyond the free time (015_001 type 1). Each is
+// level reached, one at a time) and the ordnance's apparatuses (003_012-014, ArmyApparatus: a row a level,
+// the next one's id the row's + 1, the next row's cost and required buildings; each of the four kinds is at
+// level 0 once the ordnance stands; apparatusSecPerLevel seconds a level reached, one at a time; at once for
+// nothing but its cost, as the client quotes it). A study by time runs its timer (100_028, the level's row id)
+// and ends with its notice (100_021, 100_023, 100_018 with the next row); a science may be finished at once for the diamonds of its time beyond the free time (015_001 type 1). Each is
 // sped up as the other queues are and cancelled with its whole cost back (the timer goes out at 0 left). The
 // studied levels go with their building's feature bytes, and the sciences answer 015_004.
 using System;
@@ -11,6 +14,7 @@ using System.Collections.Generic;
 using System.Threading;
 using ALBasicProtocolPack;
 using GC2GS;
+using GC2GS.p003_BldgOp;
 using GC2GS.p003_BldgOp.Extra;
 using GC2GS.p015_StudyOp;
 using GC2GS.p017_AstrologyOp;
@@ -39,8 +43,8 @@ namespace GameServerStandIn
 
     public partial class GameServer
     {
-        /// <summary>The seconds an astrology takes a level it reaches.</summary>
-        public int astrologySecPerLevel = 2;
+        /// <summary>The seconds an astrology, an apparatus takes a level it reaches.</summary>
+        public int astrologySecPerLevel = 2, apparatusSecPerLevel = 2;
         /// <summary>Each player's studies by kind (the timer type of the kind), by uid. Every access holds the lock on world.</summary>
         public readonly Dictionary<long, Dictionary<TimerTypeEnum, PlayerStudies>> studies = new Dictionary<long, Dictionary<TimerTypeEnum, PlayerStudies>>();
 
@@ -90,6 +94,31 @@ namespace GameServerStandIn
                         _r.requireStudies.Add(_doc.RequireId2(i));
                 return _r;
             }
+            if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
+            {
+                ArmyApparatus? _app = null, _next = null;
+                for (int i = 0; i < ArmyApparatusTable.Count; i++)
+                {
+                    if (ArmyApparatusTable.ArmyApparatuss(i).Id == _docId)
+                        _app = ArmyApparatusTable.ArmyApparatuss(i);
+                    if (ArmyApparatusTable.ArmyApparatuss(i).Id == _docId + 1)
+                        _next = ArmyApparatusTable.ArmyApparatuss(i);
+                }
+                if (!_app.HasValue)
+                    return null;
+                _r.key = (int)_app.Value.AppType;
+                _r.level = _app.Value.AppLv;
+                _r.time = apparatusSecPerLevel * (_r.level + 1);
+                _r.maxLevel = _next.HasValue ? _r.level + 1 : _r.level;
+                if (_next.HasValue)
+                {
+                    for (int i = 0; i < _next.Value.CostTypeLength; i++)
+                        _r.cost.Add(_next.Value.CostType(i).Value);
+                    for (int i = 0; i < _next.Value.RequireBuildingLength; i++)
+                        _r.requireBuildings.Add(_next.Value.RequireBuilding(i));
+                }
+                return _r;
+            }
             AstrologyDoc? _astrology = null;
             for (int i = 0; i < AstrologyDocTable.Count; i++)
                 if (AstrologyDocTable.AstrologyDocs(i).Id == _docId)
@@ -109,7 +138,12 @@ namespace GameServerStandIn
 
         private static EnumBuildingType _studyBuilding(TimerTypeEnum _kind)
         {
-            return _kind == TimerTypeEnum.Institute_Study ? EnumBuildingType.Institute : EnumBuildingType.PetSchool;
+            switch (_kind)
+            {
+                case TimerTypeEnum.Institute_Study: return EnumBuildingType.Institute;
+                case TimerTypeEnum.Ordnance_ApparatusUp: return EnumBuildingType.Ordnance;
+            }
+            return EnumBuildingType.PetSchool;
         }
 
         /// <summary>The level row id of a study's level: id * 100 + level.</summary>
@@ -118,9 +152,20 @@ namespace GameServerStandIn
         /// <summary>The row ids of the levels studied (above 0), as the building's feature lists them.</summary>
         private List<int> _studiedDocs(Account _a, TimerTypeEnum _kind)
         {
+            PlayerStudies _st = studiesOf(_a, _kind);
+            if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
+            {
+                // every kind of apparatus the table has, from level 0
+                for (int i = 0; i < ArmyApparatusTable.Count; i++)
+                {
+                    int _kindOf = (int)ArmyApparatusTable.ArmyApparatuss(i).AppType;
+                    if (!_st.levels.ContainsKey(_kindOf))
+                        _st.levels[_kindOf] = 0;
+                }
+            }
             List<int> _docs = new List<int>();
-            foreach (KeyValuePair<int, int> _p in studiesOf(_a, _kind).levels)
-                if (_p.Value > 0)
+            foreach (KeyValuePair<int, int> _p in _st.levels)
+                if (_p.Value > 0 || _kind == TimerTypeEnum.Ordnance_ApparatusUp)
                     _docs.Add(_studyDocId(_p.Key, _p.Value));
             return _docs;
         }
@@ -131,6 +176,12 @@ namespace GameServerStandIn
             {
                 GC2GS_Institute_Feature _f = new GC2GS_Institute_Feature();
                 _f.getSciences().AddRange(_studiedDocs(_a, TimerTypeEnum.Institute_Study));
+                return _f;
+            }
+            if (_type == EnumBuildingType.Ordnance)
+            {
+                GC2GS_Ordnance_Feature _f = new GC2GS_Ordnance_Feature();
+                _f.getApparatuses().AddRange(_studiedDocs(_a, TimerTypeEnum.Ordnance_ApparatusUp));
                 return _f;
             }
             if (_type == EnumBuildingType.PetSchool)
@@ -159,6 +210,8 @@ namespace GameServerStandIn
             if (_level >= _row.maxLevel)
                 return 2;
             int _queues = _kind == TimerTypeEnum.Institute_Study ? _a.scienceQueueNum : 1;
+            if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
+                _studiedDocs(_a, _kind);
             if (_st.running.ContainsKey(_row.key) || (!_instantly && _st.running.Count >= _queues))
                 return 3;
             PlayerCity _c = cityOf(_a);
@@ -203,6 +256,8 @@ namespace GameServerStandIn
                 if (_price > 0)
                     _s.sendMes(_freeDiamondNotice(_a));
                 _st.levels[_row.key] = _level + 1;
+                if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
+                    _sendApparatusUp(_s, _docId + 1);
                 return 0;
             }
             _st.running[_row.key] = _run;
@@ -263,12 +318,23 @@ namespace GameServerStandIn
                 _n.setId(_run.docId);
                 _s.sendMes(_n);
             }
+            else if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
+            {
+                _sendApparatusUp(_s, _run.docId + 1);
+            }
             else
             {
                 GC2GS_100_023_AstrologyUpSucNoticeRes _n = new GC2GS_100_023_AstrologyUpSucNoticeRes();
                 _n.setId(_run.docId);
                 _s.sendMes(_n);
             }
+        }
+
+        private static void _sendApparatusUp(ServerSession _s, int _id)
+        {
+            GC2GS_100_018_ApparatusUpSucNoticeRes _n = new GC2GS_100_018_ApparatusUpSucNoticeRes();
+            _n.setId(_id);
+            _s.sendMes(_n);
         }
 
         /// <summary>Speeds up the study running from row _docId (as the queues are sped up); a refusal changes nothing.</summary>
@@ -278,7 +344,8 @@ namespace GameServerStandIn
             StudyRun _run;
             if (_row == null || !studiesOf(_s.account, _kind).running.TryGetValue(_row.key, out _run) || _run.docId != _docId)
                 return;
-            int _left = _speedUp(_s, _secondsLeft(_run.end), _speedType, _itemId, _num, EnumSpeedUpType.Research);
+            int _left = _speedUp(_s, _secondsLeft(_run.end), _speedType, _itemId, _num,
+                _kind == TimerTypeEnum.Ordnance_ApparatusUp ? EnumSpeedUpType.ArmyApparatus : EnumSpeedUpType.Research);
             if (_left == 0)
                 _finishStudy(_s, _kind, _row.key);
             else if (_left > 0)
@@ -334,6 +401,9 @@ namespace GameServerStandIn
             });
             on<GC2GS_017_002_SpeedUpAstrologySkill>((s, m) => _speedUpStudy(s, TimerTypeEnum.PetSchool_AstologyUp, m.getSkillId(), m.getSpeedType(), m.getItemId(), m.getNum()));
             on<GC2GS_017_003_CancelAstrologySkill>((s, m) => _cancelStudy(s, TimerTypeEnum.PetSchool_AstologyUp, m.getId()));
+            on<GC2GS_003_012_UpApparatus>((s, m) => _study(s, TimerTypeEnum.Ordnance_ApparatusUp, m.getApparatusId(), m.getType() == 1));
+            on<GC2GS_003_013_SpeedApparatus>((s, m) => _speedUpStudy(s, TimerTypeEnum.Ordnance_ApparatusUp, m.getApparatusId(), m.getSpeedType(), m.getItemId(), m.getNum()));
+            on<GC2GS_003_014_CancelUpApparatus>((s, m) => _cancelStudy(s, TimerTypeEnum.Ordnance_ApparatusUp, m.getApparatusId()));
         }
     }
 }

@@ -280,6 +280,9 @@ namespace GameServerStandIn
             GC2GS_100_001_UpgradeSuccessNotify _r = new GC2GS_100_001_UpgradeSuccessNotify();
             _r.setBldg(_bldgInfo(_b));
             _s.sendMes(_r);
+            // what the building holds at its new level (a new ordnance's apparatuses)
+            if (_featureOf(_s.account, _b).Length > 0)
+                _sendBuilding(_s, _b);
             _buildingUpgraded(_s, _b);
             _tasksProgressed(_s);
         }

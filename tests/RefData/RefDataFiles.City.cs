@@ -188,4 +188,28 @@ public static partial class RefDataFiles
         TimePriceExchangeRefData.FinishTimePriceExchangeRefDataBuffer(b, TimePriceExchangeRefData.CreateTimePriceExchangeRefData(b, TimePriceExchangeRefData.CreateTimePriceExchangesVector(b, rows)));
         return b.SizedByteArray();
     }
+
+    /// <summary>
+    /// ArmyApparatus.bytes: the ordnance's four kinds of apparatus (id: kind * 100 + level) at levels 0 to 3; a level row
+    /// says what reaching it costs (100 wood and 50 stone a level) with the ordnance at level 1, and its attack.
+    /// </summary>
+    static byte[] BuildArmyApparatus()
+    {
+        var b = new FlatBufferBuilder(2048);
+        var rows = Enumerable.Range(1, 4).SelectMany(kind => Enumerable.Range(0, 4).Select(level =>
+        {
+            ArmyApparatus.StartAppAttributeVector(b, 1);
+            StructAppAttribute.CreateStructAppAttribute(b, EnumAppAttribute.Attack, 10 * level);
+            VectorOffset attack = b.EndVector();
+            ArmyApparatus.StartCostTypeVector(b, 2);
+            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, 50 * level);
+            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, 100 * level);
+            VectorOffset cost = b.EndVector();
+            return ArmyApparatus.CreateArmyApparatus(b, id: kind * 100 + level, appAttributeOffset: attack, appLv: level,
+                appnameOffset: b.CreateString("Apparatus_Name_" + kind), appType: (EnumAppType)kind, costTypeOffset: cost,
+                requireBuildingOffset: ArmyApparatus.CreateRequireBuildingVector(b, new[] { LevelId(13, 1) }));
+        })).ToArray();
+        ArmyApparatusRefData.FinishArmyApparatusRefDataBuffer(b, ArmyApparatusRefData.CreateArmyApparatusRefData(b, ArmyApparatusRefData.CreateArmyApparatussVector(b, rows)));
+        return b.SizedByteArray();
+    }
 }

@@ -30,6 +30,7 @@ public static partial class RefDataFiles
         // the speed-ups of the city's queues: the items' and the diamonds' (RefDataFiles.City.cs)
         ("SpeedUp.bytes", BuildSpeedUp),
         ("TimePriceExchange.bytes", BuildTimePriceExchange),
+        ("ArmyApparatus.bytes", BuildArmyApparatus),
         ("Item.bytes", BuildItem),
         // a won level: the drop of the first levels, the heroes' exp to their next levels
         ("Reward.bytes", BuildReward),

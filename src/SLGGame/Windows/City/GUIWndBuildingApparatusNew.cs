@@ -81,7 +81,10 @@ namespace SLGGame
         public void OpenWnd(ApparatusItemModel _model)
         {
             _m_model = _model;
-            showWnd();
+            if (isLoaded && IsShow)
+                RefreshWnd(null);
+            else
+                showWnd();
         }
 
         /// <summary>
