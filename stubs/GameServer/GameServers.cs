@@ -390,6 +390,7 @@ namespace GameServerStandIn
             registerCityBuildings();
             registerCitySpeedUps();
             registerCityStudies();
+            registerCastleJobs();
             registerShop();
             registerLord();
             registerTreasure();

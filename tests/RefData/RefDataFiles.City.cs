@@ -212,4 +212,32 @@ public static partial class RefDataFiles
         ArmyApparatusRefData.FinishArmyApparatusRefDataBuffer(b, ArmyApparatusRefData.CreateArmyApparatusRefData(b, ArmyApparatusRefData.CreateArmyApparatussVector(b, rows)));
         return b.SizedByteArray();
     }
+
+    /// <summary>
+    /// CastleAppointDoc.bytes: the castle's five jobs (a job's index is its row's), open at castle levels 1, 6, 11, 16 and 21
+    /// as BuildingCastle's rows unlock them, each adding politics to its hero (2.5% a job).
+    /// </summary>
+    static byte[] BuildCastleAppointDoc()
+    {
+        var b = new FlatBufferBuilder(512);
+        var rows = Enumerable.Range(0, 5).Select(i =>
+        {
+            CastleAppointDoc.StartAttributeVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, EnumAttribute.politics, 250f * (i + 1));
+            VectorOffset attribute = b.EndVector();
+            return CastleAppointDoc.CreateCastleAppointDoc(b, id: i + 1, attributeOffset: attribute, castleLevel: 5 * i + 1, level: 5 * i + 1,
+                nameOffset: b.CreateString("CastleAppoint_" + (i + 1)));
+        }).ToArray();
+        CastleAppointDocRefData.FinishCastleAppointDocRefDataBuffer(b, CastleAppointDocRefData.CreateCastleAppointDocRefData(b, CastleAppointDocRefData.CreateCastleAppointDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>AttributeIconDoc.bytes: the icon of the attribute the castle's jobs add (keyed by the attribute).</summary>
+    static byte[] BuildAttributeIconDoc()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { AttributeIconDoc.CreateAttributeIconDoc(b, id: (int)EnumAttribute.politics, iconOffset: Icon(b, 8, 70 + (int)EnumAttribute.politics)) };
+        AttributeIconDocRefData.FinishAttributeIconDocRefDataBuffer(b, AttributeIconDocRefData.CreateAttributeIconDocRefData(b, AttributeIconDocRefData.CreateAttributeIconDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
 }

@@ -31,6 +31,8 @@ public static partial class RefDataFiles
         ("SpeedUp.bytes", BuildSpeedUp),
         ("TimePriceExchange.bytes", BuildTimePriceExchange),
         ("ArmyApparatus.bytes", BuildArmyApparatus),
+        ("CastleAppointDoc.bytes", BuildCastleAppointDoc),
+        ("AttributeIconDoc.bytes", BuildAttributeIconDoc),
         ("Item.bytes", BuildItem),
         // a won level: the drop of the first levels, the heroes' exp to their next levels
         ("Reward.bytes", BuildReward),

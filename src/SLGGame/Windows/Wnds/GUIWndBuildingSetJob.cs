@@ -237,7 +237,8 @@ namespace SLGGame
     /// </summary>
     public class GUIWndBuildingSetJobItem : _ATALBasicUISubWnd<GUIMonoBuildingSetJobItem>
     {
-        private List<GUIWndBuildingSetJobSubItem> _m_lSubItemList;
+        // 基类构造时就会调用 _onWndInitDone，列表要先于构造函数体建好
+        private List<GUIWndBuildingSetJobSubItem> _m_lSubItemList = new List<GUIWndBuildingSetJobSubItem>();
         //本行第一个职位的序号
         private int _m_iStart;
         //本行的职位数
@@ -246,7 +247,6 @@ namespace SLGGame
         public GUIWndBuildingSetJobItem(GUIMonoBuildingSetJobItem _wnd)
             : base(_wnd)
         {
-            _m_lSubItemList = new List<GUIWndBuildingSetJobSubItem>();
         }
 
         protected override void _onWndInitDone()
