@@ -155,7 +155,7 @@ namespace GameServerStandIn
             EnumBuildingType? _type = _buildingType(_b);
             _AALProtocolStructure _feature = null;
             if (_type == EnumBuildingType.CityWall)
-                return _wallFeature(_b);
+                return _wallFeature(_a, _b);
             if (_type == EnumBuildingType.Barracks || _type == EnumBuildingType.MagicBarracks || _type == EnumBuildingType.Hospital)
                 _feature = _armyFeature(_a, _b, _type == EnumBuildingType.Hospital);
             if (_type == EnumBuildingType.Institute || _type == EnumBuildingType.PetSchool || _type == EnumBuildingType.Ordnance)

@@ -391,6 +391,7 @@ namespace GameServerStandIn
             registerCitySpeedUps();
             registerCityStudies();
             registerCastleJobs();
+            registerCityWall();
             registerShop();
             registerLord();
             registerTreasure();

@@ -2,7 +2,7 @@
 // city (its areas and buildings, building upgrades with their costs and times from the ref data
 // tables when they are loaded, as many at a time as the player's building queues), each player's items (sent after the city; a use takes them away; a
 // buy-and-use takes the item's diamond price from the player's diamonds), the city wall's durability
-// and the allied teams garrisoned on each player's city wall.
+// (CityWallServer.cs) and the allied teams garrisoned on each player's city wall.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -127,18 +127,17 @@ namespace GameServerStandIn
             _s.sendMes(_bldgs);
             _sendItems(_s);
             _sendSoldiers(_s);
+            _sendWallTimer(_s);
         }
 
         /// <summary>
-        /// The wall's feature bytes: its durability is whole (the stand-in keeps no damage to the wall: the WallDoc
-        /// row of its level, when the table is loaded) and it has no tower.
+        /// The wall's feature bytes: its durability now (CityWallServer.cs: whole, as the WallDoc row of its level
+        /// gives it, unless a fight damaged it) and it has no tower.
         /// </summary>
-        private static byte[] _wallFeature(CityBuilding _b)
+        private byte[] _wallFeature(Account _a, CityBuilding _b)
         {
             GC2GS_CityWall_Feature _f = new GC2GS_CityWall_Feature();
-            for (int i = 0; i < WallDocTable.Count; i++)
-                if (WallDocTable.WallDocs(i).Id == 10000 + _b.refId * 100 + _b.level)
-                    _f.setWallBlood(WallDocTable.WallDocs(i).WallDur);
+            _f.setWallBlood(_wallDurable(_a, _b));
             ALProtocolBuf _buf = new ALProtocolBuf();
             _f.writeBuf(_buf);
             return _buf.toArray();

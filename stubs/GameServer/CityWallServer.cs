@@ -1,0 +1,135 @@
+// Stand-in for the game server's city wall (part city): its durability, whole as the WallDoc row of its level
+// gives it until a fight damages it (damageWall, which the world map's fights call; nothing else damages a
+// wall), then recovering the row's ReWallDur a second back to whole (the timer CityWall_WallMHPStore says how
+// long). Its repair is sped up (019_002): with diamonds at once (a diamond a minute of the time left, as the
+// client quotes it), or by speed-up items, each second of theirs a second's recovery; the durability goes out
+// after (100_026) with the timer.
+using System;
+using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p019_CityDefence;
+using GC2GS.p100_NoticeOp;
+using SLGGame;
+using SLGGame.RefData;
+
+namespace GameServerStandIn
+{
+    public partial class GameServer
+    {
+        /// <summary>Each damaged wall's durability and when it was last counted, by owner uid. Every access holds the lock on world.</summary>
+        private readonly Dictionary<long, KeyValuePair<double, DateTime>> _wallDamage = new Dictionary<long, KeyValuePair<double, DateTime>>();
+
+        private static WallDoc? _wallRow(CityBuilding _b)
+        {
+            for (int i = 0; i < WallDocTable.Count; i++)
+                if (WallDocTable.WallDocs(i).Id == 10000 + _b.refId * 100 + _b.level)
+                    return WallDocTable.WallDocs(i);
+            return null;
+        }
+
+        private CityBuilding _wallOf(Account _a)
+        {
+            return cityOf(_a).buildings.Find(x => _buildingType(x) == EnumBuildingType.CityWall);
+        }
+
+        /// <summary>The wall's durability now: recovered since it was counted, up to whole.</summary>
+        private int _wallDurable(Account _a, CityBuilding _b)
+        {
+            WallDoc? _row = _wallRow(_b);
+            if (!_row.HasValue)
+                return 0;
+            KeyValuePair<double, DateTime> _d;
+            if (!_wallDamage.TryGetValue(_a.uid, out _d))
+                return _row.Value.WallDur;
+            double _now = _d.Key + _row.Value.ReWallDur * (DateTime.UtcNow - _d.Value).TotalSeconds;
+            if (_now >= _row.Value.WallDur)
+            {
+                _wallDamage.Remove(_a.uid);
+                return _row.Value.WallDur;
+            }
+            return (int)_now;
+        }
+
+        /// <summary>The seconds the wall takes to recover whole.</summary>
+        private int _wallRecoverSeconds(Account _a, CityBuilding _b)
+        {
+            WallDoc? _row = _wallRow(_b);
+            if (!_row.HasValue || _row.Value.ReWallDur <= 0)
+                return 0;
+            return (int)Math.Ceiling((_row.Value.WallDur - _wallDurable(_a, _b)) / (double)_row.Value.ReWallDur);
+        }
+
+        /// <summary>The wall's durability and recovery time (100_026 and its timer), to the player when online.</summary>
+        private void _sendWall(Account _a, CityBuilding _b)
+        {
+            ServerSession _s = _sessionOf(_a.uid);
+            if (_s == null)
+                return;
+            int _left = _wallRecoverSeconds(_a, _b);
+            GC2GS_TimerInfo _timer = new GC2GS_TimerInfo();
+            _timer.setTimerType((int)TimerTypeEnum.CityWall_WallMHPStore);
+            _timer.setObjectId(_b.uid);
+            _timer.setRemainSec(_left);
+            _timer.setTotalTm(_left);
+            GC2GS_100_028_TimerInfoNoticeRes _timers = new GC2GS_100_028_TimerInfoNoticeRes();
+            _timers.getTimers().Add(_timer);
+            _s.sendMes(_timers);
+            GC2GS_100_026_CityWallRestoreNoticeRes _n = new GC2GS_100_026_CityWallRestoreNoticeRes();
+            _n.setWallBlood(_wallDurable(_a, _b));
+            _n.setRemainSec(_left);
+            _s.sendMes(_n);
+        }
+
+        /// <summary>
+        /// A fight damages the player's wall by _amount (not below 0); it recovers from now. The player, when online, is
+        /// told. Holds the lock on world.
+        /// </summary>
+        public void damageWall(Account _a, int _amount)
+        {
+            CityBuilding _b = _wallOf(_a);
+            if (_b == null)
+                return;
+            _wallDamage[_a.uid] = new KeyValuePair<double, DateTime>(Math.Max(0, _wallDurable(_a, _b) - _amount), DateTime.UtcNow);
+            _sendWall(_a, _b);
+        }
+
+        /// <summary>The wall's recovery timer at login, while it recovers.</summary>
+        private void _sendWallTimer(ServerSession _s)
+        {
+            CityBuilding _b = _wallOf(_s.account);
+            if (_b != null && _wallRecoverSeconds(_s.account, _b) > 0)
+                _sendWall(_s.account, _b);
+        }
+
+        private void registerCityWall()
+        {
+            on<GC2GS_019_002_SpeedRestoreWall>((s, m) =>
+            {
+                // a refusal (too few diamonds or items) changes nothing
+                CityBuilding _b = _wallOf(s.account);
+                int _left = _b == null ? 0 : _wallRecoverSeconds(s.account, _b);
+                if (_left <= 0)
+                    return;
+                int _after;
+                if (m.getRestoreType() == (int)SpeedRestoreType.DiamondBlessing)
+                {
+                    int _price = _timePrice(_left);
+                    if (s.account.diamondFree < _price)
+                        return;
+                    s.account.diamondFree -= _price;
+                    s.sendMes(_freeDiamondNotice(s.account));
+                    _after = 0;
+                }
+                else
+                {
+                    _after = _speedUp(s, _left, 2, m.getItemId(), m.getNum(), EnumSpeedUpType.General);
+                    if (_after < 0)
+                        return;
+                }
+                WallDoc _row = _wallRow(_b).Value;
+                _wallDamage[s.account.uid] = new KeyValuePair<double, DateTime>(_row.WallDur - _after * (double)_row.ReWallDur, DateTime.UtcNow);
+                _sendWall(s.account, _b);
+            });
+        }
+    }
+}
