@@ -3,10 +3,14 @@
 // wall), then recovering the row's ReWallDur a second back to whole (the timer CityWall_WallMHPStore says how
 // long). Its repair is sped up (019_002): with diamonds at once (a diamond a minute of the time left, as the
 // client quotes it), or by speed-up items, each second of theirs a second's recovery; the durability goes out
-// after (100_026) with the timer.
+// after (100_026) with the timer. A wall a fight breaks (durability 0) sets the castle on fire for General's
+// MainCityFireTime (the CastleFire timer), unless quenched for FireExtinguishingNeedDiamonds diamonds (013_012);
+// its end is told (100_049).
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using GC2GS;
+using GC2GS.p013_MainCityOp;
 using GC2GS.p019_CityDefence;
 using GC2GS.p100_NoticeOp;
 using SLGGame;
@@ -81,8 +85,8 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// A fight damages the player's wall by _amount (not below 0); it recovers from now. The player, when online, is
-        /// told. Holds the lock on world.
+        /// A fight damages the player's wall by _amount (not below 0); it recovers from now. A broken wall (0) sets the
+        /// castle on fire. The player, when online, is told. Holds the lock on world.
         /// </summary>
         public void damageWall(Account _a, int _amount)
         {
@@ -91,18 +95,94 @@ namespace GameServerStandIn
                 return;
             _wallDamage[_a.uid] = new KeyValuePair<double, DateTime>(Math.Max(0, _wallDurable(_a, _b) - _amount), DateTime.UtcNow);
             _sendWall(_a, _b);
+            if (_wallDamage[_a.uid].Key <= 0)
+                _setFire(_a);
         }
 
-        /// <summary>The wall's recovery timer at login, while it recovers.</summary>
+        /// <summary>The wall's recovery timer and the castle's fire at login, while they last.</summary>
         private void _sendWallTimer(ServerSession _s)
         {
             CityBuilding _b = _wallOf(_s.account);
             if (_b != null && _wallRecoverSeconds(_s.account, _b) > 0)
                 _sendWall(_s.account, _b);
+            if (_fireLeft(_s.account) > 0)
+                _sendFire(_s, _fireLeft(_s.account));
+        }
+
+        /// <summary>When each burning castle's fire goes out, by owner uid, and its timer. Every access holds the lock on world.</summary>
+        private readonly Dictionary<long, KeyValuePair<DateTime, Timer>> _fires = new Dictionary<long, KeyValuePair<DateTime, Timer>>();
+
+        private int _fireLeft(Account _a)
+        {
+            KeyValuePair<DateTime, Timer> _f;
+            return _fires.TryGetValue(_a.uid, out _f) ? _secondsLeft(_f.Key) : 0;
+        }
+
+        private static void _sendFire(ServerSession _s, int _left)
+        {
+            GC2GS_TimerInfo _timer = new GC2GS_TimerInfo();
+            _timer.setTimerType((int)TimerTypeEnum.CastleFire);
+            _timer.setObjectId(_s.account.uid);
+            _timer.setRemainSec(_left);
+            _timer.setTotalTm(GeneralTable.Instance.MainCityFireTime);
+            GC2GS_100_028_TimerInfoNoticeRes _timers = new GC2GS_100_028_TimerInfoNoticeRes();
+            _timers.getTimers().Add(_timer);
+            _s.sendMes(_timers);
+        }
+
+        /// <summary>The castle burns General's MainCityFireTime from now; at its end the fire goes out and the player is told.</summary>
+        private void _setFire(Account _a)
+        {
+            _putOutFire(_a);
+            int _sec = GeneralTable.Instance.MainCityFireTime;
+            Timer _t = null;
+            _t = new Timer(_ =>
+            {
+                lock (world)
+                {
+                    KeyValuePair<DateTime, Timer> _f;
+                    if (_fires.TryGetValue(_a.uid, out _f) && _f.Value == _t)
+                    {
+                        _putOutFire(_a);
+                        ServerSession _s = _sessionOf(_a.uid);
+                        if (_s != null)
+                            _s.sendMes(new GC2GS_100_049_CastleExtinguishNoticeRes());
+                    }
+                }
+            });
+            _fires[_a.uid] = new KeyValuePair<DateTime, Timer>(DateTime.UtcNow.AddSeconds(_sec), _t);
+            _t.Change(Math.Max(0, _sec) * 1000L, Timeout.Infinite);
+            ServerSession _on = _sessionOf(_a.uid);
+            if (_on != null)
+                _sendFire(_on, _sec);
+        }
+
+        private void _putOutFire(Account _a)
+        {
+            KeyValuePair<DateTime, Timer> _f;
+            if (!_fires.TryGetValue(_a.uid, out _f))
+                return;
+            _fires.Remove(_a.uid);
+            _f.Value.Dispose();
         }
 
         private void registerCityWall()
         {
+            on<GC2GS_013_012_FinishCastleFire>((s, m) =>
+            {
+                // 1 no fire, 2 too few diamonds
+                int _price = GeneralTable.Instance.FireExtinguishingNeedDiamonds;
+                int _code = _fireLeft(s.account) <= 0 ? 1 : s.account.diamondFree < _price ? 2 : 0;
+                if (_code == 0)
+                {
+                    _putOutFire(s.account);
+                    s.account.diamondFree -= _price;
+                    s.sendMes(_freeDiamondNotice(s.account));
+                }
+                GC2GS_013_012_FinishCastleFireRes _r = new GC2GS_013_012_FinishCastleFireRes();
+                _r.setResultCode(_code);
+                s.sendMes(_r);
+            });
             on<GC2GS_019_002_SpeedRestoreWall>((s, m) =>
             {
                 // a refusal (too few diamonds or items) changes nothing

@@ -167,6 +167,9 @@ public static partial class RefDataFiles
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
         // (city) the icon of the magic barracks' soldiers, the witches
         General.AddWitch(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
+        // (city) a castle whose wall fell burns half an hour, or until 10 diamonds quench it
+        General.AddMainCityFireTime(b, 1800);
+        General.AddFireExtinguishingNeedDiamonds(b, 10);
         // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
         General.AddSignVipExp(b, signVipExp);
         General.AddWorldMapLoadRadius(b, 10);
