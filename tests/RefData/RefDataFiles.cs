@@ -27,6 +27,12 @@ public static partial class RefDataFiles
         ("BuildingScience.bytes", BuildBuildingScience),
         ("BuildingWarehouse.bytes", BuildBuildingWarehouse),
         ("BuildingScout.bytes", BuildBuildingScout),
+        // the speed-ups of the city's queues: the items' and the diamonds' (RefDataFiles.City.cs)
+        ("SpeedUp.bytes", BuildSpeedUp),
+        ("TimePriceExchange.bytes", BuildTimePriceExchange),
+        ("ArmyApparatus.bytes", BuildArmyApparatus),
+        ("CastleAppointDoc.bytes", BuildCastleAppointDoc),
+        ("AttributeIconDoc.bytes", BuildAttributeIconDoc),
         ("Item.bytes", BuildItem),
         // a won level: the drop of the first levels, the heroes' exp to their next levels
         ("Reward.bytes", BuildReward),
@@ -203,6 +209,9 @@ public static partial class RefDataFiles
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
         // (city) the icon of the magic barracks' soldiers, the witches
         General.AddWitch(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
+        // (city) a castle whose wall fell burns half an hour, or until 10 diamonds quench it
+        General.AddMainCityFireTime(b, 1800);
+        General.AddFireExtinguishingNeedDiamonds(b, 10);
         // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
         General.AddSignVipExp(b, signVipExp);
         // (items) the energy up to which an energy potion may be used
