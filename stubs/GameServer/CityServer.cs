@@ -27,6 +27,8 @@ namespace GameServerStandIn
         public readonly Dictionary<long, List<GC2GS_SoldierInfo>> curing = new Dictionary<long, List<GC2GS_SoldierInfo>>();
         /// <summary>The running recruit or cure timer of each building, by building uid.</summary>
         public readonly Dictionary<long, Timer> timers = new Dictionary<long, Timer>();
+        /// <summary>When each building's running recruit or cure timer ends, by building uid.</summary>
+        public readonly Dictionary<long, DateTime> ends = new Dictionary<long, DateTime>();
     }
 
     public partial class GameServer
@@ -161,6 +163,7 @@ namespace GameServerStandIn
                 _t.Dispose();
             });
             _army.timers[_b.uid] = _t;
+            _army.ends[_b.uid] = DateTime.UtcNow.AddSeconds(Math.Max(0, _sec));
             _t.Change(Math.Max(0, _sec) * 1000, Timeout.Infinite);
         }
 

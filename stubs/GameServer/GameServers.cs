@@ -414,6 +414,7 @@ namespace GameServerStandIn
             registerHeroes();
             registerTasks();
             registerPubTasks();
+            registerTimerSpeedUps();
             registerActivities();
             registerNames();
             registerMainButtons();

@@ -7,14 +7,12 @@
 // and the task to its start; a diamond refresh (022_005: General's PubRefreshCost a task not begun)
 // draws each task not begun anew from LowPubRefresh (the list again); a task reel used (the lower
 // PubRefresh item the basic, the other the senior one) adds a task drawn from Low- or
-// SeniorPubRefresh (022_006). The speed-ups of a task under way (023_001 diamonds by the
-// TimePriceExchange rows, 023_003 SpeedUp items) shorten or end its timer.
+// SeniorPubRefresh (022_006). A task under way is sped up as the other timers are (TimerSpeedUpServer.cs).
 using System;
 using System.Collections.Generic;
 using System.Threading;
 using GC2GS;
 using GC2GS.p022_PubOp;
-using GC2GS.p023_TimerOp;
 using GC2GS.p100_NoticeOp;
 using SLGGame;
 using SLGGame.RefData;
@@ -172,18 +170,6 @@ namespace GameServerStandIn
             return _pubTasksOf(_s.account).tasks.Find(t => t.sid == _sid);
         }
 
-        /// <summary>The diamonds a speed-up of _seconds costs, as the TimePriceExchange rows price it.</summary>
-        private static int _pubSpeedUpPrice(int _seconds)
-        {
-            for (int i = 0; i < TimePriceExchangeTable.Count; i++)
-            {
-                TimePriceExchange _row = TimePriceExchangeTable.TimePriceExchanges(i);
-                if (_seconds >= _row.MinValue && _seconds <= _row.MaxValue)
-                    return (int)Math.Ceiling((_seconds - _row.MinValue + 1) / 60.0f * _row.Price + _row.AddUpValue);
-            }
-            return 0;
-        }
-
         private void registerPubTasks()
         {
             on<GC2GS_022_001_PubTaskList>((s, m) => _sendPubTasks(s));
@@ -245,38 +231,6 @@ namespace GameServerStandIn
                         _tasks[i] = _newPubTask(_refId);
                 }
                 _sendPubTasks(s);
-            });
-            on<GC2GS_023_001_TimerCrystalSpeedUp>((s, m) =>
-            {
-                // a pub task under way ends now for its time's diamonds (too few: nothing)
-                PlayerPubTask _t = m.getTimerType() == (int)TimerTypeEnum.PubTask ? _pubTask(s, m.getObjectId()) : null;
-                if (_t == null || _t.state != PubTaskStatusType.Processing)
-                    return;
-                int _price = _pubSpeedUpPrice((int)Math.Ceiling((_t.end - DateTime.UtcNow).TotalSeconds));
-                if (s.account.diamondFree < _price)
-                    return;
-                s.account.diamondFree -= _price;
-                s.sendMes(_freeDiamondNotice(s.account));
-                _runPubTask(s, _t, DateTime.UtcNow);
-            });
-            on<GC2GS_023_003_TimerItemSpeedUp>((s, m) =>
-            {
-                // SpeedUp items the player holds take their time off a pub task under way
-                PlayerPubTask _t = m.getTimerType() == (int)TimerTypeEnum.PubTask ? _pubTask(s, m.getObjectId()) : null;
-                Dictionary<int, int> _items = itemsOf(s.account);
-                int _have;
-                if (_t == null || _t.state != PubTaskStatusType.Processing || m.getNum() <= 0 || !SpeedUpTable.ContainsKey(m.getItemId())
-                    || !_items.TryGetValue(m.getItemId(), out _have) || _have < m.getNum())
-                    return;
-                _have -= m.getNum();
-                if (_have == 0)
-                    _items.Remove(m.getItemId());
-                else
-                    _items[m.getItemId()] = _have;
-                GC2GS_100_006_DeleteItemNotice _n = new GC2GS_100_006_DeleteItemNotice();
-                _n.getItemList().Add(_itemInfo(m.getItemId(), _have));
-                s.sendMes(_n);
-                _runPubTask(s, _t, _t.end.AddSeconds(-(double)SpeedUpTable.SpeedUpsByKey(m.getItemId()).Time * m.getNum()));
             });
         }
     }

@@ -1,7 +1,8 @@
 // Stand-in for the game server's answers to the treasure forge (part shop): a forge takes the
 // artifact's ArtifactUpDoc materials and gold and runs its CostTime as the EquipForging timer; when
 // the time is up the artifact is given (as an item) with the forge success notice; a cancel stops
-// the forge (the costs are not given back); the free speed-up finishes it at once. Needs the ref data tables for the costs.
+// the forge (the costs are not given back); the free speed-up finishes it at once (the timers'
+// speed-ups, TimerSpeedUpServer.cs, shorten or finish it). Needs the ref data tables for the costs.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -17,6 +18,8 @@ namespace GameServerStandIn
     {
         /// <summary>The artifact each player is forging and its timer, by uid.</summary>
         private readonly Dictionary<long, KeyValuePair<int, Timer>> _forges = new Dictionary<long, KeyValuePair<int, Timer>>();
+        /// <summary>When each player's forge ends, by uid.</summary>
+        private readonly Dictionary<long, DateTime> _forgeEnds = new Dictionary<long, DateTime>();
 
         private static void _sendForgeTimer(ServerSession _s, int _refId, int _remain, int _total)
         {
@@ -82,12 +85,22 @@ namespace GameServerStandIn
 
             int _time = Math.Max(0, (int)_doc.CostTime);
             _s.account.forgeSecondsLeft = _time;
-            _sendForgeTimer(_s, _refId, _time, _time);
+            _runForge(_s, _refId, _time);
+            return 0;
+        }
+
+        /// <summary>Runs the forge of _refId for _seconds more (its timer sent; the old one, if any, dropped).</summary>
+        private void _runForge(ServerSession _s, int _refId, int _seconds)
+        {
+            KeyValuePair<int, Timer> _old;
+            if (_forges.TryGetValue(_s.account.uid, out _old))
+                _old.Value.Dispose();
+            _sendForgeTimer(_s, _refId, _seconds, (int)ArtifactUpDocTable.ArtifactUpDocsByKey(_refId).CostTime);
             Timer _t = null;
             _t = new Timer(_ => { lock (world) _finishForge(_s, _refId, _t); });
             _forges[_s.account.uid] = new KeyValuePair<int, Timer>(_refId, _t);
-            _t.Change(_time * 1000, Timeout.Infinite);
-            return 0;
+            _forgeEnds[_s.account.uid] = DateTime.UtcNow.AddSeconds(_seconds);
+            _t.Change(_seconds * 1000L, Timeout.Infinite);
         }
 
         /// <summary>The forge's time is up: the artifact is given and the client told.</summary>

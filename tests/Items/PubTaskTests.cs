@@ -13,7 +13,7 @@ using Xunit;
 /// stand-in: the day's three tasks are listed; a hero chosen in a task's window is sent on it, which
 /// starts its countdown and reaches the daily task of a pub task sent; a cancel brings it back to its
 /// start; a diamond refresh draws the tasks not begun anew for their price; a task sent and sped up
-/// with diamonds ends and gives its reward.
+/// with diamonds ends and gives its reward, as does the next one sped up from its row's speed-up window for free.
 /// </summary>
 public class PubTaskTests : IDisposable
 {
@@ -30,6 +30,7 @@ public class PubTaskTests : IDisposable
 
     public void Dispose()
     {
+        SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.discard();
         SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance.discard();
         SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance.discard();
         SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
@@ -100,12 +101,8 @@ public class PubTaskTests : IDisposable
         Assert.Equal(40, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
         Assert.Equal(3, _rows(_pub).Count);
 
-        // A task sent and sped up with diamonds (no TimePriceExchange row prices it): it ends and gives its reward.
-        // (the refresh draws at random: the task may ask for one hero or two, the player has two)
-        PubTask _next = GUIWndGuildPub.GetSortedTaskList().First(t => t.taskStatus == PubTaskStatusType.Init);
-        List<int> _heroes = HeroModule.BizHero.GetDataHeroList().Select(h => h.hero_id).Take(_next.taskRef.PubTaskNeedHeros).ToList();
-        WCGGSClientListener.instance.sendMesByLog(Writer_022_Pub.make_022_002_PubTaskProcessing(_next.taskSid, _heroes));
-        WindowTestKit.RunUntil(() => _next.taskStatus == PubTaskStatusType.Processing);
+        // A task sent and sped up with diamonds (within the free time: for none): it ends and gives its reward.
+        PubTask _next = _sendNext();
         StructRewardItemlList _reward = _next.taskRef.PubTaskReward(0).Value;
         int _held = Singleton<ItemMgr>.instance.GetItemCount(_reward.ItemId);
         PubTaskSpeedUpInterface _speedUp = new PubTaskSpeedUpInterface();
@@ -114,5 +111,25 @@ public class PubTaskTests : IDisposable
         WindowTestKit.RunUntil(() => !Singleton<GuildPubMgr>.instance.pubTaskDic.ContainsKey(_next.taskSid));
         WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(_reward.ItemId) == _held + _reward.ItemNum);
         Assert.Equal(2, _rows(_pub).Count);
+
+        // The next one sped up from its row: its time within the free time, the speed-up window's free row ends it.
+        _next = _sendNext();
+        WindowTestKit.Press(_rows(_pub).Single(r => r.btnSpeedUp.activeSelf).btnSpeedUp);
+        GuiWndSpeedUp _window = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
+        WindowTestKit.RunUntil(() => _window.isShow);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_window.wnd.listGird.itemTemplate).Single(r => r.freeBtn.activeSelf).freeBtn);
+        WindowTestKit.RunUntil(() => !Singleton<GuildPubMgr>.instance.pubTaskDic.ContainsKey(_next.taskSid) && !_window.isShow);
+        Assert.Single(_rows(_pub));
+        lock (_m_host.world) Assert.Equal(40, _m_host.world.accountsByUser["publord"].diamondFree);
+    }
+
+    /// <summary>A task not begun sent with the first heroes it needs (the refresh draws at random: one hero or two, the player has two).</summary>
+    private static PubTask _sendNext()
+    {
+        PubTask _next = GUIWndGuildPub.GetSortedTaskList().First(t => t.taskStatus == PubTaskStatusType.Init);
+        List<int> _heroes = HeroModule.BizHero.GetDataHeroList().Select(h => h.hero_id).Take(_next.taskRef.PubTaskNeedHeros).ToList();
+        WCGGSClientListener.instance.sendMesByLog(Writer_022_Pub.make_022_002_PubTaskProcessing(_next.taskSid, _heroes));
+        WindowTestKit.RunUntil(() => _next.taskStatus == PubTaskStatusType.Processing);
+        return _next;
     }
 }

@@ -1,0 +1,89 @@
+// The timers' speed-ups (023_001–003) of the barracks' recruit and the hospital's cure, as a player does, on
+// the stand-in's recruit and cure of ten minutes a soldier: the barracks' recruit of two soldiers is sped up
+// from its window's speed-up button with a speed-up item (five minutes off), then with the window's diamonds
+// (a diamond a minute of the fifteen left) and the soldiers come; the free speed-up before them, which the window
+// offers no recruit, is refused. The hospital's cure of a wounded soldier is sped up with diamonds and it is cured.
+using System.Linq;
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using Tests.City;
+using UnityEngine;
+using Xunit;
+
+public class TimerSpeedUpTests : CityStage
+{
+    public TimerSpeedUpTests() : base("speedylord", h =>
+    {
+        lock (h.world)
+        {
+            Account a = h.world.createAccount("speedylord", "pw");
+            h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 7, 1, 1, 0, 0 }, new[] { 5, 1, 1, 2, 0 } }).ToArray();
+            h.gameServer.startingItems = new[] { new[] { 101, 1 } };
+            h.gameServer.recruitSecPerSoldier = h.gameServer.cureSecPerSoldier = 600;
+            h.gameServer.woundSoldiers(a, 9102, 1);
+        }
+    }) { }
+
+    public override void Dispose()
+    {
+        SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.discard();
+        SLGBasicUIWnd<GuiWndSoliderManage, GuiMonoSoliderManage>.instance.discard();
+        SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance.discard();
+        GUIWndHospital.instance.discard();
+        base.Dispose();
+    }
+
+    /// <summary>The shown speed-up window's first row whose button is shown.</summary>
+    static GameObject SpeedUpRow(System.Func<GuiMonoSpeedUpItem, GameObject> _button)
+    {
+        GuiWndSpeedUp speed = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
+        Until(() => speed.isShow);
+        return WindowTestKit.ShownCopies(speed.wnd.listGird.itemTemplate).Select(_button).First(b => b.activeSelf);
+    }
+
+    static int Ready() { return ((ArmyBuildingModel)Building(EnumBuildingType.Barracks)).GetCanUseArmyModel(9102).soliderNum; }
+
+    [Fact]
+    public void TheRecruitAndTheCureAreSpedUpFromTheirWindows()
+    {
+        ArmyBuildingModel barracks = (ArmyBuildingModel)Building(EnumBuildingType.Barracks);
+        GuiWndSoliderManage manage = SLGBasicUIWnd<GuiWndSoliderManage, GuiMonoSoliderManage>.instance;
+        WindowTestKit.Press(TapBuilding(EnumBuildingType.Barracks).recruitBtn);
+        Until(() => manage.isShow);
+        WindowTestKit.Press(manage.wnd.subBarrack.barrackGroupItemList[0].soliderItem[0].goBtn);
+        GUIMonoBarracks wnd = SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance.wnd;
+        Until(() => SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance.isShow);
+        int had = Ready();
+        wnd.readyManageInfo.inputField.text = "2";
+        wnd.readyManageInfo.inputField.onEndEdit.Invoke("2");
+        WindowTestKit.Press(wnd.readyManageInfo.doneBtn);
+        Until(() => wnd.managingInfo.parentGo.activeSelf && barracks.ManageTime > 1100);
+
+        // the free speed-up refused: the item then takes its five minutes off the twenty, the diamonds the fifteen left
+        SoldierSpeedUpInterface free = new SoldierSpeedUpInterface();
+        free.init(barracks);
+        free.onClickFreeBtn();
+        WindowTestKit.Press(wnd.managingInfo.speedBtn);
+        WindowTestKit.Press(SpeedUpRow(r => r.doneBtn));
+        Until(() => barracks.ManageTime < 901);
+        Assert.True(barracks.ManageTime > 800 && SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.isShow);
+        lock (host.world) Assert.False(host.gameServer.itemsOf(lord).ContainsKey(101));
+        WindowTestKit.Press(SpeedUpRow(r => r.diamondSpeedBtn));
+        Until(() => Ready() == had + 2 && !SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.isShow);
+        Assert.True(wnd.readyManageInfo.parentGo.activeSelf);
+        lock (host.world) Assert.Equal(100 - 15, lord.diamondFree);
+
+        // the hospital's cure of ten minutes, finished with ten diamonds
+        ArmyBuildingModel hospital = (ArmyBuildingModel)Building(EnumBuildingType.Hospital);
+        WindowTestKit.Press(TapBuilding(EnumBuildingType.Hospital).cureBtn);
+        GUIMonoHospital cure = GUIWndHospital.instance.wnd;
+        Until(() => GUIWndHospital.instance.isShow);
+        WindowTestKit.Press(cure.readyManageFunction.doneBtn);
+        Until(() => cure.managingInfo.parentGo.activeSelf && hospital.ManageTime > 500);
+        WindowTestKit.Press(cure.managingFunction.speedBtn);
+        WindowTestKit.Press(SpeedUpRow(r => r.diamondSpeedBtn));
+        Until(() => Ready() == had + 3 && hospital.ManageTime == 0);
+        lock (host.world) Assert.Equal(100 - 25, lord.diamondFree);
+    }
+}
