@@ -3,7 +3,12 @@
 // from its window's speed-up button with a speed-up item (five minutes off), then with the window's diamonds
 // (a diamond a minute of the fifteen left) and the soldiers come; the free speed-up before them, which the window
 // offers no recruit, is refused. The hospital's cure of a wounded soldier is sped up with diamonds and it is cured.
+// The forge's speed-up (the treasure window's accelerate button, shown while the forge is beyond the free time):
+// the test's own ArtifactUpDoc forges the artifact 4301 in twenty minutes, begun by the forge request (no artifact
+// to pick ships here); an item and the diamonds end it.
+using System.IO;
 using System.Linq;
+using Google.FlatBuffers;
 using GameServerStandIn;
 using SLGGame;
 using SLGGame.RefData;
@@ -18,7 +23,7 @@ public class TimerSpeedUpTests : CityStage
         lock (h.world)
         {
             Account a = h.world.createAccount("speedylord", "pw");
-            h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 7, 1, 1, 0, 0 }, new[] { 5, 1, 1, 2, 0 } }).ToArray();
+            h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 7, 1, 1, 0, 0 }, new[] { 5, 1, 1, 2, 0 }, new[] { 16, 1, 1, 4, 0 } }).ToArray();
             h.gameServer.startingItems = new[] { new[] { 101, 1 } };
             h.gameServer.recruitSecPerSoldier = h.gameServer.cureSecPerSoldier = 600;
             h.gameServer.woundSoldiers(a, 9102, 1);
@@ -31,7 +36,9 @@ public class TimerSpeedUpTests : CityStage
         SLGBasicUIWnd<GuiWndSoliderManage, GuiMonoSoliderManage>.instance.discard();
         SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance.discard();
         GUIWndHospital.instance.discard();
+        GUIWndBuildingTreasure.instance.discard();
         base.Dispose();
+        RefDataFiles.Restore("ArtifactUpDoc.bytes");
     }
 
     /// <summary>The shown speed-up window's first row whose button is shown.</summary>
@@ -85,5 +92,31 @@ public class TimerSpeedUpTests : CityStage
         WindowTestKit.Press(SpeedUpRow(r => r.diamondSpeedBtn));
         Until(() => Ready() == had + 3 && hospital.ManageTime == 0);
         lock (host.world) Assert.Equal(100 - 25, lord.diamondFree);
+    }
+
+    [Fact]
+    public void TheForgeIsSpedUpFromTheTreasureWindow()
+    {
+        // a forge of twenty minutes (beyond the free time), begun by the request the forge window's forge button sends
+        FlatBufferBuilder b = new FlatBufferBuilder(128);
+        Offset<ArtifactUpDoc> row = ArtifactUpDoc.CreateArtifactUpDoc(b, id: 4301, costTime: 1200);
+        ArtifactUpDocRefData.FinishArtifactUpDocRefDataBuffer(b, ArtifactUpDocRefData.CreateArtifactUpDocRefData(b, ArtifactUpDocRefData.CreateArtifactUpDocsVector(b, new[] { row })));
+        File.WriteAllBytes(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, "ArtifactUpDoc.bytes"), b.SizedByteArray());
+        RefDataFiles.Forget("ArtifactUpDoc.bytes");
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        WCGGSClientListener.instance.sendMesByLog(GCWriter_014_009_EquipForge.make_014_009_EquipForge(4301));
+        Until(() => Singleton<ItemMgr>.instance.IsArtifactForging());
+
+        WindowTestKit.Press(TapBuilding(EnumBuildingType.Froge).treasureBtn);
+        GUIWndBuildingTreasure treasure = GUIWndBuildingTreasure.instance;
+        Until(() => treasure.isShow && treasure.wnd.btnAccelerate.activeSelf);
+        WindowTestKit.Press(treasure.wnd.btnAccelerate);
+        WindowTestKit.Press(SpeedUpRow(r => r.doneBtn));
+        Until(() => Singleton<ItemMgr>.instance.GetArtifactForgingRemainTime() < 901);
+        Assert.True(Singleton<ItemMgr>.instance.IsArtifactForging());
+        WindowTestKit.Press(SpeedUpRow(r => r.diamondSpeedBtn));
+        Until(() => !Singleton<ItemMgr>.instance.IsArtifactForging() && !SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.isShow);
+        Assert.False(treasure.wnd.goTreasureForging.activeSelf);
+        lock (host.world) Assert.Equal(100 - 15, lord.diamondFree);
     }
 }

@@ -69,7 +69,8 @@ namespace SLGGame
             {
                 return;
             }
-            SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.InitForgeSpeedWnd(SpeedWinType.ForgeSpeed, refreshWnd);
+            GuiWndSpeedUp _t_speedUp = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
+            _t_speedUp.showWnd(() => _t_speedUp.InitForgeSpeedWnd(SpeedWinType.ForgeSpeed, refreshWnd));
         }
 
         /// <summary>剩余时间在免费时间内：免费完成</summary>
