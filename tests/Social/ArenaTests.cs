@@ -1,119 +1,122 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using GameServerStandIn;
 using GC2GS;
 using GarvaFen;
 using SLGGame;
 using SLGGame.RefData;
-using UnityEngine;
+using Tests.City;
 using Xunit;
 
 /// <summary>
-/// The arena, reached as the code names its opener: the main-line task after the castle's (103, a challenge
-/// in the arena) goes to the arena window (026_001); the bronze arena lists the ranking (026_008), the fight
-/// button the opponents, an opponent's fight the arena team; the challenge (026_004) is won, the settlement shows it, the task is reached, the record is kept (026_005) and
-/// the new rank's reward is taken (026_007).
+/// The arena, reached as a player reaches it: the castle's main-line tasks claimed from the main window's task bar lead to
+/// the arena's (103, a challenge in the arena), whose jump opens the arena window (026_001); the bronze arena lists the
+/// ranking (026_008), the fight button the opponents, an opponent's fight the arena team, whose slot's add (a barracks
+/// built from the shop, as it asks for one) puts a hero in; the challenge (026_004) is won, the settlement shows it, the
+/// task is reached, the record is kept (026_005) and the new rank's reward is taken (026_007).
 /// </summary>
-public class ArenaTests : IDisposable
+public class ArenaTests : CityStage
 {
-    private readonly GameServerHost _m_host;
-
-    public ArenaTests()
+    // the rival came first, so he holds the first place; the champion's castle stands at level 3 (its upgrades are
+    // CityBuildTests' part; the second takes a minute), so his castle tasks 101 and 102 are reached at login
+    public ArenaTests() : base("champ", h =>
     {
-        EngineHost.Reset();
-        EngineHost.Boot();
-        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
-        _m_host = new GameServerHost("127.0.0.1", 0, 0);
-        BattleStageTests.StartMainCamera();
-    }
+        StartChainTests._fresh(typeof(Singleton<TaskNewMgr>));
+        StartChainTests._fresh(typeof(Singleton<ArenaMgr>));
+        lock (h.world)
+        {
+            h.world.createAccount("rival", "pw");
+            h.gameServer.cityOf(h.world.createAccount("champ", "pw")).buildings[0].level = 3;
+        }
+    }) { }
 
-    public void Dispose()
+    public override void Dispose()
     {
         foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { GUIWndArena.instance, GUIWndArenaBronze.instance, GUIWndArenaChoice.instance,
             GUIWndArenaTeamEdit.instance, SLGBasicUIWnd<GUIWndArenaSettlement, GUIMonoArenaSettlement>.instance, GUIWndArenaRecord.instance,
-            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance })
+            CityBuildGuiWndBuildingShop.instance, CityBuildGuiWndBuildingCreate.instance, GUIWndTipMessage.instance })
             _w.discard();
-        WCGGSClientListener.instance?.logout();
-        _m_host.Dispose();
+        base.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
         StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
         StartChainTests._fresh(typeof(Singleton<ArenaMgr>));
         StartChainTests._fresh(typeof(Singleton<TaskNewMgr>));
-        EngineHost.Reset();
     }
 
     [Fact]
     public void TheArenaTaskLeadsToAChallengeThatIsWonRecordedAndRewarded()
     {
-        Account _rival, _champ;
-        lock (_m_host.world)
-        {
-            // the rival came first, so he holds the first place; the player has done the castle's tasks and
-            // set his arena team, hero 9101 and its soldiers (a new slot's add asks for a barracks, which no
-            // shipped building gives)
-            _rival = _m_host.world.createAccount("rival", "pw");
-            _champ = _m_host.world.createAccount("champ", "pw");
-            Dictionary<int, GC2GS_TaskInfo> _tasks = _m_host.gameServer.tasksOf(_champ);
-            _tasks[101].setTaskStage((int)TaskStatusType.Recieved);
-            foreach (int _id in new[] { 102, 103 })
-            {
-                GC2GS_TaskInfo _t = new GC2GS_TaskInfo();
-                _t.setTaskId(_id);
-                _t.setFinishValue(_id == 102 ? 3 : 1);
-                _t.setTaskStage((int)(_id == 102 ? TaskStatusType.Recieved : TaskStatusType.UnReach));
-                _tasks[_id] = _t;
-            }
-            Dictionary<int, List<TeamSlot>> _teams = _m_host.gameServer.teamsOf(_champ);
-            _m_host.gameServer.heroesOf(_champ);
-            TeamSlot _from = _teams[0].Find(x => x.heroId == 9101), _to = _teams[BattleTeamMgr.ArenaTeamIndex][0];
-            (_to.heroId, _to.armyType, _to.quantity) = (_from.heroId, _from.armyType, _from.quantity);
-            (_from.heroId, _from.armyType, _from.quantity) = (0, 0, 0);
-        }
-        BattleStageTests.FreshLogin(_m_host, "champ");
+        // The castle's tasks claimed from the task bar: the arena's comes.
         TaskNewMgr _taskMgr = Singleton<TaskNewMgr>.instance;
-        WindowTestKit.RunUntil(() => _taskMgr.recommendTask != null && _taskMgr.recommendTask.refId == 103);
+        GUIMonoMain _main = GUIWndMain.instance.wnd;
+        foreach (int _id in new[] { 101, 102 })
+        {
+            Until(() => _taskMgr.recommendTask?.refId == _id && _main.btnTaskReceive.activeSelf);
+            WindowTestKit.Press(_main.btnTaskReceive);
+        }
+        Until(() => _taskMgr.recommendTask?.refId == 103 && _main.btnGotoTask.activeSelf);
 
-        // The main window's task bar goes to the task's place: the arena.
-        GUIWndMain _main = BattleStageTests.ShowMainWindow();
-        WindowTestKit.Press(_main.wnd.btnGotoTask);
+        // A barracks from the building shop.
+        WindowTestKit.Press(_main.btnBuildingShop);
+        CityBuildGuiWndBuildingShop _shop = CityBuildGuiWndBuildingShop.instance;
+        Until(() => _shop.isShow);
+        WindowTestKit.Press(_shop.wnd.tagBtnArray[1]);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_shop.wnd.buildingShopGrid.itemTemplate).Select(i => i.goods)
+            .Single(g => g.goodName.text == SLGLanguageSqlite.instance.GetLanguage("Building_Barracks")).buyBtn);
+        Until(() => CityBuildGuiWndBuildingCreate.instance.isShow);
+        WindowTestKit.Press(CityBuildGuiWndBuildingCreate.instance.wnd.confirmBtn);
+        Until(() => Building(EnumBuildingType.Barracks) != null);
+
+        // The task bar goes to the task's place: the arena.
+        WindowTestKit.Press(_main.btnGotoTask);
         GUIWndArena _arena = GUIWndArena.instance;
-        WindowTestKit.RunUntil(() => _arena.isShow && Singleton<ArenaMgr>.instance.Rank == 2);
+        Until(() => _arena.isShow && Singleton<ArenaMgr>.instance.Rank == 2);
         WindowTestKit.Press(_arena.wnd.bronzeArenaBtn);
         GUIWndArenaBronze _bronze = GUIWndArenaBronze.instance;
-        WindowTestKit.RunUntil(() => _bronze.isShow && WindowTestKit.ShownCopies(_bronze.wnd.rankGrid.itemTemplate).Count == 2);
+        Until(() => _bronze.isShow && WindowTestKit.ShownCopies(_bronze.wnd.rankGrid.itemTemplate).Count == 2);
         Assert.Equal("2", _bronze.wnd.rankNumTxt.text);
         Assert.Equal("5", _bronze.wnd.numTxt.text);
 
-        // The rival is the opponent; his fight button opens the arena team, where the first hero goes in.
+        // The rival is the opponent; his fight button opens the arena team, empty: the first slot's add lists the heroes, one goes in.
         WindowTestKit.Press(_bronze.wnd.fightBtn);
         GUIWndArenaChoice _choice = GUIWndArenaChoice.instance;
-        WindowTestKit.RunUntil(() => _choice.isShow && _choice.wnd.opponentItemArray[0].gameObject.activeSelf && _choice.wnd.opponentItemArray[0].nameTxt.text == _rival.name);
+        Account _rival;
+        lock (host.world)
+            _rival = host.world.accountsByUser["rival"];
+        Until(() => _choice.isShow && _choice.wnd.opponentItemArray[0].gameObject.activeSelf && _choice.wnd.opponentItemArray[0].nameTxt.text == _rival.name);
         Assert.False(_choice.wnd.opponentItemArray[1].gameObject.activeSelf);
         WindowTestKit.Press(_choice.wnd.opponentItemArray[0].battleBtn);
         GUIWndArenaTeamEdit _edit = GUIWndArenaTeamEdit.instance;
-        WindowTestKit.RunUntil(() => _edit.isShow);
-        Assert.Contains(SLGLanguageSqlite.instance.GetLanguage("ActorName_9101").ToLower(), _edit.wnd.teamDetailItemList[0].txtHeroName.text.ToLower());
+        Until(() => _edit.isShow);
+        GUIMonoTeamDetailItem _slot = _edit.wnd.teamDetailItemList[0];
+        Assert.False(_slot.goHeroInfo.activeSelf);
+        WindowTestKit.Press(_slot.btnAdd);
+        Until(() => _edit.wnd.goHeroSelect.activeSelf && WindowTestKit.ShownCopies(_edit.wnd.heroSelectGrid.itemTemplate).Count == 2);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_edit.wnd.heroSelectGrid.itemTemplate)[0].btnSelect);
+        Until(() => _slot.goHeroInfo.activeSelf && !_edit.wnd.goHeroSelect.activeSelf);
+        int _hero = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(BattleTeamMgr.ArenaTeamIndex).HeroList[0].HeroID;
+        Assert.Contains(SLGLanguageSqlite.instance.GetLanguage(ActorTable.ActorsByKey(_hero).Name).ToLower(), _slot.txtHeroName.text.ToLower());
 
         // The challenge: won (the rival's arena team is empty), the first place taken, the medals of a win given.
         WindowTestKit.Press(_edit.wnd.btnFight);
         GUIWndArenaSettlement _settlement = SLGBasicUIWnd<GUIWndArenaSettlement, GUIMonoArenaSettlement>.instance;
-        WindowTestKit.RunUntil(() => _settlement.isShow);
+        Until(() => _settlement.isShow);
         Assert.True(_settlement.wnd.winGo.activeSelf);
         Assert.Equal(1, Singleton<ArenaMgr>.instance.Rank);
-        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.Medal == 20);
-        WindowTestKit.RunUntil(() => _taskMgr.mainLineTaskDic[103].state == TaskStatusType.Reach);
-        lock (_m_host.world)
-            Assert.Equal(new long[] { _champ.uid, _rival.uid }, _m_host.gameServer.arenaRanking.ToArray());
+        Until(() => Singleton<CurrencyMgr>.instance.Medal == 20);
+        Until(() => _taskMgr.mainLineTaskDic[103].state == TaskStatusType.Reach);
+        lock (host.world)
+            Assert.Equal(new long[] { lord.uid, _rival.uid }, host.gameServer.arenaRanking.ToArray());
         _settlement.hideWnd();
 
         // The record, and the first place's reward of the day.
         WindowTestKit.Press(_bronze.wnd.recordBtn);
         GUIWndArenaRecord _records = GUIWndArenaRecord.instance;
-        WindowTestKit.RunUntil(() => _records.isShow && WindowTestKit.ShownCopies(_records.wnd.recordGrid.itemTemplate).Count == 1);
+        Until(() => _records.isShow && WindowTestKit.ShownCopies(_records.wnd.recordGrid.itemTemplate).Count == 1);
         _records.hideWnd();
         WindowTestKit.Press(_arena.wnd.bronzeArenaBtn);
-        WindowTestKit.RunUntil(() => _bronze.wnd.getRewardBtn.activeSelf);
+        Until(() => _bronze.wnd.getRewardBtn.activeSelf);
         WindowTestKit.Press(_bronze.wnd.getRewardBtn);
-        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.Medal == 120 && !_bronze.wnd.getRewardBtn.activeSelf);
+        Until(() => Singleton<CurrencyMgr>.instance.Medal == 120 && !_bronze.wnd.getRewardBtn.activeSelf);
     }
 }
