@@ -1,9 +1,11 @@
 // Stand-in for the game server's guild gifts and daily goals (part social). Gifts: each player's
-// normal and bought gifts (the host or a test hands them out with giveGuildGift, as the stand-in runs
-// no purchases or guild events; a member keeps General's GuildGiftLimit), the lists (010_077 / 010_070),
-// getting one or all (the items go to the player, the gift's GuildGift exp to his guild), removing a
-// received one or all received, the red-point counts and the daily chest (010_084, once a day; no table
-// names its reward). Goals: each guild's progress of the day on the GuildGoals rows (its members'
+// normal and bought gifts. A pub task's end gives its PubTaskGuildReward to the guild of the player who
+// sent the heroes: every member gets each item as a normal gift (keeping General's GuildGiftLimit), the
+// members online the count of their gifts to get (010_082). Bought gifts come from a gift pack's GiftDoc
+// GuildReward when a member buys it, and billing answers unpaid, so none is made here. The lists
+// (010_077 / 010_070), getting one or all (the items go to the player, the gift's GuildGift exp to his
+// guild), removing a received one or all received, the red-point counts and the daily chest (010_084,
+// once a day; no table names its reward). Goals: each guild's progress of the day on the GuildGoals rows (its members'
 // donations and helps raise it, GuildJobsServer.cs) and each player's stages fetched that day; 010_061 answers the goals, 010_062 marks the reached stages
 // fetched (the table carries no rewards, so no items come with them).
 using System.Collections.Generic;
@@ -49,22 +51,35 @@ namespace GameServerStandIn
             return _l;
         }
 
-        /// <summary>Hands a player a gift ready to get (normal, or bought with _rare); returns its sid.</summary>
-        public long giveGuildGift(long _uid, bool _rare, int _itemId, int _num)
+        /// <summary>
+        /// A pub task's end: its PubTaskGuildReward goes to the guild of _a, each item a normal gift ready to get for every
+        /// member (who keeps General's GuildGiftLimit, the oldest going first); the members online hear how many they have to get.
+        /// </summary>
+        private void _pubTaskGuildGifts(Account _a, PubTaskDoc _row)
         {
-            lock (world)
+            Guild _guild = _guildOf(_a);
+            if (_guild == null || _row.PubTaskGuildRewardLength == 0)
+                return;
+            foreach (long _uid in _guild.jobs.Keys)
             {
-                GC2GS_GuildGiftInfo _g = new GC2GS_GuildGiftInfo();
-                _g.setSid(_m_lNextGiftSid++);
-                _g.setItemId(_itemId);
-                _g.setQuanity(_num);
-                _g.setState((int)GuildGiftState.Reach);
-                List<GC2GS_GuildGiftInfo> _gifts = _listOf(_rare ? rareGifts : normalGifts, _uid);
-                _gifts.Add(_g);
-                // a member keeps General's GuildGiftLimit gifts; the oldest go first
+                List<GC2GS_GuildGiftInfo> _gifts = _listOf(normalGifts, _uid);
+                for (int i = 0; i < _row.PubTaskGuildRewardLength; i++)
+                {
+                    GC2GS_GuildGiftInfo _g = new GC2GS_GuildGiftInfo();
+                    _g.setSid(_m_lNextGiftSid++);
+                    _g.setItemId(_row.PubTaskGuildReward(i).Value.ItemId);
+                    _g.setQuanity(_row.PubTaskGuildReward(i).Value.ItemNum);
+                    _g.setState((int)GuildGiftState.Reach);
+                    _gifts.Add(_g);
+                }
                 if (GeneralTable.Instance.GuildGiftLimit > 0 && _gifts.Count > GeneralTable.Instance.GuildGiftLimit)
                     _gifts.RemoveRange(0, _gifts.Count - GeneralTable.Instance.GuildGiftLimit);
-                return _g.getSid();
+                ServerSession _to = _sessionOf(_uid);
+                if (_to == null)
+                    continue;
+                GC2GS_010_082_JudgeGuildNormalGiftRedPointRes _n = new GC2GS_010_082_JudgeGuildNormalGiftRedPointRes();
+                _n.setReachNum(_reachNum(_gifts));
+                _to.sendMes(_n);
             }
         }
 

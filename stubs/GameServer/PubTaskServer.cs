@@ -3,7 +3,8 @@
 // LowPubRefresh names, the tasks under way kept. The list (022_001); heroes sent on a task not begun
 // (022_002: enough heroes for its PubTaskNeedHeros, the player's, none on another task) start its
 // timer (100_028 PubTask, then 022_004), count for the tasks of a pub task sent, and at its end the
-// task is completed (022_004) and its PubTaskReward given; a cancel (022_003) brings the heroes back
+// task is completed (022_004) and its PubTaskReward given (its PubTaskGuildReward to the guild's members as
+// gifts, GuildGiftServer.cs); a cancel (022_003) brings the heroes back
 // and the task to its start; a diamond refresh (022_005: General's PubRefreshCost a task not begun)
 // draws each task not begun anew from LowPubRefresh (the list again); a task reel used (the lower
 // PubRefresh item the basic, the other the senior one) adds a task drawn from Low- or
@@ -164,6 +165,7 @@ namespace GameServerStandIn
             for (int i = 0; i < _row.PubTaskRewardLength; i++)
                 _reward.Add(_itemInfo(_row.PubTaskReward(i).Value.ItemId, _row.PubTaskReward(i).Value.ItemNum));
             _giveItems(_s, _reward);
+            _pubTaskGuildGifts(_s.account, _row);
             _sendPubTask(_s, _t);
         }
 

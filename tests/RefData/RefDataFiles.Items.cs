@@ -121,7 +121,8 @@ public static partial class RefDataFiles
     /// <summary>
     /// PubTaskDoc.bytes: the pub tasks General's LowPubRefresh (1001–1003) and SeniorPubRefresh (1004) draw: a
     /// hero for a minute (1001: 500 wood), two minutes (1002: 500 stone), two heroes for five (1003: two wood bundles);
-    /// the senior task, two heroes for ten minutes (1004: a shield).
+    /// the senior task, two heroes for ten minutes (1004: a shield). Each gives its guild a gift of 100 wood (its
+    /// members' normal guild gifts).
     /// </summary>
     static byte[] BuildPubTaskDoc()
     {
@@ -130,8 +131,9 @@ public static partial class RefDataFiles
         {
             VectorOffset require = PubTaskDoc.CreatePubTaskRequireVector(b, new[] { EnumPubTaskRequire.OneStar });
             VectorOffset reward = Rewards(b, (_reward, _num));
+            VectorOffset guildReward = Rewards(b, ((int)EnumItemType.Wood, 100));
             return PubTaskDoc.CreatePubTaskDoc(b, id: _id, pubTaskNameOffset: b.CreateString("PubTask_" + _id), pubTaskStar: _star, pubTaskTime: _time,
-                pubTaskNeedHeros: _heroes, pubTaskNeedPowers: 0, pubTaskRequireOffset: require, pubTaskRewardOffset: reward);
+                pubTaskNeedHeros: _heroes, pubTaskNeedPowers: 0, pubTaskRequireOffset: require, pubTaskRewardOffset: reward, pubTaskGuildRewardOffset: guildReward);
         }
         var rows = new[] { task(1001, 1, 60, 1, (int)EnumItemType.Wood, 500), task(1002, 1, 120, 1, (int)EnumItemType.Stone, 500),
             task(1003, 2, 300, 2, 3101, 2), task(1004, 3, 600, 2, 3121, 1) };

@@ -10,8 +10,8 @@ using Xunit;
 
 /// <summary>
 /// The guild's own jobs, reached from the guild window's info page of a president logged in to the game server
-/// stand-in: the announcement, help to every request, the donation and the daily goals it counts for, the gifts
-/// and their chest, the guild shop, the city sciences and the guild's language.
+/// stand-in: the announcement, help to every request, the donation and the daily goals it counts for, the gifts a pub task
+/// gives and their chest, the guild shop, the city sciences and the guild's language.
 /// </summary>
 public class GuildJobsTests : IDisposable
 {
@@ -32,7 +32,8 @@ public class GuildJobsTests : IDisposable
     {
         foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { GUIWndGuild.instance, SLGBasicUIWnd<GUIWndGuildHelp, GUIMonoGuildHelp>.instance,
             SLGBasicUIWnd<GUIWndGuildDonate, GUIMonoGuildDonate>.instance, SLGBasicUIWnd<GUIWndGuildDailyGoals, GUIMonoGuildDailyGoals>.instance,
-            SLGBasicUIWnd<GUIWndGuildGift, GUIMonoGuildGift>.instance, GUIWndShop.instance, SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance, SLGBasicUIWnd<GUIWndGuildCityBuffInfo, GUIMonoGuildCityBuffInfo>.instance,
+            SLGBasicUIWnd<GUIWndGuildGift, GUIMonoGuildGift>.instance, SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance,
+            SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance, SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance, GUIWndShop.instance, SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance, SLGBasicUIWnd<GUIWndGuildCityBuffInfo, GUIMonoGuildCityBuffInfo>.instance,
             SLGBasicUIWnd<GUIWndGuildManage, GUIMonoGuildManage>.instance, GUIWndGuildLanguageSelection.instance, GUIWndGeneralConfirm.instance,
             SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance, SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance })
             _w.discard();
@@ -41,6 +42,8 @@ public class GuildJobsTests : IDisposable
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
         StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
         StartChainTests._fresh(typeof(Singleton<GuildMgr>));
+        StartChainTests._fresh(typeof(Singleton<GuildPubMgr>));
+        StartChainTests._fresh(typeof(Singleton<UserInfoTimerMgr>));
         StartChainTests._fresh(typeof(Singleton<DailyRefreshMgr>));
         StartChainTests._fresh(typeof(Singleton<UiFlyItemMgr>));
         EngineHost.Reset();
@@ -144,14 +147,35 @@ public class GuildJobsTests : IDisposable
     }
 
     [Fact]
-    public void AGiftIsGotAndGivesTheGuildItsExpAndTheChestOpens()
+    public void APubTasksEndGivesTheMembersGiftsOneGotGivesTheGuildItsExpAndTheChestOpens()
     {
-        Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss");
-        Account _boss;
-        lock (_m_host.world)
-            _boss = _m_host.world.accountsByUser["boss"];
-        _m_host.gameServer.giveGuildGift(_boss.uid, false, (int)EnumItemType.Wood, 300);
+        Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss", "grunt");
         GUIMonoSubGuildInfo _info = _openInfo("boss");
+
+        // A pub task: a hero sent on the first, its end sped up with diamonds.
+        WindowTestKit.Press(_info.btnGuildPub);
+        GUIWndGuildPub _pub = SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance;
+        WindowTestKit.RunUntil(() => _pub.isShow && WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate).Count == 3);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate)[0].btnSelect);
+        GUIWndPubTaskConditions _send = SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance;
+        WindowTestKit.RunUntil(() => _send.isShow);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_send.wnd.monoSubHeroSelect.monoHeroSelectNewGrid.itemTemplate)[0].btnSelected);
+        WindowTestKit.Press(_send.wnd.btnStart);
+        WindowTestKit.RunUntil(() => WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate).Exists(r => r.btnSpeedUp.activeSelf));
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate).Find(r => r.btnSpeedUp.activeSelf).btnSpeedUp);
+        GuiWndSpeedUp _speedUp = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
+        WindowTestKit.RunUntil(() => _speedUp.isShow && WindowTestKit.ShownCopies(_speedUp.wnd.listGird.itemTemplate)[0].diamondSpeedBtn.activeSelf);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_speedUp.wnd.listGird.itemTemplate)[0].diamondSpeedBtn);
+
+        // Its guild reward: a gift for each member; the boss, online, hears of his.
+        WindowTestKit.RunUntil(() => Singleton<GuildMgr>.instance.guildGiftNormalReachNum == 1);
+        lock (_m_host.world)
+            Assert.Single(_m_host.gameServer.normalGifts[_m_host.world.accountsByUser["grunt"].uid]);
+        _speedUp.hideWnd();
+        _pub.hideWnd();
+        Assert.True(_info.goGuildGift.activeSelf);
+
+        // Got from the gift window: the wood, and the gift's exp for the guild.
         WindowTestKit.Press(_info.btnGift);
         GUIWndGuildGift _gift = SLGBasicUIWnd<GUIWndGuildGift, GUIMonoGuildGift>.instance;
         WindowTestKit.RunUntil(() => _gift.isShow && WindowTestKit.ShownCopies(_gift.wnd.monoGuildGiftNormalGrid.itemTemplate).Count == 1);
@@ -159,7 +183,7 @@ public class GuildJobsTests : IDisposable
         Assert.Equal("10", _row.txtExp.text);
         int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
         WindowTestKit.Press(_row.btnReceive);
-        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == _wood + 300);
+        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == _wood + 100);
         WindowTestKit.RunUntil(() => _gift.wnd.txtCurExp.text == "10");
         lock (_m_host.world)
             Assert.Equal(10, _g.experience);
