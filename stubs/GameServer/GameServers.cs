@@ -31,6 +31,8 @@ namespace GameServerStandIn
         public int medal;
         /// <summary>How many buildings may upgrade at once.</summary>
         public int buildQueueNum = 1;
+        /// <summary>How many sciences may be researched at a time, and how many army buildings (barracks, hospital, studies) work at a time.</summary>
+        public int scienceQueueNum = 1, armsBuildingNum = 6;
         public long guildId;
         /// <summary>The team garrisoned on the city wall; 0 when none.</summary>
         public int wallGarrisonTeam;
@@ -309,7 +311,10 @@ namespace GameServerStandIn
                 _r.setGuildCurrency(_a.guildCurrency);
                 _r.setMedal(_a.medal);
                 _r.setBuildQueueNum(_a.buildQueueNum);
+                _r.setScienceQueueNum(_a.scienceQueueNum);
+                _r.setArmsBuildingNum(_a.armsBuildingNum);
                 _growthInfo(s, _r);
+                _r.setFreeTime(_freeTime(_a));
                 s.sendMes(_r);
                 _sendCity(s);
                 _sendBuffs(s);
@@ -395,6 +400,10 @@ namespace GameServerStandIn
             registerManagers();
             registerCity();
             registerCityBuildings();
+            registerCitySpeedUps();
+            registerCityStudies();
+            registerCastleJobs();
+            registerCityWall();
             registerShop();
             registerLord();
             registerTreasure();

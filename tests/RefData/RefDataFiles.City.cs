@@ -164,4 +164,80 @@ public static partial class RefDataFiles
         BuildingScoutRefData.FinishBuildingScoutRefDataBuffer(b, BuildingScoutRefData.CreateBuildingScoutRefData(b, BuildingScoutRefData.CreateBuildingScoutsVector(b, rows)));
         return b.SizedByteArray();
     }
+
+    /// <summary>SpeedUp.bytes: the speed-up items: 101 any queue by 5 minutes, 102 a building, 103 a research, 104 an apparatus by 10.</summary>
+    static byte[] BuildSpeedUp()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[]
+        {
+            SpeedUp.CreateSpeedUp(b, id: 101, speedUpType: EnumSpeedUpType.General, time: 300),
+            SpeedUp.CreateSpeedUp(b, id: 102, speedUpType: EnumSpeedUpType.Build, time: 600),
+            SpeedUp.CreateSpeedUp(b, id: 103, speedUpType: EnumSpeedUpType.Research, time: 600),
+            SpeedUp.CreateSpeedUp(b, id: 104, speedUpType: EnumSpeedUpType.ArmyApparatus, time: 600),
+        };
+        SpeedUpRefData.FinishSpeedUpRefDataBuffer(b, SpeedUpRefData.CreateSpeedUpRefData(b, SpeedUpRefData.CreateSpeedUpsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>TimePriceExchange.bytes: a time finished at once costs a diamond a minute begun.</summary>
+    static byte[] BuildTimePriceExchange()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { TimePriceExchange.CreateTimePriceExchange(b, id: 1, maxValue: int.MaxValue, minValue: 1, price: 1f) };
+        TimePriceExchangeRefData.FinishTimePriceExchangeRefDataBuffer(b, TimePriceExchangeRefData.CreateTimePriceExchangeRefData(b, TimePriceExchangeRefData.CreateTimePriceExchangesVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// ArmyApparatus.bytes: the ordnance's four kinds of apparatus (id: kind * 100 + level) at levels 0 to 3; a level row
+    /// says what reaching it costs (100 wood and 50 stone a level) with the ordnance at level 1, and its attack.
+    /// </summary>
+    static byte[] BuildArmyApparatus()
+    {
+        var b = new FlatBufferBuilder(2048);
+        var rows = Enumerable.Range(1, 4).SelectMany(kind => Enumerable.Range(0, 4).Select(level =>
+        {
+            ArmyApparatus.StartAppAttributeVector(b, 1);
+            StructAppAttribute.CreateStructAppAttribute(b, EnumAppAttribute.Attack, 10 * level);
+            VectorOffset attack = b.EndVector();
+            ArmyApparatus.StartCostTypeVector(b, 2);
+            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, 50 * level);
+            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, 100 * level);
+            VectorOffset cost = b.EndVector();
+            return ArmyApparatus.CreateArmyApparatus(b, id: kind * 100 + level, appAttributeOffset: attack, appLv: level,
+                appnameOffset: b.CreateString("Apparatus_Name_" + kind), appType: (EnumAppType)kind, costTypeOffset: cost,
+                requireBuildingOffset: ArmyApparatus.CreateRequireBuildingVector(b, new[] { LevelId(13, 1) }));
+        })).ToArray();
+        ArmyApparatusRefData.FinishArmyApparatusRefDataBuffer(b, ArmyApparatusRefData.CreateArmyApparatusRefData(b, ArmyApparatusRefData.CreateArmyApparatussVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// CastleAppointDoc.bytes: the castle's five jobs (a job's index is its row's), open at castle levels 1, 6, 11, 16 and 21
+    /// as BuildingCastle's rows unlock them, each adding politics to its hero (2.5% a job).
+    /// </summary>
+    static byte[] BuildCastleAppointDoc()
+    {
+        var b = new FlatBufferBuilder(512);
+        var rows = Enumerable.Range(0, 5).Select(i =>
+        {
+            CastleAppointDoc.StartAttributeVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, EnumAttribute.politics, 250f * (i + 1));
+            VectorOffset attribute = b.EndVector();
+            return CastleAppointDoc.CreateCastleAppointDoc(b, id: i + 1, attributeOffset: attribute, castleLevel: 5 * i + 1, level: 5 * i + 1,
+                nameOffset: b.CreateString("CastleAppoint_" + (i + 1)));
+        }).ToArray();
+        CastleAppointDocRefData.FinishCastleAppointDocRefDataBuffer(b, CastleAppointDocRefData.CreateCastleAppointDocRefData(b, CastleAppointDocRefData.CreateCastleAppointDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>AttributeIconDoc.bytes: the icon of the attribute the castle's jobs add (keyed by the attribute).</summary>
+    static byte[] BuildAttributeIconDoc()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { AttributeIconDoc.CreateAttributeIconDoc(b, id: (int)EnumAttribute.politics, iconOffset: Icon(b, 8, 70 + (int)EnumAttribute.politics)) };
+        AttributeIconDocRefData.FinishAttributeIconDocRefDataBuffer(b, AttributeIconDocRefData.CreateAttributeIconDocRefData(b, AttributeIconDocRefData.CreateAttributeIconDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
 }
