@@ -9,7 +9,8 @@
 // draws each task not begun anew from LowPubRefresh (the list again); a task reel used (the lower
 // PubRefresh item the basic, the other the senior one) adds a task drawn from Low- or
 // SeniorPubRefresh (022_006). The speed-ups of a task under way (023_001 diamonds by the
-// TimePriceExchange rows, 023_003 SpeedUp items) shorten or end its timer.
+// TimePriceExchange rows, 023_002 free within the player's free time, 023_003 SpeedUp items) shorten or
+// end its timer.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -259,6 +260,14 @@ namespace GameServerStandIn
                     return;
                 s.account.diamondFree -= _price;
                 s.sendMes(_freeDiamondNotice(s.account));
+                _runPubTask(s, _t, DateTime.UtcNow);
+            });
+            on<GC2GS_023_002_TimerFreeSpeedUp>((s, m) =>
+            {
+                // a pub task under way ends now when its time left is within the player's free time (as the city's queues)
+                PlayerPubTask _t = m.getTimerType() == (int)TimerTypeEnum.PubTask ? _pubTask(s, m.getObjectId()) : null;
+                if (_t == null || _t.state != PubTaskStatusType.Processing || (_t.end - DateTime.UtcNow).TotalSeconds > _freeTime(s.account))
+                    return;
                 _runPubTask(s, _t, DateTime.UtcNow);
             });
             on<GC2GS_023_003_TimerItemSpeedUp>((s, m) =>

@@ -9,7 +9,7 @@ using Tests.City;
 using Xunit;
 
 /// <summary>
-/// The arena, reached as a player reaches it: the castle's main-line tasks claimed from the main window's task bar lead to
+/// The arena, reached as a player reaches it: the castle's main-line tasks, upgraded and claimed from the main window's task bar, lead to
 /// the arena's (103, a challenge in the arena), whose jump opens the arena window (026_001); the bronze arena lists the
 /// ranking (026_008), the fight button the opponents, an opponent's fight the arena team, whose slot's add (a barracks
 /// built from the shop, as it asks for one) puts a hero in; the challenge (026_004) is won, the settlement shows it, the
@@ -17,24 +17,20 @@ using Xunit;
 /// </summary>
 public class ArenaTests : CityStage
 {
-    // the rival came first, so he holds the first place; the champion's castle stands at level 3 (its upgrades are
-    // CityBuildTests' part; the second takes a minute), so his castle tasks 101 and 102 are reached at login
+    // the rival came first, so he holds the first place
     public ArenaTests() : base("champ", h =>
     {
         StartChainTests._fresh(typeof(Singleton<TaskNewMgr>));
         StartChainTests._fresh(typeof(Singleton<ArenaMgr>));
         lock (h.world)
-        {
             h.world.createAccount("rival", "pw");
-            h.gameServer.cityOf(h.world.createAccount("champ", "pw")).buildings[0].level = 3;
-        }
     }) { }
 
     public override void Dispose()
     {
         foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { GUIWndArena.instance, GUIWndArenaBronze.instance, GUIWndArenaChoice.instance,
             GUIWndArenaTeamEdit.instance, SLGBasicUIWnd<GUIWndArenaSettlement, GUIMonoArenaSettlement>.instance, GUIWndArenaRecord.instance,
-            CityBuildGuiWndBuildingShop.instance, CityBuildGuiWndBuildingCreate.instance, GUIWndTipMessage.instance })
+            CityBuildGuiWndBuildingShop.instance, CityBuildGuiWndBuildingCreate.instance, GUIWndBuildingUpLevel.instance, GUIWndTipMessage.instance })
             _w.discard();
         base.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
@@ -46,12 +42,21 @@ public class ArenaTests : CityStage
     [Fact]
     public void TheArenaTaskLeadsToAChallengeThatIsWonRecordedAndRewarded()
     {
-        // The castle's tasks claimed from the task bar: the arena's comes.
+        // The castle's tasks: the task bar goes to its upgrade, finished for free (within the free time of the player's
+        // VIP level), then claims the task. The arena's comes after them.
         TaskNewMgr _taskMgr = Singleton<TaskNewMgr>.instance;
         GUIMonoMain _main = GUIWndMain.instance.wnd;
+        GUIWndBuildingUpLevel _upgrade = GUIWndBuildingUpLevel.instance;
         foreach (int _id in new[] { 101, 102 })
         {
-            Until(() => _taskMgr.recommendTask?.refId == _id && _main.btnTaskReceive.activeSelf);
+            Until(() => _taskMgr.recommendTask?.refId == _id && _main.btnGotoTask.activeSelf);
+            WindowTestKit.Press(_main.btnGotoTask);
+            Until(() => _upgrade.isShow && _upgrade.wnd.upgradeReadyFunction.upgradeBtn.activeSelf);
+            WindowTestKit.Press(_upgrade.wnd.upgradeReadyFunction.upgradeBtn);
+            Until(() => Building(EnumBuildingType.Castle).IsUpgrade && _upgrade.wnd.upgradeFunction.freeBtn.activeSelf);
+            WindowTestKit.Press(_upgrade.wnd.upgradeFunction.freeBtn);
+            Until(() => _main.btnTaskReceive.activeSelf);
+            _upgrade.hideWnd();
             WindowTestKit.Press(_main.btnTaskReceive);
         }
         Until(() => _taskMgr.recommendTask?.refId == 103 && _main.btnGotoTask.activeSelf);

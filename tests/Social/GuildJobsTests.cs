@@ -152,7 +152,7 @@ public class GuildJobsTests : IDisposable
         Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss", "grunt");
         GUIMonoSubGuildInfo _info = _openInfo("boss");
 
-        // A pub task: a hero sent on the first, its end sped up with diamonds.
+        // A pub task: a hero sent on the first, its minute sped up for free (within the free time of the player's VIP level).
         WindowTestKit.Press(_info.btnGuildPub);
         GUIWndGuildPub _pub = SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance;
         WindowTestKit.RunUntil(() => _pub.isShow && WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate).Count == 3);
@@ -164,8 +164,8 @@ public class GuildJobsTests : IDisposable
         WindowTestKit.RunUntil(() => WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate).Exists(r => r.btnSpeedUp.activeSelf));
         WindowTestKit.Press(WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate).Find(r => r.btnSpeedUp.activeSelf).btnSpeedUp);
         GuiWndSpeedUp _speedUp = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
-        WindowTestKit.RunUntil(() => _speedUp.isShow && WindowTestKit.ShownCopies(_speedUp.wnd.listGird.itemTemplate)[0].diamondSpeedBtn.activeSelf);
-        WindowTestKit.Press(WindowTestKit.ShownCopies(_speedUp.wnd.listGird.itemTemplate)[0].diamondSpeedBtn);
+        WindowTestKit.RunUntil(() => _speedUp.isShow && WindowTestKit.ShownCopies(_speedUp.wnd.listGird.itemTemplate)[0].freeBtn.activeSelf);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_speedUp.wnd.listGird.itemTemplate)[0].freeBtn);
 
         // Its guild reward: a gift for each member; the boss, online, hears of his.
         WindowTestKit.RunUntil(() => Singleton<GuildMgr>.instance.guildGiftNormalReachNum == 1);

@@ -32,5 +32,7 @@ namespace SLGGame.RefData
 		GuideTask ,// = 27
 		Backpack ,// = 28
 		Team ,// = 29
+		// TaskNewMgr.TaskJumpGo parses a building upgrade task's building type by name (the castle's main-line tasks)
+		Castle ,// = 30
 	}
 }

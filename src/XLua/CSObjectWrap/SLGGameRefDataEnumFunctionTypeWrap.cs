@@ -13,7 +13,7 @@ namespace XLua.CSObjectWrap
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             Utils.BeginObjectRegister(typeof(SLGGame.RefData.EnumFunctionType), L, translator, 0, 0, 0, 0);
             Utils.EndObjectRegister(typeof(SLGGame.RefData.EnumFunctionType), L, translator, null, null, null, null, null);
-            Utils.BeginClassRegister(typeof(SLGGame.RefData.EnumFunctionType), L, null, 31, 0, 0);
+            Utils.BeginClassRegister(typeof(SLGGame.RefData.EnumFunctionType), L, null, 32, 0, 0);
             Utils.RegisterObject(L, translator, Utils.CLS_IDX, "None", SLGGame.RefData.EnumFunctionType.None);
             Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Manual", SLGGame.RefData.EnumFunctionType.Manual);
             Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Ordnance", SLGGame.RefData.EnumFunctionType.Ordnance);
@@ -44,6 +44,7 @@ namespace XLua.CSObjectWrap
             Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GuideTask", SLGGame.RefData.EnumFunctionType.GuideTask);
             Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Backpack", SLGGame.RefData.EnumFunctionType.Backpack);
             Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Team", SLGGame.RefData.EnumFunctionType.Team);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Castle", SLGGame.RefData.EnumFunctionType.Castle);
             Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", __CastFrom);
             Utils.EndClassRegister(typeof(SLGGame.RefData.EnumFunctionType), L, translator);
         }
@@ -178,6 +179,10 @@ namespace XLua.CSObjectWrap
                 else if (LuaAPI.xlua_is_eq_str(L, 1, "Team"))
                 {
                     translator.PushSLGGameRefDataEnumFunctionType(L, SLGGame.RefData.EnumFunctionType.Team);
+                }
+                else if (LuaAPI.xlua_is_eq_str(L, 1, "Castle"))
+                {
+                    translator.PushSLGGameRefDataEnumFunctionType(L, SLGGame.RefData.EnumFunctionType.Castle);
                 }
                 else
                 {
