@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Input, Touch and KeyCode: there is no keyboard, mouse or touch screen, so no key is down and no finger touches.
+// Stand-in for UnityEngine.Input, Touch and KeyCode: there is no keyboard or mouse, so no key is down; the touch screen holds the
+// fingers a host or test puts on it (SetTouches), none at first.
 namespace UnityEngine
 {
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
@@ -29,8 +30,16 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
         public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static int touchCount { get { return 0; } }
-        public static Touch GetTouch(int index) { throw new System.ArgumentException("Index out of bounds."); }
+        static Touch[] s_touches = new Touch[0];
+        static Input() { EngineHost.onReset += () => s_touches = new Touch[0]; }
+        /// <summary>The fingers on the screen from now on, as a device reports them each frame (none: every finger lifted).</summary>
+        public static void SetTouches(params Touch[] touches) { s_touches = touches ?? new Touch[0]; }
+        public static int touchCount { get { return s_touches.Length; } }
+        public static Touch GetTouch(int index)
+        {
+            if (index < 0 || index >= s_touches.Length) throw new System.ArgumentException("Index out of bounds.");
+            return s_touches[index];
+        }
         public static bool multiTouchEnabled { get; set; } = true;
     }
 }
