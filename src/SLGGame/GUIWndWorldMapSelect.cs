@@ -89,6 +89,18 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.goPlayerCity, _m_eResType == WorldMapMenuResType.PlayerCity);
             ALUGUICommon.setGameObjEnable(wnd.goWorldCity, _m_eResType == WorldMapMenuResType.WorldCity);
             ALUGUICommon.setLabelTxt(wnd.txtPos, StringUtil.StringBuild((int)_m_vCoordinate.x, ",", (int)_m_vCoordinate.y));
+            switch (_m_eResType)
+            {
+                case WorldMapMenuResType.Monster:
+                    _refreshMonster();
+                    return;
+                case WorldMapMenuResType.Resource:
+                    _refreshResource();
+                    return;
+                case WorldMapMenuResType.WorldCity:
+                    _refreshWorldCity();
+                    return;
+            }
 
             GC2GS_WorldCityUserInfo _t_user;
             if (_m_eResType != WorldMapMenuResType.PlayerCity || !WorldMapResource.instance.UserDic.TryGetValue(_m_vCoordinate, out _t_user))
@@ -100,6 +112,53 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.goPlayerCityGuildMember, _t_guildMember);
             ALUGUICommon.setGameObjEnable(wnd.goPlayerCityEnemy, !_t_self && !_t_guildMember);
             ALUGUICommon.setLabelTxt(wnd.txtPlayerName, TransitionUtil.GetNameWithGuildCode(_t_user.getGuildCode(), _t_user.getName()));
+        }
+
+        /// <summary>
+        /// 野怪：名字、等级、剩余队伍数、推荐战力与描述
+        /// </summary>
+        private void _refreshMonster()
+        {
+            MonsterInfo _t_info;
+            if (!WorldMapResource.instance.MonsterDic.TryGetValue(_m_vCoordinate, out _t_info))
+                return;
+            ALUGUICommon.setLabelTxt(wnd.txtMobName, SLGLanguageSqlite.instance.GetLanguage(_t_info.MonsterRef.NameKey));
+            ALUGUICommon.setLabelTxt(wnd.txtMobLv, SLGLanguageSqlite.instance.getLanguage("Level", _t_info.MonsterRef.Level));
+            ALUGUICommon.setLabelTxt(wnd.txtMobTimes, StringUtil.StringBuild(_t_info.RemainNum, "/", _t_info.MonsterRef.QueueNum));
+            ALUGUICommon.setLabelTxt(wnd.txtMobPower, _t_info.MonsterRef.RecommendPower);
+            ALUGUICommon.setLabelTxt(wnd.txtMobDes, SLGLanguageSqlite.instance.GetLanguage(_t_info.MonsterRef.Des));
+        }
+
+        /// <summary>
+        /// 资源点：种类、等级与剩余储量
+        /// </summary>
+        private void _refreshResource()
+        {
+            ResourceInfo _t_info;
+            if (!WorldMapResource.instance.ResourceDic.TryGetValue(_m_vCoordinate, out _t_info))
+                return;
+            GroundMapObjectRef _t_ref = WorldMapMgr.instance.GetGroundMapObjectRef(_t_info.RefId);
+            if (null == _t_ref)
+                return;
+            ALUGUICommon.setLabelTxt(wnd.txtResourceName, GroundMapObjectRef.GetObjectElementName(_t_ref.mapObjectElement));
+            ALUGUICommon.setLabelTxt(wnd.txtLevel, SLGLanguageSqlite.instance.getLanguage("Level", _t_ref.level));
+            ALUGUICommon.setLabelTxt(wnd.txtResNum, (int)_t_info.Store);
+        }
+
+        /// <summary>
+        /// 世界城市：名字、等级、坐标、所属公会与城墙耐久
+        /// </summary>
+        private void _refreshWorldCity()
+        {
+            WorldCityInfo _t_city = _getWorldCity();
+            ALUGUICommon.setLabelTxt(wnd.txtWorldCityName, SLGLanguageSqlite.instance.GetLanguage(_t_city.refData.Name));
+            ALUGUICommon.setLabelTxt(wnd.txtWorldCityLv, SLGLanguageSqlite.instance.getLanguage("Level", _t_city.level));
+            ALUGUICommon.setLabelTxt(wnd.txtWorldCityPos, StringUtil.StringBuild(_t_city.refData.PosX, ",", _t_city.refData.PosY));
+            ALUGUICommon.setLabelTxt(wnd.txtBelongGuild, WorldMapCityMgr.instance.GetBelongGuildString(_t_city));
+            ALUGUICommon.setLabelTxt(wnd.txtPowerValue, _t_city.refData.PowerValue);
+            int _t_hp = _t_city.refDataLevel.Hp;
+            ALUGUICommon.setSliderScale(wnd.sliderSubWallDurable, _t_hp == 0 ? 0f : _t_city.wallRemainDurable / (float)_t_hp);
+            ALUGUICommon.setLabelTxt(wnd.txtSubWallDurable, StringUtil.StringBuild(_t_city.wallRemainDurable, "/", _t_hp));
         }
 
         /// <summary>

@@ -1,18 +1,37 @@
 // Stand-in for the game server's world map (part worldmap): each player's city cell on the map (handed out
-// around the map centre as players first ask), the player cities of an area, and each player's marches
-// (collection, monster, castle and world city attacks and garrisons): a team marches from its city at one
-// cell per second (stage speed 1000), a recall turns it back home from where it is, a speed-up doubles the
-// speed. The map holds no monsters, so a task's monster search finds none; scouting lists are empty.
+// around the map centre as players first ask), a monster and a resource point put beside each new city (the
+// first GrandMapMonster row with its QueueNum teams; the first resource object of GrandMapObject with
+// resourcePointStore to gather), the world cities of GrandMapCity (their state, owner and cells kept here),
+// the area load (005_001: the player cities, monsters, resource points and world cities), and each player's
+// marches (collection, monster, castle and world city attacks and garrisons): a team marches from its city at
+// one cell per second (stage speed 1000), a recall turns it back home from where it is, a speed-up doubles the
+// speed. A task's monster search (005_049) finds the monster nearest the player's city.
 using System;
 using System.Collections.Generic;
 using GC2GS;
 using GC2GS.p005_WorldCityOp;
 using GC2GS.p031_SpyOp;
 using SLGGame;
+using SLGGame.RefData;
 using UnityEngine;
 
 namespace GameServerStandIn
 {
+    /// <summary>A monster on the map: its GrandMapMonster row and the monster teams left.</summary>
+    public class WorldMonster
+    {
+        public int monsterId;
+        public int remain;
+    }
+
+    /// <summary>A resource point on the map: the server's id, its map object (GrandMapObject) and the store left.</summary>
+    public class ResourcePoint
+    {
+        public int id;
+        public int refId;
+        public float store;
+    }
+
     public partial class GameServer
     {
         /// <summary>Cells between two neighbouring player cities.</summary>
@@ -23,6 +42,17 @@ namespace GameServerStandIn
         public readonly Dictionary<long, Vector2> cityCells = new Dictionary<long, Vector2>();
         /// <summary>Each player's marches, by uid. Every access holds the lock on world.</summary>
         public readonly Dictionary<long, List<GC2GS_MyWorldMarchInfo>> marches = new Dictionary<long, List<GC2GS_MyWorldMarchInfo>>();
+        /// <summary>The monsters on the map, by cell. Every access holds the lock on world.</summary>
+        public readonly Dictionary<Vector2, WorldMonster> monsters = new Dictionary<Vector2, WorldMonster>();
+        /// <summary>The resource points on the map, by cell. Every access holds the lock on world.</summary>
+        public readonly Dictionary<Vector2, ResourcePoint> resourcePoints = new Dictionary<Vector2, ResourcePoint>();
+        /// <summary>What a new resource point holds to gather.</summary>
+        public float resourcePointStore = 5000f;
+        /// <summary>How much a team gathers a second.</summary>
+        public float gatherSpeed = 10f;
+        /// <summary>Where a new city's monster and resource point stand, from the city's cell (cities are citySpacing apart, so these cells stay free).</summary>
+        public Vector2 monsterOffset = new Vector2(2, 2), resourceOffset = new Vector2(1, 2);
+        private int _m_iNextResourceId = 1;
 
         /// <summary>
         /// The player's city cell: the n-th city sits on the n-th free cell of a square spiral around the map centre.
@@ -48,7 +78,26 @@ namespace GameServerStandIn
             }
             _p = new Vector2(DmConstant.MapWidth / 2 + _x * citySpacing, DmConstant.MapHeight / 2 + _y * citySpacing);
             cityCells[_a.uid] = _p;
+            _placeBeside(_p);
             return _p;
+        }
+
+        /// <summary>A monster and a resource point beside a new city, as the tables give them.</summary>
+        private void _placeBeside(Vector2 _city)
+        {
+            if (GrandMapMonsterTable.Count > 0)
+            {
+                GrandMapMonster _m = GrandMapMonsterTable.GrandMapMonsters(0);
+                monsters[_city + monsterOffset] = new WorldMonster { monsterId = _m.Id, remain = Math.Max(_m.QueueNum, 1) };
+            }
+            for (int i = 0; i < GrandMapObjectTable.Count; i++)
+            {
+                GrandMapObject _o = GrandMapObjectTable.GrandMapObjects(i);
+                if (_o.MapObjectElement == EnumMapObjectElement.None || _o.MapObjectElement == EnumMapObjectElement.City)
+                    continue;
+                resourcePoints[_city + resourceOffset] = new ResourcePoint { id = _m_iNextResourceId++, refId = _o.Id, store = resourcePointStore };
+                break;
+            }
         }
 
         public List<GC2GS_MyWorldMarchInfo> marchesOf(Account _a)
@@ -127,6 +176,28 @@ namespace GameServerStandIn
                     _u.setPosY(_p.y);
                     _r.getUserList().Add(_u);
                 }
+                foreach (KeyValuePair<Vector2, WorldMonster> _m in monsters)
+                {
+                    GC2GS_WorldMonsterInfo _i = new GC2GS_WorldMonsterInfo();
+                    _i.setPosX((int)_m.Key.x);
+                    _i.setPosY((int)_m.Key.y);
+                    _i.setMonsterId(_m.Value.monsterId);
+                    _i.setRemainNum(_m.Value.remain);
+                    _r.getMonsterList().Add(_i);
+                }
+                foreach (KeyValuePair<Vector2, ResourcePoint> _p in resourcePoints)
+                {
+                    GC2GS_WorldResourceInfo _i = new GC2GS_WorldResourceInfo();
+                    _i.setId(_p.Value.id);
+                    _i.setRefId(_p.Value.refId);
+                    _i.setPosX((int)_p.Key.x);
+                    _i.setPosY((int)_p.Key.y);
+                    _i.setStore(_p.Value.store);
+                    _i.setSpeed(gatherSpeed);
+                    _r.getResourceList().Add(_i);
+                }
+                foreach (WorldCity _c in worldCitiesNow())
+                    _r.getCityList().Add(_worldCityInfo(_c));
                 s.sendMes(_r);
             });
             on<GC2GS_005_003_MarchCollection>((s, m) =>
@@ -222,8 +293,21 @@ namespace GameServerStandIn
             });
             on<GC2GS_005_049_TaskCheckMonster>((s, m) =>
             {
+                // the monster nearest the player's city (none: monster 0)
                 GC2GS_005_049_TaskCheckMonsterRes _r = new GC2GS_005_049_TaskCheckMonsterRes();
                 _r.setTaskId(m.getTaskId());
+                Vector2 _city = cityCellOf(s.account);
+                float _best = float.MaxValue;
+                foreach (KeyValuePair<Vector2, WorldMonster> _m in monsters)
+                {
+                    float _d = (_m.Key - _city).magnitude;
+                    if (_d >= _best)
+                        continue;
+                    _best = _d;
+                    _r.setMonsterId(_m.Value.monsterId);
+                    _r.setPosX((int)_m.Key.x);
+                    _r.setPosY((int)_m.Key.y);
+                }
                 s.sendMes(_r);
             });
             on<GC2GS_031_001_SpyInfo>((s, m) => s.sendMes(new GC2GS_031_001_SpyInfoRes()));
@@ -232,9 +316,9 @@ namespace GameServerStandIn
         /// <summary>A world city's cell from the city table (the map centre when the table is not loaded).</summary>
         private static Vector2 _worldCityCell(int _cityId)
         {
-            if (SLGGame.RefData.GrandMapCityTable.ContainsKey(_cityId))
+            if (GrandMapCityTable.ContainsKey(_cityId))
             {
-                SLGGame.RefData.GrandMapCity _c = SLGGame.RefData.GrandMapCityTable.GrandMapCitysByKey(_cityId);
+                GrandMapCity _c = GrandMapCityTable.GrandMapCitysByKey(_cityId);
                 return new Vector2(_c.PosX, _c.PosY);
             }
             return new Vector2(DmConstant.MapWidth / 2, DmConstant.MapHeight / 2);

@@ -123,5 +123,29 @@ namespace Tests.Map
             lift();
             Assert.Equal(size * 100 / 120, camera.orthographicSize, 3);
         }
+    
+        [Fact]
+        public void TheMapHoldsAMonsterAndAResourcePointBesideTheCityAndAWorldCity()
+        {
+            Vector2 city = CharacterMgr.instance.Pos, monster, point;
+            lock (host.world)
+            {
+                monster = city + host.gameServer.monsterOffset;
+                point = city + host.gameServer.resourceOffset;
+            }
+            GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
+            tap(screenOf(monster));
+            Assert.True(select.goMob.activeSelf);
+            Assert.Equal(("Bandit", "Lv.1", "1/1"), (select.txtMobName.text, select.txtMobLv.text, select.txtMobTimes.text));
+            tap(screenOf(point));
+            Assert.True(select.goResPoint.activeSelf && !select.goMob.activeSelf);
+            Assert.Equal(("Sawmill", "Lv.1", "5000"), (select.txtResourceName.text, select.txtLevel.text, select.txtResNum.text));
+
+            // world city 1's nine cells end at (520, 480): the map goes there, a tap on its middle cell
+            WorldMapMgr.instance.GoToCoordinate(new Vector2(519, 481), false, true);
+            tap(screenOf(new Vector2(519, 481)));
+            Assert.True(select.goWorldCity.activeSelf);
+            Assert.Equal(("Stonebridge", "Lv.1", "520,480", "None"), (select.txtWorldCityName.text, select.txtWorldCityLv.text, select.txtWorldCityPos.text, select.txtBelongGuild.text));
+        }
     }
 }

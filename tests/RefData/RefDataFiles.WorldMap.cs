@@ -1,4 +1,5 @@
-// The ref data files of the world map part: the map's objects (a player's city on its cell).
+// The ref data files of the world map part: the map's objects (a player's city on its cell, a resource point),
+// the resource points' resources, the monsters, the world cities and their levels.
 using Google.FlatBuffers;
 using SLGGame.RefData;
 
@@ -6,13 +7,62 @@ public static partial class RefDataFiles
 {
     /// <summary>
     /// GrandMapObject.bytes: object 1, a player's city, on one cell (the expedition window reads the city
-    /// object on the cell of the city it marches to).
+    /// object on the cell of the city it marches to); object 2, a level 1 sawmill, a resource point of
+    /// GrandMapResource 1.
     /// </summary>
     static byte[] BuildGrandMapObject()
     {
-        var b = new FlatBufferBuilder(128);
+        var b = new FlatBufferBuilder(256);
         var city = GrandMapObject.CreateGrandMapObject(b, id: 1, nameOffset: b.CreateString("object_city"), occupy: 1, mapObjectElement: EnumMapObjectElement.City);
-        GrandMapObjectRefData.FinishGrandMapObjectRefDataBuffer(b, GrandMapObjectRefData.CreateGrandMapObjectRefData(b, GrandMapObjectRefData.CreateGrandMapObjectsVector(b, new[] { city })));
+        var sawmill = GrandMapObject.CreateGrandMapObject(b, id: 2, nameOffset: b.CreateString("object_sawmill"), occupy: 1, mapObjectElement: EnumMapObjectElement.Sawmill,
+            level: 1, relateId: 1);
+        GrandMapObjectRefData.FinishGrandMapObjectRefDataBuffer(b, GrandMapObjectRefData.CreateGrandMapObjectRefData(b, GrandMapObjectRefData.CreateGrandMapObjectsVector(b, new[] { city, sawmill })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>GrandMapResource.bytes: resource 1, the wood of a level 1 sawmill.</summary>
+    static byte[] BuildGrandMapResource()
+    {
+        var b = new FlatBufferBuilder(64);
+        var wood = GrandMapResource.CreateGrandMapResource(b, id: 1, resouceType: (int)EnumItemType.Wood, level: 1, type: EnumMapObjectElement.Sawmill);
+        GrandMapResourceRefData.FinishGrandMapResourceRefDataBuffer(b, GrandMapResourceRefData.CreateGrandMapResourceRefData(b, GrandMapResourceRefData.CreateGrandMapResourcesVector(b, new[] { wood })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// GrandMapMonster.bytes: monster 1, a level 1 bandit of one monster team (MonsterTeam 9122, one weak
+    /// archer), its drop Reward 2 and 200 wood the first time a player beats it.
+    /// </summary>
+    static byte[] BuildGrandMapMonster()
+    {
+        var b = new FlatBufferBuilder(128);
+        var bandit = GrandMapMonster.CreateGrandMapMonster(b, id: 1, type: EnumMonsterType.None, rank: EnumMonsterRank.Normal, level: 1,
+            iconOffset: Icon(b, 16, 1), recommendPower: 100, nameKeyOffset: b.CreateString("Monster_Bandit"), desOffset: b.CreateString("Monster_Bandit_Des"),
+            firstItemId: (int)EnumItemType.Wood, firstDropNum: 200, rewardId: 2, monsterTeamId: 9122, queueNum: 1);
+        GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, GrandMapMonsterRefData.CreateGrandMapMonstersVector(b, new[] { bandit })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// GrandMapCity.bytes: world city 1, a level 1 village of 3 × 3 cells with its corner cell at (520, 480),
+    /// south-east of the map centre where the first players' cities are.
+    /// </summary>
+    static byte[] BuildGrandMapCity()
+    {
+        var b = new FlatBufferBuilder(128);
+        var city = GrandMapCity.CreateGrandMapCity(b, id: 1, cityType: EnumCityType.village, defaultLevel: 1, nameOffset: b.CreateString("WorldCity_1"),
+            occupy: 3, posX: 520, posY: 480, powerValue: 10);
+        GrandMapCityRefData.FinishGrandMapCityRefDataBuffer(b, GrandMapCityRefData.CreateGrandMapCityRefData(b, GrandMapCityRefData.CreateGrandMapCitysVector(b, new[] { city })));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>GrandMapCityLevelInfo.bytes: a village at level 1 (id city type × 100 + level): 2 defending teams, its wall, 3 garrison teams a cell.</summary>
+    static byte[] BuildGrandMapCityLevelInfo()
+    {
+        var b = new FlatBufferBuilder(64);
+        var level1 = GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.village * 100 + 1, army: 2, armyPower: 200, hp: 1000, playerTeam: 3);
+        GrandMapCityLevelInfoRefData.FinishGrandMapCityLevelInfoRefDataBuffer(b, GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfoRefData(b,
+            GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfosVector(b, new[] { level1 })));
         return b.SizedByteArray();
     }
 }

@@ -78,8 +78,12 @@ public static partial class RefDataFiles
         ("GuildLevel.bytes", BuildGuildLevel),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
-        // the world map: a player's city object (RefDataFiles.WorldMap.cs)
+        // the world map: a player's city and a resource point's objects, the point's resource, a monster, a world city and its level (RefDataFiles.WorldMap.cs)
         ("GrandMapObject.bytes", BuildGrandMapObject),
+        ("GrandMapResource.bytes", BuildGrandMapResource),
+        ("GrandMapMonster.bytes", BuildGrandMapMonster),
+        ("GrandMapCity.bytes", BuildGrandMapCity),
+        ("GrandMapCityLevelInfo.bytes", BuildGrandMapCityLevelInfo),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -284,7 +288,7 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>Reward.bytes: reward 1, the first levels' drop: two of 80 to 120 stone and 50 team exp.</summary>
+    /// <summary>Reward.bytes: reward 1, the first levels' drop: two of 80 to 120 stone and 50 team exp; reward 2, a map monster's: 100 wood and 50 stone.</summary>
     static byte[] BuildReward()
     {
         var b = new FlatBufferBuilder(128);
@@ -296,7 +300,16 @@ public static partial class RefDataFiles
         StructRewardItem.CreateStructRewardItem(b, (int)EnumItemType.Stone, 80, 120, 1);
         VectorOffset items = b.EndVector();
         Offset<Reward> first = Reward.CreateReward(b, id: 1, rewardNumOffset: num, rewardItemOffset: items);
-        RewardRefData.FinishRewardRefDataBuffer(b, RewardRefData.CreateRewardRefData(b, RewardRefData.CreateRewardsVector(b, new[] { first })));
+        // (worldmap) a beaten map monster's drop: 100 wood and 50 stone
+        Reward.StartRewardNumVector(b, 1);
+        StructRewardNum.CreateStructRewardNum(b, 2, 1);
+        VectorOffset monsterNum = b.EndVector();
+        Reward.StartRewardItemVector(b, 2);
+        StructRewardItem.CreateStructRewardItem(b, (int)EnumItemType.Wood, 100, 100, 1);
+        StructRewardItem.CreateStructRewardItem(b, (int)EnumItemType.Stone, 50, 50, 1);
+        VectorOffset monsterItems = b.EndVector();
+        Offset<Reward> monster = Reward.CreateReward(b, id: 2, rewardNumOffset: monsterNum, rewardItemOffset: monsterItems);
+        RewardRefData.FinishRewardRefDataBuffer(b, RewardRefData.CreateRewardRefData(b, RewardRefData.CreateRewardsVector(b, new[] { first, monster })));
         return b.SizedByteArray();
     }
 

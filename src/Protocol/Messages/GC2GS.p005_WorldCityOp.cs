@@ -638,6 +638,15 @@ namespace GC2GS.p005_WorldCityOp
         private List<global::GC2GS.GC2GS_WorldCityUserInfo> _m_userList = new List<global::GC2GS.GC2GS_WorldCityUserInfo>();
         public List<global::GC2GS.GC2GS_WorldCityUserInfo> getUserList() { return _m_userList; }
         public void setUserList(List<global::GC2GS.GC2GS_WorldCityUserInfo> _value) { _m_userList = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); _buf.field(ref _m_userList); }
+        private List<global::GC2GS.GC2GS_WorldMonsterInfo> _m_monsterList = new List<global::GC2GS.GC2GS_WorldMonsterInfo>();
+        public List<global::GC2GS.GC2GS_WorldMonsterInfo> getMonsterList() { return _m_monsterList; }
+        public void setMonsterList(List<global::GC2GS.GC2GS_WorldMonsterInfo> _value) { _m_monsterList = _value; }
+        private List<global::GC2GS.GC2GS_WorldResourceInfo> _m_resourceList = new List<global::GC2GS.GC2GS_WorldResourceInfo>();
+        public List<global::GC2GS.GC2GS_WorldResourceInfo> getResourceList() { return _m_resourceList; }
+        public void setResourceList(List<global::GC2GS.GC2GS_WorldResourceInfo> _value) { _m_resourceList = _value; }
+        private List<global::GC2GS.GC2GS_WorldCityInfo> _m_cityList = new List<global::GC2GS.GC2GS_WorldCityInfo>();
+        public List<global::GC2GS.GC2GS_WorldCityInfo> getCityList() { return _m_cityList; }
+        public void setCityList(List<global::GC2GS.GC2GS_WorldCityInfo> _value) { _m_cityList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_areaId); _buf.field(ref _m_userList); _buf.field(ref _m_monsterList); _buf.field(ref _m_resourceList); _buf.field(ref _m_cityList); }
     }
 }

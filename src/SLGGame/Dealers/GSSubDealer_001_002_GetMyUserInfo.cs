@@ -5,7 +5,7 @@ using GarvaFen;
 namespace SLGGame
 {
     /// <summary>
-    /// 玩家信息返回：角色信息与货币；登录关卡请求的玩家信息(登录完成后)开始正常游戏，进入主关卡的主城，
+    /// 玩家信息返回：角色信息与货币、城池表里的世界城市；登录关卡请求的玩家信息(登录完成后)开始正常游戏，进入主关卡的主城，
     /// 今日首次登录时进入后提示每日登录奖励
     /// </summary>
     public class GSSubDealer_001_002_GetMyUserInfo : WCGSubDealer<GC2GS_001_002_GetMyUserInfoRes>
@@ -14,6 +14,9 @@ namespace SLGGame
         {
             Singleton<CharacterMgr>.instance.Init(_msg);
             Singleton<CurrencyMgr>.instance.Init(_msg);
+            // 世界城市先按城池表建好，服务器的城市信息（005_001、005_041）再更新它们
+            for (int i = 0; i < RefData.GrandMapCityTable.Count; i++)
+                Singleton<WorldMapCityMgr>.instance.SetData(RefData.GrandMapCityTable.GrandMapCitys(i));
             if (ALGameStageCore.instance.curGameStage == WCGPStageLogin.instance && WCGPStageLogin.instance.LoginDone)
             {
                 if (Singleton<CharacterMgr>.instance.HintDailyLogIn)

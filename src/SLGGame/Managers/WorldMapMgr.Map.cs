@@ -96,16 +96,66 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 格子上的地图物件：玩家主城的格子为物件表里的主城物件；格子未加载或没有物件时为 null
+        /// 格子上的地图物件：玩家主城的格子为物件表里的主城物件；野怪点为野怪（relateId 为野怪表 id）；
+        /// 资源点为它的物件；世界城市的格子为城池物件（relateId 为城池 id，gridID 为格子号）；
+        /// 格子未加载或没有物件时为 null
         /// </summary>
         public GroundMapObjectRef GetGroundMapObjectRef(Vector2 _pos)
         {
-            if (WorldMapResource.instance.UserDic.ContainsKey(_pos))
+            WorldMapResource _t_res = WorldMapResource.instance;
+            if (_t_res.UserDic.ContainsKey(_pos))
                 return GetGroundMapObjectRef(_getPlayerCityObjectId());
+            MonsterInfo _t_monster;
+            if (_t_res.MonsterDic.TryGetValue(_pos, out _t_monster))
+                return _monsterObjectRef(_t_monster);
+            ResourceInfo _t_point;
+            if (_t_res.ResourceDic.TryGetValue(_pos, out _t_point))
+                return GetGroundMapObjectRef(_t_point.RefId);
+            GroundMapObjectRef _t_cityGrid = _worldCityGridObjectRef(_pos);
+            if (null != _t_cityGrid)
+                return _t_cityGrid;
             GroundMapRefObj _t_cell;
             if (!_m_dMapRefObj.TryGetValue(_pos, out _t_cell) || _t_cell.topObj == 0)
                 return null;
             return GetGroundMapObjectRef(_t_cell.topObj);
+        }
+
+        /// <summary>
+        /// 野怪点的物件：野怪的名字、等级与野怪表 id
+        /// </summary>
+        private static GroundMapObjectRef _monsterObjectRef(MonsterInfo _monster)
+        {
+            GroundMapObjectRef _t_ref = new GroundMapObjectRef();
+            _t_ref.name = _monster.MonsterRef.NameKey;
+            _t_ref.occupy = 1;
+            _t_ref.mapObjectElement = MapObjectElement.Monster;
+            _t_ref.level = _monster.MonsterRef.Level;
+            _t_ref.relateId = _monster.MonsterRef.Id;
+            return _t_ref;
+        }
+
+        /// <summary>
+        /// 格子在某个世界城市上时，那座城市的物件（格子号按 WorldMapCityMgr.GridIDToVector 排列）；否则为 null
+        /// </summary>
+        private GroundMapObjectRef _worldCityGridObjectRef(Vector2 _pos)
+        {
+            foreach (WorldCityInfo _t_city in WorldMapCityMgr.instance.WorldCityDic.Values)
+            {
+                int _t_occupy = _t_city.refData.Occupy;
+                for (int _t_grid = 1; _t_grid <= _t_occupy * _t_occupy; _t_grid++)
+                {
+                    if (WorldMapCityMgr.instance.GridIDToVector(_t_city, _t_grid) != _pos)
+                        continue;
+                    GroundMapObjectRef _t_ref = GetGroundMapObjectRef(_t_city.sid + 1000, true);
+                    if (null == _t_ref)
+                        return null;
+                    _t_ref.mapObjectElement = MapObjectElement.WorldCity;
+                    _t_ref.level = _t_city.level;
+                    _t_ref.gridID = _t_grid;
+                    return _t_ref;
+                }
+            }
+            return null;
         }
 
         /// <summary>

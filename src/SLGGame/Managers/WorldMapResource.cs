@@ -35,6 +35,37 @@ namespace SLGGame
             }
         }
 
+        /// <summary>
+        /// 服务器发来的野怪点（全部替换：打完的野怪不再在列表里）
+        /// </summary>
+        public void SetMonsters(List<GC2GS_WorldMonsterInfo> _list)
+        {
+            if (null == _list)
+                return;
+            MonsterDic.Clear();
+            for (int i = 0; i < _list.Count; i++)
+            {
+                Vector2 _t_pos = new Vector2(_list[i].getPosX(), _list[i].getPosY());
+                MonsterDic[_t_pos] = new MonsterInfo(_t_pos, _list[i].getMonsterId(), _list[i].getRemainNum());
+            }
+        }
+
+        /// <summary>
+        /// 服务器发来的资源点（全部替换：采完的资源点不再在列表里）
+        /// </summary>
+        public void SetResources(List<GC2GS_WorldResourceInfo> _list)
+        {
+            if (null == _list)
+                return;
+            ResourceDic.Clear();
+            for (int i = 0; i < _list.Count; i++)
+            {
+                GC2GS_WorldResourceInfo _t_info = _list[i];
+                Vector2 _t_pos = new Vector2(_t_info.getPosX(), _t_info.getPosY());
+                ResourceDic[_t_pos] = new ResourceInfo(_t_info.getId(), _t_info.getRefId(), _t_pos, _t_info.getStore(), _t_info.getSpeed());
+            }
+        }
+
         #region 着火的主城
         /// <summary>着火的其他玩家主城：玩家 uid 与火灭的时间</summary>
         private Dictionary<long, DateTime> _m_dCastleFireDic = new Dictionary<long, DateTime>();
