@@ -126,7 +126,7 @@ namespace SLGBattle
         /// A monster team's monsters on their slots of one battleground: the level table's values
         /// at the monster's level, full troops of its army's soldiers at that level.
         /// </summary>
-        private void AddMonsterTeam(List<ActorCreateInfo> _actors, int _monsterTeamID, Comp _comp, int _battlegroundID)
+        public static void AddMonsterTeam(List<ActorCreateInfo> _actors, int _monsterTeamID, Comp _comp, int _battlegroundID)
         {
             var team = MonsterTeamTable.MonsterTeamsByKey(_monsterTeamID);
             var positions = _comp == Comp.Attacker ? DMBattleConstant.MyTeamToBattlePos : DMBattleConstant.EnemyBattlePos[_battlegroundID - 1];
@@ -135,46 +135,59 @@ namespace SLGBattle
                 if (team.MonsterId(slot) == 0)
                     continue;
                 var monster = MonsterTable.MonstersByKey(team.MonsterId(slot));
-                var lvl = ActorLvlTable.ActorLvlsByKey(monster.ActorId);
-                int armyID = ActorTable.ActorsByKey(monster.ActorId).ArmyType;
-                var army = ActorLvlTable.ActorLvlsByKey(armyID);
-                int growth = monster.Level - 1;
-                var properties = new ActorProperties();
-                SetAttribute(properties, EnumAttribute.strength, lvl.Strength);
-                SetAttribute(properties, EnumAttribute.intellect, lvl.Intellect);
-                SetAttribute(properties, EnumAttribute.physique, lvl.Physique);
-                SetAttribute(properties, EnumAttribute.politics, lvl.Politics);
-                SetAttribute(properties, EnumAttribute.charm, lvl.Charm);
-                SetAttribute(properties, EnumAttribute.troops, lvl.Troops + lvl.GrowTroops * growth);
-                SetAttribute(properties, EnumAttribute.anger, lvl.Anger);
-                SetAttribute(properties, EnumAttribute.heroPhyAtk, lvl.HeroPhyAtk + lvl.HeroGrowPhyAtk * growth);
-                SetAttribute(properties, EnumAttribute.heroMagAtk, lvl.HeroMagAtk + lvl.HeroGrowMagAtk * growth);
-                SetAttribute(properties, EnumAttribute.heroPhyDef, lvl.HeroPhyDef + lvl.HeroGrowPhyDef * growth);
-                SetAttribute(properties, EnumAttribute.heroMagDef, lvl.HeroMagDef + lvl.HeroGrowMagDef * growth);
-                SetAttribute(properties, EnumAttribute.soldierHp, army.SoldierHp + army.SoldierGrowHP * monster.Level);
-                SetAttribute(properties, EnumAttribute.soldierPhyAtk, army.SoldierPhyAtk + army.SoldierGrowPhyAtk * monster.Level);
-                SetAttribute(properties, EnumAttribute.soldierPhyDef, army.SoldierPhyDef + army.SoldierGrowPhyDef * monster.Level);
-                SetAttribute(properties, EnumAttribute.soldierMagAtk, army.SoldierMagAtk + army.SoldierGrowMagAtk * monster.Level);
-                SetAttribute(properties, EnumAttribute.soldierMagDef, army.SoldierMagDef + army.SoldierGrowMagDef * monster.Level);
-                SetAttribute(properties, EnumAttribute.moveSpeed, lvl.MoveSpeed);
-                SetAttribute(properties, EnumAttribute.dodgeValue, lvl.DodgeValue);
-                SetAttribute(properties, EnumAttribute.critValue, lvl.CritValue);
-                SetAttribute(properties, EnumAttribute.percisionValue, lvl.PercisionValue);
-                SetAttribute(properties, EnumAttribute.critResistValue, lvl.CritResistValue);
-                SetAttribute(properties, EnumAttribute.critDamagePer, lvl.CritDamagePer);
-                SetAttribute(properties, EnumAttribute.physDmgBounus, lvl.PhysDmgBounus);
-                SetAttribute(properties, EnumAttribute.physDmgReduction, lvl.PhysDmgReduction);
-                SetAttribute(properties, EnumAttribute.magicDmgBounus, lvl.MagicDmgBounus);
-                SetAttribute(properties, EnumAttribute.magicDmgReduction, lvl.MagicDmgReduction);
-                SetAttribute(properties, EnumAttribute.normalAtkDmgBounus, lvl.NormalAtkDmgBounus);
-                SetAttribute(properties, EnumAttribute.normalAtkDmgReduction, lvl.NormalAtkDmgReduction);
-                SetAttribute(properties, EnumAttribute.skillDmgBounus, lvl.SkillDmgBounus);
-                SetAttribute(properties, EnumAttribute.skillDmgReduction, lvl.SkillDmgReduction);
-                SetAttribute(properties, EnumAttribute.finalDmgBounus, lvl.FinalDmgBounus);
-                SetAttribute(properties, EnumAttribute.finalDmgReduction, lvl.FinalDmgReduction);
-                properties.MaxTroops = properties.Troops;
-                AddActor(_actors, monster.ActorId, armyID, _comp, _battlegroundID, slot, positions[slot], properties);
+                AddActorAtLevel(_actors, monster.ActorId, monster.Level, -1, _comp, _battlegroundID, slot, positions[slot]);
             }
+        }
+
+        /// <summary>
+        /// An actor on its slot of one battleground with the level table's values at _level, leading
+        /// _troops of its army's soldiers (its full troops at that level when _troops is below 0); a
+        /// map fight's sides are made of these (the game server's fights).
+        /// </summary>
+        public static void AddActorAtLevel(List<ActorCreateInfo> _actors, int _actorId, int _level, int _troops, Comp _comp, int _battlegroundID,
+            int _slot, TSVector2 _birthPos)
+        {
+            var lvl = ActorLvlTable.ActorLvlsByKey(_actorId);
+            int armyID = ActorTable.ActorsByKey(_actorId).ArmyType;
+            var army = ActorLvlTable.ActorLvlsByKey(armyID);
+            int growth = _level - 1;
+            var properties = new ActorProperties();
+            SetAttribute(properties, EnumAttribute.strength, lvl.Strength);
+            SetAttribute(properties, EnumAttribute.intellect, lvl.Intellect);
+            SetAttribute(properties, EnumAttribute.physique, lvl.Physique);
+            SetAttribute(properties, EnumAttribute.politics, lvl.Politics);
+            SetAttribute(properties, EnumAttribute.charm, lvl.Charm);
+            SetAttribute(properties, EnumAttribute.troops, lvl.Troops + lvl.GrowTroops * growth);
+            SetAttribute(properties, EnumAttribute.anger, lvl.Anger);
+            SetAttribute(properties, EnumAttribute.heroPhyAtk, lvl.HeroPhyAtk + lvl.HeroGrowPhyAtk * growth);
+            SetAttribute(properties, EnumAttribute.heroMagAtk, lvl.HeroMagAtk + lvl.HeroGrowMagAtk * growth);
+            SetAttribute(properties, EnumAttribute.heroPhyDef, lvl.HeroPhyDef + lvl.HeroGrowPhyDef * growth);
+            SetAttribute(properties, EnumAttribute.heroMagDef, lvl.HeroMagDef + lvl.HeroGrowMagDef * growth);
+            SetAttribute(properties, EnumAttribute.soldierHp, army.SoldierHp + army.SoldierGrowHP * _level);
+            SetAttribute(properties, EnumAttribute.soldierPhyAtk, army.SoldierPhyAtk + army.SoldierGrowPhyAtk * _level);
+            SetAttribute(properties, EnumAttribute.soldierPhyDef, army.SoldierPhyDef + army.SoldierGrowPhyDef * _level);
+            SetAttribute(properties, EnumAttribute.soldierMagAtk, army.SoldierMagAtk + army.SoldierGrowMagAtk * _level);
+            SetAttribute(properties, EnumAttribute.soldierMagDef, army.SoldierMagDef + army.SoldierGrowMagDef * _level);
+            SetAttribute(properties, EnumAttribute.moveSpeed, lvl.MoveSpeed);
+            SetAttribute(properties, EnumAttribute.dodgeValue, lvl.DodgeValue);
+            SetAttribute(properties, EnumAttribute.critValue, lvl.CritValue);
+            SetAttribute(properties, EnumAttribute.percisionValue, lvl.PercisionValue);
+            SetAttribute(properties, EnumAttribute.critResistValue, lvl.CritResistValue);
+            SetAttribute(properties, EnumAttribute.critDamagePer, lvl.CritDamagePer);
+            SetAttribute(properties, EnumAttribute.physDmgBounus, lvl.PhysDmgBounus);
+            SetAttribute(properties, EnumAttribute.physDmgReduction, lvl.PhysDmgReduction);
+            SetAttribute(properties, EnumAttribute.magicDmgBounus, lvl.MagicDmgBounus);
+            SetAttribute(properties, EnumAttribute.magicDmgReduction, lvl.MagicDmgReduction);
+            SetAttribute(properties, EnumAttribute.normalAtkDmgBounus, lvl.NormalAtkDmgBounus);
+            SetAttribute(properties, EnumAttribute.normalAtkDmgReduction, lvl.NormalAtkDmgReduction);
+            SetAttribute(properties, EnumAttribute.skillDmgBounus, lvl.SkillDmgBounus);
+            SetAttribute(properties, EnumAttribute.skillDmgReduction, lvl.SkillDmgReduction);
+            SetAttribute(properties, EnumAttribute.finalDmgBounus, lvl.FinalDmgBounus);
+            SetAttribute(properties, EnumAttribute.finalDmgReduction, lvl.FinalDmgReduction);
+            properties.MaxTroops = properties.Troops;
+            if (_troops >= 0)
+                properties.Troops = _troops;
+            AddActor(_actors, _actorId, armyID, _comp, _battlegroundID, _slot, _birthPos, properties);
         }
 
         /// <summary>

@@ -25,6 +25,8 @@ namespace GameServerStandIn
         public int renameTimes;
         public int level = 1;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
+        /// <summary>The tokens a march pays: hunt tokens to attack a monster, war tokens for the rest.</summary>
+        public int huntToken = 10, warToken = 10;
         /// <summary>How many buildings may upgrade at once.</summary>
         public int buildQueueNum = 1;
         public long guildId;
@@ -299,6 +301,9 @@ namespace GameServerStandIn
                 _r.setGrain(_a.grain);
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
+                _r.setHuntToken(_a.huntToken);
+                _r.setWarToken(_a.warToken);
+                _r.setHitMonsterIds(new List<int>(hitMonstersOf(_a)));
                 _r.setBuildQueueNum(_a.buildQueueNum);
                 _growthInfo(s, _r);
                 s.sendMes(_r);
@@ -388,6 +393,7 @@ namespace GameServerStandIn
             registerGuilds();
             _regChat();
             registerWorldMap();
+            registerWorldCities();
             registerLevel();
             registerHeroes();
             registerTasks();
@@ -460,6 +466,7 @@ namespace GameServerStandIn
 
         public void Dispose()
         {
+            gameServer.stopMarchStages();
             loginServer.stop();
             gameServer.stop();
         }

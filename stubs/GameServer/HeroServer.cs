@@ -5,9 +5,9 @@
 // team 0 on the open slots of their attack type (HeroAttackType). A hero in a team leads soldiers of its army (Actor's
 // ArmyType) taken from the barracks, as many as its troops at its level (ActorLvl's Troops and
 // GrowTroops); leaving a team gives them back. At login the heroes go out as 004_001, the teams
-// as 008_009, the learned talents as 013_003. A hero goes into a slot (008_003) or out of it
-// (008_004), the changed teams following as 008_009; the team properties (008_013) answer for a
-// team the player has. Needs the ref data tables for the heroes, their levels and General; without
+// as 008_009 (with each team's marching status, WorldMapArrivalServer.cs), the learned talents as
+// 013_003. A hero goes into a slot (008_003) or out of it (008_004), the changed teams following as
+// 008_009; the team properties (008_013) answer for a team the player has. Needs the ref data tables for the heroes, their levels and General; without
 // them a new player has no heroes and no teams.
 using System;
 using System.Collections.Generic;
@@ -127,10 +127,11 @@ namespace GameServerStandIn
             _slot.heroId = _slot.armyType = _slot.quantity = 0;
         }
 
-        private static GC2GS_BattleTeamInfo _teamInfo(int _id, List<TeamSlot> _team)
+        private GC2GS_BattleTeamInfo _teamInfo(Account _a, int _id, List<TeamSlot> _team)
         {
             GC2GS_BattleTeamInfo _t = new GC2GS_BattleTeamInfo();
             _t.setIndex(_id);
+            _t.setMarchingStatus((int)_marchingStatusOf(_a, _id));
             foreach (TeamSlot _slot in _team)
             {
                 GC2GS_TeamHeroInfo _h = new GC2GS_TeamHeroInfo();
@@ -148,7 +149,7 @@ namespace GameServerStandIn
             Dictionary<int, List<TeamSlot>> _teams = teamsOf(_s.account);
             GC2GS_008_009_TeamInfoUpdate _u = new GC2GS_008_009_TeamInfoUpdate();
             foreach (int _id in _ids)
-                _u.getTeams().Add(_teamInfo(_id, _teams[_id]));
+                _u.getTeams().Add(_teamInfo(_s.account, _id, _teams[_id]));
             _s.sendMes(_u);
         }
 

@@ -305,6 +305,8 @@ namespace GameServerStandIn
                 GC2GS_012_003_TeamRepatriatedRes _r = new GC2GS_012_003_TeamRepatriatedRes();
                 int _n = _garrisonsOf(s.account.uid).RemoveAll(g => g.getUid() == m.getUid() && g.getTeamId() == m.getTeamId());
                 _r.setResultCode(_n > 0 ? 0 : 1);
+                if (_n > 0)
+                    _repatriated(m.getUid(), m.getTeamId());
                 s.sendMes(_r);
             });
         }

@@ -1,9 +1,19 @@
 // Stand-in for the game server's world cities (part worldmap): the cities of GrandMapCity, each kept here with
-// its state, level, owning guild and the guild holding each of its Occupy × Occupy cells; a city nobody holds
-// is Normal at its DefaultLevel, its wall whole.
+// its state, level, owning guild and the guild holding each of its Occupy × Occupy cells (cell n at the city's
+// corner PosX, PosY less (n - 1) / Occupy in x, plus (n - 1) % Occupy in y, as WorldMapCityMgr lays them); a
+// city nobody holds is Normal at its DefaultLevel, its wall whole. A team attacks a cell (005_024) or garrisons
+// a cell its guild holds (005_025, DefendCity there until recalled), or visits the city (005_046, Visiting for
+// General's VisitTotalTime, then home with the drop of the city's VisitRewards, told in a war report).
+// An attack on a cell fights the city's defending teams (GrandMapCityLevelInfo's Army teams of ArmyPower
+// soldiers each, none shown in the replay) and the guild's teams garrisoned there; a win takes one defending
+// team of the city's, and once none are left, the cell for the attacker's guild.
+using System;
 using System.Collections.Generic;
 using GC2GS;
+using GC2GS.p005_WorldCityOp;
+using SLGGame;
 using SLGGame.RefData;
+using UnityEngine;
 
 namespace GameServerStandIn
 {
@@ -15,8 +25,14 @@ namespace GameServerStandIn
         public int level;
         public long ownGuildId;
         public int rampartsDamage;
+        /// <summary>The city's defending teams beaten so far.</summary>
+        public int npcBeaten;
         /// <summary>The guild holding each cell (1-based grid id), 0 when none.</summary>
         public readonly Dictionary<int, long> gridGuilds = new Dictionary<int, long>();
+        /// <summary>The marches garrisoned on each cell.</summary>
+        public readonly Dictionary<int, List<GC2GS_MyWorldMarchInfo>> garrisons = new Dictionary<int, List<GC2GS_MyWorldMarchInfo>>();
+        /// <summary>The marches visiting the city.</summary>
+        public readonly List<GC2GS_MyWorldMarchInfo> visits = new List<GC2GS_MyWorldMarchInfo>();
     }
 
     public partial class GameServer
@@ -25,6 +41,52 @@ namespace GameServerStandIn
         public readonly Dictionary<int, WorldCity> worldCities = new Dictionary<int, WorldCity>();
 
         /// <summary>The world cities of the table, each as the server keeps it now.</summary>
+        private void registerWorldCities()
+        {
+            on<GC2GS_005_024_CityGridAttack>((s, m) =>
+            {
+                // a team attacks a cell of the city (no such cell: 3)
+                GC2GS_005_024_CityGridAttackRes _r = new GC2GS_005_024_CityGridAttackRes();
+                _r.setTeamId(m.getTeamId());
+                if (!_isGrid(m.getCityId(), m.getGridId()))
+                    _r.setResultCode(3);
+                else
+                {
+                    Vector2 _p = _gridCell(m.getCityId(), m.getGridId());
+                    bool _wall = _levelInfo(worldCityOf(m.getCityId())).Hp > worldCityOf(m.getCityId()).rampartsDamage;
+                    _r.setResultCode(_startMarch(s.account, m.getTeamId(), _p.x, _p.y, MarchTypeEnum.OtherCity, m.getCityId(), m.getCityId() * 100 + m.getGridId(),
+                        EnumItemType.WarToken, _cost(g => _wall ? g.CityWallCost : g.AttackCityCostNum)));
+                }
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_025_CityGridGarrison>((s, m) =>
+            {
+                // a team garrisons a cell its guild holds (no such cell: 3, not its guild's: 4)
+                GC2GS_005_025_CityGridGarrisonRes _r = new GC2GS_005_025_CityGridGarrisonRes();
+                _r.setTeamId(m.getTeamId());
+                long _holder = 0;
+                if (!_isGrid(m.getCityId(), m.getGridId()))
+                    _r.setResultCode(3);
+                else if (!worldCityOf(m.getCityId()).gridGuilds.TryGetValue(m.getGridId(), out _holder) || _holder == 0 || _holder != s.account.guildId)
+                    _r.setResultCode(4);
+                else
+                {
+                    Vector2 _p = _gridCell(m.getCityId(), m.getGridId());
+                    _r.setResultCode(_startMarch(s.account, m.getTeamId(), _p.x, _p.y, MarchTypeEnum.GarrisonCity, m.getCityId(), m.getCityId() * 100 + m.getGridId(),
+                        EnumItemType.WarToken, _cost(g => g.DefenseCityCostNum)));
+                }
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_046_MarchCityVisit>((s, m) =>
+            {
+                // a team sets out to visit the city (its corner cell); no answer but the team's march
+                if (!GrandMapCityTable.ContainsKey(m.getCitySid()))
+                    return;
+                GrandMapCity _row = GrandMapCityTable.GrandMapCitysByKey(m.getCitySid());
+                _startMarch(s.account, m.getTeamId(), _row.PosX, _row.PosY, MarchTypeEnum.VisitCity, m.getCitySid(), m.getCitySid() * 100, EnumItemType.WarToken, 0);
+            });
+        }
+
         public List<WorldCity> worldCitiesNow()
         {
             List<WorldCity> _l = new List<WorldCity>();
@@ -40,6 +102,136 @@ namespace GameServerStandIn
             if (!worldCities.TryGetValue(_id, out _c))
                 worldCities[_id] = _c = new WorldCity { id = _id, level = GrandMapCityTable.GrandMapCitysByKey(_id).DefaultLevel };
             return _c;
+        }
+
+        /// <summary>The cell of the city's grid _grid (1-based), as the client lays the grids.</summary>
+        private static Vector2 _gridCell(int _cityId, int _grid)
+        {
+            GrandMapCity _row = GrandMapCityTable.GrandMapCitysByKey(_cityId);
+            int _occupy = Math.Max(_row.Occupy, 1);
+            return new Vector2(_row.PosX - (_grid - 1) / _occupy, _row.PosY + (_grid - 1) % _occupy);
+        }
+
+        private static bool _isGrid(int _cityId, int _grid)
+        {
+            return GrandMapCityTable.ContainsKey(_cityId) && _grid >= 1 && _grid <= GrandMapCityTable.GrandMapCitysByKey(_cityId).Occupy * GrandMapCityTable.GrandMapCitysByKey(_cityId).Occupy;
+        }
+
+        private GrandMapCityLevelInfo _levelInfo(WorldCity _c)
+        {
+            return GrandMapCityLevelInfoTable.GrandMapCityLevelInfosByKey(TransitionUtil.GetGrandMapCityLevelInfoID(GrandMapCityTable.GrandMapCitysByKey(_c.id).CityType, _c.level));
+        }
+
+        private static List<GC2GS_MyWorldMarchInfo> _listOf(Dictionary<int, List<GC2GS_MyWorldMarchInfo>> _d, int _key)
+        {
+            List<GC2GS_MyWorldMarchInfo> _l;
+            if (!_d.TryGetValue(_key, out _l))
+                _d[_key] = _l = new List<GC2GS_MyWorldMarchInfo>();
+            return _l;
+        }
+
+        /// <summary>A march at a world city: an attack on a cell fights there and turns home, a garrison stays on its cell, a visit visits.</summary>
+        private void _arriveAtWorldCity(Account _a, GC2GS_MyWorldMarchInfo _m, Vector2 _cell)
+        {
+            int _cityId = _m.getTargetId() / 100, _grid = _m.getTargetId() % 100;
+            if (!GrandMapCityTable.ContainsKey(_cityId))
+            {
+                _turnHome(_a, _m);
+                return;
+            }
+            WorldCity _c = worldCityOf(_cityId);
+            long _holder;
+            _c.gridGuilds.TryGetValue(_grid, out _holder);
+            switch ((MarchTypeEnum)_m.getMarchType())
+            {
+                case MarchTypeEnum.OtherCity:
+                    _fightWorldCity(_a, _m, _c, _grid, _cell);
+                    _turnHome(_a, _m);
+                    break;
+                case MarchTypeEnum.GarrisonCity:
+                    if (_a.guildId == 0 || _holder != _a.guildId || _listOf(_c.garrisons, _grid).Count >= _levelInfo(_c).PlayerTeam)
+                    {
+                        _turnHome(_a, _m);
+                        break;
+                    }
+                    _listOf(_c.garrisons, _grid).Add(_m);
+                    _setStage(_a, _m, MarchingStatus.DefendCity, _cell);
+                    break;
+                case MarchTypeEnum.VisitCity:
+                    _c.visits.Add(_m);
+                    _setStage(_a, _m, MarchingStatus.Visiting, _cell);
+                    break;
+                default:
+                    _turnHome(_a, _m);
+                    break;
+            }
+        }
+
+        /// <summary>A garrisoned team leaves its cell.</summary>
+        private void _leaveWorldCityGarrison(Account _a, GC2GS_MyWorldMarchInfo _m)
+        {
+            WorldCity _c;
+            if (worldCities.TryGetValue(_m.getTargetId() / 100, out _c))
+                _listOf(_c.garrisons, _m.getTargetId() % 100).Remove(_m);
+        }
+
+        /// <summary>A visit lasts General's VisitTotalTime.</summary>
+        private double _visitSeconds(GC2GS_MyWorldMarchInfo _m)
+        {
+            return GeneralTable.IsLoaded ? GeneralTable.Instance.VisitTotalTime : 0;
+        }
+
+        /// <summary>A visit ends (its time up or recalled): the drop of the city's VisitRewards, told in a war report.</summary>
+        private void _endVisit(Account _a, GC2GS_MyWorldMarchInfo _m)
+        {
+            int _cityId = _m.getTargetId() / 100;
+            WorldCity _c;
+            if (!worldCities.TryGetValue(_cityId, out _c) || !_c.visits.Remove(_m))
+                return;
+            GrandMapCity _row = GrandMapCityTable.GrandMapCitysByKey(_cityId);
+            List<GC2GS_ItemInfo> _prize = new List<GC2GS_ItemInfo>();
+            for (int i = 0; i < _row.VisitRewardsLength; i++)
+                _prize.AddRange(_drop(_row.VisitRewards(i)));
+            _give(_a, _prize);
+            GC2GS_MailInfo _mail = _warReport(EnumBattleReport.CityVisit_Gift_over, new Vector2(_row.PosX, _row.PosY), -1, null);
+            _mail.getItems().AddRange(_prize);
+            deliverMail(_a.uid, _mail);
+        }
+
+        /// <summary>
+        /// The team attacks the city's cell: against the city's defending teams left (ArmyPower soldiers each) and the teams
+        /// garrisoned there; a win beats one defending team, or with none left takes the cell for the attacker's guild.
+        /// </summary>
+        private void _fightWorldCity(Account _a, GC2GS_MyWorldMarchInfo _m, WorldCity _c, int _grid, Vector2 _cell)
+        {
+            GrandMapCityLevelInfo _level = _levelInfo(_c);
+            FightSide _attack = _teamSide(_a, _m.getTeamId()), _defence = new FightSide();
+            bool _npc = _c.npcBeaten < _level.Army;
+            if (_npc)
+                _defence.actors.Add(new[] { 0, 0, _level.ArmyPower });
+            List<GC2GS_MyWorldMarchInfo> _garrisoned = _listOf(_c.garrisons, _grid);
+            foreach (GC2GS_MyWorldMarchInfo _g in _garrisoned)
+                foreach (int[] _x in _teamSide(world.accountsByUid[_g.getUid()], _g.getTeamId()).actors)
+                    _defence.actors.Add(_x);
+            int[] _attackLost, _defenceLost;
+            bool _win = _settle(_attack, _defence, out _attackLost, out _defenceLost);
+            _loseSoldiers(_a, _m.getTeamId(), _attackLost);
+            _m.setFightResult((int)(_win ? MarchFightResultEnum.Win : MarchFightResultEnum.Fail));
+            if (_win)
+            {
+                if (_npc)
+                    _c.npcBeaten++;
+                else
+                {
+                    foreach (GC2GS_MyWorldMarchInfo _g in _garrisoned.ToArray())
+                        _recall(world.accountsByUid[_g.getUid()], _g);
+                    _c.gridGuilds[_grid] = _a.guildId;
+                }
+            }
+            EnumBattleReport _type = _npc ? (_win ? EnumBattleReport.WCNpcBattleWin_Army : EnumBattleReport.WCNpcBattleLose_Army)
+                : (_win ? EnumBattleReport.WCPlayerBattleWin_Army : EnumBattleReport.WCPlayerBattleLose_Army);
+            deliverMail(_a.uid, _warReport(_type, _cell, _npc ? DmConstant.CityDefendingTroopsId : -1, null),
+                _record(_attack, new FightSide(), _win, EnumBattleType.MapCityFight, _a, null));
         }
 
         private GC2GS_WorldCityInfo _worldCityInfo(WorldCity _c)

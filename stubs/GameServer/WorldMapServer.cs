@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using GC2GS;
 using GC2GS.p005_WorldCityOp;
 using GC2GS.p031_SpyOp;
+using GC2GS.p100_NoticeOp;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
@@ -113,32 +114,40 @@ namespace GameServerStandIn
             return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
-        /// <summary>Where the march is now, from its stage start, speed and the seconds since.</summary>
+        /// <summary>Where the march is now, from its stage start, speed and the time since.</summary>
         private static Vector2 _marchPosNow(GC2GS_MyWorldMarchInfo _m)
         {
             Vector2 _start = new Vector2(_m.getStageStartX(), _m.getStageStartY());
+            if (_m.getStageType() != (int)MarchingStatus.Marching && _m.getStageType() != (int)MarchingStatus.BackCity)
+                return _start;
             Vector2 _end = _m.getStageType() == (int)MarchingStatus.BackCity
                 ? new Vector2(_m.getCityX(), _m.getCityY()) : new Vector2(_m.getTargetX(), _m.getTargetY());
             float _dist = (_end - _start).magnitude;
-            float _gone = (_nowSeconds() - _m.getStageStartTm()) * _m.getStageSpeed() / 1000f;
+            float _gone = (DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() - _m.getStageStartTm() * 1000) / 1000f * _m.getStageSpeed() / 1000f;
             if (_dist <= 0f || _gone >= _dist)
                 return _end;
             return _start + (_end - _start) * (_gone / _dist);
         }
 
         /// <summary>
-        /// A team sets out from the player's city to (_x, _y); 1 when the team is already out, 0 otherwise.
+        /// A team sets out from the player's city to (_x, _y), paying _cost of its march token (General's cost of the
+        /// target): 1 when the team is already out or has no soldiers, 2 too few tokens, 0 when it sets out.
         /// </summary>
-        private int _startMarch(Account _a, int _teamId, float _x, float _y, MarchTypeEnum _type, int _targetTypeId)
+        private int _startMarch(Account _a, int _teamId, float _x, float _y, MarchTypeEnum _type, int _targetTypeId, int _targetId,
+            EnumItemType _token, int _cost)
         {
             List<GC2GS_MyWorldMarchInfo> _l = marchesOf(_a);
-            if (_l.Exists(m => m.getTeamId() == _teamId))
+            List<TeamSlot> _team;
+            if (_l.Exists(m => m.getTeamId() == _teamId) || !teamsOf(_a).TryGetValue(_teamId, out _team) || !_team.Exists(x => x.heroId != 0 && x.quantity > 0))
                 return 1;
+            if (!_spendToken(_a, _token, _cost))
+                return 2;
             Vector2 _city = cityCellOf(_a);
             GC2GS_MyWorldMarchInfo _m = new GC2GS_MyWorldMarchInfo();
             _m.setUid(_a.uid);
             _m.setTeamId(_teamId);
             _m.setName(_a.name);
+            _m.setGuildId(_a.guildId);
             _m.setMarchType((int)_type);
             _m.setStageType((int)MarchingStatus.Marching);
             _m.setCityX(_city.x);
@@ -150,8 +159,93 @@ namespace GameServerStandIn
             _m.setStageStartTm(_nowSeconds());
             _m.setStageSpeed(marchSpeed);
             _m.setTargetTypeId(_targetTypeId);
+            _m.setTargetId(_targetId);
             _l.Add(_m);
+            _scheduleStage(_m);
+            _marchChanged(_a, _m);
             return 0;
+        }
+
+        /// <summary>Takes _cost of the player's hunt or war tokens (the player told); false when too few.</summary>
+        private bool _spendToken(Account _a, EnumItemType _token, int _cost)
+        {
+            int _have = _token == EnumItemType.HuntToken ? _a.huntToken : _a.warToken;
+            if (_have < _cost)
+                return false;
+            if (_cost <= 0)
+                return true;
+            ServerSession _s = _sessionOf(_a.uid);
+            if (_token == EnumItemType.HuntToken)
+            {
+                _a.huntToken -= _cost;
+                GC2GS_100_029_HuntTokenNotice _n = new GC2GS_100_029_HuntTokenNotice();
+                _n.setHuntToken(_a.huntToken);
+                _s?.sendMes(_n);
+            }
+            else
+            {
+                _a.warToken -= _cost;
+                GC2GS_100_015_WarTokenNotice _n = new GC2GS_100_015_WarTokenNotice();
+                _n.setWarToken(_a.warToken);
+                _s?.sendMes(_n);
+            }
+            return true;
+        }
+
+        /// <summary>A General cost (0 when the table is not loaded).</summary>
+        private static int _cost(Func<General, int> _of)
+        {
+            return GeneralTable.IsLoaded ? _of(GeneralTable.Instance) : 0;
+        }
+
+        /// <summary>
+        /// The march list of a player (005_038): its own marches, and other players' marches on their way to its city
+        /// or at it.
+        /// </summary>
+        private List<GC2GS_MyWorldMarchInfo> _marchListOf(Account _a)
+        {
+            List<GC2GS_MyWorldMarchInfo> _l = new List<GC2GS_MyWorldMarchInfo>(marchesOf(_a));
+            Vector2 _city = cityCellOf(_a);
+            foreach (KeyValuePair<long, List<GC2GS_MyWorldMarchInfo>> _p in marches)
+            {
+                if (_p.Key == _a.uid)
+                    continue;
+                foreach (GC2GS_MyWorldMarchInfo _m in _p.Value)
+                    if (new Vector2(_m.getTargetX(), _m.getTargetY()) == _city && _m.getStageType() != (int)MarchingStatus.BackCity)
+                        _l.Add(_m);
+            }
+            return _l;
+        }
+
+        private void _sendMarchList(Account _a)
+        {
+            ServerSession _s = _sessionOf(_a.uid);
+            if (_s == null)
+                return;
+            GC2GS_005_038_GetMarchedFutureListRes _r = new GC2GS_005_038_GetMarchedFutureListRes();
+            _r.setMarchList(_marchListOf(_a));
+            _s.sendMes(_r);
+        }
+
+        /// <summary>A team on a guild member's wall, as the wall's garrison list shows it.</summary>
+        private GC2GS_GarrisonUserInfo _garrisonInfo(Account _a, int _teamId)
+        {
+            GC2GS_GarrisonUserInfo _g = new GC2GS_GarrisonUserInfo();
+            _g.setUid(_a.uid);
+            _g.setName(_a.name);
+            _g.setTeamId(_teamId);
+            foreach (TeamSlot _slot in teamsOf(_a)[_teamId])
+            {
+                if (_slot.heroId == 0)
+                    continue;
+                GC2GS_GarrisonActorInfo _h = new GC2GS_GarrisonActorInfo();
+                _h.setActorItemId(_slot.heroId);
+                _h.setLevel(heroesOf(_a)[_slot.heroId].level);
+                _h.setSoldierType(_slot.armyType);
+                _h.setSoldiers(_slot.quantity);
+                _g.getGarrisonTeam().Add(_h);
+            }
+            return _g;
         }
 
         private void registerWorldMap()
@@ -202,73 +296,76 @@ namespace GameServerStandIn
             });
             on<GC2GS_005_003_MarchCollection>((s, m) =>
             {
+                // to the resource point of that id on the cell (none: 3)
                 GC2GS_005_003_MarchCollectionRes _r = new GC2GS_005_003_MarchCollectionRes();
                 _r.setTeamId(m.getTeamId());
-                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Collection, m.getResId()));
+                ResourcePoint _p;
+                if (!resourcePoints.TryGetValue(new Vector2(m.getPosX(), m.getPosY()), out _p) || _p.id != m.getResId())
+                    _r.setResultCode(3);
+                else
+                    _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Collection, _p.refId, _p.id,
+                        EnumItemType.WarToken, _cost(g => g.GatherCostNum)));
                 s.sendMes(_r);
             });
             on<GC2GS_005_011_MarchMonster>((s, m) =>
             {
+                // to the monster on the cell (none: 3), for General's hunt tokens of its rank
                 GC2GS_005_011_MarchMonsterRes _r = new GC2GS_005_011_MarchMonsterRes();
                 _r.setTeamId(m.getTeamId());
-                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Monster, 0));
+                WorldMonster _monster;
+                if (!monsters.TryGetValue(new Vector2(m.getPosX(), m.getPosY()), out _monster))
+                    _r.setResultCode(3);
+                else
+                {
+                    bool _normal = GrandMapMonsterTable.GrandMapMonstersByKey(_monster.monsterId).Rank == EnumMonsterRank.Normal;
+                    _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Monster, _monster.monsterId, 0,
+                        EnumItemType.HuntToken, _cost(g => _normal ? g.NormalMonsterCostNum : g.EliteMonsterCostNum)));
+                }
                 s.sendMes(_r);
             });
             on<GC2GS_005_017_MarchHitCastle>((s, m) =>
             {
                 GC2GS_005_017_MarchHitCastleRes _r = new GC2GS_005_017_MarchHitCastleRes();
                 _r.setTeamId(m.getTeamId());
-                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.OtherCastles, 0));
+                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.OtherCastles, 0, 0,
+                    EnumItemType.WarToken, _cost(g => g.AttackCityCostNum)));
                 s.sendMes(_r);
             });
             on<GC2GS_005_018_MarchGarrison>((s, m) =>
             {
                 GC2GS_005_018_MarchGarrisonRes _r = new GC2GS_005_018_MarchGarrisonRes();
                 _r.setTeamId(m.getTeamId());
-                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Garrison, 0));
-                s.sendMes(_r);
-            });
-            on<GC2GS_005_024_CityGridAttack>((s, m) =>
-            {
-                GC2GS_005_024_CityGridAttackRes _r = new GC2GS_005_024_CityGridAttackRes();
-                _r.setTeamId(m.getTeamId());
-                Vector2 _p = _worldCityCell(m.getCityId());
-                _r.setResultCode(_startMarch(s.account, m.getTeamId(), _p.x, _p.y, MarchTypeEnum.OtherCity, m.getCityId()));
-                s.sendMes(_r);
-            });
-            on<GC2GS_005_025_CityGridGarrison>((s, m) =>
-            {
-                GC2GS_005_025_CityGridGarrisonRes _r = new GC2GS_005_025_CityGridGarrisonRes();
-                _r.setTeamId(m.getTeamId());
-                Vector2 _p = _worldCityCell(m.getCityId());
-                _r.setResultCode(_startMarch(s.account, m.getTeamId(), _p.x, _p.y, MarchTypeEnum.GarrisonCity, m.getCityId()));
+                _r.setResultCode(_startMarch(s.account, m.getTeamId(), m.getPosX(), m.getPosY(), MarchTypeEnum.Garrison, 0, 0,
+                    EnumItemType.WarToken, _cost(g => g.HelpDefenseCostNum)));
                 s.sendMes(_r);
             });
             on<GC2GS_005_008_MarchCancle>((s, m) =>
             {
-                // the team turns home from where it is now; a team not out answers 1
+                // the team turns home from where it is now, one recall token (item 37) for a team on its way out;
+                // a team not out, already coming home or without the token answers 1
                 GC2GS_005_008_MarchCancleRes _r = new GC2GS_005_008_MarchCancleRes();
                 _r.setTeamId(m.getTeamId());
                 GC2GS_MyWorldMarchInfo _m = marchesOf(s.account).Find(x => x.getTeamId() == m.getTeamId());
-                if (_m == null || _m.getStageType() == (int)MarchingStatus.BackCity)
+                if (_m == null || _m.getStageType() == (int)MarchingStatus.BackCity
+                    || (_m.getStageType() == (int)MarchingStatus.Marching && !_useItem(s, recallTokenItem)))
                     _r.setResultCode(1);
                 else
-                {
-                    Vector2 _p = _marchPosNow(_m);
-                    _m.setStageType((int)MarchingStatus.BackCity);
-                    _m.setStageStartX(_p.x);
-                    _m.setStageStartY(_p.y);
-                    _m.setStageStartTm(_nowSeconds());
-                }
+                    _recall(s.account, _m);
                 s.sendMes(_r);
             });
             on<GC2GS_005_009_MarchAccelerate>((s, m) =>
             {
-                // the stage goes on from where the team is, twice as fast; a team not out answers 1
+                // the stage goes on from where the team is, twice as fast, for one march speed-up item; a team not on
+                // the road or a player without the item answers 1
                 GC2GS_005_009_MarchAccelerateRes _r = new GC2GS_005_009_MarchAccelerateRes();
                 _r.setTeamId(m.getTeamId());
                 GC2GS_MyWorldMarchInfo _m = marchesOf(s.account).Find(x => x.getTeamId() == m.getTeamId());
-                if (_m == null)
+                int _item = 0;
+                foreach (int _id in itemsOf(s.account).Keys)
+                    if (ItemTable.ContainsKey(_id) && ItemTable.ItemsByKey(_id).ItemType == EnumItemType.MarchSpeedUp)
+                        _item = _id;
+                if (_m == null || (_m.getStageType() != (int)MarchingStatus.Marching && _m.getStageType() != (int)MarchingStatus.BackCity)
+                    || _item == 0 || !_useItem(s, _item))
                     _r.setResultCode(1);
                 else
                 {
@@ -278,17 +375,14 @@ namespace GameServerStandIn
                     _m.setStageStartTm(_nowSeconds());
                     _m.setStageSpeed(_m.getStageSpeed() * 2);
                     _m.setAcceleCount(_m.getAcceleCount() + 1);
+                    _scheduleStage(_m);
                 }
                 s.sendMes(_r);
             });
             on<GC2GS_005_038_GetMarchedFutureList>((s, m) =>
             {
-                // a team back home has ended its march
-                List<GC2GS_MyWorldMarchInfo> _l = marchesOf(s.account);
-                _l.RemoveAll(x => x.getStageType() == (int)MarchingStatus.BackCity
-                    && _marchPosNow(x) == new Vector2(x.getCityX(), x.getCityY()));
                 GC2GS_005_038_GetMarchedFutureListRes _r = new GC2GS_005_038_GetMarchedFutureListRes();
-                _r.setMarchList(new List<GC2GS_MyWorldMarchInfo>(_l));
+                _r.setMarchList(_marchListOf(s.account));
                 s.sendMes(_r);
             });
             on<GC2GS_005_049_TaskCheckMonster>((s, m) =>

@@ -2,9 +2,13 @@
 // first, goes from the main window's world map button to the map, and works it with fingers on the screen
 // (the engine stand-in's touches, read by the game's input listener each frame).
 using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using GameServerStandIn;
 using GarvaFen;
+using SLGBattle;
+using SLGBattle.View;
 using SLGGame;
 using SLGGame.RefData;
 using Tests.Protocol;
@@ -26,6 +30,12 @@ namespace Tests.Map
                 typeof(Singleton<CharacterMgr>), typeof(Singleton<WCGInputListener>), typeof(Singleton<WorldMapCameraControl>), typeof(ALGameStageCore), typeof(WCGGStageMain) })
                 StartChainTests._fresh(t);
             WorldMapTests._buildMainScene();
+            // the main camera's battle parts, as the boot scene gives them (a war report's replay fights under it)
+            MapMainCamera main = UnityEngine.Object.FindObjectOfType<MapMainCamera>();
+            main.maskPlane = new GameObject("MaskPlane", typeof(MeshRenderer));
+            main.maskPlane.transform.SetParent(main.transform);
+            main.effectCamera = new GameObject("Effect Camera").AddComponent<Camera>();
+            main.effectCamera.transform.SetParent(main.transform);
             EngineHost.Boot();
             CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
             bool commonInfo = false, language = false;
@@ -36,6 +46,9 @@ namespace Tests.Map
             host = new GameServerHost("127.0.0.1", 0, 0);
             lock (host.world)
             {
+                // neighbours 12 cells apart (a march between them takes 12 s); a new player has a recall token and a march speed-up
+                host.gameServer.citySpacing = 12;
+                host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 } };
                 neighbour = host.world.createAccount("neighbour", "pw");
                 neighbourCity = host.gameServer.cityCellOf(neighbour);
             }
@@ -48,12 +61,26 @@ namespace Tests.Map
 
         public void Dispose()
         {
+            if (BattleControllerMono.IsValid())
+                BattleControllerMono.Instance.DestroyBattle();
+            SLGBattleScene.instance.quitScene();
+            foreach (_AALUGUIBasicWnd w in new _AALUGUIBasicWnd[] { GUIWndBattle.instance, WCGGGUIWndBlood.instance, GUIWndLoading.instance, GUIWndReplaySettlement.instance,
+                GUIWndTeamExpedition.instance, GUIWndMailBattleRecord.instance, SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance,
+                SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndItemUse.instance, GUIWndGeneralConfirm.instance })
+                w.discard();
             WorldMapMgr.instance.OnQuit();
             WCGGUISceneMain.instance.quitScene();
             StartChainTests._discardSceneWindows();
             StartChainTests._fresh(typeof(Singleton<TutorialMgr>));
             StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
             StartChainTests._fresh(typeof(Singleton<WCGInputListener>));
+            // what the login, the march and the replay set
+            HeroModule.BizHero.InitServerHero(new System.Collections.Generic.List<GC2GS.GC2GS_ActorInfo>());
+            foreach (Type t in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<CurrencyMgr>), typeof(Singleton<BattleTeamMgr>), typeof(Singleton<WorldMapCityMgr>),
+                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(ALGameStageCore) })
+                StartChainTests._fresh(t);
+            Time.timeScale = 1f;
+            Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
             SLGLanguageSqlite.instance.clear();
             WCGGSClientListener.instance?.logout();
             host.Dispose();
@@ -73,6 +100,28 @@ namespace Tests.Map
             Input.SetTouches(_at.Select((p, i) => new Touch { fingerId = i, position = p, phase = _phase }).ToArray());
             EngineHost.RunFrame();
         }
+
+        /// <summary>Runs frames until _done holds, for at most _seconds of wall-clock time.</summary>
+        static void waitUntil(Func<bool> _done, int _seconds = 30)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!_done() && watch.Elapsed.TotalSeconds < _seconds)
+            {
+                EngineHost.RunFrame();
+                Thread.Sleep(5);
+            }
+            Assert.True(_done());
+        }
+
+        /// <summary>Selects the cell as a tap on it does; its selection window shows.</summary>
+        static GUIMonoWorldMapSelect select(Vector2 _cell)
+        {
+            WorldMapMgr.instance.SelectCoordinate(_cell);
+            waitUntil(() => GUIWndWorldMapSelect.instance.isShow);
+            return GUIWndWorldMapSelect.instance.wnd;
+        }
+
+        static MarchingStatus team0 { get { return BattleTeamMgr.instance.GetBattleTeamInfo(0).MarchingStatu; } }
 
         static void lift()
         {
@@ -94,7 +143,8 @@ namespace Tests.Map
             // the neighbour's city, then the blank cell beside the player's own city
             tap(screenOf(neighbourCity));
             Assert.Equal(neighbourCity, WorldMapMgr.instance.selectCoordinate);
-            Assert.True(GUIWndWorldMapSelect.instance.isShow && GUIWndWorldMapSelect.instance.wnd.goPlayerCityEnemy.activeSelf);
+            waitUntil(() => GUIWndWorldMapSelect.instance.isShow);
+            Assert.True(GUIWndWorldMapSelect.instance.wnd.goPlayerCityEnemy.activeSelf);
             Vector2 blank = CharacterMgr.instance.Pos + new Vector2(1, 0);
             tap(screenOf(blank));
             Assert.Equal(blank, WorldMapMgr.instance.selectCoordinate);
@@ -133,8 +183,9 @@ namespace Tests.Map
                 monster = city + host.gameServer.monsterOffset;
                 point = city + host.gameServer.resourceOffset;
             }
-            GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
             tap(screenOf(monster));
+            waitUntil(() => GUIWndWorldMapSelect.instance.isShow);
+            GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
             Assert.True(select.goMob.activeSelf);
             Assert.Equal(("Bandit", "Lv.1", "1/1"), (select.txtMobName.text, select.txtMobLv.text, select.txtMobTimes.text));
             tap(screenOf(point));
@@ -146,6 +197,110 @@ namespace Tests.Map
             tap(screenOf(new Vector2(519, 481)));
             Assert.True(select.goWorldCity.activeSelf);
             Assert.Equal(("Stonebridge", "Lv.1", "520,480", "None"), (select.txtWorldCityName.text, select.txtWorldCityLv.text, select.txtWorldCityPos.text, select.txtBelongGuild.text));
+        }
+
+        [Fact]
+        public void AMonsterAttackedIsFoughtItsRewardsComeWithAReportWhoseReplayPlays()
+        {
+            Vector2 monster;
+            lock (host.world) monster = CharacterMgr.instance.Pos + host.gameServer.monsterOffset;
+            CurrencyMgr money = CurrencyMgr.instance;
+            int wood = money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood), stone = money.GetItemAllValue(SLGGame.RefData.EnumItemType.Stone);
+
+            // the monster's attack button, the expedition window's battle button: team 0 sets out for a hunt token
+            WindowTestKit.Press(select(monster).btnAttackMob);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Marching && money.HuntToken == 9);
+            waitUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) != null);
+
+            // at the monster it fights (its one weak archer): the war report, the drop and the first kill's wood; it turns home
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1);
+            MailInfo report = MailMgr.instance.mailInfoDic.Values.Single();
+            Assert.Equal((MailMainType.WarReport, (int)SLGGame.RefData.EnumBattleReport.MobBattle_Win, "Victory over the monsters"), (report.mailMainType, report.reportId, report.title));
+            waitUntil(() => money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood) == wood + 100 + 200 && money.GetItemAllValue(SLGGame.RefData.EnumItemType.Stone) == stone + 50);
+            waitUntil(() => team0 == MarchingStatus.BackCity);
+            waitUntil(() => team0 == MarchingStatus.None);
+            waitUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) == null);
+            lock (host.world) Assert.Empty(host.gameServer.marchesOf(lord));
+
+            // the report from the mail list, its record fetched; its replay plays the fight to its end
+            GUIWndMailList list = SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance;
+            list.OpenWindow(MailMainType.WarReport);
+            WindowTestKit.Press(WindowTestKit.ShownCopies(list.wnd.MailListGridMono.itemTemplate).Single().btnRead);
+            GUIWndMailBattleRecord record = GUIWndMailBattleRecord.instance;
+            waitUntil(() => record.isShow && record.wnd.btnRePlay.activeSelf);
+            Assert.True(record.wnd.txtSuccess.gameObject.activeSelf);
+            WindowTestKit.Press(record.wnd.btnRePlay);
+            LogicContext logic = Contexts.sharedInstance.logic;
+            waitUntil(() => logic.hasBattleState && logic.battleState.BattleState == BattleState.Doing);
+            waitUntil(() => logic.battleState.BattleState == BattleState.Over, 60);
+            waitUntil(() => GUIWndReplaySettlement.instance.isShow);
+        }
+
+        [Fact]
+        public void AResourcePointGatheredSendsItsResourcesHome()
+        {
+            Vector2 point;
+            lock (host.world) point = CharacterMgr.instance.Pos + host.gameServer.resourceOffset;
+            CurrencyMgr money = CurrencyMgr.instance;
+            int wood = money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood);
+
+            // the point's gather button, the expedition's battle button: team 0 sets out for a war token
+            WindowTestKit.Press(select(point).btnGather);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Marching && money.WarToken == 9);
+
+            // there it gathers its load (its 20 soldiers carry one each) at 10 a second, then carries it home
+            waitUntil(() => team0 == MarchingStatus.Collection);
+            waitUntil(() => BattleTeamMgr.instance.GetMyMarchInfo(0).SeverMarchInfo?.getStageType() == (int)MarchingStatus.Collection);
+            Assert.NotNull(WorldMapResource.instance.GetResPlayerID((int)point.x, (int)point.y));
+            waitUntil(() => team0 == MarchingStatus.BackCity);
+            Assert.Equal(wood, money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood));
+            waitUntil(() => team0 == MarchingStatus.None && money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood) == wood + 20);
+            lock (host.world) Assert.Equal(5000 - 20, host.gameServer.resourcePoints[point].store);
+        }
+
+        [Fact]
+        public void AMarchSpedUpGoesTwiceAsFastAndARecalledOneTurnsBack()
+        {
+            // an attack on the neighbour's city, 12 cells away
+            WindowTestKit.Press(select(neighbourCity).btnEnemyAttack);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Marching && MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) != null);
+            MarchingPathMono path = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0).GetComponent<MarchingPathMono>();
+            GUIWndMarchInformation information = SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance;
+            Action selectShip = () =>
+            {
+                WorldMapMgr.instance.SelectCoordinate(WorldMapMgr.instance.GetArrayCoordinates(path._CurShowShip.transform.position));
+                waitUntil(() => information.isShow);
+            };
+
+            // the march's information: its speed-up button, the speed-up item's use: twice as fast from where it is
+            selectShip();
+            Assert.True(information.wnd.btnRecall.activeSelf);
+            WindowTestKit.Press(information.wnd.btnSpeedUp);
+            GUIWndItemUse use = GUIWndItemUse.instance;
+            waitUntil(() => use.isShow);
+            WindowTestKit.Press(use.wnd.GetComponentsInChildren<GUIMonoItemUseItem>().First(r => r.gameObject.activeInHierarchy && r.btnUse.activeSelf).btnUse);
+            waitUntil(() => path.MarchPathInfo.stageSpeed == 2f && ItemMgr.instance.GetItemCount(3901) == 0);
+            lock (host.world) Assert.Equal(2000, host.gameServer.marchesOf(lord).Single().getStageSpeed());
+            use.hideWnd();
+
+            // its recall button asks to spend the recall token; confirmed, the march turns back home from where it is
+            selectShip();
+            WindowTestKit.Press(information.wnd.btnRecall);
+            WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            waitUntil(() => team0 == MarchingStatus.BackCity && path.MarchPathInfo.stageType == (int)MarchingStatus.BackCity);
+            Assert.False(information.isShow);
+            Assert.Equal(0, ItemMgr.instance.GetItemCount(37));
+            waitUntil(() => team0 == MarchingStatus.None);
+            Assert.Empty(MailMgr.instance.mailInfoDic);
         }
     }
 }

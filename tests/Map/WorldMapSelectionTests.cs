@@ -71,8 +71,8 @@ namespace Tests.Map
         public void ExpeditionFromTheWorldMap()
         {
             WorldMapMgr.instance.SelectCoordinate(neighbourCity);
+            WindowTestKit.RunUntil(() => GUIWndWorldMapSelect.instance.isShow);
             GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
-            Assert.True(GUIWndWorldMapSelect.instance.isShow);
             Assert.True(select.goPlayerCity.activeSelf && select.goPlayerCityEnemy.activeSelf);
             Assert.False(select.goPlayerCitySelf.activeSelf || select.goPlayerCityGuildMember.activeSelf || select.goBlank.activeSelf);
 
@@ -108,13 +108,15 @@ namespace Tests.Map
         {
             // the player's own city: its own part of the window, not the attack
             WorldMapMgr.instance.SelectCoordinate(CharacterMgr.instance.Pos);
+            WindowTestKit.RunUntil(() => GUIWndWorldMapSelect.instance.isShow);
             GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
             Assert.True(select.goPlayerCity.activeSelf && select.goPlayerCitySelf.activeSelf);
             Assert.False(select.goPlayerCityEnemy.activeSelf);
 
-            // a cell that team 0's march is passing: its information (the player's, from the city to the target)
+            // a cell that team 0's march to the monster beside the city is passing: its information (the player's, from the city to the target)
             long uid = CharacterMgr.instance.PlayerId;
-            Vector2 target = CharacterMgr.instance.Pos + new Vector2(0, 12);
+            Vector2 target;
+            lock (host.world) target = CharacterMgr.instance.Pos + host.gameServer.monsterOffset;
             WorldMapMgr.instance.RequestMarchMonster(new DLMapPos(target), 0);
             WindowTestKit.RunUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(uid, 0) != null);
             for (int i = 0; i < 60; i++)

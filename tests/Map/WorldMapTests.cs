@@ -110,12 +110,12 @@ namespace Tests.Map
             Vector2 city = cityCell(), target = city + new Vector2(6, 8);
             long uid = CharacterMgr.instance.PlayerId;
 
-            mgr.RequestMarchHitCastleRes(777, target, 2);
-            WindowTestKit.RunUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(uid, 2) != null);
-            lock (host.world) Assert.Equal(target.x, host.gameServer.marches[uid].Single(m => m.getTeamId() == 2).getTargetX());
+            mgr.RequestMarchHitCastleRes(777, target, 0);
+            WindowTestKit.RunUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(uid, 0) != null);
+            lock (host.world) Assert.Equal(target.x, host.gameServer.marches[uid].Single(m => m.getTeamId() == 0).getTargetX());
 
             // the path starts at the city and its line ends at the target; the attack ship is on the line, on its way
-            MarchingPathMono path = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(uid, 2).GetComponent<MarchingPathMono>();
+            MarchingPathMono path = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(uid, 0).GetComponent<MarchingPathMono>();
             Vector2 from = mgr.GetArrayToScreenCoordinates(city), to = mgr.GetArrayToScreenCoordinates(target);
             Assert.True(path.gameObject.activeInHierarchy && path.SelfLine.gameObject.activeSelf);
             Assert.Equal(from, (Vector2)path.transform.localPosition);

@@ -67,6 +67,10 @@ public static partial class RefDataFiles
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
             item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
+            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up and a random move
+            item((int)EnumItemType.WarToken, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
+            item(37, EnumItemType.None, "Item_RecallToken", true), item(3901, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
+            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true),
         };
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();
@@ -191,7 +195,7 @@ public static partial class RefDataFiles
             VectorOffset types = Vip.CreateVipPrivilegeTypeVector(b, new[] { b.CreateString("vipEnergyLimit"), b.CreateString("vipFreeSpeedUpTime") });
             VectorOffset values = Vip.CreateVipPrivilegeValueVector(b, new[] { 60f + 10 * level, 300f * (level + 1) });
             return Vip.CreateVip(b, id: level, iconOffset: icon, vipEnergyLimit: 60 + 10 * level, vipExp: 100 << level, vipHuntTokenLimit: 10 + level,
-                vipLv: level, vipMarchSpeedUpTimes: level, vipNameOffset: b.CreateString("Vip" + level), vipPrivilegeTypeOffset: types,
+                vipLv: level, vipMarchSpeedUpTimes: level + 1, vipNameOffset: b.CreateString("Vip" + level), vipPrivilegeTypeOffset: types,
                 vipPrivilegeValueOffset: values, vipWarTokenLimit: 20 + level,
                 // (heroes) the daily fights of a normal and of an elite level, which the level window checks
                 vipLevelTimeMax: 10, vipEliteLevelTimeMax: 5);

@@ -65,4 +65,36 @@ public static partial class RefDataFiles
             GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfosVector(b, new[] { level1 })));
         return b.SizedByteArray();
     }
+
+    /// <summary>
+    /// BattleReport.bytes: the war reports of the map's fights, visits and scouting (id: the report type's
+    /// number): their kind, title and text keys; the mail list's icon (sheet 7, 3).
+    /// </summary>
+    static byte[] BuildBattleReport()
+    {
+        var b = new FlatBufferBuilder(1024);
+        var types = new[]
+        {
+            EnumBattleReport.WCPlayerBattleLose_Army, EnumBattleReport.WCPlayerBattleWin_Army, EnumBattleReport.WCNpcBattleLose_Army,
+            EnumBattleReport.WCNpcBattleWin_Army, EnumBattleReport.PCAtkedBattle_Lose, EnumBattleReport.PCAtkedBattle_Win, EnumBattleReport.PCBattle_Lose,
+            EnumBattleReport.PCBattle_Win, EnumBattleReport.MobBattle_Lose, EnumBattleReport.MobBattle_Win, EnumBattleReport.CityVisit_Gift_over,
+            EnumBattleReport.ScoutTerritory_Success, EnumBattleReport.ScoutTerritoryBeSpied,
+        };
+        var rows = new Offset<BattleReport>[types.Length];
+        for (int i = 0; i < types.Length; i++)
+        {
+            string kind = types[i] == EnumBattleReport.CityVisit_Gift_over ? "Report_Visit" : types[i].ToString().StartsWith("Scout") ? "Report_Scout" : "Report_Battle";
+            StringOffset typeTitle = b.CreateString(kind), title = b.CreateString("Report_" + types[i]), content = b.CreateString("Report_" + types[i] + "_Content");
+            BattleReport.StartBattleReport(b);
+            BattleReport.AddId(b, (int)types[i]);
+            BattleReport.AddType(b, types[i]);
+            BattleReport.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 7, 3));
+            BattleReport.AddTypeTitle(b, typeTitle);
+            BattleReport.AddMainTitle(b, title);
+            BattleReport.AddMailContent(b, content);
+            rows[i] = BattleReport.EndBattleReport(b);
+        }
+        BattleReportRefData.FinishBattleReportRefDataBuffer(b, BattleReportRefData.CreateBattleReportRefData(b, BattleReportRefData.CreateBattleReportsVector(b, rows)));
+        return b.SizedByteArray();
+    }
 }

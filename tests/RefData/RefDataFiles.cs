@@ -78,12 +78,14 @@ public static partial class RefDataFiles
         ("GuildLevel.bytes", BuildGuildLevel),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
-        // the world map: a player's city and a resource point's objects, the point's resource, a monster, a world city and its level (RefDataFiles.WorldMap.cs)
+        // the world map: a player's city and a resource point's objects, the point's resource, a monster, a world city and its level,
+        // the war reports of the map (RefDataFiles.WorldMap.cs)
         ("GrandMapObject.bytes", BuildGrandMapObject),
         ("GrandMapResource.bytes", BuildGrandMapResource),
         ("GrandMapMonster.bytes", BuildGrandMapMonster),
         ("GrandMapCity.bytes", BuildGrandMapCity),
         ("GrandMapCityLevelInfo.bytes", BuildGrandMapCityLevelInfo),
+        ("BattleReport.bytes", BuildBattleReport),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -160,6 +162,17 @@ public static partial class RefDataFiles
         General.AddSignVipExp(b, signVipExp);
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
+        // (worldmap) the tokens a march pays: hunt tokens for a normal or elite monster, war tokens to gather, attack
+        // or help a city, attack a world city's wall or cell, garrison a cell; a world city visit's seconds and the visits a day
+        General.AddNormalMonsterCostNum(b, 1);
+        General.AddEliteMonsterCostNum(b, 2);
+        General.AddGatherCostNum(b, 1);
+        General.AddAttackCityCostNum(b, 1);
+        General.AddHelpDefenseCostNum(b, 1);
+        General.AddCityWallCost(b, 2);
+        General.AddDefenseCityCostNum(b, 1);
+        General.AddVisitTotalTime(b, 60);
+        General.AddVisitDailyTime(b, 5);
         General.AddGuildNameMin(b, 3);
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);

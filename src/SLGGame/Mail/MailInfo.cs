@@ -127,8 +127,9 @@ namespace SLGGame
         {
             if (string.IsNullOrEmpty(_key))
                 return string.Empty;
+            // 语言表里没有的键原样返回（小写）
             string _t_text = SLGLanguageSqlite.instance.GetLanguage(_key);
-            if (!SLGLanguageSqlite.instance.FindKey || string.IsNullOrEmpty(_t_text))
+            if (string.IsNullOrEmpty(_t_text) || _t_text == _key.ToLower())
                 _t_text = _key;
             if (_params.Length > 0)
             {

@@ -30,6 +30,7 @@ namespace SLGGame
         /// </summary>
         public void SetTeams(List<GC2GS_BattleTeamInfo> _teams)
         {
+            List<int> _t_marchChanged = new List<int>();
             for (int i = 0; i < _teams.Count; i++)
             {
                 GC2GS_BattleTeamInfo _t_src = _teams[i];
@@ -40,6 +41,7 @@ namespace SLGGame
                     _t_team.index = _t_src.getIndex();
                     _m_dTeams[_t_team.index] = _t_team;
                 }
+                MarchingStatus _t_oldStatus = _t_team.MarchingStatu;
                 _t_team.FightingPower = _t_src.getFightingPower();
                 _t_team.HeroList.Clear();
                 for (int j = 0; j < _t_src.getHeroes().Count; j++)
@@ -55,9 +57,14 @@ namespace SLGGame
                 _t_team.IsAutoBattleArmy = _t_src.getIsAutoBattleArmy();
                 _t_team.RefreshTeamInfo();
                 _t_team.RefreshTeamSpeed();
+                if (_t_team.MarchingStatu != _t_oldStatus)
+                    _t_marchChanged.Add(_t_team.index);
                 if (onTeamMemberChg != null)
                     onTeamMemberChg(_t_team.index);
             }
+            // 队伍的行军状态变了：世界地图按新的行军列表重画行军
+            if (_t_marchChanged.Count > 0)
+                Singleton<WorldMapMgr>.instance.OnTeamMarchingChanged(_t_marchChanged);
         }
 
         public BattleTeamInfo GetBattleTeamInfo(int _index)
@@ -238,7 +245,7 @@ namespace SLGGame
         #region 我的行军
         public void RequestGetMyMarchList(Action _callBack)
         {
-            _m_dMarchListCallBack = _callBack;
+            _m_dMarchListCallBack += _callBack;
             WCGGSClientListener.instance.sendMesByLog(Writer_005_WorldMap.make_005_038_GetMarchedFutureList());
         }
 
@@ -247,6 +254,9 @@ namespace SLGGame
             _m_lMyMarch.Clear();
             for (int i = 0; i < _list.Count; i++)
             {
+                // 列表里也有别的玩家向我来的行军
+                if (_list[i].getUid() != Singleton<CharacterMgr>.instance.PlayerId)
+                    continue;
                 MyWorldMarchInfo _t_info = new MyWorldMarchInfo();
                 _t_info.SetMyWorldMarchInfo(_list[i]);
                 _m_lMyMarch.Add(_t_info);

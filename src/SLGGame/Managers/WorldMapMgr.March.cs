@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace SLGGame
@@ -6,7 +7,8 @@ namespace SLGGame
     /// <summary>
     /// 世界地图上队伍的行军请求（采集、打野怪、攻打或驻防玩家主城、攻打或驻防王城格子）与撤回、加速。
     /// 服务器返回成功（结果码 0）时：出征的请求刷新自己的行军列表并发出 UPDATE_MARCH_START；
-    /// 撤回、加速调用请求带的回调一次。
+    /// 撤回发出 UPDATE_MARCH_MYCANCELCHG，加速按新的行军列表改行军的速度，两者再调用请求带的回调一次。
+    /// 队伍的行军状态（服务器的队伍信息）变了时按新的行军列表重画行军。
     /// </summary>
     public partial class WorldMapMgr
     {
@@ -96,8 +98,26 @@ namespace SLGGame
             _m_dMarchCancleCallBack = null;
             if (_resultCode != 0)
                 return;
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MARCH_MYCANCELCHG, _teamId);
             if (_t_callBack != null)
                 _t_callBack();
+        }
+
+        /// <summary>
+        /// 队伍的行军状态变了（服务器的队伍信息）：取新的行军列表，重画地图上的行军，
+        /// 再为每支队伍发出 UPDATE_MARCH_MYSTAGECHG
+        /// </summary>
+        public void OnTeamMarchingChanged(List<int> _teamIds)
+        {
+            BattleTeamMgr.instance.RequestGetMyMarchList(() =>
+            {
+                _refreshMarchPaths();
+                for (int i = 0; i < _teamIds.Count; i++)
+                {
+                    BattleTeamInfo _t_team = BattleTeamMgr.instance.GetBattleTeamInfo(_teamIds[i]);
+                    SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MARCH_MYSTAGECHG, new SlgMsgMarchMyStageChg(_teamIds[i], (int)_t_team.MarchingStatu, 0));
+                }
+            });
         }
 
         /// <summary>
@@ -109,12 +129,27 @@ namespace SLGGame
             WCGGSClientListener.instance.sendMesByLog(Writer_005_WorldMap.make_005_009_MarchAccelerate(_teamId));
         }
 
+        /// <summary>
+        /// 加速成功：取新的行军列表，地图上的行军按新速度走（UPDATE_MARCH_SPEEDCHG），
+        /// 行军信息按新的剩余时间倒数（UPDATE_MARCH_MYSPEEDCHG），再调用请求带的回调
+        /// </summary>
         public void OnRecvMarchAccelerate(int _resultCode, int _teamId)
         {
             Action _t_callBack = _m_dMarchAccelerateCallBack;
             _m_dMarchAccelerateCallBack = null;
             if (_resultCode != 0)
                 return;
+            BattleTeamMgr.instance.RequestGetMyMarchList(() =>
+            {
+                GC2GS.GC2GS_MyWorldMarchInfo _t_server = BattleTeamMgr.instance.GetMyMarchInfo(_teamId).SeverMarchInfo;
+                if (null == _t_server)
+                    return;
+                MarchInfo _t_info = new MarchInfo(_t_server);
+                int _t_overTime = _t_info.GetNeetTime();
+                SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MARCH_SPEEDCHG, new SlgMsgSpeedChange(_t_info.uid, _t_info.teamId, _t_info.stageSpeed, _t_overTime,
+                    (int)_t_info.stageStartX, (int)_t_info.stageStartY));
+                SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MARCH_MYSPEEDCHG, new SlgMsgMarchMySpeedChg(_t_info, _t_overTime));
+            });
             if (_t_callBack != null)
                 _t_callBack();
         }

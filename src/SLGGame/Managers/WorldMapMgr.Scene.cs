@@ -82,7 +82,7 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 离开世界地图（回主城前调用）：取消选中的行军，丢弃读入的地形块，不再处理世界地图的触摸
+        /// 离开世界地图（回主城前调用）：取消选中的行军，收回行军路线，丢弃读入的地形块，不再处理世界地图的触摸
         /// </summary>
         public void OnQuit()
         {
@@ -93,6 +93,8 @@ namespace SLGGame
             _m_dLoadedWorldMapCallBack = null;
             afterMoveCamera = null;
             _cleanShowMarching();
+            // 地图上的行军路线都收回（再进入时按行军列表重画）
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MARCH_DELETEALL);
             ClearMapBlocks();
             _onQuitWorldMap();
         }
