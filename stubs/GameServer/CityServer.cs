@@ -104,7 +104,13 @@ namespace GameServerStandIn
         /// <summary>The building with its recruit (barracks) or cure (hospital) state in its feature bytes.</summary>
         private void _sendArmyBuilding(ServerSession _s, CityBuilding _b, bool _hospital)
         {
-            PlayerArmy _army = armyOf(_s.account);
+            _sendBuilding(_s, _b);
+        }
+
+        /// <summary>The recruit (barracks) or cure (hospital) state of the building, its feature.</summary>
+        private _AALProtocolStructure _armyFeature(Account _a, CityBuilding _b, bool _hospital)
+        {
+            PlayerArmy _army = armyOf(_a);
             _AALProtocolStructure _feature;
             if (_hospital)
             {
@@ -123,13 +129,7 @@ namespace GameServerStandIn
                 _f.setRecruitingInfo(_r);
                 _feature = _f;
             }
-            ALProtocolBuf _buf = new ALProtocolBuf();
-            _feature.writeBuf(_buf);
-            GC2GS_BldgInfo _info = _bldgInfo(_b);
-            _info.getFeature().AddRange(_buf.toArray());
-            GC2GS_100_033_BldgPositionNoticeRes _n = new GC2GS_100_033_BldgPositionNoticeRes();
-            _n.getBldgs().Add(_info);
-            _s.sendMes(_n);
+            return _feature;
         }
 
         private void _sendArmyTimer(ServerSession _s, CityBuilding _b, TimerTypeEnum _type, int _sec)
@@ -202,6 +202,22 @@ namespace GameServerStandIn
                 _n.getSoldiers().Add(_soldierInfo(_i.getType(), _i.getQuanity()));
             }
             _s.sendMes(_n);
+        }
+
+        /// <summary>
+        /// A fight the player lost leaves _num soldiers of _soldierId wounded in the hospital (the fight takes them from
+        /// where they fought: the stand-in's level commits carry no loss, so only the world map's fights call this);
+        /// the player, when online, is told its soldiers. Holds the lock on world.
+        /// </summary>
+        public void woundSoldiers(Account _a, int _soldierId, int _num)
+        {
+            PlayerArmy _army = armyOf(_a);
+            int _have;
+            _army.wounded.TryGetValue(_soldierId, out _have);
+            _army.wounded[_soldierId] = _have + _num;
+            ServerSession _s = _sessionOf(_a.uid);
+            if (_s != null)
+                _sendSoldiers(_s);
         }
 
         /// <summary>All the player's soldiers, ready and wounded.</summary>

@@ -27,6 +27,10 @@ namespace GameServerStandIn
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
         /// <summary>The tokens a march pays: hunt tokens to attack a monster, war tokens for the rest.</summary>
         public int huntToken = 10, warToken = 10;
+        /// <summary>The guild currency the donations give and the guild shop takes.</summary>
+        public int guildCurrency;
+        /// <summary>The medals the arena gives.</summary>
+        public int medal;
         /// <summary>How many buildings may upgrade at once.</summary>
         public int buildQueueNum = 1;
         public long guildId;
@@ -244,6 +248,8 @@ namespace GameServerStandIn
     {
         /// <summary>Called when a player leaves, so the login server can let the next one in.</summary>
         public Action onPlayerLeft;
+        /// <summary>This server's id (the one the PHP service's login config names), sent with the player, its guild's members and to the gift window (001_013).</summary>
+        public int serverId = 1;
 
         public GameServer(GameWorld _world) : base(_world)
         {
@@ -283,6 +289,7 @@ namespace GameServerStandIn
                 Account _a = s.account;
                 GC2GS_001_002_GetMyUserInfoRes _r = new GC2GS_001_002_GetMyUserInfoRes();
                 _r.setUid(_a.uid);
+                _r.setServerId(serverId);
                 _r.setName(_a.name);
                 _r.setLevel(_a.level);
                 _r.setIcon(_headIconOf(_a));
@@ -304,10 +311,14 @@ namespace GameServerStandIn
                 _r.setHuntToken(_a.huntToken);
                 _r.setWarToken(_a.warToken);
                 _r.setHitMonsterIds(new List<int>(hitMonstersOf(_a)));
+                _r.setGuildCurrency(_a.guildCurrency);
+                _r.setMedal(_a.medal);
                 _r.setBuildQueueNum(_a.buildQueueNum);
                 _growthInfo(s, _r);
                 s.sendMes(_r);
                 _sendCity(s);
+                _sendBuffs(s);
+                _sendProsperity(s);
                 _sendGuild(s);
                 _sendGuildPush(s);
                 _sendMails(s);
@@ -315,6 +326,7 @@ namespace GameServerStandIn
                 _sendLevels(s);
                 _sendHeroes(s);
                 _sendOnlineAndLoginRewards(s);
+                _sendActivities(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -387,6 +399,7 @@ namespace GameServerStandIn
             });
             registerManagers();
             registerCity();
+            registerCityBuildings();
             registerShop();
             registerLord();
             registerTreasure();
@@ -397,6 +410,8 @@ namespace GameServerStandIn
             registerLevel();
             registerHeroes();
             registerTasks();
+            registerPubTasks();
+            registerActivities();
             registerNames();
             registerMainButtons();
         }

@@ -9,7 +9,8 @@ public static partial class RefDataFiles
     /// <summary>
     /// Shop.bytes: the goods of the shops, a row each, sold for diamonds (item 12): 1000 wood on the
     /// diamond shop's recommended page (five a day) and 1000 stone on its resource page, both also in
-    /// the hero shop.
+    /// the hero shop; the guild shop's 500 wood and 500 stone for the guild currency (item 32) the
+    /// donations give, three of each a day.
     /// </summary>
     static byte[] BuildShop()
     {
@@ -19,14 +20,21 @@ public static partial class RefDataFiles
             return Shop.CreateShop(b, id: _id, nameOffset: b.CreateString(_name), shopType: EnumShopType.HeroShop, goodsType: _page,
                 itemId: (int)_item, itemNum: 1000, currencyId: (int)EnumItemType.Diamond, price: _price, limitTimes: _limit);
         }
-        var rows = new[] { goods(1, "Shop_Wood", EnumGoodsType.Recommend, EnumItemType.Wood, 50, 5), goods(2, "Shop_Stone", EnumGoodsType.Resource, EnumItemType.Stone, 60, 0) };
+        Offset<Shop> guildGoods(int _id, string _name, EnumItemType _item, int _price)
+        {
+            return Shop.CreateShop(b, id: _id, nameOffset: b.CreateString(_name), shopType: EnumShopType.GuildShop, goodsType: EnumGoodsType.Resource,
+                itemId: (int)_item, itemNum: 500, currencyId: (int)EnumItemType.GuildCurrency, price: _price, limitTimes: 3);
+        }
+        var rows = new[] { goods(1, "Shop_Wood", EnumGoodsType.Recommend, EnumItemType.Wood, 50, 5), goods(2, "Shop_Stone", EnumGoodsType.Resource, EnumItemType.Stone, 60, 0),
+            guildGoods(3, "Shop_GuildWood", EnumItemType.Wood, 10), guildGoods(4, "Shop_GuildStone", EnumItemType.Stone, 20) };
         ShopRefData.FinishShopRefDataBuffer(b, ShopRefData.CreateShopRefData(b, ShopRefData.CreateShopsVector(b, rows)));
         return b.SizedByteArray();
     }
 
     /// <summary>
     /// GiftDoc.bytes: gift 20001, a limited-time gift (5000 wood and 300 diamonds), bought through the
-    /// platform's billing; the PHP service's config holds its goods.
+    /// platform's billing; the PHP service's config holds its goods. The gift window's other tabs' gifts
+    /// and the monthly cards follow (RefDataFiles.Items.cs).
     /// </summary>
     static byte[] BuildGiftDoc()
     {
@@ -40,7 +48,7 @@ public static partial class RefDataFiles
         VectorOffset background = b.EndVector();
         var starter = GiftDoc.CreateGiftDoc(b, id: 20001, type: EnumGiftType.Activity, nameOffset: name, desOffset: des, limit: 1,
             diamondNum: 300, itemOffset: item, backgroundOffset: background);
-        GiftDocRefData.FinishGiftDocRefDataBuffer(b, GiftDocRefData.CreateGiftDocRefData(b, GiftDocRefData.CreateGiftDocsVector(b, new[] { starter })));
+        GiftDocRefData.FinishGiftDocRefDataBuffer(b, GiftDocRefData.CreateGiftDocRefData(b, GiftDocRefData.CreateGiftDocsVector(b, new[] { starter }.Concat(GiftTabRows(b)).ToArray())));
         return b.SizedByteArray();
     }
 
@@ -97,6 +105,76 @@ public static partial class RefDataFiles
         var b = new FlatBufferBuilder(64);
         var levels = Enumerable.Range(1, 3).Select(level => GuildLevel.CreateGuildLevel(b, level, 20 + 10 * level)).ToArray();
         GuildLevelRefData.FinishGuildLevelRefDataBuffer(b, GuildLevelRefData.CreateGuildLevelRefData(b, GuildLevelRefData.CreateGuildLevelsVector(b, levels)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>ServerNameDoc.bytes: server 1, the game server stand-in's (a guild member's row shows its server's name).</summary>
+    static byte[] BuildServerNameDoc()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { ServerNameDoc.CreateServerNameDoc(b, 1, b.CreateString("ServerName_1")) };
+        ServerNameDocRefData.FinishServerNameDocRefDataBuffer(b, ServerNameDocRefData.CreateServerNameDocRefData(b, ServerNameDocRefData.CreateServerNameDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// GuildGoals.bytes: the guild's daily goals and their stages: 1, the members' donations (1, 3, 5), and 2, their
+    /// helps to each other's requests (5, 10, 20), as the game server stand-in counts them.
+    /// </summary>
+    static byte[] BuildGuildGoals()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[]
+        {
+            GuildGoals.CreateGuildGoals(b, 1, GuildGoals.CreateGuildGoalsRequireListVector(b, new[] { 1, 3, 5 })),
+            GuildGoals.CreateGuildGoals(b, 2, GuildGoals.CreateGuildGoalsRequireListVector(b, new[] { 5, 10, 20 })),
+        };
+        GuildGoalsRefData.FinishGuildGoalsRefDataBuffer(b, GuildGoalsRefData.CreateGuildGoalsRefData(b, GuildGoalsRefData.CreateGuildGoalssVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>GuildGift.bytes: the guild exp a gift gives its guild when a member gets it, by the gift's item: wood 10, stone 20.</summary>
+    static byte[] BuildGuildGift()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { GuildGift.CreateGuildGift(b, (int)EnumItemType.Wood, 10), GuildGift.CreateGuildGift(b, (int)EnumItemType.Stone, 20) };
+        GuildGiftRefData.FinishGuildGiftRefDataBuffer(b, GuildGiftRefData.CreateGuildGiftRefData(b, GuildGiftRefData.CreateGuildGiftsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>CityScienceTypeDoc.bytes: the city sciences the world cities give their guild: 1 and 2 (name, text, icon on sheet 14).</summary>
+    static byte[] BuildCityScienceTypeDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[] { 1, 2 }.Select(id => CityScienceTypeDoc.CreateCityScienceTypeDoc(b, id, b.CreateString("CityScienceType_" + id), Icon(b, 14, 100 + id),
+            b.CreateString("CityScienceDes_" + id), b.CreateString("CityScience_" + id))).ToArray();
+        CityScienceTypeDocRefData.FinishCityScienceTypeDocRefDataBuffer(b, CityScienceTypeDocRefData.CreateCityScienceTypeDocRefData(b, CityScienceTypeDocRefData.CreateCityScienceTypeDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>Arena1RankRewardDoc.bytes: the arena's daily medals by rank: the first 100, the 2nd to 10th 50, the 11th to 1000th 10.</summary>
+    static byte[] BuildArena1RankRewardDoc()
+    {
+        var b = new FlatBufferBuilder(128);
+        Offset<Arena1RankRewardDoc> row(int _id, int _from, int _to, int _medals)
+        {
+            return Arena1RankRewardDoc.CreateArena1RankRewardDoc(b, _id, Arena1RankRewardDoc.CreateArena1PlayerRankingVector(b, new[] { _from, _to }), _medals);
+        }
+        var rows = new[] { row(1, 1, 1, 100), row(2, 2, 10, 50), row(3, 11, 1000, 10) };
+        Arena1RankRewardDocRefData.FinishArena1RankRewardDocRefDataBuffer(b, Arena1RankRewardDocRefData.CreateArena1RankRewardDocRefData(b, Arena1RankRewardDocRefData.CreateArena1RankRewardDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// PushMessageSwitch.bytes: the pushes the settings page lists, each a switch, open at first: 1 a building's upgrade
+    /// done, 2 a research done, 3 the city under attack (the push types are numbers; no enum names them).
+    /// </summary>
+    static byte[] BuildPushMessageSwitch()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[] { "PushSwitch_Building", "PushSwitch_Research", "PushSwitch_Attack" }.Select((key, i) =>
+            PushMessageSwitch.CreatePushMessageSwitch(b, i + 1, (EnumPushType)(i + 1), b.CreateString(key), 1)).ToArray();
+        PushMessageSwitchRefData.FinishPushMessageSwitchRefDataBuffer(b, PushMessageSwitchRefData.CreatePushMessageSwitchRefData(b, PushMessageSwitchRefData.CreatePushMessageSwitchsVector(b, rows)));
         return b.SizedByteArray();
     }
 }

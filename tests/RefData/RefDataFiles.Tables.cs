@@ -1,4 +1,4 @@
-// The tables of the game's windows (issue 19, part tables): the items and the castle's upgrades, and the rows
+// The tables of the game's windows (issue 19, part tables): the items, and the rows
 // that the science, astrology, talent, altar, vip, guild, title, rank, unlock and audio windows read, each in
 // its plainest working form. Sprite sheets: 9 the items, 10 the guild flags, 12 the portraits, 13 the vip
 // badges, 14 the sciences, 15 the astrologies, 16 the talents, 17 the titles, 40/41 the ranks.
@@ -25,53 +25,40 @@ public static partial class RefDataFiles
     }
 
     /// <summary>
-    /// BuildingUpgrade.bytes: the castle's levels 1 to 25 (id 10000 + building * 100 + level): the cost and time
-    /// of the upgrade to the next level, and what the level gives (the window shows the next row's exp and prosperity).
-    /// </summary>
-    static byte[] BuildBuildingUpgrade()
-    {
-        var b = new FlatBufferBuilder(2048);
-        Offset<BuildingUpgrade>[] castle = new Offset<BuildingUpgrade>[25];
-        for (int level = 1; level <= castle.Length; level++)
-        {
-            BuildingUpgrade.StartBuildingUpgradeCostVector(b, 2);
-            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, level == 1 ? 100 : 300 * (level - 1));
-            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, level == 1 ? 200 : 600 * (level - 1));
-            VectorOffset cost = b.EndVector();
-            castle[level - 1] = BuildingUpgrade.CreateBuildingUpgrade(b, id: 10100 + level, buildingUpgradeCostOffset: cost,
-                costTime: level == 1 ? 3 : 60 * (level - 1), playerExp: level * 15, prosperity: level * 10, score: level * 100);
-        }
-        BuildingUpgradeRefData.FinishBuildingUpgradeRefDataBuffer(b, BuildingUpgradeRefData.CreateBuildingUpgradeRefData(b, BuildingUpgradeRefData.CreateBuildingUpgradesVector(b, castle)));
-        return b.SizedByteArray();
-    }
-
-    /// <summary>
-    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives, the VIP exp
+    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the gold, iron and grain the resource buildings make, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
     /// its item type); the altar's reels (65, 66),
-    /// kept in the backpack. Each with its icon (sprite sheet 9, the item's id).
+    /// kept in the backpack, which the altar gives (their source, ProduceDoc 1); the gold the items sell for (item 2, as the guild donation counts it), the guild
+    /// currency (32) and the arena's medals (33); the items with an effect (RefDataFiles.Items.cs). Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
     static byte[] BuildItem()
     {
         var b = new FlatBufferBuilder(512);
-        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false)
+        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, int _source = 0)
         {
             VectorOffset icon = Icon(b, 9, _id);
+            VectorOffset buttons = _source != 0 ? Item.CreateItemButtonVector(b, new[] { EnumItemButton.Acquire }) : default(VectorOffset);
+            VectorOffset sources = _source != 0 ? Item.CreateProduceIdListVector(b, new[] { _source }) : default(VectorOffset);
             return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? EnumQuality.purple : EnumQuality.None, showInBag: _inBag,
-                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: _inBag ? b.CreateString(_name + "_Des") : default(StringOffset));
+                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: b.CreateString(_name + "_Des"),
+                ItemButtonOffset: buttons, produceIdListOffset: sources);
         }
         var rows = new[]
         {
             item((int)EnumItemType.Wood, EnumItemType.Wood, "Item_Wood"), item((int)EnumItemType.Stone, EnumItemType.Stone, "Item_Stone"),
+            item((int)EnumItemType.Gold, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.Iron, EnumItemType.Iron, "Item_Iron"),
+            item((int)EnumItemType.Grain, EnumItemType.Grain, "Item_Grain"),
             item((int)EnumItemType.TeamExp, EnumItemType.TeamExp, "Item_TeamExp"), item((int)EnumItemType.VipExp, EnumItemType.VipExp, "Item_VipExp"),
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
-            item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
+            item(65, EnumItemType.None, "Item_BasicAltarReel", true, 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, 1),
+            // (social) gold as item 2, as the donation window and the items' prices count it; the guild currency the donations give, the arena's medals
+            item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
             // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up and a random move
             item((int)EnumItemType.WarToken, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
             item(37, EnumItemType.None, "Item_RecallToken", true), item(3901, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
             item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true),
-        };
+        }.Concat(ItemEffectRows(b)).ToArray();
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();
     }
@@ -318,7 +305,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// FunctionOpenDoc.bytes: the functions that open later (keyed by function type): the hero manual at player level 5;
-    /// the road to conquest, with no limit (its button shows while the player has road-to-conquest tasks).
+    /// the road to conquest, with no limit (its button shows while the player has road-to-conquest tasks); the altar, open
+    /// from the start (an item source, ProduceDoc, reads its row).
     /// </summary>
     static byte[] BuildFunctionOpenDoc()
     {
@@ -327,7 +315,8 @@ public static partial class RefDataFiles
         VectorOffset icon = Icon(b, 9, 1);
         var rows = new[] { FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.Manual, descOffset: desc, iconOffset: icon, state: 1,
             functionType: EnumFunctionType.Manual, limitType: EnumLimitType.Player, limitLevel: 5),
-            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.RoadTodConquest, state: 1, functionType: EnumFunctionType.RoadTodConquest) };
+            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.RoadTodConquest, state: 1, functionType: EnumFunctionType.RoadTodConquest),
+            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.Altar, functionType: EnumFunctionType.Altar) };
         FunctionOpenDocRefData.FinishFunctionOpenDocRefDataBuffer(b, FunctionOpenDocRefData.CreateFunctionOpenDocRefData(b, FunctionOpenDocRefData.CreateFunctionOpenDocsVector(b, rows)));
         return b.SizedByteArray();
     }
