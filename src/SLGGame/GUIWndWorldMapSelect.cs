@@ -6,7 +6,8 @@ namespace SLGGame
 {
 	/// <summary>
 	/// 大地图选中格子的界面（空地、资源点、野怪、玩家城、世界城市），主界面的大地图菜单(SetWorldMapMenuType)打开与关闭它；
-	/// 按钮打开格子上的东西的界面：出征(GUIWndTeamExpedition)、野怪、世界城市的地块、拜访、玩家信息、书签
+	/// 按钮打开格子上的东西的界面：出征(GUIWndTeamExpedition)、野怪、世界城市的地块、拜访、玩家信息、书签；
+	/// 自己主城的回城与驻防信息；侦查敌人主城；召回在格子上的自己的队伍
 	/// 进入主场景时与主界面一起预加载（WCGGUISceneMain），视图为 GUIMonoWorldMapSelect
 	/// 视图里的 worldMapGrid 是大地图城池地块的模板：加载后交给 WorldMapGridCacheMgr 建缓存池，界面卸载时一起回收
 	/// </summary>
@@ -69,6 +70,11 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnViewCityGuildMember, _onClickPlayerView);
             ALUGUICommon.combineBtnClick(wnd.btnBookmark, _onClickBookmark);
             ALUGUICommon.combineBtnClick(wnd.btnWorldCityBookmark, _onClickBookmark);
+            ALUGUICommon.combineBtnClick(wnd.btnHome, _go => SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.GoToMainCity(true, true));
+            ALUGUICommon.combineBtnClick(wnd.btnGarrisionInfo, _onClickGarrisonInfo);
+            ALUGUICommon.combineBtnClick(wnd.btnInvestigation, _onClickInvestigation);
+            foreach (GameObject _t_btn in new[] { wnd.btnCallBack, wnd.btnCallBackCityGuildMember, wnd.btnWorldCityCallBack })
+                ALUGUICommon.combineBtnClick(_t_btn, _onClickCallBack);
 		}
 
         /// <summary>
@@ -169,6 +175,47 @@ namespace SLGGame
             Vector2 _t_coordinate = _m_vCoordinate;
             SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
             GUIWndTeamExpedition.instance.showWnd(() => GUIWndTeamExpedition.instance.InitGroundMapInfo(ViewMarchingType.None, _t_coordinate, 0));
+        }
+
+        /// <summary>
+        /// 自己主城的驻防：关闭菜单，取驻防列表；有盟友驻防时打开驻防队伍界面，否则提示（同城墙的驻防按钮）
+        /// </summary>
+        private void _onClickGarrisonInfo(GameObject _go)
+        {
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
+            WorldMapMgr.instance.RequestGetGarrisonList(() =>
+            {
+                if (WorldMapMgr.instance.OtherPlayerGarrisonCount == 0)
+                {
+                    SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("NotAllianceGarrison"));
+                    return;
+                }
+                SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance.showWnd();
+            });
+        }
+
+        /// <summary>
+        /// 侦查选中的玩家主城：关闭菜单，问服务器侦查的时间（InsightEyeMgr.RecSpyTarget 打开侦查确认界面）
+        /// </summary>
+        private void _onClickInvestigation(GameObject _go)
+        {
+            Vector2 _t_coordinate = _m_vCoordinate;
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
+            InsightEyeMgr.instance.ReqSpyTarget(_t_coordinate);
+        }
+
+        /// <summary>
+        /// 召回：在选中的格子上（采集、驻防盟友主城或王城地块）的自己的队伍返回主城
+        /// </summary>
+        private void _onClickCallBack(GameObject _go)
+        {
+            Vector2 _t_coordinate = _m_vCoordinate;
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
+            foreach (MyWorldMarchInfo _t_march in BattleTeamMgr.instance.GetGetMyMarchList())
+            {
+                if (_t_march.SeverTargetPos == _t_coordinate)
+                    WorldMapMgr.instance.RequestMarchCancle(_t_march.SeverMarchInfo.getTeamId());
+            }
         }
 
         private void _onClickPlayerView(GameObject _go)

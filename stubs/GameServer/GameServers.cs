@@ -407,6 +407,7 @@ namespace GameServerStandIn
             _regChat();
             registerWorldMap();
             registerWorldCities();
+            registerScouting();
             registerLevel();
             registerHeroes();
             registerTasks();

@@ -65,7 +65,7 @@ namespace GameServerStandIn
             }
         }
 
-        /// <summary>No march stage ends any more (the server stops).</summary>
+        /// <summary>No march stage nor scout ends any more (the server stops).</summary>
         public void stopMarchStages()
         {
             lock (world)
@@ -74,6 +74,7 @@ namespace GameServerStandIn
                 foreach (Timer _t in _m_dStageTimers.Values)
                     _t.Dispose();
                 _m_dStageTimers.Clear();
+                _stopScouts();
             }
         }
 
@@ -176,6 +177,17 @@ namespace GameServerStandIn
                     _arriveAtWorldCity(_a, _m, _target);
                     break;
             }
+        }
+
+        /// <summary>
+        /// A host or test sends a player who is not online with its team to attack (OtherCastles) or garrison (Garrison)
+        /// the city on the cell, as that player's 005_017 or 005_018 would (the caller holds the lock on world); its answer code.
+        /// </summary>
+        public int sendTeam(Account _a, int _teamId, Vector2 _cell, MarchTypeEnum _type)
+        {
+            heroesOf(_a);
+            return _startMarch(_a, _teamId, _cell.x, _cell.y, _type, 0, 0, EnumItemType.WarToken,
+                _cost(g => _type == MarchTypeEnum.Garrison ? g.HelpDefenseCostNum : g.AttackCityCostNum));
         }
 
         /// <summary>The recall token a recall of a team on its way out takes.</summary>

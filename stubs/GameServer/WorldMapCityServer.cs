@@ -2,8 +2,9 @@
 // its state, level, owning guild and the guild holding each of its Occupy × Occupy cells (cell n at the city's
 // corner PosX, PosY less (n - 1) / Occupy in x, plus (n - 1) % Occupy in y, as WorldMapCityMgr lays them); a
 // city nobody holds is Normal at its DefaultLevel, its wall whole. A team attacks a cell (005_024) or garrisons
-// a cell its guild holds (005_025, DefendCity there until recalled), or visits the city (005_046, Visiting for
-// General's VisitTotalTime, then home with the drop of the city's VisitRewards, told in a war report).
+// a cell its guild holds (005_025, DefendCity there until recalled), or visits the city (005_046, up to General's
+// VisitDailyTime a day: Visiting for General's VisitTotalTime or until recalled, then home with the drop of the city's
+// VisitRewards, told in a war report); a city's visit information (005_044) and the player's teams visiting it (005_045).
 // An attack on a cell fights the city's defending teams (GrandMapCityLevelInfo's Army teams of ArmyPower
 // soldiers each, none shown in the replay) and the guild's teams garrisoned there; a win takes one defending
 // team of the city's, and once none are left, the cell for the attacker's guild.
@@ -79,11 +80,49 @@ namespace GameServerStandIn
             });
             on<GC2GS_005_046_MarchCityVisit>((s, m) =>
             {
-                // a team sets out to visit the city (its corner cell); no answer but the team's march
-                if (!GrandMapCityTable.ContainsKey(m.getCitySid()))
+                // a team sets out to visit the city (its corner cell), up to General's VisitDailyTime visits a day; no answer
+                // but the team's march
+                if (!GrandMapCityTable.ContainsKey(m.getCitySid()) || _visitsToday(s.account).Count >= (GeneralTable.IsLoaded ? GeneralTable.Instance.VisitDailyTime : 0))
                     return;
                 GrandMapCity _row = GrandMapCityTable.GrandMapCitysByKey(m.getCitySid());
-                _startMarch(s.account, m.getTeamId(), _row.PosX, _row.PosY, MarchTypeEnum.VisitCity, m.getCitySid(), m.getCitySid() * 100, EnumItemType.WarToken, 0);
+                if (_startMarch(s.account, m.getTeamId(), _row.PosX, _row.PosY, MarchTypeEnum.VisitCity, m.getCitySid(), m.getCitySid() * 100, EnumItemType.WarToken, 0) == 0)
+                    _visitsToday(s.account).Add(DateTime.UtcNow);
+            });
+            on<GC2GS_005_044_GetCityVisitInfo>((s, m) =>
+            {
+                // the player's teams on their way to or at the city, the teams visiting it of its guild and of others, a
+                // visit's seconds and the player's visits today
+                if (!GrandMapCityTable.ContainsKey(m.getCitySid()))
+                    return;
+                WorldCity _c = worldCityOf(m.getCitySid());
+                GC2GS_005_044_GetCityVisitInfoRes _r = new GC2GS_005_044_GetCityVisitInfoRes();
+                _r.setMyCurVisitTeamCount(marchesOf(s.account).FindAll(x => x.getMarchType() == (int)MarchTypeEnum.VisitCity
+                    && x.getTargetId() / 100 == _c.id && x.getStageType() != (int)MarchingStatus.BackCity).Count);
+                _r.setSelfGuildVisit(_c.visits.FindAll(x => s.account.guildId != 0 && x.getGuildId() == s.account.guildId).Count);
+                _r.setOtherGuildVisit(_c.visits.FindAll(x => s.account.guildId == 0 || x.getGuildId() != s.account.guildId).Count);
+                _r.setMaxVisitSec(GeneralTable.IsLoaded ? GeneralTable.Instance.VisitTotalTime : 0);
+                _r.setMyVisitCount(_visitsToday(s.account).Count);
+                s.sendMes(_r);
+            });
+            on<GC2GS_005_045_GetCityVisitList>((s, m) =>
+            {
+                // the player's teams visiting the city: the seconds visited, the share of the visit done, the whole visit
+                WorldCity _c;
+                if (!worldCities.TryGetValue(m.getCitySid(), out _c))
+                    _c = new WorldCity();
+                GC2GS_005_045_GetCityVisitListRes _r = new GC2GS_005_045_GetCityVisitListRes();
+                foreach (GC2GS_MyWorldMarchInfo _v in _c.visits.FindAll(x => x.getUid() == s.account.uid))
+                {
+                    GC2GS_WorldCityVisitTeamInfo _t = new GC2GS_WorldCityVisitTeamInfo();
+                    int _had = (int)(_nowSeconds() - _v.getStageStartTm());
+                    double _all = Math.Max(_visitSeconds(_v), 1);
+                    _t.setTeamId(_v.getTeamId());
+                    _t.setHadVisitSec(_had);
+                    _t.setCurProgress((float)Math.Min(100, Math.Floor(_had * 100 / _all)));
+                    _t.setExpectProgress(100);
+                    _r.getVisitTeams().Add(_t);
+                }
+                s.sendMes(_r);
             });
         }
 
@@ -103,6 +142,18 @@ namespace GameServerStandIn
                 worldCities[_id] = _c = new WorldCity { id = _id, level = GrandMapCityTable.GrandMapCitysByKey(_id).DefaultLevel };
             return _c;
         }
+
+        /// <summary>When the player's visits today started (older ones are dropped).</summary>
+        private List<DateTime> _visitsToday(Account _a)
+        {
+            List<DateTime> _l;
+            if (!_m_dVisits.TryGetValue(_a.uid, out _l))
+                _m_dVisits[_a.uid] = _l = new List<DateTime>();
+            _l.RemoveAll(t => t.Date != DateTime.UtcNow.Date);
+            return _l;
+        }
+
+        private readonly Dictionary<long, List<DateTime>> _m_dVisits = new Dictionary<long, List<DateTime>>();
 
         /// <summary>The cell of the city's grid _grid (1-based), as the client lays the grids.</summary>
         private static Vector2 _gridCell(int _cityId, int _grid)

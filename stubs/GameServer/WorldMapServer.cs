@@ -5,10 +5,13 @@
 // the area load (005_001: the player cities, monsters, resource points and world cities), and each player's
 // marches (collection, monster, castle and world city attacks and garrisons): a team marches from its city at
 // one cell per second (stage speed 1000), a recall turns it back home from where it is, a speed-up doubles the
-// speed. A task's monster search (005_049) finds the monster nearest the player's city.
+// speed. A task's monster search (005_049) finds the monster nearest the player's city. Another player's base
+// information (001_006: name, level, VIP level, head icon, power and guild; an unknown uid answers 1) for the
+// selection's view button.
 using System;
 using System.Collections.Generic;
 using GC2GS;
+using GC2GS.p001_BasicOp;
 using GC2GS.p005_WorldCityOp;
 using GC2GS.p031_SpyOp;
 using GC2GS.p100_NoticeOp;
@@ -385,6 +388,31 @@ namespace GameServerStandIn
                 _r.setMarchList(_marchListOf(s.account));
                 s.sendMes(_r);
             });
+            on<GC2GS_001_006_GetOtherBaseInfo>((s, m) =>
+            {
+                GC2GS_001_006_GetOtherBaseInfoRes _r = new GC2GS_001_006_GetOtherBaseInfoRes();
+                Account _a;
+                if (!world.accountsByUid.TryGetValue(m.getUid(), out _a))
+                    _r.setResult(1);
+                else
+                {
+                    LordGrowth _g = growthOf(_a);
+                    Guild _guild;
+                    _r.setUid(_a.uid);
+                    _r.setName(_a.name);
+                    _r.setLevel(_a.level);
+                    _r.setVipLevel(_g.vipLevel);
+                    _r.setIcon(_headIconOf(_a));
+                    _r.setPower(_g.power);
+                    if (_a.guildId != 0 && world.guilds.TryGetValue(_a.guildId, out _guild))
+                    {
+                        _r.setGuildId(_guild.id);
+                        _r.setGuildName(_guild.name);
+                        _r.setGuildCode(_guild.code);
+                    }
+                }
+                s.sendMes(_r);
+            });
             on<GC2GS_005_049_TaskCheckMonster>((s, m) =>
             {
                 // the monster nearest the player's city (none: monster 0)
@@ -404,7 +432,6 @@ namespace GameServerStandIn
                 }
                 s.sendMes(_r);
             });
-            on<GC2GS_031_001_SpyInfo>((s, m) => s.sendMes(new GC2GS_031_001_SpyInfoRes()));
         }
 
         /// <summary>A world city's cell from the city table (the map centre when the table is not loaded).</summary>

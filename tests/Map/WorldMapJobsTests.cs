@@ -49,6 +49,8 @@ namespace Tests.Map
                 // neighbours 12 cells apart (a march between them takes 12 s); a new player has a recall token and a march speed-up
                 host.gameServer.citySpacing = 12;
                 host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 } };
+                // and a scout building, the insight eye (building 17), beside its castle and wall
+                host.gameServer.startingBuildings = host.gameServer.startingBuildings.Append(new[] { 17, 1, 1, 4, 10 }).ToArray();
                 neighbour = host.world.createAccount("neighbour", "pw");
                 neighbourCity = host.gameServer.cityCellOf(neighbour);
             }
@@ -66,7 +68,10 @@ namespace Tests.Map
             SLGBattleScene.instance.quitScene();
             foreach (_AALUGUIBasicWnd w in new _AALUGUIBasicWnd[] { GUIWndBattle.instance, WCGGGUIWndBlood.instance, GUIWndLoading.instance, GUIWndReplaySettlement.instance,
                 GUIWndTeamExpedition.instance, GUIWndMailBattleRecord.instance, SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance,
-                SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndItemUse.instance, GUIWndGeneralConfirm.instance })
+                SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndItemUse.instance, GUIWndGeneralConfirm.instance,
+                SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
+                SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
+                GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance })
                 w.discard();
             WorldMapMgr.instance.OnQuit();
             WCGGUISceneMain.instance.quitScene();
@@ -77,7 +82,7 @@ namespace Tests.Map
             // what the login, the march and the replay set
             HeroModule.BizHero.InitServerHero(new System.Collections.Generic.List<GC2GS.GC2GS_ActorInfo>());
             foreach (Type t in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<CurrencyMgr>), typeof(Singleton<BattleTeamMgr>), typeof(Singleton<WorldMapCityMgr>),
-                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(ALGameStageCore) })
+                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<InsightEyeMgr>), typeof(ALGameStageCore) })
                 StartChainTests._fresh(t);
             Time.timeScale = 1f;
             Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
@@ -301,6 +306,134 @@ namespace Tests.Map
             Assert.Equal(0, ItemMgr.instance.GetItemCount(37));
             waitUntil(() => team0 == MarchingStatus.None);
             Assert.Empty(MailMgr.instance.mailInfoDic);
+        }
+
+        [Fact]
+        public void ANeighboursMarchOnTheCityShowsAsAnInvasionAndPlundersIt()
+        {
+            CurrencyMgr money = CurrencyMgr.instance;
+            int gold = money.GetItemAllValue(SLGGame.RefData.EnumItemType.Gold);
+            lock (host.world) Assert.Equal(0, host.gameServer.sendTeam(neighbour, 0, CharacterMgr.instance.Pos, MarchTypeEnum.OtherCastles));
+
+            // the march list comes to the player it aims at: the main window's count; its invade button lists the march
+            waitUntil(() => PlayerInvadeMgr.instance.playerInvadeList.Count == 1 && GUIWndMain.instance.wnd.txtInvadeNum.text == "1");
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnInvade);
+            GUIWndInvade invade = SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance;
+            waitUntil(() => invade.isShow);
+            Assert.Contains(neighbour.name, WindowTestKit.ShownCopies(invade.wnd.InvadeGridMono.itemTemplate).Single().txtName.text);
+
+            // at the city, no team on its wall: it falls, the attacker carries off its load (gold first); the report of the fall comes
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1, 40);
+            MailInfo report = MailMgr.instance.mailInfoDic.Values.Single();
+            Assert.Equal((MailMainType.WarReport, (int)SLGGame.RefData.EnumBattleReport.PCAtkedBattle_Lose), (report.mailMainType, report.reportId));
+            int lost;
+            lock (host.world) lost = gold - lord.gold;
+            Assert.True(lost > 0);
+            waitUntil(() => money.GetItemAllValue(SLGGame.RefData.EnumItemType.Gold) == gold - lost);
+            // it turns home: no invasion any more
+            waitUntil(() => PlayerInvadeMgr.instance.playerInvadeList.Count == 0 && GUIWndMain.instance.wnd.txtInvadeNum.text == "0");
+        }
+
+        [Fact]
+        public void TheSelectionsButtonsViewTheNeighbourCallBackAGatheringListTheCitysGarrisonAndGoHome()
+        {
+            // the neighbour's city: its view button asks the server about him (001_006) and shows him
+            WindowTestKit.Press(select(neighbourCity).btnEnemyView);
+            GUIWndPlayerInfoView view = SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance;
+            waitUntil(() => view.isShow);
+            Assert.Equal((neighbour.name, neighbour.uid.ToString()), (view.wnd.txtPlayerName.text, view.wnd.txtPlayerID.text));
+            view.hideWnd();
+
+            // a team gathering at the resource point (one a second): the point's call-back button brings it home with what it gathered so far
+            Vector2 point;
+            lock (host.world)
+            {
+                point = CharacterMgr.instance.Pos + host.gameServer.resourceOffset;
+                host.gameServer.gatherSpeed = 1;
+            }
+            WindowTestKit.Press(select(point).btnGather);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Collection && BattleTeamMgr.instance.GetMyMarchInfo(0).SeverMarchInfo?.getStageType() == (int)MarchingStatus.Collection);
+            WindowTestKit.Press(select(point).btnCallBack);
+            waitUntil(() => team0 == MarchingStatus.BackCity);
+            lock (host.world) Assert.True(host.gameServer.resourcePoints[point].store > 5000 - 20);
+
+            // a guild member's team garrisons the city: at it, on its wall (DefendFriend); the own city's garrison button lists it
+            lock (host.world)
+            {
+                lord.guildId = host.world.createGuild(neighbour, "Allies").id;
+                Assert.Equal(0, host.gameServer.sendTeam(neighbour, 0, CharacterMgr.instance.Pos, MarchTypeEnum.Garrison));
+            }
+            Func<MarchingStatus> friend = () => { lock (host.world) return (MarchingStatus)host.gameServer.marchesOf(neighbour).Single().getStageType(); };
+            waitUntil(() => friend() == MarchingStatus.DefendFriend, 40);
+            WindowTestKit.Press(select(CharacterMgr.instance.Pos).btnGarrisionInfo);
+            GUIWndTeamGarrisonManage garrisons = SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance;
+            waitUntil(() => garrisons.isShow);
+            Assert.Equal(neighbour.uid, WorldMapMgr.instance.MyGarrisonList.Single().getUid());
+            Assert.False(GUIWndWorldMapSelect.instance.isShow);
+            garrisons.hideWnd();
+
+            // the own city's home button: the city
+            WindowTestKit.Press(select(CharacterMgr.instance.Pos).btnHome);
+            waitUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY);
+        }
+
+        [Fact]
+        public void ANeighboursCityScoutedSendsItsReportAndTellsHim()
+        {
+            // the neighbour's city: its scout button asks the scout's time (12 cells: 12 s); the scout window's button sends it
+            WindowTestKit.Press(select(neighbourCity).btnInvestigation);
+            GUIWndMagicInfo scout = SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance;
+            waitUntil(() => scout.isShow);
+            WindowTestKit.Press(scout.wnd.btnSure);
+            waitUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 1);
+            Assert.Equal(neighbourCity, InsightEyeMgr.instance.SpyInfoList.Values.Single().targetVec);
+            lock (host.world) Assert.Equal((lord.uid, neighbour.uid), (host.gameServer.scouts.Single().spyUid, host.gameServer.scouts.Single().targetUid));
+
+            // at its end: off the list, the scout's report comes; the scouted neighbour has his
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1, 40);
+            Assert.Equal((int)SLGGame.RefData.EnumBattleReport.ScoutTerritory_Success, MailMgr.instance.mailInfoDic.Values.Single().reportId);
+            Assert.Empty(InsightEyeMgr.instance.SpyInfoList);
+            lock (host.world) Assert.Equal((int)SLGGame.RefData.EnumBattleReport.ScoutTerritoryBeSpied, host.gameServer.mailboxes[neighbour.uid].Values.Single().info.getReportId());
+        }
+
+        [Fact]
+        public void AWorldCityIsViewedVisitedAndItsVisitorCalledBackWithItsGifts()
+        {
+            // world city 1's corner cell (520, 480); marches at ten cells a second
+            Vector2 corner = new Vector2(520, 480);
+            lock (host.world) host.gameServer.marchSpeed = 10000;
+            WorldMapMgr.instance.GoToCoordinate(corner, false, true);
+            WindowTestKit.Press(select(corner).btnWorldCityView);
+            waitUntil(() => GUIWndWorldGridInfo.instance.isShow);
+            Assert.Equal("Stonebridge", GUIWndWorldGridInfo.instance.wnd.txtTitleName.text);
+            GUIWndWorldGridInfo.instance.hideWnd();
+
+            // its visit button: the city's visits (005_044); the visit window's button, the team window's: team 0 sets out (005_046)
+            WindowTestKit.Press(select(corner).visitBtn);
+            GuiWndVisitCity visit = GuiWndVisitCity.instance;
+            waitUntil(() => visit.isShow && visit.wnd.teamNumTxt.text == "0");
+            WindowTestKit.Press(visit.wnd.visitBtn);
+            waitUntil(() => GuiWndVisitTeamArrange.instance.isShow);
+            WindowTestKit.Press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
+            waitUntil(() => team0 == MarchingStatus.Visiting, 40);
+
+            // the visit window again: one team there, its check button lists it (005_045)
+            visit.hideWnd();
+            WindowTestKit.Press(select(corner).visitBtn);
+            waitUntil(() => visit.isShow && visit.wnd.teamNumTxt.text == "1");
+            WindowTestKit.Press(visit.wnd.checkBtn);
+            waitUntil(() => GuiWndVisitTeam.instance.isShow);
+            GuiWndVisitTeam.instance.hideWnd();
+            visit.hideWnd();
+
+            // the city's call-back button ends the visit: its report comes, the team turns home
+            WindowTestKit.Press(select(corner).btnWorldCityCallBack);
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1);
+            Assert.Equal((int)SLGGame.RefData.EnumBattleReport.CityVisit_Gift_over, MailMgr.instance.mailInfoDic.Values.Single().reportId);
+            waitUntil(() => team0 == MarchingStatus.BackCity || team0 == MarchingStatus.None);
         }
     }
 }

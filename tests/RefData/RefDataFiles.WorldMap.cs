@@ -45,13 +45,17 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// GrandMapCity.bytes: world city 1, a level 1 village of 3 × 3 cells with its corner cell at (520, 480),
-    /// south-east of the map centre where the first players' cities are.
+    /// south-east of the map centre where the first players' cities are; its visits give Reward 2's drop.
     /// </summary>
     static byte[] BuildGrandMapCity()
     {
         var b = new FlatBufferBuilder(128);
+        // its cells' picture in the city view (sprite sheet 7), a visit's gifts: Reward 2's drop
+        GrandMapCity.StartSpriteNameVector(b, 1);
+        StructCommonResource.CreateStructCommonResource(b, 7, 3);
+        VectorOffset sprite = b.EndVector();
         var city = GrandMapCity.CreateGrandMapCity(b, id: 1, cityType: EnumCityType.village, defaultLevel: 1, nameOffset: b.CreateString("WorldCity_1"),
-            occupy: 3, posX: 520, posY: 480, powerValue: 10);
+            occupy: 3, posX: 520, posY: 480, powerValue: 10, spriteNameOffset: sprite, visitRewardsOffset: GrandMapCity.CreateVisitRewardsVector(b, new[] { 2 }));
         GrandMapCityRefData.FinishGrandMapCityRefDataBuffer(b, GrandMapCityRefData.CreateGrandMapCityRefData(b, GrandMapCityRefData.CreateGrandMapCitysVector(b, new[] { city })));
         return b.SizedByteArray();
     }
