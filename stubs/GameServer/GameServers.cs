@@ -25,6 +25,8 @@ namespace GameServerStandIn
         public int renameTimes;
         public int level = 1;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
+        /// <summary>The tokens a march pays: hunt tokens to attack a monster, war tokens for the rest.</summary>
+        public int huntToken = 10, warToken = 10;
         /// <summary>The guild currency the donations give and the guild shop takes.</summary>
         public int guildCurrency;
         /// <summary>The medals the arena gives.</summary>
@@ -308,6 +310,9 @@ namespace GameServerStandIn
                 _r.setGrain(_a.grain);
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
+                _r.setHuntToken(_a.huntToken);
+                _r.setWarToken(_a.warToken);
+                _r.setHitMonsterIds(new List<int>(hitMonstersOf(_a)));
                 _r.setGuildCurrency(_a.guildCurrency);
                 _r.setMedal(_a.medal);
                 _r.setBuildQueueNum(_a.buildQueueNum);
@@ -410,6 +415,8 @@ namespace GameServerStandIn
             registerGuilds();
             _regChat();
             registerWorldMap();
+            registerWorldCities();
+            registerScouting();
             registerLevel();
             registerHeroes();
             registerTasks();
@@ -485,6 +492,7 @@ namespace GameServerStandIn
 
         public void Dispose()
         {
+            gameServer.stopMarchStages();
             loginServer.stop();
             gameServer.stop();
         }

@@ -1,0 +1,439 @@
+// The world map's jobs as a player reaches them: a new player logs in beside a neighbour who came to the map
+// first, goes from the main window's world map button to the map, and works it with fingers on the screen
+// (the engine stand-in's touches, read by the game's input listener each frame).
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using GameServerStandIn;
+using GarvaFen;
+using SLGBattle;
+using SLGBattle.View;
+using SLGGame;
+using SLGGame.RefData;
+using Tests.Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Map
+{
+    public class WorldMapJobsTests : IDisposable
+    {
+        readonly GameServerHost host;
+        readonly Account lord, neighbour;
+        readonly Vector2 neighbourCity;
+
+        public WorldMapJobsTests()
+        {
+            EngineHost.Reset();
+            foreach (Type t in new[] { typeof(Singleton<WorldMapMgr>), typeof(Singleton<WorldMapResource>), typeof(Singleton<MarchingPathCacheMgr>),
+                typeof(Singleton<CharacterMgr>), typeof(Singleton<WCGInputListener>), typeof(Singleton<WorldMapCameraControl>), typeof(ALGameStageCore), typeof(WCGGStageMain) })
+                StartChainTests._fresh(t);
+            WorldMapTests._buildMainScene();
+            // the main camera's battle parts, as the boot scene gives them (a war report's replay fights under it)
+            MapMainCamera main = UnityEngine.Object.FindObjectOfType<MapMainCamera>();
+            main.maskPlane = new GameObject("MaskPlane", typeof(MeshRenderer));
+            main.maskPlane.transform.SetParent(main.transform);
+            main.effectCamera = new GameObject("Effect Camera").AddComponent<Camera>();
+            main.effectCamera.transform.SetParent(main.transform);
+            EngineHost.Boot();
+            CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+            bool commonInfo = false, language = false;
+            SLGGameCommonInfo.instance.init(() => commonInfo = true);
+            SLGLanguageSqlite.instance.initDB(() => language = true);
+            WindowTestKit.RunUntil(() => commonInfo && language);
+
+            host = new GameServerHost("127.0.0.1", 0, 0);
+            lock (host.world)
+            {
+                // neighbours 12 cells apart (a march between them takes 12 s); a new player has a recall token and a march speed-up
+                host.gameServer.citySpacing = 12;
+                host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 } };
+                // and a scout building, the insight eye (building 17), beside its castle and wall
+                host.gameServer.startingBuildings = host.gameServer.startingBuildings.Append(new[] { 17, 1, 1, 4, 10 }).ToArray();
+                neighbour = host.world.createAccount("neighbour", "pw");
+                neighbourCity = host.gameServer.cityCellOf(neighbour);
+            }
+            lord = BattleStageTests.FreshLogin(host, "lord");
+            WCGGStageMain.instance.enterStage(SLGUIViewType.MAINCITY);
+            WindowTestKit.RunUntil(() => GUIWndMain.instance.isShow && WCGGUISceneMain.instance.isInited);
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
+            WindowTestKit.RunUntil(() => WorldMapMgr.instance.isInit && WorldMapResource.instance.UserDic.Count == 2);
+        }
+
+        public void Dispose()
+        {
+            if (BattleControllerMono.IsValid())
+                BattleControllerMono.Instance.DestroyBattle();
+            SLGBattleScene.instance.quitScene();
+            foreach (_AALUGUIBasicWnd w in new _AALUGUIBasicWnd[] { GUIWndBattle.instance, WCGGGUIWndBlood.instance, GUIWndLoading.instance, GUIWndReplaySettlement.instance,
+                GUIWndTeamExpedition.instance, GUIWndMailBattleRecord.instance, SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance,
+                SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndItemUse.instance, GUIWndGeneralConfirm.instance,
+                SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
+                SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
+                GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance })
+                w.discard();
+            WorldMapMgr.instance.OnQuit();
+            WCGGUISceneMain.instance.quitScene();
+            StartChainTests._discardSceneWindows();
+            StartChainTests._fresh(typeof(Singleton<TutorialMgr>));
+            StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
+            StartChainTests._fresh(typeof(Singleton<WCGInputListener>));
+            // what the login, the march and the replay set
+            HeroModule.BizHero.InitServerHero(new System.Collections.Generic.List<GC2GS.GC2GS_ActorInfo>());
+            foreach (Type t in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<CurrencyMgr>), typeof(Singleton<BattleTeamMgr>), typeof(Singleton<WorldMapCityMgr>),
+                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<InsightEyeMgr>), typeof(ALGameStageCore) })
+                StartChainTests._fresh(t);
+            Time.timeScale = 1f;
+            Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
+            SLGLanguageSqlite.instance.clear();
+            WCGGSClientListener.instance?.logout();
+            host.Dispose();
+            EngineHost.Reset();
+        }
+
+        static Camera camera { get { return WCGCameraController.instance.controlCamera; } }
+
+        static Vector2 screenOf(Vector2 _cell)
+        {
+            return camera.WorldToScreenPoint(WorldMapMgr.instance.GetArrayToScreenCoordinates(_cell));
+        }
+
+        /// <summary>Fingers on the screen for a frame (phase Began the first frame a finger is down, Moved after, Ended as it lifts).</summary>
+        static void fingers(TouchPhase _phase, params Vector2[] _at)
+        {
+            Input.SetTouches(_at.Select((p, i) => new Touch { fingerId = i, position = p, phase = _phase }).ToArray());
+            EngineHost.RunFrame();
+        }
+
+        /// <summary>Runs frames until _done holds, for at most _seconds of wall-clock time.</summary>
+        static void waitUntil(Func<bool> _done, int _seconds = 30)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!_done() && watch.Elapsed.TotalSeconds < _seconds)
+            {
+                EngineHost.RunFrame();
+                Thread.Sleep(5);
+            }
+            Assert.True(_done());
+        }
+
+        /// <summary>Selects the cell as a tap on it does; its selection window shows.</summary>
+        static GUIMonoWorldMapSelect select(Vector2 _cell)
+        {
+            WorldMapMgr.instance.SelectCoordinate(_cell);
+            waitUntil(() => GUIWndWorldMapSelect.instance.isShow);
+            return GUIWndWorldMapSelect.instance.wnd;
+        }
+
+        static MarchingStatus team0 { get { return BattleTeamMgr.instance.GetBattleTeamInfo(0).MarchingStatu; } }
+
+        static void lift()
+        {
+            Input.SetTouches();
+            EngineHost.RunFrame();
+        }
+
+        static void tap(Vector2 _at)
+        {
+            fingers(TouchPhase.Began, _at);
+            fingers(TouchPhase.Ended, _at);
+            lift();
+        }
+
+        [Fact]
+        public void ATapSelectsTheTappedCellADragMovesTheMapAndAPinchZoomsIt()
+        {
+            Assert.True(camera.orthographic);
+            // the neighbour's city, then the blank cell beside the player's own city
+            tap(screenOf(neighbourCity));
+            Assert.Equal(neighbourCity, WorldMapMgr.instance.selectCoordinate);
+            waitUntil(() => GUIWndWorldMapSelect.instance.isShow);
+            Assert.True(GUIWndWorldMapSelect.instance.wnd.goPlayerCityEnemy.activeSelf);
+            Vector2 blank = CharacterMgr.instance.Pos + new Vector2(1, 0);
+            tap(screenOf(blank));
+            Assert.Equal(blank, WorldMapMgr.instance.selectCoordinate);
+            Assert.True(GUIWndWorldMapSelect.instance.wnd.goBlank.activeSelf);
+
+            // a finger pressed on the neighbour's city and drawn 300 px to the right, 30 px a frame: the map follows it
+            // from where the drag began (its first step, past the drag's threshold)
+            Vector2 from = screenOf(neighbourCity), to = from + new Vector2(300, 0);
+            Vector3 before = camera.transform.position;
+            fingers(TouchPhase.Began, from);
+            for (int i = 1; i <= 10; i++)
+                fingers(TouchPhase.Moved, Vector2.Lerp(from, to, i / 10f));
+            fingers(TouchPhase.Ended, to);
+            lift();
+            Assert.True(camera.transform.position.x < before.x);
+            Assert.True((screenOf(neighbourCity) - (to - new Vector2(30, 0))).magnitude < 1f);
+            Assert.False(GUIWndWorldMapSelect.instance.isShow);
+
+            // two fingers drawn apart: the map comes closer (a smaller view)
+            float size = camera.orthographicSize;
+            Vector2 centre = new Vector2(Screen.width / 2f, Screen.height / 2f);
+            fingers(TouchPhase.Began, centre - new Vector2(100, 0), centre + new Vector2(100, 0));
+            for (int i = 1; i <= 5; i++)
+                fingers(TouchPhase.Moved, centre - new Vector2(100 + 4 * i, 0), centre + new Vector2(100 + 4 * i, 0));
+            fingers(TouchPhase.Ended, centre - new Vector2(120, 0), centre + new Vector2(120, 0));
+            lift();
+            Assert.Equal(size * 100 / 120, camera.orthographicSize, 3);
+        }
+    
+        [Fact]
+        public void TheMapHoldsAMonsterAndAResourcePointBesideTheCityAndAWorldCity()
+        {
+            Vector2 city = CharacterMgr.instance.Pos, monster, point;
+            lock (host.world)
+            {
+                monster = city + host.gameServer.monsterOffset;
+                point = city + host.gameServer.resourceOffset;
+            }
+            tap(screenOf(monster));
+            waitUntil(() => GUIWndWorldMapSelect.instance.isShow);
+            GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
+            Assert.True(select.goMob.activeSelf);
+            Assert.Equal(("Bandit", "Lv.1", "1/1"), (select.txtMobName.text, select.txtMobLv.text, select.txtMobTimes.text));
+            tap(screenOf(point));
+            Assert.True(select.goResPoint.activeSelf && !select.goMob.activeSelf);
+            Assert.Equal(("Sawmill", "Lv.1", "5000"), (select.txtResourceName.text, select.txtLevel.text, select.txtResNum.text));
+
+            // world city 1's nine cells end at (520, 480): the map goes there, a tap on its middle cell
+            WorldMapMgr.instance.GoToCoordinate(new Vector2(519, 481), false, true);
+            tap(screenOf(new Vector2(519, 481)));
+            Assert.True(select.goWorldCity.activeSelf);
+            Assert.Equal(("Stonebridge", "Lv.1", "520,480", "None"), (select.txtWorldCityName.text, select.txtWorldCityLv.text, select.txtWorldCityPos.text, select.txtBelongGuild.text));
+        }
+
+        [Fact]
+        public void AMonsterAttackedIsFoughtItsRewardsComeWithAReportWhoseReplayPlays()
+        {
+            Vector2 monster;
+            lock (host.world) monster = CharacterMgr.instance.Pos + host.gameServer.monsterOffset;
+            CurrencyMgr money = CurrencyMgr.instance;
+            int wood = money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood), stone = money.GetItemAllValue(SLGGame.RefData.EnumItemType.Stone);
+
+            // the monster's attack button, the expedition window's battle button: team 0 sets out for a hunt token
+            WindowTestKit.Press(select(monster).btnAttackMob);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Marching && money.HuntToken == 9);
+            waitUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) != null);
+
+            // at the monster it fights (its one weak archer): the war report, the drop and the first kill's wood; it turns home
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1);
+            MailInfo report = MailMgr.instance.mailInfoDic.Values.Single();
+            Assert.Equal((MailMainType.WarReport, (int)SLGGame.RefData.EnumBattleReport.MobBattle_Win, "Victory over the monsters"), (report.mailMainType, report.reportId, report.title));
+            waitUntil(() => money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood) == wood + 100 + 200 && money.GetItemAllValue(SLGGame.RefData.EnumItemType.Stone) == stone + 50);
+            waitUntil(() => team0 == MarchingStatus.BackCity);
+            waitUntil(() => team0 == MarchingStatus.None);
+            waitUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) == null);
+            lock (host.world) Assert.Empty(host.gameServer.marchesOf(lord));
+
+            // the report from the mail list, its record fetched; its replay plays the fight to its end
+            GUIWndMailList list = SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance;
+            list.OpenWindow(MailMainType.WarReport);
+            WindowTestKit.Press(WindowTestKit.ShownCopies(list.wnd.MailListGridMono.itemTemplate).Single().btnRead);
+            GUIWndMailBattleRecord record = GUIWndMailBattleRecord.instance;
+            waitUntil(() => record.isShow && record.wnd.btnRePlay.activeSelf);
+            Assert.True(record.wnd.txtSuccess.gameObject.activeSelf);
+            WindowTestKit.Press(record.wnd.btnRePlay);
+            LogicContext logic = Contexts.sharedInstance.logic;
+            waitUntil(() => logic.hasBattleState && logic.battleState.BattleState == BattleState.Doing);
+            waitUntil(() => logic.battleState.BattleState == BattleState.Over, 60);
+            waitUntil(() => GUIWndReplaySettlement.instance.isShow);
+        }
+
+        [Fact]
+        public void AResourcePointGatheredSendsItsResourcesHome()
+        {
+            Vector2 point;
+            lock (host.world) point = CharacterMgr.instance.Pos + host.gameServer.resourceOffset;
+            CurrencyMgr money = CurrencyMgr.instance;
+            int wood = money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood);
+
+            // the point's gather button, the expedition's battle button: team 0 sets out for a war token
+            WindowTestKit.Press(select(point).btnGather);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Marching && money.WarToken == 9);
+
+            // there it gathers its load (its 20 soldiers carry one each) at 10 a second, then carries it home
+            waitUntil(() => team0 == MarchingStatus.Collection);
+            waitUntil(() => BattleTeamMgr.instance.GetMyMarchInfo(0).SeverMarchInfo?.getStageType() == (int)MarchingStatus.Collection);
+            Assert.NotNull(WorldMapResource.instance.GetResPlayerID((int)point.x, (int)point.y));
+            waitUntil(() => team0 == MarchingStatus.BackCity);
+            Assert.Equal(wood, money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood));
+            waitUntil(() => team0 == MarchingStatus.None && money.GetItemAllValue(SLGGame.RefData.EnumItemType.Wood) == wood + 20);
+            lock (host.world) Assert.Equal(5000 - 20, host.gameServer.resourcePoints[point].store);
+        }
+
+        [Fact]
+        public void AMarchSpedUpGoesTwiceAsFastAndARecalledOneTurnsBack()
+        {
+            // an attack on the neighbour's city, 12 cells away
+            WindowTestKit.Press(select(neighbourCity).btnEnemyAttack);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Marching && MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) != null);
+            MarchingPathMono path = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0).GetComponent<MarchingPathMono>();
+            GUIWndMarchInformation information = SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance;
+            Action selectShip = () =>
+            {
+                WorldMapMgr.instance.SelectCoordinate(WorldMapMgr.instance.GetArrayCoordinates(path._CurShowShip.transform.position));
+                waitUntil(() => information.isShow);
+            };
+
+            // the march's information: its speed-up button, the speed-up item's use: twice as fast from where it is
+            selectShip();
+            Assert.True(information.wnd.btnRecall.activeSelf);
+            WindowTestKit.Press(information.wnd.btnSpeedUp);
+            GUIWndItemUse use = GUIWndItemUse.instance;
+            waitUntil(() => use.isShow);
+            WindowTestKit.Press(use.wnd.GetComponentsInChildren<GUIMonoItemUseItem>().First(r => r.gameObject.activeInHierarchy && r.btnUse.activeSelf).btnUse);
+            waitUntil(() => path.MarchPathInfo.stageSpeed == 2f && ItemMgr.instance.GetItemCount(3901) == 0);
+            lock (host.world) Assert.Equal(2000, host.gameServer.marchesOf(lord).Single().getStageSpeed());
+            use.hideWnd();
+
+            // its recall button asks to spend the recall token; confirmed, the march turns back home from where it is
+            selectShip();
+            WindowTestKit.Press(information.wnd.btnRecall);
+            WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            waitUntil(() => team0 == MarchingStatus.BackCity && path.MarchPathInfo.stageType == (int)MarchingStatus.BackCity);
+            Assert.False(information.isShow);
+            Assert.Equal(0, ItemMgr.instance.GetItemCount(37));
+            waitUntil(() => team0 == MarchingStatus.None);
+            Assert.Empty(MailMgr.instance.mailInfoDic);
+        }
+
+        [Fact]
+        public void ANeighboursMarchOnTheCityShowsAsAnInvasionAndPlundersIt()
+        {
+            CurrencyMgr money = CurrencyMgr.instance;
+            int gold = money.GetItemAllValue(SLGGame.RefData.EnumItemType.Gold);
+            lock (host.world) Assert.Equal(0, host.gameServer.sendTeam(neighbour, 0, CharacterMgr.instance.Pos, MarchTypeEnum.OtherCastles));
+
+            // the march list comes to the player it aims at: the main window's count; its invade button lists the march
+            waitUntil(() => PlayerInvadeMgr.instance.playerInvadeList.Count == 1 && GUIWndMain.instance.wnd.txtInvadeNum.text == "1");
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnInvade);
+            GUIWndInvade invade = SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance;
+            waitUntil(() => invade.isShow);
+            Assert.Contains(neighbour.name, WindowTestKit.ShownCopies(invade.wnd.InvadeGridMono.itemTemplate).Single().txtName.text);
+
+            // at the city, no team on its wall: it falls, the attacker carries off its load (gold first); the report of the fall comes
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1, 40);
+            MailInfo report = MailMgr.instance.mailInfoDic.Values.Single();
+            Assert.Equal((MailMainType.WarReport, (int)SLGGame.RefData.EnumBattleReport.PCAtkedBattle_Lose), (report.mailMainType, report.reportId));
+            int lost;
+            lock (host.world) lost = gold - lord.gold;
+            Assert.True(lost > 0);
+            waitUntil(() => money.GetItemAllValue(SLGGame.RefData.EnumItemType.Gold) == gold - lost);
+            // it turns home: no invasion any more
+            waitUntil(() => PlayerInvadeMgr.instance.playerInvadeList.Count == 0 && GUIWndMain.instance.wnd.txtInvadeNum.text == "0");
+        }
+
+        [Fact]
+        public void TheSelectionsButtonsViewTheNeighbourCallBackAGatheringListTheCitysGarrisonAndGoHome()
+        {
+            // the neighbour's city: its view button asks the server about him (001_006) and shows him
+            WindowTestKit.Press(select(neighbourCity).btnEnemyView);
+            GUIWndPlayerInfoView view = SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance;
+            waitUntil(() => view.isShow);
+            Assert.Equal((neighbour.name, neighbour.uid.ToString()), (view.wnd.txtPlayerName.text, view.wnd.txtPlayerID.text));
+            view.hideWnd();
+
+            // a team gathering at the resource point (one a second): the point's call-back button brings it home with what it gathered so far
+            Vector2 point;
+            lock (host.world)
+            {
+                point = CharacterMgr.instance.Pos + host.gameServer.resourceOffset;
+                host.gameServer.gatherSpeed = 1;
+            }
+            WindowTestKit.Press(select(point).btnGather);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Collection && BattleTeamMgr.instance.GetMyMarchInfo(0).SeverMarchInfo?.getStageType() == (int)MarchingStatus.Collection);
+            WindowTestKit.Press(select(point).btnCallBack);
+            waitUntil(() => team0 == MarchingStatus.BackCity);
+            lock (host.world) Assert.True(host.gameServer.resourcePoints[point].store > 5000 - 20);
+
+            // a guild member's team garrisons the city: at it, on its wall (DefendFriend); the own city's garrison button lists it
+            lock (host.world)
+            {
+                lord.guildId = host.world.createGuild(neighbour, "Allies").id;
+                Assert.Equal(0, host.gameServer.sendTeam(neighbour, 0, CharacterMgr.instance.Pos, MarchTypeEnum.Garrison));
+            }
+            Func<MarchingStatus> friend = () => { lock (host.world) return (MarchingStatus)host.gameServer.marchesOf(neighbour).Single().getStageType(); };
+            waitUntil(() => friend() == MarchingStatus.DefendFriend, 40);
+            WindowTestKit.Press(select(CharacterMgr.instance.Pos).btnGarrisionInfo);
+            GUIWndTeamGarrisonManage garrisons = SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance;
+            waitUntil(() => garrisons.isShow);
+            Assert.Equal(neighbour.uid, WorldMapMgr.instance.MyGarrisonList.Single().getUid());
+            Assert.False(GUIWndWorldMapSelect.instance.isShow);
+            garrisons.hideWnd();
+
+            // the own city's home button: the city
+            WindowTestKit.Press(select(CharacterMgr.instance.Pos).btnHome);
+            waitUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY);
+        }
+
+        [Fact]
+        public void ANeighboursCityScoutedSendsItsReportAndTellsHim()
+        {
+            // the neighbour's city: its scout button asks the scout's time (12 cells: 12 s); the scout window's button sends it
+            WindowTestKit.Press(select(neighbourCity).btnInvestigation);
+            GUIWndMagicInfo scout = SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance;
+            waitUntil(() => scout.isShow);
+            WindowTestKit.Press(scout.wnd.btnSure);
+            waitUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 1);
+            Assert.Equal(neighbourCity, InsightEyeMgr.instance.SpyInfoList.Values.Single().targetVec);
+            lock (host.world) Assert.Equal((lord.uid, neighbour.uid), (host.gameServer.scouts.Single().spyUid, host.gameServer.scouts.Single().targetUid));
+
+            // at its end: off the list, the scout's report comes; the scouted neighbour has his
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1, 40);
+            Assert.Equal((int)SLGGame.RefData.EnumBattleReport.ScoutTerritory_Success, MailMgr.instance.mailInfoDic.Values.Single().reportId);
+            Assert.Empty(InsightEyeMgr.instance.SpyInfoList);
+            lock (host.world) Assert.Equal((int)SLGGame.RefData.EnumBattleReport.ScoutTerritoryBeSpied, host.gameServer.mailboxes[neighbour.uid].Values.Single().info.getReportId());
+        }
+
+        [Fact]
+        public void AWorldCityIsViewedVisitedAndItsVisitorCalledBackWithItsGifts()
+        {
+            // world city 1's corner cell (520, 480); marches at ten cells a second
+            Vector2 corner = new Vector2(520, 480);
+            lock (host.world) host.gameServer.marchSpeed = 10000;
+            WorldMapMgr.instance.GoToCoordinate(corner, false, true);
+            WindowTestKit.Press(select(corner).btnWorldCityView);
+            waitUntil(() => GUIWndWorldGridInfo.instance.isShow);
+            Assert.Equal("Stonebridge", GUIWndWorldGridInfo.instance.wnd.txtTitleName.text);
+            GUIWndWorldGridInfo.instance.hideWnd();
+
+            // its visit button: the city's visits (005_044); the visit window's button, the team window's: team 0 sets out (005_046)
+            WindowTestKit.Press(select(corner).visitBtn);
+            GuiWndVisitCity visit = GuiWndVisitCity.instance;
+            waitUntil(() => visit.isShow && visit.wnd.teamNumTxt.text == "0");
+            WindowTestKit.Press(visit.wnd.visitBtn);
+            waitUntil(() => GuiWndVisitTeamArrange.instance.isShow);
+            WindowTestKit.Press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
+            waitUntil(() => team0 == MarchingStatus.Visiting, 40);
+
+            // the visit window again: one team there, its check button lists it (005_045)
+            visit.hideWnd();
+            WindowTestKit.Press(select(corner).visitBtn);
+            waitUntil(() => visit.isShow && visit.wnd.teamNumTxt.text == "1");
+            WindowTestKit.Press(visit.wnd.checkBtn);
+            waitUntil(() => GuiWndVisitTeam.instance.isShow);
+            GuiWndVisitTeam.instance.hideWnd();
+            visit.hideWnd();
+
+            // the city's call-back button ends the visit: its report comes, the team turns home
+            WindowTestKit.Press(select(corner).btnWorldCityCallBack);
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1);
+            Assert.Equal((int)SLGGame.RefData.EnumBattleReport.CityVisit_Gift_over, MailMgr.instance.mailInfoDic.Values.Single().reportId);
+            waitUntil(() => team0 == MarchingStatus.BackCity || team0 == MarchingStatus.None);
+        }
+    }
+}
