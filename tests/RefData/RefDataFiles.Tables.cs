@@ -48,7 +48,7 @@ public static partial class RefDataFiles
     /// <summary>
     /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
-    /// its item type); the altar's reels (65, 66),
+    /// its item type) and the icons of their trees (50, 49); the altar's reels (65, 66),
     /// kept in the backpack. Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
     static byte[] BuildItem()
@@ -67,6 +67,8 @@ public static partial class RefDataFiles
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
             item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
+            // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
+            item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),
         };
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();

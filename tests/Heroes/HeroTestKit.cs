@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using GameServerStandIn;
+using GarvaFen;
+using GC2GS;
+using SLGGame;
+using SLGGame.RefData;
+using UnityEngine;
+
+/// <summary>
+/// What the hero tests share: a game server stand-in and a new player logged in to it, the main window, and the
+/// windows and singletons the hero jobs touch put back as a fresh start has them.
+/// </summary>
+public abstract class HeroTestKit : IDisposable
+{
+    protected readonly GameServerHost host;
+
+    protected HeroTestKit()
+    {
+        EngineHost.Reset();
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        host = new GameServerHost("127.0.0.1", 0, 0);
+        BattleStageTests.StartMainCamera();
+    }
+
+    public virtual void Dispose()
+    {
+        GUIWndHeroInfoNEW.instance.discard();
+        SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance.discard();
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+        GUIWndTipMessage.instance.discard();
+        WCGGSClientListener.instance?.logout();
+        host.Dispose();
+        HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+        foreach (Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>),
+            typeof(Singleton<ItemMgr>), typeof(Singleton<LordModel>), typeof(Singleton<DrawCardMgr>) })
+            mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        EngineHost.Reset();
+    }
+
+    /// <summary>Logs a new player in; the main window shown.</summary>
+    protected (Account account, GUIWndMain main) Start(string _user)
+    {
+        Account _a = BattleStageTests.FreshLogin(host, _user);
+        return (_a, BattleStageTests.ShowMainWindow());
+    }
+
+    /// <summary>The main window's hero button, then the first hero's card: the hero info window.</summary>
+    protected static GUIWndHeroInfoNEW OpenHeroInfo(GUIWndMain _main)
+    {
+        WindowTestKit.Press(_main.wnd.btnHeroInfo);
+        GUIWndHeroListNew _list = SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance;
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_list.wnd.monoHeroGrid.itemTemplate)[0].btnSelect);
+        WindowTestKit.RunUntil(() => GUIWndHeroInfoNEW.instance.isShow);
+        return GUIWndHeroInfoNEW.instance;
+    }
+
+    /// <summary>Taps the hero info's tab of _type (not yet on): it turns on.</summary>
+    protected static void Tab(GUIWndHeroInfoNEW _info, HeroInfoTogType _type)
+    {
+        _info.wnd.togList.Find(t => t.heroInfoType == _type).togType.isOn = true;
+    }
+}
