@@ -299,6 +299,7 @@ namespace GameServerStandIn
                 _r.setGrain(_a.grain);
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
+                _r.setExpStive(_countOf(_a, _itemOfType(SLGGame.RefData.EnumItemType.ExpStive)));
                 _r.setBuildQueueNum(_a.buildQueueNum);
                 _growthInfo(s, _r);
                 s.sendMes(_r);
@@ -390,6 +391,7 @@ namespace GameServerStandIn
             registerWorldMap();
             registerLevel();
             registerHeroes();
+            registerHeroGrowth();
             registerTasks();
             registerNames();
             registerMainButtons();

@@ -156,16 +156,8 @@ namespace GameServerStandIn
         private void _sendHeroes(ServerSession _s)
         {
             bool _new = !heroes.ContainsKey(_s.account.uid);
-            GC2GS_004_001_ActorListRes _r = new GC2GS_004_001_ActorListRes();
-            foreach (KeyValuePair<int, PlayerHero> _h in heroesOf(_s.account))
-            {
-                GC2GS_ActorInfo _i = new GC2GS_ActorInfo();
-                _i.setRefId(_h.Key);
-                _i.setLevel(_h.Value.level);
-                _i.setExp(_h.Value.exp);
-                _r.getActors().Add(_i);
-            }
-            _s.sendMes(_r);
+            _sendActors(_s);
+            _sendResItems(_s);
             // the new player's barracks gave its heroes their soldiers after the city went out
             if (_new)
                 _sendSoldiers(_s);

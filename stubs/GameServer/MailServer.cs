@@ -140,7 +140,11 @@ namespace GameServerStandIn
                     int _have;
                     _kept.TryGetValue(_i.getItemId(), out _have);
                     _kept[_i.getItemId()] = _have + _i.getQuanity();
-                    _items.getItemList().Add(_itemInfo(_i.getItemId(), _kept[_i.getItemId()]));
+                    // (heroes) hero exp and talent points are told as the resources notice tells them
+                    if (_isResItem(_i.getItemId()))
+                        _res.getItemList().Add(_itemInfo(_i.getItemId(), _kept[_i.getItemId()]));
+                    else
+                        _items.getItemList().Add(_itemInfo(_i.getItemId(), _kept[_i.getItemId()]));
                 }
             }
             if (_res.getItemList().Count > 0)

@@ -71,6 +71,7 @@ namespace GameServerStandIn
             items[_a.uid] = _d = new Dictionary<int, int>();
             foreach (int[] _i in startingItems)
                 _d[_i[0]] = _i[1];
+            _initialItems(_d);
             return _d;
         }
 

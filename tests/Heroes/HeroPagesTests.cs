@@ -1,9 +1,12 @@
+using System.Linq;
 using SLGGame;
 using Xunit;
 
 /// <summary>
 /// The hero info window's tabs: each of its pages (runes, skills, star, equipment, artifact, fates) opens on the
-/// hero shown, the others hidden.
+/// hero shown, the others hidden. The skill page shows the hero's active skill at its star and its passives, the
+/// second locked until the rune stage General names; the fate page the hero's fates (FateDoc), the one of heroes all
+/// had marked active.
 /// </summary>
 public class HeroPagesTests : HeroTestKit
 {
@@ -28,5 +31,25 @@ public class HeroPagesTests : HeroTestKit
             foreach (var (_, other) in _pages)
                 Assert.Equal(other == page, other.activeSelf);
         }
+        NoFaults();
+
+        // what the skill and fate pages showed
+        string _l(string _key) => SLGLanguageSqlite.instance.GetLanguage(_key);
+        GUIMonoSubHeroSkillInfo _skills = _w.monoHeroSkillInfo;
+        Assert.Equal(_l("SkillName_9132"), _skills.monoActiveSkill.txtSkillName.text);
+        Assert.Equal(new[] { _l("StratocracySkill_9191"), _l("StratocracySkill_9192") },
+            _skills.monoPassiveSkill.Where(p => p.gameObject.activeSelf).Select(p => p.txtSkillName.text));
+        Assert.False(_skills.monoPassiveSkill[0].goUnlock.activeSelf);
+        Assert.True(_skills.monoPassiveSkill[1].goUnlock.activeSelf);
+
+        GUIMonoSubWndHeroFate _fates = _w.monoHeroFate;
+        Assert.Equal(_l("Fate_1"), _fates.txtListFate[0].text);
+        Assert.True(_fates.goActivationSign[0].activeSelf);
+        if (_info.CurHeroData.hero_id == 9101)
+        {
+            Assert.Equal(_l("Fate_2"), _fates.txtListFate[1].text);
+            Assert.True(_fates.goInactivatedSign[1].activeSelf);
+        }
+        NoFaults();
     }
 }

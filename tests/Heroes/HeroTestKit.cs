@@ -15,9 +15,14 @@ using UnityEngine;
 public abstract class HeroTestKit : IDisposable
 {
     protected readonly GameServerHost host;
+    /// <summary>The exceptions the game logged (a window's event handler logs what it throws).</summary>
+    protected readonly List<string> faults = new List<string>();
+    private readonly Application.LogCallback _m_onLog;
 
     protected HeroTestKit()
     {
+        _m_onLog = (_condition, _stack, _type) => { if (_condition.Contains("Exception")) lock (faults) faults.Add(_condition + "\n" + _stack); };
+        Application.logMessageReceived += _m_onLog;
         EngineHost.Reset();
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
@@ -27,7 +32,10 @@ public abstract class HeroTestKit : IDisposable
 
     public virtual void Dispose()
     {
+        Application.logMessageReceived -= _m_onLog;
         GUIWndHeroInfoNEW.instance.discard();
+        // the hero info opens on the tab last shown: the rune page, as at the start
+        typeof(GUIWndHeroInfoNEW).GetField("_m_eTogType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GUIWndHeroInfoNEW.instance, HeroInfoTogType.Rune);
         SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance.discard();
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
         GUIWndTipMessage.instance.discard();
@@ -38,6 +46,13 @@ public abstract class HeroTestKit : IDisposable
             typeof(Singleton<ItemMgr>), typeof(Singleton<LordModel>), typeof(Singleton<DrawCardMgr>) })
             mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         EngineHost.Reset();
+    }
+
+    /// <summary>The game logged no exception.</summary>
+    protected void NoFaults()
+    {
+        lock (faults)
+            Xunit.Assert.True(faults.Count == 0, string.Join("\n", faults));
     }
 
     /// <summary>Logs a new player in; the main window shown.</summary>

@@ -53,18 +53,23 @@ public static partial class RefDataFiles
     }
 
     /// <summary>
-    /// ActorLvl.bytes: the heroes start with full rage for their active skill 9132 and attack with 9131
-    /// (the archer with 9133, its arrows), AI 9151; their soldiers 9102.
+    /// ActorLvl.bytes: the heroes start with full rage for their active skill 9132 (at each star) and attack with 9131
+    /// (the archer with 9133, its arrows), AI 9151; their passives 9191 and 9192 (StratocracySkill), their fates
+    /// (FateDoc: 9101 in both, 9104 in the first, the archer in the second); their soldiers 9102.
     /// </summary>
     static byte[] BuildActorLvl()
     {
         var b = new FlatBufferBuilder(512);
-        Offset<ActorLvl> hero(int _id, int _attack = 9131)
+        Offset<ActorLvl> hero(int _id, int[] _fates, int _attack = 9131)
         {
-            var active = ActorLvl.CreateActiveSkillIdVector(b, new[] { 9132 });
+            var active = ActorLvl.CreateActiveSkillIdVector(b, new[] { 9132, 9132, 9132 });
+            var passives = ActorLvl.CreateStratocracySkillListVector(b, new[] { 9191, 9192 });
+            var fates = ActorLvl.CreateFateIdVector(b, _fates);
             ActorLvl.StartActorLvl(b);
             ActorLvl.AddId(b, _id);
             ActorLvl.AddActiveSkillId(b, active);
+            ActorLvl.AddStratocracySkillList(b, passives);
+            ActorLvl.AddFateId(b, fates);
             ActorLvl.AddAnger(b, 100);
             ActorLvl.AddTroops(b, 10);
             ActorLvl.AddGrowTroops(b, 5);
@@ -79,9 +84,9 @@ public static partial class RefDataFiles
             ActorLvl.AddModel(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
             return ActorLvl.EndActorLvl(b);
         }
-        var first = hero(9101);
-        var second = hero(9104);
-        var archer = hero(9105, 9133);
+        var first = hero(9101, new[] { 1, 2 });
+        var second = hero(9104, new[] { 1 });
+        var archer = hero(9105, new[] { 2 }, 9133);
         ActorLvl.StartActorLvl(b);
         ActorLvl.AddId(b, 9102);
         ActorLvl.AddSoldierHp(b, 100);
@@ -95,21 +100,97 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>HeroStar.bytes: the heroes at star 0.</summary>
+    /// <summary>
+    /// HeroStar.bytes: the heroes (9101, 9104 and the archer 9105) at stars 0 to 2 (id hero * 100 + star): star n costs
+    /// n of the hero's cards (item id the hero's) and 500 * n gold (item 2), and adds crit, precision, crit resistance,
+    /// dodge, rage and troops.
+    /// </summary>
     static byte[] BuildHeroStar()
     {
-        var b = new FlatBufferBuilder(128);
-        var rows = new[] { 9101, 9104 }.Select(hero => HeroStar.CreateHeroStar(b, id: hero * 100)).ToArray();
+        var b = new FlatBufferBuilder(512);
+        var rows = new[] { 9101, 9104, 9105 }.SelectMany(hero => Enumerable.Range(0, 3).Select(star =>
+        {
+            HeroStar.StartStarCostVector(b, star > 0 ? 2 : 0);
+            if (star > 0)
+            {
+                StructCostMaterialList.CreateStructCostMaterialList(b, 2, 500 * star);
+                StructCostMaterialList.CreateStructCostMaterialList(b, hero, star);
+            }
+            VectorOffset cost = b.EndVector();
+            return HeroStar.CreateHeroStar(b, id: hero * 100 + star, starLv: star, starCostOffset: cost, critValue: 100 * star, percisionValue: 50 * star,
+                critResistValue: 50 * star, dodgeValue: 50 * star, anger: 5 * star, troops: 5 * star);
+        })).ToArray();
         HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, HeroStarRefData.CreateHeroStarsVector(b, rows)));
         return b.SizedByteArray();
     }
 
-    /// <summary>HeroRuneStage.bytes: the first rune stage, up to hero level 10.</summary>
+    /// <summary>
+    /// HeroRuneStage.bytes: the rune stages of the heroes (role type 0: id stage), up to General's CurrentMaxHeroRank 2:
+    /// each stage's five runes (3801 to 3805), the hero level and gold its upgrade asks, its bonus.
+    /// </summary>
     static byte[] BuildHeroRuneStage()
     {
-        var b = new FlatBufferBuilder(64);
-        var rows = new[] { HeroRuneStage.CreateHeroRuneStage(b, id: 1, heroLevelLimit: 10) };
+        var b = new FlatBufferBuilder(256);
+        var rows = Enumerable.Range(1, 2).Select(stage =>
+        {
+            var runes = HeroRuneStage.CreateRankTalListVector(b, Enumerable.Range(3801, 5).ToArray());
+            HeroRuneStage.StartAttributeTypeVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, EnumAttribute.heroPhyAtk, 20 * stage);
+            VectorOffset bonus = b.EndVector();
+            return HeroRuneStage.CreateHeroRuneStage(b, id: stage, attributeTypeOffset: bonus, costGold: 300 * stage, heroLevelLimit: stage + 1,
+                iconOffset: Icon(b, 9, 3800 + stage), nameOffset: b.CreateString("RuneStage_" + stage), rankTalListOffset: runes);
+        }).ToArray();
         HeroRuneStageRefData.FinishHeroRuneStageRefDataBuffer(b, HeroRuneStageRefData.CreateHeroRuneStageRefData(b, HeroRuneStageRefData.CreateHeroRuneStagesVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>HeroRune.bytes: the runes 3801 to 3805 (their item ids), each adding hp.</summary>
+    static byte[] BuildHeroRune()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = Enumerable.Range(3801, 5).Select(id =>
+        {
+            HeroRune.StartAttributeTypeVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, EnumAttribute.hp, 50);
+            VectorOffset attr = b.EndVector();
+            return HeroRune.CreateHeroRune(b, id: id, attributeTypeOffset: attr, iconOffset: Icon(b, 9, id));
+        }).ToArray();
+        HeroRuneRefData.FinishHeroRuneRefDataBuffer(b, HeroRuneRefData.CreateHeroRuneRefData(b, HeroRuneRefData.CreateHeroRunesVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// StratocracySkill.bytes: the heroes' passives 9191 and 9192 (unlocked at rune stages 0 and 1, General's
+    /// StratocracySkillLimitByRank), levelled by the star (PassiveSkillDoc).
+    /// </summary>
+    static byte[] BuildStratocracySkill()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[] { 9191, 9192 }.Select(id => StratocracySkill.CreateStratocracySkill(b, id: id, scienceIconOffset: Icon(b, 16, id),
+            scienceIntroduceOffset: b.CreateString("StratocracySkillDes_" + id), scienceLvLimt: 3, scienceNameOffset: b.CreateString("StratocracySkill_" + id),
+            sciencePlusType: EnumSciencePlusType.PassiveSkill)).ToArray();
+        StratocracySkillRefData.FinishStratocracySkillRefDataBuffer(b, StratocracySkillRefData.CreateStratocracySkillRefData(b, StratocracySkillRefData.CreateStratocracySkillsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>PassiveSkillDoc.bytes: the passives at levels 1 to 3 (id passive * 100 + level, the level the star + 1): a share of the soldiers' hp.</summary>
+    static byte[] BuildPassiveSkillDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[] { (9191, EnumPassiveEffectType.ArcherSoldierHp), (9192, EnumPassiveEffectType.DwarfSoldierHp) }.SelectMany(p => Enumerable.Range(1, 3)
+            .Select(level => PassiveSkillDoc.CreatePassiveSkillDoc(b, id: p.Item1 * 100 + level, buffValueType: EnumBuffValueType.Percent, skillType: (int)p.Item2,
+                value: 500 * level))).ToArray();
+        PassiveSkillDocRefData.FinishPassiveSkillDocRefDataBuffer(b, PassiveSkillDocRefData.CreatePassiveSkillDocRefData(b, PassiveSkillDocRefData.CreatePassiveSkillDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>FateDoc.bytes: the fates of two heroes: 1 (9101 and 9104), 2 (9101 and the archer 9105).</summary>
+    static byte[] BuildFateDoc()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[] { (1, new[] { 9101, 9104 }), (2, new[] { 9101, 9105 }) }.Select(f => FateDoc.CreateFateDoc(b, id: f.Item1,
+            fateNameOffset: b.CreateString("Fate_" + f.Item1), heroIdOffset: FateDoc.CreateHeroIdVector(b, f.Item2))).ToArray();
+        FateDocRefData.FinishFateDocRefDataBuffer(b, FateDocRefData.CreateFateDocRefData(b, FateDocRefData.CreateFateDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 
@@ -151,16 +232,22 @@ public static partial class RefDataFiles
         (9133, 500, 200, 9141, null, 600, 9171),
     };
 
-    /// <summary>SkillLevel.bytes: the heroes' two skills.</summary>
+    /// <summary>SkillLevel.bytes: the heroes' skills, at level 1: name, text and icon (sheet 16) as the skill page shows them.</summary>
     static byte[] BuildSkillLevel()
     {
-        var b = new FlatBufferBuilder(128);
+        var b = new FlatBufferBuilder(256);
         var rows = s_skills.Select(k =>
         {
+            StringOffset name = b.CreateString("SkillName_" + k.id), desc = b.CreateString("SkillDes_" + k.id);
+            VectorOffset icon = Icon(b, 16, k.id);
             SkillLevel.StartSkillLevel(b);
             SkillLevel.AddId(b, k.id);
             SkillLevel.AddActionTime(b, k.actionTime);
             SkillLevel.AddCastDistance(b, k.distance);
+            SkillLevel.AddName(b, name);
+            SkillLevel.AddDesc(b, desc);
+            SkillLevel.AddIcon(b, icon);
+            SkillLevel.AddLevel(b, 1);
             return SkillLevel.EndSkillLevel(b);
         }).ToArray();
         SkillLevelRefData.FinishSkillLevelRefDataBuffer(b, SkillLevelRefData.CreateSkillLevelRefData(b, SkillLevelRefData.CreateSkillLevelsVector(b, rows)));

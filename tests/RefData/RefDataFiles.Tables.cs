@@ -53,7 +53,7 @@ public static partial class RefDataFiles
     /// </summary>
     static byte[] BuildItem()
     {
-        var b = new FlatBufferBuilder(512);
+        var b = new FlatBufferBuilder(2048);
         Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false)
         {
             VectorOffset icon = Icon(b, 9, _id);
@@ -69,6 +69,14 @@ public static partial class RefDataFiles
             item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
             // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
             item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),
+            // (heroes) gold (row 2: the rune stage window prices with it), the heroes' exp, the runes of the first rune stage, the heroes' cards
+            // (a card's id is its hero's; a drawn hero already had comes as its card)
+            item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.ExpStive, EnumItemType.ExpStive, "Item_ExpStive"),
+            item(3801, EnumItemType.Rune, "Item_Rune_3801", true), item(3802, EnumItemType.Rune, "Item_Rune_3802", true),
+            item(3803, EnumItemType.Rune, "Item_Rune_3803", true), item(3804, EnumItemType.Rune, "Item_Rune_3804", true),
+            item(3805, EnumItemType.Rune, "Item_Rune_3805", true),
+            item(9101, EnumItemType.HeroCard, "ActorName_9101", true), item(9104, EnumItemType.HeroCard, "ActorName_9104", true),
+            item(9105, EnumItemType.HeroCard, "ActorName_9105", true),
         };
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();

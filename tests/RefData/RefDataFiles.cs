@@ -28,11 +28,15 @@ public static partial class RefDataFiles
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
         ("TaskRoadToConquestDoc.bytes", BuildTaskRoadToConquestDoc),
-        // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects, buffs; team halos; chapter 1's levels
+        // the heroes: a new player's, their soldiers, levels, stars, runes, passives and fates; the battle: monsters, skills, effects, buffs; team halos; chapter 1's levels
         ("Actor.bytes", BuildActor),
         ("ActorLvl.bytes", BuildActorLvl),
         ("HeroStar.bytes", BuildHeroStar),
         ("HeroRuneStage.bytes", BuildHeroRuneStage),
+        ("HeroRune.bytes", BuildHeroRune),
+        ("StratocracySkill.bytes", BuildStratocracySkill),
+        ("PassiveSkillDoc.bytes", BuildPassiveSkillDoc),
+        ("FateDoc.bytes", BuildFateDoc),
         ("SoliderDoc.bytes", BuildSoliderDoc),
         ("Monster.bytes", BuildMonster),
         ("MonsterTeam.bytes", BuildMonsterTeam),
@@ -121,7 +125,11 @@ public static partial class RefDataFiles
         // (heroes) A new player's initial items (its heroes 9101 and 9104: a hero's item id is its actor id) and the
         // soldiers in its barracks; the teams (their unlock levels) and each team's hero slots (their unlock levels
         // and attack types: three melee in front, three ranged behind).
-        General.StartPlayerInitialVector(b, 2);
+        // (heroes) and its other items: hero exp (item 25) and the five runes of the first rune stage (3801 to 3805).
+        General.StartPlayerInitialVector(b, 8);
+        for (int rune = 3805; rune >= 3801; rune--)
+            StructRewardItemlList.CreateStructRewardItemlList(b, rune, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.ExpStive, 1000);
         StructRewardItemlList.CreateStructRewardItemlList(b, 9104, 1);
         StructRewardItemlList.CreateStructRewardItemlList(b, 9101, 1);
         VectorOffset playerInitial = b.EndVector();
@@ -136,6 +144,8 @@ public static partial class RefDataFiles
         VectorOffset onlineTime = General.CreateOnlineRewardTimeVector(b, new[] { 0, 1800 });
         VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
+        // (heroes) the rune stage from which each of a hero's passives is unlocked
+        VectorOffset passiveRanks = General.CreateStratocracySkillLimitByRankVector(b, new[] { 0, 1 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -143,6 +153,10 @@ public static partial class RefDataFiles
         General.AddArrayUnlockLevel(b, teamUnlock);
         General.AddHeroUnlockLevel(b, slotUnlock);
         General.AddHeroAttackType(b, slotAttack);
+        // (heroes) the heroes' highest star and rune stage, the rune stages that unlock their passives
+        General.AddCurrentMaxHeroStar(b, 2);
+        General.AddCurrentMaxHeroRank(b, 2);
+        General.AddStratocracySkillLimitByRank(b, passiveRanks);
         // (heroes) the badge of a hero's team: the first team's, the others' following it on the sheet
         General.AddTeamIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 41));
         // (heroes) the heroes' camp icons
