@@ -392,6 +392,7 @@ namespace GameServerStandIn
             registerLevel();
             registerHeroes();
             registerHeroGrowth();
+            registerEquipment();
             registerTasks();
             registerNames();
             registerMainButtons();

@@ -5,8 +5,8 @@
 // type * 100 + stage + 1), taken from the bag (004_005), and, all of the stage's runes worn, its level at the
 // stage's HeroLevelLimit and its CostGold paid, goes up to that stage (004_006), up to General's
 // CurrentMaxHeroRank. Each answers with the hero's new state; a refused request answers its result code only.
-// The heroes go out with all of this as 004_001, at login and when the player gains a hero. A new player's items
-// are General's PlayerInitial entries that are not heroes.
+// The heroes go out with all of this and the equipment they wear as 004_001, at login (after the equipment) and when
+// the player gains a hero. A new player's items are General's PlayerInitial entries that are not heroes.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -103,8 +103,8 @@ namespace GameServerStandIn
             return true;
         }
 
-        /// <summary>A new player's items that General's PlayerInitial gives besides its heroes.</summary>
-        private void _initialItems(Dictionary<int, int> _items)
+        /// <summary>A new player's items that General's PlayerInitial gives besides its heroes (its equipment as pieces of equipment).</summary>
+        private void _initialItems(Account _a, Dictionary<int, int> _items)
         {
             if (!GeneralTable.IsLoaded)
                 return;
@@ -113,13 +113,19 @@ namespace GameServerStandIn
                 StructRewardItemlList _i = GeneralTable.Instance.PlayerInitial(i).Value;
                 if (ActorTable.ContainsKey(_i.ItemId) && ActorTable.ActorsByKey(_i.ItemId).ActorType == EnumActorType.HERO)
                     continue;
+                if (_isEquipItem(_i.ItemId))
+                {
+                    for (int n = 0; n < _i.ItemNum; n++)
+                        _newEquip(_a, _i.ItemId);
+                    continue;
+                }
                 int _have;
                 _items.TryGetValue(_i.ItemId, out _have);
                 _items[_i.ItemId] = _have + _i.ItemNum;
             }
         }
 
-        private static GC2GS_ActorInfo _actorInfo(int _id, PlayerHero _h)
+        private GC2GS_ActorInfo _actorInfo(Account _a, int _id, PlayerHero _h)
         {
             GC2GS_ActorInfo _i = new GC2GS_ActorInfo();
             _i.setRefId(_id);
@@ -128,7 +134,9 @@ namespace GameServerStandIn
             _i.setStarLevel(_h.star);
             _i.setGrade(_h.grade);
             _i.setRuneList(_runeInfos(_h));
-            _i.setEquipSid(new List<long>(_h.equips));
+            foreach (PlayerEquip _e in equipmentOf(_a).Values)
+                if (_e.owner == _id)
+                    _i.getEquipSid().Add(_e.sid);
             return _i;
         }
 
@@ -149,7 +157,7 @@ namespace GameServerStandIn
         {
             GC2GS_004_001_ActorListRes _r = new GC2GS_004_001_ActorListRes();
             foreach (KeyValuePair<int, PlayerHero> _h in heroesOf(_s.account))
-                _r.getActors().Add(_actorInfo(_h.Key, _h.Value));
+                _r.getActors().Add(_actorInfo(_s.account, _h.Key, _h.Value));
             _s.sendMes(_r);
         }
 

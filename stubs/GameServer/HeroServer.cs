@@ -156,6 +156,7 @@ namespace GameServerStandIn
         private void _sendHeroes(ServerSession _s)
         {
             bool _new = !heroes.ContainsKey(_s.account.uid);
+            _sendEquipment(_s);
             _sendActors(_s);
             _sendResItems(_s);
             // the new player's barracks gave its heroes their soldiers after the city went out

@@ -16,14 +16,13 @@ using SLGGame.RefData;
 
 namespace GameServerStandIn
 {
-    /// <summary>A hero of a player: its level and its exp toward the next; (heroes) its star, rune stage, the runes it wears of its next stage, the equipment it wears (sids).</summary>
+    /// <summary>A hero of a player: its level and its exp toward the next; (heroes) its star, rune stage and the runes it wears of its next stage.</summary>
     public class PlayerHero
     {
         public int level = 1;
         public int exp;
         public int star, grade;
         public readonly List<int> runes = new List<int>();
-        public readonly List<long> equips = new List<long>();
     }
 
     public partial class GameServer

@@ -129,6 +129,13 @@ namespace GameServerStandIn
             Dictionary<int, int> _kept = itemsOf(_s.account);
             foreach (GC2GS_ItemInfo _i in _all)
             {
+                // (heroes) equipment and artifacts come as pieces of equipment
+                if (_isEquipItem(_i.getItemId()))
+                {
+                    for (int n = 0; n < _i.getQuanity(); n++)
+                        _sendEquip(_s, _newEquip(_s.account, _i.getItemId()));
+                    continue;
+                }
                 EnumItemType? _type = ItemTable.ContainsKey(_i.getItemId()) ? ItemTable.ItemsByKey(_i.getItemId()).ItemType : (EnumItemType?)null;
                 if (_type.HasValue && _stock(_s.account, _type.Value).HasValue)
                 {

@@ -71,7 +71,7 @@ namespace GameServerStandIn
             items[_a.uid] = _d = new Dictionary<int, int>();
             foreach (int[] _i in startingItems)
                 _d[_i[0]] = _i[1];
-            _initialItems(_d);
+            _initialItems(_a, _d);
             return _d;
         }
 

@@ -59,7 +59,11 @@ public abstract class HeroTestKit : IDisposable
     protected (Account account, GUIWndMain main) Start(string _user)
     {
         Account _a = BattleStageTests.FreshLogin(host, _user);
-        return (_a, BattleStageTests.ShowMainWindow());
+        GUIWndMain _main = BattleStageTests.ShowMainWindow();
+        // what the login's city notices log without the main scene's city is not the heroes' concern
+        lock (faults)
+            faults.Clear();
+        return (_a, _main);
     }
 
     /// <summary>The main window's hero button, then the first hero's card: the hero info window.</summary>

@@ -54,10 +54,10 @@ public static partial class RefDataFiles
     static byte[] BuildItem()
     {
         var b = new FlatBufferBuilder(2048);
-        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false)
+        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, EnumQuality _quality = EnumQuality.purple)
         {
             VectorOffset icon = Icon(b, 9, _id);
-            return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? EnumQuality.purple : EnumQuality.None, showInBag: _inBag,
+            return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? _quality : EnumQuality.None, showInBag: _inBag,
                 nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: _inBag ? b.CreateString(_name + "_Des") : default(StringOffset));
         }
         var rows = new[]
@@ -77,6 +77,10 @@ public static partial class RefDataFiles
             item(3805, EnumItemType.Rune, "Item_Rune_3805", true),
             item(9101, EnumItemType.HeroCard, "ActorName_9101", true), item(9104, EnumItemType.HeroCard, "ActorName_9104", true),
             item(9105, EnumItemType.HeroCard, "ActorName_9105", true),
+            // (heroes) the pieces of equipment of the four slots (purple) and the artifact 4301 (orange)
+            item(4101, EnumItemType.Equip, "Item_Equip_4101", true), item(4102, EnumItemType.Equip, "Item_Equip_4102", true),
+            item(4103, EnumItemType.Equip, "Item_Equip_4103", true), item(4104, EnumItemType.Equip, "Item_Equip_4104", true),
+            item(4301, EnumItemType.Artifact, "Item_Artifact_4301", true, EnumQuality.orange),
         };
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();

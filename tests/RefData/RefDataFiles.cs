@@ -37,6 +37,12 @@ public static partial class RefDataFiles
         ("StratocracySkill.bytes", BuildStratocracySkill),
         ("PassiveSkillDoc.bytes", BuildPassiveSkillDoc),
         ("FateDoc.bytes", BuildFateDoc),
+        // the heroes' equipment and artifact, their strengthening and resonance, the artifact's forge (RefDataFiles.Equipment.cs)
+        ("EquipInfo.bytes", BuildEquipInfo),
+        ("EquipUp.bytes", BuildEquipUp),
+        ("EquipRes.bytes", BuildEquipRes),
+        ("ArtifactUpDoc.bytes", BuildArtifactUpDoc),
+        ("AttributeIconDoc.bytes", BuildAttributeIconDoc),
         ("SoliderDoc.bytes", BuildSoliderDoc),
         ("Monster.bytes", BuildMonster),
         ("MonsterTeam.bytes", BuildMonsterTeam),
@@ -126,7 +132,10 @@ public static partial class RefDataFiles
         // soldiers in its barracks; the teams (their unlock levels) and each team's hero slots (their unlock levels
         // and attack types: three melee in front, three ranged behind).
         // (heroes) and its other items: hero exp (item 25) and the five runes of the first rune stage (3801 to 3805).
-        General.StartPlayerInitialVector(b, 8);
+        // (heroes) and pieces of equipment: a head, a weapon and the artifact 4301.
+        General.StartPlayerInitialVector(b, 11);
+        foreach (int piece in new[] { 4301, 4104, 4101 })
+            StructRewardItemlList.CreateStructRewardItemlList(b, piece, 1);
         for (int rune = 3805; rune >= 3801; rune--)
             StructRewardItemlList.CreateStructRewardItemlList(b, rune, 1);
         StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.ExpStive, 1000);
