@@ -393,6 +393,7 @@ namespace GameServerStandIn
             registerHeroes();
             registerHeroGrowth();
             registerEquipment();
+            registerAltar();
             registerTasks();
             registerNames();
             registerMainButtons();

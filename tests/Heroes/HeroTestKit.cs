@@ -28,6 +28,9 @@ public abstract class HeroTestKit : IDisposable
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         host = new GameServerHost("127.0.0.1", 0, 0);
         BattleStageTests.StartMainCamera();
+        // the UI root's canvas, as the boot scene gives the main camera (the altar's effect draws over its layer)
+        _AALMonoMain _camera = _AALMonoMain.instance;
+        _camera.fullCanvas = _camera.uiRootRectTrans.gameObject.AddComponent<Canvas>();
     }
 
     public virtual void Dispose()

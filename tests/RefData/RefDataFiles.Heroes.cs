@@ -194,6 +194,21 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
+    /// <summary>AltarLibraryDoc.bytes: the altars' pools: 1 (the normal altar's) the archer 9105, 2 (the senior's) the three heroes.</summary>
+    static byte[] BuildAltarLibraryDoc()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[] { (1, new[] { 9105 }), (2, new[] { 9101, 9104, 9105 }) }.Select(l =>
+        {
+            AltarLibraryDoc.StartItemListVector(b, l.Item2.Length);
+            foreach (int card in l.Item2.Reverse())
+                StructHeroCard.CreateStructHeroCard(b, card);
+            return AltarLibraryDoc.CreateAltarLibraryDoc(b, l.Item1, b.EndVector());
+        }).ToArray();
+        AltarLibraryDocRefData.FinishAltarLibraryDocRefDataBuffer(b, AltarLibraryDocRefData.CreateAltarLibraryDocRefData(b, AltarLibraryDocRefData.CreateAltarLibraryDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
     /// <summary>SoliderDoc.bytes: soldier 9102, of the barracks, one load each.</summary>
     static byte[] BuildSoliderDoc()
     {

@@ -216,15 +216,17 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// AltarDoc.bytes: the altar's draws, 1 normal (basic reels) and 2 senior (senior reels, else diamonds; the
-    /// points that open the altar's reward).
+    /// points that open the altar's reward); (heroes) their pools, AltarLibraryDoc 1 and 2.
     /// </summary>
     static byte[] BuildAltarDoc()
     {
         var b = new FlatBufferBuilder(256);
         var rows = new[]
         {
-            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, item1oncePrice: 1, item1tenTimesPrice: 10),
-            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, item1oncePrice: 1, item1tenTimesPrice: 10, item2oncePrice: 200, item2tenTimesPrice: 1800, rewardPoint: 100f),
+            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, item1oncePrice: 1, item1tenTimesPrice: 10,
+                altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })),
+            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, item1oncePrice: 1, item1tenTimesPrice: 10, item2oncePrice: 200, item2tenTimesPrice: 1800, rewardPoint: 100f,
+                altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 2 })),
         };
         AltarDocRefData.FinishAltarDocRefDataBuffer(b, AltarDocRefData.CreateAltarDocRefData(b, AltarDocRefData.CreateAltarDocsVector(b, rows)));
         return b.SizedByteArray();

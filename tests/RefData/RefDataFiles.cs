@@ -37,6 +37,7 @@ public static partial class RefDataFiles
         ("StratocracySkill.bytes", BuildStratocracySkill),
         ("PassiveSkillDoc.bytes", BuildPassiveSkillDoc),
         ("FateDoc.bytes", BuildFateDoc),
+        ("AltarLibraryDoc.bytes", BuildAltarLibraryDoc),
         // the heroes' equipment and artifact, their strengthening and resonance, the artifact's forge (RefDataFiles.Equipment.cs)
         ("EquipInfo.bytes", BuildEquipInfo),
         ("EquipUp.bytes", BuildEquipUp),
@@ -132,8 +133,9 @@ public static partial class RefDataFiles
         // soldiers in its barracks; the teams (their unlock levels) and each team's hero slots (their unlock levels
         // and attack types: three melee in front, three ranged behind).
         // (heroes) and its other items: hero exp (item 25) and the five runes of the first rune stage (3801 to 3805).
-        // (heroes) and pieces of equipment: a head, a weapon and the artifact 4301.
-        General.StartPlayerInitialVector(b, 11);
+        // (heroes) and pieces of equipment: a head, a weapon and the artifact 4301; ten basic reels of the altar.
+        General.StartPlayerInitialVector(b, 12);
+        StructRewardItemlList.CreateStructRewardItemlList(b, 65, 10);
         foreach (int piece in new[] { 4301, 4104, 4101 })
             StructRewardItemlList.CreateStructRewardItemlList(b, piece, 1);
         for (int rune = 3805; rune >= 3801; rune--)
@@ -164,6 +166,9 @@ public static partial class RefDataFiles
         General.AddHeroAttackType(b, slotAttack);
         // (heroes) the heroes' highest star and rune stage, the rune stages that unlock their passives
         General.AddCurrentMaxHeroStar(b, 2);
+        // (heroes) the altar's free normal draws a day; the seconds to the senior altar's free draw (a new player's first, and after each)
+        General.AddNormalAltarFreeTimes(b, 1);
+        General.AddFirstSeniorAltarCD(b, 86400);
         General.AddCurrentMaxHeroRank(b, 2);
         General.AddStratocracySkillLimitByRank(b, passiveRanks);
         // (heroes) the badge of a hero's team: the first team's, the others' following it on the sheet

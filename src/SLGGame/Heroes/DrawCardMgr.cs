@@ -13,8 +13,6 @@ namespace SLGGame
     {
         /// <summary>价格与积分的配置行</summary>
         private const int _c_AltarDocId = 2;
-        /// <summary>钻石的道具 id</summary>
-        private const int _c_DiamondItemId = 1;
 
         /// <summary>下次普通免费抽的时间</summary>
         public System.DateTime normalFreeSecTime = System.DateTime.MinValue;
@@ -117,7 +115,7 @@ namespace SLGGame
                         return true;
                     if (ItemMgr.instance.IsEnough(DmConstant.SeniorAltarReelId, _t_num))
                         return true;
-                    return ItemMgr.instance.IsEnough(_c_DiamondItemId, GetDiamondPrice(_times));
+                    return ItemMgr.instance.IsEnough(ItemMgr.instance.GetItemID(EnumItemType.Diamond), GetDiamondPrice(_times));
                 default:
                     return false;
             }

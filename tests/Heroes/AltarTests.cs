@@ -1,0 +1,148 @@
+using System.Collections.Generic;
+using System.Linq;
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using Xunit;
+
+/// <summary>
+/// The altar the main window's adventure button opens: a new player's free normal draw gives the normal pool's hero
+/// (the archer 9105, whom it lacks), ten more (its basic reels) the hero's cards; the senior draw, without reels or
+/// the diamonds it costs, is refused; ten senior draws paid in diamonds give the points that open the points reward, a
+/// card of the senior pool. A hero drawn stars up on the hero info's star page with its cards and gold.
+/// </summary>
+public class AltarTests : HeroTestKit
+{
+    public override void Dispose()
+    {
+        SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.discard();
+        SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance.discard();
+        base.Dispose();
+    }
+
+    /// <summary>Presses the altar's draw button, skipping the altar's effect, until the draw's cards are shown.</summary>
+    private static void _draw(GUIWndAltar _altar, UnityEngine.GameObject _button)
+    {
+        DrawCardMgr _mgr = Singleton<DrawCardMgr>.instance;
+        DrawCardFMS _before = _mgr.fms;
+        WindowTestKit.Press(_button);
+        Assert.False(_mgr.canContinueClick);
+        WindowTestKit.RunUntil(() => _mgr.fms != _before);
+        WindowTestKit.Press(_altar.wnd.btnSkipEffect);
+        WindowTestKit.RunUntil(() => _mgr.canContinueClick);
+        Assert.True(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.isShow);
+    }
+
+    /// <summary>A new player at the altar: its free normal draw, then ten with its reels.</summary>
+    private (Account account, GUIWndMain main) _drawTheArcherAndTenCards(string _user)
+    {
+        var (_a, _main) = Start(_user);
+        WindowTestKit.Press(_main.wnd.btnAdventure);
+        GUIWndAltar _altar = SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance;
+        WindowTestKit.RunUntil(() => _altar.isShow && Singleton<DrawCardMgr>.instance.remainNormalTimes == 1);
+        Assert.True(_altar.wnd.txtNormalFree.activeSelf);
+        Assert.Equal("10/10", _altar.wnd.txtNormalTenDrawNum.text);
+
+        _draw(_altar, _altar.wnd.btnOneNormalDraw);
+        Assert.True(HeroModule.BizHero.IsHaveHero(9105));
+        Assert.Equal(0, Singleton<DrawCardMgr>.instance.remainNormalTimes);
+        Assert.False(_altar.wnd.txtNormalFree.activeSelf);
+        _draw(_altar, _altar.wnd.btnTenNormalDraw);
+        Assert.Equal(10, ItemMgr.instance.GetItemCount(9105));
+        Assert.Equal(0, ItemMgr.instance.GetItemCount(65));
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.btnSure);
+        return (_a, _main);
+    }
+
+    [Fact]
+    public void TheAltarDrawsAHeroThenItsCardsAndRefusesADrawNotPaidFor()
+    {
+        var (_a, _) = _drawTheArcherAndTenCards("altarlord");
+        lock (host.world)
+        {
+            Assert.Contains(9105, host.gameServer.heroes[_a.uid].Keys);
+            Assert.Equal(10, host.gameServer.itemsOf(_a)[9105]);
+        }
+
+        // no senior reel, 100 diamonds for a 200 draw, its free draw not due: refused, nothing sent
+        GUIWndAltar _altar = SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance;
+        Assert.True(_altar.wnd.goOnceDiamond.activeSelf);
+        Assert.False(_altar.wnd.goFree.activeSelf);
+        DrawCardFMS _last = Singleton<DrawCardMgr>.instance.fms;
+        WindowTestKit.Press(_altar.wnd.btnOneAdvanceDraw);
+        Assert.True(Singleton<DrawCardMgr>.instance.canContinueClick);
+        for (int i = 0; i < 20; i++)
+            UnityEngine.EngineHost.RunFrame();
+        Assert.Same(_last, Singleton<DrawCardMgr>.instance.fms);
+        Assert.Equal(100, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
+        lock (host.world)
+        {
+            Assert.Equal(100, _a.diamondFree);
+            Assert.Equal(0, host.gameServer.altarOf(_a).integral);
+        }
+        NoFaults();
+    }
+
+    [Fact]
+    public void TenSeniorDrawsGiveThePointsOfThePointsReward()
+    {
+        Account _a;
+        lock (host.world)
+        {
+            _a = host.world.createAccount("pointlord", "pw");
+            _a.diamondFree = 1800;
+        }
+        GUIWndMain _main = Start("pointlord").main;
+        WindowTestKit.Press(_main.wnd.btnAdventure);
+        GUIWndAltar _altar = SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance;
+        WindowTestKit.RunUntil(() => _altar.isShow && Singleton<DrawCardMgr>.instance.remainNormalTimes == 1);
+        Assert.True(_altar.wnd.goTenDiamond.activeSelf);
+        // the reward is closed below 100 points
+        WindowTestKit.Press(_altar.wnd.btnReward);
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("AltarNoIntegral"), GUIWndTipMessage.instance.wnd.txtContent.text);
+
+        _draw(_altar, _altar.wnd.btnTenAdvanceDraw);
+        Assert.Equal(100, Singleton<DrawCardMgr>.instance.integral);
+        Assert.Equal(0, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
+        Assert.Equal(10, new[] { 9101, 9104 }.Sum(c => ItemMgr.instance.GetItemCount(c)) + ItemMgr.instance.GetItemCount(9105) + (HeroModule.BizHero.IsHaveHero(9105) ? 1 : 0));
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.btnSure);
+        Assert.True(_altar.wnd.goOpenedReward.activeSelf);
+
+        WindowTestKit.Press(_altar.wnd.btnReward);
+        WindowTestKit.RunUntil(() => Singleton<DrawCardMgr>.instance.integral == 0);
+        Assert.True(_altar.wnd.goUnOpenReward.activeSelf);
+        lock (host.world)
+        {
+            Assert.Equal(0, host.gameServer.altarOf(_a).integral);
+            Assert.Equal(11, new[] { 9101, 9104, 9105 }.Sum(c => host.gameServer.itemsOf(_a).GetValueOrDefault(c)) + (host.gameServer.heroes[_a.uid].ContainsKey(9105) ? 1 : 0));
+        }
+        NoFaults();
+    }
+
+    [Fact]
+    public void ADrawnHeroStarsUpWithItsCards()
+    {
+        var (_a, _main) = _drawTheArcherAndTenCards("starlord");
+        GUIWndHeroInfoNEW _info = OpenHeroInfo(_main);
+        while (_info.CurHeroData.hero_id != 9105)
+            WindowTestKit.Press(_info.wnd.btnRight);
+        Tab(_info, HeroInfoTogType.UpgradeStar);
+        GUIMonoSubHeroUpgradeStar _page = _info.wnd.monoHeroUpgradeStar;
+        Assert.True(_page.goUpgrade.activeSelf);
+        Assert.Equal("1", _page.txtAtkCurLv.text);
+
+        // star 1: a card and 500 gold
+        WindowTestKit.Press(_page.btnUpgradeStar);
+        WindowTestKit.RunUntil(() => _info.CurHeroData.StarLevel == 1);
+        Assert.Equal("2", _page.txtAtkCurLv.text);
+        Assert.True(_page.goStarList[0].activeSelf);
+        Assert.Equal(9, ItemMgr.instance.GetItemCount(9105));
+        Assert.Equal(500, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Gold));
+        // star 2 asks 1000 gold: refused
+        WindowTestKit.Press(_page.btnUpgradeStar);
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("HeroStarNotEnough"), GUIWndTipMessage.instance.wnd.txtContent.text);
+        lock (host.world)
+            Assert.Equal(1, host.gameServer.heroes[_a.uid][9105].star);
+        NoFaults();
+    }
+}
