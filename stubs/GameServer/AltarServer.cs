@@ -6,7 +6,8 @@
 // AltarDoc row's AltarLibraryList: AltarLibraryDoc rows, a library then a card): a hero the player lacks joins the
 // player's heroes (told as -1 of it, the heroes sent again), one the player has comes as its card (an item of the
 // hero's id). The altar's state (027_001) tells the free draws and points; the points reward (027_003) takes the
-// senior row's RewardPoint points for a card of the senior pool. A refused draw answers its result code only.
+// senior row's RewardPoint points for a card of the senior pool. A refused draw answers its result code only. A
+// hero's shards merge (006_003) into the hero, or its card when the player has it.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -160,8 +161,35 @@ namespace GameServerStandIn
             return 0;
         }
 
+        /// <summary>
+        /// Merges _num times a hero's shards (HeroCardShard: NeedShard of them each) into its hero, or its card when the
+        /// player has the hero; false, nothing taken, for an item no shard row names or too few shards.
+        /// </summary>
+        private bool _mergeShards(ServerSession _s, int _shard, int _num)
+        {
+            for (int i = 0; i < HeroCardShardTable.Count; i++)
+            {
+                HeroCardShard _row = HeroCardShardTable.HeroCardShards(i);
+                if (_row.Id != _shard)
+                    continue;
+                int _have = _countOf(_s.account, _shard);
+                if (_num <= 0 || _have < _row.NeedShard * _num)
+                    return false;
+                _setItemCount(_s, _shard, _have - _row.NeedShard * _num);
+                List<int> _cards = new List<int>();
+                for (int n = 0; n < _num; n++)
+                    _cards.Add(_row.CardId);
+                _giveCards(_s, _cards);
+                return true;
+            }
+            return false;
+        }
+
         private void registerAltar()
         {
+            // a merge (006_003) of a hero's shards; the client hears of it by the item and hero notices (the equipment
+            // chips name no piece they make: their merges are ignored, as other items are)
+            on<GC2GS.p006_ItemOp.GC2GS_006_003_ItemSynthesis>((s, m) => _mergeShards(s, m.getItemId(), m.getNum()));
             on<GC2GS_027_001_AltarInfo>((s, m) => s.sendMes(_altarInfo(s.account)));
             on<GC2GS_027_002_AltarHero>((s, m) =>
             {

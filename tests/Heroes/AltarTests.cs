@@ -13,51 +13,10 @@ using Xunit;
 /// </summary>
 public class AltarTests : HeroTestKit
 {
-    public override void Dispose()
-    {
-        SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.discard();
-        SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance.discard();
-        base.Dispose();
-    }
-
-    /// <summary>Presses the altar's draw button, skipping the altar's effect, until the draw's cards are shown.</summary>
-    private static void _draw(GUIWndAltar _altar, UnityEngine.GameObject _button)
-    {
-        DrawCardMgr _mgr = Singleton<DrawCardMgr>.instance;
-        DrawCardFMS _before = _mgr.fms;
-        WindowTestKit.Press(_button);
-        Assert.False(_mgr.canContinueClick);
-        WindowTestKit.RunUntil(() => _mgr.fms != _before);
-        WindowTestKit.Press(_altar.wnd.btnSkipEffect);
-        WindowTestKit.RunUntil(() => _mgr.canContinueClick);
-        Assert.True(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.isShow);
-    }
-
-    /// <summary>A new player at the altar: its free normal draw, then ten with its reels.</summary>
-    private (Account account, GUIWndMain main) _drawTheArcherAndTenCards(string _user)
-    {
-        var (_a, _main) = Start(_user);
-        WindowTestKit.Press(_main.wnd.btnAdventure);
-        GUIWndAltar _altar = SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance;
-        WindowTestKit.RunUntil(() => _altar.isShow && Singleton<DrawCardMgr>.instance.remainNormalTimes == 1);
-        Assert.True(_altar.wnd.txtNormalFree.activeSelf);
-        Assert.Equal("10/10", _altar.wnd.txtNormalTenDrawNum.text);
-
-        _draw(_altar, _altar.wnd.btnOneNormalDraw);
-        Assert.True(HeroModule.BizHero.IsHaveHero(9105));
-        Assert.Equal(0, Singleton<DrawCardMgr>.instance.remainNormalTimes);
-        Assert.False(_altar.wnd.txtNormalFree.activeSelf);
-        _draw(_altar, _altar.wnd.btnTenNormalDraw);
-        Assert.Equal(10, ItemMgr.instance.GetItemCount(9105));
-        Assert.Equal(0, ItemMgr.instance.GetItemCount(65));
-        WindowTestKit.Press(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.btnSure);
-        return (_a, _main);
-    }
-
     [Fact]
     public void TheAltarDrawsAHeroThenItsCardsAndRefusesADrawNotPaidFor()
     {
-        var (_a, _) = _drawTheArcherAndTenCards("altarlord");
+        var (_a, _) = DrawTheArcherAndTenCards("altarlord");
         lock (host.world)
         {
             Assert.Contains(9105, host.gameServer.heroes[_a.uid].Keys);
@@ -101,7 +60,7 @@ public class AltarTests : HeroTestKit
         WindowTestKit.Press(_altar.wnd.btnReward);
         Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("AltarNoIntegral"), GUIWndTipMessage.instance.wnd.txtContent.text);
 
-        _draw(_altar, _altar.wnd.btnTenAdvanceDraw);
+        Draw(_altar, _altar.wnd.btnTenAdvanceDraw);
         Assert.Equal(100, Singleton<DrawCardMgr>.instance.integral);
         Assert.Equal(0, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
         Assert.Equal(10, new[] { 9101, 9104 }.Sum(c => ItemMgr.instance.GetItemCount(c)) + ItemMgr.instance.GetItemCount(9105) + (HeroModule.BizHero.IsHaveHero(9105) ? 1 : 0));
@@ -122,7 +81,8 @@ public class AltarTests : HeroTestKit
     [Fact]
     public void ADrawnHeroStarsUpWithItsCards()
     {
-        var (_a, _main) = _drawTheArcherAndTenCards("starlord");
+        var (_a, _main) = DrawTheArcherAndTenCards("starlord");
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.btnSure);
         GUIWndHeroInfoNEW _info = OpenHeroInfo(_main);
         while (_info.CurHeroData.hero_id != 9105)
             WindowTestKit.Press(_info.wnd.btnRight);

@@ -36,6 +36,8 @@ public abstract class HeroTestKit : IDisposable
     public virtual void Dispose()
     {
         Application.logMessageReceived -= _m_onLog;
+        SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.discard();
+        SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance.discard();
         GUIWndHeroInfoNEW.instance.discard();
         // the hero info opens on the tab last shown: the rune page, as at the start
         typeof(GUIWndHeroInfoNEW).GetField("_m_eTogType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GUIWndHeroInfoNEW.instance, HeroInfoTogType.Rune);
@@ -66,6 +68,40 @@ public abstract class HeroTestKit : IDisposable
         // what the login's city notices log without the main scene's city is not the heroes' concern
         lock (faults)
             faults.Clear();
+        return (_a, _main);
+    }
+
+    /// <summary>Presses the altar's draw button, skipping the altar's effect, until the draw's cards are shown.</summary>
+    protected void Draw(GUIWndAltar _altar, UnityEngine.GameObject _button)
+    {
+        DrawCardMgr _mgr = Singleton<DrawCardMgr>.instance;
+        DrawCardFMS _before = _mgr.fms;
+        WindowTestKit.Press(_button);
+        Xunit.Assert.False(_mgr.canContinueClick);
+        WindowTestKit.RunUntil(() => _mgr.fms != _before);
+        WindowTestKit.Press(_altar.wnd.btnSkipEffect);
+        for (int i = 0; i < 300 && !_mgr.canContinueClick; i++) { UnityEngine.EngineHost.RunFrame(); System.Threading.Thread.Sleep(10); }
+        NoFaults();
+        Xunit.Assert.True(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.isShow);
+    }
+
+    /// <summary>A new player (or one the server holds) at the altar: its free normal draw, the archer, then ten with its reels, the archer's cards; the cards shown.</summary>
+    protected (Account account, GUIWndMain main) DrawTheArcherAndTenCards(string _user)
+    {
+        var (_a, _main) = Start(_user);
+        WindowTestKit.Press(_main.wnd.btnAdventure);
+        GUIWndAltar _altar = SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance;
+        WindowTestKit.RunUntil(() => _altar.isShow && Singleton<DrawCardMgr>.instance.remainNormalTimes == 1);
+        Xunit.Assert.True(_altar.wnd.txtNormalFree.activeSelf);
+        Xunit.Assert.Equal("10/10", _altar.wnd.txtNormalTenDrawNum.text);
+
+        Draw(_altar, _altar.wnd.btnOneNormalDraw);
+        Xunit.Assert.True(HeroModule.BizHero.IsHaveHero(9105));
+        Xunit.Assert.Equal(0, Singleton<DrawCardMgr>.instance.remainNormalTimes);
+        Xunit.Assert.False(_altar.wnd.txtNormalFree.activeSelf);
+        Draw(_altar, _altar.wnd.btnTenNormalDraw);
+        Xunit.Assert.Equal(10, ItemMgr.instance.GetItemCount(9105));
+        Xunit.Assert.Equal(0, ItemMgr.instance.GetItemCount(65));
         return (_a, _main);
     }
 

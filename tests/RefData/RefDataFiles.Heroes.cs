@@ -209,6 +209,24 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
+    /// <summary>HeroCard.bytes: the heroes' cards (keyed by the hero; a card's item id is its hero's).</summary>
+    static byte[] BuildHeroCard()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { 9101, 9104, 9105 }.Select(hero => HeroCard.CreateHeroCard(b, hero, hero)).ToArray();
+        HeroCardRefData.FinishHeroCardRefDataBuffer(b, HeroCardRefData.CreateHeroCardRefData(b, HeroCardRefData.CreateHeroCardsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>HeroCardShard.bytes: the archer's shards (item 19105), ten of which merge into the archer 9105.</summary>
+    static byte[] BuildHeroCardShard()
+    {
+        var b = new FlatBufferBuilder(64);
+        var rows = new[] { HeroCardShard.CreateHeroCardShard(b, 19105, 9105, 10) };
+        HeroCardShardRefData.FinishHeroCardShardRefDataBuffer(b, HeroCardShardRefData.CreateHeroCardShardRefData(b, HeroCardShardRefData.CreateHeroCardShardsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
     /// <summary>SoliderDoc.bytes: soldier 9102, of the barracks, one load each.</summary>
     static byte[] BuildSoliderDoc()
     {

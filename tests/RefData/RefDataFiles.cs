@@ -38,6 +38,8 @@ public static partial class RefDataFiles
         ("PassiveSkillDoc.bytes", BuildPassiveSkillDoc),
         ("FateDoc.bytes", BuildFateDoc),
         ("AltarLibraryDoc.bytes", BuildAltarLibraryDoc),
+        ("HeroCard.bytes", BuildHeroCard),
+        ("HeroCardShard.bytes", BuildHeroCardShard),
         // the heroes' equipment and artifact, their strengthening and resonance, the artifact's forge (RefDataFiles.Equipment.cs)
         ("EquipInfo.bytes", BuildEquipInfo),
         ("EquipUp.bytes", BuildEquipUp),
@@ -133,8 +135,10 @@ public static partial class RefDataFiles
         // soldiers in its barracks; the teams (their unlock levels) and each team's hero slots (their unlock levels
         // and attack types: three melee in front, three ranged behind).
         // (heroes) and its other items: hero exp (item 25) and the five runes of the first rune stage (3801 to 3805).
-        // (heroes) and pieces of equipment: a head, a weapon and the artifact 4301; ten basic reels of the altar.
-        General.StartPlayerInitialVector(b, 12);
+        // (heroes) and pieces of equipment: a head, a weapon and the artifact 4301; ten basic reels of the altar; the
+        // archer's ten shards.
+        General.StartPlayerInitialVector(b, 13);
+        StructRewardItemlList.CreateStructRewardItemlList(b, 19105, 10);
         StructRewardItemlList.CreateStructRewardItemlList(b, 65, 10);
         foreach (int piece in new[] { 4301, 4104, 4101 })
             StructRewardItemlList.CreateStructRewardItemlList(b, piece, 1);
@@ -215,6 +219,10 @@ public static partial class RefDataFiles
         General.AddHeroFrameOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 14));
         General.AddHeroFrameRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 15));
         General.AddHeroFrameGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 16));
+        // (heroes) the white frame, background and shard frame of the cards of heroes below purple (green and blue ones)
+        General.AddHeroFrameWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 19));
+        General.AddHeroBgWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 20));
+        General.AddItemFragmentWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 27));
         // The mail list's icons (letters, system mails); the items' frames and backgrounds by quality.
         General.AddMailIconSystem(b, StructGuildFlag.CreateStructGuildFlag(b, 7, 1));
         General.AddMailIconLetter(b, StructGuildFlag.CreateStructGuildFlag(b, 7, 2));

@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using System.Linq;
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using Xunit;
+
+/// <summary>
+/// The heroes' cards and shards: a new player's archer shards (General's initial items) merge in the backpack into
+/// the archer (006_003); the cards a draw shows open their details, whose view button opens the hero's preview; the
+/// hero list's manual (open from lord level 5) lists the cards held, each opening its hero's preview.
+/// </summary>
+public class CardTests : HeroTestKit
+{
+    public override void Dispose()
+    {
+        SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance.discard();
+        SLGBasicUIWnd<GUIWndCardDetails, GUIMonoCardDetails>.instance.discard();
+        GUIWndHeroInfoPreviewNEW.instance.discard();
+        base.Dispose();
+    }
+
+    [Fact]
+    public void AHerosShardsMergeIntoTheHeroInTheBackpack()
+    {
+        var (_a, _main) = Start("shardlord");
+        Assert.False(HeroModule.BizHero.IsHaveHero(9105));
+        WindowTestKit.Press(_main.wnd.btnBackpack);
+        GUIWndBackpackView _pack = SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance;
+        // the window's main tabs share a group in its prefab (the blank placeholder gives each its own)
+        UnityEngine.UI.ToggleGroup _tabs = _pack.wnd.itemTog.group;
+        foreach (UnityEngine.UI.Toggle _tab in new[] { _pack.wnd.equipTog, _pack.wnd.HeroTog, _pack.wnd.materialTog })
+            _tab.group = _tabs;
+        _pack.wnd.HeroCardShardTog.isOn = true;
+        _pack.wnd.HeroTog.isOn = true;
+        Assert.Equal(ItemTogType.HeroCardShard, _pack.curItemType);
+        List<GUIMonoBackpackItem> _cells = WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate);
+        Assert.Single(_cells);
+        Assert.Equal("10", _cells[0].number.text);
+        Assert.True(_pack.wnd.goCardShardRedIcon.activeSelf);
+
+        WindowTestKit.Press(_cells[0].btnSelect);
+        WindowTestKit.Press(_pack.wnd.itemDetails.btnCompound);
+        WindowTestKit.RunUntil(() => HeroModule.BizHero.IsHaveHero(9105));
+        Assert.Equal(0, ItemMgr.instance.GetItemCount(19105));
+        Assert.Empty(WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate));
+        lock (host.world)
+        {
+            Assert.Contains(9105, host.gameServer.heroes[_a.uid].Keys);
+            Assert.False(host.gameServer.itemsOf(_a).ContainsKey(19105));
+        }
+        NoFaults();
+    }
+
+    [Fact]
+    public void TheCardsHeldOpenTheirDetailsAndTheManualsPreview()
+    {
+        // a lord of level 5, past the forced tutorials (which hide the main window's functions)
+        lock (host.world)
+        {
+            Account _lord = host.world.createAccount("manuallord", "pw");
+            _lord.level = 5;
+            _lord.guideInfo = DmConstant.ForceTutorialEndId;
+        }
+        GUIWndMain _main = DrawTheArcherAndTenCards("manuallord").main;
+        Assert.False(Singleton<TutorialMgr>.instance.hideMainUI);
+        string _name = SLGLanguageSqlite.instance.GetLanguage("ActorName_9105");
+
+        // a card the draw shows: its details, their view button the hero's preview
+        GUIWndAltarAcquire _acquire = SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance;
+        GUIMonoBackpackItem _card = WindowTestKit.ShownCopies(_acquire.wnd.monoGrid.itemTemplate).First();
+        WindowTestKit.Press(_card.btnSelect);
+        GUIWndCardDetails _details = SLGBasicUIWnd<GUIWndCardDetails, GUIMonoCardDetails>.instance;
+        Assert.True(_details.isShow);
+        Assert.Equal(HeroModule.BizHero.GetCampTypeDesc(EnumActorCampType.Fantasy), _details.wnd.txtClamp.text);
+        WindowTestKit.Press(_details.wnd.btnView);
+        Assert.True(GUIWndHeroInfoPreviewNEW.instance.isShow);
+        Assert.Contains(_name, GUIWndHeroInfoPreviewNEW.instance.wnd.monoHeroPreview.txtName.text);
+        WindowTestKit.Press(GUIWndHeroInfoPreviewNEW.instance.wnd.btnClose);
+        WindowTestKit.Press(_acquire.wnd.btnSure);
+
+        // the manual: the cards held, here the archer's
+        WindowTestKit.Press(_main.wnd.btnHeroInfo);
+        GUIWndHeroListNew _list = SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance;
+        WindowTestKit.Press(_list.wnd.btnHeroManual);
+        List<GUIMonoHeroManualListItem> _manual = WindowTestKit.ShownCopies(_list.wnd.monoHeroManualGrid.itemTemplate);
+        Assert.Single(_manual);
+        Assert.Contains(_name, _manual[0].monoItem.name.text);
+        WindowTestKit.Press(_manual[0].btnGo);
+        Assert.True(GUIWndHeroInfoPreviewNEW.instance.isShow);
+        Assert.Contains(_name, GUIWndHeroInfoPreviewNEW.instance.wnd.monoHeroPreview.txtName.text);
+        NoFaults();
+    }
+}
