@@ -62,6 +62,8 @@ public class AltarTests : HeroTestKit
 
         Draw(_altar, _altar.wnd.btnTenAdvanceDraw);
         Assert.Equal(100, Singleton<DrawCardMgr>.instance.integral);
+        // the result window counts the points up (for a second)
+        WindowTestKit.RunUntil(() => SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.txtIntegral.text == "100");
         Assert.Equal(0, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
         Assert.Equal(10, new[] { 9101, 9104 }.Sum(c => ItemMgr.instance.GetItemCount(c)) + ItemMgr.instance.GetItemCount(9105) + (HeroModule.BizHero.IsHaveHero(9105) ? 1 : 0));
         WindowTestKit.Press(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.btnSure);

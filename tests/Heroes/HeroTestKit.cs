@@ -26,6 +26,10 @@ public abstract class HeroTestKit : IDisposable
         EngineHost.Reset();
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        // the city of an earlier login in this process goes, as on a fresh start
+        Singleton<CityMapModel>.instance.ClearData();
+        Singleton<CityBuildModel>.instance.ClearData();
+        Singleton<UserInfoTimerMgr>.instance.ClearData();
         host = new GameServerHost("127.0.0.1", 0, 0);
         BattleStageTests.StartMainCamera();
         // the UI root's canvas, as the boot scene gives the main camera (the altar's effect draws over its layer)

@@ -1,35 +1,78 @@
 using System.Linq;
+using System.Threading;
+using GameServerStandIn;
 using SLGGame;
+using SLGGame.RefData;
 using Xunit;
 
 /// <summary>
-/// The lord's talents: the main window's portrait opens the player's details, whose talent button opens the talent
-/// trees; each tree's cells show their talents (MasterSkillTypeDoc) at the player's levels.
+/// The lord's talents: a level the lord reaches (the castle's first upgrade) gives a talent point of each tree
+/// (PlayerExp's rewards); the main window's portrait opens the player's details, whose talent button opens the talent
+/// trees, each tree's cells showing their talents (MasterSkillTypeDoc); a cell's upgrade window learns its talent with
+/// the tree's point, and the tree's reset gives the point back.
 /// </summary>
 public class TalentTests : HeroTestKit
 {
     public override void Dispose()
     {
+        GUIWndPlayerTalentUpgrade.instance.discard();
         GUIWndPlayerSKill.instance.discard();
         SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance.discard();
+        GUIWndGeneralConfirm.instance.discard();
+        GUIWndBuildingUpLevel.instance.discard();
+        GUIWndPlayerLevelUp.instance.discard();
+        GUIWndVipUp.instance.discard();
+        GUIWndPowerChange.instance.discard();
         base.Dispose();
     }
 
     [Fact]
-    public void TheTalentTreesShowTheirTalents()
+    public void ALevelsTalentPointsLearnATalentOfTheTreeAndItsResetGivesThemBack()
     {
-        GUIWndMain _main = Start("talentlord").main;
+        var (_a, _main) = Start("talentlord");
+        // the castle's upgrade (its 3 seconds) brings the lord to level 2: a point of each tree
+        BaseBuildingModel _castle = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Castle);
+        GUIWndBuildingUpLevel.instance.OpenWnd(_castle);
+        WindowTestKit.RunUntil(() => GUIWndBuildingUpLevel.instance.isShow && GUIWndBuildingUpLevel.instance.wnd != null);
+        WindowTestKit.Press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+        WindowTestKit.RunUntil(() => _castle.IsUpgrade);
+        Thread.Sleep(3000);
+        WindowTestKit.RunUntil(() => Singleton<CharacterMgr>.instance.PlayerLevel == 2
+            && Singleton<LordModel>.instance.IteriorNum == 1 && Singleton<LordModel>.instance.MilitaryNum == 1);
+
         WindowTestKit.Press(_main.wnd.headBtn);
         WindowTestKit.Press(SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance.wnd.talentBtn);
         GUIMonoPlayerSKill _tree = GUIWndPlayerSKill.instance.wnd;
-        Assert.True(_tree.economicsSKill.gameObject.activeSelf);
+        GUIMonoPlayerEconomicsSKill _interior = _tree.economicsSKill;
+        Assert.True(_interior.gameObject.activeSelf);
         string _name(int _id) => SLGLanguageSqlite.instance.GetLanguage("Talent_" + _id);
-        Assert.Equal(new[] { _name(101), _name(102) }, _tree.economicsSKill.monoItemlist.Select(c => c.icon.itemNameTxt.text));
-        Assert.All(_tree.economicsSKill.monoItemlist, c => Assert.Equal("0/3", c.icon.progressTxt.text));
+        Assert.Equal(new[] { _name(101), _name(102) }, _interior.monoItemlist.Select(c => c.icon.itemNameTxt.text));
+        Assert.All(_interior.monoItemlist, c => Assert.Equal("0/3", c.icon.progressTxt.text));
+        Assert.Equal("1", _interior.lordNumTxt.text);
 
+        // talent 101 learned with the interior point
+        WindowTestKit.Press(_interior.monoItemlist[0].enterBtn);
+        Assert.True(GUIWndPlayerTalentUpgrade.instance.isShow);
+        WindowTestKit.Press(GUIWndPlayerTalentUpgrade.instance.wnd.upgradeBtn);
+        WindowTestKit.RunUntil(() => _interior.monoItemlist[0].icon.progressTxt.text == "1/3");
+        Assert.Equal("0", _interior.lordNumTxt.text);
+        Assert.Equal(0, Singleton<LordModel>.instance.IteriorNum);
+        WindowTestKit.Press(GUIWndPlayerTalentUpgrade.instance.wnd.closeBtn);
+
+        // the tree's reset (General's CostReset diamonds: none) gives the point back
+        WindowTestKit.Press(_interior.resetBtn);
+        WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+        WindowTestKit.RunUntil(() => _interior.monoItemlist[0].icon.progressTxt.text == "0/3");
+        WindowTestKit.RunUntil(() => _interior.lordNumTxt.text == "1");
+        lock (host.world)
+            Assert.Equal(1, host.gameServer.itemsOf(_a)[(int)EnumItemType.TalentPoint]);
+
+        // the military tree's cells, its point untouched
         _tree.strategySKillTog.isOn = true;
         Assert.True(_tree.strategySKill.gameObject.activeSelf);
-        Assert.False(_tree.economicsSKill.gameObject.activeSelf);
+        Assert.False(_interior.gameObject.activeSelf);
         Assert.Equal(new[] { _name(201), _name(202) }, _tree.strategySKill.monoItemlist.Select(c => c.icon.itemNameTxt.text));
+        Assert.Equal("1", _tree.strategySKill.lordNumTxt.text);
+        NoFaults();
     }
 }

@@ -63,9 +63,14 @@ public static partial class RefDataFiles
         var b = new FlatBufferBuilder(256);
         var levels = Enumerable.Range(1, 5).Select(level =>
         {
-            PlayerExp.StartPlayerUpgradeRewardVector(b, level > 1 ? 1 : 0);
+            // (heroes) and a talent point of each tree (items 30 and 31), the lord's talents' source
+            PlayerExp.StartPlayerUpgradeRewardVector(b, level > 1 ? 3 : 0);
             if (level > 1)
+            {
+                StructPlayerUpgradeReward.CreateStructPlayerUpgradeReward(b, (int)EnumItemType.RusePoint, 1);
+                StructPlayerUpgradeReward.CreateStructPlayerUpgradeReward(b, (int)EnumItemType.TalentPoint, 1);
                 StructPlayerUpgradeReward.CreateStructPlayerUpgradeReward(b, (int)EnumItemType.VipExp, 100);
+            }
             VectorOffset reward = b.EndVector();
             return PlayerExp.CreatePlayerExp(b, id: level, exp: 30 * level, playerUpgradeRewardOffset: reward);
         }).ToArray();
