@@ -74,12 +74,12 @@ namespace SLGGame
             _t_mes.setSlot(_slot);
             return _t_mes;
         }
-        public static global::GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange make_008_007_TeamExchange(int _fromTeamId, int _slot, int _toTeamId)
+        public static global::GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange make_008_007_TeamExchange(int _fromSlot, int _toSlot, int _teamId)
         {
             global::GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange _t_mes = new global::GC2GS.p008_TeamOp.GC2GS_008_007_TeamExchange();
-            _t_mes.setFromTeamId(_fromTeamId);
-            _t_mes.setSlot(_slot);
-            _t_mes.setToTeamId(_toTeamId);
+            _t_mes.setFromSlot(_fromSlot);
+            _t_mes.setToSlot(_toSlot);
+            _t_mes.setTeamId(_teamId);
             return _t_mes;
         }
         public static global::GC2GS.p008_TeamOp.GC2GS_008_008_TeamAutoAllocation make_008_008_TeamAutoAllocation(int _teamId, bool _isFill)

@@ -138,12 +138,16 @@ namespace SLGGame
 			// Both subscriptions are removed on hide, so they must stay paired with these.
 			SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_TEAMTROOPS_CHANGE, UpdateTeamTroopChg);
 			Singleton<BattleTeamMgr>.instance.onTeamMemberChg += RefreshHero;
+			for (int i = 0; i < _m_TeamAllocateItemList.Count; i++)
+				_m_TeamAllocateItemList[i].showWnd();
 		}
 
 		protected override void _onHideWnd()
 		{
 			SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_TEAMTROOPS_CHANGE, UpdateTeamTroopChg);
 			Singleton<BattleTeamMgr>.instance.onTeamMemberChg -= RefreshHero;
+			for (int i = 0; i < _m_TeamAllocateItemList.Count; i++)
+				_m_TeamAllocateItemList[i].hideWnd();
 		}
 
 		private void UpdateTeamTroopChg(object _objs)

@@ -353,12 +353,12 @@ namespace SLGGame
 
         private void BtnTeamSkillOnClick1(GameObject _go)
         {
-            _openSkillSelect(0);
+            _openSkillSelect(1);
         }
 
         private void BtnTeamSkillOnClick2(GameObject _go)
         {
-            _openSkillSelect(1);
+            _openSkillSelect(2);
         }
 
         private void _openSkillSelect(int _slot)

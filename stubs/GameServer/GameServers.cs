@@ -394,6 +394,7 @@ namespace GameServerStandIn
             registerHeroGrowth();
             registerEquipment();
             registerAltar();
+            registerTeams();
             registerTasks();
             registerNames();
             registerMainButtons();

@@ -127,10 +127,14 @@ namespace GameServerStandIn
             _slot.heroId = _slot.armyType = _slot.quantity = 0;
         }
 
-        private static GC2GS_BattleTeamInfo _teamInfo(int _id, List<TeamSlot> _team)
+        private GC2GS_BattleTeamInfo _teamInfo(Account _a, int _id, List<TeamSlot> _team)
         {
             GC2GS_BattleTeamInfo _t = new GC2GS_BattleTeamInfo();
             _t.setIndex(_id);
+            TeamSetting _setting = teamSettingOf(_a, _id);
+            _t.setWarSkill1(_setting.warSkill1);
+            _t.setWarSkill2(_setting.warSkill2);
+            _t.setIsAutoBattleArmy(_setting.autoSupply);
             foreach (TeamSlot _slot in _team)
             {
                 GC2GS_TeamHeroInfo _h = new GC2GS_TeamHeroInfo();
@@ -148,7 +152,7 @@ namespace GameServerStandIn
             Dictionary<int, List<TeamSlot>> _teams = teamsOf(_s.account);
             GC2GS_008_009_TeamInfoUpdate _u = new GC2GS_008_009_TeamInfoUpdate();
             foreach (int _id in _ids)
-                _u.getTeams().Add(_teamInfo(_id, _teams[_id]));
+                _u.getTeams().Add(_teamInfo(_s.account, _id, _teams[_id]));
             _s.sendMes(_u);
         }
 

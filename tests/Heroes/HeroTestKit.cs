@@ -52,7 +52,9 @@ public abstract class HeroTestKit : IDisposable
         host.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
         foreach (Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>),
-            typeof(Singleton<ItemMgr>), typeof(Singleton<LordModel>), typeof(Singleton<DrawCardMgr>) })
+            typeof(Singleton<ItemMgr>), typeof(Singleton<LordModel>), typeof(Singleton<DrawCardMgr>),
+            // the tasks the windows left waiting (the altar's effect calls back a second later)
+            typeof(ALMonoTaskMgr) })
             mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         EngineHost.Reset();
     }

@@ -52,16 +52,16 @@ namespace GC2GS.p008_TeamOp
     public class GC2GS_008_007_TeamExchange : _AALProtocolStructure
     {
         public GC2GS_008_007_TeamExchange() : base(8, 7) { }
-        private int _m_fromTeamId;
-        public int getFromTeamId() { return _m_fromTeamId; }
-        public void setFromTeamId(int _value) { _m_fromTeamId = _value; }
-        private int _m_slot;
-        public int getSlot() { return _m_slot; }
-        public void setSlot(int _value) { _m_slot = _value; }
-        private int _m_toTeamId;
-        public int getToTeamId() { return _m_toTeamId; }
-        public void setToTeamId(int _value) { _m_toTeamId = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_fromTeamId); _buf.field(ref _m_slot); _buf.field(ref _m_toTeamId); }
+        private int _m_fromSlot;
+        public int getFromSlot() { return _m_fromSlot; }
+        public void setFromSlot(int _value) { _m_fromSlot = _value; }
+        private int _m_toSlot;
+        public int getToSlot() { return _m_toSlot; }
+        public void setToSlot(int _value) { _m_toSlot = _value; }
+        private int _m_teamId;
+        public int getTeamId() { return _m_teamId; }
+        public void setTeamId(int _value) { _m_teamId = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_fromSlot); _buf.field(ref _m_toSlot); _buf.field(ref _m_teamId); }
     }
 
     public class GC2GS_008_008_TeamAutoAllocation : _AALProtocolStructure

@@ -288,11 +288,11 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 把 _fromTeamId 队第 _slot 位的英雄换到 _toTeamId 队
+        /// 把 _teamId 队第 _fromSlot 位的英雄换到第 _toSlot 位（与那一位的英雄互换）
         /// </summary>
-        public void RequestTeamExchange(int _fromTeamId, int _slot, int _toTeamId)
+        public void RequestTeamExchange(int _fromSlot, int _toSlot, int _teamId)
         {
-            WCGGSClientListener.instance.sendMesByLog(Writer_008_Team.make_008_007_TeamExchange(_fromTeamId, _slot, _toTeamId));
+            WCGGSClientListener.instance.sendMesByLog(Writer_008_Team.make_008_007_TeamExchange(_fromSlot, _toSlot, _teamId));
         }
 
         public void RequestTeamAutoAllocation(int _teamId, bool _isFill, Action _callBack)

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using GameServerStandIn;
+using SLGGame;
+using UnityEngine.EventSystems;
+using Xunit;
+
+/// <summary>
+/// A team's heroes and soldiers in the team edit window the main window's team button opens: a hero dragged onto
+/// another slot of its team changes places with that slot's hero, its soldiers with it (008_007); the soldier window
+/// (the supply button) sets the soldiers a hero leads, the rest going back to the barracks (004_003); the team's
+/// auto-supply needs a barracks in the city.
+/// </summary>
+public class TeamTests : HeroTestKit
+{
+    public override void Dispose()
+    {
+        SLGBasicUIWnd<GUIWndTeamAllocate, GUIMonoTeamAllocate>.instance.discard();
+        SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.discard();
+        base.Dispose();
+    }
+
+    [Fact]
+    public void AHeroDraggedToAnotherSlotChangesPlacesAndTheSupplySetsItsSoldiers()
+    {
+        var (_a, _main) = Start("teamlord2");
+        BattleTeamInfo _team = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(0);
+        int _first = _team.HeroList[0].HeroID, _second = _team.HeroList[1].HeroID;
+        WindowTestKit.Press(_main.wnd.btnBattleTeam);
+        GUIWndTeamEdit _edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+        Assert.True(_edit.isShow);
+
+        // the first slot's hero dragged onto the second slot
+        PointerEventData _pointer = new PointerEventData(EventSystem.current);
+        GUITeamDetailMoveMono _dragged = _edit.wnd.teamDetailItemList[0].goHeroInfo.GetComponent<GUITeamDetailMoveMono>();
+        _dragged.OnBeginDrag(_pointer);
+        _edit.wnd.teamDetailItemList[1].teamDropMeMono.OnDrop(_pointer);
+        _dragged.OnEndDrag(_pointer);
+        WindowTestKit.RunUntil(() => _team.HeroList[0].HeroID == _second);
+        Assert.Equal(_first, _team.HeroList[1].HeroID);
+        Assert.Equal(10, _team.HeroList[1].ArmyQuanity);
+
+        // the supply button's soldier window: the second slot's hero down to 4 soldiers, 6 back to the barracks
+        WindowTestKit.Press(_edit.wnd.btnSupply);
+        GUIWndTeamAllocate _allocate = SLGBasicUIWnd<GUIWndTeamAllocate, GUIMonoTeamAllocate>.instance;
+        Assert.True(_allocate.isShow);
+        _allocate.wnd.teamAllocateItemList[1].sldQuantity.value = 0.4f;
+        Assert.Equal("4", _allocate.wnd.teamAllocateItemList[1].txtHasSoldierQuantity.text);
+        WindowTestKit.Press(_allocate.wnd.btnAddSoldier);
+        WindowTestKit.RunUntil(() => _team.HeroList[1].ArmyQuanity == 4);
+        Assert.Equal(10, _team.HeroList[0].ArmyQuanity);
+        lock (host.world)
+        {
+            List<TeamSlot> _saved = host.gameServer.teams[_a.uid][0];
+            Assert.Equal(new[] { _second, _first }, new[] { _saved[0].heroId, _saved[1].heroId });
+            Assert.Equal(4, _saved[1].quantity);
+            Assert.Equal(86, host.gameServer.armyOf(_a).soldiers[9102]);
+        }
+
+        // no barracks in the city: its auto-supply is refused with the barracks' tip
+        WindowTestKit.Press(_edit.wnd.btnSupply);
+        WindowTestKit.Press(_allocate.wnd.btnAutoSupply);
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("TeamAllocateNoSBarracksTip"), GUIWndTipMessage.instance.wnd.txtContent.text);
+        NoFaults();
+    }
+}
