@@ -41,6 +41,8 @@ namespace SLGGame
             _addViewMsgs(_refreshRedIcons, SlgMsgType.UPDATE_TASK, SlgMsgType.UPDATE_MAINLINE_TASK, SlgMsgType.UPDATE_ACTIVITY_TASK, SlgMsgType.UPDATE_TASK_BOX,
                 SlgMsgType.GUILD_UPDATE_RED, SlgMsgType.UPDATE_GUILD_APPLY_MEMBER_LIST, SlgMsgType.UPDATE_GUILD_HELP_LIST, SlgMsgType.GUILD_INVITE, SlgMsgType.UPDATE_PLAYER_GUILD_CHANGE,
                 SlgMsgType.ACTIVITY_ADD, SlgMsgType.ACTIVITY_DEL, SlgMsgType.ACTIVITY_CLICK_RED, SlgMsgType.UPDATE_WORLDCITY_HEGEMONY, SlgMsgType.UPDATE_WORLDCITY_HEGEMONY_REWARD);
+            _addViewMsgs(_refreshHeroRed, SlgMsgType.UPDATE_HERO_LEVEL, SlgMsgType.UPDATE_HERO_STARLEVEL, SlgMsgType.UPDATE_HERO_RUNELIST,
+                SlgMsgType.UPDATE_EQUIP_INFO, SlgMsgType.UPDATE_NOTICE, SlgMsgType.UPDATE_CURRENCY_GOLD, SlgMsgType.UPDATE_CURRENCY_GOLD_S);
             ALUGUICommon.setGameObjEnable(wnd.goNewMailUI, false);
             ALUGUICommon.setGameObjEnable(wnd.goNewMailSfx, false);
         }
@@ -61,7 +63,12 @@ namespace SLGGame
                     SlgMsgSend.UnregisterMsg(_m_lViewMsgs[i].Key, _m_lViewMsgs[i].Value);
             }
             if (!_register)
+            {
+                Singleton<BattleTeamMgr>.instance.onTeamMemberChg -= _onTeamMemberChg;
                 return;
+            }
+            Singleton<BattleTeamMgr>.instance.onTeamMemberChg += _onTeamMemberChg;
+            _refreshHeroRed(null);
             _refreshResources(null);
             _refreshPlayerInfo(null);
             _refreshQueue(null);
@@ -217,6 +224,33 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.goActivityDailyRedIcon, Singleton<ActivityMgr>.instance.HasUnclickedActivity(true));
             ALUGUICommon.setGameObjEnable(wnd.goHegemonyRedIcon, Singleton<WorldMapCityMgr>.instance.GetHegemonyRed());
             ALUGUICommon.setGameObjEnable(wnd.rechargeGiftRedIconGo, !Singleton<RechargeGiftMgr>.instance.IsGetRechargeDailyReward);
+        }
+
+        private void _onTeamMemberChg(int _teamId)
+        {
+            _refreshHeroRed(null);
+        }
+
+        /// <summary>
+        /// 英雄红点：队伍里的英雄有事可做时（同英雄列表卡片的红点：可装符文或升阶、可一键穿戴、可升星、有推荐宝物）
+        /// </summary>
+        private void _refreshHeroRed(object _obj)
+        {
+            if (null == wnd)
+                return;
+            GUIWndHeroInfoNEW _t_info = SLGBasicUIWnd<GUIWndHeroInfoNEW, GUIMonoHeroInfoNEW>.instance;
+            bool _t_red = false;
+            foreach (HeroModule.DataHero _t_hero in HeroModule.BizHero.GetDataHeroList())
+            {
+                int _t_id = _t_hero.hero_id;
+                if (Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_t_id) != -1
+                    && (_t_info.CanRuneUp(_t_id) || _t_info.IsCanAutoWear(_t_id) || _t_info.CanUpgradeStar(_t_id, -1) || _t_info.IsRecArtifact(_t_id)))
+                {
+                    _t_red = true;
+                    break;
+                }
+            }
+            ALUGUICommon.setGameObjEnable(wnd.goHeroRedIcon, _t_red);
         }
         #endregion
     }
