@@ -86,7 +86,7 @@ public abstract class HeroTestKit : IDisposable
         Xunit.Assert.False(_mgr.canContinueClick);
         WindowTestKit.RunUntil(() => _mgr.fms != _before);
         WindowTestKit.Press(_altar.wnd.btnSkipEffect);
-        for (int i = 0; i < 300 && !_mgr.canContinueClick; i++) { UnityEngine.EngineHost.RunFrame(); System.Threading.Thread.Sleep(10); }
+        WindowTestKit.RunUntil(() => _mgr.canContinueClick);
         NoFaults();
         Xunit.Assert.True(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.isShow);
     }

@@ -7,13 +7,14 @@ using Xunit;
 /// <summary>
 /// A team's heroes and soldiers in the team edit window the main window's team button opens: a hero dragged onto
 /// another slot of its team changes places with that slot's hero, its soldiers with it (008_007); the soldier window
-/// (the supply button) sets the soldiers a hero leads, the rest going back to the barracks (004_003); the team's
-/// auto-supply needs a barracks in the city.
+/// (the supply button) sets the soldiers a hero leads, the rest going back to the barracks (004_003), and its switch
+/// sends the kinds they lead; the team's auto-supply needs a barracks in the city.
 /// </summary>
 public class TeamTests : HeroTestKit
 {
     public override void Dispose()
     {
+        SLGBasicUIWnd<GUIWndTeamSwitchSolider, GUIMonoTeamSwitchSolider>.instance.discard();
         SLGBasicUIWnd<GUIWndTeamAllocate, GUIMonoTeamAllocate>.instance.discard();
         SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.discard();
         base.Dispose();
@@ -56,8 +57,17 @@ public class TeamTests : HeroTestKit
             Assert.Equal(86, host.gameServer.armyOf(_a).soldiers[9102]);
         }
 
-        // no barracks in the city: its auto-supply is refused with the barracks' tip
+        // the soldier window's switch: each hero's row with the kind it leads (its stars), kept as they are (004_003)
         WindowTestKit.Press(_edit.wnd.btnSupply);
+        WindowTestKit.Press(_allocate.wnd.btnSwitchSolider);
+        GUIWndTeamSwitchSolider _switch = SLGBasicUIWnd<GUIWndTeamSwitchSolider, GUIMonoTeamSwitchSolider>.instance;
+        Assert.True(_switch.isShow && !_allocate.isShow);
+        Assert.True(_switch.wnd.SwitchSoliderItemList[1].gameObject.activeSelf);
+        WindowTestKit.Press(_switch.wnd.btnSwitchSolide);
+        WindowTestKit.RunUntil(() => _allocate.isShow && !_switch.isShow);
+        Assert.Equal(4, _team.HeroList[1].ArmyQuanity);
+
+        // no barracks in the city: its auto-supply is refused with the barracks' tip
         WindowTestKit.Press(_allocate.wnd.btnAutoSupply);
         Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("TeamAllocateNoSBarracksTip"), GUIWndTipMessage.instance.wnd.txtContent.text);
         NoFaults();

@@ -265,7 +265,7 @@ public static partial class RefDataFiles
         (9133, 500, 200, 9141, null, 600, 9171),
     };
 
-    /// <summary>SkillLevel.bytes: the heroes' skills, at level 1: name, text and icon (sheet 16) as the skill page shows them.</summary>
+    /// <summary>SkillLevel.bytes: the heroes' skills, at level 1: name, text (also its growth text, which the skill's details list by level) and icon (sheet 16) as the skill page shows them.</summary>
     static byte[] BuildSkillLevel()
     {
         var b = new FlatBufferBuilder(256);
@@ -279,6 +279,7 @@ public static partial class RefDataFiles
             SkillLevel.AddCastDistance(b, k.distance);
             SkillLevel.AddName(b, name);
             SkillLevel.AddDesc(b, desc);
+            SkillLevel.AddGrowthDesc(b, desc);
             SkillLevel.AddIcon(b, icon);
             SkillLevel.AddLevel(b, 1);
             return SkillLevel.EndSkillLevel(b);
@@ -389,17 +390,18 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>HaloDoc.bytes: the halos of three heroes of one camp, a camp each.</summary>
+    /// <summary>HaloDoc.bytes: the halos of three heroes of one camp, a camp each, with their names and texts.</summary>
     static byte[] BuildHaloDoc()
     {
         var b = new FlatBufferBuilder(256);
         var camps = new[] { EnumActorCampType.History, EnumActorCampType.Myth, EnumActorCampType.Fantasy };
         var rows = camps.Select((camp, i) =>
         {
-            StringOffset name = b.CreateString("HaloName_" + (i + 1));
+            StringOffset name = b.CreateString("HaloName_" + (i + 1)), text = b.CreateString("HaloDes_" + (i + 1));
             HaloDoc.StartHaloDoc(b);
             HaloDoc.AddId(b, i + 1);
             HaloDoc.AddHaloName(b, name);
+            HaloDoc.AddHaloIntroduce(b, text);
             HaloDoc.AddHaloCamp(b, camp);
             HaloDoc.AddHaloNum(b, 3);
             HaloDoc.AddHaloIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, 9200 + i + 1));

@@ -184,6 +184,11 @@ public static partial class RefDataFiles
         // (heroes) the frames of the soldiers a hero leads, of the green and blue qualities
         General.AddItemFrameGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 17));
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
+        // (heroes) the icons of a team's soldiers' attack, hp and defences, by their stars in the soldier switch
+        General.AddSoldierPhyAtkIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 81));
+        General.AddSoldierHPIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 82));
+        General.AddSoldierPhyDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 83));
+        General.AddSoldierMagDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 84));
         // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
         General.AddSignVipExp(b, signVipExp);
         General.AddWorldMapLoadRadius(b, 10);

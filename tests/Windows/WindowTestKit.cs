@@ -22,9 +22,10 @@ internal static class WindowTestKit
         _listener.OnPointerClick(new PointerEventData(EventSystem.current));
     }
 
+    /// <summary>Runs frames until _done holds, for at most 60 seconds of wall-clock time (a busy machine runs fewer frames).</summary>
     internal static void RunUntil(Func<bool> _done)
     {
-        for (int i = 0; i < 300 && !_done(); i++)
+        for (var _watch = System.Diagnostics.Stopwatch.StartNew(); _watch.ElapsedMilliseconds < 60000 && !_done();)
         {
             EngineHost.RunFrame();
             Thread.Sleep(10);
