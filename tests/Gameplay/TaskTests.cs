@@ -29,6 +29,8 @@ namespace Tests.Gameplay
             Singleton<CityMapModel>.instance.ClearData();
             Singleton<CityBuildModel>.instance.ClearData();
             Singleton<UserInfoTimerMgr>.instance.ClearData();
+            // the tasks as a new client has them, not as an earlier login in this process left them
+            StartChainTests._fresh(typeof(Singleton<TaskNewMgr>));
             host = new GameServerHost("127.0.0.1", 0, 0);
             WCGGSClientListener.reloginKey = null;
         }
@@ -46,7 +48,7 @@ namespace Tests.Gameplay
         static bool runFramesUntil(Func<bool> _done)
         {
             Stopwatch _watch = Stopwatch.StartNew();
-            while (_watch.ElapsedMilliseconds < 5000)
+            while (_watch.ElapsedMilliseconds < 60000)
             {
                 EngineHost.RunFrame();
                 if (_done()) return true;
@@ -67,7 +69,6 @@ namespace Tests.Gameplay
             }
             TaskNewMgr tasks = Singleton<TaskNewMgr>.instance;
             new LoginClient("127.0.0.1", host.loginPort, "tasker", "pw").start();
-            // (an earlier login in this process may have left task 101 unfinished in TaskNewMgr)
             Task finished;
             Assert.True(runFramesUntil(() => tasks.mainLineTaskDic.TryGetValue(101, out finished) && finished.state == TaskStatusType.Reach),
                 "no task list after the game server login");

@@ -5,10 +5,17 @@ using Xunit;
 
 /// <summary>
 /// A hero's growth on the hero info's rune page: it levels up with the player's hero exp (a new player's, from
-/// General's initial items) up to the player's level, and wears a rune of its rune stage from the bag.
+/// General's initial items) up to the player's level, and wears a rune of its rune stage from the bag; with the
+/// stage's five runes worn, its level and gold, it reaches the stage in the rune stage window (004_006).
 /// </summary>
 public class HeroGrowthTests : HeroTestKit
 {
+    public override void Dispose()
+    {
+        GUIWndRuneStage.instance.discard();
+        base.Dispose();
+    }
+
     /// <summary>A new player whose lord the server holds at level _level (the heroes level up to it).</summary>
     private GUIWndMain _startAtLevel(string _user, int _level)
     {
@@ -79,6 +86,35 @@ public class HeroGrowthTests : HeroTestKit
             PlayerHero _saved = host.gameServer.heroes[host.world.accountsByUser["runelord"].uid][_info.CurHeroData.hero_id];
             Assert.Equal(new[] { 3801 }, _saved.runes);
             Assert.Equal(0, _saved.grade);
+        }
+        NoFaults();
+    }
+
+    [Fact]
+    public void AHeroReachesTheRuneStageWithItsFiveRunes()
+    {
+        GUIWndHeroInfoNEW _info = OpenHeroInfo(_startAtLevel("stagelord", 2));
+        GUIMonoRuneView _view = _info.wnd.monoHeroRune.monoRuneView;
+        // the stage asks level 2: one level up, then the five runes
+        WindowTestKit.Press(_info.wnd.monoHeroRune.btnUpgradeOne);
+        WindowTestKit.RunUntil(() => _info.CurHeroData.Level == 2);
+        for (int i = 0; i < 5; i++)
+        {
+            WindowTestKit.Press(_view.runeItems[i].goSelect);
+            int _worn = i + 1;
+            WindowTestKit.RunUntil(() => _info.CurHeroData.RuneInfoList.Count == _worn);
+        }
+        Assert.True(_view.btnUpgradeStage.activeSelf);
+        WindowTestKit.Press(_view.btnUpgradeStage);
+        Assert.True(GUIWndRuneStage.instance.isShow);
+        WindowTestKit.Press(GUIWndRuneStage.instance.wnd.btnUpgrade);
+        WindowTestKit.RunUntil(() => _info.CurHeroData.RundStage == 1);
+        Assert.Empty(_info.CurHeroData.RuneInfoList);
+        lock (host.world)
+        {
+            Account _a = host.world.accountsByUser["stagelord"];
+            Assert.Equal(1, host.gameServer.heroes[_a.uid][_info.CurHeroData.hero_id].grade);
+            Assert.Equal(700, _a.gold);
         }
         NoFaults();
     }
