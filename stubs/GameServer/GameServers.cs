@@ -25,8 +25,14 @@ namespace GameServerStandIn
         public int renameTimes;
         public int level = 1;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
+        /// <summary>The guild currency the donations give and the guild shop takes.</summary>
+        public int guildCurrency;
+        /// <summary>The medals the arena gives.</summary>
+        public int medal;
         /// <summary>How many buildings may upgrade at once.</summary>
         public int buildQueueNum = 1;
+        /// <summary>How many sciences may be researched at a time, and how many army buildings (barracks, hospital, studies) work at a time.</summary>
+        public int scienceQueueNum = 1, armsBuildingNum = 6;
         public long guildId;
         /// <summary>The team garrisoned on the city wall; 0 when none.</summary>
         public int wallGarrisonTeam;
@@ -242,6 +248,8 @@ namespace GameServerStandIn
     {
         /// <summary>Called when a player leaves, so the login server can let the next one in.</summary>
         public Action onPlayerLeft;
+        /// <summary>This server's id (the one the PHP service's login config names), sent with the player, its guild's members and to the gift window (001_013).</summary>
+        public int serverId = 1;
 
         public GameServer(GameWorld _world) : base(_world)
         {
@@ -281,6 +289,7 @@ namespace GameServerStandIn
                 Account _a = s.account;
                 GC2GS_001_002_GetMyUserInfoRes _r = new GC2GS_001_002_GetMyUserInfoRes();
                 _r.setUid(_a.uid);
+                _r.setServerId(serverId);
                 _r.setName(_a.name);
                 _r.setLevel(_a.level);
                 _r.setIcon(_headIconOf(_a));
@@ -300,10 +309,17 @@ namespace GameServerStandIn
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
                 _r.setExpStive(_countOf(_a, _itemOfType(SLGGame.RefData.EnumItemType.ExpStive)));
+                _r.setGuildCurrency(_a.guildCurrency);
+                _r.setMedal(_a.medal);
                 _r.setBuildQueueNum(_a.buildQueueNum);
+                _r.setScienceQueueNum(_a.scienceQueueNum);
+                _r.setArmsBuildingNum(_a.armsBuildingNum);
                 _growthInfo(s, _r);
+                _r.setFreeTime(_freeTime(_a));
                 s.sendMes(_r);
                 _sendCity(s);
+                _sendBuffs(s);
+                _sendProsperity(s);
                 _sendGuild(s);
                 _sendGuildPush(s);
                 _sendMails(s);
@@ -311,6 +327,7 @@ namespace GameServerStandIn
                 _sendLevels(s);
                 _sendHeroes(s);
                 _sendOnlineAndLoginRewards(s);
+                _sendActivities(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -383,6 +400,11 @@ namespace GameServerStandIn
             });
             registerManagers();
             registerCity();
+            registerCityBuildings();
+            registerCitySpeedUps();
+            registerCityStudies();
+            registerCastleJobs();
+            registerCityWall();
             registerShop();
             registerLord();
             registerTreasure();
@@ -396,6 +418,9 @@ namespace GameServerStandIn
             registerAltar();
             registerTeams();
             registerTasks();
+            registerPubTasks();
+            registerTimerSpeedUps();
+            registerActivities();
             registerNames();
             registerMainButtons();
         }

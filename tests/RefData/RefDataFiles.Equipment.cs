@@ -60,16 +60,6 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>AttributeIconDoc.bytes: the icons (sheet 9, 9400 + attribute) of the attributes the equipment, runes and rune stages add (keyed by the attribute).</summary>
-    static byte[] BuildAttributeIconDoc()
-    {
-        var b = new FlatBufferBuilder(128);
-        var rows = new[] { EnumAttribute.heroPhyAtk, EnumAttribute.heroPhyDef, EnumAttribute.hp }
-            .Select(a => AttributeIconDoc.CreateAttributeIconDoc(b, (int)a, Icon(b, 9, 9400 + (int)a))).ToArray();
-        AttributeIconDocRefData.FinishAttributeIconDocRefDataBuffer(b, AttributeIconDocRefData.CreateAttributeIconDocRefData(b, AttributeIconDocRefData.CreateAttributeIconDocsVector(b, rows)));
-        return b.SizedByteArray();
-    }
-
     /// <summary>ArtifactUpDoc.bytes: the artifact 4301's forge (keyed by the artifact): 500 gold, 60 seconds.</summary>
     static byte[] BuildArtifactUpDoc()
     {

@@ -1,4 +1,4 @@
-// The tables of the game's windows (issue 19, part tables): the items and the castle's upgrades, and the rows
+// The tables of the game's windows (issue 19, part tables): the items, and the rows
 // that the science, astrology, talent, altar, vip, guild, title, rank, unlock and audio windows read, each in
 // its plainest working form. Sprite sheets: 9 the items, 10 the guild flags, 12 the portraits, 13 the vip
 // badges, 14 the sciences, 15 the astrologies, 16 the talents, 17 the titles, 40/41 the ranks.
@@ -25,53 +25,43 @@ public static partial class RefDataFiles
     }
 
     /// <summary>
-    /// BuildingUpgrade.bytes: the castle's levels 1 to 25 (id 10000 + building * 100 + level): the cost and time
-    /// of the upgrade to the next level, and what the level gives (the window shows the next row's exp and prosperity).
-    /// </summary>
-    static byte[] BuildBuildingUpgrade()
-    {
-        var b = new FlatBufferBuilder(2048);
-        Offset<BuildingUpgrade>[] castle = new Offset<BuildingUpgrade>[25];
-        for (int level = 1; level <= castle.Length; level++)
-        {
-            BuildingUpgrade.StartBuildingUpgradeCostVector(b, 2);
-            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, level == 1 ? 100 : 300 * (level - 1));
-            StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, level == 1 ? 200 : 600 * (level - 1));
-            VectorOffset cost = b.EndVector();
-            castle[level - 1] = BuildingUpgrade.CreateBuildingUpgrade(b, id: 10100 + level, buildingUpgradeCostOffset: cost,
-                costTime: level == 1 ? 3 : 60 * (level - 1), playerExp: level * 15, prosperity: level * 10, score: level * 100);
-        }
-        BuildingUpgradeRefData.FinishBuildingUpgradeRefDataBuffer(b, BuildingUpgradeRefData.CreateBuildingUpgradeRefData(b, BuildingUpgradeRefData.CreateBuildingUpgradesVector(b, castle)));
-        return b.SizedByteArray();
-    }
-
-    /// <summary>
-    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the team exp a level gives, the VIP exp
+    /// Item.bytes: the resources the castle upgrade costs and the tasks give, the gold, iron and grain the resource buildings make, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
-    /// its item type) and the icons of their trees (50, 49); the altar's reels (65, 66),
-    /// kept in the backpack. Each with its icon (sprite sheet 9, the item's id).
+    /// its item type) and the icons of their trees (50, 49); the altar's reels (65, 66) and the speed-up items (101 to 104, SpeedUp's rows),
+    /// kept in the backpack, which the altar gives (their source, ProduceDoc 1); the gold the items sell for (item 2, as the guild donation counts it), the guild
+    /// currency (32) and the arena's medals (33); the items with an effect (RefDataFiles.Items.cs). Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
     static byte[] BuildItem()
     {
         var b = new FlatBufferBuilder(2048);
-        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, EnumQuality _quality = EnumQuality.purple)
+        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, EnumQuality _quality = EnumQuality.purple, int _source = 0)
         {
             VectorOffset icon = Icon(b, 9, _id);
+            VectorOffset buttons = _source != 0 ? Item.CreateItemButtonVector(b, new[] { EnumItemButton.Acquire }) : default(VectorOffset);
+            VectorOffset sources = _source != 0 ? Item.CreateProduceIdListVector(b, new[] { _source }) : default(VectorOffset);
             return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? _quality : EnumQuality.None, showInBag: _inBag,
-                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: _inBag ? b.CreateString(_name + "_Des") : default(StringOffset));
+                nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: b.CreateString(_name + "_Des"),
+                ItemButtonOffset: buttons, produceIdListOffset: sources);
         }
         var rows = new[]
         {
             item((int)EnumItemType.Wood, EnumItemType.Wood, "Item_Wood"), item((int)EnumItemType.Stone, EnumItemType.Stone, "Item_Stone"),
+            item((int)EnumItemType.Gold, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.Iron, EnumItemType.Iron, "Item_Iron"),
+            item((int)EnumItemType.Grain, EnumItemType.Grain, "Item_Grain"),
             item((int)EnumItemType.TeamExp, EnumItemType.TeamExp, "Item_TeamExp"), item((int)EnumItemType.VipExp, EnumItemType.VipExp, "Item_VipExp"),
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
-            item(65, EnumItemType.None, "Item_BasicAltarReel", true), item(66, EnumItemType.None, "Item_SeniorAltarReel", true),
+            item(65, EnumItemType.None, "Item_BasicAltarReel", true, _source: 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, _source: 1),
+            // (social) gold as item 2, as the donation window and the items' prices count it (and the rune stage window prices with it); the guild
+            // currency the donations give, the arena's medals
+            item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
+            item(101, EnumItemType.SpeedUp, "Item_SpeedUp_101", true), item(102, EnumItemType.SpeedUp, "Item_SpeedUp_102", true),
+            item(103, EnumItemType.SpeedUp, "Item_SpeedUp_103", true), item(104, EnumItemType.SpeedUp, "Item_SpeedUp_104", true),
             // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
             item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),
-            // (heroes) gold (row 2: the rune stage window prices with it), the heroes' exp, the runes of the first rune stage, the heroes' cards
+            // (heroes) the heroes' exp, the runes of the first rune stage, the heroes' cards
             // (a card's id is its hero's, its quality the hero's: blue ones none; a drawn hero already had comes as its card), the archer's shards
-            item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.ExpStive, EnumItemType.ExpStive, "Item_ExpStive"),
+            item((int)EnumItemType.ExpStive, EnumItemType.ExpStive, "Item_ExpStive"),
             item(3801, EnumItemType.Rune, "Item_Rune_3801", true), item(3802, EnumItemType.Rune, "Item_Rune_3802", true),
             item(3803, EnumItemType.Rune, "Item_Rune_3803", true), item(3804, EnumItemType.Rune, "Item_Rune_3804", true),
             item(3805, EnumItemType.Rune, "Item_Rune_3805", true),
@@ -81,7 +71,7 @@ public static partial class RefDataFiles
             item(4101, EnumItemType.Equip, "Item_Equip_4101", true), item(4102, EnumItemType.Equip, "Item_Equip_4102", true),
             item(4103, EnumItemType.Equip, "Item_Equip_4103", true), item(4104, EnumItemType.Equip, "Item_Equip_4104", true),
             item(4301, EnumItemType.Artifact, "Item_Artifact_4301", true, EnumQuality.orange),
-        };
+        }.Concat(ItemEffectRows(b)).ToArray();
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();
     }
@@ -330,7 +320,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// FunctionOpenDoc.bytes: the functions that open later (keyed by function type): the hero manual at player level 5;
-    /// the road to conquest, with no limit (its button shows while the player has road-to-conquest tasks).
+    /// the road to conquest, with no limit (its button shows while the player has road-to-conquest tasks); the altar, open
+    /// from the start (an item source, ProduceDoc, reads its row).
     /// </summary>
     static byte[] BuildFunctionOpenDoc()
     {
@@ -339,7 +330,8 @@ public static partial class RefDataFiles
         VectorOffset icon = Icon(b, 9, 1);
         var rows = new[] { FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.Manual, descOffset: desc, iconOffset: icon, state: 1,
             functionType: EnumFunctionType.Manual, limitType: EnumLimitType.Player, limitLevel: 5),
-            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.RoadTodConquest, state: 1, functionType: EnumFunctionType.RoadTodConquest) };
+            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.RoadTodConquest, state: 1, functionType: EnumFunctionType.RoadTodConquest),
+            FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.Altar, functionType: EnumFunctionType.Altar) };
         FunctionOpenDocRefData.FinishFunctionOpenDocRefDataBuffer(b, FunctionOpenDocRefData.CreateFunctionOpenDocRefData(b, FunctionOpenDocRefData.CreateFunctionOpenDocsVector(b, rows)));
         return b.SizedByteArray();
     }

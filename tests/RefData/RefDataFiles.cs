@@ -16,10 +16,23 @@ public static partial class RefDataFiles
     {
         ("General.bytes", BuildGeneral),
         ("Sfx.bytes", BuildSfx),
-        // the city: its first area, the castle, the castle's first upgrade and the resources it costs
+        // the city: its first area, its buildings and their levels, the resources they cost
         ("CityMap.bytes", BuildCityMap),
         ("BuildingInfo.bytes", BuildBuildingInfo),
         ("BuildingUpgrade.bytes", BuildBuildingUpgrade),
+        // each building type's own table (RefDataFiles.City.cs)
+        ("BuildingCastle.bytes", BuildBuildingCastle),
+        ("BuildingResource.bytes", BuildBuildingResource),
+        ("BuildingSoldiers.bytes", BuildBuildingSoldiers),
+        ("BuildingScience.bytes", BuildBuildingScience),
+        ("BuildingWarehouse.bytes", BuildBuildingWarehouse),
+        ("BuildingScout.bytes", BuildBuildingScout),
+        // the speed-ups of the city's queues: the items' and the diamonds' (RefDataFiles.City.cs)
+        ("SpeedUp.bytes", BuildSpeedUp),
+        ("TimePriceExchange.bytes", BuildTimePriceExchange),
+        ("ArmyApparatus.bytes", BuildArmyApparatus),
+        ("CastleAppointDoc.bytes", BuildCastleAppointDoc),
+        ("AttributeIconDoc.bytes", BuildAttributeIconDoc),
         ("Item.bytes", BuildItem),
         // a won level: the drop of the first levels, the heroes' exp to their next levels
         ("Reward.bytes", BuildReward),
@@ -28,6 +41,10 @@ public static partial class RefDataFiles
         ("TaskBaseDoc.bytes", BuildTaskBaseDoc),
         ("TaskListDoc.bytes", BuildTaskListDoc),
         ("TaskRoadToConquestDoc.bytes", BuildTaskRoadToConquestDoc),
+        // the daily tasks' group and boxes, the novice guide chapters (RefDataFiles.Daily.cs)
+        ("TaskActivityBoxGroupDoc.bytes", BuildTaskActivityBoxGroupDoc),
+        ("TaskActivityBoxRewardDoc.bytes", BuildTaskActivityBoxRewardDoc),
+        ("TutorialChapterTask.bytes", BuildTutorialChapterTask),
         // the heroes: a new player's, their soldiers, levels, stars, runes, passives and fates; the battle: monsters, skills, effects, buffs; team halos; chapter 1's levels
         ("Actor.bytes", BuildActor),
         ("ActorLvl.bytes", BuildActorLvl),
@@ -40,12 +57,12 @@ public static partial class RefDataFiles
         ("AltarLibraryDoc.bytes", BuildAltarLibraryDoc),
         ("HeroCard.bytes", BuildHeroCard),
         ("HeroCardShard.bytes", BuildHeroCardShard),
-        // the heroes' equipment and artifact, their strengthening and resonance, the artifact's forge (RefDataFiles.Equipment.cs)
+        // the heroes' equipment and artifact, their strengthening and resonance, the artifact's forge (RefDataFiles.Equipment.cs; their
+        // attributes' icons are AttributeIconDoc's, above)
         ("EquipInfo.bytes", BuildEquipInfo),
         ("EquipUp.bytes", BuildEquipUp),
         ("EquipRes.bytes", BuildEquipRes),
         ("ArtifactUpDoc.bytes", BuildArtifactUpDoc),
-        ("AttributeIconDoc.bytes", BuildAttributeIconDoc),
         ("SoliderDoc.bytes", BuildSoliderDoc),
         ("Monster.bytes", BuildMonster),
         ("MonsterTeam.bytes", BuildMonsterTeam),
@@ -89,6 +106,29 @@ public static partial class RefDataFiles
         ("MasterLevelDoc.bytes", BuildMasterLevelDoc),
         ("GuildLanguageIndex.bytes", BuildGuildLanguageIndex),
         ("GuildLevel.bytes", BuildGuildLevel),
+        // the items' effects (RefDataFiles.Items.cs): resource bundles, the energy potion, the buff items' player buffs; the items' sources
+        ("ResBundle.bytes", BuildResBundle),
+        ("RecoverPotion.bytes", BuildRecoverPotion),
+        ("PlayerBuff.bytes", BuildPlayerBuff),
+        ("ProduceDoc.bytes", BuildProduceDoc),
+        ("PubTaskDoc.bytes", BuildPubTaskDoc),
+        // the guild's members and own jobs, leaderboards, arena, prosperity, push switches (RefDataFiles.Social.cs)
+        ("ServerNameDoc.bytes", BuildServerNameDoc),
+        ("GuildGoals.bytes", BuildGuildGoals),
+        ("GuildGift.bytes", BuildGuildGift),
+        ("CityScienceTypeDoc.bytes", BuildCityScienceTypeDoc),
+        ("Arena1RankRewardDoc.bytes", BuildArena1RankRewardDoc),
+        ("PushMessageSwitch.bytes", BuildPushMessageSwitch),
+        // the activities the stand-in runs (RefDataFiles.Activity.cs)
+        ("ActivityTypeDoc.bytes", BuildActivityTypeDoc),
+        ("ActivityInfernalDoc.bytes", BuildActivityInfernalDoc),
+        ("ActivitySingleDoc.bytes", BuildActivitySingleDoc),
+        ("ActivityRewardDoc.bytes", BuildActivityRewardDoc),
+        ("ActivityRankRewardDoc.bytes", BuildActivityRankRewardDoc),
+        ("ActivityFestivalExchangeDoc.bytes", BuildActivityFestivalExchangeDoc),
+        ("ActivityExchangeListDoc.bytes", BuildActivityExchangeListDoc),
+        ("ActivityFestivalShopDoc.bytes", BuildActivityFestivalShopDoc),
+        ("FestivalShopDoc.bytes", BuildFestivalShopDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city object (RefDataFiles.WorldMap.cs)
@@ -161,6 +201,21 @@ public static partial class RefDataFiles
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
         // (heroes) the rune stage from which each of a hero's passives is unlocked
         VectorOffset passiveRanks = General.CreateStratocracySkillLimitByRankVector(b, new[] { 0, 1 });
+        VectorOffset lowPub = General.CreateLowPubRefreshVector(b, new[] { 1001, 1002, 1003 }), seniorPub = General.CreateSeniorPubRefreshVector(b, new[] { 1004 });
+        General.StartArenaVictoryRewardVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 20);
+        VectorOffset arenaWin = b.EndVector();
+        General.StartArenaFailRewardVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 5);
+        VectorOffset arenaLoss = b.EndVector();
+        // (social) the prosperity's tiers (their lowest prosperity, the bonus they show, their bonus in all, to building
+        // and to research, in ten-thousandths) and the bonus lost below a share of the most (pairs: share, bonus lost)
+        VectorOffset prosperityLimits = General.CreateProsperityLimitListVector(b, new[] { 10, 50, 100 });
+        VectorOffset prosperityBonus = General.CreateProsperityLimitBonusListVector(b, new[] { 500, 1000, 2000 });
+        VectorOffset prosperityPer = General.CreateProsperityPerListVector(b, new[] { 500, 1000, 2000 });
+        VectorOffset prosperityBuild = General.CreateProsperityPerListVector(b, new[] { 300, 600, 1000 });
+        VectorOffset prosperityScience = General.CreateProsperityPerListVector(b, new[] { 200, 400, 1000 });
+        VectorOffset prosperityPunishment = General.CreateProsperityPerPunishmentListVector(b, new[] { 5000, 1000, 10000, 500 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -189,14 +244,72 @@ public static partial class RefDataFiles
         General.AddSoldierHPIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 82));
         General.AddSoldierPhyDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 83));
         General.AddSoldierMagDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 84));
+        // (city) the icon of the magic barracks' soldiers, the witches
+        General.AddWitch(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
+        // (city) a castle whose wall fell burns half an hour, or until 10 diamonds quench it
+        General.AddMainCityFireTime(b, 1800);
+        General.AddFireExtinguishingNeedDiamonds(b, 10);
         // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
         General.AddSignVipExp(b, signVipExp);
+        // (items) the energy up to which an energy potion may be used
+        General.AddEnergyBundleUseLimit(b, 200);
+        // (items) the activity the daily task window's bar is full at
+        General.AddTaskMaxActivity(b, 100);
+        // (items) the pub's tasks: those a day and a basic reel draw, those a senior reel draws, a refresh's diamonds a task, the star condition's icon
+        General.AddLowPubRefresh(b, lowPub);
+        General.AddSeniorPubRefresh(b, seniorPub);
+        General.AddPubRefreshCost(b, 20);
+        General.AddPubStarCondition(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        // (items) the activities' rank icons and backgrounds, the rank rewards' backgrounds, the points sources' pictures (sprite sheet 9)
+        General.AddRankIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg0(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg1(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg2(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg3(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankBg4(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankRewardIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankRewardIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankRewardIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddRankRewardIcon4(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddActivityBuildingPicture(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
+        General.AddActivityResearchPicture(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
         General.AddGuildNameMin(b, 3);
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);
         General.AddGuildCodeMax(b, 3);
+        // (social) the guild languages to choose from (GuildLanguage_1 and _2); the contribution each help gives, for
+        // the day's first five; the gifts a member keeps
+        General.AddGuildLanguageCount(b, 2);
+        General.AddGuildHelpRewardOnce(b, 10);
+        General.AddGuildHelpRewardLimit(b, 5);
+        General.AddGuildGiftLimit(b, 20);
+        // (social) the leaderboards' row backgrounds (the player's own, the first three, the rest) and the first three's icons
+        General.AddRankBg0(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 70));
+        General.AddRankBg1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 71));
+        General.AddRankBg2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 72));
+        General.AddRankBg3(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 73));
+        General.AddRankBg4(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 74));
+        General.AddRankIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 75));
+        General.AddRankIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 76));
+        General.AddRankIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 77));
+        // (social) the arena: five challenges a day, bought again for 50 diamonds; the medals of a win and of a loss
+        General.AddArena1ChallengeNum(b, 5);
+        General.AddArena1Price(b, 50);
+        General.AddArenaVictoryReward(b, arenaWin);
+        General.AddArenaFailReward(b, arenaLoss);
+        // (social) the prosperity: its tiers, 60 restored an hour, 2 diamonds a point restored at once
+        General.AddProsperityLimitList(b, prosperityLimits);
+        General.AddProsperityLimitBonusList(b, prosperityBonus);
+        General.AddProsperityPerList(b, prosperityPer);
+        General.AddProsperityPerBuildList(b, prosperityBuild);
+        General.AddProsperityPerScienceList(b, prosperityScience);
+        General.AddProsperityPerPunishmentList(b, prosperityPunishment);
+        General.AddProsperityRestoreSpeed(b, 60);
+        General.AddProsperityCostFix(b, 2f);
         // a player's name: its length (a Chinese character counts two) and the diamonds a rename after the first costs
         General.AddMasterNameMin(b, 4);
         General.AddMasterNameMax(b, 16);
@@ -313,18 +426,6 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>BuildingInfo.bytes: building 1, the castle (4x4 cells, upgradable to level 25); building 2, the city wall.</summary>
-    static byte[] BuildBuildingInfo()
-    {
-        var b = new FlatBufferBuilder(256);
-        Offset<BuildingInfo> castle = BuildingInfo.CreateBuildingInfo(b, id: 1, buildingNameOffset: b.CreateString("Building_Castle"),
-            buildingType: EnumBuildingType.Castle, orderId: 1, updateAble: true, maxLevel: 25, sizeX: 4, sizeY: 4);
-        Offset<BuildingInfo> wall = BuildingInfo.CreateBuildingInfo(b, id: 2, buildingNameOffset: b.CreateString("Building_CityWall"),
-            buildingType: EnumBuildingType.CityWall, orderId: 2, maxLevel: 1, sizeX: 2, sizeY: 2);
-        BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, BuildingInfoRefData.CreateBuildingInfosVector(b, new[] { castle, wall })));
-        return b.SizedByteArray();
-    }
-
     /// <summary>Reward.bytes: reward 1, the first levels' drop: two of 80 to 120 stone and 50 team exp.</summary>
     static byte[] BuildReward()
     {
@@ -350,7 +451,7 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>TaskBaseDoc.bytes: the task kind "upgrade a building" (keyed by its task type): name, text, icon.</summary>
+    /// <summary>TaskBaseDoc.bytes: the task kinds "upgrade a building" and "challenge in the arena" (keyed by their task type): name, text, icon.</summary>
     static byte[] BuildTaskBaseDoc()
     {
         var b = new FlatBufferBuilder(256);
@@ -360,14 +461,20 @@ public static partial class RefDataFiles
         VectorOffset icon = b.EndVector();
         var upgrade = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.SingleBuildingUpgrade, taskType: EnumTaskType.SingleBuildingUpgrade,
             taskNameOffset: name, taskDesOffset: des, taskIconOffset: icon);
-        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade })));
+        // (items) the daily tasks' kinds: a lord buff used, a pub task sent; (social) the arena challenge
+        var daily = new[] { EnumTaskType.EudallordBuff, EnumTaskType.PubTask }.Select(type => TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)type, taskType: type,
+            taskNameOffset: b.CreateString("Task_" + type), taskDesOffset: b.CreateString("TaskDes_" + type), taskIconOffset: Icon(b, 9, 1)));
+        var arena = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.ArenaChallenge, taskType: EnumTaskType.ArenaChallenge,
+            taskNameOffset: b.CreateString("Task_ArenaChallenge"), taskDesOffset: b.CreateString("TaskDes_ArenaChallenge"), taskIconOffset: Icon(b, 9, 2));
+        TaskBaseDocRefData.FinishTaskBaseDocRefDataBuffer(b, TaskBaseDocRefData.CreateTaskBaseDocRefData(b, TaskBaseDocRefData.CreateTaskBaseDocsVector(b, new[] { upgrade, arena }.Concat(daily).ToArray())));
         return b.SizedByteArray();
     }
 
     /// <summary>
     /// TaskListDoc.bytes: main-line tasks 101 (the castle, building 1, at level 2; 500 wood) and its next,
-    /// 102 (the castle at level 3; 300 stone); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
-    /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement.
+    /// 102 (the castle at level 3; 300 stone) and its next, 103 (a challenge in the arena; 100 wood); the road to conquest's tasks 201 (the castle at level 2; 200 stone)
+    /// and 202 (the castle at level 3; 400 wood). The level asked for is the second requirement. The daily tasks and the
+    /// novice guide chapters' tasks follow (RefDataFiles.Daily.cs).
     /// </summary>
     static byte[] BuildTaskListDoc()
     {
@@ -382,8 +489,16 @@ public static partial class RefDataFiles
                 requireListOffset: require, taskRequireProgress: 2, nextTaskId: _next, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Build,
                 rewardItemOffset: reward);
         }
-        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 0, EnumItemType.Stone, 300),
-            task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) };
+        // (social) 103, after 102: a challenge in the arena (one; 100 wood)
+        VectorOffset arenaRequire = TaskListDoc.CreateRequireListVector(b, new[] { 1 });
+        TaskListDoc.StartRewardItemVector(b, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Wood, 100);
+        VectorOffset arenaReward = b.EndVector();
+        var arena = TaskListDoc.CreateTaskListDoc(b, id: 103, taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.ArenaChallenge,
+            requireListOffset: arenaRequire, taskRequireProgress: 1, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Challenge, rewardItemOffset: arenaReward);
+        var rows = new[] { task(101, 2, 102, EnumItemType.Wood, 500), task(102, 3, 103, EnumItemType.Stone, 300), arena,
+            task(201, 2, 0, EnumItemType.Stone, 200, EnumTagType.RoadToConquest), task(202, 3, 0, EnumItemType.Wood, 400, EnumTagType.RoadToConquest) }
+            .Concat(DailyAndChapterTaskRows(b)).ToArray();
         TaskListDocRefData.FinishTaskListDocRefDataBuffer(b, TaskListDocRefData.CreateTaskListDocRefData(b, TaskListDocRefData.CreateTaskListDocsVector(b, rows)));
         return b.SizedByteArray();
     }

@@ -27,7 +27,9 @@ public class PlayerBannerWindowTests : System.IDisposable
         Offset<Item> _energy = Item.CreateItem(_b, id: ENERGY_ID, itemType: EnumItemType.Energy);
         ItemRefData.FinishItemRefDataBuffer(_b, ItemRefData.CreateItemRefData(_b, ItemRefData.CreateItemsVector(_b, new[] { _gold, _diamond, _safeGold, _safeDiamond, _energy })));
         _writeTable("Item.bytes", _b.SizedByteArray());
-        // the player's VIP level (0) gives the energy and token limits (the shipped Vip.bytes: 60, 20, 10)
+        // the player's VIP level (0) gives the energy and token limits (the shipped Vip.bytes: 60, 20, 10): a new player's, not an earlier test's
+        StartChainTests._fresh(typeof(Singleton<CharacterMgr>));
+        StartChainTests._fresh(typeof(Singleton<MainCityModel>));
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
     }
