@@ -313,6 +313,7 @@ namespace GameServerStandIn
                 _r.setHuntToken(_a.huntToken);
                 _r.setWarToken(_a.warToken);
                 _r.setHitMonsterIds(new List<int>(hitMonstersOf(_a)));
+                _r.setExpStive(_countOf(_a, _itemOfType(SLGGame.RefData.EnumItemType.ExpStive)));
                 _r.setGuildCurrency(_a.guildCurrency);
                 _r.setMedal(_a.medal);
                 _r.setBuildQueueNum(_a.buildQueueNum);
@@ -419,6 +420,10 @@ namespace GameServerStandIn
             registerScouting();
             registerLevel();
             registerHeroes();
+            registerHeroGrowth();
+            registerEquipment();
+            registerAltar();
+            registerTeams();
             registerTasks();
             registerPubTasks();
             registerTimerSpeedUps();

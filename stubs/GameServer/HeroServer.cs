@@ -132,6 +132,10 @@ namespace GameServerStandIn
             GC2GS_BattleTeamInfo _t = new GC2GS_BattleTeamInfo();
             _t.setIndex(_id);
             _t.setMarchingStatus((int)_marchingStatusOf(_a, _id));
+            TeamSetting _setting = teamSettingOf(_a, _id);
+            _t.setWarSkill1(_setting.warSkill1);
+            _t.setWarSkill2(_setting.warSkill2);
+            _t.setIsAutoBattleArmy(_setting.autoSupply);
             foreach (TeamSlot _slot in _team)
             {
                 GC2GS_TeamHeroInfo _h = new GC2GS_TeamHeroInfo();
@@ -157,16 +161,9 @@ namespace GameServerStandIn
         private void _sendHeroes(ServerSession _s)
         {
             bool _new = !heroes.ContainsKey(_s.account.uid);
-            GC2GS_004_001_ActorListRes _r = new GC2GS_004_001_ActorListRes();
-            foreach (KeyValuePair<int, PlayerHero> _h in heroesOf(_s.account))
-            {
-                GC2GS_ActorInfo _i = new GC2GS_ActorInfo();
-                _i.setRefId(_h.Key);
-                _i.setLevel(_h.Value.level);
-                _i.setExp(_h.Value.exp);
-                _r.getActors().Add(_i);
-            }
-            _s.sendMes(_r);
+            _sendEquipment(_s);
+            _sendActors(_s);
+            _sendResItems(_s);
             // the new player's barracks gave its heroes their soldiers after the city went out
             if (_new)
                 _sendSoldiers(_s);

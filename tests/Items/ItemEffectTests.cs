@@ -138,9 +138,9 @@ public class ItemEffectTests : IDisposable
         WindowTestKit.Press(_main.wnd.btnBackpack);
         GUIWndBackpackView _pack = SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance;
         WindowTestKit.RunUntil(() => _pack.isShow);
-        // the potion first (the special items), then the bundle
+        // the potion first (the special items, with a new player's altar reels), then the bundle
         List<GUIMonoBackpackItem> _cells = WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate);
-        Assert.Equal(2, _cells.Count);
+        Assert.Equal(3, _cells.Count);
 
         // two held: the batch window, which allows one (10 energy short of the limit, 20 a potion)
         WindowTestKit.Press(_cells[0].btnSelect);
@@ -160,7 +160,7 @@ public class ItemEffectTests : IDisposable
             Assert.Equal(1, _m_host.gameServer.itemsOf(_m_host.world.accountsByUser["potionlord"])[3111]);
 
         int _gold = _have(EnumItemType.Gold);
-        WindowTestKit.Press(WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate)[1].btnSelect);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate)[2].btnSelect);
         Assert.True(_pack.wnd.itemDetails.btnSell.activeSelf);
         WindowTestKit.Press(_pack.wnd.itemDetails.btnSell);
         GUIWndResBundleBatchSell _sell = SLGBasicUIWnd<GUIWndResBundleBatchSell, GUIMonoResBundleBatchSell>.instance;
