@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using GameServerStandIn;
 using SLGGame;
@@ -8,12 +9,14 @@ using Xunit;
 /// A team's heroes and soldiers in the team edit window the main window's team button opens: a hero dragged onto
 /// another slot of its team changes places with that slot's hero, its soldiers with it (008_007); the soldier window
 /// (the supply button) sets the soldiers a hero leads, the rest going back to the barracks (004_003), and its switch
-/// sends the kinds they lead; the team's auto-supply needs a barracks in the city.
+/// sends the kinds they lead; the team's auto-supply needs a barracks in the city. A team's war skill is an
+/// astrology the player studied in the pet school, put on and taken off in the skill select (008_010/011).
 /// </summary>
 public class TeamTests : HeroTestKit
 {
     public override void Dispose()
     {
+        SLGBasicUIWnd<GUIWndAstrologySelect, GUIMonoAstrologySelect>.instance.discard();
         SLGBasicUIWnd<GUIWndTeamSwitchSolider, GUIMonoTeamSwitchSolider>.instance.discard();
         SLGBasicUIWnd<GUIWndTeamAllocate, GUIMonoTeamAllocate>.instance.discard();
         SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.discard();
@@ -70,6 +73,46 @@ public class TeamTests : HeroTestKit
         // no barracks in the city: its auto-supply is refused with the barracks' tip
         WindowTestKit.Press(_allocate.wnd.btnAutoSupply);
         Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("TeamAllocateNoSBarracksTip"), GUIWndTipMessage.instance.wnd.txtContent.text);
+        NoFaults();
+    }
+
+    [Fact]
+    public void ATeamPutsOnAnAstrologyThePlayerStudiedAndTakesItOff()
+    {
+        // a player whose pet school (building 14) has studied astrology 1 to level 1 (the server's city and studies)
+        Account _a;
+        lock (host.world)
+        {
+            host.gameServer.startingBuildings = host.gameServer.startingBuildings.Concat(new[] { new[] { 14, 1, 1, 0, 0 } }).ToArray();
+            _a = host.world.createAccount("skilllord", "pw");
+            host.gameServer.studiesOf(_a, TimerTypeEnum.PetSchool_AstologyUp).levels[1] = 1;
+        }
+        GUIWndMain _main = Start("skilllord").main;
+        BattleTeamInfo _team = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(0);
+        WindowTestKit.Press(_main.wnd.btnBattleTeam);
+        GUIWndTeamEdit _edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+
+        // the first skill slot: the astrologies listed, the studied one chosen and put on
+        WindowTestKit.Press(_edit.wnd.btnTeamSkill1);
+        GUIWndAstrologySelect _select = SLGBasicUIWnd<GUIWndAstrologySelect, GUIMonoAstrologySelect>.instance;
+        Assert.True(_select.isShow);
+        List<GUIMonoAstrologyTeamItem> _rows = WindowTestKit.ShownCopies(_select.wnd.teamAstrologyGrid.itemTemplate);
+        Assert.Equal(3, _rows.Count);
+        WindowTestKit.Press(_rows[0].btnAstrologyItem);
+        Assert.Equal(1, _select.SelectID);
+        Assert.True(_select.wnd.btnEquip.activeSelf);
+        WindowTestKit.Press(_select.wnd.btnEquip);
+        WindowTestKit.RunUntil(() => _team.WarSkillArrange1 == 1 && !_select.isShow);
+        lock (host.world)
+            Assert.Equal(1, host.gameServer.teamSettingOf(_a, 0).warSkill1);
+
+        // and taken off again
+        WindowTestKit.Press(_edit.wnd.btnTeamSkill1);
+        Assert.True(_select.wnd.btnDischarge.activeSelf);
+        WindowTestKit.Press(_select.wnd.btnDischarge);
+        WindowTestKit.RunUntil(() => _team.WarSkillArrange1 == 0 && !_select.isShow);
+        lock (host.world)
+            Assert.Equal(0, host.gameServer.teamSettingOf(_a, 0).warSkill1);
         NoFaults();
     }
 }
