@@ -416,6 +416,7 @@ namespace GameServerStandIn
             _regChat();
             registerWorldMap();
             registerWorldCities();
+            registerGuildCities();
             registerScouting();
             registerLevel();
             registerHeroes();

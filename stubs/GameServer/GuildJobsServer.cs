@@ -3,8 +3,8 @@
 // (010_035; each help gives General's GuildHelpRewardOnce of contribution, for the first
 // GuildHelpRewardLimit helps of the day), the donation (010_054: a GuildDonate row's cost taken, its
 // guild exp, prosperity and contribution added, its reward given, once a day as the day's records
-// count it, 007_003 and 100_024), the guild's world cities and the cities giving a city science
-// (010_041, 010_053: the guild holds none until the world map has world cities), another guild's info
+// count it, 007_003 and 100_024), the guild-held world cities giving a city science (010_053; the guild's
+// cities themselves are GuildCityServer's), another guild's info
 // (010_069). Daily goals count the guild's donations (GuildGoals row 1) and helps (row 2).
 using System;
 using System.Collections.Generic;
@@ -25,8 +25,6 @@ namespace GameServerStandIn
         public readonly Dictionary<long, int> contribution = new Dictionary<long, int>();
         public readonly Dictionary<long, int> todayContribution = new Dictionary<long, int>();
         public long contributionDay;
-        /// <summary>The world cities the guild holds.</summary>
-        public readonly List<GC2GS_GuildCityInfo> cities = new List<GC2GS_GuildCityInfo>();
     }
 
     public partial class GameServer
@@ -270,31 +268,20 @@ namespace GameServerStandIn
                     _r.getRecordList().Add(_record(_c.Key, _c.Value));
                 s.sendMes(_r);
             });
-            on<GC2GS_010_041_GuildOwnCityList>((s, m) =>
-            {
-                GC2GS_010_041_GuildOwnCityListRes _r = new GC2GS_010_041_GuildOwnCityListRes();
-                Guild _g = _guildOf(s.account);
-                if (_g != null)
-                    _r.setCityList(new List<GC2GS_GuildCityInfo>(_g.cities));
-                int _visits;
-                _recordsOf(s.account).TryGetValue((int)DailyRefreshValueType.WorldCityVisit, out _visits);
-                _r.setVisitCityTimes(_visits);
-                s.sendMes(_r);
-            });
             on<GC2GS_010_053_GuildCityScience>((s, m) =>
             {
                 // the world cities, of any guild, that give the science
                 GC2GS_010_053_GuildCityScienceRes _r = new GC2GS_010_053_GuildCityScienceRes();
                 foreach (Guild _g in world.guilds.Values)
-                    foreach (GC2GS_GuildCityInfo _c in _g.cities)
+                    foreach (WorldCity _c in guildCitiesOf(_g))
                     {
-                        GrandMapCity _city = GrandMapCityTable.GrandMapCitysByKey(_c.getCityId());
+                        GrandMapCity _city = GrandMapCityTable.GrandMapCitysByKey(_c.id);
                         for (int i = 0; i < _city.CityScienceLength; i++)
                             if (_city.CityScience(i) == m.getScienceId())
                             {
                                 GC2GS_CityScience _sc = new GC2GS_CityScience();
-                                _sc.setCityId(_c.getCityId());
-                                _sc.setLevel(_c.getLevel());
+                                _sc.setCityId(_c.id);
+                                _sc.setLevel(_c.level);
                                 _sc.setGuildName(_g.name);
                                 _sc.setGuildCode(_g.code);
                                 _r.getSciences().Add(_sc);

@@ -90,6 +90,7 @@ namespace GameServerStandIn
             _b.setGuildId(_g.id);
             _b.setServerId(serverId);
             _b.setGuildProsperity(_g.prosperity);
+            _b.setOccupyCity(guildCitiesOf(_g).Count);
             long _force = 0;
             foreach (long _uid in _g.jobs.Keys)
                 _force += growthOf(_world.accountsByUid[_uid]).power;

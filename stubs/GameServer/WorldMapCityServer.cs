@@ -277,6 +277,7 @@ namespace GameServerStandIn
                     foreach (GC2GS_MyWorldMarchInfo _g in _garrisoned.ToArray())
                         _recall(world.accountsByUid[_g.getUid()], _g);
                     _c.gridGuilds[_grid] = _a.guildId;
+                    _worldCityCellTaken(_c);
                 }
             }
             EnumBattleReport _type = _npc ? (_win ? EnumBattleReport.WCNpcBattleWin_Army : EnumBattleReport.WCNpcBattleLose_Army)

@@ -60,13 +60,17 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>GrandMapCityLevelInfo.bytes: a village at level 1 (id city type × 100 + level): 2 defending teams, its wall, 3 garrison teams a cell.</summary>
+    /// <summary>
+    /// GrandMapCityLevelInfo.bytes: a village at level 1 (id city type × 100 + level): 2 defending teams, its wall, 3 garrison
+    /// teams a cell; (social) at level 2, for 100 of its guild's prosperity, 3 stronger teams, a stronger wall, 4 garrison teams.
+    /// </summary>
     static byte[] BuildGrandMapCityLevelInfo()
     {
         var b = new FlatBufferBuilder(64);
         var level1 = GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.village * 100 + 1, army: 2, armyPower: 200, hp: 1000, playerTeam: 3);
+        var level2 = GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.village * 100 + 2, army: 3, armyPower: 300, hp: 1500, playerTeam: 4, upgradeProsperity: 100);
         GrandMapCityLevelInfoRefData.FinishGrandMapCityLevelInfoRefDataBuffer(b, GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfoRefData(b,
-            GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfosVector(b, new[] { level1 })));
+            GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfosVector(b, new[] { level1, level2 })));
         return b.SizedByteArray();
     }
 

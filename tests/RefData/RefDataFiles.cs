@@ -267,6 +267,8 @@ public static partial class RefDataFiles
         General.AddGuildHelpRewardOnce(b, 10);
         General.AddGuildHelpRewardLimit(b, 5);
         General.AddGuildGiftLimit(b, 20);
+        // (social) an abandoned guild city is let go an hour later
+        General.AddAbandonGuildCityCountDown(b, 3600);
         // (social) the leaderboards' row backgrounds (the player's own, the first three, the rest) and the first three's icons
         General.AddRankBg0(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 70));
         General.AddRankBg1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 71));

@@ -258,6 +258,15 @@ namespace GC2GS.p005_WorldCityOp
         protected override void _fields(ALProtocolBuf _buf) { }
     }
 
+    public class GC2GS_005_039_GetCityInfoListRes : _AALProtocolStructure
+    {
+        public GC2GS_005_039_GetCityInfoListRes() : base(5, 39) { }
+        private List<global::GC2GS.GC2GS_WorldCityBriefInfo> _m_cityList = new List<global::GC2GS.GC2GS_WorldCityBriefInfo>();
+        public List<global::GC2GS.GC2GS_WorldCityBriefInfo> getCityList() { return _m_cityList; }
+        public void setCityList(List<global::GC2GS.GC2GS_WorldCityBriefInfo> _value) { _m_cityList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_cityList); }
+    }
+
     public class GC2GS_005_040_GetCityFirstDamageRank : _AALProtocolStructure
     {
         public GC2GS_005_040_GetCityFirstDamageRank() : base(5, 40) { }

@@ -17,14 +17,17 @@ namespace SLGGame.RefData
     public int ArmyPower { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int Hp { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
     public int PlayerTeam { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+    public int UpgradeProsperity { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
     public static Offset<GrandMapCityLevelInfo> CreateGrandMapCityLevelInfo(FlatBufferBuilder builder,
         int id = 0,
         int army = 0,
         int armyPower = 0,
         int hp = 0,
-        int playerTeam = 0) {
-      builder.StartTable(5);
+        int playerTeam = 0,
+        int upgradeProsperity = 0) {
+      builder.StartTable(6);
+      GrandMapCityLevelInfo.AddUpgradeProsperity(builder, upgradeProsperity);
       GrandMapCityLevelInfo.AddPlayerTeam(builder, playerTeam);
       GrandMapCityLevelInfo.AddHp(builder, hp);
       GrandMapCityLevelInfo.AddArmyPower(builder, armyPower);
@@ -33,12 +36,13 @@ namespace SLGGame.RefData
       return GrandMapCityLevelInfo.EndGrandMapCityLevelInfo(builder);
     }
 
-    public static void StartGrandMapCityLevelInfo(FlatBufferBuilder builder) { builder.StartTable(5); }
+    public static void StartGrandMapCityLevelInfo(FlatBufferBuilder builder) { builder.StartTable(6); }
     public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
     public static void AddArmy(FlatBufferBuilder builder, int army) { builder.AddInt(1, army, 0); }
     public static void AddArmyPower(FlatBufferBuilder builder, int armyPower) { builder.AddInt(2, armyPower, 0); }
     public static void AddHp(FlatBufferBuilder builder, int hp) { builder.AddInt(3, hp, 0); }
     public static void AddPlayerTeam(FlatBufferBuilder builder, int playerTeam) { builder.AddInt(4, playerTeam, 0); }
+    public static void AddUpgradeProsperity(FlatBufferBuilder builder, int upgradeProsperity) { builder.AddInt(5, upgradeProsperity, 0); }
     public static Offset<GrandMapCityLevelInfo> EndGrandMapCityLevelInfo(FlatBufferBuilder builder) {
       int o = builder.EndTable();
       return new Offset<GrandMapCityLevelInfo>(o);

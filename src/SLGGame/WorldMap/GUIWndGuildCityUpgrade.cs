@@ -4,7 +4,7 @@ using UnityEngine;
 namespace SLGGame
 {
     /// <summary>
-    /// 公会城市升级：公会繁荣度，城市现在与下一级的等级、守军数量与守军战力；已是最高级时显示满级。
+    /// 公会城市升级：公会繁荣度，城市现在与下一级的等级、守军数量与守军战力，升到下一级花费的繁荣度；已是最高级时显示满级。
     /// 升级向服务器请求，返回后（GUILD_UPDATE_CITY_UPGRADE）按新等级刷新。
     /// </summary>
     public class GUIWndGuildCityUpgrade : SLGBasicUIWnd<GUIWndGuildCityUpgrade, GUIMonoGuildCityUpgrade>
@@ -104,6 +104,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtCityNextLevel, _t_city.level + 1);
             ALUGUICommon.setLabelTxt(wnd.txtCityArmyNextNum, _t_next.Army);
             ALUGUICommon.setLabelTxt(wnd.txtCityArmyNextPower, _t_next.ArmyPower);
+            ALUGUICommon.setLabelTxt(wnd.txtCostProsperity, _t_next.UpgradeProsperity);
         }
 
         private void _onUpdate(object _obj)
