@@ -417,6 +417,7 @@ namespace GameServerStandIn
             _regChat();
             registerWorldMap();
             registerWorldCities();
+            registerGuildCities();
             registerScouting();
             registerLevel();
             registerHeroes();
