@@ -9,6 +9,13 @@ namespace SLGGame
             _t_mes.setAreaId(_areaId);
             return _t_mes;
         }
+        public static global::GC2GS.p005_WorldCityOp.GC2GS_005_002_MoveMyCity make_005_002_MoveMyCity(UnityEngine.Vector2 _pos)
+        {
+            global::GC2GS.p005_WorldCityOp.GC2GS_005_002_MoveMyCity _t_mes = new global::GC2GS.p005_WorldCityOp.GC2GS_005_002_MoveMyCity();
+            _t_mes.setPosX((int)_pos.x);
+            _t_mes.setPosY((int)_pos.y);
+            return _t_mes;
+        }
         public static global::GC2GS.p005_WorldCityOp.GC2GS_005_003_MarchCollection make_005_003_MarchCollection(int _teamId, DLMapPos _pos, int _resId)
         {
             global::GC2GS.p005_WorldCityOp.GC2GS_005_003_MarchCollection _t_mes = new global::GC2GS.p005_WorldCityOp.GC2GS_005_003_MarchCollection();

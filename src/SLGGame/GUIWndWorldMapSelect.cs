@@ -7,7 +7,7 @@ namespace SLGGame
 	/// <summary>
 	/// 大地图选中格子的界面（空地、资源点、野怪、玩家城、世界城市），主界面的大地图菜单(SetWorldMapMenuType)打开与关闭它；
 	/// 按钮打开格子上的东西的界面：出征(GUIWndTeamExpedition)、野怪、世界城市的地块、拜访、玩家信息、书签；
-	/// 自己主城的回城与驻防信息；侦查敌人主城；召回在格子上的自己的队伍
+	/// 自己主城的回城与驻防信息；侦查敌人主城；召回在格子上的自己的队伍；迁城到空地
 	/// 进入主场景时与主界面一起预加载（WCGGUISceneMain），视图为 GUIMonoWorldMapSelect
 	/// 视图里的 worldMapGrid 是大地图城池地块的模板：加载后交给 WorldMapGridCacheMgr 建缓存池，界面卸载时一起回收
 	/// </summary>
@@ -73,6 +73,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnHome, _go => SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.GoToMainCity(true, true));
             ALUGUICommon.combineBtnClick(wnd.btnGarrisionInfo, _onClickGarrisonInfo);
             ALUGUICommon.combineBtnClick(wnd.btnInvestigation, _onClickInvestigation);
+            ALUGUICommon.combineBtnClick(wnd.btnMove, _onClickMove);
             foreach (GameObject _t_btn in new[] { wnd.btnCallBack, wnd.btnCallBackCityGuildMember, wnd.btnWorldCityCallBack })
                 ALUGUICommon.combineBtnClick(_t_btn, _onClickCallBack);
 		}
@@ -192,6 +193,16 @@ namespace SLGGame
                 }
                 SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance.showWnd();
             });
+        }
+
+        /// <summary>
+        /// 迁城到选中的空地：关闭菜单，请服务器迁城（高级迁城道具）
+        /// </summary>
+        private void _onClickMove(GameObject _go)
+        {
+            Vector2 _t_coordinate = _m_vCoordinate;
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
+            WorldMapMgr.instance.RequestMoveMyCity(_t_coordinate);
         }
 
         /// <summary>

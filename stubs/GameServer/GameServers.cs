@@ -408,6 +408,7 @@ namespace GameServerStandIn
             registerWorldMap();
             registerWorldCities();
             registerScouting();
+            registerCityMoves();
             registerLevel();
             registerHeroes();
             registerTasks();

@@ -46,9 +46,10 @@ namespace Tests.Map
             host = new GameServerHost("127.0.0.1", 0, 0);
             lock (host.world)
             {
-                // neighbours 12 cells apart (a march between them takes 12 s); a new player has a recall token and a march speed-up
+                // neighbours 12 cells apart (a march between them takes 12 s); a new player has a recall token, a march speed-up,
+                // a random and a chosen move
                 host.gameServer.citySpacing = 12;
-                host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 } };
+                host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 }, new[] { 4001, 1 }, new[] { 4002, 1 } };
                 // and a scout building, the insight eye (building 17), beside its castle and wall
                 host.gameServer.startingBuildings = host.gameServer.startingBuildings.Append(new[] { 17, 1, 1, 4, 10 }).ToArray();
                 neighbour = host.world.createAccount("neighbour", "pw");
@@ -71,7 +72,8 @@ namespace Tests.Map
                 SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndItemUse.instance, GUIWndGeneralConfirm.instance,
                 SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
                 SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
-                GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance })
+                GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance,
+                SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance })
                 w.discard();
             WorldMapMgr.instance.OnQuit();
             WCGGUISceneMain.instance.quitScene();
@@ -434,6 +436,28 @@ namespace Tests.Map
             waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1);
             Assert.Equal((int)SLGGame.RefData.EnumBattleReport.CityVisit_Gift_over, MailMgr.instance.mailInfoDic.Values.Single().reportId);
             waitUntil(() => team0 == MarchingStatus.BackCity || team0 == MarchingStatus.None);
+        }
+
+        [Fact]
+        public void TheCityMovesToAChosenCellAndToARandomOne()
+        {
+            // the blank cell beside the city: its move button (a chosen move, 005_002): the city is there, on the map too
+            Vector2 old = CharacterMgr.instance.Pos, cell = old + new Vector2(1, 0);
+            WindowTestKit.Press(select(cell).btnMove);
+            GC2GS.GC2GS_WorldCityUserInfo user = null;
+            waitUntil(() => CharacterMgr.instance.Pos == cell && WorldMapResource.instance.UserDic.TryGetValue(cell, out user) && user.getUid() == lord.uid);
+            Assert.False(WorldMapResource.instance.UserDic.ContainsKey(old));
+            Assert.Equal(0, ItemMgr.instance.GetItemCount(4002));
+            lock (host.world) Assert.Equal(cell, host.gameServer.cityCellOf(lord));
+
+            // the backpack's random move (005_010): a free cell elsewhere
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnBackpack);
+            GUIWndBackpackView pack = SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance;
+            waitUntil(() => pack.isShow);
+            WindowTestKit.Press(WindowTestKit.ShownCopies(pack.wnd.backpackGrid.itemTemplate).Single(c => c.name.text.Contains("Random Move")).btnSelect);
+            WindowTestKit.Press(pack.wnd.itemDetails.btnUse);
+            waitUntil(() => CharacterMgr.instance.Pos != cell && ItemMgr.instance.GetItemCount(4001) == 0);
+            lock (host.world) Assert.Equal(CharacterMgr.instance.Pos, host.gameServer.cityCellOf(lord));
         }
     }
 }

@@ -54,10 +54,10 @@ public static partial class RefDataFiles
             item(65, EnumItemType.None, "Item_BasicAltarReel", true, 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, 1),
             // (social) gold as item 2, as the donation window and the items' prices count it; the guild currency the donations give, the arena's medals
             item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
-            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up and a random move
+            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up, a random and a chosen move
             item((int)EnumItemType.WarToken, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
             item(37, EnumItemType.None, "Item_RecallToken", true), item(3901, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
-            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true),
+            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true), item(4002, EnumItemType.SeniorMoveRoll, "Item_SeniorMoveRoll", true),
         }.Concat(ItemEffectRows(b)).ToArray();
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();

@@ -33,7 +33,28 @@ namespace GC2GS.p005_WorldCityOp
     public class GC2GS_005_002_MoveMyCity : _AALProtocolStructure
     {
         public GC2GS_005_002_MoveMyCity() : base(5, 2) { }
-        protected override void _fields(ALProtocolBuf _buf) { }
+        private int _m_posX;
+        public int getPosX() { return _m_posX; }
+        public void setPosX(int _value) { _m_posX = _value; }
+        private int _m_posY;
+        public int getPosY() { return _m_posY; }
+        public void setPosY(int _value) { _m_posY = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_posX); _buf.field(ref _m_posY); }
+    }
+
+    public class GC2GS_005_002_MoveMyCityRes : _AALProtocolStructure
+    {
+        public GC2GS_005_002_MoveMyCityRes() : base(5, 2) { }
+        private int _m_resultCode;
+        public int getResultCode() { return _m_resultCode; }
+        public void setResultCode(int _value) { _m_resultCode = _value; }
+        private int _m_posX;
+        public int getPosX() { return _m_posX; }
+        public void setPosX(int _value) { _m_posX = _value; }
+        private int _m_posY;
+        public int getPosY() { return _m_posY; }
+        public void setPosY(int _value) { _m_posY = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_resultCode); _buf.field(ref _m_posX); _buf.field(ref _m_posY); }
     }
 
     public class GC2GS_005_003_MarchCollection : _AALProtocolStructure
