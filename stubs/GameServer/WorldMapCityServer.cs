@@ -4,7 +4,8 @@
 // city nobody holds is Normal at its DefaultLevel, its wall whole. A team attacks a cell (005_024) or garrisons
 // a cell its guild holds (005_025, DefendCity there until recalled), or visits the city (005_046, up to General's
 // VisitDailyTime a day: Visiting for General's VisitTotalTime or until recalled, then home with the drop of the city's
-// VisitRewards, told in a war report); a city's visit information (005_044) and the player's teams visiting it (005_045).
+// VisitRewards, told in a war report); a city's visit information (005_044) and the player's teams visiting it (005_045);
+// the capital's state (truce, or at war as a host or test sets it) with the cities (005_041).
 // An attack on a cell fights the city's defending teams (GrandMapCityLevelInfo's Army teams of ArmyPower
 // soldiers each, none shown in the replay) and the guild's teams garrisoned there; a win takes one defending
 // team of the city's, and once none are left, the cell for the attacker's guild.
@@ -41,7 +42,10 @@ namespace GameServerStandIn
         /// <summary>The world cities, by id. Every access holds the lock on world.</summary>
         public readonly Dictionary<int, WorldCity> worldCities = new Dictionary<int, WorldCity>();
 
-        /// <summary>The world cities of the table, each as the server keeps it now.</summary>
+        /// <summary>The capital's state (truce until a host or test starts a war) and when it ends (unix seconds; 0: no end).</summary>
+        public WorldCityBattleType capitalState = WorldCityBattleType.Truce;
+        public long capitalStateEnd;
+
         private void registerWorldCities()
         {
             on<GC2GS_005_024_CityGridAttack>((s, m) =>
@@ -88,6 +92,16 @@ namespace GameServerStandIn
                 if (_startMarch(s.account, m.getTeamId(), _row.PosX, _row.PosY, MarchTypeEnum.VisitCity, m.getCitySid(), m.getCitySid() * 100, EnumItemType.WarToken, 0) == 0)
                     _visitsToday(s.account).Add(DateTime.UtcNow);
             });
+            on<GC2GS_005_041_GetCityCommonInfo>((s, m) =>
+            {
+                // the capital's state and the seconds it has left, every world city as kept now
+                GC2GS_005_041_GetCityCommonInfoRes _r = new GC2GS_005_041_GetCityCommonInfoRes();
+                _r.setCapitalState((int)capitalState);
+                _r.setStateCD(Math.Max(0, capitalStateEnd - _nowSeconds()));
+                foreach (WorldCity _c in worldCitiesNow())
+                    _r.getCityList().Add(_worldCityInfo(_c));
+                s.sendMes(_r);
+            });
             on<GC2GS_005_044_GetCityVisitInfo>((s, m) =>
             {
                 // the player's teams on their way to or at the city, the teams visiting it of its guild and of others, a
@@ -126,6 +140,7 @@ namespace GameServerStandIn
             });
         }
 
+        /// <summary>The world cities of the table, each as the server keeps it now.</summary>
         public List<WorldCity> worldCitiesNow()
         {
             List<WorldCity> _l = new List<WorldCity>();

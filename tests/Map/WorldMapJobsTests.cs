@@ -50,10 +50,11 @@ namespace Tests.Map
                 // a random and a chosen move
                 host.gameServer.citySpacing = 12;
                 host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 }, new[] { 4001, 1 }, new[] { 4002, 1 } };
-                // and a scout building, the insight eye (building 17), beside its castle and wall
-                host.gameServer.startingBuildings = host.gameServer.startingBuildings.Append(new[] { 17, 1, 1, 4, 10 }).ToArray();
                 neighbour = host.world.createAccount("neighbour", "pw");
                 neighbourCity = host.gameServer.cityCellOf(neighbour);
+                host.gameServer.cityOf(neighbour);
+                // the player has a scout building, the insight eye (building 17), beside its castle and wall
+                host.gameServer.startingBuildings = host.gameServer.startingBuildings.Append(new[] { 17, 1, 1, 4, 10 }).ToArray();
             }
             lord = BattleStageTests.FreshLogin(host, "lord");
             WCGGStageMain.instance.enterStage(SLGUIViewType.MAINCITY);
@@ -73,8 +74,13 @@ namespace Tests.Map
                 SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
                 SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
                 GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance,
-                SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance })
+                SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance, GUIWndKing.instance })
+            {
+                // hidden first: a shown window's hide takes back the messages it listens to
+                if (w.isShow)
+                    w.hideWnd();
                 w.discard();
+            }
             WorldMapMgr.instance.OnQuit();
             WCGGUISceneMain.instance.quitScene();
             StartChainTests._discardSceneWindows();
@@ -274,7 +280,8 @@ namespace Tests.Map
         [Fact]
         public void AMarchSpedUpGoesTwiceAsFastAndARecalledOneTurnsBack()
         {
-            // an attack on the neighbour's city, 12 cells away
+            // an attack on the neighbour's city, 12 cells away, at a cell each 4 s (a busy machine still sees it on its way)
+            lock (host.world) host.gameServer.marchSpeed = 250;
             WindowTestKit.Press(select(neighbourCity).btnEnemyAttack);
             GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
             WindowTestKit.RunUntil(() => expedition.isShow);
@@ -295,8 +302,8 @@ namespace Tests.Map
             GUIWndItemUse use = GUIWndItemUse.instance;
             waitUntil(() => use.isShow);
             WindowTestKit.Press(use.wnd.GetComponentsInChildren<GUIMonoItemUseItem>().First(r => r.gameObject.activeInHierarchy && r.btnUse.activeSelf).btnUse);
-            waitUntil(() => path.MarchPathInfo.stageSpeed == 2f && ItemMgr.instance.GetItemCount(3901) == 0);
-            lock (host.world) Assert.Equal(2000, host.gameServer.marchesOf(lord).Single().getStageSpeed());
+            waitUntil(() => path.MarchPathInfo.stageSpeed == 0.5f && ItemMgr.instance.GetItemCount(3901) == 0);
+            lock (host.world) Assert.Equal(500, host.gameServer.marchesOf(lord).Single().getStageSpeed());
             use.hideWnd();
 
             // its recall button asks to spend the recall token; confirmed, the march turns back home from where it is
@@ -458,6 +465,19 @@ namespace Tests.Map
             WindowTestKit.Press(pack.wnd.itemDetails.btnUse);
             waitUntil(() => CharacterMgr.instance.Pos != cell && ItemMgr.instance.GetItemCount(4001) == 0);
             lock (host.world) Assert.Equal(CharacterMgr.instance.Pos, host.gameServer.cityCellOf(lord));
+        }
+
+        [Fact]
+        public void TheKingWindowShowsTheCapitalsWar()
+        {
+            // a war for the capital for an hour: the capital button's king window shows it (005_041) and its time left
+            lock (host.world)
+            {
+                host.gameServer.capitalState = WorldCityBattleType.Fight;
+                host.gameServer.capitalStateEnd = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3600;
+            }
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnCapital);
+            waitUntil(() => GUIWndKing.instance.isShow && GUIWndKing.instance.wnd.txtCityState.text == "At war" && GUIWndKing.instance.wnd.goRemainTime.activeSelf);
         }
     }
 }
