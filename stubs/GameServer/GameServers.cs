@@ -419,6 +419,7 @@ namespace GameServerStandIn
             registerWorldCities();
             registerGuildCities();
             registerScouting();
+            registerCityMoves();
             registerLevel();
             registerHeroes();
             registerHeroGrowth();

@@ -57,10 +57,10 @@ public static partial class RefDataFiles
             item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
             item(101, EnumItemType.SpeedUp, "Item_SpeedUp_101", true), item(102, EnumItemType.SpeedUp, "Item_SpeedUp_102", true),
             item(103, EnumItemType.SpeedUp, "Item_SpeedUp_103", true), item(104, EnumItemType.SpeedUp, "Item_SpeedUp_104", true),
-            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up and a random move
+            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up, a random and a chosen move
             item((int)EnumItemType.WarToken, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
             item(37, EnumItemType.None, "Item_RecallToken", true), item(3901, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
-            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true),
+            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true), item(4002, EnumItemType.SeniorMoveRoll, "Item_SeniorMoveRoll", true),
             // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
             item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),
             // (heroes) the heroes' exp, the runes of the first rune stage, the heroes' cards
