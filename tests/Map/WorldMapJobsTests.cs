@@ -26,6 +26,7 @@ namespace Tests.Map
         public WorldMapJobsTests()
         {
             EngineHost.Reset();
+            StartChainTests._discardSceneWindows();
             foreach (Type t in new[] { typeof(Singleton<WorldMapMgr>), typeof(Singleton<WorldMapResource>), typeof(Singleton<MarchingPathCacheMgr>),
                 typeof(Singleton<CharacterMgr>), typeof(Singleton<WCGInputListener>), typeof(Singleton<WorldMapCameraControl>), typeof(ALGameStageCore), typeof(WCGGStageMain) })
                 StartChainTests._fresh(t);

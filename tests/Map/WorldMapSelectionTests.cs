@@ -25,6 +25,7 @@ namespace Tests.Map
         public WorldMapSelectionTests()
         {
             EngineHost.Reset();
+            StartChainTests._discardSceneWindows();
             foreach (Type t in new[] { typeof(Singleton<WorldMapMgr>), typeof(Singleton<WorldMapResource>), typeof(Singleton<MarchingPathCacheMgr>),
                 typeof(Singleton<CharacterMgr>), typeof(ALGameStageCore), typeof(WCGGStageMain) })
                 StartChainTests._fresh(t);

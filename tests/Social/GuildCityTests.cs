@@ -23,6 +23,7 @@ namespace Tests.Social
         public GuildCityTests()
         {
             EngineHost.Reset();
+            StartChainTests._discardSceneWindows();
             foreach (Type t in new[] { typeof(Singleton<WorldMapMgr>), typeof(Singleton<WorldMapResource>), typeof(Singleton<MarchingPathCacheMgr>),
                 typeof(Singleton<CharacterMgr>), typeof(Singleton<WCGInputListener>), typeof(Singleton<WorldMapCameraControl>), typeof(Singleton<WorldMapCityMgr>),
                 typeof(Singleton<GuildMgr>), typeof(ALGameStageCore), typeof(WCGGStageMain) })
