@@ -53,8 +53,9 @@ namespace Tests.City
             StartChainTests._fresh(typeof(WCGGStageMain));
             StartChainTests._discardSceneWindows();
             CityBuildGuiWndBuildingFuncMenu.instance.discard();
-            // the studies the login's buildings brought
-            foreach (Type t in new[] { typeof(Singleton<ScienceModel>), typeof(Singleton<AstrologyModel>), typeof(Singleton<ApparatusModel>), typeof(Singleton<BuildingSetJobMgr>) })
+            // the studies the login's buildings brought, the passive effects and the player they gave
+            foreach (Type t in new[] { typeof(Singleton<ScienceModel>), typeof(Singleton<AstrologyModel>), typeof(Singleton<ApparatusModel>), typeof(Singleton<BuildingSetJobMgr>),
+                typeof(Singleton<MainCityModel>), typeof(Singleton<CharacterMgr>) })
                 StartChainTests._fresh(t);
             StartChainTests._fresh(typeof(Singleton<TutorialMgr>));
             StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
