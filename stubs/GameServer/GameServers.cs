@@ -25,6 +25,10 @@ namespace GameServerStandIn
         public int renameTimes;
         public int level = 1;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000, diamondFree = 100, energy = 50;
+        /// <summary>The guild currency the donations give and the guild shop takes.</summary>
+        public int guildCurrency;
+        /// <summary>The medals the arena gives.</summary>
+        public int medal;
         /// <summary>How many buildings may upgrade at once.</summary>
         public int buildQueueNum = 1;
         /// <summary>How many sciences may be researched at a time, and how many army buildings (barracks, hospital, studies) work at a time.</summary>
@@ -244,6 +248,8 @@ namespace GameServerStandIn
     {
         /// <summary>Called when a player leaves, so the login server can let the next one in.</summary>
         public Action onPlayerLeft;
+        /// <summary>This server's id (the one the PHP service's login config names), sent with the player, its guild's members and to the gift window (001_013).</summary>
+        public int serverId = 1;
 
         public GameServer(GameWorld _world) : base(_world)
         {
@@ -283,6 +289,7 @@ namespace GameServerStandIn
                 Account _a = s.account;
                 GC2GS_001_002_GetMyUserInfoRes _r = new GC2GS_001_002_GetMyUserInfoRes();
                 _r.setUid(_a.uid);
+                _r.setServerId(serverId);
                 _r.setName(_a.name);
                 _r.setLevel(_a.level);
                 _r.setIcon(_headIconOf(_a));
@@ -301,6 +308,8 @@ namespace GameServerStandIn
                 _r.setGrain(_a.grain);
                 _r.setDiamondFree(_a.diamondFree);
                 _r.setEnergy(_a.energy);
+                _r.setGuildCurrency(_a.guildCurrency);
+                _r.setMedal(_a.medal);
                 _r.setBuildQueueNum(_a.buildQueueNum);
                 _r.setScienceQueueNum(_a.scienceQueueNum);
                 _r.setArmsBuildingNum(_a.armsBuildingNum);
@@ -308,6 +317,8 @@ namespace GameServerStandIn
                 _r.setFreeTime(_freeTime(_a));
                 s.sendMes(_r);
                 _sendCity(s);
+                _sendBuffs(s);
+                _sendProsperity(s);
                 _sendGuild(s);
                 _sendGuildPush(s);
                 _sendMails(s);
@@ -315,6 +326,7 @@ namespace GameServerStandIn
                 _sendLevels(s);
                 _sendHeroes(s);
                 _sendOnlineAndLoginRewards(s);
+                _sendActivities(s);
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -401,6 +413,8 @@ namespace GameServerStandIn
             registerLevel();
             registerHeroes();
             registerTasks();
+            registerPubTasks();
+            registerActivities();
             registerNames();
             registerMainButtons();
         }

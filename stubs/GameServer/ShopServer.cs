@@ -1,11 +1,12 @@
-// Stand-in for the game server's answers to the shop's requests (part shop): the gift list (every
-// gift of the gift table when it is loaded; no monthly card, since billing answers unpaid), the
-// daily recharge reward once a day, the monthly card's hero, and the shops' goods, each a row of
+// Stand-in for the game server's answers to the shop's requests (part shop): the server's id and the
+// gift list (every gift of the gift table when it is loaded; no monthly card is held, since billing
+// answers unpaid), the daily recharge reward once a day, the monthly card's hero, and the shops' goods, each a row of
 // the Shop table, bought with the player's resources or free diamonds and given as the other
 // rewards are (resources to the account, other items to the items kept).
 using System;
 using System.Collections.Generic;
 using GC2GS;
+using GC2GS.p001_BasicOp;
 using GC2GS.p021_ShopOp;
 using GC2GS.p030_GiftOp;
 using GC2GS.p100_NoticeOp;
@@ -75,7 +76,7 @@ namespace GameServerStandIn
         /// <summary>
         /// A purchase: 1 unknown goods or count, 2 over the purchase limit, 3 a currency the stand-in
         /// does not keep, 4 not enough currency. The price is taken and the items given at once; goods
-        /// bought to be used at once give no items (the stand-in keeps no item effects).
+        /// bought to be used at once give their effect instead (ItemEffectServer.cs).
         /// </summary>
         private int _buyGoods(ServerSession _s, int _goodsId, int _count, bool _isUse, out int _times)
         {
@@ -110,6 +111,8 @@ namespace GameServerStandIn
 
             if (!_isUse)
                 _give(_s, _g.ItemId, _g.ItemNum * _count);
+            else
+                _applyItem(_s, _g.ItemId, _g.ItemNum * _count);
             _times += _count;
             _purchases[_goodsId] = _times;
             return 0;
@@ -122,6 +125,12 @@ namespace GameServerStandIn
 
         private void registerShop()
         {
+            on<GC2GS_001_013_GetServerInfo>((s, m) =>
+            {
+                GC2GS_001_013_GetServerInfoRes _r = new GC2GS_001_013_GetServerInfoRes();
+                _r.setServerId(serverId);
+                s.sendMes(_r);
+            });
             on<GC2GS_030_001_GiftInfoList>((s, m) =>
             {
                 GC2GS_030_001_GiftInfoListRes _r = new GC2GS_030_001_GiftInfoListRes();
