@@ -88,8 +88,10 @@ namespace Tests.City
             WindowTestKit.Press(GUIWndMain.instance.wnd.btnBuildingShop);
             CityBuildGuiWndBuildingShop shop = CityBuildGuiWndBuildingShop.instance;
             Until(() => shop.isShow);
-            CityBuildGuiMonoBuildingShopGoods sawmill = WindowTestKit.ShownCopies(shop.wnd.buildingShopGrid.itemTemplate).Select(i => i.goods)
-                .Single(g => g.goodName.text == SLGLanguageSqlite.instance.GetLanguage("Building_Sawmill"));
+            WindowTestKit.Press(shop.wnd.tagBtnArray[0]);
+            CityBuildGuiMonoBuildingShopGoods sawmill = null;
+            Until(() => (sawmill = WindowTestKit.ShownCopies(shop.wnd.buildingShopGrid.itemTemplate).Select(i => i.goods)
+                .SingleOrDefault(g => g.goodName.text == SLGLanguageSqlite.instance.GetLanguage("Building_Sawmill"))) != null);
             WindowTestKit.Press(sawmill.buyBtn);
             Until(() => GUIWndResBundleUse.instance.isShow);
             Assert.Equal("30", GUIWndResBundleUse.instance.wnd.txtHaveRes.text);
