@@ -313,6 +313,7 @@ namespace GameServerStandIn
                 _r.setHuntToken(_a.huntToken);
                 _r.setWarToken(_a.warToken);
                 _r.setHitMonsterIds(new List<int>(hitMonstersOf(_a)));
+                _r.setExpStive(_countOf(_a, _itemOfType(SLGGame.RefData.EnumItemType.ExpStive)));
                 _r.setGuildCurrency(_a.guildCurrency);
                 _r.setMedal(_a.medal);
                 _r.setBuildQueueNum(_a.buildQueueNum);
@@ -416,9 +417,15 @@ namespace GameServerStandIn
             _regChat();
             registerWorldMap();
             registerWorldCities();
+            registerGuildCities();
             registerScouting();
+            registerCityMoves();
             registerLevel();
             registerHeroes();
+            registerHeroGrowth();
+            registerEquipment();
+            registerAltar();
+            registerTeams();
             registerTasks();
             registerPubTasks();
             registerTimerSpeedUps();

@@ -129,6 +129,13 @@ namespace GameServerStandIn
             Dictionary<int, int> _kept = itemsOf(_s.account);
             foreach (GC2GS_ItemInfo _i in _all)
             {
+                // (heroes) equipment and artifacts come as pieces of equipment
+                if (_isEquipItem(_i.getItemId()))
+                {
+                    for (int n = 0; n < _i.getQuanity(); n++)
+                        _sendEquip(_s, _newEquip(_s.account, _i.getItemId()));
+                    continue;
+                }
                 EnumItemType? _type = ItemTable.ContainsKey(_i.getItemId()) ? ItemTable.ItemsByKey(_i.getItemId()).ItemType : (EnumItemType?)null;
                 if (_type.HasValue && _stock(_s.account, _type.Value).HasValue)
                 {
@@ -140,7 +147,11 @@ namespace GameServerStandIn
                     int _have;
                     _kept.TryGetValue(_i.getItemId(), out _have);
                     _kept[_i.getItemId()] = _have + _i.getQuanity();
-                    _items.getItemList().Add(_itemInfo(_i.getItemId(), _kept[_i.getItemId()]));
+                    // (heroes) hero exp and talent points are told as the resources notice tells them
+                    if (_isResItem(_i.getItemId()))
+                        _res.getItemList().Add(_itemInfo(_i.getItemId(), _kept[_i.getItemId()]));
+                    else
+                        _items.getItemList().Add(_itemInfo(_i.getItemId(), _kept[_i.getItemId()]));
                 }
             }
             if (_res.getItemList().Count > 0)

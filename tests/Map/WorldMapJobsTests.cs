@@ -46,13 +46,15 @@ namespace Tests.Map
             host = new GameServerHost("127.0.0.1", 0, 0);
             lock (host.world)
             {
-                // neighbours 12 cells apart (a march between them takes 12 s); a new player has a recall token and a march speed-up
+                // neighbours 12 cells apart (a march between them takes 12 s); a new player has a recall token, a march speed-up,
+                // a random and a chosen move
                 host.gameServer.citySpacing = 12;
-                host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 } };
-                // and a scout building, the insight eye (building 17), beside its castle and wall
-                host.gameServer.startingBuildings = host.gameServer.startingBuildings.Append(new[] { 17, 1, 1, 4, 10 }).ToArray();
+                host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 }, new[] { 4001, 1 }, new[] { 4002, 1 } };
                 neighbour = host.world.createAccount("neighbour", "pw");
                 neighbourCity = host.gameServer.cityCellOf(neighbour);
+                host.gameServer.cityOf(neighbour);
+                // the player has a scout building, the insight eye (building 17), beside its castle and wall
+                host.gameServer.startingBuildings = host.gameServer.startingBuildings.Append(new[] { 17, 1, 1, 4, 10 }).ToArray();
             }
             lord = BattleStageTests.FreshLogin(host, "lord");
             WCGGStageMain.instance.enterStage(SLGUIViewType.MAINCITY);
@@ -71,8 +73,14 @@ namespace Tests.Map
                 SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndItemUse.instance, GUIWndGeneralConfirm.instance,
                 SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
                 SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
-                GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance })
+                GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance,
+                SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance, GUIWndKing.instance })
+            {
+                // hidden first: a shown window's hide takes back the messages it listens to
+                if (w.isShow)
+                    w.hideWnd();
                 w.discard();
+            }
             WorldMapMgr.instance.OnQuit();
             WCGGUISceneMain.instance.quitScene();
             StartChainTests._discardSceneWindows();
@@ -272,7 +280,8 @@ namespace Tests.Map
         [Fact]
         public void AMarchSpedUpGoesTwiceAsFastAndARecalledOneTurnsBack()
         {
-            // an attack on the neighbour's city, 12 cells away
+            // an attack on the neighbour's city, 12 cells away, at a cell each 4 s (a busy machine still sees it on its way)
+            lock (host.world) host.gameServer.marchSpeed = 250;
             WindowTestKit.Press(select(neighbourCity).btnEnemyAttack);
             GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
             WindowTestKit.RunUntil(() => expedition.isShow);
@@ -293,8 +302,8 @@ namespace Tests.Map
             GUIWndItemUse use = GUIWndItemUse.instance;
             waitUntil(() => use.isShow);
             WindowTestKit.Press(use.wnd.GetComponentsInChildren<GUIMonoItemUseItem>().First(r => r.gameObject.activeInHierarchy && r.btnUse.activeSelf).btnUse);
-            waitUntil(() => path.MarchPathInfo.stageSpeed == 2f && ItemMgr.instance.GetItemCount(3901) == 0);
-            lock (host.world) Assert.Equal(2000, host.gameServer.marchesOf(lord).Single().getStageSpeed());
+            waitUntil(() => path.MarchPathInfo.stageSpeed == 0.5f && ItemMgr.instance.GetItemCount(3901) == 0);
+            lock (host.world) Assert.Equal(500, host.gameServer.marchesOf(lord).Single().getStageSpeed());
             use.hideWnd();
 
             // its recall button asks to spend the recall token; confirmed, the march turns back home from where it is
@@ -434,6 +443,41 @@ namespace Tests.Map
             waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1);
             Assert.Equal((int)SLGGame.RefData.EnumBattleReport.CityVisit_Gift_over, MailMgr.instance.mailInfoDic.Values.Single().reportId);
             waitUntil(() => team0 == MarchingStatus.BackCity || team0 == MarchingStatus.None);
+        }
+
+        [Fact]
+        public void TheCityMovesToAChosenCellAndToARandomOne()
+        {
+            // the blank cell beside the city: its move button (a chosen move, 005_002): the city is there, on the map too
+            Vector2 old = CharacterMgr.instance.Pos, cell = old + new Vector2(1, 0);
+            WindowTestKit.Press(select(cell).btnMove);
+            GC2GS.GC2GS_WorldCityUserInfo user = null;
+            waitUntil(() => CharacterMgr.instance.Pos == cell && WorldMapResource.instance.UserDic.TryGetValue(cell, out user) && user.getUid() == lord.uid);
+            Assert.False(WorldMapResource.instance.UserDic.ContainsKey(old));
+            Assert.Equal(0, ItemMgr.instance.GetItemCount(4002));
+            lock (host.world) Assert.Equal(cell, host.gameServer.cityCellOf(lord));
+
+            // the backpack's random move (005_010): a free cell elsewhere
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnBackpack);
+            GUIWndBackpackView pack = SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance;
+            waitUntil(() => pack.isShow);
+            WindowTestKit.Press(WindowTestKit.ShownCopies(pack.wnd.backpackGrid.itemTemplate).Single(c => c.name.text.Contains("Random Move")).btnSelect);
+            WindowTestKit.Press(pack.wnd.itemDetails.btnUse);
+            waitUntil(() => CharacterMgr.instance.Pos != cell && ItemMgr.instance.GetItemCount(4001) == 0);
+            lock (host.world) Assert.Equal(CharacterMgr.instance.Pos, host.gameServer.cityCellOf(lord));
+        }
+
+        [Fact]
+        public void TheKingWindowShowsTheCapitalsWar()
+        {
+            // a war for the capital for an hour: the capital button's king window shows it (005_041) and its time left
+            lock (host.world)
+            {
+                host.gameServer.capitalState = WorldCityBattleType.Fight;
+                host.gameServer.capitalStateEnd = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 3600;
+            }
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnCapital);
+            waitUntil(() => GUIWndKing.instance.isShow && GUIWndKing.instance.wnd.txtCityState.text == "At war" && GUIWndKing.instance.wnd.goRemainTime.activeSelf);
         }
     }
 }

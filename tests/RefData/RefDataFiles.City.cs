@@ -232,11 +232,14 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>AttributeIconDoc.bytes: the icon of the attribute the castle's jobs add (keyed by the attribute).</summary>
+    /// <summary>AttributeIconDoc.bytes: the icon of the attribute the castle's jobs add; (heroes) the icons (sheet 9, 9400 +
+    /// attribute) of the attributes the equipment, runes and rune stages add (keyed by the attribute).</summary>
     static byte[] BuildAttributeIconDoc()
     {
-        var b = new FlatBufferBuilder(64);
-        var rows = new[] { AttributeIconDoc.CreateAttributeIconDoc(b, id: (int)EnumAttribute.politics, iconOffset: Icon(b, 8, 70 + (int)EnumAttribute.politics)) };
+        var b = new FlatBufferBuilder(128);
+        var rows = new[] { AttributeIconDoc.CreateAttributeIconDoc(b, id: (int)EnumAttribute.politics, iconOffset: Icon(b, 8, 70 + (int)EnumAttribute.politics)) }
+            .Concat(new[] { EnumAttribute.heroPhyAtk, EnumAttribute.heroPhyDef, EnumAttribute.hp }
+            .Select(a => AttributeIconDoc.CreateAttributeIconDoc(b, (int)a, Icon(b, 9, 9400 + (int)a)))).ToArray();
         AttributeIconDocRefData.FinishAttributeIconDocRefDataBuffer(b, AttributeIconDocRefData.CreateAttributeIconDocRefData(b, AttributeIconDocRefData.CreateAttributeIconDocsVector(b, rows)));
         return b.SizedByteArray();
     }

@@ -27,19 +27,19 @@ public static partial class RefDataFiles
     /// <summary>
     /// Item.bytes: the resources the castle upgrade costs and the tasks give, the gold, iron and grain the resource buildings make, the team exp a level gives, the VIP exp
     /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
-    /// its item type); the altar's reels (65, 66) and the speed-up items (101 to 104, SpeedUp's rows),
+    /// its item type) and the icons of their trees (50, 49); the altar's reels (65, 66) and the speed-up items (101 to 104, SpeedUp's rows),
     /// kept in the backpack, which the altar gives (their source, ProduceDoc 1); the gold the items sell for (item 2, as the guild donation counts it), the guild
     /// currency (32) and the arena's medals (33); the items with an effect (RefDataFiles.Items.cs). Each with its icon (sprite sheet 9, the item's id).
     /// </summary>
     static byte[] BuildItem()
     {
-        var b = new FlatBufferBuilder(512);
-        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, int _source = 0)
+        var b = new FlatBufferBuilder(2048);
+        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, EnumQuality _quality = EnumQuality.purple, int _source = 0)
         {
             VectorOffset icon = Icon(b, 9, _id);
             VectorOffset buttons = _source != 0 ? Item.CreateItemButtonVector(b, new[] { EnumItemButton.Acquire }) : default(VectorOffset);
             VectorOffset sources = _source != 0 ? Item.CreateProduceIdListVector(b, new[] { _source }) : default(VectorOffset);
-            return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? EnumQuality.purple : EnumQuality.None, showInBag: _inBag,
+            return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? _quality : EnumQuality.None, showInBag: _inBag,
                 nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: b.CreateString(_name + "_Des"),
                 ItemButtonOffset: buttons, produceIdListOffset: sources);
         }
@@ -51,15 +51,30 @@ public static partial class RefDataFiles
             item((int)EnumItemType.TeamExp, EnumItemType.TeamExp, "Item_TeamExp"), item((int)EnumItemType.VipExp, EnumItemType.VipExp, "Item_VipExp"),
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
-            item(65, EnumItemType.None, "Item_BasicAltarReel", true, 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, 1),
-            // (social) gold as item 2, as the donation window and the items' prices count it; the guild currency the donations give, the arena's medals
+            item(65, EnumItemType.None, "Item_BasicAltarReel", true, _source: 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, _source: 1),
+            // (social) gold as item 2, as the donation window and the items' prices count it (and the rune stage window prices with it); the guild
+            // currency the donations give, the arena's medals
             item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
             item(101, EnumItemType.SpeedUp, "Item_SpeedUp_101", true), item(102, EnumItemType.SpeedUp, "Item_SpeedUp_102", true),
             item(103, EnumItemType.SpeedUp, "Item_SpeedUp_103", true), item(104, EnumItemType.SpeedUp, "Item_SpeedUp_104", true),
-            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up and a random move
+            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up, a random and a chosen move
             item((int)EnumItemType.WarToken, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
             item(37, EnumItemType.None, "Item_RecallToken", true), item(3901, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
-            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true),
+            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true), item(4002, EnumItemType.SeniorMoveRoll, "Item_SeniorMoveRoll", true),
+            // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
+            item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),
+            // (heroes) the heroes' exp, the runes of the first rune stage, the heroes' cards
+            // (a card's id is its hero's, its quality the hero's: blue ones none; a drawn hero already had comes as its card), the archer's shards
+            item((int)EnumItemType.ExpStive, EnumItemType.ExpStive, "Item_ExpStive"),
+            item(3801, EnumItemType.Rune, "Item_Rune_3801", true), item(3802, EnumItemType.Rune, "Item_Rune_3802", true),
+            item(3803, EnumItemType.Rune, "Item_Rune_3803", true), item(3804, EnumItemType.Rune, "Item_Rune_3804", true),
+            item(3805, EnumItemType.Rune, "Item_Rune_3805", true),
+            item(9101, EnumItemType.HeroCard, "ActorName_9101", true, EnumQuality.None), item(9104, EnumItemType.HeroCard, "ActorName_9104", true),
+            item(9105, EnumItemType.HeroCard, "ActorName_9105", true, EnumQuality.None), item(19105, EnumItemType.HeroCardShard, "Item_Shard_9105", true, EnumQuality.None),
+            // (heroes) the pieces of equipment of the four slots (purple) and the artifact 4301 (orange)
+            item(4101, EnumItemType.Equip, "Item_Equip_4101", true), item(4102, EnumItemType.Equip, "Item_Equip_4102", true),
+            item(4103, EnumItemType.Equip, "Item_Equip_4103", true), item(4104, EnumItemType.Equip, "Item_Equip_4104", true),
+            item(4301, EnumItemType.Artifact, "Item_Artifact_4301", true, EnumQuality.orange),
         }.Concat(ItemEffectRows(b)).ToArray();
         ItemRefData.FinishItemRefDataBuffer(b, ItemRefData.CreateItemRefData(b, ItemRefData.CreateItemsVector(b, rows)));
         return b.SizedByteArray();
@@ -195,15 +210,17 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// AltarDoc.bytes: the altar's draws, 1 normal (basic reels) and 2 senior (senior reels, else diamonds; the
-    /// points that open the altar's reward).
+    /// points that open the altar's reward); (heroes) their pools, AltarLibraryDoc 1 and 2.
     /// </summary>
     static byte[] BuildAltarDoc()
     {
         var b = new FlatBufferBuilder(256);
         var rows = new[]
         {
-            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, item1oncePrice: 1, item1tenTimesPrice: 10),
-            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, item1oncePrice: 1, item1tenTimesPrice: 10, item2oncePrice: 200, item2tenTimesPrice: 1800, rewardPoint: 100f),
+            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, item1oncePrice: 1, item1tenTimesPrice: 10,
+                altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })),
+            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, item1oncePrice: 1, item1tenTimesPrice: 10, item2oncePrice: 200, item2tenTimesPrice: 1800, rewardPoint: 100f,
+                altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 2 })),
         };
         AltarDocRefData.FinishAltarDocRefDataBuffer(b, AltarDocRefData.CreateAltarDocRefData(b, AltarDocRefData.CreateAltarDocsVector(b, rows)));
         return b.SizedByteArray();

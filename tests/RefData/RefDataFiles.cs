@@ -45,11 +45,24 @@ public static partial class RefDataFiles
         ("TaskActivityBoxGroupDoc.bytes", BuildTaskActivityBoxGroupDoc),
         ("TaskActivityBoxRewardDoc.bytes", BuildTaskActivityBoxRewardDoc),
         ("TutorialChapterTask.bytes", BuildTutorialChapterTask),
-        // the heroes: a new player's, their soldiers, levels and stars; the battle: monsters, skills, effects, buffs; team halos; chapter 1's levels
+        // the heroes: a new player's, their soldiers, levels, stars, runes, passives and fates; the battle: monsters, skills, effects, buffs; team halos; chapter 1's levels
         ("Actor.bytes", BuildActor),
         ("ActorLvl.bytes", BuildActorLvl),
         ("HeroStar.bytes", BuildHeroStar),
         ("HeroRuneStage.bytes", BuildHeroRuneStage),
+        ("HeroRune.bytes", BuildHeroRune),
+        ("StratocracySkill.bytes", BuildStratocracySkill),
+        ("PassiveSkillDoc.bytes", BuildPassiveSkillDoc),
+        ("FateDoc.bytes", BuildFateDoc),
+        ("AltarLibraryDoc.bytes", BuildAltarLibraryDoc),
+        ("HeroCard.bytes", BuildHeroCard),
+        ("HeroCardShard.bytes", BuildHeroCardShard),
+        // the heroes' equipment and artifact, their strengthening and resonance, the artifact's forge (RefDataFiles.Equipment.cs; their
+        // attributes' icons are AttributeIconDoc's, above)
+        ("EquipInfo.bytes", BuildEquipInfo),
+        ("EquipUp.bytes", BuildEquipUp),
+        ("EquipRes.bytes", BuildEquipRes),
+        ("ArtifactUpDoc.bytes", BuildArtifactUpDoc),
         ("SoliderDoc.bytes", BuildSoliderDoc),
         ("Monster.bytes", BuildMonster),
         ("MonsterTeam.bytes", BuildMonsterTeam),
@@ -167,7 +180,17 @@ public static partial class RefDataFiles
         // (heroes) A new player's initial items (its heroes 9101 and 9104: a hero's item id is its actor id) and the
         // soldiers in its barracks; the teams (their unlock levels) and each team's hero slots (their unlock levels
         // and attack types: three melee in front, three ranged behind).
-        General.StartPlayerInitialVector(b, 2);
+        // (heroes) and its other items: hero exp (item 25) and the five runes of the first rune stage (3801 to 3805).
+        // (heroes) and pieces of equipment: a head, a weapon and the artifact 4301; ten basic reels of the altar; the
+        // archer's ten shards.
+        General.StartPlayerInitialVector(b, 13);
+        StructRewardItemlList.CreateStructRewardItemlList(b, 19105, 10);
+        StructRewardItemlList.CreateStructRewardItemlList(b, 65, 10);
+        foreach (int piece in new[] { 4301, 4104, 4101 })
+            StructRewardItemlList.CreateStructRewardItemlList(b, piece, 1);
+        for (int rune = 3805; rune >= 3801; rune--)
+            StructRewardItemlList.CreateStructRewardItemlList(b, rune, 1);
+        StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.ExpStive, 1000);
         StructRewardItemlList.CreateStructRewardItemlList(b, 9104, 1);
         StructRewardItemlList.CreateStructRewardItemlList(b, 9101, 1);
         VectorOffset playerInitial = b.EndVector();
@@ -182,6 +205,8 @@ public static partial class RefDataFiles
         VectorOffset onlineTime = General.CreateOnlineRewardTimeVector(b, new[] { 0, 1800 });
         VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
+        // (heroes) the rune stage from which each of a hero's passives is unlocked
+        VectorOffset passiveRanks = General.CreateStratocracySkillLimitByRankVector(b, new[] { 0, 1 });
         VectorOffset lowPub = General.CreateLowPubRefreshVector(b, new[] { 1001, 1002, 1003 }), seniorPub = General.CreateSeniorPubRefreshVector(b, new[] { 1004 });
         General.StartArenaVictoryRewardVector(b, 1);
         StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 20);
@@ -204,6 +229,13 @@ public static partial class RefDataFiles
         General.AddArrayUnlockLevel(b, teamUnlock);
         General.AddHeroUnlockLevel(b, slotUnlock);
         General.AddHeroAttackType(b, slotAttack);
+        // (heroes) the heroes' highest star and rune stage, the rune stages that unlock their passives
+        General.AddCurrentMaxHeroStar(b, 2);
+        // (heroes) the altar's free normal draws a day; the seconds to the senior altar's free draw (a new player's first, and after each)
+        General.AddNormalAltarFreeTimes(b, 1);
+        General.AddFirstSeniorAltarCD(b, 86400);
+        General.AddCurrentMaxHeroRank(b, 2);
+        General.AddStratocracySkillLimitByRank(b, passiveRanks);
         // (heroes) the badge of a hero's team: the first team's, the others' following it on the sheet
         General.AddTeamIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 41));
         // (heroes) the heroes' camp icons
@@ -213,6 +245,11 @@ public static partial class RefDataFiles
         // (heroes) the frames of the soldiers a hero leads, of the green and blue qualities
         General.AddItemFrameGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 17));
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
+        // (heroes) the icons of a team's soldiers' attack, hp and defences, by their stars in the soldier switch
+        General.AddSoldierPhyAtkIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 81));
+        General.AddSoldierHPIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 82));
+        General.AddSoldierPhyDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 83));
+        General.AddSoldierMagDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 84));
         // (city) the icon of the magic barracks' soldiers, the witches
         General.AddWitch(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
         // (city) a castle whose wall fell burns half an hour, or until 10 diamonds quench it
@@ -267,6 +304,8 @@ public static partial class RefDataFiles
         General.AddGuildHelpRewardOnce(b, 10);
         General.AddGuildHelpRewardLimit(b, 5);
         General.AddGuildGiftLimit(b, 20);
+        // (social) an abandoned guild city is let go an hour later
+        General.AddAbandonGuildCityCountDown(b, 3600);
         // (social) the leaderboards' row backgrounds (the player's own, the first three, the rest) and the first three's icons
         General.AddRankBg0(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 70));
         General.AddRankBg1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 71));
@@ -317,6 +356,10 @@ public static partial class RefDataFiles
         General.AddHeroFrameOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 14));
         General.AddHeroFrameRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 15));
         General.AddHeroFrameGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 16));
+        // (heroes) the white frame, background and shard frame of the cards of heroes below purple (green and blue ones)
+        General.AddHeroFrameWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 19));
+        General.AddHeroBgWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 20));
+        General.AddItemFragmentWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 27));
         // The mail list's icons (letters, system mails); the items' frames and backgrounds by quality.
         General.AddMailIconSystem(b, StructGuildFlag.CreateStructGuildFlag(b, 7, 1));
         General.AddMailIconLetter(b, StructGuildFlag.CreateStructGuildFlag(b, 7, 2));
