@@ -5,6 +5,7 @@
 // and their end notices.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using ALBasicProtocolPack;
 using GC2GS;
@@ -208,13 +209,22 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// A fight the player lost leaves _num soldiers of _soldierId wounded in the hospital (the fight takes them from
-        /// where they fought: the stand-in's level commits carry no loss, so only the world map's fights call this);
-        /// the player, when online, is told its soldiers. Holds the lock on world.
+        /// A fight the player lost leaves _num soldiers of _soldierId wounded in the hospital, up to its capacity at its
+        /// level (BuildingSoldiers' ProductionMaxLimit when loaded; no hospital, none): the world map's fights call this for the
+        /// soldiers they take (the stand-in's level commits carry no loss); the player, when online, is told its
+        /// soldiers. Holds the lock on world.
         /// </summary>
         public void woundSoldiers(Account _a, int _soldierId, int _num)
         {
             PlayerArmy _army = armyOf(_a);
+            CityBuilding _h = cityOf(_a).buildings.Find(x => _buildingType(x) == EnumBuildingType.Hospital && x.level > 0);
+            int _room = _h == null ? 0 : int.MaxValue;
+            for (int i = 0; _h != null && i < BuildingSoldiersTable.Count; i++)
+                if (BuildingSoldiersTable.BuildingSoldierss(i).Id == 10000 + _h.refId * 100 + _h.level)
+                    _room = BuildingSoldiersTable.BuildingSoldierss(i).ProductionMaxLimit - _army.wounded.Values.Sum();
+            _num = Math.Min(_num, _room);
+            if (_num <= 0)
+                return;
             int _have;
             _army.wounded.TryGetValue(_soldierId, out _have);
             _army.wounded[_soldierId] = _have + _num;

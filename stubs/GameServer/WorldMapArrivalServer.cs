@@ -475,13 +475,12 @@ namespace GameServerStandIn
             return _r;
         }
 
-        /// <summary>The team's soldiers lost: taken from its slots, General's WoundedSoldiersPercent of them to the hospital.</summary>
+        /// <summary>The team's soldiers lost: taken from its slots, General's WoundedSoldiersPercent of them to the hospital (woundSoldiers).</summary>
         private void _loseSoldiers(Account _a, int _teamId, int[] _lost)
         {
             List<TeamSlot> _team;
             if (!teamsOf(_a).TryGetValue(_teamId, out _team))
                 return;
-            PlayerArmy _army = armyOf(_a);
             float _woundedShare = GeneralTable.IsLoaded ? GeneralTable.Instance.WoundedSoldiersPercent : 0f;
             bool _any = false;
             for (int i = 0; i < _team.Count && i < _lost.Length; i++)
@@ -490,10 +489,7 @@ namespace GameServerStandIn
                     continue;
                 _any = true;
                 _team[i].quantity -= _lost[i];
-                int _wounded = (int)(_lost[i] * _woundedShare);
-                int _have;
-                _army.wounded.TryGetValue(_team[i].armyType, out _have);
-                _army.wounded[_team[i].armyType] = _have + _wounded;
+                woundSoldiers(_a, _team[i].armyType, (int)(_lost[i] * _woundedShare));
             }
             ServerSession _s = _sessionOf(_a.uid);
             if (_any && _s != null)
