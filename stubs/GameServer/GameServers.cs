@@ -389,20 +389,6 @@ namespace GameServerStandIn
                     s.account.wallGarrisonTeam = 0;
                 s.sendMes(_r);
             });
-            on<GC2GS_014_013_EquipForgeFreeTime>((s, m) =>
-            {
-                // the free speed-up finishes a forge of at most five minutes
-                GC2GS_014_013_EquipForgeFreeTimeRes _r = new GC2GS_014_013_EquipForgeFreeTimeRes();
-                if (s.account.forgeSecondsLeft <= 0)
-                    _r.setResultCode(1);
-                else if (s.account.forgeSecondsLeft > 300)
-                    _r.setResultCode(2);
-                else
-                    s.account.forgeSecondsLeft = 0;
-                s.sendMes(_r);
-                if (_r.getResultCode() == 0)
-                    _finishForgeNow(s);
-            });
             registerManagers();
             registerCity();
             registerCityBuildings();

@@ -1,8 +1,9 @@
 // Stand-in for the game server's answers to the treasure forge (part shop): a forge takes the
 // artifact's ArtifactUpDoc materials and gold and runs its CostTime as the EquipForging timer; when
 // the time is up the artifact is given (as an item) with the forge success notice; a cancel stops
-// the forge (the costs are not given back); the free speed-up finishes it at once (the timers'
-// speed-ups, TimerSpeedUpServer.cs, shorten or finish it). Needs the ref data tables for the costs.
+// the forge (the costs are not given back); the free speed-up (014_013) finishes it at once while what
+// is left is within the player's free time (the timers' speed-ups, TimerSpeedUpServer.cs, shorten or
+// finish it). Needs the ref data tables for the costs.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -152,6 +153,17 @@ namespace GameServerStandIn
                     _sendForgeTimer(s, _running.Key, 0, 0);
                 }
                 s.sendMes(_r);
+            });
+            on<GC2GS_014_013_EquipForgeFreeTime>((s, m) =>
+            {
+                // the free speed-up finishes the forge of the artifact while what is left is within the player's free
+                // time (the forging panel offers it then): 1 no such forge, 2 more left
+                GC2GS_014_013_EquipForgeFreeTimeRes _r = new GC2GS_014_013_EquipForgeFreeTimeRes();
+                int _left = _timerLeft(s, TimerTypeEnum.EquipForging, m.getRefId());
+                _r.setResultCode(_left < 0 ? 1 : _left > _freeTime(s.account) ? 2 : 0);
+                s.sendMes(_r);
+                if (_r.getResultCode() == 0)
+                    _finishForgeNow(s);
             });
         }
     }
