@@ -218,10 +218,11 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 活动抽卡结果：抽到的物品交给抽卡界面，门的状态随之刷新
+        /// 活动抽卡结果：抽到的物品交给抽卡展示（没有物品是被拒绝了，可以再抽），门的状态随之刷新
         /// </summary>
         public void Recv_028_015_ActivityAltarHeroRes(GC2GS_028_015_ActivityAltarHeroRes _msg)
         {
+            Singleton<DrawCardMgr>.instance.OnAltarHero(_msg.getItemList().Count > 0 ? 0 : 1, EnumAltarType.Activity, _msg.getItemList(), 0, Singleton<DrawCardMgr>.instance.integral);
             SlgMsgSend.SendMsg(SlgMsgType.ACTIVITY_DRAW, _msg.getItemList());
             if (drawDoorType != _msg.getDoorType())
             {

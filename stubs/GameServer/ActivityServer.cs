@@ -8,7 +8,9 @@
 // each tier reached giving its NormalReward once. The hunt's panel (028_014) and ranking (028_008:
 // every player by its points), the festival exchange's panel (028_014 answered with 028_018) and an
 // exchange (028_019: its pieces taken from the bag for its reward, up to its times), a festival shop
-// buy (028_021: its price in the shop's coin for its goods, up to its times).
+// buy (028_021: its price in the shop's coin for its goods, up to its times). The activity altar's doors
+// (028_016: its ActivityAltarDoc rows, each open in turn for its share of the week) and a draw at the open door
+// (028_015: from its pool, the AltarDoc row it names, priced as the senior altar's draw; refused, no cards).
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -141,6 +143,41 @@ namespace GameServerStandIn
             return _ranking(_type).FindIndex(a => a.uid == _a.uid) + 1;
         }
 
+        /// <summary>The activity altar's door i (of its ActivityAltarDoc rows) opens at this time, each in turn for its share of the week.</summary>
+        private long _altarDoorBegin(int _i)
+        {
+            return new DateTimeOffset(activitiesBegin, TimeSpan.Zero).ToUnixTimeSeconds() + 7L * 24 * 3600 * _i / ActivityAltarDocTable.Count;
+        }
+
+        /// <summary>The activity altar's door open now, while the altar activity runs; null when none is.</summary>
+        private ActivityAltarDoc? _openAltarDoor()
+        {
+            long _now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            if (_activity(EnumActivityType.Altar) == null)
+                return null;
+            for (int i = 0; i < ActivityAltarDocTable.Count; i++)
+                if (_altarDoorBegin(i) <= _now && _now < _altarDoorBegin(i + 1))
+                    return ActivityAltarDocTable.ActivityAltarDocs(i);
+            return null;
+        }
+
+        /// <summary>The activity altar's doors, their times and the door open now (028_016).</summary>
+        private void _sendAltarDoors(ServerSession _s)
+        {
+            GC2GS_028_016_ActivityAltarInfoRes _r = new GC2GS_028_016_ActivityAltarInfoRes();
+            ActivityAltarDoc? _open = _openAltarDoor();
+            _r.setDrawDoorType(_open.HasValue ? (int)_open.Value.AltarType : 0);
+            for (int i = 0; i < ActivityAltarDocTable.Count; i++)
+            {
+                GC2GS_ActivityAltarInfo _door = new GC2GS_ActivityAltarInfo();
+                _door.setAltarId(ActivityAltarDocTable.ActivityAltarDocs(i).Id);
+                _door.setBeginTime(_altarDoorBegin(i));
+                _door.setEndTime(_altarDoorBegin(i + 1));
+                _r.getAltarList().Add(_door);
+            }
+            _s.sendMes(_r);
+        }
+
         /// <summary>The activities' summary and each one's state, after the player info at login.</summary>
         private void _sendActivities(ServerSession _s)
         {
@@ -163,6 +200,8 @@ namespace GameServerStandIn
             _sendActivityPoints(_s, EnumActivityType.Infernal);
             _sendActivityPoints(_s, EnumActivityType.Single);
             _sendActivityPoints(_s, EnumActivityType.Hunt);
+            if (_activity(EnumActivityType.Altar) != null)
+                _sendAltarDoors(_s);
             if (_activity(EnumActivityType.FestivalShop) != null)
             {
                 GC2GS_028_020_ActicityFestivalShopPanelInfoRes _shop = new GC2GS_028_020_ActicityFestivalShopPanelInfoRes();
@@ -285,6 +324,18 @@ namespace GameServerStandIn
                     _r.getRecordList().Add(_info);
                 }
                 _r.setOwnerRank(_all.FindIndex(a => a.uid == s.account.uid) + 1);
+                s.sendMes(_r);
+            });
+            on<GC2GS_028_015_ActivityAltarHero>((s, m) =>
+            {
+                // a draw at the door open now, from its pool at the senior altar's prices; refused: no cards
+                ActivityAltarDoc? _door = _openAltarDoor();
+                List<GC2GS_ItemInfo> _items = new List<GC2GS_ItemInfo>();
+                if (_door.HasValue && m.getAltarType() == (byte)EnumAltarType.Activity)
+                    _draw(s, EnumAltarType.Activity, m.getDrawTimes(), out _items, _altarDoc((EnumAltarType)_door.Value.AltarId));
+                GC2GS_028_015_ActivityAltarHeroRes _r = new GC2GS_028_015_ActivityAltarHeroRes();
+                _r.setDoorType(_door.HasValue ? (int)_door.Value.AltarType : 0);
+                _r.setItemList(_items);
                 s.sendMes(_r);
             });
             on<GC2GS_028_019_ActicityFestivalExchangeItem>((s, m) =>

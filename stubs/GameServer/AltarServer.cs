@@ -2,7 +2,7 @@
 // free General's NormalAltarFreeTimes single draws a day, else takes its AltarDoc row's basic reels (item 65); the
 // senior altar draws a single free when its free draw is due (General's FirstSeniorAltarCD seconds after the
 // player's first visit and after each free draw), else takes its row's senior reels (item 66), else its diamonds
-// (free diamonds), and each card it draws adds 10 points; a free draw's use is told (027_001) before its cards. A draw picks each card from the altar's pool (its
+// (free diamonds), and each card it draws adds 10 points; the activity altar's draw (028_015, ActivityServer.cs) is priced as the senior's, from its door's pool; a free draw's use is told (027_001) before its cards. A draw picks each card from the altar's pool (its
 // AltarDoc row's AltarLibraryList: AltarLibraryDoc rows, a library then a card): a hero the player lacks joins the
 // player's heroes (told as -1 of it, the heroes sent again), one the player has comes as its card (an item of the
 // hero's id). The altar's state (027_001) tells the free draws and points; the points reward (027_003) takes the
@@ -118,19 +118,23 @@ namespace GameServerStandIn
 
         /// <summary>
         /// A draw of _times cards: 1 no such altar or a count other than 1 or 10, 2 too few reels or diamonds, 3 an
-        /// altar without a pool.
+        /// altar without a pool. The activity altar draws from its open door's pool (_doc) at the senior altar's prices.
         /// </summary>
-        private int _draw(ServerSession _s, EnumAltarType _type, int _times, GC2GS_027_002_AltarHeroRes _r)
+        private int _draw(ServerSession _s, EnumAltarType _type, int _times, out List<GC2GS_ItemInfo> _items, AltarDoc? _doc = null)
         {
-            AltarDoc? _doc = _altarDoc(_type);
-            if (!_doc.HasValue || (_type != EnumAltarType.Normal && _type != EnumAltarType.Senior) || (_times != 1 && _times != 10))
+            _items = new List<GC2GS_ItemInfo>();
+            if (_type != EnumAltarType.Activity)
+                _doc = _altarDoc(_type);
+            AltarDoc? _price = _type == EnumAltarType.Activity ? _altarDoc(EnumAltarType.Senior) : _doc;
+            if (!_doc.HasValue || !_price.HasValue || (_times != 1 && _times != 10)
+                || (_type != EnumAltarType.Normal && _type != EnumAltarType.Senior && _type != EnumAltarType.Activity))
                 return 1;
             if (_doc.Value.AltarLibraryListLength == 0)
                 return 3;
             if (_drawCard(_doc.Value) == 0)
                 return 3;
             PlayerAltar _p = altarOf(_s.account);
-            int _reelPrice = _times == 1 ? _doc.Value.Item1oncePrice : _doc.Value.Item1tenTimesPrice;
+            int _reelPrice = _times == 1 ? _price.Value.Item1oncePrice : _price.Value.Item1tenTimesPrice;
             int _reel = _type == EnumAltarType.Normal ? 65 : 66;
             if (_type == EnumAltarType.Normal && _times == 1 && _p.normalFreeTaken < GeneralTable.Instance.NormalAltarFreeTimes)
             {
@@ -146,8 +150,8 @@ namespace GameServerStandIn
                 _setItemCount(_s, _reel, _countOf(_s.account, _reel) - _reelPrice);
             else
             {
-                int _diamonds = _times == 1 ? _doc.Value.Item2oncePrice : _doc.Value.Item2tenTimesPrice;
-                if (_type != EnumAltarType.Senior || _diamonds <= 0 || _s.account.diamondFree < _diamonds)
+                int _diamonds = _times == 1 ? _price.Value.Item2oncePrice : _price.Value.Item2tenTimesPrice;
+                if (_type == EnumAltarType.Normal || _diamonds <= 0 || _s.account.diamondFree < _diamonds)
                     return 2;
                 _s.account.diamondFree -= _diamonds;
                 _s.sendMes(_freeDiamondNotice(_s.account));
@@ -155,7 +159,7 @@ namespace GameServerStandIn
             List<int> _cards = new List<int>();
             for (int i = 0; i < _times; i++)
                 _cards.Add(_drawCard(_doc.Value));
-            _r.setItems(_giveCards(_s, _cards));
+            _items = _giveCards(_s, _cards);
             if (_type == EnumAltarType.Senior)
                 _p.integral += altarPointsPerCard * _times;
             return 0;
@@ -195,7 +199,10 @@ namespace GameServerStandIn
             {
                 GC2GS_027_002_AltarHeroRes _r = new GC2GS_027_002_AltarHeroRes();
                 _r.setAltarType(m.getAltarType());
-                _r.setResultCode(_draw(s, (EnumAltarType)m.getAltarType(), m.getDrawTimes(), _r));
+                List<GC2GS_ItemInfo> _items = new List<GC2GS_ItemInfo>();
+                // the activity altar draws by its own message (028_015)
+                _r.setResultCode(m.getAltarType() == (byte)EnumAltarType.Activity ? 1 : _draw(s, (EnumAltarType)m.getAltarType(), m.getDrawTimes(), out _items));
+                _r.setItems(_items);
                 _r.setIntegral(altarOf(s.account).integral);
                 s.sendMes(_r);
             });

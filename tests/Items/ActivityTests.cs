@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GameServerStandIn;
+using GarvaFen;
 using GC2GS;
 using SLGGame;
 using SLGGame.RefData;
@@ -9,11 +10,12 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The activities the game server stand-in runs, after a login: the activity button lists the four
+/// The activities the game server stand-in runs, after a login: the activity button lists the five
 /// activities that are not daily, the daily button the daily one; the infernal challenge's row opens
 /// its points, which a castle upgrade raises past its first tier (its reward given), and its rank
 /// rewards; the hunt's row opens its panel and its ranking of the players; the festival shop sells
-/// tokens for wood, which the festival exchange takes for a bundle, each as many times as its row allows.
+/// tokens for wood, which the festival exchange takes for a bundle, each as many times as its row allows;
+/// the altar's door draws a card of its pool for its diamonds, and refuses a draw not paid for.
 /// </summary>
 public class ActivityTests : IDisposable
 {
@@ -26,10 +28,14 @@ public class ActivityTests : IDisposable
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         _m_host = new GameServerHost("127.0.0.1", 0, 0);
         BattleStageTests.StartMainCamera();
+        // the UI root's canvas, as the boot scene gives the main camera (the altar's effect draws over its layer)
+        _AALMonoMain.instance.fullCanvas = _AALMonoMain.instance.uiRootRectTrans.gameObject.AddComponent<Canvas>();
     }
 
     public void Dispose()
     {
+        SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance.discard();
         SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance.discard();
         SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance.discard();
         SLGBasicUIWnd<GUIWndActivityRanking, GUIMonoActivityRanking>.instance.discard();
@@ -44,7 +50,7 @@ public class ActivityTests : IDisposable
         _m_host.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
         foreach (Type _mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>),
-            typeof(Singleton<ActivityMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<CityBuildModel>) })
+            typeof(Singleton<ActivityMgr>), typeof(Singleton<DrawCardMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<CityBuildModel>) })
             StartChainTests._fresh(_mgr);
         EngineHost.Reset();
     }
@@ -59,10 +65,10 @@ public class ActivityTests : IDisposable
         WindowTestKit.Press(WindowTestKit.ShownCopies(_list.wnd.monoActivityContainer.itemTemplate).Single(r => r.txtActivityName.text == _name).btnActivity);
     }
 
-    private static GUIWndMain _login(GameServerHost _host, string _user)
+    private static GUIWndMain _login(GameServerHost _host, string _user, Action<Account> _state = null)
     {
-        GUIWndMain _main = ItemEffectTests.Login(_host, _user);
-        WindowTestKit.RunUntil(() => Singleton<ActivityMgr>.instance.activityDic.Count == 5 && Singleton<ActivityMgr>.instance.infernalRewardId == 1);
+        GUIWndMain _main = ItemEffectTests.Login(_host, _user, _state);
+        WindowTestKit.RunUntil(() => Singleton<ActivityMgr>.instance.activityDic.Count == 6 && Singleton<ActivityMgr>.instance.infernalRewardId == 1);
         return _main;
     }
 
@@ -76,7 +82,7 @@ public class ActivityTests : IDisposable
         Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ActivityName_Single"), Assert.Single(WindowTestKit.ShownCopies(_daily.wnd.monoActivityContainer.itemTemplate)).txtActivityName.text);
         _daily.hideWnd();
         WindowTestKit.Press(_main.wnd.btnActivity);
-        Assert.Equal(4, WindowTestKit.ShownCopies(SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.wnd.monoActivityContainer.itemTemplate).Count);
+        Assert.Equal(5, WindowTestKit.ShownCopies(SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.wnd.monoActivityContainer.itemTemplate).Count);
 
         // The infernal challenge: no points yet; opened, it is clicked (its red mark gone for good).
         _open(_main, EnumActivityType.Infernal);
@@ -149,5 +155,41 @@ public class ActivityTests : IDisposable
         WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(3101) == 1 && _rows[0].txtRemainNum.text == "2");
         Assert.Equal(0, Singleton<ItemMgr>.instance.GetItemCount(3151));
         Assert.False(_rows[0].btnReceive.activeSelf);
+    }
+
+    [Fact]
+    public void TheAltarsDoorDrawsACardOfItsPoolForItsDiamondsAndRefusesADrawNotPaidFor()
+    {
+        GUIWndMain _main = _login(_m_host, "altarlord", a => a.diamondFree = 400);
+        _open(_main, EnumActivityType.Altar);
+        GUIWndActivityAltar _altar = SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance;
+        WindowTestKit.RunUntil(() => _altar.isShow && _altar.wnd.goBtn.activeSelf);
+        // no senior reel: the draw is priced in diamonds, the senior altar's 200
+        Assert.True(_altar.wnd.goOnceDiamond.activeSelf);
+        DrawCardMgr _mgr = Singleton<DrawCardMgr>.instance;
+        int[] _pool = { 9101, 9104, 9105 };
+        for (int i = 1; i <= 2; i++)
+        {
+            DrawCardFMS _before = _mgr.fms;
+            WindowTestKit.Press(_altar.wnd.btnOnceDraw);
+            Assert.False(_mgr.canContinueClick);
+            WindowTestKit.RunUntil(() => _mgr.fms != _before && _mgr.canContinueClick);
+            GUIWndAltarAcquire _acquire = SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance;
+            Assert.True(_acquire.isShow);
+            Assert.Equal(400 - 200 * i, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
+            // a card of the pool each: a hero had comes as its card (9101 and 9104 are a new player's)
+            Assert.Equal(i, _pool.Sum(c => ItemMgr.instance.GetItemCount(c)) + (HeroModule.BizHero.IsHaveHero(9105) ? 1 : 0));
+            WindowTestKit.Press(_acquire.wnd.btnSure);
+        }
+
+        // none left: refused as the window checks it, nothing sent
+        DrawCardFMS _last = _mgr.fms;
+        WindowTestKit.Press(_altar.wnd.btnOnceDraw);
+        Assert.True(_mgr.canContinueClick);
+        for (int i = 0; i < 20; i++)
+            EngineHost.RunFrame();
+        Assert.Same(_last, _mgr.fms);
+        lock (_m_host.world)
+            Assert.Equal(0, _m_host.world.accountsByUser["altarlord"].diamondFree);
     }
 }

@@ -10,7 +10,7 @@ public static partial class RefDataFiles
 {
     /// <summary>
     /// ActivityTypeDoc.bytes: the infernal challenge (1) and the hunt (3), points activities; the single
-    /// challenge (2), a daily one; the festival exchange (9) and the festival shop (10).
+    /// challenge (2), a daily one; the activity altar (8); the festival exchange (9) and the festival shop (10).
     /// </summary>
     static byte[] BuildActivityTypeDoc()
     {
@@ -21,9 +21,22 @@ public static partial class RefDataFiles
                 activitySumary: _sumary, isDailyActivity: _daily, sort: _id);
         }
         var rows = new[] { row(1, EnumActivityType.Infernal, EnumActivitySumary.Point), row(2, EnumActivityType.Single, EnumActivitySumary.Point, true),
-            row(3, EnumActivityType.Hunt, EnumActivitySumary.Point), row(9, EnumActivityType.FestivalExchange, EnumActivitySumary.Exchange),
+            row(3, EnumActivityType.Hunt, EnumActivitySumary.Point), row(8, EnumActivityType.Altar, EnumActivitySumary.None), row(9, EnumActivityType.FestivalExchange, EnumActivitySumary.Exchange),
             row(10, EnumActivityType.FestivalShop, EnumActivitySumary.Shop) };
         ActivityTypeDocRefData.FinishActivityTypeDocRefDataBuffer(b, ActivityTypeDocRefData.CreateActivityTypeDocRefData(b, ActivityTypeDocRefData.CreateActivityTypeDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// ActivityAltarDoc.bytes: the activity altar's door 1, the history door, drawing from AltarDoc 3 (the activity
+    /// altar's pool), its hero 9101 shown at it.
+    /// </summary>
+    static byte[] BuildActivityAltarDoc()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[] { ActivityAltarDoc.CreateActivityAltarDoc(b, id: 1, altarType: EnumActivityAltarType.History, altarId: (int)EnumAltarType.Activity,
+            displayHeroId: 9101, nameOffset: b.CreateString("ActivityAltarName_1"), tipsOffset: b.CreateString("ActivityAltarTips_1")) };
+        ActivityAltarDocRefData.FinishActivityAltarDocRefDataBuffer(b, ActivityAltarDocRefData.CreateActivityAltarDocRefData(b, ActivityAltarDocRefData.CreateActivityAltarDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 

@@ -210,7 +210,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// AltarDoc.bytes: the altar's draws, 1 normal (basic reels) and 2 senior (senior reels, else diamonds; the
-    /// points that open the altar's reward); (heroes) their pools, AltarLibraryDoc 1 and 2.
+    /// points that open the altar's reward); (heroes) their pools, AltarLibraryDoc 1 and 2; 3 the activity altar's
+    /// pool (its door's AltarId; its draw is priced as the senior's), AltarLibraryDoc 2.
     /// </summary>
     static byte[] BuildAltarDoc()
     {
@@ -221,6 +222,7 @@ public static partial class RefDataFiles
                 altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })),
             AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, item1oncePrice: 1, item1tenTimesPrice: 10, item2oncePrice: 200, item2tenTimesPrice: 1800, rewardPoint: 100f,
                 altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 2 })),
+            AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Activity, altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 2 })),
         };
         AltarDocRefData.FinishAltarDocRefDataBuffer(b, AltarDocRefData.CreateAltarDocRefData(b, AltarDocRefData.CreateAltarDocsVector(b, rows)));
         return b.SizedByteArray();

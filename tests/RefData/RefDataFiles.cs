@@ -121,6 +121,7 @@ public static partial class RefDataFiles
         ("PushMessageSwitch.bytes", BuildPushMessageSwitch),
         // the activities the stand-in runs (RefDataFiles.Activity.cs)
         ("ActivityTypeDoc.bytes", BuildActivityTypeDoc),
+        ("ActivityAltarDoc.bytes", BuildActivityAltarDoc),
         ("ActivityInfernalDoc.bytes", BuildActivityInfernalDoc),
         ("ActivitySingleDoc.bytes", BuildActivitySingleDoc),
         ("ActivityRewardDoc.bytes", BuildActivityRewardDoc),

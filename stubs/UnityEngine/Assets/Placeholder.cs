@@ -5,9 +5,12 @@
 // A prefab's file in its bundle may hold the values its inspector gives the component asked of it: JSON, its serialized fields by name, as
 // in {"selfHeroBloodBarUI": {"bar_type": "HERO_BLOOD"}} (enums by name or number); a field that links a component is filled in that
 // blank child ({"heroIconItem": {"index": 2}}), a list of them gets one blank child an element ([{"index": 0}, {"index": 1}]).
+// An object of the prefab that no field links is named under "m_Children": a blank child of that name carrying its script's component
+// ("m_Script": class name) with its values ({"m_Children": {"ScrollView": {"m_Script": "SLGGame.EnhanceScrollView", "width": 400}}}).
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Text.Json;
 
@@ -146,6 +149,13 @@ namespace UnityEngine
                 FieldInfo f = null;
                 foreach (FieldInfo s in Cloner.SerializedFields(target.GetType()))
                     if (s.Name == p.Name) f = s;
+                if (f == null && p.Name == "m_Children" && target == owner && p.Value.ValueKind == JsonValueKind.Object)
+                    foreach (JsonProperty child in p.Value.EnumerateObject())
+                    {
+                        string script = child.Value.TryGetProperty("m_Script", out JsonElement s) ? s.GetString() : null;
+                        Type type = script == null ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(script)).FirstOrDefault(t => t != null);
+                        if (type != null && typeof(Component).IsAssignableFrom(type) && Child(owner, child.Name, type) is Component c) Apply(child.Value, c, c);
+                    }
                 if (f == null) continue;
                 object current = f.GetValue(target);
                 Type element = f.FieldType.IsArray ? f.FieldType.GetElementType()
