@@ -1,10 +1,13 @@
-// The hospital: a lost fight left five soldiers wounded (the stand-in's woundSoldiers, which a fight calls).
-// The hospital's menu cure opens the hospital with the five, as many chosen as the grain pays for (three);
-// its cure sends them to the stand-in, which takes the grain and heals them after its cure time into the
-// barracks' soldiers, the other two still wounded. With the grain spent none can be chosen: the cure
-// button sends nothing.
+// The hospital, as a player fills it: from the main window's world map button the player's first team attacks
+// the monster beside the city; the soldiers the fight costs it are wounded in part (General's
+// WoundedSoldiersPercent), and the hospital holds them. Home again, the hospital's menu cure opens the hospital
+// with them, as many chosen as the grain pays for (one); its cure sends it to the stand-in, which takes the grain
+// and heals it after its cure time into the barracks' soldiers, the others still wounded. With the grain spent
+// none can be chosen: the cure button sends nothing.
+using System;
 using System.Linq;
 using GameServerStandIn;
+using GarvaFen;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
@@ -19,36 +22,74 @@ namespace Tests.City
             lock (h.world)
             {
                 Account a = h.world.createAccount("healerlord", "pw");
-                a.grain = 3;
+                a.grain = 1;
                 h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 7, 1, 1, 0, 0 }, new[] { 5, 1, 1, 2, 0 } }).ToArray();
-                h.gameServer.woundSoldiers(a, 9102, 5);
             }
         }) { }
 
         public override void Dispose()
         {
-            GUIWndHospital.instance.discard();
+            foreach (_AALUGUIBasicWnd w in new _AALUGUIBasicWnd[] { GUIWndHospital.instance, GUIWndTeamExpedition.instance, GUIWndWorldMapSelect.instance,
+                GUIWndWorldGridInfo.instance, SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance })
+            {
+                if (w.isShow)
+                    w.hideWnd();
+                w.discard();
+            }
             base.Dispose();
+            // what the march and its fight set
+            HeroModule.BizHero.InitServerHero(new System.Collections.Generic.List<GC2GS.GC2GS_ActorInfo>());
+            foreach (Type t in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<BattleTeamMgr>), typeof(Singleton<MarchingPathCacheMgr>), typeof(Singleton<WorldMapCityMgr>),
+                typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<CurrencyMgr>), typeof(Singleton<LevelMgr>),
+                typeof(Singleton<WCGInputListener>), typeof(Singleton<WorldMapCameraControl>) })
+                StartChainTests._fresh(t);
         }
 
         [Fact]
-        public void TheHospitalCuresTheWoundedItsGrainPaysFor()
+        public void TheWoundedOfAFightAreCuredAsTheGrainPays()
         {
             ArmyBuildingModel hospital = (ArmyBuildingModel)Building(EnumBuildingType.Hospital);
-            Until(() => hospital.GetWoundedAllNum() == 5);
+            Assert.Equal(0, hospital.GetWoundedAllNum());
+
+            // the world map: the monster beside the city, attacked by the first team
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
+            Until(() => WorldMapMgr.instance.isInit && WorldMapResource.instance.MonsterDic.Count > 0, 60000);
+            Vector2 monster;
+            lock (host.world) monster = CharacterMgr.instance.Pos + host.gameServer.monsterOffset;
+            WorldMapMgr.instance.SelectCoordinate(monster);
+            Until(() => GUIWndWorldMapSelect.instance.isShow);
+            WindowTestKit.Press(GUIWndWorldMapSelect.instance.wnd.btnAttackMob);
+            Until(() => GUIWndTeamExpedition.instance.isShow);
+            WindowTestKit.Press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            int wounded = 0;
+            Until(() =>
+            {
+                lock (host.world) wounded = host.gameServer.armyOf(lord).wounded.Values.Sum();
+                return wounded > 0 && hospital.GetWoundedAllNum() == wounded;
+            }, 60000);
+            Assert.True(wounded > 1, "wounded " + wounded);
+
+            // home: the hospital's cure
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnHome);
+            // the city in the camera's sight again
+            Until(() =>
+            {
+                Vector3 seen = WCGCameraController.instance.controlCamera.WorldToScreenPoint(View(EnumBuildingType.Hospital).Trans.position);
+                return WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY && seen.z > 0 && seen.x >= 0 && seen.x <= Screen.width && seen.y >= 0 && seen.y <= Screen.height;
+            }, 60000);
             WindowTestKit.Press(TapBuilding(EnumBuildingType.Hospital).cureBtn);
             GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
             Until(() => GUIWndHospital.instance.isShow);
-            Assert.Equal("5", wnd.readyManageInfo.totalTxt.text);
-            Assert.Equal("3", wnd.readyManageInfo.currentTxt.text);
+            Assert.Equal(wounded.ToString(), wnd.readyManageInfo.totalTxt.text);
+            Assert.Equal("1", wnd.readyManageInfo.currentTxt.text);
             int ready = ((ArmyBuildingModel)Building(EnumBuildingType.Barracks)).GetCanUseArmyModel(9102).soliderNum;
 
             WindowTestKit.Press(wnd.readyManageFunction.doneBtn);
             Until(() => wnd.managingInfo.parentGo.activeSelf);
             lock (host.world) Assert.Equal(0, lord.grain);
-            Until(() => ((ArmyBuildingModel)Building(EnumBuildingType.Barracks)).GetCanUseArmyModel(9102).soliderNum == ready + 3);
+            Until(() => ((ArmyBuildingModel)Building(EnumBuildingType.Barracks)).GetCanUseArmyModel(9102).soliderNum == ready + 1);
             Until(() => wnd.readyManageInfo.parentGo.activeSelf);
-            Assert.Equal(2, hospital.GetWoundedAllNum());
+            Assert.Equal(wounded - 1, hospital.GetWoundedAllNum());
 
             // no grain: none chosen, the cure sends nothing
             Assert.Equal("0", wnd.readyManageInfo.currentTxt.text);
