@@ -45,8 +45,13 @@ namespace Tests.City
             Until(() => First().Level == 1 && wnd.readyUpgradeInfo.parentGo.activeSelf);
             lock (host.world) Assert.Equal(1, host.gameServer.studiesOf(lord, TimerTypeEnum.PetSchool_AstologyUp).levels[1]);
 
+            // the second level takes long enough to be refused and cancelled while it runs, however slow the machine
             int wood;
-            lock (host.world) wood = lord.wood;
+            lock (host.world)
+            {
+                wood = lord.wood;
+                host.gameServer.astrologySecPerLevel = 600;
+            }
             WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
             Until(() => wnd.upgradeInfo.parentGo.activeSelf);
             lock (host.world) Assert.Equal(wood - 400, lord.wood);

@@ -52,13 +52,11 @@ namespace Tests.City
                 WindowTestKit.Press(CityBuildGuiWndBuildingCreate.instance.wnd.confirmBtn);
                 Assert.False(CityBuildGuiWndBuildingCreate.instance.isShow);
                 // the stand-in's new building at level 0, being built where it was placed, with its view in the city
-                Until(() => Building(type) != null);
+                // (the building, its timer and its view may come in different frames)
+                Until(() => Building(type) != null && (Building(type).Level == 1 || Building(type).IsUpgrade) && View(type) != null);
                 Assert.Equal((placed.Position.x, placed.Position.z), (Building(type).Position.x, Building(type).Position.z));
-                Assert.True(Building(type).Level == 1 || Building(type).IsUpgrade);
-                Assert.NotNull(View(type));
             }
-            Until(() => RefDataFiles.CityBuildings.All(c => Building(c.type).Level == 1));
-            Assert.Empty(Singleton<CityBuildModel>.instance.upgradeQueue);
+            Until(() => RefDataFiles.CityBuildings.All(c => Building(c.type).Level == 1) && Singleton<CityBuildModel>.instance.upgradeQueue.Count == 0);
             lock (host.world)
             {
                 Assert.Equal(2 + RefDataFiles.CityBuildings.Length, host.gameServer.cityOf(lord).buildings.Count);

@@ -53,7 +53,7 @@ namespace Tests.City
 
             // the world map: the monster beside the city, attacked by the first team
             WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
-            Until(() => WorldMapMgr.instance.isInit && WorldMapResource.instance.MonsterDic.Count > 0, 60000);
+            Until(() => WorldMapMgr.instance.isInit && WorldMapResource.instance.MonsterDic.Count > 0);
             Vector2 monster;
             lock (host.world) monster = CharacterMgr.instance.Pos + host.gameServer.monsterOffset;
             WorldMapMgr.instance.SelectCoordinate(monster);
@@ -66,7 +66,7 @@ namespace Tests.City
             {
                 lock (host.world) wounded = host.gameServer.armyOf(lord).wounded.Values.Sum();
                 return wounded > 0 && hospital.GetWoundedAllNum() == wounded;
-            }, 60000);
+            });
             Assert.True(wounded > 1, "wounded " + wounded);
 
             // home: the hospital's cure
@@ -76,7 +76,7 @@ namespace Tests.City
             {
                 Vector3 seen = WCGCameraController.instance.controlCamera.WorldToScreenPoint(View(EnumBuildingType.Hospital).Trans.position);
                 return WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY && seen.z > 0 && seen.x >= 0 && seen.x <= Screen.width && seen.y >= 0 && seen.y <= Screen.height;
-            }, 60000);
+            });
             WindowTestKit.Press(TapBuilding(EnumBuildingType.Hospital).cureBtn);
             GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
             Until(() => GUIWndHospital.instance.isShow);

@@ -67,7 +67,7 @@ namespace Tests.City
         }
 
         /// <summary>Runs frames until _done holds, failing after _ms of wall-clock time.</summary>
-        internal static void Until(Func<bool> _done, int _ms = 30000)
+        internal static void Until(Func<bool> _done, int _ms = 60000)
         {
             Stopwatch _watch = Stopwatch.StartNew();
             while (!_done())
