@@ -7,7 +7,6 @@ using ALBasicProtocolPack;
 using GC2GS.p001_BasicOp;
 using GC2GS.p010_GuildOp;
 using GC2GS.p013_MainCityOp;
-using GC2GS.p014_EquipOp;
 using WCGGC2GS.p001_BasicOp;
 using WCGGC2LS.p001_BasicOp;
 using WCGGS2GC.p001_BasicOp;

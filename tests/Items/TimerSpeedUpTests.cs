@@ -4,8 +4,8 @@
 // (a diamond a minute of the fifteen left) and the soldiers come; the free speed-up before them, which the window
 // offers no recruit, is refused. The hospital's cure of a wounded soldier is sped up with diamonds and it is cured.
 // The forge's speed-up (the treasure window's accelerate button, shown while the forge is beyond the free time):
-// the test's own ArtifactUpDoc forges the artifact 4301 in twenty minutes, begun by the forge request (no artifact
-// to pick ships here); an item and the diamonds end it.
+// the test's own ArtifactUpDoc forges the artifact 4301 in twenty minutes, begun by the forge request (the pick from
+// the forge's select window is CityForgeTests'); an item and the diamonds end it.
 using System.IO;
 using System.Linq;
 using Google.FlatBuffers;
