@@ -75,7 +75,7 @@ namespace Tests.Map
                 SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
                 SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
                 GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance,
-                SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance, GUIWndKing.instance })
+                SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance, GUIWndKing.instance, SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance })
             {
                 // hidden first: a shown window's hide takes back the messages it listens to
                 if (w.isShow)
@@ -91,7 +91,7 @@ namespace Tests.Map
             // what the login, the march and the replay set
             HeroModule.BizHero.InitServerHero(new System.Collections.Generic.List<GC2GS.GC2GS_ActorInfo>());
             foreach (Type t in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<CurrencyMgr>), typeof(Singleton<BattleTeamMgr>), typeof(Singleton<WorldMapCityMgr>),
-                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<InsightEyeMgr>), typeof(ALGameStageCore) })
+                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<InsightEyeMgr>), typeof(Singleton<MiniWorldMapMgr>), typeof(ALGameStageCore) })
                 StartChainTests._fresh(t);
             Time.timeScale = 1f;
             Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
@@ -479,6 +479,31 @@ namespace Tests.Map
             }
             WindowTestKit.Press(GUIWndMain.instance.wnd.btnCapital);
             waitUntil(() => GUIWndKing.instance.isShow && GUIWndKing.instance.wnd.txtCityState.text == "At war" && GUIWndKing.instance.wnd.goRemainTime.activeSelf);
+        }
+
+        [Fact]
+        public void TheMiniMapMarksTheWorldCitiesAndGoesToOneTapped()
+        {
+            // the mini map button: the mini map, drawn in closer by two fingers (a village's mark shows close up)
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnMiniMap);
+            GUIWndMiniMap mini = SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance;
+            waitUntil(() => mini.isShow);
+            Vector2 centre = new Vector2(Screen.width / 2f, Screen.height / 2f);
+            fingers(TouchPhase.Began, centre - new Vector2(100, 0), centre + new Vector2(100, 0));
+            for (int i = 1; i <= 5; i++)
+                fingers(TouchPhase.Moved, centre - new Vector2(100 + 20 * i, 0), centre + new Vector2(100 + 20 * i, 0));
+            fingers(TouchPhase.Ended, centre - new Vector2(200, 0), centre + new Vector2(200, 0));
+            lift();
+            Assert.True(MiniWorldMapMgr.instance.miniMapScale >= DmConstant.MiniMapMiddleScale);
+
+            // world city 1's mark: its name and level; tapped, the city is chosen; the go-to button takes the map to its middle cell
+            GUIMonoMiniCity mark = mini.wnd.miniMapImg.GetComponentsInChildren<GUIMonoMiniCity>().Single(m => m.gameObject.activeInHierarchy);
+            Assert.Equal(("Stonebridge", "1"), (mark.lblName.text, mark.lblLv.text));
+            WindowTestKit.Press(mark.btnCity);
+            Assert.Equal("Stonebridge", mini.wnd.lblCityName.text);
+            WindowTestKit.Press(mini.wnd.btnGoto);
+            waitUntil(() => !mini.isShow && GUIWndWorldMapSelect.instance.isShow && GUIWndWorldMapSelect.instance.wnd.goWorldCity.activeSelf);
+            Assert.Equal(new Vector2(519, 481), WorldMapMgr.instance.lastCenterCoordinate);
         }
     }
 }

@@ -64,12 +64,12 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 占 _occupy × _occupy 个格子的物件（左下角在 _coordinate）的中心
+        /// 占 _occupy × _occupy 个格子的物件（角在 _coordinate，格子向 x 减小、y 增大排开，同 WorldMapCityMgr.GridIDToVector）的中心
         /// </summary>
         public Vector2 GetOccupyCentre(Vector2 _coordinate, int _occupy)
         {
             float _t_half = (Mathf.Max(_occupy, 1) - 1) / 2f;
-            return new Vector2(_coordinate.x + _t_half, _coordinate.y + _t_half);
+            return new Vector2(_coordinate.x - _t_half, _coordinate.y + _t_half);
         }
 
         /// <summary>

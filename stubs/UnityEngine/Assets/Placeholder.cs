@@ -4,7 +4,8 @@
 // settings asset's links to prefabs are blank placeholder prefabs.
 // A prefab's file in its bundle may hold the values its inspector gives the component asked of it: JSON, its serialized fields by name, as
 // in {"selfHeroBloodBarUI": {"bar_type": "HERO_BLOOD"}} (enums by name or number); a field that links a component is filled in that
-// blank child ({"heroIconItem": {"index": 2}}), a list of them gets one blank child an element ([{"index": 0}, {"index": 1}]).
+// blank child ({"heroIconItem": {"index": 2}}), a list of them gets one blank child an element ([{"index": 0}, {"index": 1}]); a field linking an
+// object gives the components it carries by class name ({"goCity": {"GUIMonoMiniCity": {…}}}), and null leaves a link unassigned.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -152,6 +153,20 @@ namespace UnityEngine
                     : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) ? f.FieldType.GetGenericArguments()[0] : null;
                 if (current is Component linked && p.Value.ValueKind == JsonValueKind.Object)
                     Apply(p.Value, linked, linked);
+                else if (current is GameObject carrier && p.Value.ValueKind == JsonValueKind.Object)
+                {
+                    // a linked object's components, by class name
+                    foreach (JsonProperty c in p.Value.EnumerateObject())
+                        if (ComponentType(c.Name, target.GetType()) is Type t && carrier.GetComponent(t) is Component carried && c.Value.ValueKind == JsonValueKind.Object)
+                            Apply(c.Value, carried, carried);
+                }
+                else if (IsSceneObject(f.FieldType) && p.Value.ValueKind == JsonValueKind.Null)
+                {
+                    // a link the inspector leaves unassigned
+                    if (current is Component c) Object.DestroyImmediate(c.gameObject);
+                    else if (current is GameObject g) Object.DestroyImmediate(g);
+                    f.SetValue(target, null);
+                }
                 else if (element != null && IsSceneObject(element) && p.Value.ValueKind == JsonValueKind.Array)
                 {
                     // the prefab's list: as many children as it has elements
@@ -175,6 +190,19 @@ namespace UnityEngine
                 else if (!IsSceneObject(f.FieldType))
                     JsonUtility.FromJsonOverwrite("{" + JsonSerializer.Serialize(p.Name) + ":" + p.Value.GetRawText() + "}", target);
             }
+        }
+
+        /// <summary>The component class of that name (in the owner's assembly or the engine's).</summary>
+        static Type ComponentType(string name, Type owner)
+        {
+            foreach (Assembly a in new[] { owner.Assembly, typeof(Component).Assembly })
+            {
+                Type[] types;
+                try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
+                foreach (Type t in types)
+                    if (t != null && t.Name == name && typeof(Component).IsAssignableFrom(t)) return t;
+            }
+            return null;
         }
 
         static bool IsSceneObject(Type t) { return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t); }
