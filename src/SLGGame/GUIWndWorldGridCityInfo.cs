@@ -76,6 +76,7 @@ namespace SLGGame
         // 事件：点击地块
         private void OnClickGrid(int _index)
         {
+            Singleton<WorldMapCityMgr>.instance.curCityID = citySid;
             Singleton<WorldMapCityMgr>.instance.curGridID = _index;
             WCGGSClientListener.instance.sendMesByLog(Writer_005_WorldMap.make_005_026_GetCityGridInfo(citySid, _index));
         }

@@ -181,11 +181,16 @@ namespace GameServerStandIn
 
         /// <summary>
         /// A host or test sends a player who is not online with its team to attack (OtherCastles) or garrison (Garrison)
-        /// the city on the cell, as that player's 005_017 or 005_018 would (the caller holds the lock on world); its answer code.
+        /// the city on the cell, as that player's 005_017 or 005_018 would, or to garrison a world city's cell (GarrisonCity), as
+        /// 005_025 would (the caller holds the lock on world); its answer code.
         /// </summary>
         public int sendTeam(Account _a, int _teamId, Vector2 _cell, MarchTypeEnum _type)
         {
             heroesOf(_a);
+            int _cityId, _grid;
+            if (_type == MarchTypeEnum.GarrisonCity)
+                return _worldCityGridAt(_cell, out _cityId, out _grid)
+                    ? _startMarch(_a, _teamId, _cell.x, _cell.y, _type, _cityId, _cityId * 100 + _grid, EnumItemType.WarToken, _cost(g => g.DefenseCityCostNum)) : 3;
             return _startMarch(_a, _teamId, _cell.x, _cell.y, _type, 0, 0, EnumItemType.WarToken,
                 _cost(g => _type == MarchTypeEnum.Garrison ? g.HelpDefenseCostNum : g.AttackCityCostNum));
         }

@@ -4,7 +4,8 @@
 // city nobody holds is Normal at its DefaultLevel, its wall whole. A team attacks a cell (005_024) or garrisons
 // a cell its guild holds (005_025, DefendCity there until recalled), or visits the city (005_046, up to General's
 // VisitDailyTime a day: Visiting for General's VisitTotalTime or until recalled, then home with the drop of the city's
-// VisitRewards, told in a war report); a city's visit information (005_044) and the player's teams visiting it (005_045);
+// VisitRewards, told in a war report); a city's visit information (005_044) and the player's teams visiting it (005_045); a
+// cell's holder, defending teams left and garrisons (005_026);
 // the capital's state (truce, or at war as a host or test sets it) with the cities (005_041).
 // An attack on a cell fights the city's defending teams (GrandMapCityLevelInfo's Army teams of ArmyPower
 // soldiers each, none shown in the replay) and the guild's teams garrisoned there; a win takes one defending
@@ -92,6 +93,34 @@ namespace GameServerStandIn
                 if (_startMarch(s.account, m.getTeamId(), _row.PosX, _row.PosY, MarchTypeEnum.VisitCity, m.getCitySid(), m.getCitySid() * 100, EnumItemType.WarToken, 0) == 0)
                     _visitsToday(s.account).Add(DateTime.UtcNow);
             });
+            on<GC2GS_005_026_GetCityGridInfo>((s, m) =>
+            {
+                // a cell's holding guild, the city's defending teams left and the teams garrisoned there (their troops, as a fight
+                // counts them); no such cell: no answer
+                if (!_isGrid(m.getCitySid(), m.getIndex()))
+                    return;
+                WorldCity _c = worldCityOf(m.getCitySid());
+                GC2GS_005_026_GetCityGridInfoRes _r = new GC2GS_005_026_GetCityGridInfoRes();
+                long _holder;
+                _c.gridGuilds.TryGetValue(m.getIndex(), out _holder);
+                _r.setGuildId(_holder);
+                Guild _g;
+                if (world.guilds.TryGetValue(_holder, out _g))
+                {
+                    _r.setGuildName(_g.name);
+                    _r.setGuildCode(_g.code);
+                }
+                _r.setNpcRemain(Math.Max(0, _levelInfo(_c).Army - _c.npcBeaten));
+                foreach (GC2GS_MyWorldMarchInfo _m in _listOf(_c.garrisons, m.getIndex()))
+                {
+                    GC2GS_WorldCityGridGarrisonUser _u = new GC2GS_WorldCityGridGarrisonUser();
+                    _u.setUid(_m.getUid());
+                    _u.setName(world.accountsByUid[_m.getUid()].name);
+                    _u.setPower(_teamSide(world.accountsByUid[_m.getUid()], _m.getTeamId()).troops);
+                    _r.getGarrisonList().Add(_u);
+                }
+                s.sendMes(_r);
+            });
             on<GC2GS_005_041_GetCityCommonInfo>((s, m) =>
             {
                 // the capital's state and the seconds it has left, every world city as kept now
@@ -176,6 +205,20 @@ namespace GameServerStandIn
             GrandMapCity _row = GrandMapCityTable.GrandMapCitysByKey(_cityId);
             int _occupy = Math.Max(_row.Occupy, 1);
             return new Vector2(_row.PosX - (_grid - 1) / _occupy, _row.PosY + (_grid - 1) % _occupy);
+        }
+
+        /// <summary>The world city and its grid (1-based) on the cell, if one is there.</summary>
+        private static bool _worldCityGridAt(Vector2 _cell, out int _cityId, out int _grid)
+        {
+            for (int i = 0; i < GrandMapCityTable.Count; i++)
+            {
+                _cityId = GrandMapCityTable.GrandMapCitys(i).Id;
+                for (_grid = 1; _isGrid(_cityId, _grid); _grid++)
+                    if (_gridCell(_cityId, _grid) == _cell)
+                        return true;
+            }
+            _cityId = _grid = 0;
+            return false;
         }
 
         private static bool _isGrid(int _cityId, int _grid)

@@ -91,7 +91,7 @@ namespace Tests.Map
             // what the login, the march and the replay set
             HeroModule.BizHero.InitServerHero(new System.Collections.Generic.List<GC2GS.GC2GS_ActorInfo>());
             foreach (Type t in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<CurrencyMgr>), typeof(Singleton<BattleTeamMgr>), typeof(Singleton<WorldMapCityMgr>),
-                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<InsightEyeMgr>), typeof(Singleton<MiniWorldMapMgr>), typeof(ALGameStageCore) })
+                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<InsightEyeMgr>), typeof(Singleton<MiniWorldMapMgr>), typeof(Singleton<GuildMgr>), typeof(ALGameStageCore) })
                 StartChainTests._fresh(t);
             Time.timeScale = 1f;
             Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
@@ -504,6 +504,65 @@ namespace Tests.Map
             WindowTestKit.Press(mini.wnd.btnGoto);
             waitUntil(() => !mini.isShow && GUIWndWorldMapSelect.instance.isShow && GUIWndWorldMapSelect.instance.wnd.goWorldCity.activeSelf);
             Assert.Equal(new Vector2(519, 481), WorldMapMgr.instance.lastCenterCoordinate);
+        }
+
+        [Fact]
+        public void AWorldCitysCellTappedInItsViewShowsTheTeamsGarrisonedThere()
+        {
+            // the neighbour's guild holds world city 1's middle cell (grid 5), where his team 0 garrisons
+            Vector2 middle = new Vector2(519, 481);
+            lock (host.world)
+            {
+                host.gameServer.marchSpeed = 10000;
+                host.gameServer.worldCityOf(1).gridGuilds[5] = host.world.createGuild(neighbour, "Allies").id;
+                Assert.Equal(0, host.gameServer.sendTeam(neighbour, 0, middle, MarchTypeEnum.GarrisonCity));
+            }
+            waitUntil(() => { lock (host.world) return host.gameServer.marchesOf(neighbour).Single().getStageType() == (int)MarchingStatus.DefendCity; });
+
+            // the cell's view button: the city's cells; the middle one tapped asks the server (005_026): the neighbour's team there
+            WorldMapMgr.instance.GoToCoordinate(middle, false, true);
+            WindowTestKit.Press(select(middle).btnWorldCityView);
+            GUIWndWorldGridInfo grid = GUIWndWorldGridInfo.instance;
+            waitUntil(() => grid.isShow);
+            grid.wnd.monoCityList[0].btnGridList[4].onClick.Invoke();
+            waitUntil(() => grid.wnd.txtGarrisonNum.text == "1/3");
+            GUIMonoWorldGridGarrisonPlayerInfo garrison = grid.wnd.monoGarrisonPlayerList[0];
+            Assert.Equal(("Cell 5", "2/2", neighbour.name), (grid.wnd.txtGridName.text, grid.wnd.txtArmyNum.text, garrison.txtGarrisonName.text));
+            Assert.NotEqual("0", garrison.txtGarrisonPower.text);
+        }
+
+        [Fact]
+        public void AWorldCitysCellAttackedFightsItsDefendersAndTheReportComes()
+        {
+            // the player joins the neighbour's guild (a world city is attacked for a guild)
+            Guild allies;
+            lock (host.world)
+            {
+                host.gameServer.marchSpeed = 10000;
+                allies = host.world.createGuild(neighbour, "Allies");
+                allies.code = "ALY";
+                allies.jobs[neighbour.uid] = (int)GuildJob.President;
+                allies.joinTimes[neighbour.uid] = 0;
+            }
+            GuildMgr.instance.Send_GCWriter_010_008_GuildMemberJoin(allies.id);
+            waitUntil(() => GuildMgr.instance.IsGuildMember() && CharacterMgr.instance.GuildId == allies.id);
+
+            // world city 1's middle cell: its attack button, the expedition's battle button: team 0 sets out (005_024)
+            Vector2 middle = new Vector2(519, 481);
+            WorldMapMgr.instance.GoToCoordinate(middle, false, true);
+            WindowTestKit.Press(select(middle).btnWorldCityAttack);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 != MarchingStatus.None);
+
+            // there it fights the city's first defending team (200 soldiers against its few): the report of the lost fight comes,
+            // the city keeps its defenders and its cell, the team turns home
+            waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1, 40);
+            MailInfo report = MailMgr.instance.mailInfoDic.Values.Single();
+            Assert.Equal((MailMainType.WarReport, (int)SLGGame.RefData.EnumBattleReport.WCNpcBattleLose_Army), (report.mailMainType, report.reportId));
+            lock (host.world) Assert.Equal((0, false), (host.gameServer.worldCityOf(1).npcBeaten, host.gameServer.worldCityOf(1).gridGuilds.ContainsKey(5)));
+            waitUntil(() => team0 == MarchingStatus.None, 40);
         }
     }
 }
