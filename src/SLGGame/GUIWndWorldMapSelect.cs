@@ -66,6 +66,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnViewMob, _go => SLGBasicUIWnd<GUIWndMobInfo, GUIMonoMobInfo>.instance.showWnd(() => SLGBasicUIWnd<GUIWndMobInfo, GUIMonoMobInfo>.instance.RefreshMobInfo(_m_vCoordinate)));
             ALUGUICommon.combineBtnClick(wnd.btnWorldCityView, _go => GUIWndWorldGridInfo.instance.showWnd(() => GUIWndWorldGridInfo.instance.RefreshWorldGridInfo(_getWorldCity())));
             ALUGUICommon.combineBtnClick(wnd.visitBtn, _go => GuiWndVisitCity.instance.OpenWnd(_getWorldCity()));
+            ALUGUICommon.combineBtnClick(wnd.btnWorldCityAward, _go => GUIWndBestow.instance.OpenWnd(CharacterMgr.instance.ServerId, _getWorldCity().sid));
             ALUGUICommon.combineBtnClick(wnd.btnEnemyView, _onClickPlayerView);
             ALUGUICommon.combineBtnClick(wnd.btnViewCityGuildMember, _onClickPlayerView);
             ALUGUICommon.combineBtnClick(wnd.btnBookmark, _onClickBookmark);
@@ -166,6 +167,25 @@ namespace SLGGame
             int _t_hp = _t_city.refDataLevel.Hp;
             ALUGUICommon.setSliderScale(wnd.sliderSubWallDurable, _t_hp == 0 ? 0f : _t_city.wallRemainDurable / (float)_t_hp);
             ALUGUICommon.setLabelTxt(wnd.txtSubWallDurable, StringUtil.StringBuild(_t_city.wallRemainDurable, "/", _t_hp));
+            //城市奖励由占领它的本公会分配（奖励只有主城有）
+            ALUGUICommon.setGameObjEnable(wnd.btnWorldCityAward, _t_city.ownGuildId != 0 && _t_city.ownGuildId == CharacterMgr.instance.GuildId
+                && WorldMapCityMgr.instance.awardList.ContainsKey(_t_city.sid));
+            _refreshWorldCityRank(null);
+            WorldMapCityMgr.instance.ReqWorldCityRankList(_t_city.sid);
+        }
+
+        /// <summary>
+        /// 世界城市的首伤公会、城墙伤害与击杀守军的第一名（05-40 回包后刷新）
+        /// </summary>
+        private void _refreshWorldCityRank(object _obj)
+        {
+            if (null == wnd || _m_eResType != WorldMapMenuResType.WorldCity)
+                return;
+            WorldCityInfo _t_city = _getWorldCity();
+            string _t_none = SLGLanguageSqlite.instance.getLanguage("Unbelone");
+            ALUGUICommon.setLabelTxt(wnd.txtGuildTop, _t_city.firstGuildId != 0 ? TransitionUtil.GetNameWithGuildCode(_t_city.firstGuildCode, _t_city.firstGuildName) : _t_none);
+            ALUGUICommon.setLabelTxt(wnd.txtWallTop, _t_city.wallTopList.Count > 0 ? _t_city.wallTopList[0].name : _t_none);
+            ALUGUICommon.setLabelTxt(wnd.txtKillTop, _t_city.killTopList.Count > 0 ? _t_city.killTopList[0].name : _t_none);
         }
 
         /// <summary>
@@ -257,10 +277,12 @@ namespace SLGGame
 
 		protected override void _onShowWnd()
 		{
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_WORLDCITY_RANK, _refreshWorldCityRank);
 		}
 
 		protected override void _onHideWnd()
 		{
+            SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_WORLDCITY_RANK, _refreshWorldCityRank);
 		}
 
 		protected override void _onReset()

@@ -417,6 +417,7 @@ namespace GameServerStandIn
             _regChat();
             registerWorldMap();
             registerWorldCities();
+            registerWorldCityAwards();
             registerGuildCities();
             registerScouting();
             registerCityMoves();

@@ -56,7 +56,7 @@ public static partial class RefDataFiles
         VectorOffset sprite = b.EndVector();
         var city = GrandMapCity.CreateGrandMapCity(b, id: 1, cityType: EnumCityType.village, defaultLevel: 1, nameOffset: b.CreateString("WorldCity_1"),
             occupy: 3, posX: 520, posY: 480, powerValue: 10, spriteNameOffset: sprite, visitRewardsOffset: GrandMapCity.CreateVisitRewardsVector(b, new[] { 2 }));
-        GrandMapCityRefData.FinishGrandMapCityRefDataBuffer(b, GrandMapCityRefData.CreateGrandMapCityRefData(b, GrandMapCityRefData.CreateGrandMapCitysVector(b, new[] { city })));
+        GrandMapCityRefData.FinishGrandMapCityRefDataBuffer(b, GrandMapCityRefData.CreateGrandMapCityRefData(b, GrandMapCityRefData.CreateGrandMapCitysVector(b, HegemonyCities(b, city))));
         return b.SizedByteArray();
     }
 
@@ -70,7 +70,7 @@ public static partial class RefDataFiles
         var level1 = GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.village * 100 + 1, army: 2, armyPower: 200, hp: 1000, playerTeam: 3);
         var level2 = GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.village * 100 + 2, army: 3, armyPower: 300, hp: 1500, playerTeam: 4, upgradeProsperity: 100);
         GrandMapCityLevelInfoRefData.FinishGrandMapCityLevelInfoRefDataBuffer(b, GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfoRefData(b,
-            GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfosVector(b, new[] { level1, level2 })));
+            GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfosVector(b, HegemonyCityLevels(b, level1, level2))));
         return b.SizedByteArray();
     }
 

@@ -139,6 +139,8 @@ public static partial class RefDataFiles
         ("GrandMapCity.bytes", BuildGrandMapCity),
         ("GrandMapCityLevelInfo.bytes", BuildGrandMapCityLevelInfo),
         ("BattleReport.bytes", BuildBattleReport),
+        // the hegemony areas and their cities (RefDataFiles.Hegemony.cs)
+        ("GrandMapHegemonyArea.bytes", BuildGrandMapHegemonyArea),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>
@@ -222,6 +224,7 @@ public static partial class RefDataFiles
         VectorOffset prosperityBuild = General.CreateProsperityPerListVector(b, new[] { 300, 600, 1000 });
         VectorOffset prosperityScience = General.CreateProsperityPerListVector(b, new[] { 200, 400, 1000 });
         VectorOffset prosperityPunishment = General.CreateProsperityPerPunishmentListVector(b, new[] { 5000, 1000, 10000, 500 });
+        VectorOffset capitalRewardNum = General.CreateCapitalRewardNumVector(b, HegemonyCapitalRewardNum), capitalRewardId = General.CreateCapitalRewardIdVector(b, HegemonyCapitalRewardId);
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -405,6 +408,9 @@ public static partial class RefDataFiles
         General.AddQueueListIconCure(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
         General.AddQueueListIconSoldierPhysics(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 66));
         General.AddQueueListIconSoldierMagic(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 67));
+        // (hegemony) a capital's awards: NormalReward 1 for two members, NormalReward 2 for one (RefDataFiles.Hegemony.cs)
+        General.AddCapitalRewardNum(b, capitalRewardNum);
+        General.AddCapitalRewardId(b, capitalRewardId);
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }

@@ -351,6 +351,15 @@ namespace GC2GS.p005_WorldCityOp
         protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_serverId); _buf.field(ref _m_cityId); }
     }
 
+    public class GC2GS_005_042_WorldCityAwardInfoRes : _AALProtocolStructure
+    {
+        public GC2GS_005_042_WorldCityAwardInfoRes() : base(5, 42) { }
+        private List<global::GC2GS.GC2GS_WorldCityAward> _m_awardList = new List<global::GC2GS.GC2GS_WorldCityAward>();
+        public List<global::GC2GS.GC2GS_WorldCityAward> getAwardList() { return _m_awardList; }
+        public void setAwardList(List<global::GC2GS.GC2GS_WorldCityAward> _value) { _m_awardList = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_awardList); }
+    }
+
     public class GC2GS_005_043_WorldCityGiveAward : _AALProtocolStructure
     {
         public GC2GS_005_043_WorldCityGiveAward() : base(5, 43) { }

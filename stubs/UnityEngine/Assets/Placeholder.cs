@@ -173,7 +173,13 @@ namespace UnityEngine
                     && p.Value.ValueKind == JsonValueKind.Object)
                     Apply(p.Value, current, owner);
                 else if (!IsSceneObject(f.FieldType))
+                {
                     JsonUtility.FromJsonOverwrite("{" + JsonSerializer.Serialize(p.Name) + ":" + p.Value.GetRawText() + "}", target);
+                    // a list of serializable classes: each element's links are blank children of the owner, as a new one's are
+                    if (element != null && !element.IsValueType && element != typeof(string) && f.GetValue(target) is IList items)
+                        foreach (object item in items)
+                            if (item != null) Fill(item, owner);
+                }
             }
         }
 
