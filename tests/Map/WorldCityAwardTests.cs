@@ -1,7 +1,8 @@
 // The world city awards and hegemony as a player reaches them: a guild's president logs in, goes from the main window's
 // world map button to the map and selects capital 26, which the guild holds; the selection shows the city's first
 // guild and its top killer of defending teams (005_040, from the war reports of the fights there), and its award button
-// opens the award window (005_042), where the president gives an award to a member (005_043). An area opened by the
+// opens the award window (005_042), where the president gives an award to a member (005_043), and not a second one
+// to the same member. An area opened by the
 // server is told in the system chat, whose message opens the hegemony window with the areas' state (005_053).
 using System;
 using GameServerStandIn;
@@ -129,8 +130,23 @@ namespace Tests.Map
             WindowTestKit.RunUntil(() => bestow.wnd.itemList[0].txtRemainNum.text == "1/2");
             WindowTestKit.Press(bestow.wnd.itemList[0].btnView);
             Assert.Equal("[RVN]" + grunt.name, bestow.wnd.txtViewTitle.text);
+            int stone;
             lock (host.world)
+            {
                 Assert.Equal(wood + 500, grunt.wood);
+                stone = grunt.stone;
+            }
+
+            // the second award for grunt too: he is marked as having one of the city's, and the server refuses it
+            WindowTestKit.Press(bestow.wnd.itemList[1].btnArrange);
+            member = WindowTestKit.ShownCopies(bestow.wnd.monoBestowGrid.itemTemplate).Find(x => x.txtName.text == grunt.name);
+            Assert.True(member.goLock.activeSelf);
+            WindowTestKit.Press(member.btnSelect);
+            WindowTestKit.Press(bestow.wnd.btnArrange);
+            WindowTestKit.RunUntil(() => WorldMapCityMgr.instance.reqAction == null);
+            Assert.Equal(("1/2", "1/1"), (bestow.wnd.itemList[0].txtRemainNum.text, bestow.wnd.itemList[1].txtRemainNum.text));
+            lock (host.world)
+                Assert.Equal(stone, grunt.stone);
         }
 
         [Fact]
