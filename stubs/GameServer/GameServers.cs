@@ -402,6 +402,7 @@ namespace GameServerStandIn
             _regChat();
             registerWorldMap();
             registerWorldCities();
+            registerWorldCityAwards();
             registerGuildCities();
             registerScouting();
             registerCityMoves();

@@ -497,8 +497,8 @@ namespace Tests.Map
             Assert.True(MiniWorldMapMgr.instance.miniMapScale >= DmConstant.MiniMapMiddleScale);
 
             // world city 1's mark: its name and level; tapped, the city is chosen; the go-to button takes the map to its middle cell
-            GUIMonoMiniCity mark = mini.wnd.miniMapImg.GetComponentsInChildren<GUIMonoMiniCity>().Single(m => m.gameObject.activeInHierarchy);
-            Assert.Equal(("Stonebridge", "1"), (mark.lblName.text, mark.lblLv.text));
+            GUIMonoMiniCity mark = mini.wnd.miniMapImg.GetComponentsInChildren<GUIMonoMiniCity>().Single(m => m.gameObject.activeInHierarchy && m.lblName.text == "Stonebridge");
+            Assert.Equal("1", mark.lblLv.text);
             WindowTestKit.Press(mark.btnCity);
             Assert.Equal("Stonebridge", mini.wnd.lblCityName.text);
             WindowTestKit.Press(mini.wnd.btnGoto);
