@@ -75,7 +75,8 @@ namespace Tests.Map
                 SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
                 SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
                 GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance,
-                SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance, GUIWndKing.instance, SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance })
+                SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance, GUIWndKing.instance, SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance,
+                GUIWndGuildNone.instance, GUIWndGuildNoneBehavior.instance })
             {
                 // hidden first: a shown window's hide takes back the messages it listens to
                 if (w.isShow)
@@ -148,6 +149,18 @@ namespace Tests.Map
             fingers(TouchPhase.Began, _at);
             fingers(TouchPhase.Ended, _at);
             lift();
+        }
+
+        /// <summary>The main window's guild button, the no-guild window's join tab: the guild's row joins it.</summary>
+        static void joinGuild(long _guildId)
+        {
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnGuild);
+            waitUntil(() => GUIWndGuildNone.instance.isShow);
+            WindowTestKit.Press(GUIWndGuildNone.instance.wnd.btnJoinGuild);
+            GUIMonoGuildListItem template = GUIWndGuildNoneBehavior.instance.wnd.subMonoJoin.monoJoinGrid.itemTemplate;
+            waitUntil(() => WindowTestKit.ShownCopies(template).Count == 1);
+            WindowTestKit.Press(WindowTestKit.ShownCopies(template).Single().btnJoin);
+            waitUntil(() => GuildMgr.instance.IsGuildMember() && CharacterMgr.instance.GuildId == _guildId);
         }
 
         [Fact]
@@ -239,9 +252,11 @@ namespace Tests.Map
             waitUntil(() => MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) == null);
             lock (host.world) Assert.Empty(host.gameServer.marchesOf(lord));
 
-            // the report from the mail list, its record fetched; its replay plays the fight to its end
+            // the report from the main window's mail button, the war report tab, its record fetched; its replay plays the fight to its end
             GUIWndMailList list = SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance;
-            list.OpenWindow(MailMainType.WarReport);
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnMail);
+            waitUntil(() => list.isShow);
+            list.wnd.tgWarReport.isOn = true;
             WindowTestKit.Press(WindowTestKit.ShownCopies(list.wnd.MailListGridMono.itemTemplate).Single().btnRead);
             GUIWndMailBattleRecord record = GUIWndMailBattleRecord.instance;
             waitUntil(() => record.isShow && record.wnd.btnRePlay.activeSelf);
@@ -388,6 +403,37 @@ namespace Tests.Map
             // the own city's home button: the city
             WindowTestKit.Press(select(CharacterMgr.instance.Pos).btnHome);
             waitUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY);
+        }
+
+        [Fact]
+        public void ATeamGarrisonsAGuildMembersCityAndIsCalledBack()
+        {
+            // the player joins the neighbour's guild, goes home and back to the map: his city is an ally's (marches at ten cells a second)
+            lock (host.world)
+            {
+                host.gameServer.marchSpeed = 10000;
+                Guild allies = host.world.createGuild(neighbour, "Allies");
+                allies.jobs[neighbour.uid] = (int)GuildJob.President;
+                allies.joinTimes[neighbour.uid] = 0;
+            }
+            joinGuild(neighbour.guildId);
+            WindowTestKit.Press(select(CharacterMgr.instance.Pos).btnHome);
+            waitUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY);
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
+            waitUntil(() => WorldMapResource.instance.UserDic[neighbourCity].getGuildId() == neighbour.guildId);
+
+            // his city's garrison button, the expedition's battle button (005_018): at his city team 0 defends it
+            Assert.True(select(neighbourCity).goPlayerCityGuildMember.activeSelf);
+            WindowTestKit.Press(select(neighbourCity).btnGarrisonCityGuildMember);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.DefendFriend && MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) == null, 40);
+
+            // his city's call-back button: team 0 turns home
+            WindowTestKit.Press(select(neighbourCity).btnCallBackCityGuildMember);
+            waitUntil(() => team0 == MarchingStatus.BackCity || team0 == MarchingStatus.None);
+            lock (host.world) Assert.True(host.gameServer.marchesOf(lord).All(m => m.getStageType() != (int)MarchingStatus.DefendFriend));
         }
 
         [Fact]
@@ -544,8 +590,7 @@ namespace Tests.Map
                 allies.jobs[neighbour.uid] = (int)GuildJob.President;
                 allies.joinTimes[neighbour.uid] = 0;
             }
-            GuildMgr.instance.Send_GCWriter_010_008_GuildMemberJoin(allies.id);
-            waitUntil(() => GuildMgr.instance.IsGuildMember() && CharacterMgr.instance.GuildId == allies.id);
+            joinGuild(allies.id);
 
             // world city 1's middle cell: its attack button, the expedition's battle button: team 0 sets out (005_024)
             Vector2 middle = new Vector2(519, 481);
