@@ -76,7 +76,7 @@ namespace Tests.Map
                 SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
                 GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance,
                 SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance, GUIWndKing.instance, SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance,
-                GUIWndGuildNone.instance, GUIWndGuildNoneBehavior.instance })
+                GUIWndGuildNone.instance, GUIWndGuildNoneBehavior.instance, SLGBasicUIWnd<GUIWndRadar, GUIMonoRadar>.instance, SLGBasicUIWnd<GUIWndMobInfo, GUIMonoMobInfo>.instance })
             {
                 // hidden first: a shown window's hide takes back the messages it listens to
                 if (w.isShow)
@@ -210,11 +210,25 @@ namespace Tests.Map
                 monster = city + host.gameServer.monsterOffset;
                 point = city + host.gameServer.resourceOffset;
             }
+            // the radar button's monster tab lists the monsters (the neighbour's too); the go-to button of the one beside the
+            // city takes the map there and selects it
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnRadar);
+            GUIWndRadar radar = SLGBasicUIWnd<GUIWndRadar, GUIMonoRadar>.instance;
+            waitUntil(() => radar.isShow);
+            GUIMonoRadarGridItem row = WindowTestKit.ShownCopies(radar.wnd.radarContainer.itemTemplate).Single(r => r.lblPos.text == "X:" + monster.x + ", Y:" + monster.y);
+            Assert.Equal(("Bandit", "1/1"), (row.lblName.text, row.txtHp.text));
+            WindowTestKit.Press(row.btnGoto);
+            waitUntil(() => !radar.isShow && GUIWndWorldMapSelect.instance.isShow && WorldMapMgr.instance.selectCoordinate == monster);
+            GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
             tap(screenOf(monster));
             waitUntil(() => GUIWndWorldMapSelect.instance.isShow);
-            GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
             Assert.True(select.goMob.activeSelf);
             Assert.Equal(("Bandit", "Lv.1", "1/1"), (select.txtMobName.text, select.txtMobLv.text, select.txtMobTimes.text));
+            // its view button: the monster's information
+            WindowTestKit.Press(select.btnViewMob);
+            GUIWndMobInfo mob = SLGBasicUIWnd<GUIWndMobInfo, GUIMonoMobInfo>.instance;
+            waitUntil(() => mob.isShow && mob.wnd.txtName.text == "Bandit");
+            mob.hideWnd();
             tap(screenOf(point));
             Assert.True(select.goResPoint.activeSelf && !select.goMob.activeSelf);
             Assert.Equal(("Sawmill", "Lv.1", "5000"), (select.txtResourceName.text, select.txtLevel.text, select.txtResNum.text));
