@@ -378,15 +378,21 @@ namespace GameServerStandIn
                 else
                     s.account.wallGarrisonTeam = m.getTeamId();
                 s.sendMes(_r);
+                // the team's status on the wall (a team the player has)
+                if (_r.getResultCode() == 0 && teamsOf(s.account).ContainsKey(m.getTeamId()))
+                    _sendTeams(s, new[] { m.getTeamId() });
             });
             on<GC2GS_013_007_WithdrawGarrisonWall>((s, m) =>
             {
                 GC2GS_013_007_WithdrawGarrisonWallRes _r = new GC2GS_013_007_WithdrawGarrisonWallRes();
-                if (s.account.wallGarrisonTeam == 0)
+                int _team = s.account.wallGarrisonTeam;
+                if (_team == 0)
                     _r.setResultCode(1);
                 else
                     s.account.wallGarrisonTeam = 0;
                 s.sendMes(_r);
+                if (_team != 0 && teamsOf(s.account).ContainsKey(_team))
+                    _sendTeams(s, new[] { _team });
             });
             registerManagers();
             registerCity();

@@ -104,7 +104,7 @@ namespace SLGGame
         {
             foreach (BattleTeamInfo _t_team in _m_dTeams.Values)
             {
-                if (_t_team.MarchingStatu == MarchingStatus.DefendCity)
+                if (_t_team.MarchingStatu == MarchingStatus.Garrison)
                     return _t_team.index;
             }
             return -1;
@@ -118,7 +118,7 @@ namespace SLGGame
             int _t_num = 0;
             foreach (BattleTeamInfo _t_team in _m_dTeams.Values)
             {
-                if (_t_team.MarchingStatu == MarchingStatus.DefendCity)
+                if (_t_team.MarchingStatu == MarchingStatus.Garrison)
                     _t_num++;
             }
             return _t_num;

@@ -1,0 +1,78 @@
+// The wall's own garrison, as a player sets it: the wall's menu opens the wall window, whose own-garrison row opens
+// the expedition on the wall; its team change picks the second team, whose garrison the stand-in takes (013_006) and
+// sends as on the wall; the wall window counts it, and the row opens on it with its retreat. A third team is refused
+// while it stands there (the wall takes one own team); the retreat (013_007) brings it home.
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.City
+{
+    public class CityWallGarrisonTests : CityStage
+    {
+        public CityWallGarrisonTests() : base("wardenlord") { }
+
+        public override void Dispose()
+        {
+            SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance.discard();
+            GUIWndTeamExpedition.instance.discard();
+            SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.discard();
+            base.Dispose();
+        }
+
+        /// <summary>The wall's menu, its window, its own-garrison row: the expedition on the wall.</summary>
+        static GUIWndBuildingWall OwnGarrison()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.CityWall).guardBtn);
+            GUIWndBuildingWall wall = SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance;
+            Until(() => wall.isShow);
+            WindowTestKit.Press(wall.wnd.myselfDefenseItem.enterBtn);
+            Until(() => GUIWndTeamExpedition.instance.isShow);
+            return wall;
+        }
+
+        /// <summary>The expedition's team change: the team list's _team, closed back to the expedition on it.</summary>
+        static void PickTeam(int _team)
+        {
+            WindowTestKit.Press(GUIWndTeamExpedition.instance.wnd.btnChangeTeam);
+            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            Until(() => edit.isShow);
+            WindowTestKit.Press(edit.wnd.teamListItemList[_team].btnTeam);
+            WindowTestKit.Press(edit.wnd.btnClosed);
+            Until(() => GUIWndTeamExpedition.instance.isShow && GUIWndTeamExpedition.instance.SelectTeam == _team);
+        }
+
+        static MarchingStatus Status(int _team) { return BattleTeamMgr.instance.GetBattleTeamInfo(_team).MarchingStatu; }
+
+        [Fact]
+        public void ATeamGarrisonsTheWallOneAtATimeAndRetreats()
+        {
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            Assert.Equal("0/1", OwnGarrison().wnd.myselfDefenseItem.progressTxt.text);
+            PickTeam(1);
+            WindowTestKit.Press(expedition.wnd.btnCityWallGarrision);
+            Until(() => !expedition.isShow && Status(1) == MarchingStatus.Garrison);
+            lock (host.world) Assert.Equal(1, lord.wallGarrisonTeam);
+
+            // the wall counts it, its row opens on it; the third team waits
+            GUIWndBuildingWall wall = OwnGarrison();
+            Assert.Equal("1/1", wall.wnd.myselfDefenseItem.progressTxt.text);
+            Assert.Equal(1, expedition.SelectTeam);
+            Assert.True(expedition.wnd.btnCityWallRetreat.activeSelf);
+            PickTeam(2);
+            WindowTestKit.Press(expedition.wnd.btnCityWallGarrision);
+            for (int i = 0; i < 30; i++)
+                EngineHost.RunFrame();
+            Assert.True(expedition.isShow);
+            Assert.Equal(MarchingStatus.None, Status(2));
+
+            // back on the second: its retreat
+            PickTeam(1);
+            WindowTestKit.Press(expedition.wnd.btnCityWallRetreat);
+            Until(() => !expedition.isShow && Status(1) == MarchingStatus.None);
+            lock (host.world) Assert.Equal(0, lord.wallGarrisonTeam);
+        }
+    }
+}
