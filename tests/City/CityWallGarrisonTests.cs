@@ -1,7 +1,7 @@
 // The wall's own garrison, as a player sets it: the wall's menu opens the wall window, whose own-garrison row opens
 // the expedition on the wall; its team change picks the second team, whose garrison the stand-in takes (013_006) and
-// sends as on the wall; the wall window counts it, and the row opens on it with its retreat. A third team is refused
-// while it stands there (the wall takes one own team); the retreat (013_007) brings it home.
+// sends as on the wall; the wall window counts it. The first team is refused while it stands there (the wall takes
+// one own team); the row opens on the team on the wall, whose retreat (013_007) brings it home, and on the first again.
 using GameServerStandIn;
 using SLGGame;
 using SLGGame.RefData;
@@ -56,23 +56,25 @@ namespace Tests.City
             Until(() => !expedition.isShow && Status(1) == MarchingStatus.Garrison);
             lock (host.world) Assert.Equal(1, lord.wallGarrisonTeam);
 
-            // the wall counts it, its row opens on it; the third team waits
+            // the wall counts it; the first team waits while it stands there
             GUIWndBuildingWall wall = OwnGarrison();
             Assert.Equal("1/1", wall.wnd.myselfDefenseItem.progressTxt.text);
-            Assert.Equal(1, expedition.SelectTeam);
-            Assert.True(expedition.wnd.btnCityWallRetreat.activeSelf);
-            PickTeam(2);
+            PickTeam(0);
             WindowTestKit.Press(expedition.wnd.btnCityWallGarrision);
             for (int i = 0; i < 30; i++)
                 EngineHost.RunFrame();
             Assert.True(expedition.isShow);
-            Assert.Equal(MarchingStatus.None, Status(2));
+            Assert.Equal(MarchingStatus.None, Status(0));
+            WindowTestKit.Press(expedition.wnd.btnClosed);
 
-            // back on the second: its retreat
-            PickTeam(1);
+            // the row opens on the team on the wall: its retreat
+            OwnGarrison();
+            Assert.Equal(1, expedition.SelectTeam);
             WindowTestKit.Press(expedition.wnd.btnCityWallRetreat);
             Until(() => !expedition.isShow && Status(1) == MarchingStatus.None);
             lock (host.world) Assert.Equal(0, lord.wallGarrisonTeam);
+            Assert.Equal("0/1", OwnGarrison().wnd.myselfDefenseItem.progressTxt.text);
+            Assert.Equal(0, expedition.SelectTeam);
         }
     }
 }
