@@ -1,6 +1,6 @@
 // Stand-in for the game server's city wall (part city): its durability, whole as the WallDoc row of its level
-// gives it until a fight damages it (damageWall, which the world map's fights call; nothing else damages a
-// wall), then recovering the row's ReWallDur a second back to whole (the timer CityWall_WallMHPStore says how
+// gives it until a fight damages it (damageWall: a won attack on the city, by the attackers left; nothing else
+// damages a wall), then recovering the row's ReWallDur a second back to whole (the timer CityWall_WallMHPStore says how
 // long). Its repair is sped up (019_002): with diamonds at once (a diamond a minute of the time left, as the
 // client quotes it), or by speed-up items, each second of theirs a second's recovery; the durability goes out
 // after (100_026) with the timer. A wall a fight breaks (durability 0) sets the castle on fire for General's

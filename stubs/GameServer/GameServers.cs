@@ -35,8 +35,8 @@ namespace GameServerStandIn
         /// <summary>How many sciences may be researched at a time, and how many army buildings (barracks, hospital, studies) work at a time.</summary>
         public int scienceQueueNum = 1, armsBuildingNum = 6;
         public long guildId;
-        /// <summary>The team garrisoned on the city wall; 0 when none.</summary>
-        public int wallGarrisonTeam;
+        /// <summary>The team garrisoned on the city wall; -1 when none (the first team is 0).</summary>
+        public int wallGarrisonTeam = -1;
         /// <summary>Seconds left on the equipment being forged; 0 when nothing is forged.</summary>
         public int forgeSecondsLeft;
         /// <summary>Tutorial progress as the client last saved it.</summary>
@@ -373,7 +373,7 @@ namespace GameServerStandIn
             on<GC2GS_013_006_GarrisonWall>((s, m) =>
             {
                 GC2GS_013_006_GarrisonWallRes _r = new GC2GS_013_006_GarrisonWallRes();
-                if (s.account.wallGarrisonTeam != 0 || m.getTeamId() == 0)
+                if (s.account.wallGarrisonTeam != -1)
                     _r.setResultCode(1);
                 else
                     s.account.wallGarrisonTeam = m.getTeamId();
@@ -386,12 +386,12 @@ namespace GameServerStandIn
             {
                 GC2GS_013_007_WithdrawGarrisonWallRes _r = new GC2GS_013_007_WithdrawGarrisonWallRes();
                 int _team = s.account.wallGarrisonTeam;
-                if (_team == 0)
+                if (_team == -1)
                     _r.setResultCode(1);
                 else
-                    s.account.wallGarrisonTeam = 0;
+                    s.account.wallGarrisonTeam = -1;
                 s.sendMes(_r);
-                if (_team != 0 && teamsOf(s.account).ContainsKey(_team))
+                if (_team != -1 && teamsOf(s.account).ContainsKey(_team))
                     _sendTeams(s, new[] { _team });
             });
             registerManagers();

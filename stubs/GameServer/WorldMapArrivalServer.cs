@@ -303,7 +303,7 @@ namespace GameServerStandIn
             GC2GS_MyWorldMarchInfo _m = marchesOf(_a).Find(x => x.getTeamId() == _teamId);
             if (_m != null)
                 return (MarchingStatus)_m.getStageType();
-            return _a.wallGarrisonTeam == _teamId && _teamId != 0 ? MarchingStatus.Garrison : MarchingStatus.None;
+            return _a.wallGarrisonTeam == _teamId ? MarchingStatus.Garrison : MarchingStatus.None;
         }
 
         /// <summary>The player whose city is on the cell; null when none.</summary>
@@ -583,7 +583,8 @@ namespace GameServerStandIn
 
         /// <summary>
         /// The team attacks the player's city on the cell, whose wall garrison team defends it (none: the city falls
-        /// without a fight); a win carries home plunderShare of each of the city's resources, up to the team's load.
+        /// without a fight); a win carries home plunderShare of each of the city's resources, up to the team's load, and
+        /// its soldiers left damage the city's wall, a point each.
         /// </summary>
         private void _fightCity(Account _a, GC2GS_MyWorldMarchInfo _m, Vector2 _cell)
         {
@@ -591,12 +592,12 @@ namespace GameServerStandIn
             if (_d == null)
                 return;
             FightSide _attack = _teamSide(_a, _m.getTeamId());
-            FightSide _defence = _d.wallGarrisonTeam != 0 ? _teamSide(_d, _d.wallGarrisonTeam) : new FightSide();
+            FightSide _defence = _d.wallGarrisonTeam != -1 ? _teamSide(_d, _d.wallGarrisonTeam) : new FightSide();
             int[] _attackLost, _defenceLost;
             bool _win = _settle(_attack, _defence, out _attackLost, out _defenceLost);
             US2FS_BattleRecord _rec = _record(_attack, _defence, _win, EnumBattleType.PlayerCastleFight, _a, _d);
             _loseSoldiers(_a, _m.getTeamId(), _attackLost);
-            if (_d.wallGarrisonTeam != 0)
+            if (_d.wallGarrisonTeam != -1)
             {
                 _loseSoldiers(_d, _d.wallGarrisonTeam, _defenceLost);
                 ServerSession _ds = _sessionOf(_d.uid);
@@ -607,6 +608,7 @@ namespace GameServerStandIn
             List<GC2GS_ItemInfo> _taken = new List<GC2GS_ItemInfo>();
             if (_win)
             {
+                damageWall(_d, _attack.troops - _defence.troops);
                 float _room = _load(_a, _m.getTeamId());
                 foreach (EnumItemType _type in new[] { EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain })
                 {

@@ -1,7 +1,8 @@
 // The wall's own garrison, as a player sets it: the wall's menu opens the wall window, whose own-garrison row opens
 // the expedition on the wall; its team change picks the second team, whose garrison the stand-in takes (013_006) and
 // sends as on the wall; the wall window counts it. The first team is refused while it stands there (the wall takes
-// one own team); the row opens on the team on the wall, whose retreat (013_007) brings it home, and on the first again.
+// one own team); the row opens on the team on the wall, whose retreat (013_007) brings it home, and on the first
+// again, which then goes up.
 using GameServerStandIn;
 using SLGGame;
 using SLGGame.RefData;
@@ -72,9 +73,14 @@ namespace Tests.City
             Assert.Equal(1, expedition.SelectTeam);
             WindowTestKit.Press(expedition.wnd.btnCityWallRetreat);
             Until(() => !expedition.isShow && Status(1) == MarchingStatus.None);
-            lock (host.world) Assert.Equal(0, lord.wallGarrisonTeam);
+            lock (host.world) Assert.Equal(-1, lord.wallGarrisonTeam);
             Assert.Equal("0/1", OwnGarrison().wnd.myselfDefenseItem.progressTxt.text);
             Assert.Equal(0, expedition.SelectTeam);
+
+            // the wall empty, the first team goes up
+            WindowTestKit.Press(expedition.wnd.btnCityWallGarrision);
+            Until(() => !expedition.isShow && Status(0) == MarchingStatus.Garrison);
+            lock (host.world) Assert.Equal(0, lord.wallGarrisonTeam);
         }
     }
 }

@@ -361,7 +361,7 @@ namespace Tests.Map
             waitUntil(() => invade.isShow);
             Assert.Contains(neighbour.name, WindowTestKit.ShownCopies(invade.wnd.InvadeGridMono.itemTemplate).Single().txtName.text);
 
-            // at the city, no team on its wall: it falls, the attacker carries off its load (gold first); the report of the fall comes
+            // at the city, no team on its wall: it falls, the attacker carries off its load (gold first) and damages the wall; the report of the fall comes
             waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1, 40);
             MailInfo report = MailMgr.instance.mailInfoDic.Values.Single();
             Assert.Equal((MailMainType.WarReport, (int)SLGGame.RefData.EnumBattleReport.PCAtkedBattle_Lose), (report.mailMainType, report.reportId));
@@ -369,6 +369,8 @@ namespace Tests.Map
             lock (host.world) lost = gold - lord.gold;
             Assert.True(lost > 0);
             waitUntil(() => money.GetItemAllValue(SLGGame.RefData.EnumItemType.Gold) == gold - lost);
+            // its soldiers left damaged the wall, which recovers
+            waitUntil(() => ((WallBuidlingModel)Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall)).IsRecover);
             // it turns home: no invasion any more
             waitUntil(() => PlayerInvadeMgr.instance.playerInvadeList.Count == 0 && GUIWndMain.instance.wnd.txtInvadeNum.text == "0");
         }
