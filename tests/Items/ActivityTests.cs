@@ -10,10 +10,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The activities the game server stand-in runs, after a login: the activity button lists the five
-/// activities that are not daily, the daily button the daily one; the infernal challenge's row opens
-/// its points, which a castle upgrade raises past its first tier (its reward given), and its rank
-/// rewards; the hunt's row opens its panel and its ranking of the players; the festival shop sells
+/// The activities the game server stand-in runs, after a login (the lists and the infernal challenge's points:
+/// ActivityPointsTests): the hunt's row opens its panel and its ranking of the players; the festival shop sells
 /// tokens for wood, which the festival exchange takes for a bundle, each as many times as its row allows;
 /// the altar's door draws a card of its pool for its diamonds, and refuses a draw not paid for.
 /// </summary>
@@ -56,7 +54,7 @@ public class ActivityTests : IDisposable
     }
 
     /// <summary>The activity window's row of an activity type, pressed: its window opens.</summary>
-    private static void _open(GUIWndMain _main, EnumActivityType _type)
+    internal static void _open(GUIWndMain _main, EnumActivityType _type)
     {
         WindowTestKit.Press(_main.wnd.btnActivity);
         GUIWndActivity _list = SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance;
@@ -70,44 +68,6 @@ public class ActivityTests : IDisposable
         GUIWndMain _main = ItemEffectTests.Login(_host, _user, _state);
         WindowTestKit.RunUntil(() => Singleton<ActivityMgr>.instance.activityDic.Count == 6 && Singleton<ActivityMgr>.instance.infernalRewardId == 1);
         return _main;
-    }
-
-    [Fact]
-    public void TheListsShowTheActivitiesAndTheInfernalChallengesPointsComeFromACastleUpgrade()
-    {
-        GUIWndMain _main = _login(_m_host, "activitylord");
-        WindowTestKit.Press(_main.wnd.btnActivityDaily);
-        GUIWndActivityResident _daily = SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance;
-        WindowTestKit.RunUntil(() => _daily.isShow);
-        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ActivityName_Single"), Assert.Single(WindowTestKit.ShownCopies(_daily.wnd.monoActivityContainer.itemTemplate)).txtActivityName.text);
-        _daily.hideWnd();
-        WindowTestKit.Press(_main.wnd.btnActivity);
-        Assert.Equal(5, WindowTestKit.ShownCopies(SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.wnd.monoActivityContainer.itemTemplate).Count);
-
-        // The infernal challenge: no points yet; opened, it is clicked (its red mark gone for good).
-        _open(_main, EnumActivityType.Infernal);
-        GUIWndActivityDetail _detail = SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance;
-        WindowTestKit.RunUntil(() => _detail.isShow);
-        Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
-        Assert.Equal("100", _detail.wnd.txtFirstIntegralStage.text);
-        lock (_m_host.world)
-            Assert.Contains(1, _m_host.gameServer.activities[_m_host.world.accountsByUser["activitylord"].uid].clicked);
-
-        // The castle to level 2 (its BuildingUpgrade row's score, 200): past the first tier, whose 500 wood come.
-        int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
-        long _castle = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Castle).BuildingUid;
-        WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_002_UpgradeBldg(_castle, 1));
-        WindowTestKit.RunUntil(() => Singleton<ActivityMgr>.instance.infernalIntegral == 200);
-        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == _wood - 200 + 500);
-
-        // Its rank rewards: the first place and places 2 to 10.
-        _detail.hideWnd();
-        _open(_main, EnumActivityType.Infernal);
-        Assert.Equal("200", _detail.wnd.txtCurIntegral.text);
-        WindowTestKit.Press(_detail.wnd.btnRank);
-        GUIWndActivityLeaderBoard _board = SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance;
-        WindowTestKit.RunUntil(() => _board.isShow);
-        Assert.Equal(2, _board.wnd.goReward.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Length);
     }
 
     [Fact]

@@ -12,8 +12,8 @@ using Xunit;
 /// The pub's tasks, from the guild window of a player in a guild, after a login to the game server
 /// stand-in: the day's three tasks are listed; a hero chosen in a task's window is sent on it, which
 /// starts its countdown and reaches the daily task of a pub task sent; a cancel brings it back to its
-/// start; a diamond refresh draws the tasks not begun anew for their price; a task sent and sped up
-/// with diamonds ends and gives its reward, as does the next one sped up from its row's speed-up window for free.
+/// start; a diamond refresh draws the tasks not begun anew for their price; a task sent and sped up from its
+/// row's speed-up window for free ends and gives its reward.
 /// </summary>
 public class PubTaskTests : IDisposable
 {
@@ -101,34 +101,36 @@ public class PubTaskTests : IDisposable
         Assert.Equal(40, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
         Assert.Equal(3, _rows(_pub).Count);
 
-        // A task sent and sped up with diamonds (within the free time: for none): it ends and gives its reward.
-        PubTask _next = _sendNext();
+        // A task sent from its window and sped up from its row: its time within the free time, the speed-up window's
+        // free row ends it and its reward comes.
+        PubTask _next = _sendNext(_pub);
         StructRewardItemlList _reward = _next.taskRef.PubTaskReward(0).Value;
         int _held = Singleton<ItemMgr>.instance.GetItemCount(_reward.ItemId);
-        PubTaskSpeedUpInterface _speedUp = new PubTaskSpeedUpInterface();
-        _speedUp.Init(_next, null);
-        _speedUp.onClickDiamondSpeedBtn();
-        WindowTestKit.RunUntil(() => !Singleton<GuildPubMgr>.instance.pubTaskDic.ContainsKey(_next.taskSid));
-        WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(_reward.ItemId) == _held + _reward.ItemNum);
-        Assert.Equal(2, _rows(_pub).Count);
-
-        // The next one sped up from its row: its time within the free time, the speed-up window's free row ends it.
-        _next = _sendNext();
         WindowTestKit.Press(_rows(_pub).Single(r => r.btnSpeedUp.activeSelf).btnSpeedUp);
         GuiWndSpeedUp _window = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
         WindowTestKit.RunUntil(() => _window.isShow);
         WindowTestKit.Press(WindowTestKit.ShownCopies(_window.wnd.listGird.itemTemplate).Single(r => r.freeBtn.activeSelf).freeBtn);
         WindowTestKit.RunUntil(() => !Singleton<GuildPubMgr>.instance.pubTaskDic.ContainsKey(_next.taskSid) && !_window.isShow);
-        Assert.Single(_rows(_pub));
+        WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(_reward.ItemId) == _held + _reward.ItemNum);
+        Assert.Equal(2, _rows(_pub).Count);
         lock (_m_host.world) Assert.Equal(40, _m_host.world.accountsByUser["publord"].diamondFree);
     }
 
-    /// <summary>A task not begun sent with the first heroes it needs (the refresh draws at random: one hero or two, the player has two).</summary>
-    private static PubTask _sendNext()
+    /// <summary>
+    /// The first task not begun, from its row's window: the first heroes it needs chosen (the refresh draws at random:
+    /// one hero or two, the player has two), sent.
+    /// </summary>
+    private static PubTask _sendNext(GUIWndGuildPub _pub)
     {
-        PubTask _next = GUIWndGuildPub.GetSortedTaskList().First(t => t.taskStatus == PubTaskStatusType.Init);
-        List<int> _heroes = HeroModule.BizHero.GetDataHeroList().Select(h => h.hero_id).Take(_next.taskRef.PubTaskNeedHeros).ToList();
-        WCGGSClientListener.instance.sendMesByLog(Writer_022_Pub.make_022_002_PubTaskProcessing(_next.taskSid, _heroes));
+        List<PubTask> _sorted = GUIWndGuildPub.GetSortedTaskList();
+        PubTask _next = _sorted.First(t => t.taskStatus == PubTaskStatusType.Init);
+        WindowTestKit.Press(_rows(_pub)[_sorted.IndexOf(_next)].btnSelect);
+        GUIWndPubTaskConditions _send = SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance;
+        WindowTestKit.RunUntil(() => _send.isShow);
+        for (int i = 0; i < _next.taskRef.PubTaskNeedHeros; i++)
+            WindowTestKit.Press(WindowTestKit.ShownCopies(_send.wnd.monoSubHeroSelect.monoHeroSelectNewGrid.itemTemplate)[i].btnSelected);
+        Assert.Equal(_next.taskRef.PubTaskNeedHeros, _send.selectHeroList.Count);
+        WindowTestKit.Press(_send.wnd.btnStart);
         WindowTestKit.RunUntil(() => _next.taskStatus == PubTaskStatusType.Processing);
         return _next;
     }

@@ -1,0 +1,72 @@
+// The activity lists and a points activity, on the city (the points come from a building's upgrade): the activity
+// button lists the five activities that are not daily, the daily button the daily one; the infernal challenge's row
+// opens its points, which the castle's upgrade from its menu raises past its first tier (its reward given), and its
+// rank rewards.
+using GameServerStandIn;
+using SLGGame;
+using SLGGame.RefData;
+using Tests.City;
+using UnityEngine;
+using Xunit;
+
+public class ActivityPointsTests : CityStage
+{
+    public ActivityPointsTests() : base("activitylord", h =>
+    {
+        lock (h.world)
+            h.world.createAccount("activitylord", "pw").guideInfo = DmConstant.ForceTutorialEndId;
+    }) { }
+
+    public override void Dispose()
+    {
+        GUIWndBuildingUpLevel.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance.discard();
+        SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.discard();
+        base.Dispose();
+        StartChainTests._fresh(typeof(Singleton<ActivityMgr>));
+    }
+
+    [Fact]
+    public void TheListsShowTheActivitiesAndTheInfernalChallengesPointsComeFromACastleUpgrade()
+    {
+        GUIWndMain _main = GUIWndMain.instance;
+        Until(() => Singleton<ActivityMgr>.instance.activityDic.Count == 6 && Singleton<ActivityMgr>.instance.infernalRewardId == 1);
+        WindowTestKit.Press(_main.wnd.btnActivityDaily);
+        GUIWndActivityResident _daily = SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance;
+        Until(() => _daily.isShow);
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ActivityName_Single"), Assert.Single(WindowTestKit.ShownCopies(_daily.wnd.monoActivityContainer.itemTemplate)).txtActivityName.text);
+        _daily.hideWnd();
+        WindowTestKit.Press(_main.wnd.btnActivity);
+        Assert.Equal(5, WindowTestKit.ShownCopies(SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.wnd.monoActivityContainer.itemTemplate).Count);
+
+        // The infernal challenge: no points yet; opened, it is clicked (its red mark gone for good).
+        ActivityTests._open(_main, EnumActivityType.Infernal);
+        GUIWndActivityDetail _detail = SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance;
+        Until(() => _detail.isShow);
+        Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
+        Assert.Equal("100", _detail.wnd.txtFirstIntegralStage.text);
+        lock (host.world)
+            Assert.Contains(1, host.gameServer.activities[lord.uid].clicked);
+        _detail.hideWnd();
+        SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.hideWnd();
+
+        // The castle to level 2 from its menu (its BuildingUpgrade row's score, 200): past the first tier, whose 500 wood come.
+        int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
+        WindowTestKit.Press(TapBuilding(EnumBuildingType.Castle).updateBtn);
+        Until(() => GUIWndBuildingUpLevel.instance.isShow);
+        WindowTestKit.Press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+        Until(() => Singleton<ActivityMgr>.instance.infernalIntegral == 200);
+        Until(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) == _wood - 200 + 500);
+        GUIWndBuildingUpLevel.instance.hideWnd();
+
+        // Its rank rewards: the first place and places 2 to 10.
+        ActivityTests._open(_main, EnumActivityType.Infernal);
+        Assert.Equal("200", _detail.wnd.txtCurIntegral.text);
+        WindowTestKit.Press(_detail.wnd.btnRank);
+        GUIWndActivityLeaderBoard _board = SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance;
+        Until(() => _board.isShow);
+        Assert.Equal(2, _board.wnd.goReward.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Length);
+    }
+}
