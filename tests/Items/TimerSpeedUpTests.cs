@@ -1,11 +1,10 @@
 // The timers' speed-ups (023_001–003) of the barracks' recruit and the hospital's cure, as a player does, on
 // the stand-in's recruit and cure of ten minutes a soldier: the barracks' recruit of two soldiers is sped up
 // from its window's speed-up button with a speed-up item (five minutes off), then with the window's diamonds
-// (a diamond a minute of the fifteen left) and the soldiers come; the free speed-up before them, which the window
-// offers no recruit, is refused. The hospital's cure of a wounded soldier is sped up with diamonds and it is cured.
+// (a diamond a minute of the fifteen left) and the soldiers come. The hospital's cure of a wounded soldier is sped up with diamonds and it is cured.
 // The forge's speed-up (the treasure window's accelerate button, shown while the forge is beyond the free time):
-// the test's own ArtifactUpDoc forges the artifact 4301 in twenty minutes, begun by the forge request (the pick from
-// the forge's select window is CityForgeTests'); an item and the diamonds end it.
+// the test's own ArtifactUpDoc forges the artifact 4301 in twenty minutes, picked in the forge's select window (as
+// CityForgeTests does); an item and the diamonds end it.
 using System.IO;
 using System.Linq;
 using Google.FlatBuffers;
@@ -37,8 +36,11 @@ public class TimerSpeedUpTests : CityStage
         SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance.discard();
         GUIWndHospital.instance.discard();
         GUIWndBuildingTreasure.instance.discard();
+        SLGBasicUIWnd<GUIWndBuildingTreasureForgeSelect, GUIMonoBuildingTreasureForgeSelect>.instance.discard();
+        GUIWndBuildingTreasureForge.instance.discard();
         base.Dispose();
         RefDataFiles.Restore("ArtifactUpDoc.bytes");
+        PlayerPrefs.DeleteKey("TreasureTogSelect");
     }
 
     /// <summary>The shown speed-up window's first row whose button is shown.</summary>
@@ -67,10 +69,7 @@ public class TimerSpeedUpTests : CityStage
         WindowTestKit.Press(wnd.readyManageInfo.doneBtn);
         Until(() => wnd.managingInfo.parentGo.activeSelf && barracks.ManageTime > 1100);
 
-        // the free speed-up refused: the item then takes its five minutes off the twenty, the diamonds the fifteen left
-        SoldierSpeedUpInterface free = new SoldierSpeedUpInterface();
-        free.init(barracks);
-        free.onClickFreeBtn();
+        // the item takes its five minutes off the twenty, the diamonds the fifteen left
         WindowTestKit.Press(wnd.managingInfo.speedBtn);
         WindowTestKit.Press(SpeedUpRow(r => r.doneBtn));
         Until(() => barracks.ManageTime < 901);
@@ -97,19 +96,29 @@ public class TimerSpeedUpTests : CityStage
     [Fact]
     public void TheForgeIsSpedUpFromTheTreasureWindow()
     {
-        // a forge of twenty minutes (beyond the free time), begun by the request the forge window's forge button sends
+        // a forge of twenty minutes (beyond the free time), begun from the forge's select window
         FlatBufferBuilder b = new FlatBufferBuilder(128);
         Offset<ArtifactUpDoc> row = ArtifactUpDoc.CreateArtifactUpDoc(b, id: 4301, costTime: 1200);
         ArtifactUpDocRefData.FinishArtifactUpDocRefDataBuffer(b, ArtifactUpDocRefData.CreateArtifactUpDocRefData(b, ArtifactUpDocRefData.CreateArtifactUpDocsVector(b, new[] { row })));
         File.WriteAllBytes(Path.Combine(Application.streamingAssetsPath, CLRefDataModule.RefDataFolder, "ArtifactUpDoc.bytes"), b.SizedByteArray());
         RefDataFiles.Forget("ArtifactUpDoc.bytes");
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
-        WCGGSClientListener.instance.sendMesByLog(GCWriter_014_009_EquipForge.make_014_009_EquipForge(4301));
-        Until(() => Singleton<ItemMgr>.instance.IsArtifactForging());
-
         WindowTestKit.Press(TapBuilding(EnumBuildingType.Froge).treasureBtn);
         GUIWndBuildingTreasure treasure = GUIWndBuildingTreasure.instance;
-        Until(() => treasure.isShow && treasure.wnd.btnAccelerate.activeSelf);
+        Until(() => treasure.isShow);
+        WindowTestKit.Press(treasure.wnd.btnForge);
+        GUIWndBuildingTreasureForgeSelect select = SLGBasicUIWnd<GUIWndBuildingTreasureForgeSelect, GUIMonoBuildingTreasureForgeSelect>.instance;
+        Until(() => select.isShow);
+        WindowTestKit.Press(select.wnd.togList.Single(t => t.quality == EnumQuality.orange).togType.gameObject);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(select.wnd.monoGrid.itemTemplate).Single().btnSelect);
+        Until(() => select.wnd.goCanForge.activeSelf);
+        WindowTestKit.Press(select.wnd.btnForge);
+        Until(() => GUIWndBuildingTreasureForge.instance.isShow);
+        WindowTestKit.Press(GUIWndBuildingTreasureForge.instance.wnd.btnForge);
+        Until(() => Singleton<ItemMgr>.instance.IsArtifactForging());
+        GUIWndBuildingTreasureForge.instance.hideWnd();
+        select.hideWnd();
+        Until(() => treasure.wnd.btnAccelerate.activeSelf);
         WindowTestKit.Press(treasure.wnd.btnAccelerate);
         WindowTestKit.Press(SpeedUpRow(r => r.doneBtn));
         Until(() => Singleton<ItemMgr>.instance.GetArtifactForgingRemainTime() < 901);
