@@ -13,7 +13,8 @@ using Xunit;
 /// The activities the game server stand-in runs, after a login (the lists and the infernal challenge's points:
 /// ActivityPointsTests): the hunt's row opens its panel and its ranking of the players; the festival shop sells
 /// tokens for wood, which the festival exchange takes for a bundle, each as many times as its row allows;
-/// the altar's door draws a card of its pool for its diamonds, and refuses a draw not paid for.
+/// the altar's door draws a card of its pool for its diamonds, and refuses a draw not paid for; its shop button opens
+/// the mystery shop.
 /// </summary>
 public class ActivityTests : IDisposable
 {
@@ -32,6 +33,7 @@ public class ActivityTests : IDisposable
 
     public void Dispose()
     {
+        GUIWndShop.instance.discard();
         SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.discard();
         SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance.discard();
         SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance.discard();
@@ -151,5 +153,9 @@ public class ActivityTests : IDisposable
         Assert.Same(_last, _mgr.fms);
         lock (_m_host.world)
             Assert.Equal(0, _m_host.world.accountsByUser["altarlord"].diamondFree);
+
+        // its shop button: the mystery shop's goods
+        WindowTestKit.Press(_altar.wnd.btnShop);
+        WindowTestKit.RunUntil(() => GUIWndShop.instance.isShow && WindowTestKit.ShownCopies(GUIWndShop.instance.wnd.ShopContainerMono.itemTemplate).Count == 1);
     }
 }

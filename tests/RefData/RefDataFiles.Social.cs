@@ -10,7 +10,7 @@ public static partial class RefDataFiles
     /// Shop.bytes: the goods of the shops, a row each, sold for diamonds (item 12): 1000 wood on the
     /// diamond shop's recommended page (five a day) and 1000 stone on its resource page, both also in
     /// the hero shop; the guild shop's 500 wood and 500 stone for the guild currency (item 32) the
-    /// donations give, three of each a day.
+    /// donations give, three of each a day; the mystery shop's (the activity altar's shop button) 1000 wood, once a day.
     /// </summary>
     static byte[] BuildShop()
     {
@@ -26,7 +26,9 @@ public static partial class RefDataFiles
                 itemId: (int)_item, itemNum: 500, currencyId: (int)EnumItemType.GuildCurrency, price: _price, limitTimes: 3);
         }
         var rows = new[] { goods(1, "Shop_Wood", EnumGoodsType.Recommend, EnumItemType.Wood, 50, 5), goods(2, "Shop_Stone", EnumGoodsType.Resource, EnumItemType.Stone, 60, 0),
-            guildGoods(3, "Shop_GuildWood", EnumItemType.Wood, 10), guildGoods(4, "Shop_GuildStone", EnumItemType.Stone, 20) };
+            guildGoods(3, "Shop_GuildWood", EnumItemType.Wood, 10), guildGoods(4, "Shop_GuildStone", EnumItemType.Stone, 20),
+            Shop.CreateShop(b, id: 5, nameOffset: b.CreateString("Shop_Wood"), shopType: EnumShopType.Mystery, goodsType: EnumGoodsType.Resource,
+                itemId: (int)EnumItemType.Wood, itemNum: 1000, currencyId: (int)EnumItemType.Diamond, price: 50, limitTimes: 1) };
         ShopRefData.FinishShopRefDataBuffer(b, ShopRefData.CreateShopRefData(b, ShopRefData.CreateShopsVector(b, rows)));
         return b.SizedByteArray();
     }
