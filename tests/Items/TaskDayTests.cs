@@ -93,13 +93,17 @@ public class TaskDayTests : IDisposable
         WindowTestKit.Press(_bag.wnd.btnCanReceive);
         WindowTestKit.RunUntil(() => _boxes[0].goAchieve.activeSelf);
         Assert.Equal(1, Singleton<ItemMgr>.instance.GetItemCount(3101));
-        WCGGSClientListener.instance.sendMesByLog(GCWriter_024_003_GainActivityBox.make_024_003_GainActivityBox(1));
-        WCGGSClientListener.instance.sendMesByLog(GCWriter_024_003_GainActivityBox.make_024_003_GainActivityBox(2));
-        for (int i = 0; i < 20; i++)
-            EngineHost.RunFrame();
-        Assert.Equal(1, Singleton<ItemMgr>.instance.GetItemCount(3101));
-        Assert.Equal(0, Singleton<ItemMgr>.instance.GetItemCount(3102));
-        Assert.True(_boxes[1].goUnopenBox.activeSelf);
+        // opened again it shows it received; the second box, not reached, offers none
+        _bag.hideWnd();
+        WindowTestKit.Press(_boxes[0].btnClick);
+        WindowTestKit.RunUntil(() => _bag.isShow);
+        Assert.True(_bag.wnd.btnReceived.activeSelf);
+        Assert.False(_bag.wnd.btnCanReceive.activeSelf);
+        _bag.hideWnd();
+        WindowTestKit.Press(_boxes[1].btnClick);
+        WindowTestKit.RunUntil(() => _bag.isShow);
+        Assert.True(_bag.wnd.btnUnReached.activeSelf);
+        Assert.False(_bag.wnd.btnCanReceive.activeSelf);
 
         // A task the player does not have (as one of a past day): the whole list comes again.
         int _lists = 0;
@@ -137,7 +141,10 @@ public class TaskDayTests : IDisposable
         WindowTestKit.Press(_chapter.wnd.btnRec);
         Assert.False(_chapter.isShow);
         WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(3101) == 2 && Singleton<TaskNewMgr>.instance.ChapterEnd);
-        WCGGSClientListener.instance.sendMesByLog(GCWriter_024_004_GainChapterTaskReward.make_024_004_GainChapterTaskReward(1));
+        // opened again (its reward window still waiting for that tutorial, the button shown), a second claim gives nothing
+        WindowTestKit.Press(_main.wnd.btnTutorial);
+        WindowTestKit.RunUntil(() => _chapter.isShow);
+        WindowTestKit.Press(_chapter.wnd.btnRec);
         for (int i = 0; i < 20; i++)
             EngineHost.RunFrame();
         Assert.Equal(2, Singleton<ItemMgr>.instance.GetItemCount(3101));
