@@ -1,7 +1,7 @@
 // The activity lists and a points activity, on the city (the points come from a building's upgrade): the activity
-// button lists the five activities that are not daily, the daily button the daily one; the infernal challenge's row
-// opens its points, which the castle's upgrade from its menu raises past its first tier (its reward given), and its
-// rank rewards.
+// button lists the five activities that are not daily, the daily button the daily one, whose row opens its points;
+// the infernal challenge's row opens its points, which the castle's upgrade from its menu raises past its first tier
+// (its reward given), and its rank rewards.
 using GameServerStandIn;
 using SLGGame;
 using SLGGame.RefData;
@@ -36,14 +36,20 @@ public class ActivityPointsTests : CityStage
         WindowTestKit.Press(_main.wnd.btnActivityDaily);
         GUIWndActivityResident _daily = SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance;
         Until(() => _daily.isShow);
-        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ActivityName_Single"), Assert.Single(WindowTestKit.ShownCopies(_daily.wnd.monoActivityContainer.itemTemplate)).txtActivityName.text);
+        GUIMonoActivityItem _single = Assert.Single(WindowTestKit.ShownCopies(_daily.wnd.monoActivityContainer.itemTemplate));
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ActivityName_Single"), _single.txtActivityName.text);
+        // the single challenge's row opens its points
+        WindowTestKit.Press(_single.btnActivity);
+        GUIWndActivityDetail _detail = SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance;
+        Until(() => _detail.isShow);
+        Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
+        _detail.hideWnd();
         _daily.hideWnd();
         WindowTestKit.Press(_main.wnd.btnActivity);
         Assert.Equal(5, WindowTestKit.ShownCopies(SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.wnd.monoActivityContainer.itemTemplate).Count);
 
         // The infernal challenge: no points yet; opened, it is clicked (its red mark gone for good).
         ActivityTests._open(_main, EnumActivityType.Infernal);
-        GUIWndActivityDetail _detail = SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance;
         Until(() => _detail.isShow);
         Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
         Assert.Equal("100", _detail.wnd.txtFirstIntegralStage.text);
