@@ -60,6 +60,9 @@ namespace Tests.City
             Until(() => GUIWndWorldMapSelect.instance.isShow);
             WindowTestKit.Press(GUIWndWorldMapSelect.instance.wnd.btnAttackMob);
             Until(() => GUIWndTeamExpedition.instance.isShow);
+            // the team as the battle button asks it: heroes leading soldiers, not marching
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(0);
+            Until(() => team.GetBattleTeamHeroCount() > 0 && team.SearchHeroHasSoldier() && team.IsMarchingFree());
             WindowTestKit.Press(GUIWndTeamExpedition.instance.wnd.btnBattle);
             int wounded = 0;
             Until(() =>
