@@ -21,6 +21,7 @@ namespace Tests.City
         protected CityStage(string _user, Action<GameServerHost> _before = null)
         {
             EngineHost.Reset();
+            StartChainTests._discardSceneWindows();
             foreach (Type t in new[] { typeof(Singleton<WorldMapMgr>), typeof(Singleton<WorldMapResource>), typeof(Singleton<CharacterMgr>),
                 typeof(ALGameStageCore), typeof(WCGGStageMain), typeof(Singleton<CurrencyMgr>) })
                 StartChainTests._fresh(t);
