@@ -7,8 +7,8 @@
 // what was given under the guild holding it now (005_042; a new holder starts afresh). The hegemony areas of
 // GrandMapHegemonyArea (005_053): closed until a host or test opens one (openHegemonyArea, told to everyone online in
 // the system chat), then in scramble while a guild holds cells of one of its cities (or their sub-cities) that the
-// city's holder doesn't, else open; no table names a time or an opening gift, so an area has neither (005_054 answers
-// that nothing is to be had).
+// city's holder doesn't, else open; no table names a time or an opening gift, so an area has neither (the gift
+// button stays hidden and 005_054 is never asked).
 using System.Collections.Generic;
 using GC2GS;
 using GC2GS.p005_WorldCityOp;
@@ -21,9 +21,6 @@ namespace GameServerStandIn
 {
     public partial class GameServer
     {
-        /// <summary>Result code of 005_054: no area's gift to be had.</summary>
-        private const int _c_NoAreaGift = 1;
-
         /// <summary>The awards given at each city (city id → award index and the member given it), and the guild holding the city then.</summary>
         private readonly Dictionary<int, List<KeyValuePair<int, long>>> _m_dCityAwards = new Dictionary<int, List<KeyValuePair<int, long>>>();
         private readonly Dictionary<int, long> _m_dAwardHolders = new Dictionary<int, long>();
@@ -92,12 +89,6 @@ namespace GameServerStandIn
                     _st.setCityState((int)_hegemonyState(_area));
                     _r.getStateList().Add(_st);
                 }
-                s.sendMes(_r);
-            });
-            on<GC2GS_005_054_GetArenaOpenGift>((s, m) =>
-            {
-                GC2GS_005_054_GetArenaOpenGiftRes _r = new GC2GS_005_054_GetArenaOpenGiftRes();
-                _r.setResultCode(_c_NoAreaGift);
                 s.sendMes(_r);
             });
         }
