@@ -128,7 +128,9 @@ namespace SLGGame
                 // reads selectVerticalTab.tabType. Both lookups need a tab whose type casts to 0,
                 // or the indexer throws KeyNotFoundException.
                 SetSelectVerticalTab(_m_lTabCampDic[0]);
-                SetSelectHorizontalTab(_m_lTabArmyDic[0]);
+                // A tab other than ArmyAll stays selected through a hide, and a second pick would toggle it off.
+                if (!_m_lTabArmyDic[0].isSelect)
+                    SetSelectHorizontalTab(_m_lTabArmyDic[0]);
                 // Forces hero list mode on a fresh open, even if the collection was shown last.
                 OnClickHeroList(wnd.btnHeroList);
             }

@@ -11,6 +11,23 @@ using Xunit;
 public class HeroPagesTests : HeroTestKit
 {
     [Fact]
+    public void TheHeroListShowsTheHeroesEachTimeItOpens()
+    {
+        GUIWndMain _main = Start("listlord").main;
+        GUIWndHeroListNew _list = SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance;
+        int _heroes = HeroModule.BizHero.GetDataHeroList().Count;
+        Assert.True(_heroes > 0);
+        for (int i = 0; i < 3; i++)
+        {
+            WindowTestKit.Press(_main.wnd.btnHeroInfo);
+            Assert.Equal(_heroes, WindowTestKit.ShownCopies(_list.wnd.monoHeroGrid.itemTemplate).Count);
+            WindowTestKit.Press(_list.wnd.btnClose);
+            Assert.False(_list.isShow);
+        }
+        NoFaults();
+    }
+
+    [Fact]
     public void EachTabOfTheHeroInfoOpensItsPage()
     {
         GUIWndHeroInfoNEW _info = OpenHeroInfo(Start("pagelord").main);
