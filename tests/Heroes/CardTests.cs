@@ -27,12 +27,14 @@ public class CardTests : HeroTestKit
         Assert.False(HeroModule.BizHero.IsHaveHero(9105));
         WindowTestKit.Press(_main.wnd.btnBackpack);
         GUIWndBackpackView _pack = SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance;
-        // the window's main tabs share a group in its prefab (the blank placeholder gives each its own)
-        UnityEngine.UI.ToggleGroup _tabs = _pack.wnd.itemTog.group;
-        foreach (UnityEngine.UI.Toggle _tab in new[] { _pack.wnd.equipTog, _pack.wnd.HeroTog, _pack.wnd.materialTog })
-            _tab.group = _tabs;
-        _pack.wnd.HeroCardShardTog.isOn = true;
-        _pack.wnd.HeroTog.isOn = true;
+        // the item tab's items first; the hero tab shows its cards, its shard tab the shards (the main tabs share a group)
+        Assert.Equal(ItemTogType.ItemAll, _pack.curItemType);
+        _pack.wnd.HeroTog.OnPointerClick(null);
+        Assert.False(_pack.wnd.itemTog.isOn);
+        Assert.Equal(ItemTogType.HeroCard, _pack.curItemType);
+        Assert.Empty(WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate));
+        _pack.wnd.HeroCardShardTog.OnPointerClick(null);
+        Assert.False(_pack.wnd.HeroCardTog.isOn);
         Assert.Equal(ItemTogType.HeroCardShard, _pack.curItemType);
         List<GUIMonoBackpackItem> _cells = WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate);
         Assert.Single(_cells);

@@ -8,6 +8,7 @@
 // object gives the components it carries by class name ({"goCity": {"GUIMonoMiniCity": {…}}}), and null leaves a link unassigned.
 // An object of the prefab that no field links is named under "m_Children": a blank child of that name carrying its script's component
 // ("m_Script": class name) with its values ({"m_Children": {"ScrollView": {"m_Script": "SLGGame.EnhanceScrollView", "width": 400}}}).
+// A field linking another object of the prefab names it by its path from the prefab's root ({"itemTog": {"m_Group": "itemGroup"}}).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -169,6 +170,13 @@ namespace UnityEngine
                     foreach (JsonProperty c in p.Value.EnumerateObject())
                         if (ComponentType(c.Name, target.GetType()) is Type t && carrier.GetComponent(t) is Component carried && c.Value.ValueKind == JsonValueKind.Object)
                             Apply(c.Value, carried, carried);
+                }
+                else if (IsSceneObject(f.FieldType) && p.Value.ValueKind == JsonValueKind.String)
+                {
+                    // a link to another object of the prefab, by its path from the prefab's root (a field's blank child bears the field's name)
+                    Transform found = owner.transform.root.Find(p.Value.GetString());
+                    if (current is Component gone && gone.gameObject != found?.gameObject) Object.DestroyImmediate(gone.gameObject);
+                    f.SetValue(target, found == null ? null : f.FieldType == typeof(GameObject) ? found.gameObject : (object)found.GetComponent(f.FieldType));
                 }
                 else if (IsSceneObject(f.FieldType) && p.Value.ValueKind == JsonValueKind.Null)
                 {
