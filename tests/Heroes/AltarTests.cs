@@ -49,7 +49,7 @@ public class AltarTests : HeroTestKit
         lock (host.world)
         {
             _a = host.world.createAccount("pointlord", "pw");
-            _a.diamondFree = 1800;
+            _a.diamondFree = 2000;
         }
         GUIWndMain _main = Start("pointlord").main;
         WindowTestKit.Press(_main.wnd.btnAdventure);
@@ -64,7 +64,9 @@ public class AltarTests : HeroTestKit
         Assert.Equal(100, Singleton<DrawCardMgr>.instance.integral);
         // the result window counts the points up (for a second)
         WindowTestKit.RunUntil(() => SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.txtIntegral.text == "100");
-        Assert.Equal(0, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
+        Assert.Equal(200, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Diamond));
+        // another ten's price against the diamonds held (item 1)
+        Assert.Equal(ItemMgr.instance.GetBasicNeedCount(200, 1800), SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.txtDiamond.text);
         Assert.Equal(10, new[] { 9101, 9104 }.Sum(c => ItemMgr.instance.GetItemCount(c)) + ItemMgr.instance.GetItemCount(9105) + (HeroModule.BizHero.IsHaveHero(9105) ? 1 : 0));
         WindowTestKit.Press(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.btnSure);
         Assert.True(_altar.wnd.goOpenedReward.activeSelf);

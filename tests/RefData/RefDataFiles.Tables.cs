@@ -26,7 +26,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// Item.bytes: the resources the castle upgrade costs and the tasks give, the gold, iron and grain the resource buildings make, the team exp a level gives, the VIP exp
-    /// the player's levels give, the diamonds, bought (12) and free (17), the lord's talent points (31 interior, 30 military) (a resource's item id is
+    /// the player's levels give, the diamonds, bought (12) and free (17) (and item 1, as the altars count them), the lord's talent points (31 interior, 30 military) (a resource's item id is
     /// its item type) and the icons of their trees (50, 49); the altar's reels (65, 66) and the speed-up items (101 to 104, SpeedUp's rows),
     /// kept in the backpack, which the altar gives (their source, ProduceDoc 1); the gold the items sell for (item 2, as the guild donation counts it), the guild
     /// currency (32) and the arena's medals (33); the items with an effect (RefDataFiles.Items.cs). Each with its icon (sprite sheet 9, the item's id).
@@ -57,8 +57,11 @@ public static partial class RefDataFiles
             item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
             item(101, EnumItemType.SpeedUp, "Item_SpeedUp_101", true), item(102, EnumItemType.SpeedUp, "Item_SpeedUp_102", true),
             item(103, EnumItemType.SpeedUp, "Item_SpeedUp_103", true), item(104, EnumItemType.SpeedUp, "Item_SpeedUp_104", true),
-            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up, a random and a chosen move
-            item((int)EnumItemType.WarToken, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
+            // (heroes) the diamonds as item 1, as the altars' prices count them
+            item(1, EnumItemType.Diamond, "Item_Diamond"),
+            // (worldmap) the march tokens (the war token's row 1001, as 1 is the diamonds'), the recall token (37, which the march information asks
+            // for), a march speed-up, a random and a chosen move
+            item(1001, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
             item(37, EnumItemType.None, "Item_RecallToken", true), item(3901, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
             item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true), item(4002, EnumItemType.SeniorMoveRoll, "Item_SeniorMoveRoll", true),
             // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
