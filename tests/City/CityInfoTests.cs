@@ -31,6 +31,7 @@ namespace Tests.City
         {
             GuiWndBuildingInfo.instance.discard();
             GUIWndBuildingTreasure.instance.discard();
+            SLGBasicUIWnd<GUIWndBuildingApparatus, GUIMonoBuildingApparatus>.instance.discard();
             SLGBasicUIWnd<GUIWndAltar, GUIMonoAltar>.instance.discard();
             base.Dispose();
         }
@@ -51,6 +52,9 @@ namespace Tests.City
                 { EnumBuildingType.InsightEye, m => null },
             };
             GuiWndBuildingInfo info = GuiWndBuildingInfo.instance;
+            var logged = new List<string>();
+            Application.LogCallback onLog = (_msg, _stack, _type) => { if (_type == LogType.Error || _type == LogType.Exception) lock (logged) logged.Add(_msg); };
+            Application.logMessageReceived += onLog;
             foreach (var (type, button) in function)
             {
                 CityBuildGuiMonoBuildingFuncMenu menu = TapBuilding(type);
@@ -64,6 +68,11 @@ namespace Tests.City
                 Assert.Equal(type == EnumBuildingType.Altar ? 0 : row.MaxLevel, WindowTestKit.ShownCopies(info.wnd.infoGrid.itemTemplate).Count);
                 info.hideWnd();
             }
+            // the ordnance's apparatus list, its icons their actors'
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.Ordnance).ordnanceBtn);
+            Until(() => SLGBasicUIWnd<GUIWndBuildingApparatus, GUIMonoBuildingApparatus>.instance.isShow);
+            Application.logMessageReceived -= onLog;
+            Assert.Empty(logged);
 
             // the warehouse's storage shows its info; the forge's treasure and the altar open their windows
             WindowTestKit.Press(TapBuilding(EnumBuildingType.Warehouse).storgeBtn);

@@ -191,7 +191,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// ArmyApparatus.bytes: the ordnance's four kinds of apparatus (id: kind * 100 + level) at levels 0 to 3; a level row
-    /// says what reaching it costs (100 wood and 50 stone a level) with the ordnance at level 1, and its attack.
+    /// says what reaching it costs (100 wood and 50 stone a level) with the ordnance at level 1, and its attack; its actor 9105 + kind.
     /// </summary>
     static byte[] BuildArmyApparatus()
     {
@@ -205,7 +205,7 @@ public static partial class RefDataFiles
             StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, 50 * level);
             StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, 100 * level);
             VectorOffset cost = b.EndVector();
-            return ArmyApparatus.CreateArmyApparatus(b, id: kind * 100 + level, appAttributeOffset: attack, appLv: level,
+            return ArmyApparatus.CreateArmyApparatus(b, id: kind * 100 + level, actorId: 9105 + kind, appAttributeOffset: attack, appLv: level,
                 appnameOffset: b.CreateString("Apparatus_Name_" + kind), appType: (EnumAppType)kind, costTypeOffset: cost,
                 requireBuildingOffset: ArmyApparatus.CreateRequireBuildingVector(b, new[] { LevelId(13, 1) }));
         })).ToArray();

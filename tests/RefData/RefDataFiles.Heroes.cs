@@ -9,7 +9,8 @@ public static partial class RefDataFiles
 {
     /// <summary>
     /// Actor.bytes: heroes 9101 and 9104 (melee, a new player's: General's PlayerInitial) lead soldiers
-    /// 9102; the monsters are hero 9101 and the archer 9105 at their levels; 9103 is the magic barracks' soldier, a witch.
+    /// 9102; the monsters are hero 9101 and the archer 9105 at their levels; 9103 is the magic barracks' soldier, a witch;
+    /// 2011–2014 the barracks' dwarf, raider, wing and archer; 9106–9109 the ordnance's apparatuses (ArmyApparatus kinds 1–4).
     /// </summary>
     static byte[] BuildActor()
     {
@@ -54,7 +55,18 @@ public static partial class RefDataFiles
         }
         var army = soldier(9102, EnumArmyKindType.None);
         var magicArmy = soldier(9103, EnumArmyKindType.Witch);
-        ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, ActorRefData.CreateActorsVector(b, new[] { first, army, second, archer, magicArmy })));
+        var kinds = new[] { soldier(2011, EnumArmyKindType.Dwarf), soldier(2012, EnumArmyKindType.Raider), soldier(2013, EnumArmyKindType.Wing), soldier(2014, EnumArmyKindType.Archer) };
+        var apparatuses = Enumerable.Range(1, 4).Select(kind =>
+        {
+            StringOffset appName = b.CreateString("Apparatus_Name_" + kind);
+            Actor.StartActor(b);
+            Actor.AddId(b, 9105 + kind);
+            Actor.AddName(b, appName);
+            Actor.AddActorType(b, EnumActorType.APPARATUS);
+            Actor.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, 9105 + kind));
+            return Actor.EndActor(b);
+        }).ToArray();
+        ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, ActorRefData.CreateActorsVector(b, new[] { first, army, second, archer, magicArmy }.Concat(kinds).Concat(apparatuses).ToArray())));
         return b.SizedByteArray();
     }
 
@@ -235,7 +247,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// SoliderDoc.bytes: soldier 9102, of the barracks, and 9103, of the magic barracks, one load each, a share of one
-    /// of their barracks' recruit; each recruited and cured for 1 grain (9103 for 1 iron).
+    /// of their barracks' recruit; each recruited and cured for 1 grain (9103 for 1 iron); the barracks' kinds 2011–2014 as 9102.
     /// </summary>
     static byte[] BuildSoliderDoc()
     {
@@ -250,7 +262,8 @@ public static partial class RefDataFiles
             VectorOffset cure = b.EndVector();
             return SoliderDoc.CreateSoliderDoc(b, id: _id, barracksType: _barracks, cruitCostOffset: cruit, cureCostOffset: cure, productPram: 1, weight: 1);
         }
-        var rows = new[] { soldier(9102, EnumBarracksType.Barracks, EnumItemType.Grain), soldier(9103, EnumBarracksType.MagicBarracks, EnumItemType.Iron) };
+        var rows = new[] { soldier(9102, EnumBarracksType.Barracks, EnumItemType.Grain), soldier(9103, EnumBarracksType.MagicBarracks, EnumItemType.Iron) }
+            .Concat(Enumerable.Range(2011, 4).Select(id => soldier(id, EnumBarracksType.Barracks, EnumItemType.Grain))).ToArray();
         SoliderDocRefData.FinishSoliderDocRefDataBuffer(b, SoliderDocRefData.CreateSoliderDocRefData(b, SoliderDocRefData.CreateSoliderDocsVector(b, rows)));
         return b.SizedByteArray();
     }

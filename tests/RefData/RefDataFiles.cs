@@ -254,7 +254,11 @@ public static partial class RefDataFiles
         General.AddSoldierHPIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 82));
         General.AddSoldierPhyDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 83));
         General.AddSoldierMagDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 84));
-        // (city) the icon of the magic barracks' soldiers, the witches
+        // (city) the icons of the barracks' soldiers' kinds and of the magic barracks' soldiers, the witches
+        General.AddDwarf(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 61));
+        General.AddRaider(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 62));
+        General.AddWing(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 63));
+        General.AddArcher(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 64));
         General.AddWitch(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
         // (city) a castle whose wall fell burns half an hour, or until 10 diamonds quench it
         General.AddMainCityFireTime(b, 1800);
