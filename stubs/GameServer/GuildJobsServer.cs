@@ -1,6 +1,6 @@
 // Stand-in for the game server's guild jobs (part social): the announcements (010_020 outside, 010_021
 // inside, by the rights of GuildJurisdictionDoc), help to every other member's request at once
-// (010_035; each help gives General's GuildHelpRewardOnce of contribution, for the first
+// (010_035; each member helps a request once; each help gives General's GuildHelpRewardOnce of contribution, for the first
 // GuildHelpRewardLimit helps of the day), the donation (010_054: a GuildDonate row's cost taken, its
 // guild exp, prosperity and contribution added, its reward given, once a day as the day's records
 // count it, 007_003 and 100_024), the guild-held world cities giving a city science (010_053; the guild's
@@ -117,9 +117,18 @@ namespace GameServerStandIn
             _toMembers(_g, _r);
         }
 
-        /// <summary>The player helped a member's request once: contribution for the day's first helps, the guild's goal.</summary>
-        private void _helpGiven(Account _a, Guild _g)
+        /// <summary>The player helped a member's request once: the request counts it (and goes at its limit), contribution for the day's first helps, the guild's goal.</summary>
+        private void _helpGiven(Account _a, Guild _g, GC2GS_GuildHelp _help)
         {
+            _help.setHelpTimes(_help.getHelpTimes() + 1);
+            if (!_g.helpers.ContainsKey(_help.getSid()))
+                _g.helpers[_help.getSid()] = new HashSet<long>();
+            _g.helpers[_help.getSid()].Add(_a.uid);
+            if (_help.getHelpTimes() >= _help.getMaxHelpTimes())
+            {
+                _g.helps.Remove(_help);
+                _g.helpers.Remove(_help.getSid());
+            }
             helpTimesToday[_a.uid] = _helpTimes(_a) + 1;
             if (_helpTimes(_a) <= GeneralTable.Instance.GuildHelpRewardLimit)
                 _contribute(_g, _a.uid, GeneralTable.Instance.GuildHelpRewardOnce);
@@ -207,22 +216,17 @@ namespace GameServerStandIn
             });
             on<GC2GS_010_035_GuildOneKeyHelp>((s, m) =>
             {
-                // one help on each other member's request; a request helped to its limit goes
+                // one help on each other member's request the player has not helped yet; a request helped to its limit goes
                 GC2GS_010_035_GuildOneKeyHelpRes _r = new GC2GS_010_035_GuildOneKeyHelpRes();
                 Guild _g = _guildOf(s.account);
-                List<GC2GS_GuildHelp> _others = _g == null ? null : _g.helps.FindAll(h => _g.helpOwners[h.getSid()] != s.account.uid);
+                List<GC2GS_GuildHelp> _others = _g == null ? null : _g.helps.FindAll(h => _g.mayHelp(h, s.account.uid));
                 if (_g == null)
                     _r.setResultCode(_c_NotInGuild);
                 else if (_others.Count == 0)
                     _r.setResultCode(_c_NoHelp);
                 else
                     foreach (GC2GS_GuildHelp _help in _others)
-                    {
-                        _help.setHelpTimes(_help.getHelpTimes() + 1);
-                        if (_help.getHelpTimes() >= _help.getMaxHelpTimes())
-                            _g.helps.Remove(_help);
-                        _helpGiven(s.account, _g);
-                    }
+                        _helpGiven(s.account, _g, _help);
                 _r.setHelpTimes(_helpTimes(s.account));
                 s.sendMes(_r);
             });

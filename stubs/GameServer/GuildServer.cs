@@ -29,9 +29,17 @@ namespace GameServerStandIn
         public readonly Dictionary<long, int> jobs = new Dictionary<long, int>();
         /// <summary>When each member joined (Unix seconds), by uid.</summary>
         public readonly Dictionary<long, long> joinTimes = new Dictionary<long, long>();
-        /// <summary>The members' open requests for help, and whose each one is (by the help's sid).</summary>
+        /// <summary>The members' open requests for help, whose each one is and who helped it (by the help's sid).</summary>
         public readonly List<GC2GS_GuildHelp> helps = new List<GC2GS_GuildHelp>();
         public readonly Dictionary<long, long> helpOwners = new Dictionary<long, long>();
+        public readonly Dictionary<long, HashSet<long>> helpers = new Dictionary<long, HashSet<long>>();
+
+        /// <summary>Whether the player may help the request: another member's, not helped by the player yet.</summary>
+        public bool mayHelp(GC2GS_GuildHelp _help, long _uid)
+        {
+            HashSet<long> _by;
+            return helpOwners[_help.getSid()] != _uid && !(helpers.TryGetValue(_help.getSid(), out _by) && _by.Contains(_uid));
+        }
         /// <summary>The players who applied to join, by uid, in the order they applied.</summary>
         public readonly List<long> applicants = new List<long>();
         /// <summary>The players invited to join, by uid, with the time (Unix seconds) the invitation expires.</summary>
@@ -68,6 +76,21 @@ namespace GameServerStandIn
             }
             int _n;
             return helpTimesToday.TryGetValue(_a.uid, out _n) ? _n : 0;
+        }
+
+        /// <summary>The player asks the guild for help with a queue's job (AcceleratedConstruction, its ref id); the request shows the player's portrait.</summary>
+        public GC2GS_GuildHelp askHelp(Guild _g, Account _a, int _type, int _refId)
+        {
+            GC2GS_GuildHelp _help = new GC2GS_GuildHelp();
+            _help.setSid(world.newId());
+            _help.setType(_type);
+            _help.setRefId(_refId);
+            _help.setMaxHelpTimes(guildHelpChance);
+            _help.setIcon(_headIconOf(_a));
+            _help.setPlayerName(_a.name);
+            _g.helps.Add(_help);
+            _g.helpOwners[_help.getSid()] = _a.uid;
+            return _help;
         }
 
         private Guild _guildOf(Account _a)
@@ -538,17 +561,9 @@ namespace GameServerStandIn
                     s.sendMes(_r);
                     return;
                 }
-                GC2GS_GuildHelp _help = new GC2GS_GuildHelp();
-                _help.setSid(world.newId());
-                _help.setType(m.getType());
-                _help.setRefId(m.getRefId());
-                _help.setMaxHelpTimes(guildHelpChance);
-                _help.setPlayerName(s.account.name);
-                _g.helps.Add(_help);
-                _g.helpOwners[_help.getSid()] = s.account.uid;
                 s.sendMes(_r);
                 GC2GS_010_036_GuildHelpUpdateRes _update = new GC2GS_010_036_GuildHelpUpdateRes();
-                _update.setHelp(_help);
+                _update.setHelp(askHelp(_g, s.account, m.getType(), m.getRefId()));
                 _update.setIsMine(true);
                 s.sendMes(_update);
             });
@@ -559,7 +574,10 @@ namespace GameServerStandIn
                 Guild _g = _guildOf(s.account);
                 if (_g != null)
                     foreach (GC2GS_GuildHelp _help in _g.helps)
-                        (_g.helpOwners[_help.getSid()] == s.account.uid ? _r.getMyHelps() : _r.getOtherHelps()).Add(_help);
+                        if (_g.helpOwners[_help.getSid()] == s.account.uid)
+                            _r.getMyHelps().Add(_help);
+                        else if (_g.mayHelp(_help, s.account.uid))
+                            _r.getOtherHelps().Add(_help);
                 s.sendMes(_r);
             });
             on<GC2GS_010_034_GuildHelpOther>((s, m) =>
@@ -571,15 +589,10 @@ namespace GameServerStandIn
                 GC2GS_GuildHelp _help = _g?.helps.Find(h => h.getSid() == m.getSid());
                 if (_g == null)
                     _r.setResultCode(_c_NotInGuild);
-                else if (_help == null || _g.helpOwners[_help.getSid()] == s.account.uid)
+                else if (_help == null || !_g.mayHelp(_help, s.account.uid))
                     _r.setResultCode(_c_NoHelp);
                 else
-                {
-                    _help.setHelpTimes(_help.getHelpTimes() + 1);
-                    if (_help.getHelpTimes() >= _help.getMaxHelpTimes())
-                        _g.helps.Remove(_help);
-                    _helpGiven(s.account, _g);
-                }
+                    _helpGiven(s.account, _g, _help);
                 _r.setHelpTimes(_helpTimes(s.account));
                 s.sendMes(_r);
             });

@@ -141,9 +141,21 @@ namespace Tests.Social
             WindowTestKit.Press(_row.btnGoUpgrade);
             WindowTestKit.Press(_page.btnUpgrade);
             WindowTestKit.RunUntil(() => _upgrade.isShow);
-            WindowTestKit.Press(_upgrade.wnd.btnUpgrade);
-            WindowTestKit.RunUntil(() => _row.txtCityLevel.text == "2" && _upgrade.wnd.txtGuildProsperity.text == "50");
-            Assert.True(_upgrade.wnd.goMaxLevel.activeSelf);
+            System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+            Application.LogCallback onLog = (msg, stack, type) => { if (type != LogType.Log) errors.Add(msg); };
+            Application.logMessageReceived += onLog;
+            try
+            {
+                WindowTestKit.Press(_upgrade.wnd.btnUpgrade);
+                WindowTestKit.RunUntil(() => _row.txtCityLevel.text == "2" && _upgrade.wnd.txtGuildProsperity.text == "50");
+                // at the top level (GrandMapCityLevelInfo has levels 1 and 2) the window shows it so, its upgrade hidden
+                Assert.True(_upgrade.wnd.goMaxLevel.activeSelf && !_upgrade.wnd.btnUpgrade.activeSelf);
+                Assert.Empty(errors);
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+            }
             lock (host.world)
                 Assert.Equal((2, 50), (city.level, guild.prosperity));
         }

@@ -24,8 +24,11 @@ public class GuildJobsTests : IDisposable
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         _m_host = new GameServerHost("127.0.0.1", 0, 0);
         BattleStageTests.StartMainCamera();
-        // the game's common settings, as the start loads them (the flying items' prefab)
+        // the game's common settings, as the start loads them (the flying items' prefab), and its language rows
         SLGGameCommonInfo.instance.init(null);
+        bool _language = false;
+        SLGLanguageSqlite.instance.initDB(() => _language = true);
+        WindowTestKit.RunUntil(() => _language);
     }
 
     public void Dispose()
@@ -34,7 +37,7 @@ public class GuildJobsTests : IDisposable
             SLGBasicUIWnd<GUIWndGuildDonate, GUIMonoGuildDonate>.instance, SLGBasicUIWnd<GUIWndGuildDailyGoals, GUIMonoGuildDailyGoals>.instance,
             SLGBasicUIWnd<GUIWndGuildGift, GUIMonoGuildGift>.instance, SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance,
             SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance, SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance, GUIWndShop.instance, SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance, SLGBasicUIWnd<GUIWndGuildCityBuffInfo, GUIMonoGuildCityBuffInfo>.instance,
-            SLGBasicUIWnd<GUIWndGuildManage, GUIMonoGuildManage>.instance, GUIWndGuildLanguageSelection.instance, GUIWndGeneralConfirm.instance,
+            SLGBasicUIWnd<GUIWndGuildManage, GUIMonoGuildManage>.instance, GUIWndGuildLanguageSelection.instance, SLGBasicUIWnd<GUIWndGuildBaseInfo, GUIMonoGuildBaseInfo>.instance, GUIWndGeneralConfirm.instance,
             SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance, SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance })
             _w.discard();
         WCGGSClientListener.instance?.logout();
@@ -46,6 +49,7 @@ public class GuildJobsTests : IDisposable
         StartChainTests._fresh(typeof(Singleton<UserInfoTimerMgr>));
         StartChainTests._fresh(typeof(Singleton<DailyRefreshMgr>));
         StartChainTests._fresh(typeof(Singleton<UiFlyItemMgr>));
+        SLGLanguageSqlite.instance.clear();
         EngineHost.Reset();
     }
 
@@ -79,22 +83,32 @@ public class GuildJobsTests : IDisposable
         Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss", "grunt");
         lock (_m_host.world)
         {
-            // the member asked for help with two upgrades
+            // the member asked for help with two upgrades of the castle (010_038)
             Account _grunt = _m_host.world.accountsByUser["grunt"];
             for (int i = 0; i < 2; i++)
-            {
-                GC2GS_GuildHelp _request = new GC2GS_GuildHelp();
-                _request.setSid(100 + i);
-                _request.setMaxHelpTimes(5);
-                _request.setPlayerName(_grunt.name);
-                _g.helps.Add(_request);
-                _g.helpOwners[_request.getSid()] = _grunt.uid;
-            }
+                _m_host.gameServer.askHelp(_g, _grunt, (int)AcceleratedConstruction.Building, 10101 + i);
         }
         GuildMembersTests.OpenGuild(_m_host, "boss");
-        WindowTestKit.Press(SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.wnd.btnGuildHelp);
-        GUIWndGuildHelp _help = SLGBasicUIWnd<GUIWndGuildHelp, GUIMonoGuildHelp>.instance;
-        WindowTestKit.RunUntil(() => _help.isShow && Singleton<GuildMgr>.instance.guildHelpOtherAcce.Count == 2);
+        // the rows find the rows of the tables they read (a request's icon, its building)
+        List<string> _errors = new List<string>();
+        Application.LogCallback _onLog = (_msg, _stack, _type) => { if (_msg.Contains("的数据不存在")) _errors.Add(_msg); };
+        Application.logMessageReceived += _onLog;
+        try
+        {
+            WindowTestKit.Press(SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.wnd.btnGuildHelp);
+            GUIWndGuildHelp _help = SLGBasicUIWnd<GUIWndGuildHelp, GUIMonoGuildHelp>.instance;
+            WindowTestKit.RunUntil(() => _help.isShow && Singleton<GuildMgr>.instance.guildHelpOtherAcce.Count == 2);
+            Assert.Empty(_errors);
+            _helpAll(_g, _help);
+        }
+        finally
+        {
+            Application.logMessageReceived -= _onLog;
+        }
+    }
+
+    private void _helpAll(Guild _g, GUIWndGuildHelp _help)
+    {
         Assert.Equal("0/50", _help.wnd.txtProgress.text);
         WindowTestKit.Press(_help.wnd.btnAllAccelerated);
         WindowTestKit.RunUntil(() => _help.wnd.txtProgress.text == "20/50");
@@ -106,9 +120,19 @@ public class GuildJobsTests : IDisposable
             Assert.Equal(20, _g.contribution[_boss.uid]);
             Assert.All(_g.helps, h => Assert.Equal(1, h.getHelpTimes()));
         }
-        // with no request left to help, help-all is refused
+        // with no request left to help, help-all is refused with its tip; asked again, the list has none to help
         WindowTestKit.Press(_help.wnd.btnAllAccelerated);
-        WindowTestKit.RunUntil(() => GUIWndTipMessage.instance.isShow);
+        WindowTestKit.RunUntil(() => GUIWndTipMessage.instance.isShow && GUIWndTipMessage.instance.wnd.txtContent.text == _lang("GuildError_6"));
+        int _lists = 0;
+        MsgCallBack _onList = _o => _lists++;
+        SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_GUILD_HELP_LIST, _onList);
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.wnd.btnGuildHelp);
+        WindowTestKit.RunUntil(() => _lists == 1);
+        SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_GUILD_HELP_LIST, _onList);
+        Assert.Empty(Singleton<GuildMgr>.instance.guildHelpOtherAcce);
+        Assert.Equal("20/50", _help.wnd.txtProgress.text);
+        lock (_m_host.world)
+            Assert.Equal(20, _g.contribution[_boss.uid]);
     }
 
     [Fact]
@@ -250,5 +274,12 @@ public class GuildJobsTests : IDisposable
         WindowTestKit.RunUntil(() => Singleton<GuildMgr>.instance.guildInfo.guildLang == "GuildLanguage_2");
         lock (_m_host.world)
             Assert.Equal("GuildLanguage_2", _g.lang);
+        // the info page and the guild's base info read it as its name
+        Assert.Equal("Chinese", _info.txtGuildLanguage.text);
+        _manage.hideWnd();
+        WindowTestKit.Press(_info.btnGuildInfo);
+        GUIWndGuildBaseInfo _base = SLGBasicUIWnd<GUIWndGuildBaseInfo, GUIMonoGuildBaseInfo>.instance;
+        WindowTestKit.RunUntil(() => _base.isShow);
+        Assert.Equal(_lang("GuildLanguage_2"), _base.wnd.txtGuildLanguage.text);
     }
 }

@@ -51,6 +51,7 @@ namespace SLGGame
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_GUILD_APPLY_MODE, _onUpdateInfo);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_GUILD_MEMBER_LIST, _onUpdateInfo);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_GUILD_PROSPERITY, _onUpdateInfo);
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_CREATE_GUILD_LANG, _onUpdateInfo);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_GUILD_HELP_LIST, _onUpdateRed);
             SlgMsgSend.RegisterMsg(SlgMsgType.GUILD_UPDATE_RED, _onUpdateRed);
             SlgMsgSend.RegisterMsg(SlgMsgType.GUILD_UPDATE_DAILYTASK, _onUpdateRed);
@@ -68,6 +69,7 @@ namespace SLGGame
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_GUILD_APPLY_MODE, _onUpdateInfo);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_GUILD_MEMBER_LIST, _onUpdateInfo);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_GUILD_PROSPERITY, _onUpdateInfo);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_CREATE_GUILD_LANG, _onUpdateInfo);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_GUILD_HELP_LIST, _onUpdateRed);
             SlgMsgSend.UnregisterMsg(SlgMsgType.GUILD_UPDATE_RED, _onUpdateRed);
             SlgMsgSend.UnregisterMsg(SlgMsgType.GUILD_UPDATE_DAILYTASK, _onUpdateRed);
@@ -112,7 +114,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtGuildName, TransitionUtil.GetNameWithGuildCode(_t_info.guildCode, _t_info.guildName));
             ALUGUICommon.setLabelTxt(wnd.txtPresidentName, _t_info.presidentName);
             ALUGUICommon.setLabelTxt(wnd.txtGuildMembers, _t_info.guildMember);
-            ALUGUICommon.setLabelTxt(wnd.txtGuildLanguage, _t_info.guildLang);
+            ALUGUICommon.setLabelTxt(wnd.txtGuildLanguage, SLGLanguageSqlite.instance.GetLanguage(_t_info.guildLang));
             ALUGUICommon.setLabelTxt(wnd.txtGuildPower, StringUtil.UintConversionReal(_t_info.guildFightPower));
             ALUGUICommon.setLabelTxt(wnd.txtGuildOccupyCity, StringUtil.StringBuild(_t_info.occupyCity, "/", _t_info.occupyCityLimit));
             ALUGUICommon.setLabelTxt(wnd.txtGuildProsperity, _t_info.guildProsperity);

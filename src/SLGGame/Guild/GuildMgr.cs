@@ -389,6 +389,7 @@ namespace SLGGame
         public void Recv_010_026_GuildLangUpdateRes(GC2GS_010_026_GuildLangUpdateRes _msg)
         {
             guildInfo.guildLang = _msg.getLang() ?? string.Empty;
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_CREATE_GUILD_LANG, guildInfo.guildLang);
         }
 
         public void Recv_010_028_GuildPresidentApplyAddRes(GC2GS_010_028_GuildPresidentApplyAddRes _msg)

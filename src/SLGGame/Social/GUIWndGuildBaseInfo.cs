@@ -166,7 +166,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtGuildLevel, _m_vInfo.guildLevel);
             ALUGUICommon.setLabelTxt(wnd.txtGuildName, TransitionUtil.GetNameWithGuildCode(_m_vInfo.guildCode, _m_vInfo.guildName));
             ALUGUICommon.setLabelTxt(wnd.txtGuildMembers, _m_vInfo.guildMember);
-            ALUGUICommon.setLabelTxt(wnd.txtGuildLanguage, _m_vInfo.guildLang);
+            ALUGUICommon.setLabelTxt(wnd.txtGuildLanguage, SLGLanguageSqlite.instance.GetLanguage(_m_vInfo.guildLang));
             ALUGUICommon.setLabelTxt(wnd.txtGuildPower, StringUtil.UintConversionReal(_m_vInfo.guildFightPower));
             ALUGUICommon.setLabelTxt(wnd.txtGuildOccupyCity, StringUtil.StringBuild(_m_vInfo.occupyCity, "/", _m_vInfo.occupyCityLimit));
             ALUGUICommon.setLabelTxt(wnd.txtApplyMode, Singleton<GuildMgr>.instance.GetGuildApplyModeStr(_m_vInfo.applyMode));

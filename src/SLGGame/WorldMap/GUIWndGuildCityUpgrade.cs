@@ -88,10 +88,11 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtCityArmyNum, _t_city.refDataLevel.Army);
             ALUGUICommon.setLabelTxt(wnd.txtCityArmyPower, _t_city.refDataLevel.ArmyPower);
 
-            // 表里没有下一级时已是最高级（查不到的键得到的数据 id 不同）
+            // 表里没有下一级时已是最高级
             int _t_nextKey = TransitionUtil.GetGrandMapCityLevelInfoID(_t_city.refData.CityType, _t_city.level + 1);
-            RefData.GrandMapCityLevelInfo _t_next = RefData.GrandMapCityLevelInfoTable.GrandMapCityLevelInfosByKey(_t_nextKey);
-            bool _t_isMax = _t_next.Id != _t_nextKey;
+            bool _t_isMax = true;
+            for (int i = 0; i < RefData.GrandMapCityLevelInfoTable.Count && _t_isMax; i++)
+                _t_isMax = RefData.GrandMapCityLevelInfoTable.GrandMapCityLevelInfos(i).Id != _t_nextKey;
             ALUGUICommon.setGameObjEnable(wnd.goMaxLevel, _t_isMax);
             ALUGUICommon.setGameObjEnable(wnd.btnUpgrade, !_t_isMax);
             if (null != wnd.goHideList)
@@ -101,6 +102,7 @@ namespace SLGGame
             }
             if (_t_isMax)
                 return;
+            RefData.GrandMapCityLevelInfo _t_next = RefData.GrandMapCityLevelInfoTable.GrandMapCityLevelInfosByKey(_t_nextKey);
             ALUGUICommon.setLabelTxt(wnd.txtCityNextLevel, _t_city.level + 1);
             ALUGUICommon.setLabelTxt(wnd.txtCityArmyNextNum, _t_next.Army);
             ALUGUICommon.setLabelTxt(wnd.txtCityArmyNextPower, _t_next.ArmyPower);
