@@ -4,7 +4,7 @@ namespace SLGGame
     {
         Building,
         Science,
-        Apparatus,
         Skill,
+        Apparatus,
     }
 }
