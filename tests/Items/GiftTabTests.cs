@@ -12,8 +12,8 @@ using Xunit;
 /// <summary>
 /// The gift window's tabs, after the SDK's guest login and a login to the game server stand-in: the
 /// server's id arrives with the gift list; the week, month and diamond tabs list their gifts priced by
-/// the PHP config's goods, the monthly cards show their prices, not bought (billing answers unpaid), so
-/// no daily reward is offered; the head panel's VIP button opens the VIP window.
+/// the PHP config's goods, with the rewards they hold; the monthly cards show their prices, not bought (billing
+/// answers unpaid), so no daily reward is offered; the head panel's VIP button opens the VIP window.
 /// </summary>
 public class GiftTabTests : IDisposable
 {
@@ -65,6 +65,8 @@ public class GiftTabTests : IDisposable
         GuiMonoSubRechargeGiftGridItem _week = Assert.Single(WindowTestKit.ShownCopies(_gifts.wnd.weekGiftWnd.giftGrid.itemTemplate));
         Assert.Equal("US$1.99", _week.priceTxt.text);
         Assert.False(_gifts.wnd.weekGiftWnd.nullGo.activeSelf);
+        // the bag lists what it holds: three wood bundles
+        Assert.Equal("3", Assert.Single(WindowTestKit.ShownCopies(_week.rewardGrid.itemTemplate)).item.number.text);
         _gifts.wnd.monthGiftTog.isOn = true;
         Assert.Equal("US$4.99", Assert.Single(WindowTestKit.ShownCopies(_gifts.wnd.monthGiftWnd.giftGrid.itemTemplate)).priceTxt.text);
         _gifts.wnd.diamondGiftTog.isOn = true;
@@ -80,6 +82,8 @@ public class GiftTabTests : IDisposable
         Assert.Equal("US$4.99", _cards.heroMonthCardPriceTxt.text);
         Assert.Equal("US$9.99", _cards.kingMonthCardPriceTxt.text);
         Assert.True(_cards.kingMonthCardNotBuyGo.activeSelf);
+        Assert.False(_cards.heroMonthCardGetDailyRewardBtn.activeInHierarchy);
+        Assert.False(_cards.kingMonthCardGetDailyRewardBtn.activeInHierarchy);
     }
 
     [Fact]

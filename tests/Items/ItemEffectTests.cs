@@ -12,8 +12,8 @@ using Xunit;
 /// What items do when a player uses them, after a login to the game server stand-in: the main window's
 /// wood button lists the wood bundles, one held is used and one more bought and used, each giving its wood;
 /// from the backpack an energy potion gives its energy (refused once the energy reaches General's limit)
-/// and a bundle sold pays its price in gold; the buff button's shield bought and used counts down on the
-/// main window's buff button; an altar reel's source leads to the altar.
+/// and a bundle sold pays its price in gold; the buff button's shield bought and used counts down on its row
+/// and the main window's buff button; an altar reel's source leads to the altar.
 /// </summary>
 public class ItemEffectTests : IDisposable
 {
@@ -171,7 +171,7 @@ public class ItemEffectTests : IDisposable
     }
 
     [Fact]
-    public void AShieldBoughtInTheBuffWindowCountsDownOnTheMainWindowsBuffButton()
+    public void AShieldBoughtInTheBuffWindowCountsDownOnItsRowAndTheMainWindowsBuffButton()
     {
         GUIWndMain _main = _login("shieldlord", 50);
         Assert.False(_main.wnd.goBuffTime.activeSelf);
@@ -187,6 +187,8 @@ public class ItemEffectTests : IDisposable
         _confirm();
         WindowTestKit.RunUntil(() => Singleton<CharacterMgr>.instance.GetBuffTime((int)EnumPassiveEffectType.Protection) > 0);
         Assert.Equal(50, _have(EnumItemType.Diamond));
+        // its row, still open, shows the time left
+        Assert.NotEqual(string.Empty, _shield.txtTime.text);
         SlgMsgSend.SendMsg(SlgMsgType.TimerInSecond);
         Assert.True(_main.wnd.goBuffTime.activeSelf);
         Assert.True(_main.wnd.buffShopSafeGo.activeSelf);

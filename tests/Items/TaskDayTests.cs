@@ -14,7 +14,8 @@ using Xunit;
 /// button lists the day's tasks; a lord buff bought and used reaches the first, whose claim gives its
 /// activity, which opens the first box, claimed for its bundle (once); a claim of a task the player
 /// does not have brings the whole list; the tutorial button's chapter lists its
-/// tasks, reached by the castle's level, each claimed, then the chapter's reward, once.
+/// tasks, reached by the castle's level, each claimed, then the chapter's reward, shown by its window, and so
+/// to the last chapter.
 /// </summary>
 public class TaskDayTests : IDisposable
 {
@@ -38,6 +39,7 @@ public class TaskDayTests : IDisposable
         SLGBasicUIWnd<GUIWndPlayerBuff, GUIMonoPlayerBuff>.instance.discard();
         SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
         SLGBasicUIWnd<GUIWndNoviceGuideChapter, GUIMonoNoviceGuideChapter>.instance.discard();
+        SLGBasicUIWnd<GUIWndNoviceGuideChapterReward, GUIMonoNoviceGuideChapterReward>.instance.discard();
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
         GUIWndTipMessage.instance.discard();
         WCGGSClientListener.instance?.logout();
@@ -115,10 +117,10 @@ public class TaskDayTests : IDisposable
     }
 
     [Fact]
-    public void ANoviceChaptersTasksAndThenItsRewardAreClaimed()
+    public void ANoviceChaptersTasksAndThenItsRewardAreClaimedToTheLastChapter()
     {
-        // the castle at level 3: chapter 1's tasks (levels 2 and 3) are reached
-        GUIWndMain _main = ItemEffectTests.Login(_m_host, "novicelord", _a => _m_host.gameServer.cityOf(_a).buildings[0].level = 3);
+        // the castle at level 5: chapter 1's tasks (levels 2 and 3) are reached, and chapter 2 opens after it
+        GUIWndMain _main = ItemEffectTests.Login(_m_host, "novicelord", _a => _m_host.gameServer.cityOf(_a).buildings[0].level = 5);
         WindowTestKit.RunUntil(() => Singleton<TaskNewMgr>.instance.guideTaskList.Count == 2);
         WindowTestKit.Press(_main.wnd.btnTutorial);
         GUIWndNoviceGuideChapter _chapter = SLGBasicUIWnd<GUIWndNoviceGuideChapter, GUIMonoNoviceGuideChapter>.instance;
@@ -137,16 +139,26 @@ public class TaskDayTests : IDisposable
         WindowTestKit.RunUntil(() => Singleton<TaskNewMgr>.instance.recGuideTaskReward == TaskStatusType.Reach && _chapter.wnd.btnRec.activeSelf);
         Assert.Equal(_stone + 300, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone));
 
-        // the chapter's reward: two wood bundles (its window waits for a chapter-end tutorial, as the game's flow shows it)
+        // the chapter's reward: two wood bundles, shown by its window (no chapter-end tutorial ships), which names the next chapter
         WindowTestKit.Press(_chapter.wnd.btnRec);
         Assert.False(_chapter.isShow);
-        WindowTestKit.RunUntil(() => Singleton<ItemMgr>.instance.GetItemCount(3101) == 2 && Singleton<TaskNewMgr>.instance.ChapterEnd);
-        // opened again (its reward window still waiting for that tutorial, the button shown), a second claim gives nothing
+        GUIWndNoviceGuideChapterReward _reward = SLGBasicUIWnd<GUIWndNoviceGuideChapterReward, GUIMonoNoviceGuideChapterReward>.instance;
+        WindowTestKit.RunUntil(() => _reward.isShow && Singleton<ItemMgr>.instance.GetItemCount(3101) == 2);
+        Assert.True(_reward.wnd.txtChapter.gameObject.activeSelf);
+        WindowTestKit.Press(_reward.wnd.btnClose);
+
+        // chapter 2: its task claimed, then its reward, a shield; its window names no chapter after it
+        WindowTestKit.RunUntil(() => Singleton<TaskNewMgr>.instance.curGuideTaskChapter == 2 && Singleton<TaskNewMgr>.instance.guideTaskList.Count == 1);
         WindowTestKit.Press(_main.wnd.btnTutorial);
         WindowTestKit.RunUntil(() => _chapter.isShow);
+        WindowTestKit.Press(Assert.Single(WindowTestKit.ShownCopies(_chapter.wnd.monoTaskContainer.itemTemplate)).btnReceive);
+        WindowTestKit.RunUntil(() => Singleton<TaskNewMgr>.instance.recGuideTaskReward == TaskStatusType.Reach && _chapter.wnd.btnRec.activeSelf);
         WindowTestKit.Press(_chapter.wnd.btnRec);
-        for (int i = 0; i < 20; i++)
-            EngineHost.RunFrame();
-        Assert.Equal(2, Singleton<ItemMgr>.instance.GetItemCount(3101));
+        WindowTestKit.RunUntil(() => _reward.isShow && Singleton<ItemMgr>.instance.GetItemCount(3121) == 1);
+        Assert.False(_reward.wnd.txtChapter.gameObject.activeSelf);
+        WindowTestKit.Press(_reward.wnd.btnClose);
+        WindowTestKit.RunUntil(() => Singleton<TaskNewMgr>.instance.recGuideTaskReward == TaskStatusType.Recieved);
+        Assert.False(Singleton<TaskNewMgr>.instance.ChapterEnd);
+        Assert.False(Singleton<TaskNewMgr>.instance.IsHaveGuideTask());
     }
 }

@@ -290,7 +290,7 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// _isReset 时以 _sec 为剩余时间，否则在剩余时间上加 _sec
+        /// _isReset 时以 _sec 为剩余时间，否则在剩余时间上加 _sec；之后通知该增益的时间已刷新（UPDATE_BUFF_TIME，增益类型）
         /// </summary>
         public void AddBuffTime(int _sec, EnumPassiveEffectType _type, bool _isReset)
         {
@@ -300,6 +300,7 @@ namespace SLGGame
                 _m_dBuffEndTime.Remove(_t_type);
             else
                 _m_dBuffEndTime[_t_type] = Time.realtimeSinceStartup + _t_remain;
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_BUFF_TIME, new SlgMsgInt(_t_type));
         }
         #endregion
     }

@@ -112,14 +112,21 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 请求触发教程: 教程开关打开且没有进行中的教程时, 开始第一个满足条件的教程
+        /// 请求触发教程: 教程开关打开且没有进行中的教程时, 开始第一个满足条件的教程;
+        /// 没有教程开始也没有进行中的教程时, 章节奖励界面交来的对话回调直接执行(同教程开关关闭时)
         /// </summary>
         public void ReqTriggerTutorial()
         {
             needTriggerTutorial = false;
             if (!tutorialToggle)
                 return;
-            Singleton<WCGOutCombatTutorialMgr>.instance.tryTriggerTutorial();
+            if (Singleton<WCGOutCombatTutorialMgr>.instance.tryTriggerTutorial() || null == dialogueAction
+                || null != Singleton<WCGOutCombatTutorialMgr>.instance.curTutorialRef)
+                return;
+            Action _t_action = dialogueAction;
+            dialogueAction = null;
+            Singleton<TaskNewMgr>.instance.ChapterEnd = false;
+            _t_action();
         }
 
         #region 教程完成信息

@@ -5,7 +5,8 @@
 // A prefab's file in its bundle may hold the values its inspector gives the component asked of it: JSON, its serialized fields by name, as
 // in {"selfHeroBloodBarUI": {"bar_type": "HERO_BLOOD"}} (enums by name or number); a field that links a component is filled in that
 // blank child ({"heroIconItem": {"index": 2}}), a list of them gets one blank child an element ([{"index": 0}, {"index": 1}]); a field linking an
-// object gives the components it carries by class name ({"goCity": {"GUIMonoMiniCity": {…}}}), and null leaves a link unassigned.
+// object gives the components it carries by class name ({"goCity": {"GUIMonoMiniCity": {…}}}), and null leaves a link unassigned;
+// a linked object that sits under another object the same script links names that field ({"getBtn": {"m_Father": "haveBuyGo"}}).
 // An object of the prefab that no field links is named under "m_Children": a blank child of that name carrying its script's component
 // ("m_Script": class name) with its values ({"m_Children": {"ScrollView": {"m_Script": "SLGGame.EnhanceScrollView", "width": 400}}}).
 using System;
@@ -159,6 +160,10 @@ namespace UnityEngine
                     }
                 if (f == null) continue;
                 object current = f.GetValue(target);
+                if (p.Value.ValueKind == JsonValueKind.Object && p.Value.TryGetProperty("m_Father", out JsonElement father)
+                    && Cloner.SerializedFields(target.GetType()).FirstOrDefault(s => s.Name == father.GetString())?.GetValue(target) is Object parent)
+                    // the linked object sits under another object the same script links
+                    TransformOf(current)?.SetParent(TransformOf(parent), false);
                 Type element = f.FieldType.IsArray ? f.FieldType.GetElementType()
                     : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) ? f.FieldType.GetGenericArguments()[0] : null;
                 if (current is Component linked && p.Value.ValueKind == JsonValueKind.Object)
@@ -222,6 +227,8 @@ namespace UnityEngine
         }
 
         static bool IsSceneObject(Type t) { return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t); }
+
+        static Transform TransformOf(object o) { return o is GameObject g ? g.transform : o is Component c ? c.transform : null; }
 
         static object Child(Component owner, string name, Type type)
         {
