@@ -23,6 +23,8 @@ public class TaskDayTests : IDisposable
 
     public TaskDayTests()
     {
+        // an earlier test's level-up window, which holds the chapter's reward window back
+        GUIWndPlayerLevelUp.instance.discard();
         EngineHost.Reset();
         EngineHost.Boot();
         // the tables that register after the first scene (the buffs') have, as at the game's start, before the ref data loads
