@@ -303,9 +303,8 @@ namespace GameServerStandIn
                 int _sec = 0;
                 foreach (GC2GS_SoldierInfo _i in _list)
                 {
+                    // a kind cured to 0 stays listed at 0, so the notice clears it from the client's hospital
                     _army.wounded[_i.getType()] -= _i.getQuanity();
-                    if (_army.wounded[_i.getType()] <= 0)
-                        _army.wounded.Remove(_i.getType());
                     _sec += _i.getQuanity() * cureSecPerSoldier;
                 }
                 _sendSoldiers(s);

@@ -77,3 +77,40 @@ namespace Tests.City
         }
     }
 }
+
+namespace Tests.City
+{
+    public class CityFullAstrologyTests : CityStage
+    {
+        public CityFullAstrologyTests() : base("fullstarlord", h =>
+        {
+            lock (h.world)
+                h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(RefDataFiles.CityBuildings.OrderBy(c => c.type != EnumBuildingType.PetSchool).Select((c, k) => new[] { c.id, 1, 1, 2 * (k % 7), 2 * (k / 7) })).ToArray();
+        }) { }
+
+        public override void Dispose()
+        {
+            SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance.discard();
+            GUIWndAstrologyResearch.instance.discard();
+            base.Dispose();
+        }
+
+        [Fact]
+        public void ThePetSchoolOfACityWithEveryBuildingStudiesTwoLevels()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.PetSchool).petSchoolBtn);
+            GUIWndAstrologyTree tree = SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance;
+            Until(() => tree.isShow);
+            WindowTestKit.Press(tree.wnd.monoItemlist[0].enterBtn);
+            GUIMonoAstrologyResearch wnd = GUIWndAstrologyResearch.instance.wnd;
+            Until(() => GUIWndAstrologyResearch.instance.isShow);
+            for (int level = 1; level <= 2; level++)
+            {
+                WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+                Until(() => wnd.upgradeInfo.parentGo.activeSelf);
+                Until(() => Singleton<AstrologyModel>.instance.GetAstrologyItemModelBySciencId(1).Level == level && wnd.readyUpgradeInfo.parentGo.activeSelf);
+            }
+            lock (host.world) Assert.Equal(2, host.gameServer.studiesOf(lord, TimerTypeEnum.PetSchool_AstologyUp).levels[1]);
+        }
+    }
+}

@@ -3,7 +3,7 @@
 // WoundedSoldiersPercent), and the hospital holds them. Home again, the hospital's menu cure opens the hospital
 // with them, as many chosen as the grain pays for (one); its cure sends it to the stand-in, which takes the grain
 // and heals it after its cure time into the barracks' soldiers, the others still wounded. With the grain spent
-// none can be chosen: the cure button sends nothing.
+// none can be chosen: the cure button sends nothing. With the grain for all, all are cured and the hospital shows none.
 using System;
 using System.Linq;
 using GameServerStandIn;
@@ -15,14 +15,15 @@ using Xunit;
 
 namespace Tests.City
 {
-    public class CityHospitalTests : CityStage
+    /// <summary>A city with a hospital and a barracks, whose player's grain is _grain, and its first team's fight that fills the hospital.</summary>
+    public abstract class HospitalStage : CityStage
     {
-        public CityHospitalTests() : base("healerlord", h =>
+        protected HospitalStage(string _user, int _grain) : base(_user, h =>
         {
             lock (h.world)
             {
-                Account a = h.world.createAccount("healerlord", "pw");
-                a.grain = 1;
+                Account a = h.world.createAccount(_user, "pw");
+                a.grain = _grain;
                 h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 7, 1, 1, 0, 0 }, new[] { 5, 1, 1, 2, 0 } }).ToArray();
             }
         }) { }
@@ -45,8 +46,8 @@ namespace Tests.City
                 StartChainTests._fresh(t);
         }
 
-        [Fact]
-        public void TheWoundedOfAFightAreCuredAsTheGrainPays()
+        /// <summary>The first team attacks the monster beside the city; home again, the hospital's menu opens the hospital with the wounded (their count).</summary>
+        protected int WoundAndOpenTheHospital()
         {
             ArmyBuildingModel hospital = (ArmyBuildingModel)Building(EnumBuildingType.Hospital);
             Assert.Equal(0, hospital.GetWoundedAllNum());
@@ -81,9 +82,22 @@ namespace Tests.City
                 return WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY && seen.z > 0 && seen.x >= 0 && seen.x <= Screen.width && seen.y >= 0 && seen.y <= Screen.height;
             });
             WindowTestKit.Press(TapBuilding(EnumBuildingType.Hospital).cureBtn);
-            GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
             Until(() => GUIWndHospital.instance.isShow);
-            Assert.Equal(wounded.ToString(), wnd.readyManageInfo.totalTxt.text);
+            Assert.Equal(wounded.ToString(), GUIWndHospital.instance.wnd.readyManageInfo.totalTxt.text);
+            return wounded;
+        }
+    }
+
+    public class CityHospitalTests : HospitalStage
+    {
+        public CityHospitalTests() : base("healerlord", 1) { }
+
+        [Fact]
+        public void TheWoundedOfAFightAreCuredAsTheGrainPays()
+        {
+            ArmyBuildingModel hospital = (ArmyBuildingModel)Building(EnumBuildingType.Hospital);
+            int wounded = WoundAndOpenTheHospital();
+            GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
             Assert.Equal("1", wnd.readyManageInfo.currentTxt.text);
             int ready = ((ArmyBuildingModel)Building(EnumBuildingType.Barracks)).GetCanUseArmyModel(9102).soliderNum;
 
@@ -101,6 +115,29 @@ namespace Tests.City
                 EngineHost.RunFrame();
             lock (host.world) Assert.Empty(host.gameServer.armyOf(lord).curing);
             Assert.False(wnd.managingInfo.parentGo.activeSelf);
+        }
+    }
+
+    public class CityHospitalCureAllTests : HospitalStage
+    {
+        public CityHospitalCureAllTests() : base("curealllord", 1000) { }
+
+        [Fact]
+        public void AfterCuringAllTheHospitalShowsNone()
+        {
+            ArmyBuildingModel hospital = (ArmyBuildingModel)Building(EnumBuildingType.Hospital);
+            int wounded = WoundAndOpenTheHospital();
+            GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
+            Assert.Equal(wounded.ToString(), wnd.readyManageInfo.currentTxt.text);
+
+            WindowTestKit.Press(wnd.readyManageFunction.doneBtn);
+            Until(() => wnd.managingInfo.parentGo.activeSelf);
+            // cured: the hospital empty, its empty page shown
+            Until(() => !wnd.managingInfo.parentGo.activeSelf);
+            lock (host.world) Assert.Equal(0, host.gameServer.armyOf(lord).wounded.Values.Sum());
+            Until(() => wnd.nullGo.activeSelf);
+            Assert.Equal(0, hospital.GetWoundedAllNum());
+            Assert.False(wnd.readyManageInfo.parentGo.activeSelf);
         }
     }
 }

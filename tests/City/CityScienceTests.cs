@@ -76,3 +76,66 @@ namespace Tests.City
         }
     }
 }
+
+namespace Tests.City
+{
+    public class CityScienceTopTests : CityStage
+    {
+        public CityScienceTopTests() : base("topscholar", h =>
+        {
+            lock (h.world)
+                h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 4, 1, 1, 0, 0 } }).ToArray();
+        }) { }
+
+        public override void Dispose()
+        {
+            SLGBasicUIWnd<GUIWndScience, GUIMonoScience>.instance.discard();
+            GUIWndScienceTreeEconomics.instance.discard();
+            SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance.discard();
+            SLGBasicUIWnd<GUIWndScienceLevelMax, GUIMonoScienceLevelMax>.instance.discard();
+            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
+            base.Dispose();
+        }
+
+        static int Level() { return Singleton<ScienceModel>.instance.GetScienceItemModelBySciencId(1001).Level; }
+
+        [Fact]
+        public void EconomicsAtItsTopShowsItsTopLevelAndNoUpgrade()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.Institute).scienceBtn);
+            GUIWndScience academy = SLGBasicUIWnd<GUIWndScience, GUIMonoScience>.instance;
+            Until(() => academy.isShow);
+            WindowTestKit.Press(academy.wnd.subSciences[0].enterBtn);
+            Until(() => GUIWndScienceTreeEconomics.instance.isShow);
+            WindowTestKit.Press(GUIWndScienceTreeEconomics.instance.wnd.monoItemlist[0].enterBtn);
+            GUIWndScienceResearch research = SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance;
+            Until(() => research.isShow);
+            GUIMonoScienceResearch wnd = research.wnd;
+
+            // the first level by time, the next ones at once within the free time, the top one sped up for free
+            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+            Until(() => Level() == 1 && wnd.readyUpgradeInfo.parentGo.activeSelf);
+            for (int level = 2; level <= 4; level++)
+            {
+                WindowTestKit.Press(wnd.readyUpgradeInfo.gradeInstantlyBtn);
+                WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);
+                Until(() => Level() == level && wnd.readyUpgradeInfo.parentGo.activeSelf);
+            }
+            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+            Until(() => wnd.upgradeInfo.parentGo.activeSelf && wnd.upgradeInfo.freeBtn.activeSelf);
+            WindowTestKit.Press(wnd.upgradeInfo.freeBtn);
+            Until(() => Level() == 5);
+            lock (host.world) Assert.Equal(5, host.gameServer.studiesOf(lord, TimerTypeEnum.Institute_Study).levels[1001]);
+            Until(() => wnd.maxGo.activeSelf);
+            Assert.False(wnd.readyUpgradeInfo.parentGo.activeSelf);
+            Assert.False(wnd.upgradeInfo.parentGo.activeSelf);
+
+            // reopened from the tree: its top-level window
+            WindowTestKit.Press(wnd.closeBtn);
+            Until(() => GUIWndScienceTreeEconomics.instance.isShow);
+            WindowTestKit.Press(GUIWndScienceTreeEconomics.instance.wnd.monoItemlist[0].enterBtn);
+            Until(() => SLGBasicUIWnd<GUIWndScienceLevelMax, GUIMonoScienceLevelMax>.instance.isShow);
+            Assert.False(research.isShow);
+        }
+    }
+}

@@ -169,11 +169,20 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// VIP 等级或经验变化
+        /// VIP 等级或经验变化；等级变化时可免费加速的秒数随新等级（VIP 特权 vipFreeSpeedUpTime）
         /// </summary>
         public void SetVip(int _vipLevel, int _vipExp)
         {
             VipExp = _vipExp;
+            if (_vipLevel != VipLevel)
+            {
+                Vip _t_vip = VipTable.VipsByKey(_vipLevel);
+                for (int i = 0; i < _t_vip.VipPrivilegeTypeLength; i++)
+                {
+                    if (_t_vip.VipPrivilegeType(i) == "vipFreeSpeedUpTime")
+                        FreeTime = (int)_t_vip.VipPrivilegeValue(i);
+                }
+            }
             VipLevel = _vipLevel;
         }
 
