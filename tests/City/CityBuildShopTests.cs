@@ -2,9 +2,12 @@
 // tabs list the buildable buildings; a building's buy button closes the shop and places the building on
 // the first free ground of the city with a confirm over it; the confirm sends it to the stand-in, which
 // takes its cost and builds it in its level 1 row's time (one building queue for each, here). One of each
-// type is built so. With too little wood, the buy opens the wood's supply instead and nothing is placed.
+// type is built so. With too little wood, the buy opens the wood's supply instead and nothing is placed. With the
+// building queue full (the castle upgrading), the confirm tells so, as an upgrade does, and nothing is built.
 using System.Linq;
 using GameServerStandIn;
+using GarvaFen;
+using UnityEngine;
 using SLGGame;
 using SLGGame.RefData;
 using Xunit;
@@ -95,6 +98,60 @@ namespace Tests.City
             Assert.Equal("30", GUIWndResBundleUse.instance.wnd.txtHaveRes.text);
             Assert.Null(Singleton<CityBuildMgr>.instance.FixingBuilding);
             Assert.True(shop.isShow);
+        }
+    }
+
+    public class CityBuildShopQueueTests : CityStage
+    {
+        public CityBuildShopQueueTests() : base("busybuilder", h =>
+        {
+            lock (h.world)
+            {
+                Account a = h.world.createAccount("busybuilder", "pw");
+                a.wood = a.stone = 30000;
+                h.gameServer.startingBuildings = new[] { new[] { 1, 12, 1, 10, 10 }, new[] { 2, 1, 1, 16, 10 } };
+            }
+        }) { }
+
+        public override void Dispose()
+        {
+            GUIWndBuildingUpLevel.instance.discard();
+            CityBuildGuiWndBuildingShop.instance.discard();
+            CityBuildGuiWndBuildingCreate.instance.discard();
+            base.Dispose();
+        }
+
+        [Fact]
+        public void WithTheBuildingQueueFullTheShopsBuildingIsRefusedWithATip()
+        {
+            // the castle's upgrade takes the one building queue
+            BaseBuildingModel castle = Building(EnumBuildingType.Castle);
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.Castle).updateBtn);
+            Until(() => GUIWndBuildingUpLevel.instance.isShow);
+            WindowTestKit.Press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+            Until(() => castle.IsUpgrade);
+            GUIWndBuildingUpLevel.instance.hideWnd();
+            int wood;
+            lock (host.world) wood = lord.wood;
+
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnBuildingShop);
+            CityBuildGuiWndBuildingShop shop = CityBuildGuiWndBuildingShop.instance;
+            Until(() => shop.isShow);
+            WindowTestKit.Press(shop.wnd.tagBtnArray[0]);
+            WindowTestKit.Press(WindowTestKit.ShownCopies(shop.wnd.buildingShopGrid.itemTemplate).Select(i => i.goods)
+                .Single(g => g.goodName.text == SLGLanguageSqlite.instance.GetLanguage("Building_Sawmill")).buyBtn);
+            Until(() => CityBuildGuiWndBuildingCreate.instance.isShow);
+            WindowTestKit.Press(CityBuildGuiWndBuildingCreate.instance.wnd.confirmBtn);
+            Assert.Equal("The building queue is full", GUIWndTipMessage.instance.wnd.txtContent.text);
+            Assert.Null(Singleton<CityBuildMgr>.instance.FixingBuilding);
+            for (int i = 0; i < 30; i++)
+                EngineHost.RunFrame();
+            Assert.Null(Building(EnumBuildingType.Sawmill));
+            lock (host.world)
+            {
+                Assert.Equal(wood, lord.wood);
+                Assert.Equal(2, host.gameServer.cityOf(lord).buildings.Count);
+            }
         }
     }
 }

@@ -61,7 +61,10 @@ namespace SLGGame
                     _createFixing(_t_msg.id);
                     break;
                 case CityBuildingState.FixOk:
-                    if (null != FixingBuilding)
+                    // 建筑队列已满时与升级一样提示，不发建造请求（建造请求没有应答）
+                    if (null != FixingBuilding && Singleton<CityBuildModel>.instance.upgradeQueue.Count >= Singleton<CharacterMgr>.instance.HoldUpgradeNum)
+                        SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("BuildingQueueFull"));
+                    else if (null != FixingBuilding)
                     {
                         BaseBuildingModel _t_fix = FixingBuilding;
                         WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_001_AddNewBldg(
