@@ -221,6 +221,14 @@ namespace SLGGame
         private void _onClickMove(GameObject _go)
         {
             Vector2 _t_coordinate = _m_vCoordinate;
+            //没有高级迁城道具时提示缺少道具（如出征缺少讨伐令时）
+            int _t_itemId = ItemMgr.instance.GetItemID(SLGGame.RefData.EnumItemType.SeniorMoveRoll);
+            if (ItemMgr.instance.GetItemCount(_t_itemId) < 1)
+            {
+                GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.getLanguage("LackOfItem",
+                    SLGLanguageSqlite.instance.getLanguage(SLGGame.RefData.ItemTable.ItemsByKey(_t_itemId).NameKey)));
+                return;
+            }
             SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
             WorldMapMgr.instance.RequestMoveMyCity(_t_coordinate);
         }

@@ -3,7 +3,7 @@
 // definite row), pushes the summary after the player info (028_001) with what each player clicked
 // (028_006) and its state: the points activities' points and reward row (028_002 infernal, 028_003
 // single, 028_007 hunt: the ActivityRewardDoc row of the activity's id for the player's castle level)
-// and the festival shop's bought counts (028_020). A points activity's points come from the deeds its
+// and the festival exchange's exchanges (028_018) and shop's bought counts (028_020). A points activity's points come from the deeds its
 // own table's sources name (a building's level reached gives the Score of its BuildingUpgrade row),
 // each tier reached giving its NormalReward once. The hunt's panel (028_014) and ranking (028_008:
 // every player by its points), the festival exchange's panel (028_014 answered with 028_018) and an
@@ -202,6 +202,8 @@ namespace GameServerStandIn
             _sendActivityPoints(_s, EnumActivityType.Hunt);
             if (_activity(EnumActivityType.Altar) != null)
                 _sendAltarDoors(_s);
+            if (_activity(EnumActivityType.FestivalExchange) != null)
+                _s.sendMes(_festivalExchangePanel(_s.account));
             if (_activity(EnumActivityType.FestivalShop) != null)
             {
                 GC2GS_028_020_ActicityFestivalShopPanelInfoRes _shop = new GC2GS_028_020_ActicityFestivalShopPanelInfoRes();
@@ -215,6 +217,21 @@ namespace GameServerStandIn
                 }
                 _s.sendMes(_shop);
             }
+        }
+
+        /// <summary>The festival exchange's panel: its row and the player's exchanges of each of its items.</summary>
+        private GC2GS_028_018_ActicityFestivalExchangePanelInfoRes _festivalExchangePanel(Account _a)
+        {
+            GC2GS_028_018_ActicityFestivalExchangePanelInfoRes _ex = new GC2GS_028_018_ActicityFestivalExchangePanelInfoRes();
+            _ex.setExchangeRefId(_definiteId(EnumActivityType.FestivalExchange));
+            ActivityFestivalExchangeDoc _row = ActivityFestivalExchangeDocTable.ActivityFestivalExchangeDocsByKey(_ex.getExchangeRefId());
+            for (int i = 0; i < _row.ExchangeListLength; i++)
+            {
+                int _times;
+                _activitiesOf(_a).exchanged.TryGetValue(i, out _times);
+                _ex.getExchangedTimesList().Add(_times);
+            }
+            return _ex;
         }
 
         /// <summary>A deed of a source done: the points activities whose own table names the source gain _points.</summary>
@@ -286,16 +303,7 @@ namespace GameServerStandIn
                     return;
                 if (_doc.Value.ActivityType == EnumActivityType.FestivalExchange)
                 {
-                    GC2GS_028_018_ActicityFestivalExchangePanelInfoRes _ex = new GC2GS_028_018_ActicityFestivalExchangePanelInfoRes();
-                    _ex.setExchangeRefId(_definiteId(EnumActivityType.FestivalExchange));
-                    ActivityFestivalExchangeDoc _row = ActivityFestivalExchangeDocTable.ActivityFestivalExchangeDocsByKey(_ex.getExchangeRefId());
-                    for (int i = 0; i < _row.ExchangeListLength; i++)
-                    {
-                        int _times;
-                        _activitiesOf(s.account).exchanged.TryGetValue(i, out _times);
-                        _ex.getExchangedTimesList().Add(_times);
-                    }
-                    s.sendMes(_ex);
+                    s.sendMes(_festivalExchangePanel(s.account));
                     return;
                 }
                 GC2GS_028_014_ActicityPanelInfoRes _r = new GC2GS_028_014_ActicityPanelInfoRes();

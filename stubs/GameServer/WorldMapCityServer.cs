@@ -1,7 +1,7 @@
 // Stand-in for the game server's world cities (part worldmap): the cities of GrandMapCity, each kept here with
 // its state, level, owning guild and the guild holding each of its Occupy × Occupy cells (cell n at the city's
 // corner PosX, PosY less (n - 1) / Occupy in x, plus (n - 1) % Occupy in y, as WorldMapCityMgr lays them); a
-// city nobody holds is Normal at its DefaultLevel, its wall whole. A team attacks a cell (005_024) or garrisons
+// city nobody holds is Normal at its DefaultLevel, its wall whole (at war, Battle, while a guild holds a cell apart from it). A team attacks a cell (005_024) or garrisons
 // a cell its guild holds (005_025, DefendCity there until recalled), or visits the city (005_046, up to General's
 // VisitDailyTime a day: Visiting for General's VisitTotalTime or until recalled, then home with the drop of the city's
 // VisitRewards, told in a war report); a city's visit information (005_044) and the player's teams visiting it (005_045); a
@@ -24,7 +24,19 @@ namespace GameServerStandIn
     public class WorldCity
     {
         public int id;
-        public int state;
+        /// <summary>The city's state; at war (Battle) while a guild holds one of its cells apart from it, as the client reads a cell's holder then.</summary>
+        public int state
+        {
+            get
+            {
+                foreach (long _holder in gridGuilds.Values)
+                    if (_holder != 0 && _holder != ownGuildId)
+                        return (int)WorldCityState.Battle;
+                return _state;
+            }
+            set { _state = value; }
+        }
+        private int _state;
         public int level;
         public long ownGuildId;
         public int rampartsDamage;

@@ -22,6 +22,14 @@ namespace Tests.Map
         readonly GameServerHost host;
         readonly Account lord, neighbour;
         readonly Vector2 neighbourCity;
+        /// <summary>What the windows log of a fault: exceptions, missing rows, language keys read as null, the map's atlas not loaded.</summary>
+        readonly System.Collections.Generic.List<string> faults = new System.Collections.Generic.List<string>();
+
+        void _onLog(string _message, string _stack, LogType _type)
+        {
+            if (_type == LogType.Exception || _message.Contains("的数据不存在") || _message.Contains("KEY为NULL") || _message.Contains("图集没有被正确加载"))
+                lock (faults) faults.Add(_message);
+        }
 
         public WorldMapJobsTests()
         {
@@ -62,16 +70,19 @@ namespace Tests.Map
             WindowTestKit.RunUntil(() => GUIWndMain.instance.isShow && WCGGUISceneMain.instance.isInited);
             WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
             WindowTestKit.RunUntil(() => WorldMapMgr.instance.isInit && WorldMapResource.instance.UserDic.Count == 2);
+            Application.logMessageReceived += _onLog;
         }
 
         public void Dispose()
         {
+            Application.logMessageReceived -= _onLog;
             if (BattleControllerMono.IsValid())
                 BattleControllerMono.Instance.DestroyBattle();
             SLGBattleScene.instance.quitScene();
             foreach (_AALUGUIBasicWnd w in new _AALUGUIBasicWnd[] { GUIWndBattle.instance, WCGGGUIWndBlood.instance, GUIWndLoading.instance, GUIWndReplaySettlement.instance,
                 GUIWndTeamExpedition.instance, GUIWndMailBattleRecord.instance, SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance,
                 SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndItemUse.instance, GUIWndGeneralConfirm.instance,
+                SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance,
                 SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
                 SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance, SLGBasicUIWnd<GUIWndMagicInfo, GUIMonoMagicInfo>.instance,
                 GUIWndWorldGridInfo.instance, GuiWndVisitCity.instance, GuiWndVisitTeamArrange.instance, GuiWndVisitTeam.instance,
@@ -238,6 +249,7 @@ namespace Tests.Map
             tap(screenOf(new Vector2(519, 481)));
             Assert.True(select.goWorldCity.activeSelf);
             Assert.Equal(("Stonebridge", "Lv.1", "520,480", "None"), (select.txtWorldCityName.text, select.txtWorldCityLv.text, select.txtWorldCityPos.text, select.txtBelongGuild.text));
+            Assert.Empty(faults);
         }
 
         [Fact]
@@ -345,6 +357,28 @@ namespace Tests.Map
             Assert.Equal(0, ItemMgr.instance.GetItemCount(37));
             waitUntil(() => team0 == MarchingStatus.None);
             Assert.Empty(MailMgr.instance.mailInfoDic);
+
+            // marching again, with no token left: the recall's confirm offers General's RecallTokenGoodId (a token for 20 diamonds);
+            // bought, the recall spends it
+            WindowTestKit.Press(select(neighbourCity).btnEnemyAttack);
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Marching && MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0) != null);
+            path = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(CharacterMgr.instance.PlayerId, 0).GetComponent<MarchingPathMono>();
+            selectShip();
+            WindowTestKit.Press(information.wnd.btnRecall);
+            WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            GUIWndRechargeShopItemUse buy = SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance;
+            waitUntil(() => buy.isShow);
+            int diamonds = CurrencyMgr.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond);
+            WindowTestKit.Press(buy.wnd.btnBuy);
+            waitUntil(() => ItemMgr.instance.GetItemCount(37) == 1 && CurrencyMgr.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond) == diamonds - 20);
+            selectShip();
+            WindowTestKit.Press(information.wnd.btnRecall);
+            WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            waitUntil(() => (team0 == MarchingStatus.BackCity || team0 == MarchingStatus.None) && ItemMgr.instance.GetItemCount(37) == 0);
+            lock (host.world) Assert.True(host.gameServer.marchesOf(lord).All(m => m.getStageType() == (int)MarchingStatus.BackCity));
+            Assert.Empty(faults);
         }
 
         [Fact]
@@ -415,6 +449,7 @@ namespace Tests.Map
             Assert.Equal(neighbour.uid, WorldMapMgr.instance.MyGarrisonList.Single().getUid());
             Assert.False(GUIWndWorldMapSelect.instance.isShow);
             garrisons.hideWnd();
+            Assert.Empty(faults);
 
             // the own city's home button: the city
             WindowTestKit.Press(select(CharacterMgr.instance.Pos).btnHome);
@@ -489,6 +524,7 @@ namespace Tests.Map
             waitUntil(() => visit.isShow && visit.wnd.teamNumTxt.text == "0");
             WindowTestKit.Press(visit.wnd.visitBtn);
             waitUntil(() => GuiWndVisitTeamArrange.instance.isShow);
+            Assert.Empty(faults);
             WindowTestKit.Press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
             waitUntil(() => team0 == MarchingStatus.Visiting, 40);
 
@@ -525,9 +561,16 @@ namespace Tests.Map
             GUIWndBackpackView pack = SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance;
             waitUntil(() => pack.isShow);
             WindowTestKit.Press(WindowTestKit.ShownCopies(pack.wnd.backpackGrid.itemTemplate).Single(c => c.name.text.Contains("Random Move")).btnSelect);
+            Assert.True(pack.wnd.itemDetails.btnUse.activeSelf);
             WindowTestKit.Press(pack.wnd.itemDetails.btnUse);
             waitUntil(() => CharacterMgr.instance.Pos != cell && ItemMgr.instance.GetItemCount(4001) == 0);
             lock (host.world) Assert.Equal(CharacterMgr.instance.Pos, host.gameServer.cityCellOf(lord));
+
+            // a move again, with no move item left: the tip says so, the city stays
+            Vector2 moved = CharacterMgr.instance.Pos;
+            WindowTestKit.Press(select(moved + new Vector2(1, 0)).btnMove);
+            waitUntil(() => GUIWndTipMessage.instance.wnd?.txtContent.text == "Not enough Advanced Move");
+            Assert.Equal(moved, CharacterMgr.instance.Pos);
         }
 
         [Fact]
@@ -569,17 +612,30 @@ namespace Tests.Map
         }
 
         [Fact]
-        public void AWorldCitysCellTappedInItsViewShowsTheTeamsGarrisonedThere()
+        public void AWorldCitysCellTappedInItsViewShowsTheTeamsGarrisonedThereAndIsGarrisonedByItsGuild()
         {
-            // the neighbour's guild holds world city 1's middle cell (grid 5), where his team 0 garrisons
+            // the neighbour's guild holds world city 1's middle cell (grid 5), where his team 0 garrisons; the player joins the guild,
+            // goes home and back to the map (the city's cells as the server keeps them)
             Vector2 middle = new Vector2(519, 481);
+            Guild allies;
             lock (host.world)
             {
                 host.gameServer.marchSpeed = 10000;
-                host.gameServer.worldCityOf(1).gridGuilds[5] = host.world.createGuild(neighbour, "Allies").id;
+                allies = host.world.createGuild(neighbour, "Allies");
+                allies.code = "ALY";
+                allies.jobs[neighbour.uid] = (int)GuildJob.President;
+                allies.joinTimes[neighbour.uid] = 0;
+                host.gameServer.worldCityOf(1).gridGuilds[5] = allies.id;
                 Assert.Equal(0, host.gameServer.sendTeam(neighbour, 0, middle, MarchTypeEnum.GarrisonCity));
             }
             waitUntil(() => { lock (host.world) return host.gameServer.marchesOf(neighbour).Single().getStageType() == (int)MarchingStatus.DefendCity; });
+            joinGuild(allies.id);
+            WindowTestKit.Press(select(CharacterMgr.instance.Pos).btnHome);
+            waitUntil(() => WCGGUISceneMain.instance.viewType == SLGUIViewType.MAINCITY);
+            WindowTestKit.Press(GUIWndMain.instance.wnd.btnWorldMapBtn);
+            waitUntil(() => WorldMapMgr.instance.isInit && WorldMapCityMgr.instance.WorldCityDic[1].gridInfoList[4].ownGuildId == allies.id);
+            // (what the guild's windows logged on the way is theirs)
+            lock (faults) faults.Clear();
 
             // the cell's view button: the city's cells; the middle one tapped asks the server (005_026): the neighbour's team there
             WorldMapMgr.instance.GoToCoordinate(middle, false, true);
@@ -591,6 +647,18 @@ namespace Tests.Map
             GUIMonoWorldGridGarrisonPlayerInfo garrison = grid.wnd.monoGarrisonPlayerList[0];
             Assert.Equal(("Cell 5", "2/2", neighbour.name), (grid.wnd.txtGridName.text, grid.wnd.txtArmyNum.text, garrison.txtGarrisonName.text));
             Assert.NotEqual("0", garrison.txtGarrisonPower.text);
+            // the cell keeps its holder, the player's guild
+            Assert.Equal("[ALY]Allies", grid.wnd.txtGuildName.text);
+            grid.hideWnd();
+
+            // its garrison button, the expedition's battle button: team 0 garrisons it (005_025) beside the neighbour's
+            WindowTestKit.Press(select(middle).btnWorldCityGarrison);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.DefendCity, 40);
+            lock (host.world) Assert.Equal(2, host.gameServer.worldCityOf(1).garrisons[5].Count);
+            Assert.Empty(faults);
         }
 
         [Fact]

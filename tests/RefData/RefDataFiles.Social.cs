@@ -28,7 +28,10 @@ public static partial class RefDataFiles
         var rows = new[] { goods(1, "Shop_Wood", EnumGoodsType.Recommend, EnumItemType.Wood, 50, 5), goods(2, "Shop_Stone", EnumGoodsType.Resource, EnumItemType.Stone, 60, 0),
             guildGoods(3, "Shop_GuildWood", EnumItemType.Wood, 10), guildGoods(4, "Shop_GuildStone", EnumItemType.Stone, 20),
             Shop.CreateShop(b, id: 5, nameOffset: b.CreateString("Shop_Wood"), shopType: EnumShopType.Mystery, goodsType: EnumGoodsType.Resource,
-                itemId: (int)EnumItemType.Wood, itemNum: 1000, currencyId: (int)EnumItemType.Diamond, price: 50, limitTimes: 1) };
+                itemId: (int)EnumItemType.Wood, itemNum: 1000, currencyId: (int)EnumItemType.Diamond, price: 50, limitTimes: 1),
+            // (worldmap) the recall token (item 37) on the diamond shop's warfare page, General's RecallTokenGoodId
+            Shop.CreateShop(b, id: 37, nameOffset: b.CreateString("Shop_RecallToken"), shopType: EnumShopType.HeroShop, goodsType: EnumGoodsType.Warfare,
+                itemId: 37, itemNum: 1, currencyId: (int)EnumItemType.Diamond, price: 20, limitTimes: 0) };
         ShopRefData.FinishShopRefDataBuffer(b, ShopRefData.CreateShopRefData(b, ShopRefData.CreateShopsVector(b, rows)));
         return b.SizedByteArray();
     }

@@ -34,12 +34,13 @@ public static partial class RefDataFiles
     static byte[] BuildItem()
     {
         var b = new FlatBufferBuilder(2048);
-        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, EnumQuality _quality = EnumQuality.purple, int _source = 0)
+        Offset<Item> item(int _id, EnumItemType _type, string _name, bool _inBag = false, EnumQuality _quality = EnumQuality.purple, int _source = 0, EnumItemButton[] _buttons = null)
         {
             VectorOffset icon = Icon(b, 9, _id);
-            VectorOffset buttons = _source != 0 ? Item.CreateItemButtonVector(b, new[] { EnumItemButton.Acquire }) : default(VectorOffset);
+            VectorOffset buttons = _buttons != null ? Item.CreateItemButtonVector(b, _buttons)
+                : _source != 0 ? Item.CreateItemButtonVector(b, new[] { EnumItemButton.Acquire }) : default(VectorOffset);
             VectorOffset sources = _source != 0 ? Item.CreateProduceIdListVector(b, new[] { _source }) : default(VectorOffset);
-            return Item.CreateItem(b, id: _id, itemType: _type, quality: _inBag ? _quality : EnumQuality.None, showInBag: _inBag,
+            return Item.CreateItem(b, id: _id, itemNameOffset: b.CreateString(_name), itemType: _type, quality: _inBag ? _quality : EnumQuality.None, showInBag: _inBag,
                 nameKeyOffset: b.CreateString(_name), iconOffset: icon, desOffset: b.CreateString(_name + "_Des"),
                 ItemButtonOffset: buttons, produceIdListOffset: sources);
         }
@@ -57,10 +58,11 @@ public static partial class RefDataFiles
             item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
             item(101, EnumItemType.SpeedUp, "Item_SpeedUp_101", true), item(102, EnumItemType.SpeedUp, "Item_SpeedUp_102", true),
             item(103, EnumItemType.SpeedUp, "Item_SpeedUp_103", true), item(104, EnumItemType.SpeedUp, "Item_SpeedUp_104", true),
-            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up, a random and a chosen move
+            // (worldmap) the march tokens, the recall token (37, which the march information asks for), a march speed-up, a random move (used from the
+            // backpack) and a chosen move
             item((int)EnumItemType.WarToken, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
             item(37, EnumItemType.None, "Item_RecallToken", true), item(3901, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
-            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true), item(4002, EnumItemType.SeniorMoveRoll, "Item_SeniorMoveRoll", true),
+            item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true, _buttons: new[] { EnumItemButton.Use }), item(4002, EnumItemType.SeniorMoveRoll, "Item_SeniorMoveRoll", true),
             // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
             item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),
             // (heroes) the heroes' exp, the runes of the first rune stage, the heroes' cards

@@ -298,6 +298,8 @@ public static partial class RefDataFiles
         General.AddDefenseCityCostNum(b, 1);
         General.AddVisitTotalTime(b, 60);
         General.AddVisitDailyTime(b, 5);
+        // (worldmap) the goods a recall without a recall token offers to buy (Shop's 37)
+        General.AddRecallTokenGoodId(b, 37);
         General.AddGuildNameMin(b, 3);
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);

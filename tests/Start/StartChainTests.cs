@@ -31,8 +31,10 @@ public class StartChainTests
             _runUntil(() =>
             {
                 tutorialStage |= ALGameStageCore.instance.curGameStage == GStageTutorial.instance && GStageTutorial.instance.isInited;
-                return _inMainCity() && !Singleton<WCGGame>.instance.isInTutorial;
+                return _inMainCity();
             }, 120);
+            // the forced tutorials ended as the city showed: the player's first tap is the player's
+            Assert.False(Singleton<WCGGame>.instance.isInTutorial);
 
             // The platform tables came from the shipped plat_refdata bundle and gave the SDK its login addresses.
             Assert.Equal("guest", WCGSingleton<WCGPRefCoreMgr>.instance.appLoginPlatformMap.getRef((int)BRIDAVEXAppLoginPlatformType.GUEST).adfrom);

@@ -14,6 +14,8 @@ namespace SLGGame
         {
             Singleton<CharacterMgr>.instance.Init(_msg);
             Singleton<CurrencyMgr>.instance.Init(_msg);
+            // 商店的商品（按商品id买道具的地方，如行军召回缺少召回令时，要用到）
+            Singleton<ShopMgr>.instance.ReqShopInfo();
             // 世界城市先按城池表建好，服务器的城市信息（005_001、005_041）再更新它们
             for (int i = 0; i < RefData.GrandMapCityTable.Count; i++)
                 Singleton<WorldMapCityMgr>.instance.SetData(RefData.GrandMapCityTable.GrandMapCitys(i));

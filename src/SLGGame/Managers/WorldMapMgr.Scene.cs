@@ -58,6 +58,7 @@ namespace SLGGame
                 return;
             isEnter = true;
             _onEnterWorldMap();
+            GrandMapLoadMgr.instance.PreLoadAtlasSprites();
             Vector2 _t_centre = _m_bHasPending ? GetOccupyCentre(_m_vPendingCoordinate, _m_iPendingOccupy)
                 : (lastCenterCoordinate == Vector2.zero ? GetMyCityCentrePos() : lastCenterCoordinate);
             LoadMapAround(_t_centre, () =>
