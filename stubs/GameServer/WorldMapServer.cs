@@ -150,6 +150,7 @@ namespace GameServerStandIn
             _m.setUid(_a.uid);
             _m.setTeamId(_teamId);
             _m.setName(_a.name);
+            _m.setIcon(_headIconOf(_a));
             _m.setGuildId(_a.guildId);
             _m.setMarchType((int)_type);
             _m.setStageType((int)MarchingStatus.Marching);

@@ -394,6 +394,7 @@ namespace Tests.Map
             GUIWndInvade invade = SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance;
             waitUntil(() => invade.isShow);
             Assert.Contains(neighbour.name, WindowTestKit.ShownCopies(invade.wnd.InvadeGridMono.itemTemplate).Single().txtName.text);
+            Assert.Empty(faults);
 
             // at the city, no team on its wall: it falls, the attacker carries off its load (gold first) and damages the wall; the report of the fall comes
             waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1, 40);

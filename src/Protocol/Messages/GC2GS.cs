@@ -1124,7 +1124,10 @@ namespace GC2GS
         private long _m_guildId;
         public long getGuildId() { return _m_guildId; }
         public void setGuildId(long _value) { _m_guildId = _value; }
-        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_targetX); _buf.field(ref _m_targetY); _buf.field(ref _m_stageType); _buf.field(ref _m_cityX); _buf.field(ref _m_cityY); _buf.field(ref _m_stageStartX); _buf.field(ref _m_stageStartY); _buf.field(ref _m_stageStartTm); _buf.field(ref _m_stageSpeed); _buf.field(ref _m_uid); _buf.field(ref _m_teamId); _buf.field(ref _m_targetTypeId); _buf.field(ref _m_targetId); _buf.field(ref _m_extraData); _buf.field(ref _m_extraData2); _buf.field(ref _m_guildCode); _buf.field(ref _m_name); _buf.field(ref _m_marchType); _buf.field(ref _m_acceleCount); _buf.field(ref _m_fightResult); _buf.field(ref _m_guildId); }
+        private int _m_icon;
+        public int getIcon() { return _m_icon; }
+        public void setIcon(int _value) { _m_icon = _value; }
+        protected override void _fields(ALProtocolBuf _buf) { _buf.field(ref _m_targetX); _buf.field(ref _m_targetY); _buf.field(ref _m_stageType); _buf.field(ref _m_cityX); _buf.field(ref _m_cityY); _buf.field(ref _m_stageStartX); _buf.field(ref _m_stageStartY); _buf.field(ref _m_stageStartTm); _buf.field(ref _m_stageSpeed); _buf.field(ref _m_uid); _buf.field(ref _m_teamId); _buf.field(ref _m_targetTypeId); _buf.field(ref _m_targetId); _buf.field(ref _m_extraData); _buf.field(ref _m_extraData2); _buf.field(ref _m_guildCode); _buf.field(ref _m_name); _buf.field(ref _m_marchType); _buf.field(ref _m_acceleCount); _buf.field(ref _m_fightResult); _buf.field(ref _m_guildId); _buf.field(ref _m_icon); }
     }
 
     public class GC2GS_NpcRankInfo : _AALProtocolStructure

@@ -38,6 +38,7 @@ namespace SLGGame
             invadeType = InvadeType.Invade;
             uid = _info.getUid();
             name = _info.getName();
+            icon = _info.getIcon();
             guildId = _info.getGuildId();
             guildCode = _info.getGuildCode();
             teamId = _info.getTeamId();
