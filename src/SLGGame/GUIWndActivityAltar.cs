@@ -62,6 +62,7 @@ namespace SLGGame
         /// </summary>
         protected override void _onShowWnd()
         {
+            ALUGUICommon.setLabelTxt(wnd.txtTitle, SLGLanguageSqlite.instance.GetLanguage(activityData.refActivity.Name));
             RefreshDynamic(null);
             RefreshRemainTime(null);
 

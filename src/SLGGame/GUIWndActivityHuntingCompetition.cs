@@ -71,6 +71,7 @@ namespace SLGGame
 
         protected override void _onShowWnd()
         {
+            ALUGUICommon.setLabelTxt(wnd.txtTitle, SLGLanguageSqlite.instance.GetLanguage(activityData.refActivity.Name));
             // SetData already fills the countdown, so the label is right before the first timer
             // tick.
             SetData();

@@ -50,6 +50,8 @@ namespace SLGGame
             {
                 return;
             }
+            // Cleared before the grid fills, so the key of the row it shows selected stands.
+            _m_wSelectLanguageKey = string.Empty;
             if (null != wnd.GuildLanguageSelectionGridMono)
             {
                 _m_wGUIWndGuildLanguageSelectionGrid = new GUIWndGuildLanguageSelectionGrid(wnd.GuildLanguageSelectionGridMono);
@@ -59,7 +61,6 @@ namespace SLGGame
                 // The grid is filled once here, with one item per configured guild language.
                 _m_wGUIWndGuildLanguageSelectionGrid.setItemCount(RefData.GeneralTable.Instance.GuildLanguageCount);
             }
-            _m_wSelectLanguageKey = string.Empty;
             ALUGUICommon.combineBtnClick(wnd.btnClose, OnClickBtnClose);
             ALUGUICommon.combineBtnClick(wnd.btnSure, OnClickBtnSure);
         }
