@@ -36,7 +36,7 @@ public class LanguageRowsWindowTests : CityStage
         Application.logMessageReceived -= _onLog;
         foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { GUIWndGeneralTextInput.instance, GUIWndGuildNoneBehavior.instance, GUIWndGuildNone.instance,
             GUIWndGuild.instance, GUIWndShop.instance, SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance,
-            SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance, SLGBasicUIWnd<GUIWndVip, GUIMonoVip>.instance,
+            SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance, SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance, SLGBasicUIWnd<GUIWndVip, GUIMonoVip>.instance,
             SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance, GUIWndPlayerStrengthPoint.instance,
             SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance, SLGBasicUIWnd<GUIWndActivityHuntingCompetition, GUIMonoActivityHuntingCompetition>.instance,
             SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance, GUIWndArena.instance, GUIWndArenaBronze.instance, GUIWndArenaChoice.instance,
@@ -57,12 +57,15 @@ public class LanguageRowsWindowTests : CityStage
 
     private static string _lang(string _key) { return SLGLanguageSqlite.instance.GetLanguage(_key); }
 
-    /// <summary>The creation tab's name or code button: the input window opens, takes the text and confirms it once the server's check passed.</summary>
+    /// <summary>The creation tab's name or code button: the input window opens, refuses a short text, takes the text and confirms it once the server's check passed.</summary>
     private static void _enter(GameObject _button, string _text)
     {
         WindowTestKit.Press(_button);
         GUIWndGeneralTextInput _input = GUIWndGeneralTextInput.instance;
         Until(() => _input.isShow && _input.wnd != null);
+        // a text too short is refused in words first
+        _input.wnd.inputName.text = "a";
+        Until(() => _input.wnd.goIllegal.activeSelf && _input.wnd.txtTips.text == _lang("NameLengthShort"));
         _input.wnd.inputName.text = _text;
         Until(() => _input.wnd.goLegal.activeSelf);
         WindowTestKit.Press(_input.wnd.btnSure);
@@ -103,7 +106,7 @@ public class LanguageRowsWindowTests : CityStage
         }
         Assert.NotEqual("guildexternalannoucetips", _guild.guildInfo.guildExternalAnnouce);
 
-        // The guild's info page, its shop (a good bought) and its pub.
+        // The guild's info page, its shop (a good bought) and its pub (a task's conditions).
         WindowTestKit.Press(_main.btnGuild);
         Until(() => GUIWndGuild.instance.isShow && GUIWndGuild.instance.WndSubGuildInfo.isShow);
         GUIMonoSubGuildInfo _info = GUIWndGuild.instance.wnd.monoGuildInfo;
@@ -119,6 +122,11 @@ public class LanguageRowsWindowTests : CityStage
         WindowTestKit.Press(_info.btnGuildPub);
         GUIWndGuildPub _pub = SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance;
         Until(() => _pub.isShow && WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate).Count > 0);
+        // a task's conditions: its heroes' stars
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_pub.wnd.monoContainer.itemTemplate)[0].btnSelect);
+        GUIWndPubTaskConditions _conditions = SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance;
+        Until(() => _conditions.isShow);
+        _conditions.hideWnd();
         _pub.hideWnd();
         GUIWndGuild.instance.hideWnd();
 
