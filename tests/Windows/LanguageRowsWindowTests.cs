@@ -44,7 +44,7 @@ public class LanguageRowsWindowTests : CityStage
             _w.discard();
         base.Dispose();
         foreach (Type _t in new[] { typeof(Singleton<GuildMgr>), typeof(Singleton<GuildPubMgr>), typeof(Singleton<ActivityMgr>), typeof(Singleton<ArenaMgr>),
-            typeof(Singleton<BattleTeamMgr>), typeof(Singleton<DrawCardMgr>), typeof(Singleton<ItemMgr>) })
+            typeof(Singleton<BattleTeamMgr>), typeof(Singleton<DrawCardMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<UiFlyItemMgr>), typeof(Singleton<DailyRefreshMgr>) })
             StartChainTests._fresh(_t);
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
     }
