@@ -8,7 +8,7 @@
 // nothing but its cost, as the client quotes it). A study by time runs its timer (100_028, the level's row id)
 // and ends with its notice (100_021, 100_023, 100_018 with the next row); a science may be finished at once for the diamonds of its time beyond the free time (015_001 type 1). Each is
 // sped up as the other queues are and cancelled with its whole cost back (the timer goes out at 0 left). The
-// studied levels go with their building's feature bytes, and the sciences answer 015_004.
+// levels (every science and astrology from level 0, as the apparatuses) go with their building's feature bytes, and the sciences answer 015_004.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -149,7 +149,7 @@ namespace GameServerStandIn
         /// <summary>The level row id of a study's level: id * 100 + level.</summary>
         private static int _studyDocId(int _key, int _level) { return _key * 100 + _level; }
 
-        /// <summary>The row ids of the levels studied (above 0), as the building's feature lists them.</summary>
+        /// <summary>The row ids of the levels studied (from 0), as the building's feature lists them.</summary>
         private List<int> _studiedDocs(Account _a, TimerTypeEnum _kind)
         {
             PlayerStudies _st = studiesOf(_a, _kind);
@@ -163,10 +163,16 @@ namespace GameServerStandIn
                         _st.levels[_kindOf] = 0;
                 }
             }
+            // every science, astrology whose level 0 row the table has, from level 0 (the client finds the one it studies there)
+            for (int i = 0; _kind == TimerTypeEnum.Institute_Study && i < ScienceDocTable.Count; i++)
+                if (ScienceDocTable.ScienceDocs(i).ScienceLv == 0 && !_st.levels.ContainsKey(ScienceDocTable.ScienceDocs(i).ScienceId))
+                    _st.levels[ScienceDocTable.ScienceDocs(i).ScienceId] = 0;
+            for (int i = 0; _kind == TimerTypeEnum.PetSchool_AstologyUp && i < AstrologyDocTable.Count; i++)
+                if (AstrologyDocTable.AstrologyDocs(i).SkillLv == 0 && !_st.levels.ContainsKey(AstrologyDocTable.AstrologyDocs(i).PassiveType))
+                    _st.levels[AstrologyDocTable.AstrologyDocs(i).PassiveType] = 0;
             List<int> _docs = new List<int>();
             foreach (KeyValuePair<int, int> _p in _st.levels)
-                if (_p.Value > 0 || _kind == TimerTypeEnum.Ordnance_ApparatusUp)
-                    _docs.Add(_studyDocId(_p.Key, _p.Value));
+                _docs.Add(_studyDocId(_p.Key, _p.Value));
             return _docs;
         }
 

@@ -85,14 +85,38 @@ namespace Tests.City
         public CityFullAstrologyTests() : base("fullstarlord", h =>
         {
             lock (h.world)
+            {
+                Account a = h.world.createAccount("fullstarlord", "pw");
+                a.wood = a.stone = 30000;
                 h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(RefDataFiles.CityBuildings.OrderBy(c => c.type != EnumBuildingType.PetSchool).Select((c, k) => new[] { c.id, 1, 1, 2 * (k % 7), 2 * (k / 7) })).ToArray();
+            }
         }) { }
 
         public override void Dispose()
         {
             SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance.discard();
             GUIWndAstrologyResearch.instance.discard();
+            GUIWndBuildingUpLevel.instance.discard();
+            SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.discard();
             base.Dispose();
+        }
+
+        /// <summary>While the second level runs, the pet school is upgraded (finished for free): its data comes again, with the astrology it studies.</summary>
+        void UpgradePetSchoolForFree()
+        {
+            BaseBuildingModel petSchool = Building(EnumBuildingType.PetSchool);
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.PetSchool).updateBtn);
+            Until(() => GUIWndBuildingUpLevel.instance.isShow);
+            WindowTestKit.Press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+            Until(() => petSchool.IsUpgrade);
+            GUIWndBuildingUpLevel.instance.hideWnd();
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.PetSchool).speedBtn);
+            GuiWndSpeedUp speed = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
+            Until(() => speed.isShow);
+            WindowTestKit.Press(WindowTestKit.ShownCopies(speed.wnd.listGird.itemTemplate).Select(r => r.freeBtn).First(b => b.activeSelf));
+            Until(() => petSchool.Level == 2);
+            speed.hideWnd();
+            lock (host.world) Assert.Single(host.gameServer.studiesOf(lord, TimerTypeEnum.PetSchool_AstologyUp).running);
         }
 
         [Fact]
@@ -106,8 +130,11 @@ namespace Tests.City
             Until(() => GUIWndAstrologyResearch.instance.isShow);
             for (int level = 1; level <= 2; level++)
             {
+                lock (host.world) host.gameServer.astrologySecPerLevel = level == 1 ? 2 : 6;
                 WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
                 Until(() => wnd.upgradeInfo.parentGo.activeSelf);
+                if (level == 2)
+                    UpgradePetSchoolForFree();
                 Until(() => Singleton<AstrologyModel>.instance.GetAstrologyItemModelBySciencId(1).Level == level && wnd.readyUpgradeInfo.parentGo.activeSelf);
             }
             lock (host.world) Assert.Equal(2, host.gameServer.studiesOf(lord, TimerTypeEnum.PetSchool_AstologyUp).levels[1]);

@@ -112,10 +112,8 @@ namespace Tests.City
             Until(() => research.isShow);
             GUIMonoScienceResearch wnd = research.wnd;
 
-            // the first level by time, the next ones at once within the free time, the top one sped up for free
-            WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
-            Until(() => Level() == 1 && wnd.readyUpgradeInfo.parentGo.activeSelf);
-            for (int level = 2; level <= 4; level++)
+            // the first levels at once within the free time (the first of a science never studied too), the top one sped up for free
+            for (int level = 1; level <= 4; level++)
             {
                 WindowTestKit.Press(wnd.readyUpgradeInfo.gradeInstantlyBtn);
                 WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);

@@ -119,6 +119,10 @@ namespace SLGGame
 
         public void AddScienceItemInfo(AstrologyItemModel _item)
         {
+            // 研究中的占星术保留原模型（研究队列与完成通知找的是它）
+            AstrologyItemModel _t_have;
+            if (_m_dAstrology.TryGetValue(_item.PassiveType, out _t_have) && upgradeQueue.Contains(_t_have))
+                return;
             _m_dAstrology[_item.PassiveType] = _item;
         }
 

@@ -147,6 +147,10 @@ namespace SLGGame
 
         public void AddScienceItemInfo(ScienceItemModel _item)
         {
+            // 研究中的科技保留原模型（研究队列与完成通知找的是它）
+            ScienceItemModel _t_have;
+            if (_m_dScience.TryGetValue(_item.ScienceId, out _t_have) && upgradeQueue.Contains(_t_have))
+                return;
             _m_dScience[_item.ScienceId] = _item;
         }
 
