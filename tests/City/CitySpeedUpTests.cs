@@ -116,7 +116,6 @@ namespace Tests.City
         public override void Dispose()
         {
             GUIWndBuildingUpLevel.instance.discard();
-            GUIWndVipUp.instance.discard();
             SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.discard();
             base.Dispose();
         }

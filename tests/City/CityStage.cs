@@ -54,6 +54,8 @@ namespace Tests.City
             StartChainTests._fresh(typeof(WCGGStageMain));
             StartChainTests._discardSceneWindows();
             CityBuildGuiWndBuildingFuncMenu.instance.discard();
+            // the VIP level a castle's upgrade brought pops its window up
+            GUIWndVipUp.instance.discard();
             // the studies the login's buildings brought, the passive effects and the player they gave
             foreach (Type t in new[] { typeof(Singleton<ScienceModel>), typeof(Singleton<AstrologyModel>), typeof(Singleton<ApparatusModel>), typeof(Singleton<BuildingSetJobMgr>),
                 typeof(Singleton<MainCityModel>), typeof(Singleton<CharacterMgr>) })

@@ -53,6 +53,8 @@ public abstract class HeroTestKit : IDisposable
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
         foreach (Type mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>),
             typeof(Singleton<ItemMgr>), typeof(Singleton<LordModel>), typeof(Singleton<DrawCardMgr>),
+            // the astrologies a login's pet school brought (the team's war skills)
+            typeof(Singleton<AstrologyModel>),
             // the tasks the windows left waiting (the altar's effect calls back a second later)
             typeof(ALMonoTaskMgr) })
             mgr.GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
