@@ -182,6 +182,9 @@ public class StartChainTests
         GUIWndTipMessage.instance.discard();
         GUIWndWorldMapSelect.instance.discard();
         SLGBasicUIWnd<GUIWndNoviceGuideDialogue, GUIMonoNoviceGuideDialogue>.instance.discard();
+        // the level-up and VIP-up notices an earlier test's upgrades opened
+        GUIWndPlayerLevelUp.instance.discard();
+        GUIWndVipUp.instance.discard();
     }
 
     /// <summary>A manager as a fresh start has it: earlier tests in this process leave theirs set up for their own servers.</summary>
