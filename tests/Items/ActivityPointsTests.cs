@@ -53,8 +53,8 @@ public class ActivityPointsTests : CityStage
         Until(() => _detail.isShow);
         Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
         Assert.Equal("100", _detail.wnd.txtFirstIntegralStage.text);
-        lock (host.world)
-            Assert.Contains(1, host.gameServer.activities[lord.uid].clicked);
+        // the click reaches the server on its own thread
+        Until(() => { lock (host.world) return host.gameServer.activities[lord.uid].clicked.Contains(1); });
         _detail.hideWnd();
         SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance.hideWnd();
 

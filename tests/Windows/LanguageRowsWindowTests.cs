@@ -40,7 +40,7 @@ public class LanguageRowsWindowTests : CityStage
             SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance, GUIWndPlayerStrengthPoint.instance,
             SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance, SLGBasicUIWnd<GUIWndActivityHuntingCompetition, GUIMonoActivityHuntingCompetition>.instance,
             SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance, GUIWndArena.instance, GUIWndArenaBronze.instance, GUIWndArenaChoice.instance,
-            GUIWndArenaTeamEdit.instance, GUIWndTipMessage.instance })
+            GUIWndArenaTeamEdit.instance, GUIWndTipMessage.instance, SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance })
             _w.discard();
         base.Dispose();
         foreach (Type _t in new[] { typeof(Singleton<GuildMgr>), typeof(Singleton<GuildPubMgr>), typeof(Singleton<ActivityMgr>), typeof(Singleton<ArenaMgr>),
