@@ -1,5 +1,5 @@
 // Research in the institute, as a player does: the institute's menu opens the academy, whose economics entry
-// asks the stand-in for the studied sciences (015_004) and opens the economics tree; its science opens the
+// opens the economics tree (the sciences came with the institute's data, every one from level 0); its science opens the
 // research window. The first level is researched by time (015_001) and ends with its notice; the second, within
 // the free time, is finished by the window's free speed-up (015_002); the third at once (015_001 type 1, costing
 // nothing within the free time). The fourth's wood is lacking: the research opens the wood's supply instead.
