@@ -99,6 +99,8 @@ public class NoticeWindowTests : IDisposable
         WindowTestKit.RunUntil(() => GUIWndRelogin.instance.isShow);
         WindowTestKit.RunUntil(() => !GUIWndRelogin.instance.isShow);
         Assert.Equal(GarvaFen.ClientStat.LOGIN, WCGGSClientListener.instance.getClientStat());
+        // that login's new relogin key (001_003) has come: the next relogin uses it
+        WindowTestKit.RunUntil(() => { lock (_host.world) return WCGGSClientListener.reloginKey == _a.reloginKey; });
 
         // banned for two days, the next login gets the suspension window, and no game
         _host.gameServer.banLogin(_a.uid, DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 2 * 86400);
