@@ -28,6 +28,9 @@ public class WallAndAccountWindowTests : IDisposable
         // and the garrisons an earlier test's login listed
         StartChainTests._fresh(typeof(Singleton<WorldMapMgr>));
         StartChainTests._fresh(typeof(Singleton<BattleTeamMgr>));
+        // and the SDK login and bind an earlier test made (a guest not yet bound, as on a fresh device)
+        PlayerPrefs.DeleteAll();
+        WCGSingleton<WCGSDKDataMgr>.instance.isBindGuest = false;
         host = new GameServerHost("127.0.0.1", 0, 0);
         WCGGSClientListener.reloginKey = null;
     }
