@@ -148,7 +148,8 @@ public class GuildJobsTests : IDisposable
         WindowTestKit.RunUntil(() => Singleton<DailyRefreshMgr>.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 1);
         CurrencyMgr _cur = Singleton<CurrencyMgr>.instance;
         WindowTestKit.RunUntil(() => _cur.GetItemAllValue(EnumItemType.Gold) == 0 && _cur.GuildCurrency == 10);
-        Assert.Equal(10, Singleton<GuildMgr>.instance.memberInfo.donate);
+        // the donation's answer (010_054) comes after its notices (the guild's exp among them)
+        WindowTestKit.RunUntil(() => Singleton<GuildMgr>.instance.memberInfo.donate == 10);
         Assert.Equal(20, Singleton<GuildMgr>.instance.guildInfo.guildExperience);
         // once a day: the second is refused with its tip before anything is sent
         WindowTestKit.Press(_donate.wnd.btnNormalDonate);
