@@ -51,7 +51,8 @@ public class StartChainTests
             Assert.True(tutorialStage);
             Assert.True(Singleton<TutorialMgr>.instance.GetTutorialInfo(DmConstant.Head_Tutorial_Id));
             Assert.True(Singleton<TutorialMgr>.instance.GetTutorialInfo(DmConstant.First_Tutorial_Id));
-            lock (servers.world) Assert.Equal(DmConstant.ForceTutorialEndId, servers.world.accountsByUser[uid].guideInfo);
+            // (the progress the client sent as the tutorials ended, once the server has taken it)
+            _runUntil(() => { lock (servers.world) return servers.world.accountsByUser[uid].guideInfo == DmConstant.ForceTutorialEndId; }, 60);
             Assert.Null(Singleton<WCGOutCombatTutorialMgr>.instance.curTutorialRef);
             // The main window over the city: the castle the server sent stands on the city's map, its view under the main scene's city root.
             BaseBuildingModel castle = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(SLGGame.RefData.EnumBuildingType.Castle);
