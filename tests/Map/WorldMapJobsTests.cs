@@ -290,7 +290,8 @@ namespace Tests.Map
             WindowTestKit.Press(record.wnd.btnRePlay);
             LogicContext logic = Contexts.sharedInstance.logic;
             waitUntil(() => logic.hasBattleState && logic.battleState.BattleState == BattleState.Doing);
-            waitUntil(() => logic.battleState.BattleState == BattleState.Over, 60);
+            // (a replay may run to the battle's time limit: 90 s of game time, 2700 frames)
+            waitUntil(() => logic.battleState.BattleState == BattleState.Over, 120);
             waitUntil(() => GUIWndReplaySettlement.instance.isShow);
         }
 
