@@ -40,6 +40,7 @@ public class GiftTabTests : IDisposable
         GUIWndTipMessage.instance.discard();
         WCGGSClientListener.instance?.logout();
         _m_host.Dispose();
+        SdkLoginTests.DropSdk();
         _m_php.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
         foreach (Type _mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<RechargeGiftMgr>) })

@@ -39,6 +39,7 @@ public class SdkBindAndGiftTests : IDisposable
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
         WCGGSClientListener.instance?.logout();
         _host.Dispose();
+        SdkLoginTests.DropSdk();
         _php.Dispose();
         AndroidDevice.SetBillingPaid(false);
         EngineHost.Reset();

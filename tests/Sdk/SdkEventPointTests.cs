@@ -23,6 +23,7 @@ public class SdkEventPointTests : IDisposable
 
     public void Dispose()
     {
+        SdkLoginTests.DropSdk();
         _php.Dispose();
     }
 

@@ -26,7 +26,17 @@ public class SdkLoginTests : IDisposable
 
     public void Dispose()
     {
+        DropSdk();
         _php.Dispose();
+    }
+
+    /// <summary>The tests after an SDK test find no PHP config or SDK login addresses of its PHP service (their event points
+    /// would go there), nor the event points or tasks it left queued (a login server login's retry).</summary>
+    internal static void DropSdk()
+    {
+        foreach (Type _t in new[] { typeof(GarvaFen.ALMonoTaskMgr), typeof(LANRARIASingleton<PostEventInApp>),
+            typeof(LANRARIASingleton<WCGPHPConfigMgr>), typeof(LANRARIASingleton<WCGSDKDataMgr>) })
+            StartChainTests._fresh(_t);
     }
 
     internal static void RunUntil(Func<bool> _done)

@@ -26,6 +26,7 @@ public class SdkPayAndQQTests : IDisposable
     {
         WCGPGUIWndSDKLogin.instance.discard();
         AndroidDevice.SetBillingPaid(false);
+        SdkLoginTests.DropSdk();
         _php.Dispose();
     }
 

@@ -21,6 +21,9 @@ public class LoginWindowTests : System.IDisposable
 
     public void Dispose()
     {
+        // The guest login went on to the login server's login (no server here): its connect has failed once (its timer dropped).
+        WindowTestKit.RunUntil(() => WCGLSClientListener.instance == null);
+        SdkLoginTests.DropSdk();
         WCGPGUIWndSDKLogin.instance.discard();
         _php.Dispose();
     }
