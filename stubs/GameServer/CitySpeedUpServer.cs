@@ -1,6 +1,7 @@
 // Stand-in for the game server's speed-ups and cancels of the city's queues (part city): a timer's speed-up
 // is free while what is left is within the player's free time (its VIP level's vipFreeSpeedUpTime), else
-// paid in free diamonds by TimePriceExchange (as the client prices it: the time left, a row's Price a minute
+// paid in free diamonds by TimePriceExchange (as the client prices it: a building's, science's, astrology's,
+// apparatus's or pub task's time beyond the free time, the others' whole time left, a row's Price a minute
 // from its MinValue, plus its AddUpValue), or shortened by speed-up items (their SpeedUp row's seconds, of
 // the general kind or the queue's own), taken from the player's items. A building's upgrade is sped up
 // (003_004) and cancelled (003_005: its whole cost given back; a building still being built is not).
@@ -32,9 +33,23 @@ namespace GameServerStandIn
             return 0;
         }
 
-        /// <summary>The diamonds that finish _seconds at once, by the TimePriceExchange row whose range holds them (none: 0).</summary>
-        private static int _timePrice(int _seconds)
+        /// <summary>
+        /// The diamonds that finish _seconds of a _type at once, as the client quotes them (PriceExchangeMgr): the player's
+        /// free time off for the kinds it takes it off, then by the TimePriceExchange row whose range holds the rest (none: 0).
+        /// </summary>
+        private int _timePrice(Account _a, PriceExchangeType _type, int _seconds)
         {
+            switch (_type)
+            {
+                case PriceExchangeType.BuildingCreatePriceExchange:
+                case PriceExchangeType.BuildingUpgradePriceExchange:
+                case PriceExchangeType.SciencePriceExchange:
+                case PriceExchangeType.AstrologyPriceExchange:
+                case PriceExchangeType.ApparatusPriceExchange:
+                case PriceExchangeType.PubTaskExchange:
+                    _seconds -= _freeTime(_a);
+                    break;
+            }
             if (_seconds <= 0)
                 return 0;
             for (int i = 0; i < TimePriceExchangeTable.Count; i++)
@@ -48,21 +63,21 @@ namespace GameServerStandIn
 
         /// <summary>
         /// Speeds up a timer with _remain seconds left: speed type 1 finishes it (free within the free time, else for
-        /// diamonds), 2 uses _num of the item _itemId (a speed-up item of the general kind or of _kind). The seconds left
+        /// diamonds, priced as _price), 2 uses _num of the item _itemId (a speed-up item of the general kind or of _kind). The seconds left
         /// after it (0 when finished); -1, and nothing taken, when refused: too few diamonds or items, or an item that
         /// speeds up something else.
         /// </summary>
-        private int _speedUp(ServerSession _s, int _remain, int _speedType, int _itemId, int _num, EnumSpeedUpType _kind)
+        private int _speedUp(ServerSession _s, int _remain, int _speedType, int _itemId, int _num, EnumSpeedUpType _kind, PriceExchangeType _price)
         {
             Account _a = _s.account;
             if (_speedType == 1)
             {
                 if (_remain <= _freeTime(_a))
                     return 0;
-                int _price = _timePrice(_remain);
-                if (_a.diamondFree < _price)
+                int _diamonds = _timePrice(_a, _price, _remain);
+                if (_a.diamondFree < _diamonds)
                     return -1;
-                _a.diamondFree -= _price;
+                _a.diamondFree -= _diamonds;
                 _s.sendMes(_freeDiamondNotice(_a));
                 return 0;
             }
@@ -121,7 +136,8 @@ namespace GameServerStandIn
                 CityBuilding _b = cityOf(s.account).buildings.Find(x => x.uid == m.getBuildingUid());
                 if (_b == null || _b.upgradeEnd == DateTime.MinValue)
                     return;
-                int _left = _speedUp(s, _secondsLeft(_b.upgradeEnd), m.getSpeedType(), m.getItemId(), m.getNum(), EnumSpeedUpType.Build);
+                int _left = _speedUp(s, _secondsLeft(_b.upgradeEnd), m.getSpeedType(), m.getItemId(), m.getNum(), EnumSpeedUpType.Build,
+                    PriceExchangeType.BuildingUpgradePriceExchange);
                 if (_left == 0)
                     _finishUpgrade(s, _b);
                 else if (_left > 0)

@@ -146,6 +146,17 @@ namespace GameServerStandIn
             return EnumBuildingType.PetSchool;
         }
 
+        /// <summary>How the client prices a study's time (PriceExchangeMgr).</summary>
+        private static PriceExchangeType _studyPrice(TimerTypeEnum _kind)
+        {
+            switch (_kind)
+            {
+                case TimerTypeEnum.Institute_Study: return PriceExchangeType.SciencePriceExchange;
+                case TimerTypeEnum.Ordnance_ApparatusUp: return PriceExchangeType.ApparatusPriceExchange;
+            }
+            return PriceExchangeType.AstrologyPriceExchange;
+        }
+
         /// <summary>The level row id of a study's level: id * 100 + level.</summary>
         private static int _studyDocId(int _key, int _level) { return _key * 100 + _level; }
 
@@ -239,8 +250,8 @@ namespace GameServerStandIn
                 if (_stockOf.HasValue && _stockOf.Value < _cost.CostNum)
                     return 5;
             }
-            // as the client quotes it: the time beyond the free time
-            int _price = _instantly ? _timePrice(_row.time - _freeTime(_a)) : 0;
+            // as the client quotes it: a science's time beyond the free time (an apparatus's quote has no time: its table keeps none)
+            int _price = _instantly ? _timePrice(_a, _studyPrice(_kind), _kind == TimerTypeEnum.Institute_Study ? _row.time : 0) : 0;
             if (_a.diamondFree < _price)
                 return 5;
             StudyRun _run = new StudyRun { docId = _docId, total = _row.time };
@@ -351,7 +362,7 @@ namespace GameServerStandIn
             if (_row == null || !studiesOf(_s.account, _kind).running.TryGetValue(_row.key, out _run) || _run.docId != _docId)
                 return;
             int _left = _speedUp(_s, _secondsLeft(_run.end), _speedType, _itemId, _num,
-                _kind == TimerTypeEnum.Ordnance_ApparatusUp ? EnumSpeedUpType.ArmyApparatus : EnumSpeedUpType.Research);
+                _kind == TimerTypeEnum.Ordnance_ApparatusUp ? EnumSpeedUpType.ArmyApparatus : EnumSpeedUpType.Research, _studyPrice(_kind));
             if (_left == 0)
                 _finishStudy(_s, _kind, _row.key);
             else if (_left > 0)

@@ -193,7 +193,7 @@ namespace GameServerStandIn
                 int _after;
                 if (m.getRestoreType() == (int)SpeedRestoreType.DiamondBlessing)
                 {
-                    int _price = _timePrice(_left);
+                    int _price = _timePrice(s.account, PriceExchangeType.WallHpPriceExchange, _left);
                     if (s.account.diamondFree < _price)
                         return;
                     s.account.diamondFree -= _price;
@@ -202,7 +202,7 @@ namespace GameServerStandIn
                 }
                 else
                 {
-                    _after = _speedUp(s, _left, 2, m.getItemId(), m.getNum(), EnumSpeedUpType.General);
+                    _after = _speedUp(s, _left, 2, m.getItemId(), m.getNum(), EnumSpeedUpType.General, PriceExchangeType.WallHpPriceExchange);
                     if (_after < 0)
                         return;
                 }

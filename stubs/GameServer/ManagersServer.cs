@@ -183,16 +183,17 @@ namespace GameServerStandIn
 
         /// <summary>
         /// Starts an upgrade: 1 unknown building, 2 already upgrading, 3 max level (no upgrade row),
-        /// 4 not enough resources, 5 the building queue full. The cost is taken at once; the level rises when the row's time is over.
+        /// 4 not enough resources, 5 the building queue full, 6 not enough diamonds. The cost is taken at once; the level rises
+        /// when the row's time is over, or at once (_instantly) for the diamonds of its time, as the client quotes them.
         /// </summary>
-        private int _upgrade(ServerSession _s, long _uid)
+        private int _upgrade(ServerSession _s, long _uid, bool _instantly)
         {
             CityBuilding _b = cityOf(_s.account).buildings.Find(x => x.uid == _uid);
             if (_b == null)
                 return 1;
             if (_b.upgradeEnd != DateTime.MinValue)
                 return 2;
-            if (_buildQueueFull(_s.account))
+            if (!_instantly && _buildQueueFull(_s.account))
                 return 5;
             int _upgradeId = 10000 + _b.refId * 100 + _b.level;
             if (!BuildingUpgradeTable.ContainsKey(_upgradeId))
@@ -206,6 +207,9 @@ namespace GameServerStandIn
                 if (_have.HasValue && _have.Value < _cost.CostNum)
                     return 4;
             }
+            int _price = _instantly ? _timePrice(_s.account, PriceExchangeType.BuildingUpgradePriceExchange, _row.CostTime) : 0;
+            if (_s.account.diamondFree < _price)
+                return 6;
             for (int i = 0; i < _row.BuildingUpgradeCostLength; i++)
             {
                 StructBuildingUpgradeCost _cost = _row.BuildingUpgradeCost(i).Value;
@@ -220,6 +224,14 @@ namespace GameServerStandIn
             }
             if (_res.getItemList().Count > 0)
                 _s.sendMes(_res);
+            if (_instantly)
+            {
+                _s.account.diamondFree -= _price;
+                if (_price > 0)
+                    _s.sendMes(_freeDiamondNotice(_s.account));
+                _finishUpgrade(_s, _b);
+                return 0;
+            }
 
             _startUpgradeTimer(_s, _b, _row.CostTime, _row.CostTime);
             return 0;
@@ -310,7 +322,7 @@ namespace GameServerStandIn
             {
                 GC2GS_003_002_UpgradeBldgRes _r = new GC2GS_003_002_UpgradeBldgRes();
                 _r.setBldgUid(m.getBldgUid());
-                _r.setResultCode(_upgrade(s, m.getBldgUid()));
+                _r.setResultCode(_upgrade(s, m.getBldgUid(), m.getType() == 1));
                 s.sendMes(_r);
             });
             on<GC2GS_006_001_ItemUse>((s, m) =>

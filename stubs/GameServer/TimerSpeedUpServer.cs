@@ -2,7 +2,8 @@
 // (023_003) for each timer the client sends them for: a pub task under way (the task's sid), a barracks'
 // recruit and the hospital's cure (the building's uid) and the forge (the artifact forged). Each goes by the
 // city queues' rule (_speedUp: free within the player's free time, else diamonds by TimePriceExchange, or
-// general speed-up items). The free one is refused above the free time, where the speed-up window offers it,
+// general speed-up items), the diamonds as the speed-up window quotes them: a pub task's time beyond the free
+// time, the forge's whole time left. The free one is refused above the free time, where the speed-up window offers it,
 // and always for the recruit and the cure, whose window offers none and prices their diamonds for the whole
 // time left (as the wall's repair is paid). The timer ends as its own end does, or runs on shorter (100_028
 // with the seconds left, which the client's timer notice takes as the speed-up); a refusal changes nothing.
@@ -100,7 +101,7 @@ namespace GameServerStandIn
             int _after;
             if (_army && _speedType == 1)
             {
-                int _price = _timePrice(_left);
+                int _price = _timePrice(_s.account, _type == TimerTypeEnum.BARRACKS_RECRUIT ? PriceExchangeType.ArmyCruitPriceExchange : PriceExchangeType.ArmyCurePriceExchange, _left);
                 if (_s.account.diamondFree < _price)
                     return;
                 _s.account.diamondFree -= _price;
@@ -108,7 +109,8 @@ namespace GameServerStandIn
                 _after = 0;
             }
             else
-                _after = _speedUp(_s, _left, _speedType, _itemId, _num, EnumSpeedUpType.General);
+                _after = _speedUp(_s, _left, _speedType, _itemId, _num, EnumSpeedUpType.General,
+                    _type == TimerTypeEnum.PubTask ? PriceExchangeType.PubTaskExchange : PriceExchangeType.None);
             if (_after >= 0)
                 _moveTimer(_s, _type, _id, _after);
         }

@@ -1,9 +1,9 @@
 // Speeding up and cancelling a building's upgrade, as a player does, on a castle at level 17 (its upgrade
 // takes longer than the player's free time) beside a sawmill: while the castle upgrades the building queue is
 // full and the sawmill's upgrade is refused with a tip; the castle menu's speed-up opens the speed-up window,
-// whose diamonds finish the upgrade at the stand-in's price (a diamond a minute); the next upgrade is shortened
+// whose diamonds finish the upgrade for the price its row shows (a diamond a minute beyond the free time); the next upgrade is shortened
 // by a speed-up item to within the free time (of the VIP level the first brought), and the window's free speed-up finishes it; the one after is
-// cancelled from the upgrade window, its wood given back.
+// cancelled from the upgrade window, its wood given back, and then finished at once from it for the diamonds it shows.
 using System.Linq;
 using GameServerStandIn;
 using SLGGame;
@@ -42,12 +42,12 @@ namespace Tests.City
         }
 
         /// <summary>The castle menu's speed-up: the speed-up window's row whose button is shown.</summary>
-        static GameObject SpeedUpRow(System.Func<GuiMonoSpeedUpItem, GameObject> _button)
+        static GuiMonoSpeedUpItem SpeedUpRow(System.Func<GuiMonoSpeedUpItem, GameObject> _button)
         {
             WindowTestKit.Press(TapBuilding(EnumBuildingType.Castle).speedBtn);
             GuiWndSpeedUp speed = SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance;
             Until(() => speed.isShow);
-            return WindowTestKit.ShownCopies(speed.wnd.listGird.itemTemplate).Select(_button).First(b => b.activeSelf);
+            return WindowTestKit.ShownCopies(speed.wnd.listGird.itemTemplate).First(r => _button(r).activeSelf);
         }
 
         [Fact]
@@ -63,17 +63,19 @@ namespace Tests.City
             Assert.Equal("The building queue is full", GUIWndTipMessage.instance.wnd.txtContent.text);
             GUIWndBuildingUpLevel.instance.hideWnd();
 
-            // diamonds: a diamond a minute of the 16 minutes left
-            WindowTestKit.Press(SpeedUpRow(r => r.diamondSpeedBtn));
+            // diamonds: the row's price, a diamond a minute of the 11 minutes beyond VIP 0's 5 free
+            GuiMonoSpeedUpItem diamonds = SpeedUpRow(r => r.diamondSpeedBtn);
+            Assert.Equal("100/11", diamonds.goldCost.text);
+            WindowTestKit.Press(diamonds.diamondSpeedBtn);
             Until(() => castle.Level == 18);
             Assert.False(SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance.isShow);
-            lock (host.world) Assert.Equal(100 - 16, lord.diamondFree);
+            lock (host.world) Assert.Equal(100 - 11, lord.diamondFree);
 
             // VIP 2 now (15 minutes free): the item's 5 minutes bring the 17 minutes within it
             WindowTestKit.Press(UpgradeWindow(EnumBuildingType.Castle).upgradeReadyFunction.upgradeBtn);
             Until(() => castle.IsUpgrade);
             GUIWndBuildingUpLevel.instance.hideWnd();
-            WindowTestKit.Press(SpeedUpRow(r => r.doneBtn));
+            WindowTestKit.Press(SpeedUpRow(r => r.doneBtn).doneBtn);
             Until(() => castle.UpgradeTime <= Singleton<CharacterMgr>.instance.FreeTime);
             Assert.True(castle.IsUpgrade);
             lock (host.world) Assert.False(host.gameServer.itemsOf(lord).ContainsKey(101));
@@ -95,6 +97,13 @@ namespace Tests.City
             Assert.True(upgrade.upgradeReadyFunction.parentGo.activeSelf);
             Assert.Equal(19, castle.Level);
             lock (host.world) Assert.Equal(wood, lord.wood);
+
+            // at once from its window, for the diamonds it shows: the 3 minutes beyond VIP 2's 15 free
+            Assert.Equal("3", upgrade.upgradeReadyFunction.goldTxt.text);
+            WindowTestKit.Press(upgrade.upgradeReadyFunction.upgradeNowBtn);
+            WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);
+            Until(() => castle.Level == 20);
+            lock (host.world) Assert.Equal(100 - 11 - 3, lord.diamondFree);
         }
     }
 }
