@@ -1,7 +1,9 @@
 // The wall's repair, as a player does: a fight left the wall 600 short of its 1000 (the stand-in's damageWall,
 // which fights call), recovering 1 a second. The wall's menu opens the wall window, whose durability row opens
 // the durability window; its speed-up window's item gives 5 minutes' recovery (019_002), the window's diamonds
-// the rest at once (a diamond a minute). Whole, the wall's repair is not offered again.
+// the rest at once (a diamond a minute). Whole, the wall's repair is not offered again. The durability window
+// logs nothing while it opens, refreshes and finishes at once (its price reads the wall repair science's level 0 row).
+using System.Collections.Generic;
 using System.Linq;
 using GameServerStandIn;
 using SLGGame;
@@ -38,6 +40,9 @@ namespace Tests.City
             WallBuidlingModel wall = (WallBuidlingModel)Building(EnumBuildingType.CityWall);
             Until(() => wall.IsRecover);
             Assert.InRange(wall.CurrentDurable, 400, 460);
+            var logged = new List<string>();
+            Application.LogCallback onLog = (_msg, _stack, _type) => { if (_type == LogType.Error) lock (logged) logged.Add(_msg); };
+            Application.logMessageReceived += onLog;
             WindowTestKit.Press(TapBuilding(EnumBuildingType.CityWall).guardBtn);
             GUIWndBuildingWall wallWnd = SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance;
             Until(() => wallWnd.isShow);
@@ -62,6 +67,8 @@ namespace Tests.City
             WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);
             Until(() => !wall.IsRecover && hp.wnd.maxGo.activeSelf);
             Assert.Equal("1000/1000", hp.wnd.progressTxt.text);
+            Application.logMessageReceived -= onLog;
+            Assert.Empty(logged);
             int paid;
             lock (host.world) paid = 100 - lord.diamondFree;
             Assert.InRange(paid, (left + 59) / 60 - 1, (left + 59) / 60);

@@ -18,15 +18,16 @@ public static partial class RefDataFiles
     }
 
     /// <summary>
-    /// ScienceDoc.bytes: science 2011 (castle defence; the wall durability window prices the wall's repair with its row)
-    /// at level 1 (id: science * 100 + level); science 1001 (economics) at levels 0 to 5, each row the cost and time of
+    /// ScienceDoc.bytes: science 2011 (castle defence; the wall durability window prices the wall's repair with the row
+    /// of its level, 0 until studied) at levels 0 and 1 (id: science * 100 + level); science 1001 (economics) at levels 0 to 5, each row the cost and time of
     /// the study to the next level (50 wood and 20 stone a level reached; 2 s to level 1, then 30 s), with the institute
     /// at level 1 (its level id 10401).
     /// </summary>
     static byte[] BuildScienceDoc()
     {
         var b = new FlatBufferBuilder(512);
-        var wallRepair = ScienceDoc.CreateScienceDoc(b, id: 201101, scienceId: 2011, scienceLv: 1, scienceType: EnumScienceType.CastleDefence);
+        var wallRepair = Enumerable.Range(0, 2).Select(level =>
+            ScienceDoc.CreateScienceDoc(b, id: 201100 + level, scienceId: 2011, scienceLv: level, scienceType: EnumScienceType.CastleDefence));
         var economics = Enumerable.Range(0, 6).Select(level =>
         {
             ScienceDoc.StartCostTypeVector(b, level < 5 ? 2 : 0);
@@ -39,7 +40,7 @@ public static partial class RefDataFiles
             return ScienceDoc.CreateScienceDoc(b, id: 100100 + level, costTypeOffset: cost, scienceId: 1001, scienceLv: level,
                 scienceType: EnumScienceType.Economics, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
         });
-        var rows = economics.Append(wallRepair).ToArray();
+        var rows = economics.Concat(wallRepair).ToArray();
         ScienceDocRefData.FinishScienceDocRefDataBuffer(b, ScienceDocRefData.CreateScienceDocRefData(b, ScienceDocRefData.CreateScienceDocsVector(b, rows)));
         return b.SizedByteArray();
     }
