@@ -141,3 +141,51 @@ namespace Tests.City
         }
     }
 }
+
+namespace Tests.City
+{
+    public class CityAstrologyTopTests : CityStage
+    {
+        public CityAstrologyTopTests() : base("topstarlord", h =>
+        {
+            lock (h.world)
+            {
+                Account a = h.world.createAccount("topstarlord", "pw");
+                a.wood = a.stone = 3000;
+                h.gameServer.astrologySecPerLevel = 30;
+                h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 14, 1, 1, 0, 0 } }).ToArray();
+            }
+        }) { }
+
+        public override void Dispose()
+        {
+            SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance.discard();
+            GUIWndAstrologyResearch.instance.discard();
+            base.Dispose();
+        }
+
+        [Fact]
+        public void AnAstrologyAtItsTopShowsItsTopLevelAndNoUpgrade()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.PetSchool).petSchoolBtn);
+            GUIWndAstrologyTree tree = SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance;
+            Until(() => tree.isShow);
+            WindowTestKit.Press(tree.wnd.monoItemlist[0].enterBtn);
+            Until(() => GUIWndAstrologyResearch.instance.isShow);
+            GUIMonoAstrologyResearch wnd = GUIWndAstrologyResearch.instance.wnd;
+
+            // each of its five levels studied and sped up for free (within the free time)
+            for (int level = 1; level <= 5; level++)
+            {
+                WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
+                Until(() => wnd.upgradeInfo.parentGo.activeSelf && wnd.upgradeInfo.freeBtn.activeSelf);
+                WindowTestKit.Press(wnd.upgradeInfo.freeBtn);
+                Until(() => Singleton<AstrologyModel>.instance.GetAstrologyItemModelBySciencId(1).Level == level && !wnd.upgradeInfo.parentGo.activeSelf);
+            }
+            lock (host.world) Assert.Equal(5, host.gameServer.studiesOf(lord, TimerTypeEnum.PetSchool_AstologyUp).levels[1]);
+            Until(() => wnd.maxGo.activeSelf);
+            Assert.False(wnd.readyUpgradeInfo.upgradeBtn.activeInHierarchy);
+            Assert.False(wnd.readyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
+        }
+    }
+}

@@ -138,6 +138,9 @@ namespace Tests.City
             Until(() => wnd.nullGo.activeSelf);
             Assert.Equal(0, hospital.GetWoundedAllNum());
             Assert.False(wnd.readyManageInfo.parentGo.activeSelf);
+            Assert.False(wnd.readyManageInfo.totalTxt.gameObject.activeInHierarchy);
+            Assert.False(wnd.readyManageFunction.doneBtn.activeInHierarchy);
+            Assert.False(wnd.grid.gameObject.activeInHierarchy);
         }
     }
 }

@@ -127,6 +127,8 @@ namespace Tests.City
             Until(() => wnd.maxGo.activeSelf);
             Assert.False(wnd.readyUpgradeInfo.parentGo.activeSelf);
             Assert.False(wnd.upgradeInfo.parentGo.activeSelf);
+            Assert.False(wnd.readyUpgradeInfo.upgradeBtn.activeInHierarchy);
+            Assert.False(wnd.readyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
 
             // reopened from the tree: its top-level window
             WindowTestKit.Press(wnd.closeBtn);
