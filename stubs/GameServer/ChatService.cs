@@ -1,5 +1,6 @@
 // Stand-in for the game server's chat service: a message sent to the world channel reaches every player online, one sent to the
 // guild channel the players of the sender's guild; each player's blacklist keeps the players he blocked from reaching him.
+// A player in a message or a list carries what the chat shows of him: portrait, level, VIP level, power, guild and its code.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -90,10 +91,19 @@ namespace GameServerStandIn
             GC2GS_PlayerSimpleInfo _p = new GC2GS_PlayerSimpleInfo();
             _p.setPlayerUid(_a.uid);
             _p.setPlayerName(_a.name);
+            _p.setIcon(_headIconOf(_a));
+            _p.setServer(serverId);
+            _p.setLevel(_a.level);
+            LordGrowth _growth = growthOf(_a);
+            _p.setVipLevel(_growth.vipLevel);
+            _p.setFightPower((int)_growth.power);
             _p.setGuildId(_a.guildId);
             Guild _g;
             if (world.guilds.TryGetValue(_a.guildId, out _g))
+            {
+                _p.setGuildCode(_g.code);
                 _p.setGuildName(_g.name);
+            }
             _p.setTime(DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             return _p;
         }

@@ -161,12 +161,13 @@ namespace Tests.Gameplay
         [Fact]
         public void TheMainWindowsChatStripOpensTheChatWindowWhereAWorldMessageIsSentAndShown()
         {
-            // a named player of the world chat's level
+            // a named player of the world chat's level, at VIP level 2
             lock (host.world)
             {
                 Account a = host.world.createAccount("chatlord", "pw");
                 a.level = GeneralTable.Instance.WorldChatLevel;
                 a.renameTimes = 1;
+                host.gameServer.growthOf(a).vipLevel = 2;
             }
             BattleStageTests.FreshLogin(host, "chatlord");
             GUIWndMain main = BattleStageTests.ShowMainWindow();
@@ -176,13 +177,25 @@ namespace Tests.Gameplay
             Assert.True(chat.wnd.goBlank.activeSelf);
 
             chat.wnd.inputMessage.text = "hello world";
-            WindowTestKit.Press(chat.wnd.btnSend);
-            WindowTestKit.RunUntil(() => Singleton<ChatMgr>.instance.GetChatInfoList(ChatChannel.World).Count == 1);
+            System.Collections.Generic.List<string> missing = new System.Collections.Generic.List<string>();
+            // the sender's portrait is a row of the portraits' table (a lookup of a missing key logs its stack)
+            Application.LogCallback onLog = (m, st, t) => { if (m.Contains("的数据不存在") && st.Contains("MasterIconDocTable")) missing.Add(m); };
+            Application.logMessageReceived += onLog;
+            try
+            {
+                WindowTestKit.Press(chat.wnd.btnSend);
+                WindowTestKit.RunUntil(() => Singleton<ChatMgr>.instance.GetChatInfoList(ChatChannel.World).Count == 1);
+            }
+            finally { Application.logMessageReceived -= onLog; }
+            Assert.Empty(missing);
             Assert.False(chat.wnd.goBlank.activeSelf);
             GUIMonoChatItem row = Assert.Single(WindowTestKit.ShownCopies(chat.wnd.monoContainer.itemTemplate));
             // the player's own message, on the right
             Assert.True(row.monoChatRight.gameObject.activeSelf);
             Assert.Contains("hello world", row.monoChatRight.txtContent.text);
+            // the sender's portrait and VIP level, as the server gives them
+            Assert.NotNull(row.monoChatRight.imgPlayer.sprite);
+            Assert.Equal("Vip 2", row.monoChatRight.txtVipLevel.text);
             Assert.Equal("hello world", main.wnd.monoMainChat.monoMainChatInfoList[0].txtSendContent.text);
             Assert.False(main.wnd.monoMainChat.monoMainChatInfoList[1].gameObject.activeSelf);
         }
