@@ -22,12 +22,13 @@ namespace Tests.Map
         readonly GameServerHost host;
         readonly Account lord, neighbour;
         readonly Vector2 neighbourCity;
-        /// <summary>What the windows log of a fault: exceptions, missing rows, language keys read as null, the map's atlas not loaded.</summary>
+        /// <summary>What the windows log of a fault: exceptions, missing rows, language keys read as null, the map's atlas not loaded, missing art.</summary>
         readonly System.Collections.Generic.List<string> faults = new System.Collections.Generic.List<string>();
 
         void _onLog(string _message, string _stack, LogType _type)
         {
-            if (_type == LogType.Exception || _message.Contains("的数据不存在") || _message.Contains("KEY为NULL") || _message.Contains("图集没有被正确加载"))
+            if (_type == LogType.Exception || _message.Contains("的数据不存在") || _message.Contains("KEY为NULL") || _message.Contains("图集没有被正确加载")
+                || _message.Contains("Unable to open archive file") || _message.Contains("资源对象加载失败") || _message.Contains("Ref Load err"))
                 lock (faults) faults.Add(_message);
         }
 
@@ -293,6 +294,7 @@ namespace Tests.Map
             // (a replay may run to the battle's time limit: 90 s of game time, 2700 frames)
             waitUntil(() => logic.battleState.BattleState == BattleState.Over, 120);
             waitUntil(() => GUIWndReplaySettlement.instance.isShow);
+            Assert.Empty(faults);
         }
 
         [Fact]

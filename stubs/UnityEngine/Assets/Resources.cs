@@ -100,6 +100,7 @@ namespace UnityEngine
                 string ext = Path.GetExtension(name).ToLowerInvariant();
                 if (ext == ".png" || ext == ".jpg") type = typeof(Texture2D);
                 else if (ScriptOf(bytes) is Type script) type = script;
+                else if (ext == ".mat") type = typeof(Material);
                 else if (ext != ".prefab" && ext != ".mat" && ext != ".asset" && shortName != "AssetBundleManifest") type = typeof(TextAsset);
             }
             if ((type == typeof(Object) || type == typeof(AssetBundleManifest)) && bytes != null && shortName == "AssetBundleManifest") return new AssetBundleManifest(bytes);
@@ -134,6 +135,8 @@ namespace UnityEngine
     {
         // Asset name (lower case, no folder or extension) -> where its bytes are.
         readonly Dictionary<string, Func<byte[]>> m_entries = new Dictionary<string, Func<byte[]>>();
+        // Asset name -> its file's extension: an asset loaded by its bare name is of its file's type.
+        readonly Dictionary<string, string> m_extensions = new Dictionary<string, string>();
         readonly Dictionary<(string, Type), Object> m_loaded = new Dictionary<(string, Type), Object>();
         readonly List<string> m_names = new List<string>();
         static readonly List<AssetBundle> s_open = new List<AssetBundle>();
@@ -195,6 +198,7 @@ namespace UnityEngine
         {
             m_names.Add(relativePath.ToLowerInvariant());
             m_entries[Key(relativePath)] = read;
+            m_extensions[Key(relativePath)] = Path.GetExtension(relativePath);
         }
 
         public string[] GetAllAssetNames() { return m_names.ToArray(); }
@@ -206,7 +210,7 @@ namespace UnityEngine
         {
             var key = (Key(name), type);
             if (m_loaded.TryGetValue(key, out Object cached) && cached) return cached;
-            Object asset = m_entries.TryGetValue(key.Item1, out Func<byte[]> read) ? AssetFiles.Load(read(), name, type) : AssetFiles.Load((byte[])null, name, type);
+            Object asset = m_entries.TryGetValue(key.Item1, out Func<byte[]> read) ? AssetFiles.Load(read(), Path.HasExtension(name) ? name : name + m_extensions[key.Item1], type) : AssetFiles.Load((byte[])null, name, type);
             if (asset != null) m_loaded[key] = asset;
             return asset;
         }

@@ -60,6 +60,8 @@ namespace UnityEngine
 
         static Object CloneAsset(Object original)
         {
+            // a material copies its shader and values, as Unity's copy does
+            if (original is Material material) return new Material(material) { name = material.name + "(Clone)" };
             var copy = (Object)Activator.CreateInstance(original.GetType(), true);
             CopyFields(original, copy, new Dictionary<Object, Object>());
             copy.name = original.name + "(Clone)";
