@@ -178,8 +178,8 @@ namespace Tests.Gameplay
 
             chat.wnd.inputMessage.text = "hello world";
             System.Collections.Generic.List<string> missing = new System.Collections.Generic.List<string>();
-            // the sender's portrait is a row of the portraits' table (a lookup of a missing key logs its stack)
-            Application.LogCallback onLog = (m, st, t) => { if (m.Contains("的数据不存在") && st.Contains("MasterIconDocTable")) missing.Add(m); };
+            // the sender's portrait is a row of the portraits' table, framed by its hero's item (a lookup of a missing key logs)
+            Application.LogCallback onLog = (m, st, t) => { if (m.Contains("的数据不存在")) missing.Add(m); };
             Application.logMessageReceived += onLog;
             try
             {

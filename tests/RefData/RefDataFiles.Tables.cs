@@ -165,7 +165,8 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>MasterIconDoc.bytes: the lord's portraits 1 to 3 (sprite sheet 12), open from the start.</summary>
+    /// <summary>MasterIconDoc.bytes: the lord's portraits 1 to 3 (sprite sheet 12), open from the start, of the heroes 9101, 9104
+    /// and 9105 (their hero items' quality frames the portrait).</summary>
     static byte[] BuildMasterIconDoc()
     {
         var b = new FlatBufferBuilder(256);
@@ -173,6 +174,7 @@ public static partial class RefDataFiles
         {
             MasterIconDoc.StartMasterIconDoc(b);
             MasterIconDoc.AddId(b, id);
+            MasterIconDoc.AddHeroId(b, new[] { 9101, 9104, 9105 }[id - 1]);
             MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 12, id));
             return MasterIconDoc.EndMasterIconDoc(b);
         }).ToArray();
