@@ -6,8 +6,9 @@ using SLGGame.RefData;
 using Xunit;
 
 /// <summary>
-/// The heroes' cards and shards: a new player's archer shards (General's initial items) merge in the backpack into
-/// the archer (006_003); the cards a draw shows open their details, whose view button opens the hero's preview; the
+/// The heroes' cards and shards: a new player's archer shards (General's initial items) merge in the backpack by their
+/// compound button into the archer (006_003); more than one merge's worth through the merge window, for the count chosen
+/// (the archer, then its card); the cards a draw shows open their details, whose view button opens the hero's preview; the
 /// hero list's manual (open from lord level 5) lists the cards held, each opening its hero's preview.
 /// </summary>
 public class CardTests : HeroTestKit
@@ -17,6 +18,7 @@ public class CardTests : HeroTestKit
         SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance.discard();
         SLGBasicUIWnd<GUIWndCardDetails, GUIMonoCardDetails>.instance.discard();
         GUIWndHeroInfoPreviewNEW.instance.discard();
+        GUIWndItemMerge.instance.discard();
         base.Dispose();
     }
 
@@ -51,6 +53,40 @@ public class CardTests : HeroTestKit
             Assert.Contains(9105, host.gameServer.heroes[_a.uid].Keys);
             Assert.False(host.gameServer.itemsOf(_a).ContainsKey(19105));
         }
+        NoFaults();
+    }
+
+    [Fact]
+    public void ShardsOfTwoMergesMergeForTheCountTheMergeWindowChooses()
+    {
+        // a player holding 25 of the archer's shards (the server's items): two merges' worth
+        Account _a;
+        lock (host.world)
+        {
+            _a = host.world.createAccount("mergelord", "pw");
+            host.gameServer.itemsOf(_a)[19105] = 25;
+        }
+        GUIWndMain _main = Start("mergelord").main;
+        WindowTestKit.Press(_main.wnd.btnBackpack);
+        GUIWndBackpackView _pack = SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance;
+        _pack.wnd.HeroTog.OnPointerClick(null);
+        _pack.wnd.HeroCardShardTog.OnPointerClick(null);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate).Single().btnSelect);
+        WindowTestKit.Press(_pack.wnd.itemDetails.btnCompound);
+
+        // the merge window: one merge chosen, up to two; both merged, the archer and its card
+        GUIWndItemMerge _merge = GUIWndItemMerge.instance;
+        WindowTestKit.RunUntil(() => _merge.isShow);
+        Assert.Equal("1", _merge.wnd.txtCurMergeCount.text);
+        Assert.Equal("2", _merge.wnd.txtMaxMergeCount.text);
+        WindowTestKit.Press(_merge.wnd.btnAdd);
+        WindowTestKit.Press(_merge.wnd.btnMerge);
+        WindowTestKit.RunUntil(() => ItemMgr.instance.GetItemCount(9105) == 1);
+        Assert.True(HeroModule.BizHero.IsHaveHero(9105));
+        Assert.Equal(5, ItemMgr.instance.GetItemCount(19105));
+        Assert.False(_merge.isShow);
+        lock (host.world)
+            Assert.Equal(5, host.gameServer.itemsOf(_a)[19105]);
         NoFaults();
     }
 

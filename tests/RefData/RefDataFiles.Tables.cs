@@ -68,13 +68,13 @@ public static partial class RefDataFiles
             // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
             item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),
             // (heroes) the heroes' exp, the runes of the first rune stage, the heroes' cards
-            // (a card's id is its hero's, its quality the hero's: blue ones none; a drawn hero already had comes as its card), the archer's shards
+            // (a card's id is its hero's, its quality the hero's: blue ones none; a drawn hero already had comes as its card), the archer's shards (their compound button)
             item((int)EnumItemType.ExpStive, EnumItemType.ExpStive, "Item_ExpStive"),
             item(3801, EnumItemType.Rune, "Item_Rune_3801", true), item(3802, EnumItemType.Rune, "Item_Rune_3802", true),
             item(3803, EnumItemType.Rune, "Item_Rune_3803", true), item(3804, EnumItemType.Rune, "Item_Rune_3804", true),
             item(3805, EnumItemType.Rune, "Item_Rune_3805", true),
             item(9101, EnumItemType.HeroCard, "ActorName_9101", true, EnumQuality.None), item(9104, EnumItemType.HeroCard, "ActorName_9104", true),
-            item(9105, EnumItemType.HeroCard, "ActorName_9105", true, EnumQuality.None), item(19105, EnumItemType.HeroCardShard, "Item_Shard_9105", true, EnumQuality.None),
+            item(9105, EnumItemType.HeroCard, "ActorName_9105", true, EnumQuality.None), item(19105, EnumItemType.HeroCardShard, "Item_Shard_9105", true, EnumQuality.None, _buttons: new[] { EnumItemButton.Compound }),
             // (heroes) the pieces of equipment of the four slots (purple) and the artifact 4301 (orange)
             item(4101, EnumItemType.Equip, "Item_Equip_4101", true), item(4102, EnumItemType.Equip, "Item_Equip_4102", true),
             item(4103, EnumItemType.Equip, "Item_Equip_4103", true), item(4104, EnumItemType.Equip, "Item_Equip_4104", true),
