@@ -24,8 +24,11 @@ public abstract class HeroTestKit : IDisposable
         _m_onLog = (_condition, _stack, _type) => { if (_condition.Contains("Exception")) lock (faults) faults.Add(_condition + "\n" + _stack); };
         Application.logMessageReceived += _m_onLog;
         EngineHost.Reset();
+        StartChainTests._fresh(typeof(ALGameStageCore));
+        StartChainTests._fresh(typeof(WCGGStageMain));
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        SLGGameCommonInfo.instance.init(null);
         // the city of an earlier login in this process goes, as on a fresh start
         Singleton<CityMapModel>.instance.ClearData();
         Singleton<CityBuildModel>.instance.ClearData();
@@ -48,6 +51,13 @@ public abstract class HeroTestKit : IDisposable
         SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance.discard();
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
         GUIWndTipMessage.instance.discard();
+        // the main stage left: its city and scene
+        WCGGUISceneMain.instance.quitScene();
+        WCGInputListener.instance.currentInput = null;
+        Singleton<BuildingBubbleMgr>.instance.Release();
+        Singleton<CityBuildMgr>.instance.Release();
+        StartChainTests._fresh(typeof(ALGameStageCore));
+        StartChainTests._fresh(typeof(WCGGStageMain));
         WCGGSClientListener.instance?.logout();
         host.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
@@ -68,25 +78,23 @@ public abstract class HeroTestKit : IDisposable
             Xunit.Assert.True(faults.Count == 0, string.Join("\n", faults));
     }
 
-    /// <summary>Logs a new player in; the main window shown.</summary>
+    /// <summary>Logs a new player in; the main stage entered on the city, its main window shown.</summary>
     protected (Account account, GUIWndMain main) Start(string _user)
     {
         Account _a = BattleStageTests.FreshLogin(host, _user);
-        GUIWndMain _main = BattleStageTests.ShowMainWindow();
-        // what the login's city notices log without the main scene's city is not the heroes' concern
-        lock (faults)
-            faults.Clear();
+        WCGGStageMain.instance.enterStage(SLGUIViewType.MAINCITY);
+        GUIWndMain _main = GUIWndMain.instance;
+        WindowTestKit.RunUntil(() => _main.isShow && WCGGUISceneMain.instance.isInited);
         return (_a, _main);
     }
 
-    /// <summary>Presses the altar's draw button, skipping the altar's effect, until the draw's cards are shown.</summary>
+    /// <summary>Presses the altar's draw button, then its skip button as the effect shows it, until the draw's cards are shown.</summary>
     protected void Draw(GUIWndAltar _altar, UnityEngine.GameObject _button)
     {
         DrawCardMgr _mgr = Singleton<DrawCardMgr>.instance;
-        DrawCardFMS _before = _mgr.fms;
         WindowTestKit.Press(_button);
         Xunit.Assert.False(_mgr.canContinueClick);
-        WindowTestKit.RunUntil(() => _mgr.fms != _before);
+        WindowTestKit.RunUntil(() => _altar.wnd.btnSkipEffect.activeInHierarchy);
         WindowTestKit.Press(_altar.wnd.btnSkipEffect);
         WindowTestKit.RunUntil(() => _mgr.canContinueClick);
         NoFaults();
@@ -123,9 +131,11 @@ public abstract class HeroTestKit : IDisposable
         return GUIWndHeroInfoNEW.instance;
     }
 
-    /// <summary>Taps the hero info's tab of _type (not yet on): it turns on.</summary>
+    /// <summary>Taps the hero info's tab of _type (shown, not yet on): it turns on.</summary>
     protected static void Tab(GUIWndHeroInfoNEW _info, HeroInfoTogType _type)
     {
-        _info.wnd.togList.Find(t => t.heroInfoType == _type).togType.isOn = true;
+        UnityEngine.UI.Toggle _tab = _info.wnd.togList.Find(t => t.heroInfoType == _type).togType;
+        _tab.OnPointerClick(null);
+        Xunit.Assert.True(_tab.isOn);
     }
 }

@@ -68,7 +68,7 @@ public class TalentTests : HeroTestKit
             Assert.Equal(1, host.gameServer.itemsOf(_a)[(int)EnumItemType.TalentPoint]);
 
         // the military tree's cells, its point untouched
-        _tree.strategySKillTog.isOn = true;
+        _tree.strategySKillTog.OnPointerClick(null);
         Assert.True(_tree.strategySKill.gameObject.activeSelf);
         Assert.False(_interior.gameObject.activeSelf);
         Assert.Equal(new[] { _name(201), _name(202) }, _tree.strategySKill.monoItemlist.Select(c => c.icon.itemNameTxt.text));

@@ -43,8 +43,9 @@ public class TeamTests : HeroTestKit
         Assert.Equal(_first, _team.HeroList[1].HeroID);
         Assert.Equal(10, _team.HeroList[1].ArmyQuanity);
 
-        // the supply button's soldier window: the second slot's hero down to 4 soldiers, 6 back to the barracks
-        WindowTestKit.Press(_edit.wnd.btnSupply);
+        // the supply button's soldier window (every hero leading soldiers, it shows as supplied): the second slot's hero
+        // down to 4 soldiers, 6 back to the barracks
+        WindowTestKit.Press(_edit.wnd.btnSupplyComplete);
         GUIWndTeamAllocate _allocate = SLGBasicUIWnd<GUIWndTeamAllocate, GUIMonoTeamAllocate>.instance;
         Assert.True(_allocate.isShow);
         _allocate.wnd.teamAllocateItemList[1].sldQuantity.value = 0.4f;
@@ -61,7 +62,7 @@ public class TeamTests : HeroTestKit
         }
 
         // the soldier window's switch: each hero's row with the kind it leads (its stars), kept as they are (004_003)
-        WindowTestKit.Press(_edit.wnd.btnSupply);
+        WindowTestKit.Press(_edit.wnd.btnSupplyComplete);
         WindowTestKit.Press(_allocate.wnd.btnSwitchSolider);
         GUIWndTeamSwitchSolider _switch = SLGBasicUIWnd<GUIWndTeamSwitchSolider, GUIMonoTeamSwitchSolider>.instance;
         Assert.True(_switch.isShow && !_allocate.isShow);

@@ -116,9 +116,10 @@ public class TimerSpeedUpTests : CityStage
         Until(() => GUIWndBuildingTreasureForge.instance.isShow);
         WindowTestKit.Press(GUIWndBuildingTreasureForge.instance.wnd.btnForge);
         Until(() => Singleton<ItemMgr>.instance.IsArtifactForging());
-        GUIWndBuildingTreasureForge.instance.hideWnd();
-        select.hideWnd();
-        Until(() => treasure.wnd.btnAccelerate.activeSelf);
+        // back through the windows' close buttons: the select window's opens the treasure window again
+        WindowTestKit.Press(GUIWndBuildingTreasureForge.instance.wnd.btnClose);
+        WindowTestKit.Press(select.wnd.btnClose);
+        Until(() => treasure.wnd.btnAccelerate.activeInHierarchy);
         WindowTestKit.Press(treasure.wnd.btnAccelerate);
         WindowTestKit.Press(SpeedUpRow(r => r.doneBtn));
         Until(() => Singleton<ItemMgr>.instance.GetArtifactForgingRemainTime() < 901);

@@ -145,7 +145,8 @@ public class LanguageRowsWindowTests : CityStage
         WindowTestKit.Press(_detail.wnd.iteriorItem.strengthBtn);
         Until(() => GUIWndPlayerStrengthPoint.instance.isShow);
         GUIWndPlayerStrengthPoint.instance.hideWnd();
-        _detail.hideWnd();
+        // its close button brings the main window back
+        WindowTestKit.Press(_detail.wnd.closeBtn);
 
         // The hunt and the altar from the activity list.
         Until(() => Singleton<ActivityMgr>.instance.activityDic.Count > 0);

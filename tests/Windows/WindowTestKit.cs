@@ -9,7 +9,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// What the window tests share: pressing a button or toggle as a player does, running frames until
+/// What the window tests share: pressing a shown button or toggle as a player does, running frames until
 /// something happens, and reading the items a list window copied from its template.
 /// </summary>
 internal static class WindowTestKit
@@ -17,6 +17,8 @@ internal static class WindowTestKit
     internal static void Press(GameObject _button)
     {
         Assert.NotNull(_button);
+        // a player taps only what is shown
+        Assert.True(_button.activeInHierarchy, _button.name + " is not shown");
         ALUGUIEventTriggerListener _listener = _button.GetComponent<ALUGUIEventTriggerListener>();
         Assert.NotNull(_listener);
         _listener.OnPointerClick(new PointerEventData(EventSystem.current));
