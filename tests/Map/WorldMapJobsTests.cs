@@ -646,7 +646,7 @@ namespace Tests.Map
             WindowTestKit.Press(select(middle).btnWorldCityView);
             GUIWndWorldGridInfo grid = GUIWndWorldGridInfo.instance;
             waitUntil(() => grid.isShow);
-            grid.wnd.monoCityList[0].btnGridList[4].onClick.Invoke();
+            grid.wnd.monoCityList[0].btnGridList[4].OnPointerClick(null);
             waitUntil(() => grid.wnd.txtGarrisonNum.text == "1/3");
             GUIMonoWorldGridGarrisonPlayerInfo garrison = grid.wnd.monoGarrisonPlayerList[0];
             Assert.Equal(("Cell 5", "2/2", neighbour.name), (grid.wnd.txtGridName.text, grid.wnd.txtArmyNum.text, garrison.txtGarrisonName.text));
