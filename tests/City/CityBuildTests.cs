@@ -98,11 +98,12 @@ namespace Tests.City
             Assert.True(wnd.wnd.upgradeInfo.parentGo.activeSelf);
             Assert.False(wnd.wnd.upgradeReadyFunction.parentGo.activeSelf);
 
-            // at the end the server's notice raises the level and the window shows the level 2 castle
+            // at the end the server's notice raises the level and the window shows the level 2 castle, no stale upgrade beside it
             Assert.True(runFramesUntil(() => castle.Level == 2), "no upgrade success notice");
             Assert.False(castle.IsUpgrade);
             Assert.Empty(Singleton<CityBuildModel>.instance.upgradeQueue);
             Assert.True(wnd.wnd.upgradeReadyFunction.parentGo.activeSelf);
+            Assert.False(wnd.wnd.upgradeInfo.upgradeItem.upgradeName.gameObject.activeInHierarchy);
             lock (host.world) Assert.Equal(2, host.gameServer.cityOf(account("builder")).buildings[0].level);
         }
 

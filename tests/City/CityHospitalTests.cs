@@ -140,6 +140,7 @@ namespace Tests.City
             Assert.False(wnd.readyManageInfo.parentGo.activeSelf);
             Assert.False(wnd.readyManageInfo.totalTxt.gameObject.activeInHierarchy);
             Assert.False(wnd.readyManageFunction.doneBtn.activeInHierarchy);
+            Assert.DoesNotContain(wnd.readyManageInfo.resouceItemList, r => r.gameObject.activeInHierarchy);
             Assert.False(wnd.grid.gameObject.activeInHierarchy);
         }
     }

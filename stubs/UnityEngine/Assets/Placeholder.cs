@@ -6,7 +6,9 @@
 // in {"selfHeroBloodBarUI": {"bar_type": "HERO_BLOOD"}} (enums by name or number); a field that links a component is filled in that
 // blank child ({"heroIconItem": {"index": 2}}), a list of them gets one blank child an element ([{"index": 0}, {"index": 1}]); a field linking an
 // object gives the components it carries by class name ({"goCity": {"GUIMonoMiniCity": {…}}}), and null leaves a link unassigned;
-// a linked object that sits under another object the same script links names that field ({"getBtn": {"m_Father": "haveBuyGo"}}).
+// a linked object that sits under another object the same script links names that field ({"getBtn": {"m_Father": "haveBuyGo"}}), one under
+// an enclosing object's names its path of fields from the component ({"parentGo": {"m_Father": "upgradeInfo.parentGo"}}: blank children bear
+// their field's name, so siblings may share it), and a list's row names it in its element ([{"m_Father": "parentGo", "icon": {…}}]).
 // An object of the prefab that no field links is named under "m_Children": a blank child of that name carrying its script's component
 // ("m_Script": class name) with its values ({"m_Children": {"ScrollView": {"m_Script": "SLGGame.EnhanceScrollView", "width": 400}}}).
 // A field linking another object of the prefab names it by its path from the prefab's root ({"itemTog": {"m_Group": "itemGroup"}}).
@@ -161,10 +163,9 @@ namespace UnityEngine
                     }
                 if (f == null) continue;
                 object current = f.GetValue(target);
-                if (p.Value.ValueKind == JsonValueKind.Object && p.Value.TryGetProperty("m_Father", out JsonElement father)
-                    && Cloner.SerializedFields(target.GetType()).FirstOrDefault(s => s.Name == father.GetString())?.GetValue(target) is Object parent)
-                    // the linked object sits under another object the same script links
-                    TransformOf(current)?.SetParent(TransformOf(parent), false);
+                if (Father(p.Value, target, owner) is Transform parent)
+                    // the linked object sits under another object the same script (or an enclosing one) links
+                    TransformOf(current)?.SetParent(parent, false);
                 Type element = f.FieldType.IsArray ? f.FieldType.GetElementType()
                     : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) ? f.FieldType.GetGenericArguments()[0] : null;
                 if (current is Component linked && p.Value.ValueKind == JsonValueKind.Object)
@@ -201,6 +202,7 @@ namespace UnityEngine
                         object item = i < old.Count ? old[i] : Child(owner, p.Name + i, element);
                         if (f.FieldType.IsArray) list[i] = item; else list.Add(item);
                         if (item is Component c && p.Value[i].ValueKind == JsonValueKind.Object) Apply(p.Value[i], c, c);
+                        if (Father(p.Value[i], target, owner) is Transform row) TransformOf(item)?.SetParent(row, false);
                     }
                     for (int i = n; i < old.Count; i++)
                         if (old[i] is Component c) Object.DestroyImmediate(c.gameObject);
@@ -219,6 +221,20 @@ namespace UnityEngine
                             if (item != null) Fill(item, owner);
                 }
             }
+        }
+
+        /// <summary>The object values' "m_Father" names: a field of target, else a path of fields from owner ("upgradeInfo.parentGo").</summary>
+        static Transform Father(JsonElement values, object target, Component owner)
+        {
+            if (values.ValueKind != JsonValueKind.Object || !values.TryGetProperty("m_Father", out JsonElement father)) return null;
+            foreach (object from in new[] { target, owner })
+            {
+                object found = from;
+                foreach (string name in father.GetString().Split('.'))
+                    found = found == null ? null : Cloner.SerializedFields(found.GetType()).FirstOrDefault(s => s.Name == name)?.GetValue(found);
+                if (TransformOf(found) is Transform parent) return parent;
+            }
+            return null;
         }
 
         /// <summary>The component class of that name (in the owner's assembly or the engine's).</summary>
