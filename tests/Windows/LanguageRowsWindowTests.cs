@@ -2,6 +2,7 @@
 // the guild's creation tab (its refusal, entry modes, name and code inputs, the announcement a new guild
 // gets), the guild's info page, shop and pub, the VIP window, the power's breakdown, the hunt and the
 // altar activities and the arena's team. None of them logs a key the table lacks.
+// So do a system mail, a guild's invitation, the random move's confirm, the bookmark window and a refused guild message.
 using System;
 using System.Collections.Generic;
 using GameServerStandIn;
@@ -21,10 +22,14 @@ public class LanguageRowsWindowTests : CityStage
     {
         foreach (Type _t in new[] { typeof(Singleton<GuildMgr>), typeof(Singleton<GuildPubMgr>), typeof(Singleton<ActivityMgr>), typeof(Singleton<ArenaMgr>) })
             StartChainTests._fresh(_t);
+        // the items a test before left behind: the backpack shows the player's own only
+        StartChainTests._fresh(typeof(Singleton<ItemMgr>));
         lock (h.world)
         {
             h.world.createAccount("rival", "pw");
             h.world.createAccount("wordsmith", "pw").guildCurrency = 25;
+            // named already: the chat opens
+            h.world.accountsByUser["wordsmith"].renameTimes = 1;
         }
     })
     {
@@ -42,9 +47,20 @@ public class LanguageRowsWindowTests : CityStage
             SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance, GUIWndArena.instance, GUIWndArenaBronze.instance, GUIWndArenaChoice.instance,
             GUIWndArenaTeamEdit.instance, GUIWndTipMessage.instance, SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance })
             _w.discard();
+        // the mail, map, backpack and chat windows: hidden first, as a shown window's hide takes back the messages it listens to
+        foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance, SLGBasicUIWnd<GUIWndSystemMail, GUIMonoSystemMail>.instance,
+            GUIWndWorldMapSelect.instance, GUIWndTeamExpedition.instance, SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance, GUIWndGeneralConfirm.instance,
+            GUIWndBookmarks.instance, SLGBasicUIWnd<GUIWndChat, GUIMonoChat>.instance })
+        {
+            if (_w.isShow)
+                _w.hideWnd();
+            _w.discard();
+        }
         base.Dispose();
         foreach (Type _t in new[] { typeof(Singleton<GuildMgr>), typeof(Singleton<GuildPubMgr>), typeof(Singleton<ActivityMgr>), typeof(Singleton<ArenaMgr>),
             typeof(Singleton<BattleTeamMgr>), typeof(Singleton<DrawCardMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<UiFlyItemMgr>), typeof(Singleton<DailyRefreshMgr>) })
+            StartChainTests._fresh(_t);
+        foreach (Type _t in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<ChatMgr>), typeof(Singleton<MarchingPathCacheMgr>), typeof(Singleton<WorldMapCityMgr>) })
             StartChainTests._fresh(_t);
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
     }
@@ -170,6 +186,107 @@ public class LanguageRowsWindowTests : CityStage
         Until(() => _choice.isShow && _choice.wnd.opponentItemArray[0].gameObject.activeSelf);
         WindowTestKit.Press(_choice.wnd.opponentItemArray[0].battleBtn);
         Until(() => GUIWndArenaTeamEdit.instance.isShow);
+
+        Assert.Empty(_m_missing);
+    }
+
+    /// <summary>
+    /// A system mail's sender and reward buttons, a guild's invitation row, the bookmark window, the random move's confirm
+    /// with a team out and a guild message refused once the player was kicked: words, and no key the table lacks.
+    /// </summary>
+    [Fact]
+    public void TheMailInvitationBookmarkRandomMoveAndRefusedChatShowWords()
+    {
+        GUIMonoMain _main = GUIWndMain.instance.wnd;
+        Guild _quills;
+        Vector2 _rivalCity;
+        lock (host.world)
+        {
+            Account _rival = host.world.accountsByUser["rival"];
+            _quills = host.world.createGuild(_rival, "Quills");
+            _quills.jobs[_rival.uid] = (int)GuildJob.President;
+            _quills.joinTimes[_rival.uid] = 0;
+            _quills.lang = "GuildLanguage_1";
+            _quills.invitations[lord.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
+            _rivalCity = host.gameServer.cityCellOf(_rival);
+            host.gameServer.cityOf(_rival);
+            host.gameServer.marchSpeed = 10000;
+        }
+
+        // A system mail with a random move (its title a key, as a system mail's is): from whom, its reward claimed.
+        GC2GS_MailInfo _mail = new GC2GS_MailInfo();
+        _mail.setMainType((int)MailMainType.System);
+        _mail.setSpecType(-1);
+        _mail.setMonsterId(-1);
+        _mail.setTitle("Item_RandomMoveRoll");
+        GC2GS_ItemInfo _move = new GC2GS_ItemInfo();
+        _move.setItemId(4001);
+        _move.setQuanity(1);
+        _mail.getItems().Add(_move);
+        lock (host.world) host.gameServer.deliverMail(lord.uid, _mail);
+        WindowTestKit.Press(_main.btnMail);
+        GUIWndMailList _list = SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance;
+        Until(() => _list.isShow && WindowTestKit.ShownCopies(_list.wnd.MailListGridMono.itemTemplate).Count == 1);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_list.wnd.MailListGridMono.itemTemplate)[0].btnRead);
+        GUIMonoSystemMail _letter = SLGBasicUIWnd<GUIWndSystemMail, GUIMonoSystemMail>.instance.wnd;
+        Assert.Equal((_lang("MailSendFrom"), _lang("Receive")), (_letter.txtSendStatic.text, _letter.txtRecReward.text));
+        WindowTestKit.Press(_letter.btnRecReward);
+        Until(() => _letter.txtRecReward.text == _lang("AlreadyReceive"));
+        SLGBasicUIWnd<GUIWndSystemMail, GUIMonoSystemMail>.instance.hideWnd();
+        _list.hideWnd();
+
+        // The guild's invitation: its row tells when it expires; accepted, the player is a member.
+        WindowTestKit.Press(_main.btnGuild);
+        Until(() => GUIWndGuildNone.instance.isShow);
+        WindowTestKit.Press(GUIWndGuildNone.instance.wnd.btnJoinGuild);
+        Until(() => GUIWndGuildNoneBehavior.instance.isShow && Singleton<GuildMgr>.instance.guildInvitList.Count == 1);
+        GUIWndGuildNoneBehavior.instance.wnd.togInvitation.isOn = true;
+        GUIMonoGuildListItem _invite = GUIWndGuildNoneBehavior.instance.wnd.subMonoInv.monoInviteGrid.itemTemplate;
+        // the main camera's second tick writes the row's expiry
+        SlgMsgSend.SendMsg(SlgMsgType.TimerInSecond);
+        Assert.NotEqual(string.Empty, WindowTestKit.ShownCopies(_invite)[0].txtValidtyPeriod.text);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_invite)[0].btnAccept);
+        Until(() => Singleton<GuildMgr>.instance.IsGuildMember());
+
+        // On the map: a team garrisons the guild mate's city; the random move then asks first; a cell's bookmark window.
+        WindowTestKit.Press(_main.btnWorldMapBtn);
+        Until(() => WorldMapMgr.instance.isInit && WorldMapResource.instance.UserDic.ContainsKey(_rivalCity));
+        WorldMapMgr.instance.SelectCoordinate(_rivalCity);
+        Until(() => GUIWndWorldMapSelect.instance.isShow);
+        WindowTestKit.Press(GUIWndWorldMapSelect.instance.wnd.btnGarrisonCityGuildMember);
+        Until(() => GUIWndTeamExpedition.instance.isShow);
+        WindowTestKit.Press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+        Until(() => null != WorldMapResource.instance.GetMarchInfo(CharacterMgr.instance.PlayerId));
+        WindowTestKit.Press(_main.btnBackpack);
+        GUIWndBackpackView _pack = SLGBasicUIWnd<GUIWndBackpackView, GUIMonoBackpackView>.instance;
+        Until(() => _pack.isShow);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_pack.wnd.backpackGrid.itemTemplate).Find(c => c.name.text.Contains("Random Move")).btnSelect);
+        WindowTestKit.Press(_pack.wnd.itemDetails.btnUse);
+        Until(() => GUIWndGeneralConfirm.instance.isShow);
+        Assert.Equal(_lang("ConfirmUseSeniorMoveRoll"), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+        GUIWndGeneralConfirm.instance.hideWnd();
+        _pack.hideWnd();
+        WorldMapMgr.instance.SelectCoordinate(_rivalCity + new Vector2(1, 0));
+        Until(() => GUIWndWorldMapSelect.instance.isShow);
+        WindowTestKit.Press(GUIWndWorldMapSelect.instance.wnd.btnBookmark);
+        Until(() => GUIWndBookmarks.instance.isShow);
+        Assert.Equal(_lang("BookmarkCreate"), GUIWndBookmarks.instance.wnd.title.text);
+        GUIWndBookmarks.instance.hideWnd();
+
+        // The president kicks the player (his client is not told): a message to the guild is refused in words.
+        lock (host.world)
+        {
+            _quills.jobs.Remove(lord.uid);
+            _quills.joinTimes.Remove(lord.uid);
+            lord.guildId = 0;
+        }
+        WindowTestKit.Press(_main.monoMainChat.btnChat);
+        GUIWndChat _chat = SLGBasicUIWnd<GUIWndChat, GUIMonoChat>.instance;
+        Until(() => _chat.isShow);
+        _chat.wnd.tgGuildChat.isOn = true;
+        _chat.wnd.inputMessage.text = "ink";
+        WindowTestKit.Press(_chat.wnd.btnSend);
+        Until(() => GUIWndTipMessage.instance.wnd.txtContent.text == _lang("ChatError_3"));
 
         Assert.Empty(_m_missing);
     }
