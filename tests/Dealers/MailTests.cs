@@ -37,6 +37,9 @@ namespace Tests.Dealers
             SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance.discard();
             WCGGSClientListener.instance?.logout();
             host.Dispose();
+            // the reward and the shop's goods the login brought hold rows of this test's item table
+            StartChainTests._fresh(typeof(Singleton<ItemMgr>));
+            StartChainTests._fresh(typeof(Singleton<ShopMgr>));
             RefDataFiles.Restore("Item.bytes");
             EngineHost.Reset();
             EngineHost.Boot();

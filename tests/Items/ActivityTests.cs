@@ -49,6 +49,8 @@ public class ActivityTests : IDisposable
         WCGGSClientListener.instance?.logout();
         _m_host.Dispose();
         HeroModule.BizHero.InitServerHero(new List<GC2GS_ActorInfo>());
+        // the city let go with the bubbles it queued for its buildings (a later main stage looked them up in its own city and threw)
+        Singleton<CityBuildModel>.instance.ClearData();
         foreach (Type _mgr in new[] { typeof(Singleton<BattleTeamMgr>), typeof(Singleton<CharacterMgr>), typeof(Singleton<CurrencyMgr>),
             typeof(Singleton<ActivityMgr>), typeof(Singleton<DrawCardMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<CityBuildModel>) })
             StartChainTests._fresh(_mgr);

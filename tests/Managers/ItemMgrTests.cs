@@ -35,6 +35,15 @@ namespace Tests.Managers
         {
             WCGGSClientListener.instance?.logout();
             host.Dispose();
+            // what the login brought goes with it: the items and the shop's goods (their rows, of this test's table, have no
+            // icon: a later backpack and diamond shop threw on them), the player, his currencies, heroes, teams, city, timers and tasks
+            HeroModule.BizHero.InitServerHero(new System.Collections.Generic.List<GC2GS.GC2GS_ActorInfo>());
+            Singleton<CityMapModel>.instance.ClearData();
+            Singleton<CityBuildModel>.instance.ClearData();
+            Singleton<UserInfoTimerMgr>.instance.ClearData();
+            foreach (Type t in new[] { typeof(Singleton<ItemMgr>), typeof(Singleton<ShopMgr>), typeof(Singleton<CurrencyMgr>), typeof(Singleton<CharacterMgr>),
+                typeof(Singleton<BattleTeamMgr>), typeof(Singleton<TaskNewMgr>) })
+                StartChainTests._fresh(t);
             RefDataFiles.Restore("Item.bytes");
             EngineHost.Reset();
         }

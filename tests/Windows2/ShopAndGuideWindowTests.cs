@@ -120,6 +120,8 @@ public class DiamondShopTests : System.IDisposable
     public DiamondShopTests()
     {
         EngineHost.Reset();
+        // no goods before the login's: an earlier login's stay in ShopMgr (read as the shop opens, before its own answer)
+        StartChainTests._fresh(typeof(Singleton<ShopMgr>));
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         bool _language = false;
