@@ -1,6 +1,7 @@
 // Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
 // notices, apply mode and members with their jobs, and the answers to the guild requests GuildMgr
-// sends (create, join, own guild info and member list, leave, apply mode, code, flag, language, member
+// sends (create, join, own guild info and member list, leave (no join or application then for the
+// leaver's level's PlayerExp QuitGuildPunishment), apply mode, code, flag, language, member
 // job, kick, the members' requests for help and help given, applications (the leaders' list of them)
 // and their acceptance or refusal,
 // invitations, and the lists a player outside a guild asks for: the guilds to join, found by name
@@ -12,6 +13,7 @@ using GC2GS;
 using GC2GS.p010_GuildOp;
 using GC2GS.p100_NoticeOp;
 using SLGGame;
+using SLGGame.RefData;
 
 namespace GameServerStandIn
 {
@@ -51,9 +53,9 @@ namespace GameServerStandIn
         /// <summary>
         /// Result codes of the guild answers: 1 the player is not in a guild (or, for a create,
         /// already in one), 2 the player's job may not do it, 3 a blank name or code, 4 the name or
-        /// code is taken, 5 no such member.
+        /// code is taken, 5 no such member, 8 the player left a guild too lately to join one.
         /// </summary>
-        private const int _c_NotInGuild = 1, _c_NoRight = 2, _c_Blank = 3, _c_Taken = 4, _c_NoMember = 5, _c_NoHelp = 6;
+        private const int _c_NotInGuild = 1, _c_NoRight = 2, _c_Blank = 3, _c_Taken = 4, _c_NoMember = 5, _c_NoHelp = 6, _c_JustLeft = 8;
 
         /// <summary>How many members may help one request.</summary>
         public int guildHelpChance = 5;
@@ -61,6 +63,8 @@ namespace GameServerStandIn
         public int guildListPage = 10;
         /// <summary>How long an invitation lasts, in seconds.</summary>
         public int guildInviteSeconds = 24 * 3600;
+        /// <summary>When each player who left a guild may join one again (Unix seconds: his level's PlayerExp QuitGuildPunishment after), by uid.</summary>
+        public readonly Dictionary<long, long> guildRejoinTimes = new Dictionary<long, long>();
         /// <summary>How often each player has helped today, by uid.</summary>
         public readonly Dictionary<long, int> helpTimesToday = new Dictionary<long, int>();
 
@@ -183,6 +187,13 @@ namespace GameServerStandIn
                 _r.setGuildCode(_g.code);
             }
             return _r;
+        }
+
+        /// <summary>Whether the player left a guild within his level's punishment time (the leave confirm's).</summary>
+        private bool _justLeft(Account _a)
+        {
+            long _at;
+            return guildRejoinTimes.TryGetValue(_a.uid, out _at) && _at > DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
         private static bool _isInvited(Guild _g, Account _a)
@@ -356,6 +367,8 @@ namespace GameServerStandIn
                     _refused.setResultCode(_c_NoMember);
                 else if (_g.applyMode != (int)GuildApplyMode.Free && !_isInvited(_g, s.account))
                     _refused.setResultCode(_c_NoRight);
+                else if (_justLeft(s.account))
+                    _refused.setResultCode(_c_JustLeft);
                 else
                 {
                     _g.invitations.Remove(s.account.uid);
@@ -374,7 +387,7 @@ namespace GameServerStandIn
                 // president and vice presidents online see the applicant (028)
                 Guild _g;
                 if (_guildOf(s.account) != null || !world.guilds.TryGetValue(m.getGuildId(), out _g)
-                    || _g.applyMode == (int)GuildApplyMode.Free || _g.applicants.Contains(s.account.uid))
+                    || _g.applyMode == (int)GuildApplyMode.Free || _g.applicants.Contains(s.account.uid) || _justLeft(s.account))
                     return;
                 _g.applicants.Add(s.account.uid);
                 GC2GS_010_028_GuildPresidentApplyAddRes _add = new GC2GS_010_028_GuildPresidentApplyAddRes();
@@ -482,6 +495,7 @@ namespace GameServerStandIn
                 if (_g.jobs.Count == 0)
                     world.guilds.Remove(_g.id);
                 s.account.guildId = 0;
+                guildRejoinTimes[s.account.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + PlayerExpTable.PlayerExpsByKey(s.account.level).QuitGuildPunishment;
                 s.sendMes(_guildIdChange(null));
             });
             on<GC2GS_010_016_GuildApplyModeUpdate>((s, m) =>

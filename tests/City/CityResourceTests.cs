@@ -1,7 +1,8 @@
 // The resource buildings: a city with a warehouse, a quarry and a sawmill (the stand-in's city of this
 // player). The quarry makes stone as its row says; its bubble shows once it holds enough, and a tap on the
 // bubble collects it (003_011) into the player's stone, the bubble gone; the sawmill's menu collect, with
-// more wood held than the warehouse stores, shows that the warehouse is full and collects nothing.
+// more wood held than the warehouse stores, shows that the warehouse is full and collects nothing. The sawmill's
+// upgrade window lists its output an hour and capacity with level 2's gain (BuildingInfo's UpgradeDes rows).
 using System.Linq;
 using GameServerStandIn;
 using SLGGame;
@@ -45,6 +46,21 @@ namespace Tests.City
             for (int i = 0; i < 30; i++)
                 EngineHost.RunFrame();
             lock (host.world) Assert.Equal(6000, lord.wood);
+        }
+
+        [Fact]
+        public void ASawmillsUpgradeWindowListsItsOutputAndCapacityWithTheNextLevelsGain()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.Sawmill).updateBtn);
+            GUIWndBuildingUpLevel upgrade = GUIWndBuildingUpLevel.instance;
+            Until(() => upgrade.isShow);
+            var info = upgrade.wnd.info;
+            // 10 wood a second a level, 200 held a level; level 2 brings 5 prosperity more
+            Assert.Equal(("Output an hour", "36000", "+36000"), (info.propertyTxtName[0].text, info.propertyTxt_1[0].text, info.propertyTxt_2[0].text));
+            Assert.Equal(("Capacity", "200", "+200"), (info.propertyTxtName[1].text, info.propertyTxt_1[1].text, info.propertyTxt_2[1].text));
+            Assert.False(info.propertyItemGo[2].activeSelf);
+            Assert.Equal("5", info.prosperityTxt.text);
+            GUIWndBuildingUpLevel.instance.discard();
         }
     }
 }

@@ -2,7 +2,8 @@
 // opens the economics tree (the sciences came with the institute's data, every one from level 0); its science opens the
 // research window. The first level is researched by time (015_001) and ends with its notice; the second, within
 // the free time, is finished by the window's free speed-up (015_002); the third at once (015_001 type 1, costing
-// nothing within the free time). The fourth's wood is lacking: the research opens the wood's supply instead.
+// nothing within the free time). The fourth's wood is lacking: the research opens the wood's supply instead. The wall
+// window's development button opens the research of General's bartizan science.
 using System.Linq;
 using GameServerStandIn;
 using SLGGame;
@@ -30,6 +31,7 @@ namespace Tests.City
             SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance.discard();
             SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
             GUIWndResBundleUse.instance.discard();
+            SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance.discard();
             base.Dispose();
         }
 
@@ -73,6 +75,21 @@ namespace Tests.City
             Assert.Equal("20", GUIWndResBundleUse.instance.wnd.txtHaveRes.text);
             Assert.Equal(3, Level());
             lock (host.world) Assert.Empty(host.gameServer.studiesOf(lord, TimerTypeEnum.Institute_Study).running);
+        }
+
+        [Fact]
+        public void TheWallsDevelopmentButtonOpensTheBartizansResearch()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.CityWall).guardBtn);
+            GUIWndBuildingWall wall = SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance;
+            Until(() => wall.isShow);
+            WindowTestKit.Press(wall.wnd.developmentBtn);
+            GUIWndScienceResearch research = SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance;
+            Until(() => research.isShow);
+            // not studied yet: its first level's 5% of the wall's durability
+            Assert.Equal(("Bartizan", "0/5"), (research.wnd.icon.itemNameTxt.text, research.wnd.icon.progressTxt.text));
+            Assert.Equal("Wall durability +<color=#3D301FFF>5.00%</color>", research.wnd.desc.nextDescTxt.text);
+            Assert.True(research.wnd.readyUpgradeInfo.upgradeBtn.activeSelf);
         }
     }
 }

@@ -284,10 +284,15 @@ namespace Tests.Map
             WindowTestKit.Press(GUIWndMain.instance.wnd.btnMail);
             waitUntil(() => list.isShow);
             list.wnd.tgWarReport.isOn = true;
-            WindowTestKit.Press(WindowTestKit.ShownCopies(list.wnd.MailListGridMono.itemTemplate).Single().btnRead);
+            // its row's second line and the record's result part: the report's SubTitle
+            GUIMonoMailListItem row = WindowTestKit.ShownCopies(list.wnd.MailListGridMono.itemTemplate).Single();
+            Assert.Equal("The monsters' spoils are yours.", row.txtSubTitle.text);
+            WindowTestKit.Press(row.btnRead);
             GUIWndMailBattleRecord record = GUIWndMailBattleRecord.instance;
             waitUntil(() => record.isShow && record.wnd.btnRePlay.activeSelf);
             Assert.True(record.wnd.txtSuccess.gameObject.activeSelf);
+            Assert.True(record.wnd.goResult.activeSelf);
+            Assert.Equal("The monsters' spoils are yours.", record.wnd.txtResultContent.text);
             WindowTestKit.Press(record.wnd.btnRePlay);
             LogicContext logic = Contexts.sharedInstance.logic;
             waitUntil(() => logic.hasBattleState && logic.battleState.BattleState == BattleState.Doing);

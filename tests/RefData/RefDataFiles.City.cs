@@ -8,7 +8,8 @@ using SLGGame.RefData;
 
 public static partial class RefDataFiles
 {
-    /// <summary>A building the shop builds: id, type, the shop's tab, its level columns in the info window.</summary>
+    /// <summary>A building the shop builds: id, type, the shop's tab, its level columns in the info window (and its property rows in
+    /// the upgrade window and building list).</summary>
     internal static readonly (int id, EnumBuildingType type, int tab, string[] columns)[] CityBuildings =
     {
         (3, EnumBuildingType.Warehouse, 0, new[] { "BuildingInfo_Capacity" }),
@@ -48,7 +49,7 @@ public static partial class RefDataFiles
                 upgradeInfoKeyOffset: columns("BuildingInfo_AppointUnlock", "BuildingInfo_GuildHelp")),
             BuildingInfo.CreateBuildingInfo(b, id: 2, buildingNameOffset: b.CreateString("Building_CityWall"), buildingType: EnumBuildingType.CityWall,
                 orderId: 2, maxLevel: 1, sizeX: 2, sizeY: 2, buildingDesOffset: b.CreateString("BuildingDes_CityWall"),
-                upgradeInfoKeyOffset: columns("BuildingInfo_WallDur")),
+                upgradeInfoKeyOffset: columns("BuildingInfo_WallDur"), upgradeDesOffset: BuildingInfo.CreateUpgradeDesVector(b, new[] { b.CreateString("BuildingInfo_WallDur") })),
         };
         foreach (var (id, type, tab, keys) in CityBuildings)
         {
@@ -59,7 +60,8 @@ public static partial class RefDataFiles
             rows.Add(BuildingInfo.CreateBuildingInfo(b, id: id, buildAble: true, buildAttributeType: (EnumBuildAttributeType)tab, buildingCostOffset: cost,
                 buildingNameOffset: b.CreateString("Building_" + type), buildingType: type, orderId: id, requireType: EnumRequireType.MainCityLevel,
                 requireValueOffset: BuildingInfo.CreateRequireValueVector(b, new[] { 1 }), updateAble: true, maxLevel: CityBuildingMaxLevel,
-                sizeX: 2, sizeY: 2, buildingDesOffset: b.CreateString("BuildingDes_" + type), upgradeInfoKeyOffset: columns(keys)));
+                sizeX: 2, sizeY: 2, buildingDesOffset: b.CreateString("BuildingDes_" + type), upgradeInfoKeyOffset: columns(keys),
+                upgradeDesOffset: BuildingInfo.CreateUpgradeDesVector(b, keys.Select(k => b.CreateString(k)).ToArray())));
         }
         BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, BuildingInfoRefData.CreateBuildingInfosVector(b, rows.ToArray())));
         return b.SizedByteArray();
@@ -68,7 +70,7 @@ public static partial class RefDataFiles
     /// <summary>
     /// BuildingUpgrade.bytes: the castle's levels 1 to 25 (id 10000 + building * 100 + level): the cost and time
     /// of the upgrade to the next level, and what the level gives (the window shows the next row's exp and prosperity);
-    /// each shop building's levels 1 to 3: level 1's time is its building time (2 s), level 2's upgrade takes 30 s.
+    /// each shop building's levels 1 to 3: level 1's time is its building time (2 s), level 2's upgrade takes 30 s; 5 prosperity a level.
     /// </summary>
     static byte[] BuildBuildingUpgrade()
     {
@@ -91,7 +93,7 @@ public static partial class RefDataFiles
                 StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, 50 * level);
                 VectorOffset cost = b.EndVector();
                 rows.Add(BuildingUpgrade.CreateBuildingUpgrade(b, id: LevelId(id, level), buildingUpgradeCostOffset: cost,
-                    costTime: level == 1 ? 2 : 30, playerExp: 5, score: 10 * level));
+                    costTime: level == 1 ? 2 : 30, playerExp: 5, prosperity: 5 * level, score: 10 * level));
             }
         BuildingUpgradeRefData.FinishBuildingUpgradeRefDataBuffer(b, BuildingUpgradeRefData.CreateBuildingUpgradeRefData(b, BuildingUpgradeRefData.CreateBuildingUpgradesVector(b, rows.ToArray())));
         return b.SizedByteArray();
@@ -137,12 +139,12 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>BuildingScience.bytes: the institute's, ordnance's, pet school's and forge's levels: 5% faster a level.</summary>
+    /// <summary>BuildingScience.bytes: the institute's, ordnance's, pet school's and forge's levels: 5% faster a level (in hundredths of a percent, as the windows show it).</summary>
     static byte[] BuildBuildingScience()
     {
         var b = new FlatBufferBuilder(512);
         var rows = LevelsOf(EnumBuildingType.Institute, EnumBuildingType.Ordnance, EnumBuildingType.PetSchool, EnumBuildingType.Froge)
-            .Select(l => BuildingScience.CreateBuildingScience(b, id: l.id, scienceSpeedUp: 0.05f * l.level)).ToArray();
+            .Select(l => BuildingScience.CreateBuildingScience(b, id: l.id, scienceSpeedUp: 500f * l.level)).ToArray();
         BuildingScienceRefData.FinishBuildingScienceRefDataBuffer(b, BuildingScienceRefData.CreateBuildingScienceRefData(b, BuildingScienceRefData.CreateBuildingSciencesVector(b, rows)));
         return b.SizedByteArray();
     }

@@ -191,13 +191,16 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>PassiveSkillDoc.bytes: the passives at levels 1 to 3 (id passive * 100 + level, the level the star + 1): a share of the soldiers' hp.</summary>
+    /// <summary>PassiveSkillDoc.bytes: the passives at levels 1 to 3 (id passive * 100 + level, the level the star + 1): a share of the soldiers' hp;
+    /// the bartizan science's levels 1 to 5 (id science * 100 + level): 5% of the wall's durability a level.</summary>
     static byte[] BuildPassiveSkillDoc()
     {
         var b = new FlatBufferBuilder(256);
         var rows = new[] { (9191, EnumPassiveEffectType.ArcherSoldierHp), (9192, EnumPassiveEffectType.DwarfSoldierHp) }.SelectMany(p => Enumerable.Range(1, 3)
             .Select(level => PassiveSkillDoc.CreatePassiveSkillDoc(b, id: p.Item1 * 100 + level, buffValueType: EnumBuffValueType.Percent, skillType: (int)p.Item2,
-                value: 500 * level))).ToArray();
+                value: 500 * level)))
+            .Concat(Enumerable.Range(1, 5).Select(level => PassiveSkillDoc.CreatePassiveSkillDoc(b, id: 601100 + level, buffValueType: EnumBuffValueType.Percent,
+                skillType: (int)EnumPassiveEffectType.WallDur, value: 500 * level))).ToArray();
         PassiveSkillDocRefData.FinishPassiveSkillDocRefDataBuffer(b, PassiveSkillDocRefData.CreatePassiveSkillDocRefData(b, PassiveSkillDocRefData.CreatePassiveSkillDocsVector(b, rows)));
         return b.SizedByteArray();
     }

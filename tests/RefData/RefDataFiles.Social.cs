@@ -69,7 +69,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// PlayerExp.bytes: the exp the player needs at levels 1 to 5 for the next level (the castle's first upgrade
-    /// gives the first level's); levels 2 to 5 reward 100 VIP exp.
+    /// gives the first level's); levels 2 to 5 reward 100 VIP exp. The caps a level puts on the heroes' levels (the
+    /// player's level) and the equipment's (twice it), and the hour a player who left a guild waits to join one.
     /// </summary>
     static byte[] BuildPlayerExp()
     {
@@ -85,7 +86,8 @@ public static partial class RefDataFiles
                 StructPlayerUpgradeReward.CreateStructPlayerUpgradeReward(b, (int)EnumItemType.VipExp, 100);
             }
             VectorOffset reward = b.EndVector();
-            return PlayerExp.CreatePlayerExp(b, id: level, exp: 30 * level, playerUpgradeRewardOffset: reward);
+            return PlayerExp.CreatePlayerExp(b, id: level, equipMax: 2 * level, exp: 30 * level, heroLv: level, quitGuildPunishment: 3600,
+                playerUpgradeRewardOffset: reward);
         }).ToArray();
         PlayerExpRefData.FinishPlayerExpRefDataBuffer(b, PlayerExpRefData.CreatePlayerExpRefData(b, PlayerExpRefData.CreatePlayerExpsVector(b, levels)));
         return b.SizedByteArray();

@@ -86,7 +86,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// ScienceTypeDoc.bytes: the academy's sciences, the first three of each tree (id: tree * 1000 + n) and the castle
-    /// defence's wall repair (2011, which the wall reads), up to level 5 each.
+    /// defence's wall repair (2011, which the wall reads), up to level 5 each; the bartizan (6011, the wall's development button's).
     /// </summary>
     static byte[] BuildScienceTypeDoc()
     {
@@ -97,7 +97,8 @@ public static partial class RefDataFiles
             VectorOffset icon = Icon(b, 14, id);
             return ScienceTypeDoc.CreateScienceTypeDoc(b, id: id, scienceIntroduceOffset: b.CreateString("ScienceDes_" + id), scienceLvLimt: 5,
                 scienceNameOffset: b.CreateString("Science_" + id), scienceIconOffset: icon);
-        }).ToArray();
+        }).Append(ScienceTypeDoc.CreateScienceTypeDoc(b, id: 6011, scienceIntroduceOffset: b.CreateString("ScienceDes_6011"), scienceLvLimt: 5,
+            scienceNameOffset: b.CreateString("Science_6011"), scienceIconOffset: Icon(b, 14, 6011))).ToArray();
         ScienceTypeDocRefData.FinishScienceTypeDocRefDataBuffer(b, ScienceTypeDocRefData.CreateScienceTypeDocRefData(b, ScienceTypeDocRefData.CreateScienceTypeDocsVector(b, rows)));
         return b.SizedByteArray();
     }

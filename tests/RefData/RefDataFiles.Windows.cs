@@ -21,7 +21,8 @@ public static partial class RefDataFiles
     /// ScienceDoc.bytes: science 2011 (castle defence; the wall durability window prices the wall's repair with the row
     /// of its level, 0 until studied) at levels 0 and 1 (id: science * 100 + level); science 1001 (economics) at levels 0 to 5, each row the cost and time of
     /// the study to the next level (50 wood and 20 stone a level reached; 2 s to level 1, then 30 s), with the institute
-    /// at level 1 (its level id 10401).
+    /// at level 1 (its level id 10401); science 6011 (castle defence: the bartizan, which the wall's development button opens, General's
+    /// BartizanScienceIdList) likewise, each level a PassiveSkillDoc row of the wall's durability.
     /// </summary>
     static byte[] BuildScienceDoc()
     {
@@ -40,7 +41,19 @@ public static partial class RefDataFiles
             return ScienceDoc.CreateScienceDoc(b, id: 100100 + level, costTypeOffset: cost, scienceId: 1001, scienceLv: level,
                 scienceType: EnumScienceType.Economics, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
         });
-        var rows = economics.Concat(wallRepair).ToArray();
+        var bartizan = Enumerable.Range(0, 6).Select(level =>
+        {
+            ScienceDoc.StartCostTypeVector(b, level < 5 ? 2 : 0);
+            if (level < 5)
+            {
+                StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Stone, 20 * (level + 1));
+                StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, (int)EnumItemType.Wood, 50 * (level + 1));
+            }
+            VectorOffset cost = b.EndVector();
+            return ScienceDoc.CreateScienceDoc(b, id: 601100 + level, costTypeOffset: cost, scienceId: 6011, scienceLv: level, sciencePlusType: EnumSciencePlusType.PassiveSkill,
+                scienceType: EnumScienceType.CastleDefence, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
+        });
+        var rows = economics.Concat(wallRepair).Concat(bartizan).ToArray();
         ScienceDocRefData.FinishScienceDocRefDataBuffer(b, ScienceDocRefData.CreateScienceDocRefData(b, ScienceDocRefData.CreateScienceDocsVector(b, rows)));
         return b.SizedByteArray();
     }

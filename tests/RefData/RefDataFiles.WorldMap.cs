@@ -76,7 +76,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// BattleReport.bytes: the war reports of the map's fights, visits and scouting (id: the report type's
-    /// number): their kind, title and text keys; the mail list's icon (sheet 7, 3).
+    /// number): their kind, title, second line (the mail list's, the record's result) and text keys; the mail list's icon (sheet 7, 3).
     /// </summary>
     static byte[] BuildBattleReport()
     {
@@ -93,12 +93,14 @@ public static partial class RefDataFiles
         {
             string kind = types[i] == EnumBattleReport.CityVisit_Gift_over ? "Report_Visit" : types[i].ToString().StartsWith("Scout") ? "Report_Scout" : "Report_Battle";
             StringOffset typeTitle = b.CreateString(kind), title = b.CreateString("Report_" + types[i]), content = b.CreateString("Report_" + types[i] + "_Content");
+            StringOffset subTitle = b.CreateString("Report_" + types[i] + "_SubTitle");
             BattleReport.StartBattleReport(b);
             BattleReport.AddId(b, (int)types[i]);
             BattleReport.AddType(b, types[i]);
             BattleReport.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 7, 3));
             BattleReport.AddTypeTitle(b, typeTitle);
             BattleReport.AddMainTitle(b, title);
+            BattleReport.AddSubTitle(b, subTitle);
             BattleReport.AddMailContent(b, content);
             rows[i] = BattleReport.EndBattleReport(b);
         }

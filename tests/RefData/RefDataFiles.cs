@@ -226,6 +226,8 @@ public static partial class RefDataFiles
         VectorOffset prosperityScience = General.CreateProsperityPerListVector(b, new[] { 200, 400, 1000 });
         VectorOffset prosperityPunishment = General.CreateProsperityPerPunishmentListVector(b, new[] { 5000, 1000, 10000, 500 });
         VectorOffset capitalRewardNum = General.CreateCapitalRewardNumVector(b, HegemonyCapitalRewardNum), capitalRewardId = General.CreateCapitalRewardIdVector(b, HegemonyCapitalRewardId);
+        // (windows) the sciences the wall's development button opens (ScienceDoc ids), the first not studied to its top
+        VectorOffset bartizanSciences = General.CreateBartizanScienceIdListVector(b, new[] { 601101 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -418,6 +420,7 @@ public static partial class RefDataFiles
         // (hegemony) a capital's awards: NormalReward 1 for two members, NormalReward 2 for one (RefDataFiles.Hegemony.cs)
         General.AddCapitalRewardNum(b, capitalRewardNum);
         General.AddCapitalRewardId(b, capitalRewardId);
+        General.AddBartizanScienceIdList(b, bartizanSciences);
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }

@@ -11,7 +11,8 @@ using Xunit;
 /// <summary>
 /// The guild's own jobs, reached from the guild window's info page of a president logged in to the game server
 /// stand-in: the announcement, help to every request, the donation and the daily goals it counts for, the gifts a pub task
-/// gives and their chest, the guild shop, the city sciences and the guild's language.
+/// gives and their chest, the guild shop, the city sciences and the guild's language; the leave, whose wait the stand-in keeps
+/// against a join.
 /// </summary>
 public class GuildJobsTests : IDisposable
 {
@@ -38,7 +39,8 @@ public class GuildJobsTests : IDisposable
             SLGBasicUIWnd<GUIWndGuildGift, GUIMonoGuildGift>.instance, SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance,
             SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance, SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance, GUIWndShop.instance, SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance, SLGBasicUIWnd<GUIWndGuildCityBuffInfo, GUIMonoGuildCityBuffInfo>.instance,
             SLGBasicUIWnd<GUIWndGuildManage, GUIMonoGuildManage>.instance, GUIWndGuildLanguageSelection.instance, SLGBasicUIWnd<GUIWndGuildBaseInfo, GUIMonoGuildBaseInfo>.instance, GUIWndGeneralConfirm.instance,
-            SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance, SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance })
+            SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance, SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance,
+            GUIWndGuildNone.instance, GUIWndGuildNoneBehavior.instance })
             _w.discard();
         WCGGSClientListener.instance?.logout();
         _m_host.Dispose();
@@ -282,5 +284,28 @@ public class GuildJobsTests : IDisposable
         GUIWndGuildBaseInfo _base = SLGBasicUIWnd<GUIWndGuildBaseInfo, GUIMonoGuildBaseInfo>.instance;
         WindowTestKit.RunUntil(() => _base.isShow);
         Assert.Equal(_lang("GuildLanguage_2"), _base.wnd.txtGuildLanguage.text);
+    }
+
+    [Fact]
+    public void TheLeaveConfirmTellsItsWaitWithinWhichTheServerRefusesAJoin()
+    {
+        GuildMembersTests.MakeGuild(_m_host, "boss");
+        lock (_m_host.world)
+            _m_host.world.createGuild(_m_host.world.createAccount("owl", "pw"), "Owls").code = "OWL";
+        WindowTestKit.Press(_openInfo("boss").btnGuildManage);
+        // level 1's PlayerExp row: an hour
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndGuildManage, GUIMonoGuildManage>.instance.wnd.btnGuildExit);
+        Assert.Equal("Leave and disband the guild? You cannot join a guild for 01:00:00.", GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+        WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+        WindowTestKit.RunUntil(() => !Singleton<GuildMgr>.instance.IsGuildMember());
+
+        // a guild free to join, from the no-guild window's join tab: refused within the hour
+        WindowTestKit.Press(BattleStageTests.ShowMainWindow().wnd.btnGuild);
+        WindowTestKit.RunUntil(() => GUIWndGuildNone.instance.isShow);
+        WindowTestKit.Press(GUIWndGuildNone.instance.wnd.btnJoinGuild);
+        WindowTestKit.RunUntil(() => GUIWndGuildNoneBehavior.instance.isShow && WindowTestKit.ShownCopies(GUIWndGuildNoneBehavior.instance.wnd.subMonoJoin.monoJoinGrid.itemTemplate).Count == 1);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(GUIWndGuildNoneBehavior.instance.wnd.subMonoJoin.monoJoinGrid.itemTemplate)[0].btnJoin);
+        WindowTestKit.RunUntil(() => GUIWndTipMessage.instance.isShow && GUIWndTipMessage.instance.wnd.txtContent.text == "You left a guild too lately to join one yet.");
+        Assert.False(Singleton<GuildMgr>.instance.IsGuildMember());
     }
 }

@@ -9,7 +9,7 @@ using Xunit;
 
 /// <summary>
 /// The notice windows, opened by the game server stand-in's notices of what it keeps: the castle's
-/// upgrade gives the player its level's exp, a level up (100_012: the level-up window), whose reward
+/// upgrade gives the player its level's exp, a level up (100_012: the level-up window, with the new caps), whose reward
 /// of VIP exp makes a VIP level (100_013: the VIP window), and its score raises the power (100_032:
 /// the power change shows the gain). A lost connection shows the relogin window until the relogin
 /// key logs the player in again; a ban answers that login with 100_058: the suspension window.
@@ -83,6 +83,8 @@ public class NoticeWindowTests : IDisposable
         Assert.Equal(2, _castle.Level);
         Assert.Equal("1", _levelUp.wnd.txtPreHeroLevel.text);
         Assert.Equal("2", _levelUp.wnd.txtAftHeroLevel.text);
+        // and the caps of PlayerExp's rows: the heroes' level up to the player's, the equipment's to twice it
+        Assert.Equal(("1", "2", "2", "4"), (_levelUp.wnd.txtPrePlayerLevel.text, _levelUp.wnd.txtAftPlayerLevel.text, _levelUp.wnd.txtPreEquip.text, _levelUp.wnd.txtAftEquip.text));
         Assert.Equal(0, _lord.PlayerExp);
         // level 2's 100 VIP exp: VIP 1
         WindowTestKit.RunUntil(() => GUIWndVipUp.instance.isShow);
