@@ -914,6 +914,7 @@ namespace SLGGame
                 _struct.chapterId = _doc.Id;
                 _struct.adventureType = adventureType;
                 rewardBoxList[i].rewardId = (adventureType == SLGGame.RefData.EnumDungeonsType.Normal ? _doc.ChapterNormalReward(i) : _doc.ChapterHeroReward(i));
+                rewardBoxList[i].condition = SLGGame.RefData.GeneralTable.Instance.LevelStarReward(i);
                 // Box i reads entry i of the chapter's status list, so that list must hold at
                 // least as many entries as there are box widgets. A chapter with no entry in the
                 // dictionary shows every box as WAIT_REACH.

@@ -4,14 +4,22 @@
 // FirstReward the first time it is passed, and each time the drop of its Reward row (RewardNum's
 // weights choose how many of RewardItem's items, their weights which ones, each between its min and
 // max), given to the player's resources or items as the other parts give them; each hero of the
-// team gets the rewards' team exp, levelling by HeroExp up to the player's level. The level's
-// progress goes out before the answer; the levels passed go out at login (016_001).
-// Needs the ref data tables for the levels, rewards, items and hero exp.
+// team gets the rewards' team exp, levelling by HeroExp up to the player's level. Each fight recorded
+// takes the level's Energy (a fight the player hasn't the energy for is refused, 3), told as the energy
+// notice (100_014). A three-star level's sweep (016_002: 1 to General's SweepLimit times, the energy of
+// as many fights) records as many attempts and answers each time's drop, given as a fight's is (its team
+// exp goes to no team: a sweep fights none). A chapter's star boxes (ChapterDoc's ChapterNormalReward or
+// ChapterHeroReward, box i reached at General's LevelStarReward(i) stars of the chapter's levels of the
+// type) wait to be claimed once reached (016_007), and their claim (016_003) gives the box's NormalReward
+// once. The level's progress goes out before the answer; the levels passed and the chapters' boxes go
+// out at login (016_001).
+// Needs the ref data tables for the levels, chapters, rewards, items and hero exp.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using GC2GS;
 using GC2GS.p016_LevelOp;
+using GC2GS.p100_NoticeOp;
 using SLGGame.RefData;
 
 namespace GameServerStandIn
@@ -33,6 +41,8 @@ namespace GameServerStandIn
         public readonly Dictionary<long, Dictionary<int, List<TeamSlot>>> teams = new Dictionary<long, Dictionary<int, List<TeamSlot>>>();
         /// <summary>The levels each player passed (level ref id to its progress), by uid.</summary>
         public readonly Dictionary<long, Dictionary<int, GC2GS_LevelInfo>> levels = new Dictionary<long, Dictionary<int, GC2GS_LevelInfo>>();
+        /// <summary>The star boxes of each player's chapters (per chapter and dungeon type, each box 0 not reached, 1 to claim, 2 claimed), by uid.</summary>
+        public readonly Dictionary<long, List<GC2GS_RewardChapter>> chapterBoxes = new Dictionary<long, List<GC2GS_RewardChapter>>();
         private readonly Random _dropRandom = new Random();
 
         private static Dictionary<int, T> _of<T>(Dictionary<long, Dictionary<int, T>> _all, Account _a)
@@ -84,7 +94,63 @@ namespace GameServerStandIn
         {
             GC2GS_016_001_LevelListRes _r = new GC2GS_016_001_LevelListRes();
             _r.getLevelInfos().AddRange(_of(levels, _s.account).Values);
+            _r.getRewardChapter().AddRange(_boxesOf(_s.account));
             _s.sendMes(_r);
+        }
+
+        private List<GC2GS_RewardChapter> _boxesOf(Account _a)
+        {
+            List<GC2GS_RewardChapter> _l;
+            if (!chapterBoxes.TryGetValue(_a.uid, out _l))
+                chapterBoxes[_a.uid] = _l = new List<GC2GS_RewardChapter>();
+            return _l;
+        }
+
+        /// <summary>Takes _energy of the player's energy and tells the energy left (100_014).</summary>
+        private void _takeEnergy(ServerSession _s, int _energy)
+        {
+            _s.account.energy -= _energy;
+            GC2GS_100_014_EnergyNotice _n = new GC2GS_100_014_EnergyNotice();
+            _n.setEnergy(_s.account.energy);
+            _s.sendMes(_n);
+        }
+
+        /// <summary>
+        /// The star boxes of the level's chapter and type once its stars changed: each box not reached whose
+        /// LevelStarReward stars the chapter's levels of the type now have waits to be claimed; told if one does (016_007).
+        /// </summary>
+        private void _reachBoxes(ServerSession _s, LevelDoc _level)
+        {
+            ChapterDoc _chapter = ChapterDocTable.ChapterDocsByKey(_level.SceneChapterId);
+            bool _normal = _level.DungeonsType == EnumDungeonsType.Normal;
+            Dictionary<int, GC2GS_LevelInfo> _passed = _of(levels, _s.account);
+            GC2GS_LevelInfo _info;
+            int _stars = 0;
+            for (int i = 0; i < (_normal ? _chapter.NormalStagesLength : _chapter.HeroStagesLength); i++)
+                if (_passed.TryGetValue(_normal ? _chapter.NormalStages(i) : _chapter.HeroStages(i), out _info))
+                    _stars += _info.getStar();
+            GC2GS_RewardChapter _boxes = _boxesOf(_s.account).Find(x => x.getChapterId() == _chapter.Id && x.getDungeonsType() == (int)_level.DungeonsType);
+            if (_boxes == null)
+            {
+                _boxes = new GC2GS_RewardChapter();
+                _boxes.setChapterId(_chapter.Id);
+                _boxes.setDungeonsType((int)_level.DungeonsType);
+                _boxes.setFetchState(new List<int>(new int[_normal ? _chapter.ChapterNormalRewardLength : _chapter.ChapterHeroRewardLength]));
+                _boxesOf(_s.account).Add(_boxes);
+            }
+            bool _reached = false;
+            for (int i = 0; i < _boxes.getFetchState().Count && i < GeneralTable.Instance.LevelStarRewardLength; i++)
+                if (_boxes.getFetchState()[i] == 0 && _stars >= GeneralTable.Instance.LevelStarReward(i))
+                {
+                    _boxes.getFetchState()[i] = 1;
+                    _reached = true;
+                }
+            if (_reached)
+            {
+                GC2GS_016_007_LevelRewardChapterUpdateRes _update = new GC2GS_016_007_LevelRewardChapterUpdateRes();
+                _update.setRewardChapter(_boxes);
+                _s.sendMes(_update);
+            }
         }
 
         private void registerLevel()
@@ -109,6 +175,12 @@ namespace GameServerStandIn
                         s.sendMes(_r);
                         return;
                     }
+                if (s.account.energy < _level.Energy)
+                {
+                    _r.setResultCode(3);
+                    s.sendMes(_r);
+                    return;
+                }
 
                 GC2GS_LevelInfo _info;
                 if (!_passed.TryGetValue(m.getRefId(), out _info))
@@ -120,6 +192,7 @@ namespace GameServerStandIn
                 }
                 _info.setStar(Math.Max(_info.getStar(), m.getStar()));
                 _info.setAttempts(_info.getAttempts() + 1);
+                _takeEnergy(s, _level.Energy);
                 _r.setPrize(_drop(_level.Reward));
 
                 int _teamExp = 0;
@@ -163,6 +236,58 @@ namespace GameServerStandIn
 
                 GC2GS_016_005_LevelInfoUpdateRes _update = new GC2GS_016_005_LevelInfoUpdateRes();
                 _update.setLevel(_info);
+                s.sendMes(_update);
+                _reachBoxes(s, _level);
+                s.sendMes(_r);
+            });
+            on<GC2GS_016_002_LevelSweep>((s, m) =>
+            {
+                GC2GS_016_002_LevelSweepRes _r = new GC2GS_016_002_LevelSweepRes();
+                GC2GS_LevelInfo _info;
+                if (!_of(levels, s.account).TryGetValue(m.getRefId(), out _info) || _info.getStar() < 3
+                    || m.getTimes() < 1 || m.getTimes() > GeneralTable.Instance.SweepLimit
+                    || s.account.energy < LevelDocTable.LevelDocsByKey(m.getRefId()).Energy * m.getTimes())
+                {
+                    _r.setResultCode(1);
+                    s.sendMes(_r);
+                    return;
+                }
+                LevelDoc _level = LevelDocTable.LevelDocsByKey(m.getRefId());
+                List<GC2GS_ItemInfo> _gained = new List<GC2GS_ItemInfo>();
+                for (int i = 0; i < m.getTimes(); i++)
+                {
+                    GC2GS_ItemGroup _group = new GC2GS_ItemGroup();
+                    _group.setItemList(_drop(_level.Reward));
+                    _r.getPrize().Add(_group);
+                    _gained.AddRange(_group.getItemList().Where(x => ItemTable.ItemsByKey(x.getItemId()).ItemType != EnumItemType.TeamExp));
+                }
+                _info.setAttempts(_info.getAttempts() + m.getTimes());
+                _takeEnergy(s, _level.Energy * m.getTimes());
+                _giveItems(s, _gained);
+                GC2GS_016_005_LevelInfoUpdateRes _update = new GC2GS_016_005_LevelInfoUpdateRes();
+                _update.setLevel(_info);
+                s.sendMes(_update);
+                s.sendMes(_r);
+            });
+            on<GC2GS_016_003_LevelFetch>((s, m) =>
+            {
+                GC2GS_016_003_LevelFetchRes _r = new GC2GS_016_003_LevelFetchRes();
+                GC2GS_RewardChapter _boxes = _boxesOf(s.account).Find(x => x.getChapterId() == m.getChapterId() && x.getDungeonsType() == m.getDungeonsType());
+                if (_boxes == null || m.getIndex() < 0 || m.getIndex() >= _boxes.getFetchState().Count || _boxes.getFetchState()[m.getIndex()] != 1)
+                {
+                    _r.setResultCode(1);
+                    s.sendMes(_r);
+                    return;
+                }
+                ChapterDoc _chapter = ChapterDocTable.ChapterDocsByKey(m.getChapterId());
+                NormalReward _row = NormalRewardTable.NormalRewardsByKey(m.getDungeonsType() == (int)EnumDungeonsType.Normal
+                    ? _chapter.ChapterNormalReward(m.getIndex()) : _chapter.ChapterHeroReward(m.getIndex()));
+                for (int i = 0; i < _row.RewardLength; i++)
+                    _r.getItemList().Add(_itemInfo(_row.Reward(i).Value.ItemId, _row.Reward(i).Value.ItemNum));
+                _giveItems(s, _r.getItemList());
+                _boxes.getFetchState()[m.getIndex()] = 2;
+                GC2GS_016_007_LevelRewardChapterUpdateRes _update = new GC2GS_016_007_LevelRewardChapterUpdateRes();
+                _update.setRewardChapter(_boxes);
                 s.sendMes(_update);
                 s.sendMes(_r);
             });

@@ -4,7 +4,10 @@
 // the expedition window: an empty team shows the "no hero" tip and starts nothing; its team 0 (the
 // heroes the tables give a new player) fights the level, the win is committed to the stand-in, which
 // records it and answers its rewards and the heroes' exp for the win window, the rewards reach the
-// player, and a fresh login's level list shows the won level with its stars in the chapter window.
+// player, and a fresh login's level list shows the won level with its stars in the chapter window,
+// whose first star box lists its reward, is claimed once and shows claimed. The win takes the level's
+// energy; the three-star level's sweeps, once and several times, open their results and take theirs,
+// and a fight without energy is refused by the level window and the stand-in.
 // In the first level the first hero's portrait casts its active skill, whose bleeding ticks on the
 // monster archer with its icon over the archer's life bar; the result window's replay plays the won
 // battle's record, the skill cast on its frame and the archer's arrows, to the same end. A level stage
@@ -87,6 +90,10 @@ public class BattleStageTests : System.IDisposable
         Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
         typeof(ALGameStageCore).GetField("_g_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         SLGBasicUIWnd<GUIWndDungeonInfo, GUIMonoDungeonInfo>.instance.discard();
+        SLGBasicUIWnd<GUIWndRushResult, GUIMonoRushResult>.instance.discard();
+        SLGBasicUIWnd<GUIWndChapterBagInfo, GUIMonoChapterBagInfo>.instance.discard();
+        GUIAddSceneItemReceive.instance.quitScene();
+        SLGBasicUIWnd<GUIWndItemUse, GUIMonoItemUse>.instance.discard();
         GUIWndTeamExpedition.instance.discard();
         GUIWndTipMessage.instance.discard();
         WCGGSClientListener.instance?.logout();
@@ -240,14 +247,20 @@ public class BattleStageTests : System.IDisposable
         return chapter;
     }
 
-    /// <summary>Main window, level button, chapter 1's first level, its fight button: the expedition window on team 0.</summary>
-    static GUIWndTeamExpedition FirstLevelsExpedition()
+    /// <summary>Main window, level button, chapter 1's first level: its level window.</summary>
+    static GUIWndDungeonInfo FirstLevel()
     {
         GUIMonoSubLevel level = OpenChapter().wnd.GetComponentsInChildren<GUIMonoSubLevel>().Single(l => l.name == "Level_9161");
         WindowTestKit.Press(level.btnGo);
         GUIWndDungeonInfo dungeon = SLGBasicUIWnd<GUIWndDungeonInfo, GUIMonoDungeonInfo>.instance;
         WindowTestKit.RunUntil(() => dungeon.isShow);
-        WindowTestKit.Press(dungeon.wnd.btnFight);
+        return dungeon;
+    }
+
+    /// <summary>Main window, level button, chapter 1's first level, its fight button: the expedition window on team 0.</summary>
+    static GUIWndTeamExpedition FirstLevelsExpedition()
+    {
+        WindowTestKit.Press(FirstLevel().wnd.btnFight);
         GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
         WindowTestKit.RunUntil(() => expedition.isShow);
         Assert.True(expedition.wnd.goBattle.activeSelf);
@@ -374,6 +387,63 @@ public class BattleStageTests : System.IDisposable
         Assert.Equal(wood, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood));
     }
 
+    /// <summary>The level window's sweep button (_button): the sweep result, skipped to its end, and its rows shown (one a fight, each with its team exp).</summary>
+    static List<GUIMonoSubRushResult> Sweep(GameObject _button)
+    {
+        GUIWndRushResult rush = SLGBasicUIWnd<GUIWndRushResult, GUIMonoRushResult>.instance;
+        WindowTestKit.Press(_button);
+        WindowTestKit.RunUntil(() => rush.isShow);
+        WindowTestKit.Press(rush.wnd.btnClose);
+        List<GUIMonoSubRushResult> rows = rush.wnd.monoItemList.Where(row => row.gameObject.activeSelf).ToList();
+        Assert.All(rows, row => Assert.Equal("+50", row.txtExp.text));
+        WindowTestKit.Press(rush.wnd.btnClose);
+        Assert.False(rush.isShow);
+        return rows;
+    }
+
+    [Fact]
+    public void AWonLevelTakesItsEnergyItsSweepsOpenTheirRewardsAndAFightWithoutEnergyIsRefused()
+    {
+        Account account = Login("sweeplord");
+        WinWithTeam0(FirstLevelsExpedition());
+        // The win took level 9161's 5 energy, at the stand-in and the client.
+        lock (_m_host.world)
+            Assert.Equal(45, account.energy);
+        Assert.Equal(45, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Energy));
+
+        // At three stars the level window shows the sweeps; one sweep lists one fight's drop and
+        // takes its energy; the several sweeps, as many as the attempts, the energy and General's
+        // SweepLimit (5) allow, list theirs, until the energy is spent.
+        GUIWndDungeonInfo dungeon = FirstLevel();
+        Assert.True(dungeon.wnd.goSweepBtn.activeSelf);
+        Assert.Single(Sweep(dungeon.wnd.btnSweep));
+        Assert.Equal("40 / 60", dungeon.wnd.txtEnergy.text);
+        Assert.Equal("5", dungeon.wnd.txtMultiSweep.text);
+        Assert.Equal(5, Sweep(dungeon.wnd.btnMultiSweep).Count);
+        Assert.Equal("3", dungeon.wnd.txtMultiSweep.text);
+        Assert.Equal(3, Sweep(dungeon.wnd.btnMultiSweep).Count);
+        Assert.Equal("0 / 60", dungeon.wnd.txtEnergy.text);
+        int stone;
+        lock (_m_host.world)
+        {
+            Assert.Equal(0, account.energy);
+            Assert.Equal(10, _m_host.gameServer.levels[account.uid][9161].getAttempts());
+            stone = account.stone;
+        }
+        // The sweeps' stone (80 to 120 a fight, after the win's) reached the player.
+        Assert.InRange(stone - 1000, 9 * 80, 9 * 120);
+        WindowTestKit.RunUntil(() => Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) == stone);
+
+        // Without the energy the fight button offers energy instead of the team, and the stand-in
+        // refuses a won fight's commit.
+        WindowTestKit.Press(dungeon.wnd.btnFight);
+        Assert.True(SLGBasicUIWnd<GUIWndItemUse, GUIMonoItemUse>.instance.isShow);
+        int refused = -1;
+        Singleton<LevelMgr>.instance.Send_GCWriter_016_006_LevelCommit(0, 3, 9161, 0, new List<CheckAttrValue>(), new List<CheckAttrValue>(), code => refused = code);
+        WindowTestKit.RunUntil(() => refused != -1);
+        Assert.Equal(3, refused);
+    }
+
     [Fact]
     public void AFreshLoginsLevelListShowsTheWonLevelWithItsStarsInTheChapterWindow()
     {
@@ -397,6 +467,29 @@ public class BattleStageTests : System.IDisposable
         Assert.Equal(3, won.goStars.Count(star => star.activeSelf));
         Assert.False(next.goPassed.activeSelf);
         Assert.False(next.goLock.activeSelf);
-        Assert.Equal("3/15", SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance.wnd.txtStarsProgress.text);
+        GUIMonoChapter chapter = SLGBasicUIWnd<GUIWndChapter, GUIMonoChapter>.instance.wnd;
+        Assert.Equal("3/15", chapter.txtStarsProgress.text);
+
+        // Its first star box, reached at three stars, waits to be claimed; it lists its 500 wood,
+        // is claimed once and shows claimed; the others are not reached.
+        GUIMonoRewardBoxItem box = chapter.monoRewardBoxItemList[0];
+        Assert.Equal("3", box.txtCondition.text);
+        Assert.True(box.goAchieve.activeSelf);
+        Assert.DoesNotContain(chapter.monoRewardBoxItemList.Skip(1), other => other.goAchieve.activeSelf || other.goOpenedBox.activeSelf);
+        GUIWndChapterBagInfo bag = SLGBasicUIWnd<GUIWndChapterBagInfo, GUIMonoChapterBagInfo>.instance;
+        WindowTestKit.Press(box.btnClick);
+        WindowTestKit.RunUntil(() => bag.isShow);
+        Assert.Equal("500", bag.wnd.goReward.GetComponentsInChildren<GUIMonoBackpackItem>().Single(item => item.gameObject.activeSelf).number.text);
+        int wood;
+        lock (_m_host.world)
+            wood = _m_host.world.accountsByUser["chapterlord"].wood;
+        WindowTestKit.Press(bag.wnd.btnReach);
+        WindowTestKit.RunUntil(() => box.goOpenedBox.activeSelf && SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance.isShow);
+        Assert.False(box.goAchieve.activeSelf);
+        lock (_m_host.world)
+            Assert.Equal(wood + 500, _m_host.world.accountsByUser["chapterlord"].wood);
+        WindowTestKit.Press(box.btnClick);
+        Assert.True(bag.wnd.btnRecieved.activeSelf);
+        Assert.False(bag.wnd.btnReach.activeSelf);
     }
 }

@@ -461,7 +461,10 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>ChapterDoc.bytes: chapter 1 (its scene 4-1, its fights in scene 4-2) with its normal levels 9161 and 9162.</summary>
+    /// <summary>
+    /// ChapterDoc.bytes: chapter 1 (its scene 4-1, its fights in scene 4-2) with its normal levels 9161 and 9162; its
+    /// three star boxes (at General's LevelStarReward stars) give NormalReward 1 (500 wood), 2 and 2.
+    /// </summary>
     static byte[] BuildChapterDoc()
     {
         var b = new FlatBufferBuilder(128);
@@ -470,11 +473,13 @@ public static partial class RefDataFiles
         StructCommonResource.CreateStructCommonResource(b, 4, 2);
         var scenes = b.EndVector();
         var stages = ChapterDoc.CreateNormalStagesVector(b, new[] { 9161, 9162 });
+        var boxes = ChapterDoc.CreateChapterNormalRewardVector(b, new[] { 1, 2, 2 });
         ChapterDoc.StartChapterDoc(b);
         ChapterDoc.AddId(b, 1);
         ChapterDoc.AddName(b, name);
         ChapterDoc.AddSceneFight(b, scenes);
         ChapterDoc.AddNormalStages(b, stages);
+        ChapterDoc.AddChapterNormalReward(b, boxes);
         ChapterDoc.AddSceneChapter(b, StructCommonResource.CreateStructCommonResource(b, 4, 1));
         var chapter = ChapterDoc.EndChapterDoc(b);
         ChapterDocRefData.FinishChapterDocRefDataBuffer(b, ChapterDocRefData.CreateChapterDocRefData(b, ChapterDocRefData.CreateChapterDocsVector(b, new[] { chapter })));

@@ -226,6 +226,8 @@ public static partial class RefDataFiles
         VectorOffset prosperityScience = General.CreateProsperityPerListVector(b, new[] { 200, 400, 1000 });
         VectorOffset prosperityPunishment = General.CreateProsperityPerPunishmentListVector(b, new[] { 5000, 1000, 10000, 500 });
         VectorOffset capitalRewardNum = General.CreateCapitalRewardNumVector(b, HegemonyCapitalRewardNum), capitalRewardId = General.CreateCapitalRewardIdVector(b, HegemonyCapitalRewardId);
+        // (levels) the stars of a chapter's levels each of its three star boxes needs
+        VectorOffset levelStarReward = General.CreateLevelStarRewardVector(b, new[] { 3, 9, 15 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -418,6 +420,9 @@ public static partial class RefDataFiles
         // (hegemony) a capital's awards: NormalReward 1 for two members, NormalReward 2 for one (RefDataFiles.Hegemony.cs)
         General.AddCapitalRewardNum(b, capitalRewardNum);
         General.AddCapitalRewardId(b, capitalRewardId);
+        // (levels) a level's sweep: at most five fights at once; the chapters' star boxes (ChapterDoc.bytes)
+        General.AddSweepLimit(b, 5);
+        General.AddLevelStarReward(b, levelStarReward);
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }
