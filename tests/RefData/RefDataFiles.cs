@@ -228,6 +228,8 @@ public static partial class RefDataFiles
         VectorOffset capitalRewardNum = General.CreateCapitalRewardNumVector(b, HegemonyCapitalRewardNum), capitalRewardId = General.CreateCapitalRewardIdVector(b, HegemonyCapitalRewardId);
         // (windows) the sciences the wall's development button opens (ScienceDoc ids), the first not studied to its top
         VectorOffset bartizanSciences = General.CreateBartizanScienceIdListVector(b, new[] { 601101 });
+        // (levels) the stars of a chapter's levels each of its three star boxes needs
+        VectorOffset levelStarReward = General.CreateLevelStarRewardVector(b, new[] { 3, 9, 15 });
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -421,6 +423,9 @@ public static partial class RefDataFiles
         General.AddCapitalRewardNum(b, capitalRewardNum);
         General.AddCapitalRewardId(b, capitalRewardId);
         General.AddBartizanScienceIdList(b, bartizanSciences);
+        // (levels) a level's sweep: at most five fights at once; the chapters' star boxes (ChapterDoc.bytes)
+        General.AddSweepLimit(b, 5);
+        General.AddLevelStarReward(b, levelStarReward);
         General.FinishGeneralBuffer(b, General.EndGeneral(b));
         return b.SizedByteArray();
     }
