@@ -6,7 +6,7 @@
 // the next one's id the row's + 1, the next row's cost and required buildings; each of the four kinds is at
 // level 0 once the ordnance stands; apparatusSecPerLevel seconds a level reached, one at a time; at once for
 // nothing but its cost, as the client quotes it). A study by time runs its timer (100_028, the level's row id)
-// and ends with its notice (100_021, 100_023, 100_018 with the next row); a science may be finished at once for the diamonds of its time beyond the free time (015_001 type 1). Each is
+// and ends with its notice (100_021, 100_023, 100_018 with the next row; a science's level also with the city's passive effects, 100_022); a science may be finished at once for the diamonds of its time beyond the free time (015_001 type 1). Each is
 // sped up as the other queues are and cancelled with its whole cost back (the timer goes out at 0 left). The
 // levels (every science and astrology from level 0, as the apparatuses) go with their building's feature bytes, and the sciences answer 015_004.
 using System;
@@ -275,6 +275,8 @@ namespace GameServerStandIn
                 _st.levels[_row.key] = _level + 1;
                 if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
                     _sendApparatusUp(_s, _docId + 1);
+                if (_kind == TimerTypeEnum.Institute_Study)
+                    _sendPassiveEffects(_s);
                 return 0;
             }
             _st.running[_row.key] = _run;
@@ -334,6 +336,7 @@ namespace GameServerStandIn
                 GC2GS_100_021_ScienceUpSucNoticeRes _n = new GC2GS_100_021_ScienceUpSucNoticeRes();
                 _n.setId(_run.docId);
                 _s.sendMes(_n);
+                _sendPassiveEffects(_s);
             }
             else if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
             {

@@ -4,7 +4,8 @@
 // row's StarCost (its cards, gold) (004_008); wears a rune of its rune stage in progress (HeroRuneStage id: role
 // type * 100 + stage + 1), taken from the bag (004_005), and, all of the stage's runes worn, its level at the
 // stage's HeroLevelLimit and its CostGold paid, goes up to that stage (004_006), up to General's
-// CurrentMaxHeroRank. Each answers with the hero's new state; a refused request answers its result code only.
+// CurrentMaxHeroRank. Each answers with the hero's new state; a refused request answers its result code only. A level or
+// a star up sends the power of the hero's teams (008_012, TeamServer.cs).
 // The heroes go out with all of this and the equipment they wear as 004_001, at login (after the equipment) and when
 // the player gains a hero. A new player's items are General's PlayerInitial entries that are not heroes.
 using System;
@@ -305,6 +306,8 @@ namespace GameServerStandIn
             {
                 GC2GS_004_002_ActorLvlUpRes _r = new GC2GS_004_002_ActorLvlUpRes();
                 _r.setResultCode(_levelUp(s, m.getActorId(), m.getExp(), _r));
+                if (_r.getResultCode() == 0)
+                    _sendTeamPowers(s, m.getActorId());
                 s.sendMes(_r);
             });
             on<GC2GS_004_008_ActorStar>((s, m) =>
@@ -312,6 +315,8 @@ namespace GameServerStandIn
                 GC2GS_004_008_ActorStarRes _r = new GC2GS_004_008_ActorStarRes();
                 _r.setResultCode(_starUp(s, m.getActorId()));
                 _r.setActorId(m.getActorId());
+                if (_r.getResultCode() == 0)
+                    _sendTeamPowers(s, m.getActorId());
                 PlayerHero _h;
                 if (heroesOf(s.account).TryGetValue(m.getActorId(), out _h))
                     _r.setStarLevel(_h.star);

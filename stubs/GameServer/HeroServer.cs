@@ -136,6 +136,7 @@ namespace GameServerStandIn
             _t.setWarSkill1(_setting.warSkill1);
             _t.setWarSkill2(_setting.warSkill2);
             _t.setIsAutoBattleArmy(_setting.autoSupply);
+            _t.setFightingPower(_teamPower(_a, _team));
             foreach (TeamSlot _slot in _team)
             {
                 GC2GS_TeamHeroInfo _h = new GC2GS_TeamHeroInfo();
@@ -157,10 +158,12 @@ namespace GameServerStandIn
             _s.sendMes(_u);
         }
 
-        /// <summary>The player's heroes, teams and learned talents, after the player info at login.</summary>
+        /// <summary>The city's passive effects, the player's heroes, teams and learned talents, after the player info at login.</summary>
         private void _sendHeroes(ServerSession _s)
         {
             bool _new = !heroes.ContainsKey(_s.account.uid);
+            // the city's passive effects first: the heroes' attributes read them
+            _sendPassiveEffects(_s);
             _sendEquipment(_s);
             _sendActors(_s);
             _sendResItems(_s);

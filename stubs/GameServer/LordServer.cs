@@ -1,7 +1,8 @@
 // Stand-in for the game server's answers to the lord's requests (part shop): talent upgrades (the
 // level, the prerequisites of MasterSkillDoc's RequireId2 and its Cost in talent points or ruse
 // points, kept per player; the answer lists every learned talent), a talent tree reset (costs
-// General's CostReset in diamonds, gives the spent points back) and the portrait change (an icon of
+// General's CostReset in diamonds, gives the spent points back), each followed by the city's passive effects
+// (100_022, PassiveEffectServer.cs), and the portrait change (an icon of
 // MasterIconDoc), and the push switches of the settings (every push of PushMessageSwitch open until
 // the player closes it). Needs the ref data tables for the talents, icons and pushes.
 using System.Collections.Generic;
@@ -178,6 +179,8 @@ namespace GameServerStandIn
                 GC2GS_013_003_UpTalentRes _r = new GC2GS_013_003_UpTalentRes();
                 _r.setResultCode(_upTalent(s, m.getTalentId()));
                 _r.setTalentIds(_talentIds(_talentsOf(s.account)));
+                if (_r.getResultCode() == 0)
+                    _sendPassiveEffects(s);
                 s.sendMes(_r);
             });
             on<GC2GS_013_004_ResetTalent>((s, m) =>
@@ -185,6 +188,8 @@ namespace GameServerStandIn
                 GC2GS_013_004_ResetTalentRes _r = new GC2GS_013_004_ResetTalentRes();
                 _r.setResultCode(_resetTalent(s, m.getTalentType()));
                 _r.setTalentType(m.getTalentType());
+                if (_r.getResultCode() == 0)
+                    _sendPassiveEffects(s);
                 s.sendMes(_r);
             });
             on<GC2GS_013_005_ChangeIcon>((s, m) =>

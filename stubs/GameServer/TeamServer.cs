@@ -5,7 +5,8 @@
 // switched (008_008) when the player's city has a barracks (BuildingInfo), switching it on filling its heroes'
 // soldiers; a team's two war skills (008_010/011, slots 1 and 2: an astrology of AstrologyTypeDoc, one team at a
 // time) are put on and down. Each answers its result code with the team, the changed teams following (008_009) and,
-// when soldiers moved, the barracks' soldiers.
+// when soldiers moved, the barracks' soldiers. A team's power goes with it (008_009), weighed from its heroes and their
+// soldiers as the client weighs a hero (PowerCalculateWeightDoc), and again (008_012) when a hero of it levels or stars up.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -179,6 +180,105 @@ namespace GameServerStandIn
             else
                 _t.warSkill2 = _down ? 0 : _skill;
             return 0;
+        }
+
+        /// <summary>The ActorLvl row of an actor; null when the table has none.</summary>
+        private static ActorLvl? _actorLvl(int _id)
+        {
+            for (int i = 0; i < ActorLvlTable.Count; i++)
+                if (ActorLvlTable.ActorLvls(i).Id == _id)
+                    return ActorLvlTable.ActorLvls(i);
+            return null;
+        }
+
+        /// <summary>
+        /// A hero's power in its slot, weighed as the client weighs a hero (HeroModule's CalculatePower): its attributes at its
+        /// level (ActorLvl, with its growth) and stars (HeroStar; the shares in ten-thousandths, as the client holds them) and
+        /// its soldiers' (their ActorLvl row, a soldier's times those it leads), each by its PowerCalculateWeightDoc row (a hero
+        /// of the dwarf, raider or archer army by the physical weights, leaving the magic attacks out; the others by the magic
+        /// ones, leaving the physical attacks out); the base ones summed, raised by General's PowerCalK × (PowerCalP + the others).
+        /// </summary>
+        private static long _heroPower(TeamSlot _slot, PlayerHero _h)
+        {
+            ActorLvl _l = ActorLvlTable.ActorLvlsByKey(_slot.heroId);
+            int _grow = _h.level - 1;
+            Dictionary<EnumAttribute, float> _attrs = new Dictionary<EnumAttribute, float>
+            {
+                { EnumAttribute.strength, _l.Strength }, { EnumAttribute.intellect, _l.Intellect }, { EnumAttribute.physique, _l.Physique },
+                { EnumAttribute.politics, _l.Politics }, { EnumAttribute.charm, _l.Charm }, { EnumAttribute.troops, _maxTroops(_slot.heroId, _h) },
+                { EnumAttribute.anger, _l.Anger }, { EnumAttribute.heroPhyAtk, _l.HeroPhyAtk + _l.HeroGrowPhyAtk * _grow },
+                { EnumAttribute.heroMagAtk, _l.HeroMagAtk + _l.HeroGrowMagAtk * _grow }, { EnumAttribute.heroPhyDef, _l.HeroPhyDef + _l.HeroGrowPhyDef * _grow },
+                { EnumAttribute.heroMagDef, _l.HeroMagDef + _l.HeroGrowMagDef * _grow }, { EnumAttribute.dodgeValue, _l.DodgeValue },
+                { EnumAttribute.critValue, _l.CritValue }, { EnumAttribute.percisionValue, _l.PercisionValue }, { EnumAttribute.critResistValue, _l.CritResistValue },
+            };
+            for (int _star = 0; _star <= _h.star; _star++)
+                for (int i = 0; i < HeroStarTable.Count; i++)
+                {
+                    HeroStar _s = HeroStarTable.HeroStars(i);
+                    if (_s.Id != _slot.heroId * 100 + _star)
+                        continue;
+                    _attrs[EnumAttribute.anger] += _s.Anger;
+                    _attrs[EnumAttribute.dodgeValue] += _s.DodgeValue;
+                    _attrs[EnumAttribute.critValue] += _s.CritValue;
+                    _attrs[EnumAttribute.percisionValue] += _s.PercisionValue;
+                    _attrs[EnumAttribute.critResistValue] += _s.CritResistValue;
+                }
+            foreach (EnumAttribute _share in new[] { EnumAttribute.dodgeValue, EnumAttribute.critValue, EnumAttribute.percisionValue, EnumAttribute.critResistValue })
+                _attrs[_share] /= 10000f;
+            ActorLvl? _soldier = _slot.quantity > 0 ? _actorLvl(_slot.armyType) : null;
+            if (_soldier.HasValue)
+            {
+                _attrs[EnumAttribute.soldierHp] = _soldier.Value.SoldierHp * _slot.quantity;
+                _attrs[EnumAttribute.soldierPhyAtk] = _soldier.Value.SoldierPhyAtk * _slot.quantity;
+                _attrs[EnumAttribute.soldierMagAtk] = _soldier.Value.SoldierMagAtk * _slot.quantity;
+                _attrs[EnumAttribute.soldierPhyDef] = _soldier.Value.SoldierPhyDef * _slot.quantity;
+                _attrs[EnumAttribute.soldierMagDef] = _soldier.Value.SoldierMagDef * _slot.quantity;
+            }
+            EnumArmyKindType _kind = ActorTable.ActorsByKey(_slot.heroId).ArmyKindtype;
+            bool _physic = _kind == EnumArmyKindType.Dwarf || _kind == EnumArmyKindType.Raider || _kind == EnumArmyKindType.Archer;
+            double _base = 0, _normal = 0;
+            foreach (KeyValuePair<EnumAttribute, float> _a in _attrs)
+            {
+                if (_physic ? _a.Key == EnumAttribute.heroMagAtk || _a.Key == EnumAttribute.soldierMagAtk
+                    : _a.Key == EnumAttribute.heroPhyAtk || _a.Key == EnumAttribute.soldierPhyAtk)
+                    continue;
+                for (int i = 0; i < PowerCalculateWeightDocTable.Count; i++)
+                {
+                    PowerCalculateWeightDoc _w = PowerCalculateWeightDocTable.PowerCalculateWeightDocs(i);
+                    if (_w.Id != (int)_a.Key)
+                        continue;
+                    double _v = _a.Value * (_physic ? _w.PhysicWeight : _w.MagicWeight);
+                    if (_w.CalculateType == 1)
+                        _base += _v;
+                    else
+                        _normal += _v;
+                    break;
+                }
+            }
+            return (long)(_base * (1 + GeneralTable.Instance.PowerCalK * (GeneralTable.Instance.PowerCalP + _normal)));
+        }
+
+        /// <summary>A team's power: its heroes' (_heroPower).</summary>
+        private long _teamPower(Account _a, List<TeamSlot> _team)
+        {
+            long _power = 0;
+            foreach (TeamSlot _slot in _team)
+                if (_slot.heroId != 0)
+                    _power += _heroPower(_slot, heroesOf(_a)[_slot.heroId]);
+            return _power;
+        }
+
+        /// <summary>The power of each team the hero is in (008_012), after the hero grew.</summary>
+        private void _sendTeamPowers(ServerSession _s, int _heroId)
+        {
+            foreach (KeyValuePair<int, List<TeamSlot>> _t in teamsOf(_s.account))
+                if (_t.Value.Exists(x => x.heroId == _heroId))
+                {
+                    GC2GS_008_012_TeamFightPowerRes _r = new GC2GS_008_012_TeamFightPowerRes();
+                    _r.setTeamId(_t.Key);
+                    _r.setFightingPower(_teamPower(_s.account, _t.Value));
+                    _s.sendMes(_r);
+                }
         }
 
         private void registerTeams()

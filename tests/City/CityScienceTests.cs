@@ -47,11 +47,15 @@ namespace Tests.City
             GUIWndScienceResearch research = SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance;
             Until(() => research.isShow);
             GUIMonoScienceResearch wnd = research.wnd;
+            // its effect (its PassiveSkillDoc rows): the first level's energy limit, then the level's and the next one's gain
+            Assert.Equal("Energy limit: <color=#3D301FFF>5</color>", wnd.desc.nextDescTxt.text);
 
             WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
             Until(() => wnd.upgradeInfo.parentGo.activeSelf);
             Until(() => Level() == 1 && wnd.readyUpgradeInfo.parentGo.activeSelf);
             lock (host.world) Assert.Equal(1, host.gameServer.studiesOf(lord, TimerTypeEnum.Institute_Study).levels[1001]);
+            Until(() => wnd.desc.nextDescTxt.text.StartsWith("Energy limit: <color=#3D301FFF>5</color>") && wnd.desc.nextDescTxt.text.Contains("+5"));
+            Assert.Equal(5, Singleton<MainCityModel>.instance.GetValueByPassiveEffectType(EnumPassiveEffectType.EnergyLimit, BuffValueType.FixedValue));
 
             WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
             Until(() => wnd.upgradeInfo.parentGo.activeSelf && wnd.upgradeInfo.freeBtn.activeSelf);

@@ -47,9 +47,12 @@ public class EquipmentTests : HeroTestKit
         List<GUIMonoEquipInfoItem> _pieces = WindowTestKit.ShownCopies(_equip.wnd.monoEquipGrid.itemTemplate);
         Assert.Single(_pieces);
         WindowTestKit.Press(_pieces[0].btnSelect);
+        int _power = _info.CurHeroData.FightPower;
         WindowTestKit.Press(_equip.wnd.btnCostStrengthen);
         WindowTestKit.RunUntil(() => ItemMgr.instance.equipList[_head.sid].level == 1);
         Assert.Equal(110f, ItemMgr.instance.equipList[_head.sid].attrDic[EnumAttribute.hp]);
+        // the hero's power rises with the head's hp
+        Assert.True(_info.CurHeroData.FightPower > _power, _power + " -> " + _info.CurHeroData.FightPower);
         Assert.Equal(900, Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Gold));
         // level 2 (200 gold) is the highest for a lord of level 1: a third strengthen is refused
         WindowTestKit.Press(_equip.wnd.btnCostStrengthen);

@@ -13,6 +13,7 @@ public class HeroGrowthTests : HeroTestKit
     public override void Dispose()
     {
         GUIWndRuneStage.instance.discard();
+        SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.discard();
         base.Dispose();
     }
 
@@ -36,6 +37,9 @@ public class HeroGrowthTests : HeroTestKit
         Assert.Equal("1000", _page.txtCurExp.text);
         // one level (HeroExp: 100 at level 1), then as many as the exp gives, up to the player's level 3 (200 more)
         Assert.Equal("100", _page.txtUpgradeOne.text);
+        BattleTeamInfo _team = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(0);
+        long _power = _team.FightingPower;
+        Assert.True(_power > 0);
         WindowTestKit.Press(_page.btnUpgradeOne);
         WindowTestKit.RunUntil(() => _page.txtLevel.text == _level(2) && _page.txtCurExp.text == "900");
         Assert.Equal("+1", _page.txtQuickLvl.text);
@@ -43,6 +47,10 @@ public class HeroGrowthTests : HeroTestKit
         WindowTestKit.RunUntil(() => _page.txtLevel.text == _level(3) && _page.txtCurExp.text == "700");
         Assert.Equal(3, _info.CurHeroData.Level);
         Assert.False(_page.goUpgrade.activeSelf);
+        // the hero's team (0) grew stronger with it (008_012): its tab in the team edit shows it
+        WindowTestKit.RunUntil(() => _team.FightingPower > _power);
+        WindowTestKit.Press(GUIWndMain.instance.wnd.btnBattleTeam);
+        Assert.Equal(_team.FightingPower.ToString(), SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.wnd.teamListItemList[0].txtPowerNum.text);
 
         // at the player's level the server refuses more, and the exp stays the player's
         lock (host.world)

@@ -21,6 +21,8 @@ public class HeroPagesTests : HeroTestKit
         {
             WindowTestKit.Press(_main.wnd.btnHeroInfo);
             Assert.Equal(_heroes, WindowTestKit.ShownCopies(_list.wnd.monoHeroGrid.itemTemplate).Count);
+            // each hero's power, weighed from its attributes (PowerCalculateWeightDoc)
+            Assert.All(WindowTestKit.ShownCopies(_list.wnd.monoHeroGrid.itemTemplate), r => Assert.True(int.Parse(r.txtPower.text) > 0));
             WindowTestKit.Press(_list.wnd.btnClose);
             Assert.False(_list.isShow);
         }

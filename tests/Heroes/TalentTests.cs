@@ -9,13 +9,15 @@ using Xunit;
 /// The lord's talents: a level the lord reaches (the castle's first upgrade) gives a talent point of each tree
 /// (PlayerExp's rewards); the main window's portrait opens the player's details, whose talent button opens the talent
 /// trees, each tree's cells showing their talents (MasterSkillTypeDoc); a cell's upgrade window learns its talent with
-/// the tree's point, and the tree's reset gives the point back.
+/// the tree's point, showing its effect at the level and the next (its PassiveSkillDoc rows), which the attribute overview
+/// (the details' attribute button: SkillSummaryDoc's rows, the city's passive effects) then counts; the tree's reset gives the point back.
 /// </summary>
 public class TalentTests : HeroTestKit
 {
     public override void Dispose()
     {
         GUIWndPlayerTalentUpgrade.instance.discard();
+        GUIWndPlayerAttributeBonus.instance.discard();
         GUIWndPlayerSKill.instance.discard();
         SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance.discard();
         GUIWndGeneralConfirm.instance.discard();
@@ -50,11 +52,29 @@ public class TalentTests : HeroTestKit
         Assert.All(_interior.monoItemlist, c => Assert.Equal("0/3", c.icon.progressTxt.text));
         Assert.Equal("1", _interior.lordNumTxt.text);
 
-        // talent 101 learned with the interior point
+        // the attribute overview's interior tab: its titles and effects, the hunt token limit none yet (the city's passive effects)
+        GUIMonoPlayerInfoDetail _details = SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance.wnd;
+        string _huntLimit()
+        {
+            WindowTestKit.Press(_details.attributeLookBtn);
+            var _rows = WindowTestKit.ShownCopies(GUIWndPlayerAttributeBonus.instance.wnd.gird.itemTemplate);
+            Assert.Equal(new[] { true, false, false, false, true, false }, _rows.Select(r => r.titleGo.activeSelf));
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("SkillSummary_3"), _rows[2].contextTxt.text);
+            WindowTestKit.Press(GUIWndPlayerAttributeBonus.instance.wnd.closeBtn);
+            return _rows[2].valueTxt.text;
+        }
+        Assert.Equal("0", _huntLimit());
+
+        // talent 101 learned with the interior point: its upgrade window shows its first level's effect, then the level's and the next
         WindowTestKit.Press(_interior.monoItemlist[0].enterBtn);
         Assert.True(GUIWndPlayerTalentUpgrade.instance.isShow);
+        GUIMonoPlayerTalentUpgrade _upgrade = GUIWndPlayerTalentUpgrade.instance.wnd;
+        string _effect(int _value) => SLGLanguageSqlite.instance.GetLanguage("TalentDes_101") + _value;
+        Assert.Equal(_effect(1), _upgrade.nextInfo.nameTxt.text);
         WindowTestKit.Press(GUIWndPlayerTalentUpgrade.instance.wnd.upgradeBtn);
         WindowTestKit.RunUntil(() => _interior.monoItemlist[0].icon.progressTxt.text == "1/3");
+        WindowTestKit.RunUntil(() => _upgrade.curInfo.nameTxt.text == _effect(1) && _upgrade.nextInfo.nameTxt.text == _effect(2));
+        Assert.Equal("1", _huntLimit());
         Assert.Equal("0", _interior.lordNumTxt.text);
         Assert.Equal(0, Singleton<LordModel>.instance.IteriorNum);
         WindowTestKit.Press(GUIWndPlayerTalentUpgrade.instance.wnd.closeBtn);

@@ -191,14 +191,42 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>PassiveSkillDoc.bytes: the passives at levels 1 to 3 (id passive * 100 + level, the level the star + 1): a share of the soldiers' hp.</summary>
+    /// <summary>
+    /// PassiveSkillDoc.bytes: the passives at levels 1 to 3 (id passive * 100 + level, the level the star + 1): a share of the soldiers' hp;
+    /// the sciences', talents' and city sciences' levels (StudyEffectRows).
+    /// </summary>
     static byte[] BuildPassiveSkillDoc()
     {
         var b = new FlatBufferBuilder(256);
         var rows = new[] { (9191, EnumPassiveEffectType.ArcherSoldierHp), (9192, EnumPassiveEffectType.DwarfSoldierHp) }.SelectMany(p => Enumerable.Range(1, 3)
             .Select(level => PassiveSkillDoc.CreatePassiveSkillDoc(b, id: p.Item1 * 100 + level, buffValueType: EnumBuffValueType.Percent, skillType: (int)p.Item2,
-                value: 500 * level))).ToArray();
+                value: 500 * level))).Concat(StudyEffectRows(b)).ToArray();
         PassiveSkillDocRefData.FinishPassiveSkillDocRefDataBuffer(b, PassiveSkillDocRefData.CreatePassiveSkillDocRefData(b, PassiveSkillDocRefData.CreatePassiveSkillDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// PowerCalculateWeightDoc.bytes: the weight of each attribute a hero carries in its power (keyed by the attribute; the
+    /// same for heroes of physical and magic armies): its level's and stars' attributes, its equipment's, runes' and
+    /// soldiers', its castle job's; type 1 adds to the base, the rest (the shares) raise it by General's PowerCalK.
+    /// Movement, ranges, model scale, quality and skill level weigh nothing.
+    /// </summary>
+    static byte[] BuildPowerCalculateWeightDoc()
+    {
+        var b = new FlatBufferBuilder(512);
+        var baseWeights = new (EnumAttribute attr, float weight)[]
+        {
+            (EnumAttribute.strength, 2), (EnumAttribute.intellect, 2), (EnumAttribute.physique, 2), (EnumAttribute.politics, 2), (EnumAttribute.charm, 2),
+            (EnumAttribute.troops, 10), (EnumAttribute.heroPhyAtk, 2), (EnumAttribute.heroMagAtk, 2), (EnumAttribute.heroPhyDef, 2), (EnumAttribute.heroMagDef, 2),
+            (EnumAttribute.hp, 0.2f), (EnumAttribute.anger, 0.5f), (EnumAttribute.soldierHp, 0.2f), (EnumAttribute.soldierPhyAtk, 1), (EnumAttribute.soldierMagAtk, 1),
+            (EnumAttribute.soldierPhyDef, 1), (EnumAttribute.soldierMagDef, 1),
+        };
+        var shares = Enumerable.Range((int)EnumAttribute.dodgeValue, EnumAttribute.leechPer - EnumAttribute.dodgeValue + 1).Select(a => (EnumAttribute)a)
+            .Append(EnumAttribute.magicRestraintBounus);
+        var rows = baseWeights.Select(w => PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, (int)w.attr, 1, w.weight, w.weight))
+            .Concat(shares.Select(a => PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, (int)a, 2, 1, 1))).ToArray();
+        PowerCalculateWeightDocRefData.FinishPowerCalculateWeightDocRefDataBuffer(b, PowerCalculateWeightDocRefData.CreatePowerCalculateWeightDocRefData(b,
+            PowerCalculateWeightDocRefData.CreatePowerCalculateWeightDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 

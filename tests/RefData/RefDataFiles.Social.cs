@@ -162,6 +162,19 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
+    /// <summary>
+    /// CityScienceDoc.bytes: the city sciences 1 and 2 at a world city's levels 1 and 2 (id city science * 100 + level), each
+    /// its PassiveSkillDoc row's effect (4900 + the city science, StudyEffectRows).
+    /// </summary>
+    static byte[] BuildCityScienceDoc()
+    {
+        var b = new FlatBufferBuilder(128);
+        var rows = new[] { 1, 2 }.SelectMany(type => new[] { 1, 2 }.Select(level => CityScienceDoc.CreateCityScienceDoc(b, type * 100 + level,
+            EnumSciencePlusType.PassiveSkill, (4900 + type) * 100 + level))).ToArray();
+        CityScienceDocRefData.FinishCityScienceDocRefDataBuffer(b, CityScienceDocRefData.CreateCityScienceDocRefData(b, CityScienceDocRefData.CreateCityScienceDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
     /// <summary>Arena1RankRewardDoc.bytes: the arena's daily medals by rank: the first 100, the 2nd to 10th 50, the 11th to 1000th 10.</summary>
     static byte[] BuildArena1RankRewardDoc()
     {

@@ -151,7 +151,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// MasterSkillDoc.bytes: the talents' levels 0 to 3 (id: talent * 100 + level): the talent points to the next
-    /// level (1) and the prerequisite (the second talent of a tree asks its first at level 1).
+    /// level (1) and the prerequisite (the second talent of a tree asks its first at level 1); each level's effect is its
+    /// PassiveSkillDoc row (SciencePlusType PassiveSkill, the same id).
     /// </summary>
     static byte[] BuildMasterSkillDoc()
     {
@@ -159,9 +160,50 @@ public static partial class RefDataFiles
         var rows = new[] { 101, 102, 201, 202 }.SelectMany(talent => Enumerable.Range(0, 4).Select(level =>
         {
             VectorOffset require = MasterSkillDoc.CreateRequireId2Vector(b, talent % 100 == 2 ? new[] { (talent - 1) * 100 + 1 } : new int[0]);
-            return MasterSkillDoc.CreateMasterSkillDoc(b, id: talent * 100 + level, scienceId: talent, scienceLv: level, requireId2Offset: require, cost: level < 3 ? 1 : 0);
+            return MasterSkillDoc.CreateMasterSkillDoc(b, id: talent * 100 + level, scienceId: talent, scienceLv: level, sciencePlusType: EnumSciencePlusType.PassiveSkill,
+                requireId2Offset: require, cost: level < 3 ? 1 : 0);
         })).ToArray();
         MasterSkillDocRefData.FinishMasterSkillDocRefDataBuffer(b, MasterSkillDocRefData.CreateMasterSkillDocRefData(b, MasterSkillDocRefData.CreateMasterSkillDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// The effects of the sciences' and talents' levels (ScienceDoc and MasterSkillDoc, SciencePlusType PassiveSkill) and of the
+    /// world cities' city sciences (CityScienceDoc's ScienceValue: 4900 + the city science): the study, its levels, the passive
+    /// effect, its value type and value a level (a share in ten-thousandths). No passive effect names the gathering (city science 2).
+    /// </summary>
+    static readonly (int study, int levels, EnumPassiveEffectType effect, EnumBuffValueType type, int value)[] s_studyEffects =
+    {
+        (1001, 5, EnumPassiveEffectType.EnergyLimit, EnumBuffValueType.Value, 5), (2011, 1, EnumPassiveEffectType.ReWallDur, EnumBuffValueType.Percent, 1000),
+        (101, 3, EnumPassiveEffectType.HuntTokenLimit, EnumBuffValueType.Value, 1), (102, 3, EnumPassiveEffectType.WarTokenLimit, EnumBuffValueType.Value, 1),
+        (201, 3, EnumPassiveEffectType.SoldierPhyAtk, EnumBuffValueType.Percent, 300), (202, 3, EnumPassiveEffectType.MarchSpdAllBonusPer, EnumBuffValueType.Percent, 500),
+        (4901, 2, EnumPassiveEffectType.SoldierPhyAtk, EnumBuffValueType.Percent, 200), (4902, 2, EnumPassiveEffectType.None, EnumBuffValueType.Percent, 500),
+    };
+
+    /// <summary>PassiveSkillDoc.bytes' rows of the studies' levels (id study * 100 + level).</summary>
+    static Offset<PassiveSkillDoc>[] StudyEffectRows(FlatBufferBuilder b)
+    {
+        return s_studyEffects.SelectMany(e => Enumerable.Range(1, e.levels).Select(level => PassiveSkillDoc.CreatePassiveSkillDoc(b, id: e.study * 100 + level,
+            buffValueType: e.type, skillType: (int)e.effect, value: e.value * level))).ToArray();
+    }
+
+    /// <summary>
+    /// SkillSummaryDoc.bytes: the lord's attribute overview, its interior tab (the limits, the wall) and its military tab (the
+    /// troops), each a title (no effect) and the rows of the effects the studies give (their names SkillSummary_ + id).
+    /// </summary>
+    static byte[] BuildSkillSummaryDoc()
+    {
+        var b = new FlatBufferBuilder(512);
+        var lines = new (EnumMasterSkillType tab, EnumPassiveEffectType effect, EnumBuffValueType type)[]
+        {
+            (EnumMasterSkillType.Talent, EnumPassiveEffectType.None, EnumBuffValueType.None), (EnumMasterSkillType.Talent, EnumPassiveEffectType.EnergyLimit, EnumBuffValueType.Value),
+            (EnumMasterSkillType.Talent, EnumPassiveEffectType.HuntTokenLimit, EnumBuffValueType.Value), (EnumMasterSkillType.Talent, EnumPassiveEffectType.WarTokenLimit, EnumBuffValueType.Value),
+            (EnumMasterSkillType.Talent, EnumPassiveEffectType.None, EnumBuffValueType.None), (EnumMasterSkillType.Talent, EnumPassiveEffectType.ReWallDur, EnumBuffValueType.Percent),
+            (EnumMasterSkillType.Military, EnumPassiveEffectType.None, EnumBuffValueType.None), (EnumMasterSkillType.Military, EnumPassiveEffectType.SoldierPhyAtk, EnumBuffValueType.Percent),
+            (EnumMasterSkillType.Military, EnumPassiveEffectType.MarchSpdAllBonusPer, EnumBuffValueType.Percent),
+        };
+        var rows = lines.Select((l, i) => SkillSummaryDoc.CreateSkillSummaryDoc(b, i + 1, l.tab, b.CreateString("SkillSummary_" + (i + 1)), l.effect, l.type)).ToArray();
+        SkillSummaryDocRefData.FinishSkillSummaryDocRefDataBuffer(b, SkillSummaryDocRefData.CreateSkillSummaryDocRefData(b, SkillSummaryDocRefData.CreateSkillSummaryDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 

@@ -21,13 +21,14 @@ public static partial class RefDataFiles
     /// ScienceDoc.bytes: science 2011 (castle defence; the wall durability window prices the wall's repair with the row
     /// of its level, 0 until studied) at levels 0 and 1 (id: science * 100 + level); science 1001 (economics) at levels 0 to 5, each row the cost and time of
     /// the study to the next level (50 wood and 20 stone a level reached; 2 s to level 1, then 30 s), with the institute
-    /// at level 1 (its level id 10401).
+    /// at level 1 (its level id 10401). Each level's effect is its PassiveSkillDoc row (SciencePlusType PassiveSkill, the same id).
     /// </summary>
     static byte[] BuildScienceDoc()
     {
         var b = new FlatBufferBuilder(512);
         var wallRepair = Enumerable.Range(0, 2).Select(level =>
-            ScienceDoc.CreateScienceDoc(b, id: 201100 + level, scienceId: 2011, scienceLv: level, scienceType: EnumScienceType.CastleDefence));
+            ScienceDoc.CreateScienceDoc(b, id: 201100 + level, scienceId: 2011, scienceLv: level, sciencePlusType: EnumSciencePlusType.PassiveSkill,
+                scienceType: EnumScienceType.CastleDefence));
         var economics = Enumerable.Range(0, 6).Select(level =>
         {
             ScienceDoc.StartCostTypeVector(b, level < 5 ? 2 : 0);
@@ -38,7 +39,7 @@ public static partial class RefDataFiles
             }
             VectorOffset cost = b.EndVector();
             return ScienceDoc.CreateScienceDoc(b, id: 100100 + level, costTypeOffset: cost, scienceId: 1001, scienceLv: level,
-                scienceType: EnumScienceType.Economics, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
+                sciencePlusType: EnumSciencePlusType.PassiveSkill, scienceType: EnumScienceType.Economics, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
         });
         var rows = economics.Concat(wallRepair).ToArray();
         ScienceDocRefData.FinishScienceDocRefDataBuffer(b, ScienceDocRefData.CreateScienceDocRefData(b, ScienceDocRefData.CreateScienceDocsVector(b, rows)));

@@ -53,6 +53,8 @@ public static partial class RefDataFiles
         ("HeroRune.bytes", BuildHeroRune),
         ("StratocracySkill.bytes", BuildStratocracySkill),
         ("PassiveSkillDoc.bytes", BuildPassiveSkillDoc),
+        // the weight of each attribute in a hero's power (HeroModule's CalculatePower)
+        ("PowerCalculateWeightDoc.bytes", BuildPowerCalculateWeightDoc),
         ("FateDoc.bytes", BuildFateDoc),
         ("AltarLibraryDoc.bytes", BuildAltarLibraryDoc),
         ("HeroCard.bytes", BuildHeroCard),
@@ -86,6 +88,8 @@ public static partial class RefDataFiles
         ("AstrologyDoc.bytes", BuildAstrologyDoc),
         ("MasterSkillTypeDoc.bytes", BuildMasterSkillTypeDoc),
         ("MasterSkillDoc.bytes", BuildMasterSkillDoc),
+        // the lord's attribute overview: its tabs' titles and the effects the sciences and talents give
+        ("SkillSummaryDoc.bytes", BuildSkillSummaryDoc),
         ("MasterIconDoc.bytes", BuildMasterIconDoc),
         ("WordColorDoc.bytes", BuildWordColorDoc),
         ("Vip.bytes", BuildVip),
@@ -117,6 +121,8 @@ public static partial class RefDataFiles
         ("GuildGoals.bytes", BuildGuildGoals),
         ("GuildGift.bytes", BuildGuildGift),
         ("CityScienceTypeDoc.bytes", BuildCityScienceTypeDoc),
+        // the city sciences' values at a world city's levels
+        ("CityScienceDoc.bytes", BuildCityScienceDoc),
         ("Arena1RankRewardDoc.bytes", BuildArena1RankRewardDoc),
         ("PushMessageSwitch.bytes", BuildPushMessageSwitch),
         // the activities the stand-in runs (RefDataFiles.Activity.cs)
@@ -240,6 +246,9 @@ public static partial class RefDataFiles
         General.AddFirstSeniorAltarCD(b, 86400);
         General.AddCurrentMaxHeroRank(b, 2);
         General.AddStratocracySkillLimitByRank(b, passiveRanks);
+        // (heroes) a hero's power: its base attributes' weighted sum, raised by PowerCalK × (PowerCalP + the shares' weighted sum)
+        General.AddPowerCalK(b, 0.1f);
+        General.AddPowerCalP(b, 1);
         // (heroes) the badge of a hero's team: the first team's, the others' following it on the sheet
         General.AddTeamIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 41));
         // (heroes) the heroes' camp icons

@@ -1,7 +1,7 @@
 // The guild's cities as a player reaches them: a guild's president logs in, goes from the main window's world map button
 // to the map and takes the last cell of world city 1 (its other cells and defending teams taken by the guild's members
 // before) with team 0 from the city's attack button; the city is the guild's own, and the guild window's city tab lists
-// it. There the president levels it up from the row's popup (refused while the guild's prosperity is short of the
+// it, with its city science's icon and bonus. There the president levels it up from the row's popup (refused while the guild's prosperity is short of the
 // cost), abandons it and cancels the abandon.
 using System;
 using GameServerStandIn;
@@ -103,6 +103,15 @@ namespace Tests.Social
             GUIMonoGuildCityItem _row = WindowTestKit.ShownCopies(_page.monoGuildCityContainer.itemTemplate)[0];
             Assert.Equal(("Stonebridge", "1", "Village"), (_row.txtCityName.text, _row.txtCityLevel.text, _row.txtCityType.text));
             Assert.True(_row.goNew.activeSelf);
+            // its city science (GrandMapCity's CityScience: troop attack, CityScienceDoc's level 1 row) on the row's icon, and summed
+            // on the page's bonus tab first
+            Assert.True(_row.monoCitySkillList[0].gameObject.activeSelf);
+            Assert.Equal(("Troop attack", "The guild's world cities raise its members' troop attack.+" + 0.02f.ToString("P")),
+                (_row.monoCitySkillList[0].txtName.text, _row.monoCitySkillList[0].txtDes.text));
+            _page.togBuff.isOn = true;
+            GUIMonoCityBuffItem _bonus = WindowTestKit.ShownCopies(_page.monoCityBuffContainer.itemTemplate)[0];
+            Assert.Equal(("Troop attack", "+" + 0.02f.ToString("P")), (_bonus.txtSkillName.text, _bonus.txtSkillValue.text));
+            _page.togBuff.isOn = false;
 
             // the row's popup, its upgrade: the cost and the guild's prosperity; short of it, the upgrade is refused
             WindowTestKit.Press(_row.btnGoUpgrade);
