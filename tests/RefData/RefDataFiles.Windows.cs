@@ -22,13 +22,15 @@ public static partial class RefDataFiles
     /// of its level, 0 until studied) at levels 0 and 1 (id: science * 100 + level); science 1001 (economics) at levels 0 to 5, each row the cost and time of
     /// the study to the next level (50 wood and 20 stone a level reached; 2 s to level 1, then 30 s), with the institute
     /// at level 1 (its level id 10401); science 6011 (castle defence: the bartizan, which the wall's development button opens, General's
-    /// BartizanScienceIdList) likewise, each level a PassiveSkillDoc row of the wall's durability.
+    /// BartizanScienceIdList) likewise, each level a PassiveSkillDoc row of the wall's durability. Each level's effect is its
+    /// PassiveSkillDoc row (SciencePlusType PassiveSkill, the same id).
     /// </summary>
     static byte[] BuildScienceDoc()
     {
         var b = new FlatBufferBuilder(512);
         var wallRepair = Enumerable.Range(0, 2).Select(level =>
-            ScienceDoc.CreateScienceDoc(b, id: 201100 + level, scienceId: 2011, scienceLv: level, scienceType: EnumScienceType.CastleDefence));
+            ScienceDoc.CreateScienceDoc(b, id: 201100 + level, scienceId: 2011, scienceLv: level, sciencePlusType: EnumSciencePlusType.PassiveSkill,
+                scienceType: EnumScienceType.CastleDefence));
         var economics = Enumerable.Range(0, 6).Select(level =>
         {
             ScienceDoc.StartCostTypeVector(b, level < 5 ? 2 : 0);
@@ -39,7 +41,7 @@ public static partial class RefDataFiles
             }
             VectorOffset cost = b.EndVector();
             return ScienceDoc.CreateScienceDoc(b, id: 100100 + level, costTypeOffset: cost, scienceId: 1001, scienceLv: level,
-                scienceType: EnumScienceType.Economics, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
+                sciencePlusType: EnumSciencePlusType.PassiveSkill, scienceType: EnumScienceType.Economics, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
         });
         var bartizan = Enumerable.Range(0, 6).Select(level =>
         {
