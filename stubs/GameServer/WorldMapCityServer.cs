@@ -3,7 +3,7 @@
 // corner PosX, PosY less (n - 1) / Occupy in x, plus (n - 1) % Occupy in y, as WorldMapCityMgr lays them); a
 // city nobody holds is Normal at its DefaultLevel, its wall whole (at war, Battle, while a guild holds a cell apart from it). A team attacks a cell (005_024) or garrisons
 // a cell its guild holds (005_025, DefendCity there until recalled), or visits the city (005_046, up to General's
-// VisitDailyTime a day: Visiting for General's VisitTotalTime or until recalled, then home with the drop of the city's
+// VisitDailyTime a day and its VisitNormalGroupLimit teams a side: Visiting for General's VisitTotalTime or until recalled, then home with the drop of the city's
 // VisitRewards, told in a war report); a city's visit information (005_044) and the player's teams visiting it (005_045); a
 // cell's holder, defending teams left and garrisons (005_026);
 // the capital's state (truce, or at war as a host or test sets it) with the cities (005_041).
@@ -97,9 +97,12 @@ namespace GameServerStandIn
             });
             on<GC2GS_005_046_MarchCityVisit>((s, m) =>
             {
-                // a team sets out to visit the city (its corner cell), up to General's VisitDailyTime visits a day; no answer
-                // but the team's march
+                // a team sets out to visit the city (its corner cell), up to General's VisitDailyTime visits a day and while
+                // fewer than its VisitNormalGroupLimit teams of the player's guild (without one, of the others) visit it, as
+                // 005_044 counts them; no answer but the team's march
                 if (!GrandMapCityTable.ContainsKey(m.getCitySid()) || _visitsToday(s.account).Count >= (GeneralTable.IsLoaded ? GeneralTable.Instance.VisitDailyTime : 0))
+                    return;
+                if (worldCityOf(m.getCitySid()).visits.FindAll(x => s.account.guildId == 0 || x.getGuildId() == s.account.guildId).Count >= GeneralTable.Instance.VisitNormalGroupLimit)
                     return;
                 GrandMapCity _row = GrandMapCityTable.GrandMapCitysByKey(m.getCitySid());
                 if (_startMarch(s.account, m.getTeamId(), _row.PosX, _row.PosY, MarchTypeEnum.VisitCity, m.getCitySid(), m.getCitySid() * 100, EnumItemType.WarToken, 0) == 0)

@@ -1,5 +1,5 @@
 // Astrology in the pet school, as a player does: the pet school's menu opens the astrology tree, whose first
-// astrology opens its research window. Its first level is studied by time (017_001) and ends with its notice;
+// astrology opens its research window, its first level's effect shown. Its first level is studied by time (017_001) and ends with its notice;
 // while the second runs, the tree's second astrology is refused (one study at a time), and the running one is
 // cancelled (017_003), its wood given back.
 using System.Linq;
@@ -39,6 +39,9 @@ namespace Tests.City
             GUIWndAstrologyResearch research = GUIWndAstrologyResearch.instance;
             Until(() => research.isShow);
             GUIMonoAstrologyResearch wnd = research.wnd;
+            // not yet studied: the first level's effect (SkillLevel 101), its cast and growth texts
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("AstrologySkillDes", 100f), wnd.desc.initiativeDescTxt.text);
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("AstrologySkillGrowth", 100f), wnd.desc.passiveDescTxt.text);
 
             WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
             Until(() => wnd.upgradeInfo.parentGo.activeSelf);

@@ -1,5 +1,5 @@
 // Recruiting, as a player does: the barracks' menu recruit opens the army buildings' management on the
-// barracks, whose soldier opens the barracks' recruit page; two soldiers recruited there take their grain at
+// barracks, whose soldier opens the barracks' recruit page (its stars); two soldiers recruited there take their grain at
 // the stand-in and come after its recruit time, the page counting them. The magic barracks recruits its
 // mage so for iron. With the grain spent, a barracks' recruit is refused by the stand-in: nothing starts.
 using System.Linq;
@@ -52,6 +52,8 @@ namespace Tests.City
             GUIMonoBarracks barracks = SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance.wnd;
             Until(() => SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance.isShow);
             Assert.True(barracks.readyManageInfo.parentGo.activeSelf);
+            // the soldier's stars: attack, hp, physical and magic defence
+            Assert.Equal(new[] { 3, 3, 2, 1 }, barracks.starsList.Take(4).Select(s => s.stars.Count(i => i.gameObject.activeSelf)));
             int had = Soldiers(EnumBuildingType.Barracks, 9102);
             Recruit(barracks.readyManageInfo.inputField, barracks.readyManageInfo.doneBtn, 2);
             Until(() => barracks.managingInfo.parentGo.activeSelf);

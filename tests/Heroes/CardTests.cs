@@ -117,13 +117,14 @@ public class CardTests : HeroTestKit
         WindowTestKit.Press(GUIWndHeroInfoPreviewNEW.instance.wnd.btnClose);
         WindowTestKit.Press(_acquire.wnd.btnSure);
 
-        // the manual: the cards held, here the archer's
+        // the manual: the cards held, here the archer's, at the heroes' highest level
         WindowTestKit.Press(_main.wnd.btnHeroInfo);
         GUIWndHeroListNew _list = SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance;
         WindowTestKit.Press(_list.wnd.btnHeroManual);
         List<GUIMonoHeroManualListItem> _manual = WindowTestKit.ShownCopies(_list.wnd.monoHeroManualGrid.itemTemplate);
         Assert.Single(_manual);
         Assert.Contains(_name, _manual[0].monoItem.name.text);
+        Assert.Equal("5", _manual[0].txtLevel.text);
         WindowTestKit.Press(_manual[0].btnGo);
         Assert.True(GUIWndHeroInfoPreviewNEW.instance.isShow);
         Assert.Contains(_name, GUIWndHeroInfoPreviewNEW.instance.wnd.monoHeroPreview.txtName.text);

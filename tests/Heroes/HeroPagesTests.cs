@@ -6,7 +6,7 @@ using Xunit;
 /// The hero info window's tabs: each of its pages (runes, skills, star, equipment, artifact, fates) opens on the
 /// hero shown, the others hidden. The skill page shows the hero's active skill at its star and its passives, the
 /// second locked until the rune stage General names; the fate page the hero's fates (FateDoc), the one of heroes all
-/// had marked active.
+/// had marked active, the first's effect; the view attribute button the hero's attribute details.
 /// </summary>
 public class HeroPagesTests : HeroTestKit
 {
@@ -67,6 +67,20 @@ public class HeroPagesTests : HeroTestKit
             Assert.Equal(_l("Fate_2"), _fates.txtListFate[1].text);
             Assert.True(_fates.goInactivatedSign[1].activeSelf);
         }
+        // the first fate's details: its effect, the heroes' attack +5%
+        GUIMonoSubHeroFate _fate = _fates.goParent.GetComponentsInChildren<GUIMonoSubHeroFate>().Single(f => f.gameObject.activeSelf);
+        Assert.Equal(_l("HeroPhyAtk") + "+" + 0.05f.ToString("P"), _fate.txtFateBuff.text);
+
+        // the view attribute button: the hero's attribute details, its strength, intellect, physique and charm
+        WindowTestKit.Press(_w.btnViewAttribute);
+        GUIMonoHeroAttributeDetai _details = SLGBasicUIWnd<GUIWndHeroAttributeDetai, GUIMonoHeroAttributeDetai>.instance.wnd;
+        Assert.All(new[] { _details.txtStrength, _details.txtPolitics, _details.txtPhysique, _details.txtCharm }, t => Assert.True(int.Parse(t.text) > 0));
         NoFaults();
+    }
+
+    public override void Dispose()
+    {
+        SLGBasicUIWnd<GUIWndHeroAttributeDetai, GUIMonoHeroAttributeDetai>.instance.discard();
+        base.Dispose();
     }
 }

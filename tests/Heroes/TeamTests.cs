@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 using Xunit;
 
 /// <summary>
-/// A team's heroes and soldiers in the team edit window the main window's team button opens: a hero dragged onto
+/// A team's heroes and soldiers in the team edit window the main window's team button opens (its halo button the halos' bonuses): a hero dragged onto
 /// another slot of its team changes places with that slot's hero, its soldiers with it (008_007); the soldier window
 /// (the supply button) sets the soldiers a hero leads, the rest going back to the barracks (004_003), and its switch
 /// sends the kinds they lead; the team's auto-supply needs a barracks in the city. A team's war skill is an
@@ -20,6 +20,7 @@ public class TeamTests : HeroTestKit
         SLGBasicUIWnd<GUIWndTeamSwitchSolider, GUIMonoTeamSwitchSolider>.instance.discard();
         SLGBasicUIWnd<GUIWndTeamAllocate, GUIMonoTeamAllocate>.instance.discard();
         SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.discard();
+        GUIWndHaloOverview.instance.discard();
         base.Dispose();
     }
 
@@ -32,6 +33,13 @@ public class TeamTests : HeroTestKit
         WindowTestKit.Press(_main.wnd.btnBattleTeam);
         GUIWndTeamEdit _edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
         Assert.True(_edit.isShow);
+
+        // the halo button: the halos' overview on the first halo, its bonus the heroes' attack +5%
+        WindowTestKit.Press(_edit.wnd.btnHalo);
+        GUIMonoHaloOverview _halo = GUIWndHaloOverview.instance.wnd;
+        Assert.Equal(new[] { true, false }, _halo.gUIMonoSoliderAttributeList.Take(2).Select(a => a.gameObject.activeSelf));
+        Assert.Equal((SLGLanguageSqlite.instance.GetLanguage("heroPhyAtk"), "+5%"), (_halo.gUIMonoSoliderAttributeList[0].attributeNameTxt.text, _halo.gUIMonoSoliderAttributeList[0].attributeTxt.text));
+        WindowTestKit.Press(_halo.btnClosed);
 
         // the first slot's hero dragged onto the second slot
         PointerEventData _pointer = new PointerEventData(EventSystem.current);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using GameServerStandIn;
 using GC2GS;
 using GarvaFen;
@@ -13,7 +14,7 @@ using Xunit;
 /// wood button lists the wood bundles, one held is used and one more bought and used, each giving its wood;
 /// from the backpack an energy potion gives its energy (refused once the energy reaches General's limit)
 /// and a bundle sold pays its price in gold; the buff button's shield bought and used counts down on its row
-/// and the main window's buff button; an altar reel's source leads to the altar.
+/// and the main window's buff button (its war fever's view lists the fever's times); an altar reel's source leads to the altar.
 /// </summary>
 public class ItemEffectTests : IDisposable
 {
@@ -41,6 +42,7 @@ public class ItemEffectTests : IDisposable
         SLGBasicUIWnd<GUIWndResBundleBatchSell, GUIMonoResBundleBatchSell>.instance.discard();
         SLGBasicUIWnd<GUIWndBatchUse, GUIMonoBatchUse>.instance.discard();
         SLGBasicUIWnd<GUIWndPlayerBuff, GUIMonoPlayerBuff>.instance.discard();
+        SLGBasicUIWnd<GUIWndBattleShadowDetail, GUIMonoBattleShadowDetail>.instance.discard();
         GUIWndSource.instance.discard();
         GUIWndAltar.instance.discard();
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
@@ -179,6 +181,11 @@ public class ItemEffectTests : IDisposable
         WindowTestKit.Press(_main.wnd.btnBuffShop);
         GUIWndPlayerBuff _buffs = SLGBasicUIWnd<GUIWndPlayerBuff, GUIMonoPlayerBuff>.instance;
         WindowTestKit.RunUntil(() => _buffs.isShow);
+        // the war fever's view button: its time by the castle's levels, 10 minutes more every 10 levels
+        WindowTestKit.Press(_buffs.wnd.itemBattleShadow.btnView);
+        GUIMonoBattleShadowDetailContainer _fever = SLGBasicUIWnd<GUIWndBattleShadowDetail, GUIMonoBattleShadowDetail>.instance.wnd.BattleShadowDetailContainerMono;
+        string _min = SLGLanguageSqlite.instance.getLanguage("Time_Minutes");
+        Assert.Equal(new[] { "10" + _min, "20" + _min, "30" + _min }, WindowTestKit.ShownCopies(_fever.itemTemplate).Select(r => r.txtTime.text));
         GUIMonoPlayBuffItem _shield = _buffs.wnd.itemPeaceShield;
         Assert.True(_shield.btnBuy.activeSelf);
         Assert.Equal("0", _shield.txtHave.text);

@@ -526,6 +526,9 @@ namespace Tests.Map
             WindowTestKit.Press(select(corner).visitBtn);
             GuiWndVisitCity visit = GuiWndVisitCity.instance;
             waitUntil(() => visit.isShow && visit.wnd.teamNumTxt.text == "0");
+            // the attributes its visits count marked (strength and charm), the teams of a side that may visit it at once
+            Assert.Equal(new[] { true, true, false }, visit.wnd.buffImgArray.Take(3).Select(i => i.gameObject.activeSelf));
+            Assert.Equal("0/10", visit.wnd.otherCountTxt.text);
             WindowTestKit.Press(visit.wnd.visitBtn);
             waitUntil(() => GuiWndVisitTeamArrange.instance.isShow);
             Assert.Empty(faults);
@@ -538,6 +541,10 @@ namespace Tests.Map
             waitUntil(() => visit.isShow && visit.wnd.teamNumTxt.text == "1");
             WindowTestKit.Press(visit.wnd.checkBtn);
             waitUntil(() => GuiWndVisitTeam.instance.isShow);
+            // its row: the team's hero of the most strength, intellect, physique and charm (the Storm Warden); the chest of a whole visit
+            GuiMonoVisitTeamGridItem row = GuiWndVisitTeam.instance.wnd.teamItemArray[0];
+            Assert.Contains(SLGLanguageSqlite.instance.GetLanguage("ActorName_9104"), row.heroIcon.txtName.text);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Boxreward_02"), row.boxNameTxt.text);
             GuiWndVisitTeam.instance.hideWnd();
             visit.hideWnd();
 

@@ -103,12 +103,15 @@ public static partial class RefDataFiles
         return CityBuildings.Where(c => _types.Contains(c.type)).SelectMany(c => Enumerable.Range(1, CityBuildingMaxLevel).Select(l => (LevelId(c.id, l), l)));
     }
 
-    /// <summary>BuildingCastle.bytes: the castle's levels 1 to 25: a job of the castle unlocked every 5 levels, a guild help more every level.</summary>
+    /// <summary>
+    /// BuildingCastle.bytes: the castle's levels 1 to 25: a job of the castle unlocked every 5 levels, a guild help more every level;
+    /// the war fever's time, 10 minutes more every 10 levels (10 to 30 minutes).
+    /// </summary>
     static byte[] BuildBuildingCastle()
     {
         var b = new FlatBufferBuilder(1024);
         var rows = Enumerable.Range(1, 25).Select(level => BuildingCastle.CreateBuildingCastle(b, id: LevelId(1, level),
-            castleAppointUnlock: level % 5 == 1 ? level / 5 + 1 : 0, guildHelpChance: level)).ToArray();
+            castleAppointUnlock: level % 5 == 1 ? level / 5 + 1 : 0, guildHelpChance: level, warFeverTime: 600 * (level / 10 + 1))).ToArray();
         BuildingCastleRefData.FinishBuildingCastleRefDataBuffer(b, BuildingCastleRefData.CreateBuildingCastleRefData(b, BuildingCastleRefData.CreateBuildingCastlesVector(b, rows)));
         return b.SizedByteArray();
     }

@@ -24,14 +24,17 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// GrandMapCity.bytes' rows after world city 1: village 2 (3 × 3 cells ending at (480, 520)) and capital 26 (3 × 3 cells
-    /// ending at (480, 480)), whose sub-cities are 1 and 2; both level 1, drawn as world city 1.
+    /// ending at (480, 480)), whose sub-cities are 1 and 2; both level 1, drawn as world city 1; the village's visitors' intellect and
+    /// physique count, the capital's all four attributes (VisitAbility).
     /// </summary>
     static Offset<GrandMapCity>[] HegemonyCities(FlatBufferBuilder b, Offset<GrandMapCity> city1)
     {
         var village = GrandMapCity.CreateGrandMapCity(b, id: 2, cityType: EnumCityType.village, defaultLevel: 1, nameOffset: b.CreateString("WorldCity_2"),
-            occupy: 3, posX: 480, posY: 520, powerValue: 10, spriteNameOffset: HegemonyCitySprite(b));
+            occupy: 3, posX: 480, posY: 520, powerValue: 10, spriteNameOffset: HegemonyCitySprite(b),
+            visitAbilityOffset: GrandMapCity.CreateVisitAbilityVector(b, new[] { EnumAttribute.intellect, EnumAttribute.physique }));
         var capital = GrandMapCity.CreateGrandMapCity(b, id: 26, cityType: EnumCityType.Capital, defaultLevel: 1, nameOffset: b.CreateString("WorldCity_26"),
-            occupy: 3, posX: 480, posY: 480, powerValue: 30, spriteNameOffset: HegemonyCitySprite(b), subCityIdOffset: GrandMapCity.CreateSubCityIdVector(b, new[] { 1, 2 }));
+            occupy: 3, posX: 480, posY: 480, powerValue: 30, spriteNameOffset: HegemonyCitySprite(b), subCityIdOffset: GrandMapCity.CreateSubCityIdVector(b, new[] { 1, 2 }),
+            visitAbilityOffset: GrandMapCity.CreateVisitAbilityVector(b, new[] { EnumAttribute.strength, EnumAttribute.intellect, EnumAttribute.physique, EnumAttribute.charm }));
         return new[] { city1, village, capital };
     }
 

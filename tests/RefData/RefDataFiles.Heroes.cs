@@ -73,12 +73,13 @@ public static partial class RefDataFiles
     /// <summary>
     /// ActorLvl.bytes: the heroes start with full rage for their active skill 9132 (at each star) and attack with 9131
     /// (the archer with 9133, its arrows), AI 9151; their passives 9191 and 9192 (StratocracySkill), their fates
-    /// (FateDoc: 9101 in both, 9104 in the first, the archer in the second); their soldiers 9102.
+    /// (FateDoc: 9101 in both, 9104 in the first, the archer in the second); their soldiers 9102. Their strength,
+    /// intellect, physique and charm (the attribute details, a visit's hero).
     /// </summary>
     static byte[] BuildActorLvl()
     {
         var b = new FlatBufferBuilder(512);
-        Offset<ActorLvl> hero(int _id, int[] _fates, int _attack = 9131)
+        Offset<ActorLvl> hero(int _id, int[] _fates, int[] _attributes, int _attack = 9131)
         {
             var active = ActorLvl.CreateActiveSkillIdVector(b, new[] { 9132, 9132, 9132 });
             var passives = ActorLvl.CreateStratocracySkillListVector(b, new[] { 9191, 9192 });
@@ -89,6 +90,10 @@ public static partial class RefDataFiles
             ActorLvl.AddStratocracySkillList(b, passives);
             ActorLvl.AddFateId(b, fates);
             ActorLvl.AddAnger(b, 100);
+            ActorLvl.AddStrength(b, _attributes[0]);
+            ActorLvl.AddIntellect(b, _attributes[1]);
+            ActorLvl.AddPhysique(b, _attributes[2]);
+            ActorLvl.AddCharm(b, _attributes[3]);
             ActorLvl.AddTroops(b, 10);
             ActorLvl.AddGrowTroops(b, 5);
             ActorLvl.AddHeroPhyAtk(b, 50);
@@ -102,9 +107,9 @@ public static partial class RefDataFiles
             ActorLvl.AddModel(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
             return ActorLvl.EndActorLvl(b);
         }
-        var first = hero(9101, new[] { 1, 2 });
-        var second = hero(9104, new[] { 1 });
-        var archer = hero(9105, new[] { 2 }, 9133);
+        var first = hero(9101, new[] { 1, 2 }, new[] { 60, 40, 55, 45 });
+        var second = hero(9104, new[] { 1 }, new[] { 50, 70, 45, 60 });
+        var archer = hero(9105, new[] { 2 }, new[] { 45, 35, 40, 30 }, 9133);
         ActorLvl.StartActorLvl(b);
         ActorLvl.AddId(b, 9102);
         ActorLvl.AddSoldierHp(b, 100);
@@ -191,23 +196,39 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>PassiveSkillDoc.bytes: the passives at levels 1 to 3 (id passive * 100 + level, the level the star + 1): a share of the soldiers' hp.</summary>
+    /// <summary>
+    /// PassiveSkillDoc.bytes: the passives at levels 1 to 3 (id passive * 100 + level, the level the star + 1): a share of the soldiers' hp;
+    /// (effects) the fates' and the kingdom titles' effects (EffectPassiveRows).
+    /// </summary>
     static byte[] BuildPassiveSkillDoc()
     {
         var b = new FlatBufferBuilder(256);
         var rows = new[] { (9191, EnumPassiveEffectType.ArcherSoldierHp), (9192, EnumPassiveEffectType.DwarfSoldierHp) }.SelectMany(p => Enumerable.Range(1, 3)
             .Select(level => PassiveSkillDoc.CreatePassiveSkillDoc(b, id: p.Item1 * 100 + level, buffValueType: EnumBuffValueType.Percent, skillType: (int)p.Item2,
-                value: 500 * level))).ToArray();
+                value: 500 * level))).Concat(EffectPassiveRows(b)).ToArray();
         PassiveSkillDocRefData.FinishPassiveSkillDocRefDataBuffer(b, PassiveSkillDocRefData.CreatePassiveSkillDocRefData(b, PassiveSkillDocRefData.CreatePassiveSkillDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 
-    /// <summary>FateDoc.bytes: the fates of two heroes: 1 (9101 and 9104), 2 (9101 and the archer 9105).</summary>
+    /// <summary>
+    /// The effects of the fates and the kingdom titles, as the heroes' passives (SciencePlusType PassiveSkill), ids 500000 on: the fates'
+    /// 500001 (the heroes' attack +5%) and 500002 (their defence +5%); the titles' 500101 (the king's: attack +10%), 500102 (attack +5%),
+    /// 500103 (defence +5%) and 500104 (the bad title's: defence -5%).
+    /// </summary>
+    static Offset<PassiveSkillDoc>[] EffectPassiveRows(FlatBufferBuilder b)
+    {
+        return new[] { (500001, EnumPassiveEffectType.HeroPhyAtk, 500), (500002, EnumPassiveEffectType.HeroPhyDef, 500), (500101, EnumPassiveEffectType.HeroPhyAtk, 1000),
+            (500102, EnumPassiveEffectType.HeroPhyAtk, 500), (500103, EnumPassiveEffectType.HeroPhyDef, 500), (500104, EnumPassiveEffectType.HeroPhyDef, -500) }
+            .Select(p => PassiveSkillDoc.CreatePassiveSkillDoc(b, id: p.Item1, buffValueType: EnumBuffValueType.Percent, skillType: (int)p.Item2, value: p.Item3)).ToArray();
+    }
+
+    /// <summary>FateDoc.bytes: the fates of two heroes: 1 (9101 and 9104), 2 (9101 and the archer 9105); their effects (PassiveSkillDoc 500001, 500002).</summary>
     static byte[] BuildFateDoc()
     {
         var b = new FlatBufferBuilder(128);
         var rows = new[] { (1, new[] { 9101, 9104 }), (2, new[] { 9101, 9105 }) }.Select(f => FateDoc.CreateFateDoc(b, id: f.Item1,
-            fateNameOffset: b.CreateString("Fate_" + f.Item1), heroIdOffset: FateDoc.CreateHeroIdVector(b, f.Item2))).ToArray();
+            fateNameOffset: b.CreateString("Fate_" + f.Item1), heroIdOffset: FateDoc.CreateHeroIdVector(b, f.Item2),
+            sciencePlusType: EnumSciencePlusType.PassiveSkill, scienceValue: 500000 + f.Item1)).ToArray();
         FateDocRefData.FinishFateDocRefDataBuffer(b, FateDocRefData.CreateFateDocRefData(b, FateDocRefData.CreateFateDocsVector(b, rows)));
         return b.SizedByteArray();
     }
@@ -248,6 +269,7 @@ public static partial class RefDataFiles
     /// <summary>
     /// SoliderDoc.bytes: soldier 9102, of the barracks, and 9103, of the magic barracks, one load each, a share of one
     /// of their barracks' recruit; each recruited and cured for 1 grain (9103 for 1 iron); the barracks' kinds 2011–2014 as 9102.
+    /// The stars of their attack, hp, physical and magic defence: 3, 3, 2, 1 (the witch 3, 2, 1, 3).
     /// </summary>
     static byte[] BuildSoliderDoc()
     {
@@ -260,7 +282,9 @@ public static partial class RefDataFiles
             SoliderDoc.StartCureCostVector(b, 1);
             StructCostMaterialList.CreateStructCostMaterialList(b, (int)_cost, 1);
             VectorOffset cure = b.EndVector();
-            return SoliderDoc.CreateSoliderDoc(b, id: _id, barracksType: _barracks, cruitCostOffset: cruit, cureCostOffset: cure, productPram: 1, weight: 1);
+            bool magic = _barracks == EnumBarracksType.MagicBarracks;
+            return SoliderDoc.CreateSoliderDoc(b, id: _id, barracksType: _barracks, cruitCostOffset: cruit, cureCostOffset: cure, productPram: 1, weight: 1,
+                atkStar: 3, hpStar: magic ? 2 : 3, phyDefStar: magic ? 1 : 2, magDefStar: magic ? 3 : 1);
         }
         var rows = new[] { soldier(9102, EnumBarracksType.Barracks, EnumItemType.Grain), soldier(9103, EnumBarracksType.MagicBarracks, EnumItemType.Iron) }
             .Concat(Enumerable.Range(2011, 4).Select(id => soldier(id, EnumBarracksType.Barracks, EnumItemType.Grain))).ToArray();
@@ -297,7 +321,10 @@ public static partial class RefDataFiles
         (9133, 500, 200, 9141, null, 600, 9171),
     };
 
-    /// <summary>SkillLevel.bytes: the heroes' skills, at level 1: name, text (also its growth text, which the skill's details list by level) and icon (sheet 16) as the skill page shows them.</summary>
+    /// <summary>
+    /// SkillLevel.bytes: the heroes' skills, at level 1: name, text (also its growth text, which the skill's details list by level) and icon (sheet 16) as
+    /// the skill page shows them; the astrologies' levels, as their research window and the apparatus info's rows show them.
+    /// </summary>
     static byte[] BuildSkillLevel()
     {
         var b = new FlatBufferBuilder(256);
@@ -316,6 +343,22 @@ public static partial class RefDataFiles
             SkillLevel.AddLevel(b, 1);
             return SkillLevel.EndSkillLevel(b);
         }).ToArray();
+        // (effects) the astrologies' levels 1 to 5 (AstrologyDoc's ids, type * 100 + level): their name, their cast's and growth's
+        // texts with the damage of the level, 100 a level
+        var astrologies = Enumerable.Range(1, 3).SelectMany(type => Enumerable.Range(1, 5).Select(level =>
+        {
+            StringOffset name = b.CreateString("Astrology_" + type), desc = b.CreateString("AstrologySkillDes"), growth = b.CreateString("AstrologySkillGrowth");
+            VectorOffset args = SkillLevel.CreateDescArgsVector(b, new[] { 100f * level });
+            SkillLevel.StartSkillLevel(b);
+            SkillLevel.AddId(b, type * 100 + level);
+            SkillLevel.AddName(b, name);
+            SkillLevel.AddDesc(b, desc);
+            SkillLevel.AddDescArgs(b, args);
+            SkillLevel.AddGrowthDesc(b, growth);
+            SkillLevel.AddLevel(b, level);
+            return SkillLevel.EndSkillLevel(b);
+        }));
+        rows = rows.Concat(astrologies).ToArray();
         SkillLevelRefData.FinishSkillLevelRefDataBuffer(b, SkillLevelRefData.CreateSkillLevelRefData(b, SkillLevelRefData.CreateSkillLevelsVector(b, rows)));
         return b.SizedByteArray();
     }
@@ -414,20 +457,28 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>HaloDoc.bytes: the halos of three heroes of one camp, a camp each, with their names and texts.</summary>
+    /// <summary>
+    /// HaloDoc.bytes: the halos of three heroes of one camp, a camp each, with their names and texts; their bonus (in hundredths of a
+    /// percent): History's attack +5%, Myth's defence +5%, Fantasy's hp +5%.
+    /// </summary>
     static byte[] BuildHaloDoc()
     {
         var b = new FlatBufferBuilder(256);
         var camps = new[] { EnumActorCampType.History, EnumActorCampType.Myth, EnumActorCampType.Fantasy };
+        var bonuses = new[] { EnumAttribute.heroPhyAtk, EnumAttribute.heroPhyDef, EnumAttribute.hp };
         var rows = camps.Select((camp, i) =>
         {
             StringOffset name = b.CreateString("HaloName_" + (i + 1)), text = b.CreateString("HaloDes_" + (i + 1));
+            HaloDoc.StartHaloAttributeVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, bonuses[i], 500);
+            VectorOffset bonus = b.EndVector();
             HaloDoc.StartHaloDoc(b);
             HaloDoc.AddId(b, i + 1);
             HaloDoc.AddHaloName(b, name);
             HaloDoc.AddHaloIntroduce(b, text);
             HaloDoc.AddHaloCamp(b, camp);
             HaloDoc.AddHaloNum(b, 3);
+            HaloDoc.AddHaloAttribute(b, bonus);
             HaloDoc.AddHaloIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, 9200 + i + 1));
             return HaloDoc.EndHaloDoc(b);
         }).ToArray();

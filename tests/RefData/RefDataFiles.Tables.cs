@@ -277,20 +277,30 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>GrandMapTitle.bytes: the kingdom's titles: the king (1, the first row) and the personal titles 2 to 4 (two good, one bad), without buffs.</summary>
+    /// <summary>
+    /// GrandMapTitle.bytes: the kingdom's titles: the king (1, the first row) and the personal titles 2 to 4 (two good, one bad), each with
+    /// its effect, a passive (PassiveSkillDoc 500100 + id).
+    /// </summary>
     static byte[] BuildGrandMapTitle()
     {
         var b = new FlatBufferBuilder(512);
         var rows = Enumerable.Range(1, 4).Select(id =>
         {
             VectorOffset icon = Icon(b, 17, id);
-            return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id != 4, nameKeyOffset: b.CreateString("Title_" + id));
+            GrandMapTitle.StartTitleBuffIdListVector(b, 1);
+            StructSciencePlus.CreateStructSciencePlus(b, 500100 + id, EnumSciencePlusType.PassiveSkill);
+            VectorOffset buffs = b.EndVector();
+            return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id != 4, nameKeyOffset: b.CreateString("Title_" + id), titleBuffIdListOffset: buffs);
         }).ToArray();
         GrandMapTitleRefData.FinishGrandMapTitleRefDataBuffer(b, GrandMapTitleRefData.CreateGrandMapTitleRefData(b, GrandMapTitleRefData.CreateGrandMapTitlesVector(b, rows)));
         return b.SizedByteArray();
     }
 
-    /// <summary>MilitaryRankDoc.bytes: the ranks 0 (a new player's, none) to 9: their names, badges, and the player level and feats each asks.</summary>
+    /// <summary>
+    /// MilitaryRankDoc.bytes: the ranks 0 (a new player's, none) to 9: their names, badges, and the player level and feats each asks;
+    /// from rank 1 their bonuses (the heroes' attack and defence +1% a rank), daily reward (1000 wood a rank) and promotion reward
+    /// (50 diamonds a rank).
+    /// </summary>
     static byte[] BuildMilitaryRankDoc()
     {
         var b = new FlatBufferBuilder(1024);
@@ -298,8 +308,23 @@ public static partial class RefDataFiles
         {
             StringOffset name = b.CreateString("MilitaryRank_" + id);
             VectorOffset icon = Icon(b, 40, id), number = Icon(b, 41, id);
+            MilitaryRankDoc.StartBuffEffectVector(b, id > 0 ? 2 : 0);
+            if (id > 0)
+            {
+                StructPassiveEffectType.CreateStructPassiveEffectType(b, EnumPassiveEffectType.HeroPhyDef, EnumBuffValueType.Percent, 100 * id);
+                StructPassiveEffectType.CreateStructPassiveEffectType(b, EnumPassiveEffectType.HeroPhyAtk, EnumBuffValueType.Percent, 100 * id);
+            }
+            VectorOffset bonuses = b.EndVector();
+            MilitaryRankDoc.StartRewardDayIdVector(b, id > 0 ? 1 : 0);
+            if (id > 0)
+                StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Wood, 1000 * id);
+            VectorOffset daily = b.EndVector();
+            MilitaryRankDoc.StartRewardUpIdVector(b, id > 0 ? 1 : 0);
+            if (id > 0)
+                StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Diamond, 50 * id);
+            VectorOffset promotion = b.EndVector();
             return MilitaryRankDoc.CreateMilitaryRankDoc(b, id: id, rankNameOffset: name, militaryRankIconOffset: icon, militaryRankIconNumberOffset: number,
-                playerLv: id * 5, feats: id * 100);
+                playerLv: id * 5, feats: id * 100, rewardDayIdOffset: daily, rewardUpIdOffset: promotion, BuffEffectOffset: bonuses);
         }).ToArray();
         MilitaryRankDocRefData.FinishMilitaryRankDocRefDataBuffer(b, MilitaryRankDocRefData.CreateMilitaryRankDocRefData(b, MilitaryRankDocRefData.CreateMilitaryRankDocsVector(b, rows)));
         return b.SizedByteArray();

@@ -45,7 +45,8 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// GrandMapCity.bytes: world city 1, a level 1 village of 3 × 3 cells with its corner cell at (520, 480),
-    /// south-east of the map centre where the first players' cities are; its visits give Reward 2's drop.
+    /// south-east of the map centre where the first players' cities are; its visits give Reward 2's drop, its visitors' strength and
+    /// charm count (VisitAbility).
     /// </summary>
     static byte[] BuildGrandMapCity()
     {
@@ -55,7 +56,8 @@ public static partial class RefDataFiles
         StructCommonResource.CreateStructCommonResource(b, 7, 3);
         VectorOffset sprite = b.EndVector();
         var city = GrandMapCity.CreateGrandMapCity(b, id: 1, cityType: EnumCityType.village, defaultLevel: 1, nameOffset: b.CreateString("WorldCity_1"),
-            occupy: 3, posX: 520, posY: 480, powerValue: 10, spriteNameOffset: sprite, visitRewardsOffset: GrandMapCity.CreateVisitRewardsVector(b, new[] { 2 }));
+            occupy: 3, posX: 520, posY: 480, powerValue: 10, spriteNameOffset: sprite, visitRewardsOffset: GrandMapCity.CreateVisitRewardsVector(b, new[] { 2 }),
+            visitAbilityOffset: GrandMapCity.CreateVisitAbilityVector(b, new[] { EnumAttribute.strength, EnumAttribute.charm }));
         GrandMapCityRefData.FinishGrandMapCityRefDataBuffer(b, GrandMapCityRefData.CreateGrandMapCityRefData(b, GrandMapCityRefData.CreateGrandMapCitysVector(b, HegemonyCities(b, city))));
         return b.SizedByteArray();
     }

@@ -210,6 +210,8 @@ public static partial class RefDataFiles
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
         // (heroes) the rune stage from which each of a hero's passives is unlocked
         VectorOffset passiveRanks = General.CreateStratocracySkillLimitByRankVector(b, new[] { 0, 1 });
+        // (effects) a visit's chest tiers: the expected progress each starts at, in whole visits (100%), as the visit list's sliders count it
+        VectorOffset visitPer = General.CreateVisitPerVector(b, new[] { 0, 1, 2, 3, 4 });
         VectorOffset lowPub = General.CreateLowPubRefreshVector(b, new[] { 1001, 1002, 1003 }), seniorPub = General.CreateSeniorPubRefreshVector(b, new[] { 1004 });
         General.StartArenaVictoryRewardVector(b, 1);
         StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 20);
@@ -235,6 +237,8 @@ public static partial class RefDataFiles
         General.AddHeroAttackType(b, slotAttack);
         // (heroes) the heroes' highest star and rune stage, the rune stages that unlock their passives
         General.AddCurrentMaxHeroStar(b, 2);
+        // (effects) the heroes' highest level, the player's (PlayerExp's last), which the manual's cards show
+        General.AddCurrentMaxHeroLevel(b, 5);
         // (heroes) the altar's free normal draws a day; the seconds to the senior altar's free draw (a new player's first, and after each)
         General.AddNormalAltarFreeTimes(b, 1);
         General.AddFirstSeniorAltarCD(b, 86400);
@@ -302,6 +306,14 @@ public static partial class RefDataFiles
         General.AddDefenseCityCostNum(b, 1);
         General.AddVisitTotalTime(b, 60);
         General.AddVisitDailyTime(b, 5);
+        // (effects) the teams of a guild (and of the others) that may visit a city at once; the chest tiers; the icons of the
+        // attributes a city's visits count (sheet 8)
+        General.AddVisitNormalGroupLimit(b, 10);
+        General.AddVisitPer(b, visitPer);
+        General.AddCharmbuff(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 85));
+        General.AddStrengthbuff(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 86));
+        General.AddIntellectbuff(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 87));
+        General.AddPhysiquebuff(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 88));
         // (worldmap) the goods a recall without a recall token offers to buy (Shop's 37)
         General.AddRecallTokenGoodId(b, 37);
         General.AddGuildNameMin(b, 3);

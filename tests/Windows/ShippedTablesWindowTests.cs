@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using GameServerStandIn;
 using GarvaFen;
 using SLGGame;
@@ -340,6 +341,10 @@ public class ShippedTablesWindowTests : IDisposable
         Assert.True(_rows[0].goGoodBg.activeSelf);
         Assert.Equal(_lang("Title_4"), _rows[2].txtPlayerTitle.text);
         Assert.True(_rows[2].goBadBg.activeSelf);
+        // each title's effect on its first row, the others hidden: the king's attack +10%, the first personal title's +5%
+        Assert.Equal((_lang("HeroPhyAtk"), "+" + 0.1f.ToString("P")), (_titles.wnd.attrList[0].txtAttr.text, _titles.wnd.attrList[0].txtValue.text));
+        Assert.Equal((_lang("HeroPhyAtk"), "+" + 0.05f.ToString("P")), (_rows[0].attrList[0].txtAttr.text, _rows[0].attrList[0].txtValue.text));
+        Assert.Equal(new[] { true, false }, _rows[0].attrList.Take(2).Select(a => a.gameObject.activeSelf));
         GUIWndKingdomPersonalTitle.instance.discard();
         Assert.Empty(_m_errors);
     }
