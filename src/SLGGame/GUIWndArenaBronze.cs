@@ -7,7 +7,7 @@ namespace SLGGame
 {
     /// <summary>
     /// Bronze arena window: the player's rank and the reward it earns, the challenges left, the
-    /// rank list, and the ways to the opponent choice, the reward preview and the battle records.
+    /// rank list, and the ways to the opponent choice, the defence team's edit, the reward preview and the battle records.
     /// Everything shown is read from ArenaMgr, which refreshes the window when its data changes.
     /// </summary>
     public class GUIWndArenaBronze : SLGBasicUIWnd<GUIWndArenaBronze, GUIMonoArenaBronze>
@@ -36,6 +36,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.reSetNumBtn, OnClickResetNum);
             ALUGUICommon.combineBtnClick(wnd.rewardBtn, OnClickRewardPreview);
             ALUGUICommon.combineBtnClick(wnd.recordBtn, OnClickRecord);
+            ALUGUICommon.combineBtnClick(wnd.teamEditorBtn, OnClickTeamEditor);
             ALUGUICommon.combineBtnClick(wnd.resetWndCloseBtn, OnClickResetClose);
             ALUGUICommon.combineBtnClick(wnd.resetUseBtn, OnClickResetUse);
         }
@@ -172,6 +173,11 @@ namespace SLGGame
             }
             WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_006_ResetChallengeTimes());
             ALUGUICommon.setGameObjEnable(wnd.resetWndGo, false);
+        }
+
+        private void OnClickTeamEditor(GameObject _go)
+        {
+            GUIWndArenaTeamEdit.instance.ShowDefendWnd();
         }
 
         private void OnClickRewardPreview(GameObject _go)

@@ -6,6 +6,7 @@ namespace SLGGame
     /// <summary>
     /// 竞技场进攻编队：竞技场队伍（BattleTeamMgr.ArenaTeamIndex）的英雄格（点击打开英雄选择）、随军兵器、光环、
     /// 两个队伍技能（星术，共有的部分在 _ATWCGTeamEditWnd），战力；确认后向选中的对手（排名、uid）发起挑战。
+    /// 同一支队伍也是竞技场的防守队伍：按防守队伍打开时没有对手，不显示挑战。编队的改动都随即存到服务器。
     /// </summary>
     public class GUIWndArenaTeamEdit : _ATWCGTeamEditWnd<GUIWndArenaTeamEdit, GUIMonoArenaTeamEdit>
     {
@@ -13,6 +14,7 @@ namespace SLGGame
 
         private int _m_EnemyRank;
         private long _m_EnemyUid;
+        private TeamType _m_TeamType = TeamType.ArenaAttack;
         private GUIWndArenaTeamItem _m_TeamItem;
 
         protected override string _monoAssetPath { get { return GUIMonoArenaTeamEdit.assetPath; } }
@@ -64,6 +66,21 @@ namespace SLGGame
         {
             _m_EnemyRank = _rank;
             _m_EnemyUid = _uid;
+            _m_TeamType = TeamType.ArenaAttack;
+            if (isShow)
+                RefreshTeam();
+            else
+                OpenWnd();
+        }
+
+        /// <summary>
+        /// 打开防守编队（竞技场铜牌场的编队按钮）
+        /// </summary>
+        public void ShowDefendWnd()
+        {
+            _m_EnemyRank = 0;
+            _m_EnemyUid = 0;
+            _m_TeamType = TeamType.ArenaDefend;
             if (isShow)
                 RefreshTeam();
             else
@@ -73,7 +90,8 @@ namespace SLGGame
         protected override void _onRefreshTeam()
         {
             if (null != _m_TeamItem)
-                _m_TeamItem.InitInfo(TeamType.ArenaAttack, _m_Teaminfo);
+                _m_TeamItem.InitInfo(_m_TeamType, _m_Teaminfo);
+            ALUGUICommon.setGameObjEnable(wnd.btnFight, _m_TeamType == TeamType.ArenaAttack);
         }
 
         #region 按钮

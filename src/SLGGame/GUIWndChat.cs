@@ -73,6 +73,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(this.wnd.btnSend, OnClickSend);
             ALUGUICommon.combineBtnClick(this.wnd.btnEmoji, OnClickEmoji);
             ALUGUICommon.combineBtnClick(this.wnd.btnEmojiClose, OnClickEmojiClose);
+            ALUGUICommon.combineBtnClick(this.wnd.btnEmojiUse, OnClickEmojiUse);
             ALUGUICommon.combineBtnClick(this.wnd.btnDown, OnClickDown);
 
             if (null != this.wnd.tgSystemChat)
@@ -202,9 +203,27 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 发言：冷却中不发；被禁言提示；世界频道需达到发言等级
+        /// 发送表情面板选中的表情
         /// </summary>
+        private void OnClickEmojiUse(GameObject _go)
+        {
+            if (null == _m_wEmojiGrid || _m_wEmojiGrid.selectEmoji < 0)
+            {
+                return;
+            }
+            ALUGUICommon.setGameObjEnable(this.wnd.goEmoji, false);
+            SendChat(_m_wEmojiGrid.selectEmoji);
+        }
+
         private void OnClickSend(GameObject _go)
+        {
+            SendChat(-1);
+        }
+
+        /// <summary>
+        /// 发言（_emoji 为表情序号，-1 为发送输入的文字）：冷却中不发；被禁言提示；世界频道需达到发言等级
+        /// </summary>
+        private void SendChat(int _emoji)
         {
             if (_m_bShowBlock || (_m_vChannel != ChatChannel.World && _m_vChannel != ChatChannel.Guild))
             {
@@ -216,7 +235,7 @@ namespace SLGGame
                 return;
             }
             string _content = null == this.wnd.inputMessage ? String.Empty : this.wnd.inputMessage.text;
-            if (String.IsNullOrEmpty(_content))
+            if (_emoji == -1 && String.IsNullOrEmpty(_content))
             {
                 return;
             }
@@ -232,8 +251,12 @@ namespace SLGGame
                 return;
             }
 
-            WCGGSClientListener.instance.sendMesByLog(GCWriter_018_001_ChatSend.make_018_001_ChatSend((int)_m_vChannel, _content, -1));
-            ALUGUICommon.setLabelTxt(this.wnd.inputMessage, String.Empty);
+            //表情消息不带文字，输入框里的文字留着
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_018_001_ChatSend.make_018_001_ChatSend((int)_m_vChannel, _emoji == -1 ? _content : String.Empty, _emoji));
+            if (_emoji == -1)
+            {
+                ALUGUICommon.setLabelTxt(this.wnd.inputMessage, String.Empty);
+            }
 
             //设置世界频道CD的时间
             if (_m_vChannel == ChatChannel.World)

@@ -96,6 +96,7 @@ namespace SLGGame {
             // Clearing first makes item 0 the choice again, e.g. after picking 7 the picker
             // reopens on 0 with item 0's ids.
             selectEmoji = -1;
+            setItemCount(GeneralTable.Instance.EmojiIconLength);
             forceRefreshAllItem();
             moveToRealTop();
         }

@@ -5,7 +5,7 @@ namespace SLGGame
 {
     /// <summary>
     /// 国王界面：本王国的国王（没有时显示空缺）、王城的争夺/休战状态与剩余时间，
-    /// 进入国政令与个人头衔界面；打开时向服务器要头衔与王城的最新信息
+    /// 进入国政令、个人头衔与联盟头衔界面；打开时向服务器要头衔与王城的最新信息
     /// </summary>
     public class GUIWndKing : SLGBasicUIWnd<GUIWndKing, GUIMonoKing>
     {
@@ -48,6 +48,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnClose, OnClickClose);
             ALUGUICommon.combineBtnClick(wnd.btnPersonalTitle, OnClickPersonalTitle);
             ALUGUICommon.combineBtnClick(wnd.btnAnnounce, OnClickAnnounce);
+            ALUGUICommon.combineBtnClick(wnd.btnGuildTitle, OnClickGuildTitle);
         }
 
         protected override void _onShowWnd()
@@ -99,6 +100,11 @@ namespace SLGGame
         private void OnClickPersonalTitle(GameObject _go)
         {
             GUIWndKingdomPersonalTitle.instance.showWnd();
+        }
+
+        private void OnClickGuildTitle(GameObject _go)
+        {
+            GUIWndKingdomGuildTitle.instance.showWnd();
         }
 
         private void OnClickAnnounce(GameObject _go)

@@ -4,10 +4,14 @@ using UnityEngine;
 namespace SLGGame
 {
     /// <summary>
-    /// 国政令界面：显示本王国的国政令；国王可以编辑，确定后发给服务器，回包经 UPDATE_COUNTRY_ANNOUCE 刷新
+    /// 国政令界面：显示本王国的国政令（可翻译）；国王可以编辑，确定后发给服务器，回包经 UPDATE_COUNTRY_ANNOUCE 刷新
     /// </summary>
     public class GUIWndKingdomAnnouncement : SLGBasicUIWnd<GUIWndKingdomAnnouncement, GUIMonoKingdomAnnouncement>
     {
+        /// <summary>国政令的译文（取得后可在原文与译文间切换）</summary>
+        private string _m_sTranslate;
+        private bool _m_bShowTranslate;
+
         public GUIWndKingdomAnnouncement() : base(GarvaFen.EALUIWndLayer.ADDITION) { }
 
         protected override string _monoAssetPath
@@ -36,12 +40,16 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnEdit, OnClickEdit);
             ALUGUICommon.combineBtnClick(wnd.btnOK, OnClickOK);
             ALUGUICommon.combineBtnClick(wnd.btnCancel, OnClickCancel);
+            ALUGUICommon.combineBtnClick(wnd.btnTranslate, OnClickTranslate);
         }
 
         protected override void _onShowWnd()
         {
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_COUNTRY_ANNOUCE, UpdateAnnounce);
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_SERVER_KING, UpdateAnnounce);
+            SlgMsgSend.RegisterMsg(SlgMsgType.WAIT_FOR_TRANSLATE, OnTranslate);
+            _m_sTranslate = null;
+            _m_bShowTranslate = false;
             ShowAnnounce();
         }
 
@@ -49,6 +57,7 @@ namespace SLGGame
         {
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_COUNTRY_ANNOUCE, UpdateAnnounce);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_SERVER_KING, UpdateAnnounce);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.WAIT_FOR_TRANSLATE, OnTranslate);
         }
 
         protected override void _onReset()
@@ -72,7 +81,8 @@ namespace SLGGame
             string _t_announce = Singleton<PlayerTitleMgr>.instance.announcement;
             ALUGUICommon.setGameObjEnable(wnd.goAnnounce, true);
             ALUGUICommon.setGameObjEnable(wnd.goAnnounceConfirm, false);
-            ALUGUICommon.setLabelTxt(wnd.txtAnnounce, _t_announce);
+            ALUGUICommon.setLabelTxt(wnd.txtAnnounce, _m_bShowTranslate && !string.IsNullOrEmpty(_m_sTranslate) ? _m_sTranslate : _t_announce);
+            ALUGUICommon.setLabelTxt(wnd.txtTranslateTip, SLGLanguageSqlite.instance.GetLanguage(_m_bShowTranslate ? "text_translated" : "text_original"));
             ALUGUICommon.setGameObjEnable(wnd.goNoTip, string.IsNullOrEmpty(_t_announce));
             ALUGUICommon.setGameObjEnable(wnd.btnEdit, Singleton<PlayerTitleMgr>.instance.IsPlayerKing());
         }
@@ -112,6 +122,31 @@ namespace SLGGame
         private void OnClickCancel(GameObject _go)
         {
             ShowAnnounce();
+        }
+
+        private void OnTranslate(object _obj)
+        {
+            SlgMsgTranslate _t_msg = _obj as SlgMsgTranslate;
+            string _t_announce = Singleton<PlayerTitleMgr>.instance.announcement;
+            if (null == _t_msg || _t_msg.text != _t_announce)
+                return;
+            _m_sTranslate = string.IsNullOrEmpty(_t_msg.translateText) ? _t_announce : _t_msg.translateText;
+            _m_bShowTranslate = true;
+            ShowAnnounce();
+        }
+
+        private void OnClickTranslate(GameObject _go)
+        {
+            string _t_announce = Singleton<PlayerTitleMgr>.instance.announcement;
+            if (_m_bShowTranslate || !string.IsNullOrEmpty(_m_sTranslate))
+            {
+                _m_bShowTranslate = !_m_bShowTranslate;
+                ShowAnnounce();
+            }
+            else if (!string.IsNullOrEmpty(_t_announce))
+            {
+                WCGGSClientListener.instance.sendMesByLog(GCWriter_018_007_TextTranslation.make_018_007_TextTranslation(_t_announce));
+            }
         }
     }
 }

@@ -51,6 +51,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.upgradeInfo.helpBtn, _onClickHelpBtn);
             ALUGUICommon.combineBtnClick(wnd.readyUpgradeInfo.upgradeBtn, _onClickUpgradeBtn);
             ALUGUICommon.combineBtnClick(wnd.readyUpgradeInfo.gradeInstantlyBtn, _onClickInstantlyBtn);
+            ALUGUICommon.combineBtnClick(wnd.detailsBtn, _onClickDetailsBtn);
         }
 
         protected override void _onShowWnd()
@@ -277,6 +278,12 @@ namespace SLGGame
             currentModel.CanAskForHelp = false;
             ALUGUICommon.setGameObjEnable(wnd.upgradeInfo.helpBtn, false);
             Singleton<GuildMgr>.instance.Send_GCWriter_010_038_GuildRequestHelp(currentModel.RefData.Id, 1, currentModel.RefData.Id);
+        }
+
+        private void _onClickDetailsBtn(GameObject _go)
+        {
+            if (null != currentModel)
+                SLGBasicUIWnd<GuiWndApparatusInfo, GuiMonoApparatusInfo>.instance.OpenWnd(EArmsType.Science, currentModel.RefData.Id, currentModel.Level);
         }
 
         private void _onClickCloseBtn(GameObject _go)

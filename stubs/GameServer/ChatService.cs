@@ -1,5 +1,6 @@
 // Stand-in for the game server's chat service: a message sent to the world channel reaches every player online, one sent to the
 // guild channel the players of the sender's guild; each player's blacklist keeps the players he blocked from reaching him.
+// A message carries its text or an emoji (the client's index into General's EmojiIcon; -1 for none), an emoji with no text.
 // A player in a message or a list carries what the chat shows of him: portrait, level, VIP level, power, guild and its code.
 using System;
 using System.Collections.Generic;
@@ -23,7 +24,7 @@ namespace GameServerStandIn
             {
                 GC2GS_018_001_ChatSendRes _r = new GC2GS_018_001_ChatSendRes();
                 int _channel = m.getChannel();
-                if (string.IsNullOrEmpty(m.getContent()))
+                if (string.IsNullOrEmpty(m.getContent()) && m.getTargetId() == -1)
                     _r.setResultCode(1);
                 else if (_channel != ChannelWorld && _channel != ChannelGuild)
                     _r.setResultCode(2);
@@ -37,7 +38,7 @@ namespace GameServerStandIn
                 _info.setUserInfo(_playerInfo(s.account));
                 _info.setContent(m.getContent());
                 _info.setChatType(_channel);
-                _info.setExpressionId(-1);
+                _info.setExpressionId(m.getTargetId());
                 foreach (ServerSession _to in sessions())
                 {
                     Account _a = _to.account;

@@ -6,7 +6,7 @@
 // members of the guild who have none of the city's awards yet (005_043, no answer: the window asks 005_042 again);
 // what was given under the guild holding it now (005_042; a new holder starts afresh). The hegemony areas of
 // GrandMapHegemonyArea (005_053): closed until a host or test opens one (openHegemonyArea, told to everyone online in
-// the system chat), then in scramble while a guild holds cells of one of its cities (or their sub-cities) that the
+// the system chat, and as 005_058 to the players whose client asked the areas' state, which its dealer reads), then in scramble while a guild holds cells of one of its cities (or their sub-cities) that the
 // city's holder doesn't, else open; no table names a time or an opening gift, so an area has neither (the gift
 // button stays hidden and 005_054 is never asked).
 using System.Collections.Generic;
@@ -27,6 +27,8 @@ namespace GameServerStandIn
 
         /// <summary>The hegemony areas opened by a host or test. Every access holds the lock on world.</summary>
         public readonly HashSet<int> openHegemonyAreas = new HashSet<int>();
+        /// <summary>The sessions that asked the areas' state (005_053): their client knows the areas an opening names.</summary>
+        private readonly HashSet<ServerSession> _m_hHegemonyAskers = new HashSet<ServerSession>();
 
         private void registerWorldCityAwards()
         {
@@ -90,6 +92,7 @@ namespace GameServerStandIn
                     _r.getStateList().Add(_st);
                 }
                 s.sendMes(_r);
+                _m_hHegemonyAskers.Add(s);
             });
         }
 
@@ -105,9 +108,16 @@ namespace GameServerStandIn
                 _i.getArgs().Add(_areaId.ToString());
                 GC2GS_100_047_MarqueeNotice _n = new GC2GS_100_047_MarqueeNotice();
                 _n.setMarqueeInfo(_i);
+                GC2GS_005_058_WorldAreaOpenNotify _open = new GC2GS_005_058_WorldAreaOpenNotify();
+                _open.setAreaId(_areaId);
+                _open.setState((int)SLGGame.CityHegemonyState.Opening);
                 foreach (ServerSession _s in sessions())
                     if (_s.account != null)
+                    {
                         _s.sendMes(_n);
+                        if (_m_hHegemonyAskers.Contains(_s))
+                            _s.sendMes(_open);
+                    }
             }
         }
 

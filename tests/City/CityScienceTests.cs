@@ -2,7 +2,8 @@
 // opens the economics tree (the sciences came with the institute's data, every one from level 0); its science opens the
 // research window. The first level is researched by time (015_001) and ends with its notice; the second, within
 // the free time, is finished by the window's free speed-up (015_002); the third at once (015_001 type 1, costing
-// nothing within the free time). The fourth's wood is lacking: the research opens the wood's supply instead.
+// nothing within the free time). The details show the science's levels, the third marked. The fourth's wood is lacking:
+// the research opens the wood's supply instead.
 using System.Linq;
 using GameServerStandIn;
 using SLGGame;
@@ -30,6 +31,7 @@ namespace Tests.City
             SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance.discard();
             SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
             GUIWndResBundleUse.instance.discard();
+            SLGBasicUIWnd<GuiWndApparatusInfo, GuiMonoApparatusInfo>.instance.discard();
             base.Dispose();
         }
 
@@ -67,6 +69,14 @@ namespace Tests.City
                 Assert.Equal(20, lord.wood);
                 Assert.Equal(100, lord.diamondFree);
             }
+
+            WindowTestKit.Press(wnd.detailsBtn);
+            GuiWndApparatusInfo details = SLGBasicUIWnd<GuiWndApparatusInfo, GuiMonoApparatusInfo>.instance;
+            Until(() => details.isShow);
+            var levels = WindowTestKit.ShownCopies(details.wnd.infoGrid.itemTemplate);
+            Assert.Equal(new[] { "1", "2", "3", "4", "5" }, levels.Select(l => l.levelTxt.text));
+            Assert.True(levels[2].selBgGo.activeSelf);
+            details.hideWnd();
 
             WindowTestKit.Press(wnd.readyUpgradeInfo.upgradeBtn);
             Until(() => GUIWndResBundleUse.instance.isShow);

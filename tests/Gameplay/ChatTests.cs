@@ -130,7 +130,8 @@ namespace Tests.Gameplay
 {
     /// <summary>
     /// Chat from the main window: its chat strip opens the chat window, whose world channel sends a message
-    /// through the game server stand-in; it comes back into the window's list and the strip's last messages.
+    /// through the game server stand-in; it comes back into the window's list and the strip's last messages. An emoji
+    /// picked in the emoji panel is sent (018_001's emoji id) and shown in its row.
     /// </summary>
     public class MainWindowChatTests : IDisposable
     {
@@ -198,6 +199,35 @@ namespace Tests.Gameplay
             Assert.Equal("Vip 2", row.monoChatRight.txtVipLevel.text);
             Assert.Equal("hello world", main.wnd.monoMainChat.monoMainChatInfoList[0].txtSendContent.text);
             Assert.False(main.wnd.monoMainChat.monoMainChatInfoList[1].gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void AnEmojiPickedInTheChatWindowIsSentAndShownInItsRow()
+        {
+            lock (host.world)
+            {
+                Account a = host.world.createAccount("emojilord", "pw");
+                a.level = GeneralTable.Instance.WorldChatLevel;
+                a.renameTimes = 1;
+            }
+            BattleStageTests.FreshLogin(host, "emojilord");
+            WindowTestKit.Press(BattleStageTests.ShowMainWindow().wnd.monoMainChat.btnChat);
+            GUIWndChat chat = SLGBasicUIWnd<GUIWndChat, GUIMonoChat>.instance;
+            WindowTestKit.RunUntil(() => chat.isShow);
+
+            // the panel lists General's four emojis; the third picked and used
+            WindowTestKit.Press(chat.wnd.btnEmoji);
+            System.Collections.Generic.List<GUIMonoChatEmojiItem> emojis = WindowTestKit.ShownCopies(chat.wnd.chatEmojiGridMono.itemTemplate);
+            Assert.Equal(4, emojis.Count);
+            WindowTestKit.Press(emojis[2].tgSelect.gameObject);
+            WindowTestKit.Press(chat.wnd.btnEmojiUse);
+            Assert.False(chat.wnd.goEmoji.activeSelf);
+            WindowTestKit.RunUntil(() => Singleton<ChatMgr>.instance.GetChatInfoList(ChatChannel.World).Count == 1);
+            ChatInfo info = Singleton<ChatMgr>.instance.GetChatInfoList(ChatChannel.World)[0];
+            Assert.Equal((true, 8, 93), (info.isEmoji, info.emojiMainId, info.emojiSubId));
+            GUIMonoChatItem row = Assert.Single(WindowTestKit.ShownCopies(chat.wnd.monoContainer.itemTemplate));
+            Assert.True(row.monoChatRight.goEmoji.activeSelf);
+            Assert.False(row.monoChatRight.txtContent.gameObject.activeSelf);
         }
     }
 }

@@ -3,7 +3,8 @@
 // guild and its top killer of defending teams (005_040, from the war reports of the fights there), and its award button
 // opens the award window (005_042), where the president gives an award to a member (005_043), and not a second one
 // to the same member. An area opened by the
-// server is told in the system chat, whose message opens the hegemony window with the areas' state (005_053).
+// server is told in the system chat, whose message opens the hegemony window with the areas' state (005_053); an area
+// opened while it is open shows there at once (005_058).
 using System;
 using GameServerStandIn;
 using GarvaFen;
@@ -177,6 +178,12 @@ namespace Tests.Map
             GUIMonoCityContentionWarItem item = Assert.Single(WindowTestKit.ShownCopies(war.wnd.monoCityContentionWarGrid.itemTemplate));
             Assert.Equal(("Crownhold", "x:480,y:480"), (item.monoMainCity.txtCityName.text, item.monoMainCity.txtCityPos.text));
             Assert.Equal(("Stonebridge", "Millbrook"), (item.monoSubCityOne.txtCityName.text, item.monoSubCityTwo.txtCityName.text));
+
+            // the second area, closed, opens while the window is open
+            GUIMonoSubHegemonyAreaTab rich = war.wnd.areaTabList[1];
+            Assert.True(rich.gameObject.activeSelf && rich.goUnOpen.activeSelf);
+            host.gameServer.openHegemonyArea((int)EnumHegemonyAreaType.Rich);
+            WindowTestKit.RunUntil(() => rich.goOpened.activeSelf && !rich.goUnOpen.activeSelf);
         }
     }
 }

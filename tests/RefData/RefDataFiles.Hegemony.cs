@@ -10,15 +10,17 @@ public static partial class RefDataFiles
     static readonly int[] HegemonyCapitalRewardNum = { 2, 1 }, HegemonyCapitalRewardId = { 1, 2 };
 
     /// <summary>
-    /// GrandMapHegemonyArea.bytes: area 1 (the border), holding capital 26 (DmConstant.WorldCityMainList's first).
+    /// GrandMapHegemonyArea.bytes: area 1 (the border), holding capital 26 (DmConstant.WorldCityMainList's first); area 2
+    /// (the rich lands), holding no city yet (an open hegemony window shows its opening).
     /// </summary>
     static byte[] BuildGrandMapHegemonyArea()
     {
         var b = new FlatBufferBuilder(64);
         var border = GrandMapHegemonyArea.CreateGrandMapHegemonyArea(b, id: (int)EnumHegemonyAreaType.Border, areaNameOffset: b.CreateString("HegemonyArea_1"),
             containCityListOffset: GrandMapHegemonyArea.CreateContainCityListVector(b, new[] { 26 }));
+        var rich = GrandMapHegemonyArea.CreateGrandMapHegemonyArea(b, id: (int)EnumHegemonyAreaType.Rich, areaNameOffset: b.CreateString("HegemonyArea_2"));
         GrandMapHegemonyAreaRefData.FinishGrandMapHegemonyAreaRefDataBuffer(b, GrandMapHegemonyAreaRefData.CreateGrandMapHegemonyAreaRefData(b,
-            GrandMapHegemonyAreaRefData.CreateGrandMapHegemonyAreasVector(b, new[] { border })));
+            GrandMapHegemonyAreaRefData.CreateGrandMapHegemonyAreasVector(b, new[] { border, rich })));
         return b.SizedByteArray();
     }
 

@@ -277,7 +277,8 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>GrandMapTitle.bytes: the kingdom's titles: the king (1, the first row) and the personal titles 2 to 4 (two good, one bad), without buffs.</summary>
+    /// <summary>GrandMapTitle.bytes: the kingdom's titles: the king (1, the first row) and the personal titles 2 to 4 (two good, one bad), without buffs;
+    /// (buttons) the guild titles 5 (good) and 6 (bad), without buffs.</summary>
     static byte[] BuildGrandMapTitle()
     {
         var b = new FlatBufferBuilder(512);
@@ -285,7 +286,11 @@ public static partial class RefDataFiles
         {
             VectorOffset icon = Icon(b, 17, id);
             return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id != 4, nameKeyOffset: b.CreateString("Title_" + id));
-        }).ToArray();
+        }).Concat(new[] { 5, 6 }.Select(id =>
+        {
+            VectorOffset icon = Icon(b, 17, id);
+            return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id == 5, nameKeyOffset: b.CreateString("Title_" + id), type: EnumGrandMapTitleType.Guild);
+        })).ToArray();
         GrandMapTitleRefData.FinishGrandMapTitleRefDataBuffer(b, GrandMapTitleRefData.CreateGrandMapTitleRefData(b, GrandMapTitleRefData.CreateGrandMapTitlesVector(b, rows)));
         return b.SizedByteArray();
     }

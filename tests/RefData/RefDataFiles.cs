@@ -226,6 +226,11 @@ public static partial class RefDataFiles
         VectorOffset prosperityScience = General.CreateProsperityPerListVector(b, new[] { 200, 400, 1000 });
         VectorOffset prosperityPunishment = General.CreateProsperityPerPunishmentListVector(b, new[] { 5000, 1000, 10000, 500 });
         VectorOffset capitalRewardNum = General.CreateCapitalRewardNumVector(b, HegemonyCapitalRewardNum), capitalRewardId = General.CreateCapitalRewardIdVector(b, HegemonyCapitalRewardId);
+        // (buttons) the four emojis the chat's emoji panel lists (sprite sheet 8, 91 to 94)
+        General.StartEmojiIconVector(b, 4);
+        for (int i = 94; i >= 91; i--)
+            StructGuildFlag.CreateStructGuildFlag(b, 8, i);
+        VectorOffset emojiIcon = b.EndVector();
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -348,6 +353,7 @@ public static partial class RefDataFiles
         General.AddBookMarksLimit(b, 50);
         General.AddWorldChatLevel(b, 5);
         General.AddWorldChatTime(b, 10);
+        General.AddEmojiIcon(b, emojiIcon);
         // The battle's rules: rage, the damage formula, the wounded share, the time limit.
         General.AddHeroAngerMaxValue(b, 100);
         General.AddAddAngerByHPPercent(b, 10);

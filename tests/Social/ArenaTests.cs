@@ -13,7 +13,8 @@ using Xunit;
 /// the arena's (103, a challenge in the arena), whose jump opens the arena window (026_001); the bronze arena lists the
 /// ranking (026_008), the fight button the opponents, an opponent's fight the arena team, whose slot's add (a barracks
 /// built from the shop, as it asks for one) puts a hero in; the challenge (026_004) is won, the settlement shows it, the
-/// task is reached, the record is kept (026_005) and the new rank's reward is taken (026_007).
+/// task is reached, the record is kept (026_005) and the new rank's reward is taken (026_007). The bronze arena's team
+/// button edits the same team as the defence team, with no challenge: a hero put in is saved (008_003).
 /// </summary>
 public class ArenaTests : CityStage
 {
@@ -113,6 +114,19 @@ public class ArenaTests : CityStage
         lock (host.world)
             Assert.Equal(new long[] { lord.uid, _rival.uid }, host.gameServer.arenaRanking.ToArray());
         _settlement.hideWnd();
+
+        // The defence team: the other hero into its second slot, kept by the server.
+        WindowTestKit.Press(_bronze.wnd.teamEditorBtn);
+        Until(() => _edit.isShow && _slot.goHeroInfo.activeSelf);
+        Assert.Equal(SLGLanguageSqlite.instance.getLanguage("$ArenaTeamEdit4"), _edit.wnd.teamItem.txtTeamNum.text);
+        Assert.False(_edit.wnd.btnFight.activeSelf);
+        WindowTestKit.Press(_edit.wnd.teamDetailItemList[1].btnAdd);
+        Until(() => _edit.wnd.goHeroSelect.activeSelf && WindowTestKit.ShownCopies(_edit.wnd.heroSelectGrid.itemTemplate).Count == 2);
+        WindowTestKit.Press(WindowTestKit.ShownCopies(_edit.wnd.heroSelectGrid.itemTemplate).Single(h => !h.goAsyncTeam.activeSelf).btnSelect);
+        Until(() => _edit.wnd.teamDetailItemList[1].goHeroInfo.activeSelf);
+        lock (host.world)
+            Assert.Equal(2, host.gameServer.teamsOf(lord)[BattleTeamMgr.ArenaTeamIndex].Count(t => t.heroId != 0));
+        _edit.hideWnd();
 
         // The record, and the first place's reward of the day.
         WindowTestKit.Press(_bronze.wnd.recordBtn);

@@ -228,6 +228,8 @@ public class GuildJobsTests : IDisposable
         GUIWndShop _shop = GUIWndShop.instance;
         WindowTestKit.RunUntil(() => _shop.isShow && WindowTestKit.ShownCopies(_shop.wnd.ShopContainerMono.itemTemplate).Count == 2);
         Assert.Equal("25", _shop.wnd.txtCurrency.text);
+        // no refresh: its part is hidden, its button with it
+        Assert.False(_shop.wnd.btnRefresh.activeInHierarchy);
         int _wood = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood);
         WindowTestKit.Press(WindowTestKit.ShownCopies(_shop.wnd.ShopContainerMono.itemTemplate)[0].btnBuy);
         GUIWndRechargeShopItemUse _buy = SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using GameServerStandIn;
 using GC2GS;
 using GarvaFen;
@@ -11,7 +12,8 @@ using Xunit;
 /// <summary>
 /// The player info page of the main window's portrait: its strength button shows the power's breakdown
 /// (013_008), its leaderboard button the players' (007_004) and the guilds' (007_005) boards, highest power
-/// first, and a guild's row opens that guild's info (010_069).
+/// first, and a guild's row opens that guild's info (010_069), whose announcement is translated (018_007) and whose mail
+/// button writes to its president (011_002).
 /// </summary>
 public class LeaderboardTests : IDisposable
 {
@@ -29,7 +31,7 @@ public class LeaderboardTests : IDisposable
     public void Dispose()
     {
         foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { GUIWndLeaderBoard.instance, GUIWndPlayerStrengthPoint.instance,
-            SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance, GUIWndGuildBaseInfo.instance,
+            SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance, GUIWndGuildBaseInfo.instance, SLGBasicUIWnd<GUIWndEditMail, GUIMonoEditMail>.instance,
             SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance })
             _w.discard();
         WCGGSClientListener.instance?.logout();
@@ -54,6 +56,7 @@ public class LeaderboardTests : IDisposable
             _m_host.gameServer.cityOf(_rival).buildings[0].level = 3;
             Guild _wolves = _m_host.world.createGuild(_rival, "Wolves");
             _wolves.code = "WLF";
+            _wolves.externalAnnouce = "Howl with us";
             _wolves.jobs[_rival.uid] = (int)GuildJob.President;
             _wolves.joinTimes[_rival.uid] = 0;
         }
@@ -88,5 +91,22 @@ public class LeaderboardTests : IDisposable
         GUIWndGuildBaseInfo _info = GUIWndGuildBaseInfo.instance;
         WindowTestKit.RunUntil(() => _info.isShow && _info.wnd.txtGuildName.text.Contains("Wolves"));
         Assert.Equal("1", _info.wnd.txtGuildMembers.text);
+
+        // Translate toggles the announcement's text (the stand-in's translation is the text itself) and back.
+        WindowTestKit.Press(_info.wnd.btnTranslate);
+        WindowTestKit.RunUntil(() => _info.wnd.txtTranslateTip.text == SLGLanguageSqlite.instance.GetLanguage("text_translated"));
+        Assert.Equal("Howl with us", _info.wnd.txtAnnouncement.text);
+        WindowTestKit.Press(_info.wnd.btnTranslate);
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("text_original"), _info.wnd.txtTranslateTip.text);
+
+        // The mail button writes to the president, and the letter reaches his mailbox.
+        WindowTestKit.Press(_info.wnd.btnMail);
+        GUIWndEditMail _mail = SLGBasicUIWnd<GUIWndEditMail, GUIMonoEditMail>.instance;
+        WindowTestKit.RunUntil(() => _mail.isShow);
+        Assert.Equal(_rival.name, _mail.wnd.inputFriend.text);
+        _mail.wnd.inputContent.text = "Peace?";
+        WindowTestKit.Press(_mail.wnd.btnSend);
+        WindowTestKit.RunUntil(() => { lock (_m_host.world) return _m_host.gameServer.mailboxes.TryGetValue(_rival.uid, out var _box)
+            && _box.Values.Any(e => e.info.getContent() == "Peace?" && e.info.getSenderId() == _boss.uid); });
     }
 }

@@ -51,6 +51,8 @@ public class PushSwitchTests : IDisposable
         WindowTestKit.RunUntil(() => _setUp.isShow);
         WindowTestKit.Press(_setUp.wnd.btnPush);
         Assert.True(_setUp.wnd.goPush.activeSelf);
+        // the bug page's submit shows with its page only
+        Assert.False(_setUp.wnd.btnSubmit.activeInHierarchy);
 
         Transform _list = _setUp.wnd.monoPushItem.transform.parent;
         List<GUIMonoSetUpPushItem> _rows = _list.GetComponentsInChildren<GUIMonoSetUpPushItem>().Where(r => r.gameObject.activeSelf).ToList();
@@ -62,5 +64,7 @@ public class PushSwitchTests : IDisposable
         WindowTestKit.RunUntil(() => !Singleton<SettingMgr>.instance.IsPushOpen(2));
         lock (_m_host.world)
             Assert.Equal(new[] { 2 }, _m_host.gameServer.pushClosed[_a.uid].ToArray());
+        WindowTestKit.Press(_setUp.wnd.btnBug);
+        Assert.True(_setUp.wnd.btnSubmit.activeInHierarchy);
     }
 }

@@ -12,7 +12,8 @@ using Xunit;
 /// The main window's buttons, after a new player's login to the game server stand-in: each opens the
 /// window the code names for it; the online reward's first stage is due at login, its claim gives its
 /// reward and the button counts down to the next; the seven-day window lists seven days, the first reached
-/// and claimable once.
+/// and claimable once. The king window's guild titles: the king grants a guild a title and takes it back; its
+/// announcement is translated.
 /// </summary>
 public class MainWindowButtonsTests : IDisposable
 {
@@ -33,6 +34,10 @@ public class MainWindowButtonsTests : IDisposable
             _w.discard();
         SLGBasicUIWnd<GUIWndOnlineGift, GUIMonoOnlineGift>.instance.discard();
         GuiWndDailyCheckin.instance.discard();
+        foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { GUIWndKingdomAnnouncement.instance, GUIWndKingdomGuildTitle.instance,
+            GUIWndKingdomGuildTitleSelect.instance, SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance })
+            _w.discard();
+        StartChainTests._fresh(typeof(Singleton<PlayerTitleMgr>));
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
         GUIWndTipMessage.instance.discard();
         WCGGSClientListener.instance?.logout();
@@ -117,5 +122,53 @@ public class MainWindowButtonsTests : IDisposable
         WindowTestKit.Press(_days[0].getBtn);
         WindowTestKit.RunUntil(() => _days[0].unlockGo.activeSelf);
         Assert.False(_days[0].getBtn.activeSelf);
+    }
+
+    [Fact]
+    public void TheKingGrantsAGuildATitleAndTakesItBackAndHisAnnouncementIsTranslated()
+    {
+        Guild _ravens = GuildMembersTests.MakeGuild(_m_host, "raven");
+        lock (_m_host.world)
+            _m_host.gameServer.titleAnnouncement = "Long live the king";
+        Account _king = BattleStageTests.FreshLogin(_m_host, "kinglord");
+        _m_host.gameServer.crown(_king);
+        WindowTestKit.Press(BattleStageTests.ShowMainWindow().wnd.btnCapital);
+        GUIWndKing _kingWnd = GUIWndKing.instance;
+        WindowTestKit.RunUntil(() => _kingWnd.isShow && Singleton<PlayerTitleMgr>.instance.IsPlayerKing());
+
+        // The announcement: translate toggles its text (the stand-in's translation is the text itself) and back.
+        WindowTestKit.Press(_kingWnd.wnd.btnAnnounce);
+        WindowTestKit.RunUntil(() => GUIWndKingdomAnnouncement.instance.isShow);
+        GUIMonoKingdomAnnouncement _ann = GUIWndKingdomAnnouncement.instance.wnd;
+        WindowTestKit.Press(_ann.btnTranslate);
+        WindowTestKit.RunUntil(() => _ann.txtTranslateTip.text == SLGLanguageSqlite.instance.GetLanguage("text_translated"));
+        Assert.Equal("Long live the king", _ann.txtAnnounce.text);
+        WindowTestKit.Press(_ann.btnTranslate);
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("text_original"), _ann.txtTranslateTip.text);
+        GUIWndKingdomAnnouncement.instance.hideWnd();
+
+        // The guild titles: the first, vacant, is given to the guild chosen from the list (025_006) and taken back (025_003).
+        WindowTestKit.Press(_kingWnd.wnd.btnGuildTitle);
+        GUIWndKingdomGuildTitle _titles = GUIWndKingdomGuildTitle.instance;
+        WindowTestKit.RunUntil(() => _titles.isShow);
+        GUIMonoKingdomGuildTitleItem _first = _titles.wnd.guildTitleItemList[0];
+        Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Title_5"), _first.txtPlayerTitle.text);
+        Assert.True(_first.btnAdd.activeInHierarchy);
+        WindowTestKit.Press(_first.btnAdd);
+        GUIWndKingdomGuildTitleSelect _select = GUIWndKingdomGuildTitleSelect.instance;
+        WindowTestKit.RunUntil(() => _select.isShow && WindowTestKit.ShownCopies(_select.wnd.KingdomGuildTitleSelectGridMono.itemTemplate).Count == 1);
+        GUIMonoKingdomGuildTitleSelectItem _row = WindowTestKit.ShownCopies(_select.wnd.KingdomGuildTitleSelectGridMono.itemTemplate)[0];
+        Assert.Equal("Ravens", _row.txtGuildName.text);
+        WindowTestKit.Press(_row.btnSelect);
+        WindowTestKit.RunUntil(() => _first.txtGuild.text == "[RVN] Ravens" && _first.btnCancle.activeSelf && !_first.btnAdd.activeInHierarchy);
+        lock (_m_host.world)
+            Assert.Equal(_ravens.id, _m_host.gameServer.titles[5].guildId);
+        _select.hideWnd();
+
+        WindowTestKit.Press(_first.btnCancle);
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);
+        WindowTestKit.RunUntil(() => _first.txtGuild.text == string.Empty && _first.btnAdd.activeInHierarchy);
+        lock (_m_host.world)
+            Assert.Equal(0, _m_host.gameServer.titles[5].guildId);
     }
 }

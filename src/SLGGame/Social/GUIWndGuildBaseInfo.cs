@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// 公会基础信息：旗帜、等级、名称、人数、语言、战力、占城、申请方式、对外公告；
     /// 没有公会的玩家按来源（加入列表、我的申请、邀请）显示申请、加入、撤回、拒绝、接受按钮，
-    /// 本公会成员（会长、副会长）可编辑对外公告
+    /// 本公会成员（会长、副会长）可编辑对外公告；可给会长写邮件，可翻译对外公告
     /// </summary>
     public class GUIWndGuildBaseInfo : SLGBasicUIWnd<GUIWndGuildBaseInfo, GUIMonoGuildBaseInfo>
     {
@@ -20,6 +20,9 @@ namespace SLGGame
         private bool _m_bCanEdit;
         /// <summary>按 sid 查询中的公会，收到查询结果后打开</summary>
         private long _m_lQueryGuildSid;
+        /// <summary>对外公告的译文（取得后可在原文与译文间切换）</summary>
+        private string _m_sTranslate;
+        private bool _m_bShowTranslate;
 
         public GUIWndGuildBaseInfo()
             : base(EALUIWndLayer.NORMAL)
@@ -46,12 +49,17 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnEdit, _onClickEdit);
             ALUGUICommon.combineBtnClick(wnd.btnEditCancel, _onClickEditCancel);
             ALUGUICommon.combineBtnClick(wnd.btnEditOk, _onClickEditOk);
+            ALUGUICommon.combineBtnClick(wnd.btnMail, _onClickMail);
+            ALUGUICommon.combineBtnClick(wnd.btnTranslate, _onClickTranslate);
         }
 
         protected override void _onShowWnd()
         {
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_GUILD_EXTERAL_ANN, _onUpdateAnnounce);
             SlgMsgSend.RegisterMsg(SlgMsgType.GUILD_ENTER, _onGuildEnter);
+            SlgMsgSend.RegisterMsg(SlgMsgType.WAIT_FOR_TRANSLATE, _onTranslate);
+            _m_sTranslate = null;
+            _m_bShowTranslate = false;
             RefreshInfo();
             RefreshBtn();
             ALUGUICommon.setGameObjEnable(wnd.goEditAnnouce, false);
@@ -61,6 +69,7 @@ namespace SLGGame
         {
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_GUILD_EXTERAL_ANN, _onUpdateAnnounce);
             SlgMsgSend.UnregisterMsg(SlgMsgType.GUILD_ENTER, _onGuildEnter);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.WAIT_FOR_TRANSLATE, _onTranslate);
         }
 
         protected override void _onReset()
@@ -170,7 +179,8 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtGuildPower, StringUtil.UintConversionReal(_m_vInfo.guildFightPower));
             ALUGUICommon.setLabelTxt(wnd.txtGuildOccupyCity, StringUtil.StringBuild(_m_vInfo.occupyCity, "/", _m_vInfo.occupyCityLimit));
             ALUGUICommon.setLabelTxt(wnd.txtApplyMode, Singleton<GuildMgr>.instance.GetGuildApplyModeStr(_m_vInfo.applyMode));
-            ALUGUICommon.setLabelTxt(wnd.txtAnnouncement, _m_vInfo.guildExternalAnnouce);
+            ALUGUICommon.setLabelTxt(wnd.txtAnnouncement, _m_bShowTranslate && !string.IsNullOrEmpty(_m_sTranslate) ? _m_sTranslate : _m_vInfo.guildExternalAnnouce);
+            ALUGUICommon.setLabelTxt(wnd.txtTranslateTip, SLGLanguageSqlite.instance.GetLanguage(_m_bShowTranslate ? "text_translated" : "text_original"));
             if (null != _m_wTitleIcon)
                 _m_wTitleIcon.SetPointInfo(_m_vInfo.presidentUid, true);
         }
@@ -265,6 +275,28 @@ namespace SLGGame
             OpenEditAnn();
         }
 
+        /// <summary>给会长写邮件</summary>
+        private void _onClickMail(GameObject _go)
+        {
+            if (null != _m_vInfo)
+                SLGBasicUIWnd<GUIWndEditMail, GUIMonoEditMail>.instance.OpenWindow(_m_vInfo.presidentName, _m_vInfo.presidentUid, GUIWndEditMail.TYPE_PLAYER);
+        }
+
+        private void _onClickTranslate(GameObject _go)
+        {
+            if (null == _m_vInfo)
+                return;
+            if (_m_bShowTranslate || !string.IsNullOrEmpty(_m_sTranslate))
+            {
+                _m_bShowTranslate = !_m_bShowTranslate;
+                RefreshInfo();
+            }
+            else if (!string.IsNullOrEmpty(_m_vInfo.guildExternalAnnouce))
+            {
+                WCGGSClientListener.instance.sendMesByLog(GCWriter_018_007_TextTranslation.make_018_007_TextTranslation(_m_vInfo.guildExternalAnnouce));
+            }
+        }
+
         private void _onClickEditCancel(GameObject _go)
         {
             ALUGUICommon.setGameObjEnable(wnd.goEditAnnouce, false);
@@ -284,6 +316,16 @@ namespace SLGGame
         {
             if (_m_bIsMember)
                 RefreshInfo();
+        }
+
+        private void _onTranslate(object _obj)
+        {
+            SlgMsgTranslate _t_msg = _obj as SlgMsgTranslate;
+            if (null == _t_msg || null == _m_vInfo || _t_msg.text != _m_vInfo.guildExternalAnnouce)
+                return;
+            _m_sTranslate = string.IsNullOrEmpty(_t_msg.translateText) ? _m_vInfo.guildExternalAnnouce : _t_msg.translateText;
+            _m_bShowTranslate = true;
+            RefreshInfo();
         }
 
         /// <summary>加入了公会：查看中的加入、邀请界面关闭</summary>

@@ -50,10 +50,12 @@ namespace SLGGame
                 Debug.LogError("title change fail: " + _resultCode);
                 return;
             }
+            // 收回的公会头衔在记下新状态前还在公会头衔里
+            bool _t_guildTitle = _title.getGuildId() != 0 || _m_dGuildTitles.ContainsKey(_title.getTitleId());
             _setTitle(_title);
             if (_title.getTitleId() == KingTitleId)
                 SlgMsgSend.SendMsg(SlgMsgType.UPDATE_SERVER_KING);
-            if (_title.getGuildId() != 0 || _m_dGuildTitles.ContainsKey(_title.getTitleId()))
+            if (_t_guildTitle)
                 SlgMsgSend.SendMsg(SlgMsgType.UPDATE_GUILD_TITLE);
             SlgMsgSend.SendMsg(SlgMsgType.UPDATE_PLAYER_TITLE, new SlgMsgInt(_title.getTitleId()));
         }
@@ -113,7 +115,11 @@ namespace SLGGame
             {
                 _m_dTitlePlayers.Remove(_t_id);
                 if (_title.getGuildId() != 0)
-                    _m_dGuildTitles[_t_id] = _title.getGuildId();
+                {
+                    GuildSimpleInfo _t_guild = new GuildSimpleInfo();
+                    _t_guild.SetData(_title.getGuildId(), _title.getGuildName(), _title.getGuildCode());
+                    _m_dGuildTitles[_t_id] = _t_guild;
+                }
                 else
                     _m_dGuildTitles.Remove(_t_id);
             }

@@ -8,7 +8,7 @@ namespace SLGGame
 {
     /// <summary>
     /// 王国头衔：本王国每个头衔（GrandMapTitle 表，第一行为国王）的持有者与再授予的冷却、国政令；
-    /// 国王授予与收回个人头衔、按名字搜索玩家；数据来自 025 号协议
+    /// 国王授予与收回个人头衔、联盟头衔，按名字搜索玩家；数据来自 025 号协议
     /// </summary>
     public partial class PlayerTitleMgr : Singleton<PlayerTitleMgr>
     {
@@ -17,7 +17,7 @@ namespace SLGGame
         /// <summary>头衔可以再授予的时刻（客户端时间），按头衔 id</summary>
         private Dictionary<int, DateTime> _m_dTitleCdEnd = new Dictionary<int, DateTime>();
         /// <summary>公会头衔的持有公会，按头衔 id</summary>
-        private Dictionary<int, long> _m_dGuildTitles = new Dictionary<int, long>();
+        private Dictionary<int, GuildSimpleInfo> _m_dGuildTitles = new Dictionary<int, GuildSimpleInfo>();
 
         /// <summary>国政令</summary>
         public string announcement = string.Empty;
@@ -55,6 +55,15 @@ namespace SLGGame
         {
             PlayerBaseInfo _t_info;
             return _m_dTitlePlayers.TryGetValue(_titleId, out _t_info) ? _t_info : null;
+        }
+
+        /// <summary>
+        /// 持有这个头衔的公会，空缺时为空
+        /// </summary>
+        public GuildSimpleInfo GetOwnTitleGuild(int _titleId)
+        {
+            GuildSimpleInfo _t_info;
+            return _m_dGuildTitles.TryGetValue(_titleId, out _t_info) ? _t_info : null;
         }
 
         /// <summary>

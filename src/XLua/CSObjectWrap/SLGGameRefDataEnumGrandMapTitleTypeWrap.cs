@@ -13,8 +13,9 @@ namespace XLua.CSObjectWrap
             ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
             Utils.BeginObjectRegister(typeof(SLGGame.RefData.EnumGrandMapTitleType), L, translator, 0, 0, 0, 0);
             Utils.EndObjectRegister(typeof(SLGGame.RefData.EnumGrandMapTitleType), L, translator, null, null, null, null, null);
-            Utils.BeginClassRegister(typeof(SLGGame.RefData.EnumGrandMapTitleType), L, null, 2, 0, 0);
+            Utils.BeginClassRegister(typeof(SLGGame.RefData.EnumGrandMapTitleType), L, null, 3, 0, 0);
             Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Personal", SLGGame.RefData.EnumGrandMapTitleType.Personal);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Guild", SLGGame.RefData.EnumGrandMapTitleType.Guild);
             Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", __CastFrom);
             Utils.EndClassRegister(typeof(SLGGame.RefData.EnumGrandMapTitleType), L, translator);
         }
@@ -33,6 +34,10 @@ namespace XLua.CSObjectWrap
                 if (LuaAPI.xlua_is_eq_str(L, 1, "Personal"))
                 {
                     translator.PushSLGGameRefDataEnumGrandMapTitleType(L, SLGGame.RefData.EnumGrandMapTitleType.Personal);
+                }
+                else if (LuaAPI.xlua_is_eq_str(L, 1, "Guild"))
+                {
+                    translator.PushSLGGameRefDataEnumGrandMapTitleType(L, SLGGame.RefData.EnumGrandMapTitleType.Guild);
                 }
                 else
                 {
