@@ -322,7 +322,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// GrandMapTitle.bytes: the kingdom's titles: the king (1, the first row) and the personal titles 2 to 4 (two good, one bad), each with
-    /// its effect, a passive (PassiveSkillDoc 500100 + id).
+    /// its effect, a passive (PassiveSkillDoc 500100 + id); the guild titles 5 (good) and 6 (bad), without buffs.
     /// </summary>
     static byte[] BuildGrandMapTitle()
     {
@@ -334,7 +334,11 @@ public static partial class RefDataFiles
             StructSciencePlus.CreateStructSciencePlus(b, 500100 + id, EnumSciencePlusType.PassiveSkill);
             VectorOffset buffs = b.EndVector();
             return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id != 4, nameKeyOffset: b.CreateString("Title_" + id), titleBuffIdListOffset: buffs);
-        }).ToArray();
+        }).Concat(new[] { 5, 6 }.Select(id =>
+        {
+            VectorOffset icon = Icon(b, 17, id);
+            return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id == 5, nameKeyOffset: b.CreateString("Title_" + id), type: EnumGrandMapTitleType.Guild);
+        })).ToArray();
         GrandMapTitleRefData.FinishGrandMapTitleRefDataBuffer(b, GrandMapTitleRefData.CreateGrandMapTitleRefData(b, GrandMapTitleRefData.CreateGrandMapTitlesVector(b, rows)));
         return b.SizedByteArray();
     }

@@ -238,6 +238,11 @@ public static partial class RefDataFiles
         VectorOffset bartizanSciences = General.CreateBartizanScienceIdListVector(b, new[] { 601101 });
         // (levels) the stars of a chapter's levels each of its three star boxes needs
         VectorOffset levelStarReward = General.CreateLevelStarRewardVector(b, new[] { 3, 9, 15 });
+        // (buttons) the four emojis the chat's emoji panel lists (sprite sheet 8, 91 to 94)
+        General.StartEmojiIconVector(b, 4);
+        for (int i = 94; i >= 91; i--)
+            StructGuildFlag.CreateStructGuildFlag(b, 8, i);
+        VectorOffset emojiIcon = b.EndVector();
         General.StartGeneral(b);
         General.AddPlayerInitial(b, playerInitial);
         General.AddDefaultBarrackssoldiers(b, barracksSoldiers);
@@ -373,6 +378,7 @@ public static partial class RefDataFiles
         General.AddBookMarksLimit(b, 50);
         General.AddWorldChatLevel(b, 5);
         General.AddWorldChatTime(b, 10);
+        General.AddEmojiIcon(b, emojiIcon);
         // The battle's rules: rage, the damage formula, the wounded share, the time limit.
         General.AddHeroAngerMaxValue(b, 100);
         General.AddAddAngerByHPPercent(b, 10);
