@@ -220,7 +220,7 @@ namespace SLGGame
                     // world channel and its cooldown. The resulting OnClickGuild(false) does
                     // nothing.
                     this.wnd.tgGuild.isOn = false;
-                    SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("NoGuild "));
+                    SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("NoGuild"));
                 }
             }
         }

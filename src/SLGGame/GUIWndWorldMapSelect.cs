@@ -6,7 +6,7 @@ namespace SLGGame
 {
 	/// <summary>
 	/// 大地图选中格子的界面（空地、资源点、野怪、玩家城、世界城市），主界面的大地图菜单(SetWorldMapMenuType)打开与关闭它；
-	/// 按钮打开格子上的东西的界面：出征(GUIWndTeamExpedition)、野怪、世界城市的地块、拜访、玩家信息、书签；
+	/// 按钮打开格子上的东西的界面：出征(GUIWndTeamExpedition)、野怪、世界城市的地块、拜访、玩家信息、书签、分享（GUIWndPosShare）；
 	/// 自己主城的回城与驻防信息；侦查敌人主城；召回在格子上的自己的队伍；迁城到空地
 	/// 进入主场景时与主界面一起预加载（WCGGUISceneMain），视图为 GUIMonoWorldMapSelect
 	/// 视图里的 worldMapGrid 是大地图城池地块的模板：加载后交给 WorldMapGridCacheMgr 建缓存池，界面卸载时一起回收
@@ -71,6 +71,8 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(wnd.btnViewCityGuildMember, _onClickPlayerView);
             ALUGUICommon.combineBtnClick(wnd.btnBookmark, _onClickBookmark);
             ALUGUICommon.combineBtnClick(wnd.btnWorldCityBookmark, _onClickBookmark);
+            foreach (GameObject _t_btn in new[] { wnd.btnShare, wnd.btnWorldCityShare })
+                ALUGUICommon.combineBtnClick(_t_btn, _go => SLGBasicUIWnd<GUIWndPosShare, GUIMonoPosShare>.instance.OpenWnd(_m_vCoordinate, WorldMapMgr.instance.GetGroundMapObjectRef(_m_vCoordinate)));
             ALUGUICommon.combineBtnClick(wnd.btnHome, _go => SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.GoToMainCity(true, true));
             ALUGUICommon.combineBtnClick(wnd.btnGarrisionInfo, _onClickGarrisonInfo);
             ALUGUICommon.combineBtnClick(wnd.btnInvestigation, _onClickInvestigation);

@@ -1,7 +1,7 @@
 // The activity lists and a points activity, on the city (the points come from a building's upgrade): the activity
 // button lists the five activities that are not daily, the daily button the daily one, whose row opens its points;
 // the infernal challenge's row opens its points, which the castle's upgrade from its menu raises past its first tier
-// (its reward given), and its rank rewards.
+// (its reward given), and its rank rewards. Each challenge's rule button shows its rule lines.
 using GameServerStandIn;
 using SLGGame;
 using SLGGame.RefData;
@@ -20,6 +20,7 @@ public class ActivityPointsTests : CityStage
     public override void Dispose()
     {
         GUIWndBuildingUpLevel.instance.discard();
+        GUIWndRule.instance.discard();
         SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance.discard();
         SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance.discard();
         SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance.discard();
@@ -43,6 +44,12 @@ public class ActivityPointsTests : CityStage
         GUIWndActivityDetail _detail = SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance;
         Until(() => _detail.isShow);
         Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
+        // its rule button: the single challenge's three rule lines
+        WindowTestKit.Press(_detail.wnd.btnRule);
+        Until(() => GUIWndRule.instance.isShow);
+        Assert.Equal(3, GUIWndRule.instance.wnd.txtContent.text.Split('\n').Length);
+        Assert.StartsWith("The Lone Challenge is held every day", GUIWndRule.instance.wnd.txtContent.text);
+        GUIWndRule.instance.hideWnd();
         _detail.hideWnd();
         _daily.hideWnd();
         WindowTestKit.Press(_main.wnd.btnActivity);
@@ -53,6 +60,10 @@ public class ActivityPointsTests : CityStage
         Until(() => _detail.isShow);
         Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
         Assert.Equal("100", _detail.wnd.txtFirstIntegralStage.text);
+        WindowTestKit.Press(_detail.wnd.btnRule);
+        Until(() => GUIWndRule.instance.isShow);
+        Assert.StartsWith("Upgrade buildings while the Infernal Challenge runs", GUIWndRule.instance.wnd.txtContent.text);
+        GUIWndRule.instance.hideWnd();
         // the click reaches the server on its own thread
         Until(() => { lock (host.world) return host.gameServer.activities[lord.uid].clicked.Contains(1); });
         _detail.hideWnd();

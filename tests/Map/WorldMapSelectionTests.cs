@@ -3,7 +3,9 @@
 // holds. The neighbour's city (a guildless player is an enemy) offers its attack: the expedition
 // window, on team 0, whose battle button sends team 0's march there; an empty team chosen in it gets
 // the "no hero" tip in words and sends nothing. A cell that one's own march is passing shows that
-// march's information.
+// march's information. A blank cell, a monster and a world city shared from their selection post their
+// lines to the world chat (the player is of the world chat's level); the guild channel without a guild
+// shows its tip and leaves the world channel chosen.
 using System;
 using System.Linq;
 using GameServerStandIn;
@@ -42,6 +44,8 @@ namespace Tests.Map
             // a player who came to the map first: the centre is its city
             lock (host.world)
                 neighbourCity = host.gameServer.cityCellOf(host.world.createAccount("neighbour", "pw"));
+            lock (host.world)
+                host.world.createAccount("lord", "pw").level = GeneralTable.Instance.WorldChatLevel;
             lord = BattleStageTests.FreshLogin(host, "lord");
 
             // the main stage over the city, its world map button: the map around the player's city
@@ -57,6 +61,8 @@ namespace Tests.Map
             WCGGUISceneMain.instance.quitScene();
             StartChainTests._discardSceneWindows();
             GUIWndTeamExpedition.instance.discard();
+            SLGBasicUIWnd<GUIWndPosShare, GUIMonoPosShare>.instance.discard();
+            StartChainTests._fresh(typeof(Singleton<ChatMgr>));
             SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance.discard();
             StartChainTests._fresh(typeof(Singleton<TutorialMgr>));
             StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
@@ -132,6 +138,44 @@ namespace Tests.Map
             Assert.Equal(CharacterMgr.instance.PlayerName, information.wnd.txtName.text);
             Assert.Equal(target.x + "," + target.y, information.wnd.txtTargetPos.text);
             Assert.True(information.wnd.goResPointMyTeam.activeSelf);
+        }
+
+        [Fact]
+        public void ABlankCellAMonsterAndAWorldCitySharedFromTheSelectionPostTheirLinesToTheWorldChat()
+        {
+            Vector2 blank = CharacterMgr.instance.Pos + new Vector2(1, 0), monster;
+            lock (host.world) monster = CharacterMgr.instance.Pos + host.gameServer.monsterOffset;
+            WindowTestKit.RunUntil(() => WorldMapResource.instance.MonsterDic.ContainsKey(monster) && WorldMapCityMgr.instance.WorldCityDic.ContainsKey(1));
+            GUIWndPosShare share = SLGBasicUIWnd<GUIWndPosShare, GUIMonoPosShare>.instance;
+            int before = ChatMgr.instance.GetChatInfoList(ChatChannel.World).Count;
+            // the blank cell's ground, the monster's and world city 1's names (its middle cell) in words, each line at its cell
+            var shares = new[] { (blank, "Grassland  "), (monster, "Lv.1Bandit  "), (new Vector2(519, 481), "Lv.1Stonebridge  ") };
+            for (int i = 0; i < shares.Length; i++)
+            {
+                // the world chat's cooldown after the last share runs out
+                WindowTestKit.RunUntil(() => ChatMgr.instance.WorldChatTime == 0);
+                WorldMapMgr.instance.SelectCoordinate(shares[i].Item1);
+                WindowTestKit.RunUntil(() => GUIWndWorldMapSelect.instance.isShow);
+                GUIMonoWorldMapSelect select = GUIWndWorldMapSelect.instance.wnd;
+                WindowTestKit.Press(select.goWorldCity.activeSelf ? select.btnWorldCityShare : select.btnShare);
+                Assert.True(share.isShow);
+                if (i == 0)
+                {
+                    // the guild channel tapped without a guild: the tip in words, the guild toggle on once and turned back off, the world channel on
+                    int guildOn = 0;
+                    share.wnd.tgGuild.onValueChanged.AddListener(on => guildOn += on ? 1 : 0);
+                    share.wnd.tgGuild.OnPointerClick(new UnityEngine.EventSystems.PointerEventData(UnityEngine.EventSystems.EventSystem.current));
+                    Assert.Equal("You are not in a guild.", GUIWndTipMessage.instance.wnd.txtContent.text);
+                    Assert.Equal(1, guildOn);
+                    Assert.True(share.wnd.tgWorld.isOn && !share.wnd.tgGuild.isOn);
+                }
+                WindowTestKit.Press(share.wnd.btnShare);
+                Assert.False(share.isShow);
+                WindowTestKit.RunUntil(() => ChatMgr.instance.GetChatInfoList(ChatChannel.World).Count == before + i + 1);
+                ChatInfo line = ChatMgr.instance.GetChatInfoList(ChatChannel.World)[before + i];
+                Assert.StartsWith(shares[i].Item2, line.content);
+                Assert.Equal(shares[i].Item1, line.targetCoordinate);
+            }
         }
     }
 }

@@ -1,7 +1,7 @@
 // The activities' tables (part items): the activities the stand-in runs, one of each type whose window the
 // code holds (ActivityTypeDoc), each type's own rows, the points activities' reward and rank reward rows,
 // the festival exchange's rows and the festival shop's goods. The exchange window's rows show two pieces
-// each (ui/ui_game/Win_ActivityExchange.prefab).
+// each (ui/ui_game/Win_ActivityExchange.prefab); the points activities' rule lines (RuleDoc).
 using System.Linq;
 using Google.FlatBuffers;
 using SLGGame.RefData;
@@ -141,6 +141,20 @@ public static partial class RefDataFiles
         var rows = new[] { FestivalShopDoc.CreateFestivalShopDoc(b, id: 1, goodsOffset: Rewards(b, (3151, 1)), price: 100, times: 10),
             FestivalShopDoc.CreateFestivalShopDoc(b, id: 2, goodsOffset: Rewards(b, (3111, 1)), price: 500, times: 2) };
         FestivalShopDocRefData.FinishFestivalShopDocRefDataBuffer(b, FestivalShopDocRefData.CreateFestivalShopDocRefData(b, FestivalShopDocRefData.CreateFestivalShopDocsVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// RuleDoc.bytes: the rule lines the activity detail's rule button shows (language keys Rule_id_n): 6, the infernal
+    /// challenge's (points from building), 7, the single challenge's (points from research, each day); their tiers at 100,
+    /// 300 and 600 points and their rank rewards, as ActivityRewardDoc and ActivityRankRewardDoc give them.
+    /// </summary>
+    static byte[] BuildRuleDoc()
+    {
+        var b = new FlatBufferBuilder(256);
+        var rows = new[] { 6, 7 }.Select(id => RuleDoc.CreateRuleDoc(b, id, RuleDoc.CreateRulekeyVector(b,
+            Enumerable.Range(1, 3).Select(n => b.CreateString("Rule_" + id + "_" + n)).ToArray()))).ToArray();
+        RuleDocRefData.FinishRuleDocRefDataBuffer(b, RuleDocRefData.CreateRuleDocRefData(b, RuleDocRefData.CreateRuleDocsVector(b, rows)));
         return b.SizedByteArray();
     }
 }

@@ -1,4 +1,4 @@
-// The social part's tables: the shops' goods, the gifts, the random names, the player's levels and
+// The social part's tables: the shops' goods, the gifts, the random names, the words no name may hold, the player's levels and
 // the guild languages, each built with its table's generated builders from the values written here.
 using System.Linq;
 using Google.FlatBuffers;
@@ -64,6 +64,16 @@ public static partial class RefDataFiles
         string[][] parts = { new[] { "Arthur", "Stone" }, new[] { "Edmund", "Vale" }, new[] { "Roland", "Hale" } };
         var rows = parts.Select((p, i) => PlayerName.CreatePlayerName(b, i + 1, b.CreateString(p[0]), b.CreateString(p[1]))).ToArray();
         PlayerNameRefData.FinishPlayerNameRefDataBuffer(b, PlayerNameRefData.CreatePlayerNameRefData(b, PlayerNameRefData.CreatePlayerNamesVector(b, rows)));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>BlockedWords.bytes: the words no player or guild name may hold (FilterWord, in any case).</summary>
+    static byte[] BuildBlockedWords()
+    {
+        var b = new FlatBufferBuilder(128);
+        string[] words = { "admin", "moderator", "gamemaster", "管理员", "客服" };
+        var rows = words.Select((w, i) => BlockedWords.CreateBlockedWords(b, i + 1, b.CreateString(w))).ToArray();
+        BlockedWordsRefData.FinishBlockedWordsRefDataBuffer(b, BlockedWordsRefData.CreateBlockedWordsRefData(b, BlockedWordsRefData.CreateBlockedWordssVector(b, rows)));
         return b.SizedByteArray();
     }
 

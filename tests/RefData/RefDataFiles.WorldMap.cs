@@ -1,5 +1,5 @@
 // The ref data files of the world map part: the map's objects (a player's city on its cell, a resource point),
-// the resource points' resources, the monsters, the world cities and their levels.
+// the resource points' resources, the monsters, the world cities and their levels, the map's ground.
 using Google.FlatBuffers;
 using SLGGame.RefData;
 
@@ -71,6 +71,18 @@ public static partial class RefDataFiles
         var level2 = GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.village * 100 + 2, army: 3, armyPower: 300, hp: 1500, playerTeam: 4, upgradeProsperity: 100);
         GrandMapCityLevelInfoRefData.FinishGrandMapCityLevelInfoRefDataBuffer(b, GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfoRefData(b,
             GrandMapCityLevelInfoRefData.CreateGrandMapCityLevelInfosVector(b, HegemonyCityLevels(b, level1, level2))));
+        return b.SizedByteArray();
+    }
+
+    /// <summary>
+    /// GrandMapSurface.bytes: ground 1, grassland, where a city may be placed. The shipped map blocks hold no cells, so
+    /// every cell's ground is the table's first row (WorldMapMgr.GetGroundMapSurface), as a blank cell's share names it.
+    /// </summary>
+    static byte[] BuildGrandMapSurface()
+    {
+        var b = new FlatBufferBuilder(64);
+        var grass = GrandMapSurface.CreateGrandMapSurface(b, id: 1, isPlace: true, nameOffset: b.CreateString("GrandMapSurface_1"), spriteNameOffset: Icon(b, 1000, 1));
+        GrandMapSurfaceRefData.FinishGrandMapSurfaceRefDataBuffer(b, GrandMapSurfaceRefData.CreateGrandMapSurfaceRefData(b, GrandMapSurfaceRefData.CreateGrandMapSurfacesVector(b, new[] { grass })));
         return b.SizedByteArray();
     }
 

@@ -130,6 +130,8 @@ public static partial class RefDataFiles
         ("ActivityExchangeListDoc.bytes", BuildActivityExchangeListDoc),
         ("ActivityFestivalShopDoc.bytes", BuildActivityFestivalShopDoc),
         ("FestivalShopDoc.bytes", BuildFestivalShopDoc),
+        // the points activities' rule lines, by the rule window's id (RefDataFiles.Activity.cs)
+        ("RuleDoc.bytes", BuildRuleDoc),
         // the start: the first tutorials, ending in the main stage
         ("Tutorial.bytes", BuildTutorial),
         // the world map: a player's city and a resource point's objects, the point's resource, a monster, a world city and its level,
@@ -142,6 +144,9 @@ public static partial class RefDataFiles
         ("BattleReport.bytes", BuildBattleReport),
         // the hegemony areas and their cities (RefDataFiles.Hegemony.cs)
         ("GrandMapHegemonyArea.bytes", BuildGrandMapHegemonyArea),
+        // the world map's ground, the words no name may hold (RefDataFiles.WorldMap.cs, RefDataFiles.Social.cs)
+        ("GrandMapSurface.bytes", BuildGrandMapSurface),
+        ("BlockedWords.bytes", BuildBlockedWords),
     };
 
     /// <summary>Puts a table file a test wrote back as it ships beside the program (or takes it away when none ships).</summary>

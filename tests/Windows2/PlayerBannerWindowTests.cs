@@ -95,8 +95,9 @@ public class PlayerBannerWindowTests : System.IDisposable
 /// <summary>
 /// The main window's head button opens the player's own info; its rename button opens the name input
 /// with a random name. Each name typed is checked in the window, then by the game server stand-in
-/// (007_002): a short one is refused and the confirm does nothing, a name another player holds is
-/// refused by the server, a valid one passes and the confirm renames the player (001_012).
+/// (007_002): a short one, or one holding a blocked word (BlockedWords), is refused in the window and the confirm
+/// does nothing, a name another player holds is refused by the server, a valid one passes and the confirm renames
+/// the player (001_012).
 /// </summary>
 public class PlayerRenameTests : System.IDisposable
 {
@@ -107,6 +108,9 @@ public class PlayerRenameTests : System.IDisposable
         EngineHost.Reset();
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        bool _language = false;
+        SLGLanguageSqlite.instance.initDB(() => _language = true);
+        WindowTestKit.RunUntil(() => _language);
         _host = new GameServerStandIn.GameServerHost("127.0.0.1", 0, 0);
         WCGGSClientListener.reloginKey = null;
     }
@@ -118,6 +122,7 @@ public class PlayerRenameTests : System.IDisposable
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
         WCGGSClientListener.instance?.logout();
         _host.Dispose();
+        SLGLanguageSqlite.instance.clear();
         EngineHost.Reset();
     }
 
@@ -156,6 +161,15 @@ public class PlayerRenameTests : System.IDisposable
 
         // too short: refused in the window, and the confirm sends nothing
         _input.wnd.inputName.text = new string('a', GeneralTable.Instance.MasterNameMin - 1);
+        Assert.True(_input.wnd.goIllegal.activeSelf);
+        WindowTestKit.Press(_input.wnd.btnSure);
+        Assert.True(_input.isShow);
+        // a blocked word in any case: the tip in words, nothing sent
+        _input.wnd.inputName.text = "TheAdmin";
+        Assert.True(_input.wnd.goIllegal.activeSelf);
+        Assert.Equal("The name holds a word that is not allowed.", _input.wnd.txtTips.text);
+        // no server's check comes to pass it
+        for (int i = 0; i < 10; i++) { EngineHost.RunFrame(); System.Threading.Thread.Sleep(10); }
         Assert.True(_input.wnd.goIllegal.activeSelf);
         WindowTestKit.Press(_input.wnd.btnSure);
         Assert.True(_input.isShow);

@@ -1,6 +1,7 @@
 // Stand-in for the engine's prefabs and art, which are not here: an asset loaded by name is a blank placeholder. A placeholder GameObject
 // carries any component asked of it, with that component's serialized GameObject/Component fields (and arrays and lists of them) filled
-// with blank child objects, so that a window or view can open and show its data. Its renderers draw with a blank material, and a loaded
+// with blank child objects, so that a window or view can open and show its data; a toggle's group stays unassigned, as its prefab's values
+// name the group its toggles share. Its renderers draw with a blank material, and a loaded
 // settings asset's links to prefabs are blank placeholder prefabs.
 // A prefab's file in its bundle may hold the values its inspector gives the component asked of it: JSON, its serialized fields by name, as
 // in {"selfHeroBloodBarUI": {"bar_type": "HERO_BLOOD"}} (enums by name or number); a field that links a component is filled in that
@@ -105,6 +106,9 @@ namespace UnityEngine
         static object Blank(Component owner, string name, Type type)
         {
             if (type == typeof(string)) return "";
+            // a toggle's group is the one its prefab's toggles share, which only the prefab's values name: a blank group of its own,
+            // that no toggle may leave off, would turn the toggle back on (and call its listeners) each time it is turned off
+            if (owner is UI.Toggle && type == typeof(UI.ToggleGroup)) return null;
             if (IsSceneObject(type)) return owner != null ? Child(owner, name, type) : null;
             // An engine component's own asset (an animator's controller) is blank too.
             if (owner != null && !(owner is MonoBehaviour) && typeof(Object).IsAssignableFrom(type)) return Make(name, type);
