@@ -1,6 +1,6 @@
 // The windows a new player reaches from the main window show words where they read the game language table:
 // the guild's creation tab (its refusal, entry modes, name and code inputs, the announcement a new guild
-// gets), the guild's info page, shop and pub, the VIP window, the power's breakdown, the hunt and the
+// gets), the guild's info page, shop and pub, the VIP window, the power's breakdown, the king's personal titles, the hunt and the
 // altar activities and the arena's team. None of them logs a key the table lacks.
 // So do a system mail, a guild's invitation, the random move's confirm, the bookmark window and a refused guild message.
 using System;
@@ -45,7 +45,8 @@ public class LanguageRowsWindowTests : CityStage
             SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance, GUIWndPlayerStrengthPoint.instance,
             SLGBasicUIWnd<GUIWndActivity, GUIMonoActivity>.instance, SLGBasicUIWnd<GUIWndActivityHuntingCompetition, GUIMonoActivityHuntingCompetition>.instance,
             SLGBasicUIWnd<GUIWndActivityAltar, GUIMonoActivityAltar>.instance, GUIWndArena.instance, GUIWndArenaBronze.instance, GUIWndArenaChoice.instance,
-            GUIWndArenaTeamEdit.instance, GUIWndTipMessage.instance, SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance })
+            GUIWndArenaTeamEdit.instance, GUIWndTipMessage.instance, SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance,
+            GUIWndKing.instance, GUIWndKingdomPersonalTitle.instance })
             _w.discard();
         // the mail, map, backpack and chat windows: hidden first, as a shown window's hide takes back the messages it listens to
         foreach (_AALUGUIBasicWnd _w in new _AALUGUIBasicWnd[] { SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance, SLGBasicUIWnd<GUIWndSystemMail, GUIMonoSystemMail>.instance,
@@ -88,7 +89,7 @@ public class LanguageRowsWindowTests : CityStage
     }
 
     [Fact]
-    public void TheGuildShopPubVipPowerActivityAndArenaWindowsShowWords()
+    public void TheGuildShopPubVipPowerTitlesActivityAndArenaWindowsShowWords()
     {
         GUIMonoMain _main = GUIWndMain.instance.wnd;
 
@@ -163,6 +164,15 @@ public class LanguageRowsWindowTests : CityStage
         GUIWndPlayerStrengthPoint.instance.hideWnd();
         // its close button brings the main window back
         WindowTestKit.Press(_detail.wnd.closeBtn);
+
+        // The king's personal titles (their names the shipped title table's keys), from the capital button.
+        WindowTestKit.Press(_main.btnCapital);
+        Until(() => GUIWndKing.instance.isShow);
+        WindowTestKit.Press(GUIWndKing.instance.wnd.btnPersonalTitle);
+        Until(() => GUIWndKingdomPersonalTitle.instance.isShow);
+        Assert.Equal(3, WindowTestKit.ShownCopies(GUIWndKingdomPersonalTitle.instance.wnd.KingdomPersonalTitleContainerMono.itemTemplate).Count);
+        GUIWndKingdomPersonalTitle.instance.hideWnd();
+        GUIWndKing.instance.hideWnd();
 
         // The hunt and the altar from the activity list.
         Until(() => Singleton<ActivityMgr>.instance.activityDic.Count > 0);

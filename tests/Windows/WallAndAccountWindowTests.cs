@@ -1,7 +1,7 @@
 // Windows a new player reaches after a login on the shipped data: the city wall's window, from the wall's
 // building menu (the stand-in's new city has its wall, whose durability and garrison limits come from
 // WallDoc), with its durability window, and the account window's third-party logins, from the settings window (the platform table
-// lists the platforms the switch window offers).
+// lists the platforms the switch window offers, titled by their names' language rows).
 using System;
 using System.Linq;
 using GameServerStandIn;
@@ -43,6 +43,7 @@ public class WallAndAccountWindowTests : IDisposable
         GUIWndSetUp.instance.discard();
         SLGBasicUIWnd<GUIWndLandAndBinding, GUIMonoLandAndBinding>.instance.discard();
         GUIWndAppSwitch.instance.discard();
+        SLGLanguageSqlite.instance.clear();
         WCGGSClientListener.instance?.logout();
         host.Dispose();
         EngineHost.Reset();
@@ -95,10 +96,11 @@ public class WallAndAccountWindowTests : IDisposable
     public void TheAccountWindowsThirdPartyLoginListsThePlatformTablesPlatforms()
     {
         login("binder");
-        // the platform tables, as the start loads them
-        bool platTables = false;
+        // the platform tables and the language table, as the start loads them
+        bool platTables = false, language = false;
         WCGSingleton<WCGPRefCoreMgr>.instance.InitAllRefCore(() => platTables = true);
-        WindowTestKit.RunUntil(() => platTables);
+        SLGLanguageSqlite.instance.initDB(() => language = true);
+        WindowTestKit.RunUntil(() => platTables && language);
 
         GUIWndSetUp.instance.showWnd();
         WindowTestKit.RunUntil(() => GUIWndSetUp.instance.isShow && GUIWndSetUp.instance.wnd != null);
@@ -111,8 +113,8 @@ public class WallAndAccountWindowTests : IDisposable
         GUIWndAppSwitch switchWnd = GUIWndAppSwitch.instance;
         WindowTestKit.Press(account.wnd.btnThirdLogin);
         WindowTestKit.RunUntil(() => switchWnd.isShow && switchWnd.wnd != null);
-        // each tile titled by its platform's name in the table (the language tables hold no text for it: the key, lowered)
-        Assert.Equal(new[] { "facebook", "vk" }, switchWnd.wnd.goParent.transform.Cast<Transform>()
+        // each tile titled by the language row of its platform's name in the table
+        Assert.Equal(new[] { "Facebook", "VK" }, switchWnd.wnd.goParent.transform.Cast<Transform>()
             .Where(t => t.gameObject.activeSelf).Select(t => t.GetComponent<GUIMonoSubAppSwitch>().txtApp.text));
     }
 }
