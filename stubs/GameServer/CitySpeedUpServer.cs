@@ -157,6 +157,7 @@ namespace GameServerStandIn
                 _b.upgradeEnd = DateTime.MinValue;
                 _refundUpgrade(s, _b);
                 _sendUpgradeTimer(s, _b, 0, 0);
+                _helpJobEnded(s.account, AcceleratedConstruction.Building, _b.uid);
             });
         }
     }

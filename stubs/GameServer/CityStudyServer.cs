@@ -329,6 +329,7 @@ namespace GameServerStandIn
             int _level;
             _st.levels.TryGetValue(_key, out _level);
             _st.levels[_key] = _level + 1;
+            _helpJobEnded(_s.account, _helpKindOf(_kind), _run.docId);
             if (_kind == TimerTypeEnum.Institute_Study)
             {
                 GC2GS_100_021_ScienceUpSucNoticeRes _n = new GC2GS_100_021_ScienceUpSucNoticeRes();
@@ -390,6 +391,14 @@ namespace GameServerStandIn
             if (_res.getItemList().Count > 0)
                 _s.sendMes(_res);
             _sendStudyTimer(_s, _kind, _docId, 0, 0);
+            _helpJobEnded(_s.account, _helpKindOf(_kind), _docId);
+        }
+
+        /// <summary>The kind of a guild help request (010_038) for a study of the kind.</summary>
+        private static AcceleratedConstruction _helpKindOf(TimerTypeEnum _kind)
+        {
+            return _kind == TimerTypeEnum.Institute_Study ? AcceleratedConstruction.Science
+                : _kind == TimerTypeEnum.Ordnance_ApparatusUp ? AcceleratedConstruction.Apparatus : AcceleratedConstruction.Skill;
         }
 
         private void registerCityStudies()

@@ -43,6 +43,8 @@ namespace GameServerStandIn
         public int guideInfo;
         /// <summary>Lets the client log in to the game server again after a disconnect.</summary>
         public string reloginKey;
+        /// <summary>The client told the account's first bind (001_014); the player info tells it again at each login.</summary>
+        public bool firstBind;
     }
 
     public partial class Guild
@@ -295,6 +297,7 @@ namespace GameServerStandIn
                 _r.setLevel(_a.level);
                 _r.setIcon(_headIconOf(_a));
                 _r.setRenameTimes(_a.renameTimes);
+                _r.setFirstBind(_a.firstBind);
                 _r.setGuildId(_a.guildId);
                 Guild _g;
                 if (world.guilds.TryGetValue(_a.guildId, out _g))
@@ -332,6 +335,15 @@ namespace GameServerStandIn
                 _sendHeroes(s);
                 _sendOnlineAndLoginRewards(s);
                 _sendActivities(s);
+                _sendBookmarks(s);
+                _sendWallGarrisons(_a.uid);
+                _sendDailyGiftTaken(s);
+                _scheduleDailyReset();
+            });
+            on<GC2GS_001_014_SetFirstBindSuc>((s, m) =>
+            {
+                s.account.firstBind = true;
+                s.sendMes(new GC2GS_001_014_SetFirstBindSucRes());
             });
             on<GC2GS_001_012_UserName>((s, m) =>
             {
@@ -424,6 +436,7 @@ namespace GameServerStandIn
             registerActivities();
             registerNames();
             registerMainButtons();
+            registerBookmarks();
         }
 
         // The main window's buttons' rewards, in MainButtonsServer.cs.

@@ -3,11 +3,12 @@
 // (010_035; each member helps a request once; each help gives General's GuildHelpRewardOnce of contribution, for the first
 // GuildHelpRewardLimit helps of the day), the donation (010_054: a GuildDonate row's cost taken, its
 // guild exp, prosperity and contribution added, its reward given, once a day as the day's records
-// count it, 007_003 and 100_024), the guild-held world cities giving a city science (010_053; the guild's
+// count it, 007_003 and 100_024; the day's records start again at the daily reset, 100_035), the guild-held world cities giving a city science (010_053; the guild's
 // cities themselves are GuildCityServer's), another guild's info
 // (010_069). Daily goals count the guild's donations (GuildGoals row 1) and helps (row 2).
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p007_OtherOp;
@@ -50,6 +51,37 @@ namespace GameServerStandIn
                 _m_dRecordDay[_a.uid] = _today();
             }
             return _d;
+        }
+
+        private Timer _m_tDailyReset;
+
+        /// <summary>
+        /// The daily reset: the day's records and world city visits start again, and every player online is told (100_035),
+        /// whose client asks for the records again. Runs each day at General's PublicResetTime (seconds after midnight, UTC)
+        /// once a player has logged in; a host or test may call it (the caller holds the lock on world).
+        /// </summary>
+        public void dailyReset()
+        {
+            dailyRecords.Clear();
+            _m_dVisits.Clear();
+            foreach (ServerSession _s in sessions())
+                if (_s.account != null)
+                    _s.sendMes(new GC2GS_100_035_NoticeDailyResetRes());
+        }
+
+        private void _scheduleDailyReset()
+        {
+            if (_m_tDailyReset != null || _m_bStagesStopped)
+                return;
+            DateTime _next = DateTime.UtcNow.Date.AddSeconds(GeneralTable.Instance.PublicResetTime);
+            if (_next <= DateTime.UtcNow)
+                _next = _next.AddDays(1);
+            _m_tDailyReset = new Timer(_ => { lock (world) dailyReset(); }, null, _next - DateTime.UtcNow, TimeSpan.FromDays(1));
+        }
+
+        private void _stopDailyReset()
+        {
+            _m_tDailyReset?.Dispose();
         }
 
         private static GC2GS_RecordInfo _record(int _type, int _count)
@@ -114,6 +146,23 @@ namespace GameServerStandIn
             GC2GS_010_023_GuildLevelUpdateRes _r = new GC2GS_010_023_GuildLevelUpdateRes();
             _r.setGuildLevel(_g.level);
             _r.setGuildExperience(_g.experience);
+            _toMembers(_g, _r);
+        }
+
+        /// <summary>The player's job of the kind on the queue's object ended (or was cancelled): its request for help goes, the
+        /// guild's members online told (010_037).</summary>
+        private void _helpJobEnded(Account _a, AcceleratedConstruction _kind, long _object)
+        {
+            Guild _g = _guildOf(_a);
+            long _job;
+            GC2GS_GuildHelp _help = _g?.helps.Find(h => _g.helpOwners[h.getSid()] == _a.uid && h.getType() == (int)_kind
+                && _g.helpJobs.TryGetValue(h.getSid(), out _job) && _job == _object);
+            if (_help == null)
+                return;
+            _g.helps.Remove(_help);
+            _g.helpers.Remove(_help.getSid());
+            GC2GS_010_037_GuildHelpDelRes _r = new GC2GS_010_037_GuildHelpDelRes();
+            _r.setSid(_help.getSid());
             _toMembers(_g, _r);
         }
 

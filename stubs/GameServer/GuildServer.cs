@@ -1,7 +1,7 @@
 // Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
 // notices, apply mode and members with their jobs, and the answers to the guild requests GuildMgr
 // sends (create, join, own guild info and member list, leave, apply mode, code, flag, language, member
-// job, kick, the members' requests for help and help given, applications (the leaders' list of them)
+// job, kick, the members' requests for help and help given (a request goes once its job ends, 010_037), applications (the leaders' list of them)
 // and their acceptance or refusal,
 // invitations, and the lists a player outside a guild asks for: the guilds to join, found by name
 // and language a page at a time, the guilds applied to and the invitations).
@@ -33,6 +33,8 @@ namespace GameServerStandIn
         public readonly List<GC2GS_GuildHelp> helps = new List<GC2GS_GuildHelp>();
         public readonly Dictionary<long, long> helpOwners = new Dictionary<long, long>();
         public readonly Dictionary<long, HashSet<long>> helpers = new Dictionary<long, HashSet<long>>();
+        /// <summary>The job each request asked from a queue is for (the queue's object: a building's uid, a study's row), by the help's sid.</summary>
+        public readonly Dictionary<long, long> helpJobs = new Dictionary<long, long>();
 
         /// <summary>Whether the player may help the request: another member's, not helped by the player yet.</summary>
         public bool mayHelp(GC2GS_GuildHelp _help, long _uid)
@@ -565,6 +567,7 @@ namespace GameServerStandIn
                 GC2GS_010_036_GuildHelpUpdateRes _update = new GC2GS_010_036_GuildHelpUpdateRes();
                 _update.setHelp(askHelp(_g, s.account, m.getType(), m.getRefId()));
                 _update.setIsMine(true);
+                _g.helpJobs[_update.getHelp().getSid()] = m.getId();
                 s.sendMes(_update);
             });
             on<GC2GS_010_033_GuildHelpList>((s, m) =>

@@ -3,7 +3,8 @@
 // tables when they are loaded, as many at a time as the player's building queues), each player's items (sent after the city; a use takes them away and
 // gives their effect, ItemEffectServer.cs; a buy-and-use takes the item's diamond price from the
 // player's diamonds and gives the effect), the city wall's durability
-// (CityWallServer.cs) and the allied teams garrisoned on each player's city wall.
+// (CityWallServer.cs) and the allied teams garrisoned on each player's city wall (the owner told them as they arrive or
+// leave, and at login, 100_037).
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -303,6 +304,7 @@ namespace GameServerStandIn
             _buildingUpgraded(_s, _b);
             _tasksProgressed(_s);
             _buildingDeed(_s, _b);
+            _helpJobEnded(_s.account, AcceleratedConstruction.Building, _b.uid);
         }
 
         /// <summary>Allied teams garrisoned on each player's wall, by the wall owner's uid. Every access holds the lock on world.</summary>
@@ -314,6 +316,17 @@ namespace GameServerStandIn
             if (!wallGarrisons.TryGetValue(_uid, out _list))
                 wallGarrisons[_uid] = _list = new List<GC2GS_GarrisonUserInfo>();
             return _list;
+        }
+
+        /// <summary>The wall's owner, if online, is told the allied teams garrisoned there now (100_037).</summary>
+        private void _sendWallGarrisons(long _uid)
+        {
+            ServerSession _s = _sessionOf(_uid);
+            if (_s == null)
+                return;
+            GC2GS_100_037_GarrisonInfoNoticeRes _n = new GC2GS_100_037_GarrisonInfoNoticeRes();
+            _n.setGarrisonList(new List<GC2GS_GarrisonUserInfo>(_garrisonsOf(_uid)));
+            _s.sendMes(_n);
         }
 
         private void registerManagers()
@@ -379,6 +392,8 @@ namespace GameServerStandIn
                 if (_n > 0)
                     _repatriated(m.getUid(), m.getTeamId());
                 s.sendMes(_r);
+                if (_n > 0)
+                    _sendWallGarrisons(s.account.uid);
             });
         }
     }

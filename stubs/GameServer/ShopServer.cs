@@ -1,6 +1,6 @@
 // Stand-in for the game server's answers to the shop's requests (part shop): the server's id and the
 // gift list (every gift of the gift table when it is loaded; no monthly card is held, since billing
-// answers unpaid), the daily recharge reward once a day, the monthly card's hero, and the shops' goods, each a row of
+// answers unpaid), the daily recharge reward once a day (whether it is taken today told at login, 100_060), the monthly card's hero, and the shops' goods, each a row of
 // the Shop table, bought with the player's resources or free diamonds and given as the other
 // rewards are (resources to the account, other items to the items kept).
 using System;
@@ -35,6 +35,14 @@ namespace GameServerStandIn
         {
             DateTime _day;
             return dailyGiftTaken.TryGetValue(_a.uid, out _day) && _day == DateTime.UtcNow.Date;
+        }
+
+        /// <summary>At login: whether today's daily recharge reward is taken already (100_060).</summary>
+        private void _sendDailyGiftTaken(ServerSession _s)
+        {
+            GC2GS_100_060_DailyFreeGiftNoticeRes _n = new GC2GS_100_060_DailyFreeGiftNoticeRes();
+            _n.setIsGain(_dailyGiftTakenToday(_s.account));
+            _s.sendMes(_n);
         }
 
         /// <summary>A goods (a Shop row) as this player sees it, with the player's purchase times.</summary>

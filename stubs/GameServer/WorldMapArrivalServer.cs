@@ -65,12 +65,13 @@ namespace GameServerStandIn
             }
         }
 
-        /// <summary>No march stage nor scout ends any more (the server stops).</summary>
+        /// <summary>No march stage nor scout ends any more, nor does the day reset (the server stops).</summary>
         public void stopMarchStages()
         {
             lock (world)
             {
                 _m_bStagesStopped = true;
+                _stopDailyReset();
                 foreach (Timer _t in _m_dStageTimers.Values)
                     _t.Dispose();
                 _m_dStageTimers.Clear();
@@ -172,6 +173,7 @@ namespace GameServerStandIn
                     }
                     _garrisonsOf(_friend.uid).Add(_garrisonInfo(_a, _m.getTeamId()));
                     _setStage(_a, _m, MarchingStatus.DefendFriend, _target);
+                    _sendWallGarrisons(_friend.uid);
                     break;
                 default:
                     _arriveAtWorldCity(_a, _m, _target);
@@ -211,8 +213,8 @@ namespace GameServerStandIn
                     break;
                 case MarchingStatus.DefendFriend:
                     Account _friend = _cityOwnerAt(new Vector2(_m.getTargetX(), _m.getTargetY()));
-                    if (_friend != null)
-                        _garrisonsOf(_friend.uid).RemoveAll(g => g.getUid() == _a.uid && g.getTeamId() == _m.getTeamId());
+                    if (_friend != null && _garrisonsOf(_friend.uid).RemoveAll(g => g.getUid() == _a.uid && g.getTeamId() == _m.getTeamId()) > 0)
+                        _sendWallGarrisons(_friend.uid);
                     break;
                 case MarchingStatus.DefendCity:
                     _leaveWorldCityGarrison(_a, _m);

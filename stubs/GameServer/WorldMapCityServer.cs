@@ -3,7 +3,7 @@
 // corner PosX, PosY less (n - 1) / Occupy in x, plus (n - 1) % Occupy in y, as WorldMapCityMgr lays them); a
 // city nobody holds is Normal at its DefaultLevel, its wall whole (at war, Battle, while a guild holds a cell apart from it). A team attacks a cell (005_024) or garrisons
 // a cell its guild holds (005_025, DefendCity there until recalled), or visits the city (005_046, up to General's
-// VisitDailyTime a day: Visiting for General's VisitTotalTime or until recalled, then home with the drop of the city's
+// VisitDailyTime a day, counted in the day's records: Visiting for General's VisitTotalTime or until recalled, then home with the drop of the city's
 // VisitRewards, told in a war report); a city's visit information (005_044) and the player's teams visiting it (005_045); a
 // cell's holder, defending teams left and garrisons (005_026);
 // the capital's state (truce, or at war as a host or test sets it) with the cities (005_041).
@@ -103,7 +103,10 @@ namespace GameServerStandIn
                     return;
                 GrandMapCity _row = GrandMapCityTable.GrandMapCitysByKey(m.getCitySid());
                 if (_startMarch(s.account, m.getTeamId(), _row.PosX, _row.PosY, MarchTypeEnum.VisitCity, m.getCitySid(), m.getCitySid() * 100, EnumItemType.WarToken, 0) == 0)
+                {
                     _visitsToday(s.account).Add(DateTime.UtcNow);
+                    _countToday(s, DailyRefreshValueType.WorldCityVisit);
+                }
             });
             on<GC2GS_005_026_GetCityGridInfo>((s, m) =>
             {

@@ -2,7 +2,8 @@
 // the expedition on the wall; its team change picks the second team, whose garrison the stand-in takes (013_006) and
 // sends as on the wall; the wall window counts it. The first team is refused while it stands there (the wall takes
 // one own team); the row opens on the team on the wall, whose retreat (013_007) brings it home, and on the first
-// again, which then goes up.
+// again, which then goes up. A guild mate's team garrisoning the city shows in the wall window's allied count as it
+// arrives (100_037), and leaves it when sent home from the allied row's list (012_003).
 using GameServerStandIn;
 using SLGGame;
 using SLGGame.RefData;
@@ -20,6 +21,7 @@ namespace Tests.City
             SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance.discard();
             GUIWndTeamExpedition.instance.discard();
             SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.discard();
+            SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance.discard();
             base.Dispose();
         }
 
@@ -81,6 +83,33 @@ namespace Tests.City
             WindowTestKit.Press(expedition.wnd.btnCityWallGarrision);
             Until(() => !expedition.isShow && Status(0) == MarchingStatus.Garrison);
             lock (host.world) Assert.Equal(0, lord.wallGarrisonTeam);
+        }
+
+        [Fact]
+        public void AGuildMatesGarrisonShowsInTheWallsAlliedCountAsItComesAndGoes()
+        {
+            WindowTestKit.Press(TapBuilding(EnumBuildingType.CityWall).guardBtn);
+            GUIWndBuildingWall wall = SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance;
+            Until(() => wall.isShow);
+            Assert.Equal("0/2", wall.wnd.helpDefenseItem.progressTxt.text);
+
+            // a guild mate's team garrisons the city: the open window counts it
+            lock (host.world)
+            {
+                Account mate = host.world.createAccount("mate", "pw");
+                host.gameServer.cityOf(mate);
+                lord.guildId = host.world.createGuild(mate, "Wardens").id;
+                host.gameServer.marchSpeed = 10000;
+                Assert.Equal(0, host.gameServer.sendTeam(mate, 0, host.gameServer.cityCellOf(lord), MarchTypeEnum.Garrison));
+            }
+            Until(() => wall.wnd.helpDefenseItem.progressTxt.text == "1/2");
+
+            // the allied row lists it; sent home, it leaves the count
+            WindowTestKit.Press(wall.wnd.helpDefenseItem.enterBtn);
+            GUIWndTeamGarrisonManage garrisons = SLGBasicUIWnd<GUIWndTeamGarrisonManage, GUIMonoTeamGarrisonManage>.instance;
+            Until(() => garrisons.isShow);
+            WindowTestKit.Press(garrisons.wnd.btnSendBack);
+            Until(() => wall.wnd.helpDefenseItem.progressTxt.text == "0/2");
         }
     }
 }

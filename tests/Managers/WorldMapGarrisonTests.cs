@@ -98,10 +98,8 @@ namespace Tests.Managers
             Assert.True(runFramesUntil(() => code == 0));
             lock (host.world) Assert.Empty(host.gameServer.wallGarrisons[account().uid]);
 
-            // the same team again: it is no longer on the wall, so the server answers 1
-            code = -1;
-            mgr.RequestTeamRepatriatedRes(0, c => code = c);
-            Assert.True(runFramesUntil(() => code == 1));
+            // the server tells the wall's garrisons now (100_037): none, so there is no team to send home again
+            Assert.True(runFramesUntil(() => mgr.OtherPlayerGarrisonCount == 0));
         }
     }
 }

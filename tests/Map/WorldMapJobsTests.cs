@@ -104,7 +104,7 @@ namespace Tests.Map
             // what the login, the march and the replay set
             HeroModule.BizHero.InitServerHero(new System.Collections.Generic.List<GC2GS.GC2GS_ActorInfo>());
             foreach (Type t in new[] { typeof(Singleton<MailMgr>), typeof(Singleton<CurrencyMgr>), typeof(Singleton<BattleTeamMgr>), typeof(Singleton<WorldMapCityMgr>),
-                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<InsightEyeMgr>), typeof(Singleton<MiniWorldMapMgr>), typeof(Singleton<GuildMgr>), typeof(ALGameStageCore) })
+                typeof(Singleton<CharacterMgr>), typeof(Singleton<LevelMgr>), typeof(Singleton<ItemMgr>), typeof(Singleton<PlayerInvadeMgr>), typeof(Singleton<InsightEyeMgr>), typeof(Singleton<MiniWorldMapMgr>), typeof(Singleton<GuildMgr>), typeof(Singleton<DailyRefreshMgr>), typeof(ALGameStageCore) })
                 StartChainTests._fresh(t);
             Time.timeScale = 1f;
             Singleton<PlayAudioMgr>.instance.stopBackgroundMusic(false);
@@ -546,6 +546,14 @@ namespace Tests.Map
             waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1);
             Assert.Equal((int)SLGGame.RefData.EnumBattleReport.CityVisit_Gift_over, MailMgr.instance.mailInfoDic.Values.Single().reportId);
             waitUntil(() => team0 == MarchingStatus.BackCity || team0 == MarchingStatus.None);
+
+            // the visit counted among the day's records (100_024); the day turns (the stand-in's daily reset, 100_035): the
+            // records and the day's visits start again
+            Assert.Equal(1, DailyRefreshMgr.instance.GetDailyRefreshValue(DailyRefreshValueType.WorldCityVisit));
+            lock (host.world) host.gameServer.dailyReset();
+            waitUntil(() => DailyRefreshMgr.instance.GetDailyRefreshValue(DailyRefreshValueType.WorldCityVisit) == 0);
+            WindowTestKit.Press(select(corner).visitBtn);
+            waitUntil(() => visit.isShow && visit.wnd.myToDayTimesTxt.text == "5/5");
         }
 
         [Fact]

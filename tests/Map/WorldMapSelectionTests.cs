@@ -3,7 +3,8 @@
 // holds. The neighbour's city (a guildless player is an enemy) offers its attack: the expedition
 // window, on team 0, whose battle button sends team 0's march there; an empty team chosen in it gets
 // the "no hero" tip in words and sends nothing. A cell that one's own march is passing shows that
-// march's information.
+// march's information. A cell bookmarked from its selection shows in the main window's bookmark list under its type,
+// where it is renamed, shared, gone to and deleted, and it is still there at the next login.
 using System;
 using System.Linq;
 using GameServerStandIn;
@@ -58,6 +59,12 @@ namespace Tests.Map
             StartChainTests._discardSceneWindows();
             GUIWndTeamExpedition.instance.discard();
             SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance.discard();
+            GUIWndBookmarks.instance.discard();
+            SLGBasicUIWnd<GUIWndBookmarksView, GUIMonoBookmarksView>.instance.discard();
+            SLGBasicUIWnd<GUIWndPosShare, GUIMonoPosShare>.instance.discard();
+            StartChainTests._fresh(typeof(Singleton<BookmarksMgr>));
+            StartChainTests._fresh(typeof(Singleton<ChatMgr>));
+            StartChainTests._fresh(typeof(Singleton<GuildMgr>));
             StartChainTests._fresh(typeof(Singleton<TutorialMgr>));
             StartChainTests._fresh(typeof(Singleton<WCGOutCombatTutorialMgr>));
             SLGLanguageSqlite.instance.clear();
@@ -132,6 +139,76 @@ namespace Tests.Map
             Assert.Equal(CharacterMgr.instance.PlayerName, information.wnd.txtName.text);
             Assert.Equal(target.x + "," + target.y, information.wnd.txtTargetPos.text);
             Assert.True(information.wnd.goResPointMyTeam.activeSelf);
+        }
+
+        /// <summary>The bookmark list from the main window's bookmark button, on its tab of the type.</summary>
+        static System.Collections.Generic.List<GUIMonoBookmarksViewObj> bookmarkRows(BookmarksType _tab)
+        {
+            GUIWndBookmarksView list = SLGBasicUIWnd<GUIWndBookmarksView, GUIMonoBookmarksView>.instance;
+            if (!list.isShow)
+                WindowTestKit.Press(GUIWndMain.instance.wnd.btnCollection);
+            WindowTestKit.RunUntil(() => list.isShow);
+            new[] { list.wnd.togAll, list.wnd.togCommon, list.wnd.togFriend, list.wnd.togEnemy }[(int)_tab].isOn = true;
+            return WindowTestKit.ShownCopies(list.wnd.itemGrid.itemTemplate);
+        }
+
+        [Fact]
+        public void ACellsBookmarkIsListedUnderItsTypeRenamedKeptSharedGoneToAndDeleted()
+        {
+            // the neighbour's city, its bookmark button: saved as an enemy's (009_002)
+            WorldMapMgr.instance.SelectCoordinate(neighbourCity);
+            WindowTestKit.RunUntil(() => GUIWndWorldMapSelect.instance.isShow);
+            WindowTestKit.Press(GUIWndWorldMapSelect.instance.wnd.btnBookmark);
+            GUIMonoBookmarks edit = GUIWndBookmarks.instance.wnd;
+            WindowTestKit.RunUntil(() => GUIWndBookmarks.instance.isShow);
+            WindowTestKit.Press(edit.togEnemy.gameObject);
+            edit.inputField.text = "Rival";
+            WindowTestKit.Press(edit.btnConfirm);
+            WindowTestKit.RunUntil(() => Singleton<BookmarksMgr>.instance.bookmarksDic.Count == 1);
+            GUIWndWorldMapSelect.instance.hideWnd();
+            Assert.Empty(bookmarkRows(BookmarksType.Common));
+            GUIMonoBookmarksViewObj row = Assert.Single(bookmarkRows(BookmarksType.Enemy));
+            Assert.Equal(("Rival", neighbourCity.x + "," + neighbourCity.y), (row.txtName.text, row.txtPosition.text));
+            Assert.Equal("1/50", SLGBasicUIWnd<GUIWndBookmarksView, GUIMonoBookmarksView>.instance.wnd.txtLimitNum.text);
+
+            // its edit button: renamed, a common one now (009_003)
+            WindowTestKit.Press(row.btnEdit);
+            WindowTestKit.RunUntil(() => GUIWndBookmarks.instance.isShow);
+            Assert.Equal("Rival", edit.inputField.text);
+            WindowTestKit.Press(edit.togCommon.gameObject);
+            edit.inputField.text = "Foe";
+            WindowTestKit.Press(edit.btnConfirm);
+            WindowTestKit.RunUntil(() => bookmarkRows(BookmarksType.Common).Count == 1 && bookmarkRows(BookmarksType.Common)[0].txtName.text == "Foe");
+            Assert.Empty(bookmarkRows(BookmarksType.Enemy));
+
+            // the next login (the player now heads a guild): the server's list (009_001) holds it
+            SLGBasicUIWnd<GUIWndBookmarksView, GUIMonoBookmarksView>.instance.hideWnd();
+            lock (host.world) host.world.createGuild(lord, "Marks");
+            WCGGSClientListener.instance.logout();
+            StartChainTests._fresh(typeof(Singleton<BookmarksMgr>));
+            BattleStageTests.FreshLogin(host, "lord");
+            WindowTestKit.RunUntil(() => Singleton<BookmarksMgr>.instance.bookmarksDic.Count == 1);
+            row = Assert.Single(bookmarkRows(BookmarksType.Common));
+            Assert.Equal("Foe", row.txtName.text);
+
+            // its share button: the share window sends its position to the guild's chat
+            WindowTestKit.Press(row.btnShare);
+            GUIWndPosShare share = SLGBasicUIWnd<GUIWndPosShare, GUIMonoPosShare>.instance;
+            WindowTestKit.RunUntil(() => share.isShow);
+            share.wnd.tgGuild.isOn = true;
+            WindowTestKit.Press(share.wnd.btnShare);
+            WindowTestKit.RunUntil(() => Singleton<ChatMgr>.instance.GetChatInfoList(ChatChannel.Guild).Count == 1);
+            Assert.Equal(neighbourCity, Singleton<ChatMgr>.instance.GetChatInfoList(ChatChannel.Guild)[0].targetCoordinate);
+
+            // its go-to button: the map goes to the city and selects it
+            WindowTestKit.Press(row.btnGo);
+            WindowTestKit.RunUntil(() => GUIWndWorldMapSelect.instance.isShow && WorldMapMgr.instance.lastCenterCoordinate == neighbourCity);
+            Assert.False(SLGBasicUIWnd<GUIWndBookmarksView, GUIMonoBookmarksView>.instance.isShow);
+
+            // its delete button (009_004): the list is empty, as the server's
+            WindowTestKit.Press(bookmarkRows(BookmarksType.All)[0].btnDel);
+            WindowTestKit.RunUntil(() => bookmarkRows(BookmarksType.All).Count == 0);
+            lock (host.world) Assert.Empty(host.gameServer.bookmarks[lord.uid]);
         }
     }
 }

@@ -346,6 +346,10 @@ public static partial class RefDataFiles
         General.AddMailTitleLimit(b, 30);
         General.AddMailCharacterLimit(b, 500);
         General.AddBookMarksLimit(b, 50);
+        // (worldmap) the bookmark list's icons of a common, a friend's and an enemy's bookmark
+        General.AddBookMarksIconCommon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 91));
+        General.AddBookMarksIconFriend(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 92));
+        General.AddBookMarksIconEnemy(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 93));
         General.AddWorldChatLevel(b, 5);
         General.AddWorldChatTime(b, 10);
         // The battle's rules: rage, the damage formula, the wounded share, the time limit.

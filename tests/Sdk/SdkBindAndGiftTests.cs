@@ -1,6 +1,6 @@
 // The SDK's jobs from the main window, on the shipped tables and the stand-ins' own state: a guest
 // binds the main platform from the account window (player info, settings, account) and the window
-// shows the bound account; a gift from the gift window is bought through the PHP order centre and the
+// shows the bound account, which the next login still knows (as the day's gift taken); a gift from the gift window is bought through the PHP order centre and the
 // device's billing, which answer unpaid, and nothing is granted.
 using System;
 using System.Diagnostics;
@@ -37,6 +37,7 @@ public class SdkBindAndGiftTests : IDisposable
         SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance.discard();
         SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.discard();
         SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.discard();
+        StartChainTests._fresh(typeof(Singleton<RechargeGiftMgr>));
         WCGGSClientListener.instance?.logout();
         _host.Dispose();
         SdkLoginTests.DropSdk();
@@ -76,14 +77,25 @@ public class SdkBindAndGiftTests : IDisposable
         return _main;
     }
 
+    /// <summary>
+    /// The guest also takes the day's gift from the gift window (030_005); logged in again, the server tells the first bind
+    /// (the player info's, kept from 001_014) and the gift taken today (100_060): the settings' and the gift button's red dots stay off.
+    /// </summary>
     [Fact]
-    public void AGuestBindsTheMainPlatformFromTheAccountWindowAndSeesTheBoundAccount()
+    public void AGuestBindsTheMainPlatformFromTheAccountWindowAndSeesTheBoundAccountAndItsRedDotsStayOffAtTheNextLogin()
     {
         GUIWndMain _main = _loginAndShowMain("binder", 4321);
+        WindowTestKit.Press(_main.wnd.RechargeGiftBagBtn);
+        GuiWndRechargeGiftBagList _gifts = SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance;
+        Assert.True(_runUntil(() => _gifts.isShow && _gifts.wnd != null));
+        WindowTestKit.Press(_gifts.wnd.rechargeGiftWnd.dayRewardBtn);
+        Assert.True(_runUntil(() => Singleton<RechargeGiftMgr>.instance.IsGetRechargeDailyReward));
+        _gifts.hideWnd();
 
         WindowTestKit.Press(_main.wnd.headBtn);
         GUIWndPlayerInfoDetail _detail = SLGBasicUIWnd<GUIWndPlayerInfoDetail, GUIMonoPlayerInfoDetail>.instance;
         Assert.True(_runUntil(() => _detail.isShow && _detail.wnd != null), "the head button did not open the player info");
+        Assert.True(_detail.wnd.goSetUpRedPoint.activeSelf);
         WindowTestKit.Press(_detail.wnd.playerInfoItem.settingBtn);
         GUIWndSetUp _setUp = SLGBasicUIWnd<GUIWndSetUp, GUIMonoSetUp>.instance;
         Assert.True(_runUntil(() => _setUp.isShow && _setUp.wnd != null));
@@ -98,6 +110,19 @@ public class SdkBindAndGiftTests : IDisposable
         Assert.True(_account.wnd.bindedGo.activeSelf);
         Assert.True(Singleton<SettingMgr>.instance.GetIsBind());
         Assert.Equal(AndroidDevice.deviceId, Singleton<SettingMgr>.instance.platAccountName[(int)BRIDAVEXAppLoginPlatformType.GOOGLE]);
+
+        foreach (GarvaFen._AALUGUIBasicWnd _w in new GarvaFen._AALUGUIBasicWnd[] { _account, _setUp, _detail, _main })
+            _w.hideWnd();
+        WCGGSClientListener.instance.logout();
+        StartChainTests._fresh(typeof(Singleton<RechargeGiftMgr>));
+        new LoginClient("127.0.0.1", _host.loginPort, "binder", "pw").start();
+        Assert.True(_runUntil(() => Singleton<RechargeGiftMgr>.instance.IsGetRechargeDailyReward), "no gift notice at the next login");
+        _main.showWnd();
+        Assert.True(_runUntil(() => _main.isShow));
+        Assert.False(_main.wnd.rechargeGiftRedIconGo.activeSelf);
+        WindowTestKit.Press(_main.wnd.headBtn);
+        Assert.True(_runUntil(() => _detail.isShow));
+        Assert.False(_detail.wnd.goSetUpRedPoint.activeSelf);
     }
 
     [Fact]

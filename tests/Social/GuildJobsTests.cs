@@ -10,7 +10,8 @@ using Xunit;
 
 /// <summary>
 /// The guild's own jobs, reached from the guild window's info page of a president logged in to the game server
-/// stand-in: the announcement, help to every request, the donation and the daily goals it counts for, the gifts a pub task
+/// stand-in: the announcement, help to every request (a request leaving the list as its upgrade ends), the donation (once
+/// a day, open again at the daily reset) and the daily goals it counts for, the gifts a pub task
 /// gives and their chest, the guild shop, the city sciences and the guild's language.
 /// </summary>
 public class GuildJobsTests : IDisposable
@@ -38,7 +39,8 @@ public class GuildJobsTests : IDisposable
             SLGBasicUIWnd<GUIWndGuildGift, GUIMonoGuildGift>.instance, SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance,
             SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance, SLGBasicUIWnd<GuiWndSpeedUp, GuiMonoSpeedUp>.instance, GUIWndShop.instance, SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance, SLGBasicUIWnd<GUIWndGuildCityBuffInfo, GUIMonoGuildCityBuffInfo>.instance,
             SLGBasicUIWnd<GUIWndGuildManage, GUIMonoGuildManage>.instance, GUIWndGuildLanguageSelection.instance, SLGBasicUIWnd<GUIWndGuildBaseInfo, GUIMonoGuildBaseInfo>.instance, GUIWndGeneralConfirm.instance,
-            SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance, SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance })
+            SLGBasicUIWnd<GUIWndItemReceive, GUIMonoItemReceive>.instance, SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance, GUIWndTipMessage.instance,
+            GUIWndBuildingUpLevel.instance, GUIWndPlayerLevelUp.instance, GUIWndVipUp.instance, GUIWndPowerChange.instance })
             _w.discard();
         WCGGSClientListener.instance?.logout();
         _m_host.Dispose();
@@ -136,9 +138,40 @@ public class GuildJobsTests : IDisposable
     }
 
     [Fact]
-    public void ADonationGivesContributionAndCountsForTheGuildsDailyGoal()
+    public void ARequestForHelpLeavesTheHelpListWhenItsUpgradeEnds()
+    {
+        // the city of an earlier login in this process goes, as on a fresh start
+        Singleton<CityMapModel>.instance.ClearData();
+        Singleton<CityBuildModel>.instance.ClearData();
+        Singleton<UserInfoTimerMgr>.instance.ClearData();
+        Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss");
+        GuildMembersTests.OpenGuild(_m_host, "boss");
+        // the castle's upgrade (3 s), its help button (010_038): the help list shows the player's request
+        GUIWndBuildingUpLevel _upgrade = GUIWndBuildingUpLevel.instance;
+        _upgrade.OpenWnd(Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Castle));
+        WindowTestKit.RunUntil(() => _upgrade.isShow && _upgrade.wnd != null);
+        WindowTestKit.Press(_upgrade.wnd.upgradeReadyFunction.upgradeBtn);
+        WindowTestKit.RunUntil(() => _upgrade.wnd.upgradeFunction.helpBtn.activeInHierarchy);
+        WindowTestKit.Press(_upgrade.wnd.upgradeFunction.helpBtn);
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.wnd.btnGuildHelp);
+        GUIWndGuildHelp _help = SLGBasicUIWnd<GUIWndGuildHelp, GUIMonoGuildHelp>.instance;
+        Func<int> _mine = () => { int n = 0; foreach (Transform _row in _help.wnd.goMyListParent.transform) if (_row.gameObject.activeSelf) n++; return n; };
+        WindowTestKit.RunUntil(() => _help.isShow && _mine() == 1);
+        lock (_m_host.world)
+            Assert.Single(_g.helps);
+
+        // the upgrade ends: the request leaves the list (010_037), and the guild's, so no mate helps it any more
+        WindowTestKit.RunUntil(() => _mine() == 0);
+        lock (_m_host.world)
+            Assert.Empty(_g.helps);
+    }
+
+    [Fact]
+    public void ADonationGivesContributionAndCountsForTheGuildsDailyGoalOnceADay()
     {
         Guild _g = GuildMembersTests.MakeGuild(_m_host, "boss");
+        lock (_m_host.world)
+            _m_host.world.accountsByUser["boss"].gold = 2000;
         GUIMonoSubGuildInfo _info = _openInfo("boss");
         WindowTestKit.Press(_info.btnGuildDonate);
         GUIWndGuildDonate _donate = SLGBasicUIWnd<GUIWndGuildDonate, GUIMonoGuildDonate>.instance;
@@ -147,7 +180,7 @@ public class GuildJobsTests : IDisposable
         WindowTestKit.Press(_donate.wnd.btnNormalDonate);
         WindowTestKit.RunUntil(() => Singleton<DailyRefreshMgr>.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 1);
         CurrencyMgr _cur = Singleton<CurrencyMgr>.instance;
-        WindowTestKit.RunUntil(() => _cur.GetItemAllValue(EnumItemType.Gold) == 0 && _cur.GuildCurrency == 10);
+        WindowTestKit.RunUntil(() => _cur.GetItemAllValue(EnumItemType.Gold) == 1000 && _cur.GuildCurrency == 10);
         // the donation's answer (010_054) comes after its notices (the guild's exp among them)
         WindowTestKit.RunUntil(() => Singleton<GuildMgr>.instance.memberInfo.donate == 10);
         Assert.Equal(20, Singleton<GuildMgr>.instance.guildInfo.guildExperience);
@@ -169,6 +202,17 @@ public class GuildJobsTests : IDisposable
         WindowTestKit.Press(_goals.wnd.btnGetRereward);
         WindowTestKit.RunUntil(() => _first.btnRewardOpened[0].gameObject.activeSelf);
         Assert.False(Singleton<GuildMgr>.instance.IsHaveDailyGoalReward());
+        _goals.hideWnd();
+
+        // The day turns while the player is online (the stand-in's daily reset, 100_035): the client asks the day's records
+        // again, and the donation window takes the day's donation.
+        lock (_m_host.world)
+            _m_host.gameServer.dailyReset();
+        WindowTestKit.RunUntil(() => Singleton<DailyRefreshMgr>.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 0);
+        WindowTestKit.Press(_info.btnGuildDonate);
+        WindowTestKit.Press(_donate.wnd.btnNormalDonate);
+        WindowTestKit.RunUntil(() => Singleton<DailyRefreshMgr>.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 1
+            && _cur.GetItemAllValue(EnumItemType.Gold) == 0);
     }
 
     [Fact]

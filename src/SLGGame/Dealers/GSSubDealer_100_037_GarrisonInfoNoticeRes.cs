@@ -11,6 +11,10 @@ namespace SLGGame
         protected override void _dealProtocolByLog(_IALProtocolDealer _dealer, GC2GS_100_037_GarrisonInfoNoticeRes _msg)
         {
             Singleton<WorldMapMgr>.instance.OnRecvGarrisonList(_msg.getGarrisonList());
+            // 城墙界面开着时刷新其援助守军数
+            GUIWndBuildingWall _t_wall = SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance;
+            if (_t_wall.isShow)
+                _t_wall.RefreshGarrisonCount();
         }
     }
 }
