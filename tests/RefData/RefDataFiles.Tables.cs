@@ -322,7 +322,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// GrandMapTitle.bytes: the kingdom's titles: the king (1, the first row) and the personal titles 2 to 4 (two good, one bad), each with
-    /// its effect, a passive (PassiveSkillDoc 500100 + id); the guild titles 5 (good) and 6 (bad), without buffs.
+    /// its effect, a passive (PassiveSkillDoc 500100 + id); the guild titles 5 (good: attack +5%, as title 2) and 6 (bad: defence -5%, as title 4).
     /// </summary>
     static byte[] BuildGrandMapTitle()
     {
@@ -337,7 +337,11 @@ public static partial class RefDataFiles
         }).Concat(new[] { 5, 6 }.Select(id =>
         {
             VectorOffset icon = Icon(b, 17, id);
-            return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id == 5, nameKeyOffset: b.CreateString("Title_" + id), type: EnumGrandMapTitleType.Guild);
+            GrandMapTitle.StartTitleBuffIdListVector(b, 1);
+            StructSciencePlus.CreateStructSciencePlus(b, id == 5 ? 500102 : 500104, EnumSciencePlusType.PassiveSkill);
+            VectorOffset buffs = b.EndVector();
+            return GrandMapTitle.CreateGrandMapTitle(b, id: id, iconOffset: icon, isBuff: id == 5, nameKeyOffset: b.CreateString("Title_" + id), type: EnumGrandMapTitleType.Guild,
+                titleBuffIdListOffset: buffs);
         })).ToArray();
         GrandMapTitleRefData.FinishGrandMapTitleRefDataBuffer(b, GrandMapTitleRefData.CreateGrandMapTitleRefData(b, GrandMapTitleRefData.CreateGrandMapTitlesVector(b, rows)));
         return b.SizedByteArray();

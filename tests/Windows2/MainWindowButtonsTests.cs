@@ -153,6 +153,7 @@ public class MainWindowButtonsTests : IDisposable
         WindowTestKit.RunUntil(() => _titles.isShow);
         GUIMonoKingdomGuildTitleItem _first = _titles.wnd.guildTitleItemList[0];
         Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Title_5"), _first.txtPlayerTitle.text);
+        Assert.Equal("+" + 0.05f.ToString("P"), _first.attrList[0].txtValue.text);
         Assert.True(_first.btnAdd.activeInHierarchy);
         WindowTestKit.Press(_first.btnAdd);
         GUIWndKingdomGuildTitleSelect _select = GUIWndKingdomGuildTitleSelect.instance;
