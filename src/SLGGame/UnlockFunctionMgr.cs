@@ -530,10 +530,6 @@ namespace SLGGame{
             {
                 case EnumFunctionType.Manual:
                     isGrayImage = true;
-                    if (isUnlock)
-                    {
-                        SetDisplay(EnumFunctionType.Manual);
-                    }
                     break;
                 default:
                     break;
@@ -685,6 +681,8 @@ namespace SLGGame{
                     SlgUIMgr.instance.PopAdditionUI();
                     SLGBasicUIWnd<GUIWndBtnUnLock, GUIMonoBtnUnLock>.instance.showWnd();
                     SLGBasicUIWnd<GUIWndBtnUnLock, GUIMonoBtnUnLock>.instance.RefreshFunc(unlockObj.type);
+                    // The blank mask deal() shows, loaded here: no window may have opened it yet.
+                    SLGBasicUIWnd<GUIWndBlankMask, GUIMonoBlankMask>.instance.load(null);
                 }
                 Singleton<UnlockFunctionMgr>.instance.isUnlocking = true;
             }

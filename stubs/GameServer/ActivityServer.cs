@@ -4,7 +4,8 @@
 // (028_006) and its state: the points activities' points and reward row (028_002 infernal, 028_003
 // single, 028_007 hunt: the ActivityRewardDoc row of the activity's id for the player's castle level)
 // and the festival exchange's exchanges (028_018) and shop's bought counts (028_020). A points activity's points come from the deeds its
-// own table's sources name (a building's level reached gives the Score of its BuildingUpgrade row),
+// own table's sources name (a building's level reached gives the Score of its BuildingUpgrade row, a
+// science's level reached the Score of its ScienceDoc row),
 // each tier reached giving its NormalReward once. The hunt's panel (028_014) and ranking (028_008:
 // every player by its points), the festival exchange's panel (028_014 answered with 028_018) and an
 // exchange (028_019: its pieces taken from the bag for its reward, up to its times), a festival shop
@@ -283,6 +284,14 @@ namespace GameServerStandIn
             int _key = 10000 + _b.refId * 100 + _b.level;
             if (BuildingUpgradeTable.ContainsKey(_key))
                 _activityDeed(_s, EnumSource.Building, BuildingUpgradeTable.BuildingUpgradesByKey(_key).Score);
+        }
+
+        /// <summary>A science's level reached (its ScienceDoc row _docId) counts for the activities of research (the row's Score).</summary>
+        private void _researchDeed(ServerSession _s, int _docId)
+        {
+            for (int i = 0; i < ScienceDocTable.Count; i++)
+                if (ScienceDocTable.ScienceDocs(i).Id == _docId)
+                    _activityDeed(_s, EnumSource.Research, ScienceDocTable.ScienceDocs(i).Score);
         }
 
         private void registerActivities()

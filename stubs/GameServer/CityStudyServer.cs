@@ -277,6 +277,8 @@ namespace GameServerStandIn
                     _sendApparatusUp(_s, _docId + 1);
                 if (_kind == TimerTypeEnum.Institute_Study)
                     _sendPassiveEffects(_s);
+                if (_kind == TimerTypeEnum.Institute_Study)
+                    _researchDeed(_s, _docId + 1);
                 return 0;
             }
             _st.running[_row.key] = _run;
@@ -337,6 +339,7 @@ namespace GameServerStandIn
                 _n.setId(_run.docId);
                 _s.sendMes(_n);
                 _sendPassiveEffects(_s);
+                _researchDeed(_s, _run.docId + 1);
             }
             else if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
             {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using GameServerStandIn;
 using SLGGame;
 using SLGGame.RefData;
@@ -9,7 +10,8 @@ using Xunit;
 /// The heroes' cards and shards: a new player's archer shards (General's initial items) merge in the backpack by their
 /// compound button into the archer (006_003); more than one merge's worth through the merge window, for the count chosen
 /// (the archer, then its card); the cards a draw shows open their details, whose view button opens the hero's preview; the
-/// hero list's manual (open from lord level 5) lists the cards held, each opening its hero's preview.
+/// hero list's manual (open from lord level 5) lists the cards held, each opening its hero's preview; reaching level 5
+/// plays the manual's unlock popup once and ungreys its button.
 /// </summary>
 public class CardTests : HeroTestKit
 {
@@ -19,6 +21,9 @@ public class CardTests : HeroTestKit
         SLGBasicUIWnd<GUIWndCardDetails, GUIMonoCardDetails>.instance.discard();
         GUIWndHeroInfoPreviewNEW.instance.discard();
         GUIWndItemMerge.instance.discard();
+        GUIWndBuildingUpLevel.instance.discard();
+        GUIWndPlayerLevelUp.instance.discard();
+        SLGBasicUIWnd<GUIWndBtnUnLock, GUIMonoBtnUnLock>.instance.discard();
         base.Dispose();
     }
 
@@ -128,6 +133,50 @@ public class CardTests : HeroTestKit
         WindowTestKit.Press(_manual[0].btnGo);
         Assert.True(GUIWndHeroInfoPreviewNEW.instance.isShow);
         Assert.Contains(_name, GUIWndHeroInfoPreviewNEW.instance.wnd.monoHeroPreview.txtName.text);
+        NoFaults();
+    }
+
+    [Fact]
+    public void ReachingLevel5PlaysTheManualsUnlockPopupOnceAndUngreysItsButton()
+    {
+        // a lord of level 4, 30 exp short of 5 (the castle's first upgrade gives 30), past the forced tutorials
+        lock (host.world)
+        {
+            Account _lord = host.world.createAccount("unlocklord", "pw");
+            _lord.level = 4;
+            _lord.guideInfo = DmConstant.ForceTutorialEndId;
+            host.gameServer.growthOf(_lord).exp = 90;
+        }
+        bool _language = false;
+        SLGLanguageSqlite.instance.initDB(() => _language = true);
+        WindowTestKit.RunUntil(() => _language);
+        GUIWndMain _main = Start("unlocklord").main;
+        WindowTestKit.Press(_main.wnd.btnHeroInfo);
+        GUIWndHeroListNew _list = SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>.instance;
+        UnityEngine.UI.Image _manual = _list.wnd.btnHeroManual.GetComponent<UnityEngine.UI.Image>();
+        Assert.Equal(SLGGameCommonInfo.instance.obj.guiGrayMat, _manual.material);
+        WindowTestKit.Press(_list.wnd.btnClose);
+
+        BaseBuildingModel _castle = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Castle);
+        GUIWndBuildingUpLevel.instance.OpenWnd(_castle);
+        WindowTestKit.RunUntil(() => GUIWndBuildingUpLevel.instance.isShow && GUIWndBuildingUpLevel.instance.wnd != null);
+        WindowTestKit.Press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+        WindowTestKit.RunUntil(() => _castle.IsUpgrade);
+        Thread.Sleep(3000);
+        WindowTestKit.RunUntil(() => Singleton<CharacterMgr>.instance.PlayerLevel == 5);
+
+        // the hero list again: the popup names the manual, then the button is ungreyed
+        GUIWndBtnUnLock _popup = SLGBasicUIWnd<GUIWndBtnUnLock, GUIMonoBtnUnLock>.instance;
+        WindowTestKit.Press(_main.wnd.btnHeroInfo);
+        WindowTestKit.RunUntil(() => _popup.isShow);
+        Assert.Equal("Hero Manual", _popup.wnd.txtName.text);
+        WindowTestKit.RunUntil(() => _manual.material == null && !Singleton<UnlockFunctionMgr>.instance.isUnlocking);
+        Assert.False(_popup.isShow);
+        // opened once more, it plays no more
+        WindowTestKit.Press(_list.wnd.btnClose);
+        WindowTestKit.Press(_main.wnd.btnHeroInfo);
+        Assert.False(Singleton<UnlockFunctionMgr>.instance.isUnlocking);
+        Assert.False(_popup.isShow);
         NoFaults();
     }
 }

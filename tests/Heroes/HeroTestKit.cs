@@ -26,6 +26,9 @@ public abstract class HeroTestKit : IDisposable
         EngineHost.Reset();
         StartChainTests._fresh(typeof(ALGameStageCore));
         StartChainTests._fresh(typeof(WCGGStageMain));
+        // the effects' pools of an earlier start (their objects went with its scene) and the functions it saw unlocked
+        StartChainTests._fresh(typeof(Singleton<ManekiMgr>));
+        StartChainTests._fresh(typeof(Singleton<UnlockFunctionMgr>));
         EngineHost.Boot();
         CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
         SLGGameCommonInfo.instance.init(null);

@@ -1,7 +1,9 @@
 // The activity lists and a points activity, on the city (the points come from a building's upgrade): the activity
 // button lists the five activities that are not daily, the daily button the daily one, whose row opens its points;
 // the infernal challenge's row opens its points, which the castle's upgrade from its menu raises past its first tier
-// (its reward given), and its rank rewards. Each challenge's rule button shows its rule lines.
+// (its reward given), and its rank rewards. Each challenge's rule button shows its rule lines. Economics researched
+// at once in the institute raises the single challenge's points.
+using System.Linq;
 using GameServerStandIn;
 using SLGGame;
 using SLGGame.RefData;
@@ -14,12 +16,20 @@ public class ActivityPointsTests : CityStage
     public ActivityPointsTests() : base("activitylord", h =>
     {
         lock (h.world)
+        {
             h.world.createAccount("activitylord", "pw").guideInfo = DmConstant.ForceTutorialEndId;
+            // the institute at level 1 (the research of the single challenge)
+            h.gameServer.startingBuildings = h.gameServer.startingBuildings.Concat(new[] { new[] { 4, 1, 1, 0, 0 } }).ToArray();
+        }
     }) { }
 
     public override void Dispose()
     {
         GUIWndBuildingUpLevel.instance.discard();
+        SLGBasicUIWnd<GUIWndScience, GUIMonoScience>.instance.discard();
+        GUIWndScienceTreeEconomics.instance.discard();
+        SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance.discard();
+        SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.discard();
         GUIWndRule.instance.discard();
         SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance.discard();
         SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance.discard();
@@ -85,5 +95,31 @@ public class ActivityPointsTests : CityStage
         GUIWndActivityLeaderBoard _board = SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance;
         Until(() => _board.isShow);
         Assert.Equal(2, _board.wnd.goReward.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Length);
+    }
+
+    [Fact]
+    public void ResearchingEconomicsRaisesTheSingleChallengesPoints()
+    {
+        GUIWndMain _main = GUIWndMain.instance;
+        Until(() => Singleton<ActivityMgr>.instance.activityDic.Count == 6);
+        // economics to level 1 at once (within the free time): its ScienceDoc row's score, 10
+        WindowTestKit.Press(TapBuilding(EnumBuildingType.Institute).scienceBtn);
+        GUIWndScience _academy = SLGBasicUIWnd<GUIWndScience, GUIMonoScience>.instance;
+        Until(() => _academy.isShow);
+        WindowTestKit.Press(_academy.wnd.subSciences[0].enterBtn);
+        Until(() => GUIWndScienceTreeEconomics.instance.isShow);
+        WindowTestKit.Press(GUIWndScienceTreeEconomics.instance.wnd.monoItemlist[0].enterBtn);
+        GUIWndScienceResearch _research = SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance;
+        Until(() => _research.isShow);
+        WindowTestKit.Press(_research.wnd.readyUpgradeInfo.gradeInstantlyBtn);
+        WindowTestKit.Press(SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.wnd.btnConfirm);
+        Until(() => Singleton<ScienceModel>.instance.GetScienceItemModelBySciencId(1001).Level == 1);
+
+        WindowTestKit.Press(_main.wnd.btnActivityDaily);
+        GUIWndActivityResident _daily = SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance;
+        Until(() => _daily.isShow);
+        WindowTestKit.Press(Assert.Single(WindowTestKit.ShownCopies(_daily.wnd.monoActivityContainer.itemTemplate)).btnActivity);
+        GUIWndActivityDetail _detail = SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance;
+        Until(() => _detail.isShow && _detail.wnd.txtCurIntegral.text == "10");
     }
 }

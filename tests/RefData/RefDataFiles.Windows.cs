@@ -23,14 +23,15 @@ public static partial class RefDataFiles
     /// the study to the next level (50 wood and 20 stone a level reached; 2 s to level 1, then 30 s), with the institute
     /// at level 1 (its level id 10401); science 6011 (castle defence: the bartizan, which the wall's development button opens, General's
     /// BartizanScienceIdList) likewise, each level a PassiveSkillDoc row of the wall's durability. Each level's effect is its
-    /// PassiveSkillDoc row (SciencePlusType PassiveSkill, the same id).
+    /// PassiveSkillDoc row (SciencePlusType PassiveSkill, the same id). Each level's Score is 10 a level (the points a level
+    /// reached gives the activities of research).
     /// </summary>
     static byte[] BuildScienceDoc()
     {
         var b = new FlatBufferBuilder(512);
         var wallRepair = Enumerable.Range(0, 2).Select(level =>
             ScienceDoc.CreateScienceDoc(b, id: 201100 + level, scienceId: 2011, scienceLv: level, sciencePlusType: EnumSciencePlusType.PassiveSkill,
-                scienceType: EnumScienceType.CastleDefence));
+                scienceType: EnumScienceType.CastleDefence, score: 10 * level));
         var economics = Enumerable.Range(0, 6).Select(level =>
         {
             ScienceDoc.StartCostTypeVector(b, level < 5 ? 2 : 0);
@@ -41,7 +42,7 @@ public static partial class RefDataFiles
             }
             VectorOffset cost = b.EndVector();
             return ScienceDoc.CreateScienceDoc(b, id: 100100 + level, costTypeOffset: cost, scienceId: 1001, scienceLv: level,
-                sciencePlusType: EnumSciencePlusType.PassiveSkill, scienceType: EnumScienceType.Economics, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
+                sciencePlusType: EnumSciencePlusType.PassiveSkill, scienceType: EnumScienceType.Economics, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30, score: 10 * level);
         });
         var bartizan = Enumerable.Range(0, 6).Select(level =>
         {
@@ -53,7 +54,7 @@ public static partial class RefDataFiles
             }
             VectorOffset cost = b.EndVector();
             return ScienceDoc.CreateScienceDoc(b, id: 601100 + level, costTypeOffset: cost, scienceId: 6011, scienceLv: level, sciencePlusType: EnumSciencePlusType.PassiveSkill,
-                scienceType: EnumScienceType.CastleDefence, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30);
+                scienceType: EnumScienceType.CastleDefence, requireId1Offset: ScienceDoc.CreateRequireId1Vector(b, new[] { 10401 }), costTime: level == 0 ? 2 : 30, score: 10 * level);
         });
         var rows = economics.Concat(wallRepair).Concat(bartizan).ToArray();
         ScienceDocRefData.FinishScienceDocRefDataBuffer(b, ScienceDocRefData.CreateScienceDocRefData(b, ScienceDocRefData.CreateScienceDocsVector(b, rows)));
