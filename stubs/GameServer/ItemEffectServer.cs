@@ -77,9 +77,7 @@ namespace GameServerStandIn
                     if (!RecoverPotionTable.ContainsKey(_itemId) || RecoverPotionTable.RecoverPotionsByKey(_itemId).RecoverPotionType != EnumItemType.Energy)
                         return false;
                     _s.account.energy += RecoverPotionTable.RecoverPotionsByKey(_itemId).RecoverPotionValue * _num;
-                    GC2GS_100_014_EnergyNotice _energy = new GC2GS_100_014_EnergyNotice();
-                    _energy.setEnergy(_s.account.energy);
-                    _s.sendMes(_energy);
+                    _sendRestoreNotice(_s.account, EnumItemType.Energy);
                     return true;
                 case EnumItemType.BuffEffect:
                     if (!BuffEffectTable.ContainsKey(_itemId))

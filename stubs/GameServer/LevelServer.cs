@@ -6,7 +6,7 @@
 // max), given to the player's resources or items as the other parts give them; each hero of the
 // team gets the rewards' team exp, levelling by HeroExp up to the player's level. Each fight recorded
 // takes the level's Energy (a fight the player hasn't the energy for is refused, 3), told as the energy
-// notice (100_014). A three-star level's sweep (016_002: 1 to General's SweepLimit times, the energy of
+// notice (100_014, with the seconds to its next point: RestoreServer.cs). A three-star level's sweep (016_002: 1 to General's SweepLimit times, the energy of
 // as many fights) records as many attempts and answers each time's drop, given as a fight's is (its team
 // exp goes to no team: a sweep fights none). A chapter's star boxes (ChapterDoc's ChapterNormalReward or
 // ChapterHeroReward, box i reached at General's LevelStarReward(i) stars of the chapter's levels of the
@@ -106,13 +106,11 @@ namespace GameServerStandIn
             return _l;
         }
 
-        /// <summary>Takes _energy of the player's energy and tells the energy left (100_014).</summary>
+        /// <summary>Takes _energy of the player's energy and tells the energy left, with the seconds to its next point (100_014, RestoreServer.cs).</summary>
         private void _takeEnergy(ServerSession _s, int _energy)
         {
             _s.account.energy -= _energy;
-            GC2GS_100_014_EnergyNotice _n = new GC2GS_100_014_EnergyNotice();
-            _n.setEnergy(_s.account.energy);
-            _s.sendMes(_n);
+            _sendRestoreNotice(_s.account, EnumItemType.Energy);
         }
 
         /// <summary>

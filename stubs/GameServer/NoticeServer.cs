@@ -170,6 +170,7 @@ namespace GameServerStandIn
             _n.setVipLevel(_g.vipLevel);
             _n.setVipExp(_g.vipExp);
             _s.sendMes(_n);
+            _sendRestoreTimers(_s);
         }
     }
 }

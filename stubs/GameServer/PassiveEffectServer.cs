@@ -59,6 +59,8 @@ namespace GameServerStandIn
             GC2GS_100_022_PassiveEffectInfosNoticeRes _n = new GC2GS_100_022_PassiveEffectInfosNoticeRes();
             _n.setEffects(_passiveEffects(_s.account));
             _s.sendMes(_n);
+            // the caps of the energy and the tokens they raise (RestoreServer.cs)
+            _sendRestoreTimers(_s);
         }
     }
 }

@@ -72,6 +72,7 @@ namespace GameServerStandIn
             {
                 _m_bStagesStopped = true;
                 _stopDailyReset();
+                _stopRestores();
                 foreach (Timer _t in _m_dStageTimers.Values)
                     _t.Dispose();
                 _m_dStageTimers.Clear();

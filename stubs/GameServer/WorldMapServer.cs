@@ -178,21 +178,11 @@ namespace GameServerStandIn
                 return false;
             if (_cost <= 0)
                 return true;
-            ServerSession _s = _sessionOf(_a.uid);
             if (_token == EnumItemType.HuntToken)
-            {
                 _a.huntToken -= _cost;
-                GC2GS_100_029_HuntTokenNotice _n = new GC2GS_100_029_HuntTokenNotice();
-                _n.setHuntToken(_a.huntToken);
-                _s?.sendMes(_n);
-            }
             else
-            {
                 _a.warToken -= _cost;
-                GC2GS_100_015_WarTokenNotice _n = new GC2GS_100_015_WarTokenNotice();
-                _n.setWarToken(_a.warToken);
-                _s?.sendMes(_n);
-            }
+            _sendRestoreNotice(_a, _token);
             return true;
         }
 

@@ -7,7 +7,8 @@
 // player, and a fresh login's level list shows the won level with its stars in the chapter window,
 // whose first star box lists its reward, is claimed once and shows claimed. The win takes the level's
 // energy; the three-star level's sweeps, once and several times, open their results and take theirs,
-// and a fight without energy is refused by the level window and the stand-in.
+// and a fight without energy is refused by the level window and the stand-in. After a win the level window's
+// energy button shows the time to the next point, which the stand-in gives back at its interval.
 // In the first level the first hero's portrait casts its active skill, whose bleeding ticks on the
 // monster archer with its icon over the archer's life bar; the result window's replay plays the won
 // battle's record, the skill cast on its frame and the archer's arrows, to the same end. A level stage
@@ -442,6 +443,29 @@ public class BattleStageTests : System.IDisposable
         Singleton<LevelMgr>.instance.Send_GCWriter_016_006_LevelCommit(0, 3, 9161, 0, new List<CheckAttrValue>(), new List<CheckAttrValue>(), code => refused = code);
         WindowTestKit.RunUntil(() => refused != -1);
         Assert.Equal(3, refused);
+    }
+
+    [Fact]
+    public void AfterAWonLevelTheEnergyWindowShowsTheTimeToTheNextPointAndTheEnergyComesBackAPointAtATime()
+    {
+        // The stand-in gives a point of energy back every 3 seconds below the cap (VIP 0's 60).
+        _m_host = new GameServerHost("127.0.0.1", 0, 0);
+        _m_host.gameServer.energyRestoreSec = 3;
+        Account account = Login("restorelord");
+        WinWithTeam0(FirstLevelsExpedition());
+
+        // The level window's energy button: the item use window shows the energy and the time to its next point.
+        WindowTestKit.Press(FirstLevel().wnd.btnEnergy);
+        GUIMonoItemUse use = SLGBasicUIWnd<GUIWndItemUse, GUIMonoItemUse>.instance.wnd;
+        int energy = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Energy);
+        Assert.InRange(energy, 45, 59);
+        Assert.Equal(energy + " / 60", use.txtAll.text);
+        Assert.Matches("^00:00:0[0-3]$", use.txtNext.text);
+        // At the interval's end the energy rises by one at the client and the stand-in, the next point an interval away.
+        WindowTestKit.RunUntil(() => use.txtAll.text == (energy + 1) + " / 60");
+        Assert.Matches("^00:00:0[12]$", use.txtNext.text);
+        lock (_m_host.world)
+            Assert.Equal(energy + 1, account.energy);
     }
 
     [Fact]
