@@ -279,6 +279,8 @@ namespace GameServerStandIn
                     _sendPassiveEffects(_s);
                 if (_kind == TimerTypeEnum.Institute_Study)
                     _researchDeed(_s, _docId + 1);
+                if (_kind == TimerTypeEnum.Institute_Study)
+                    _bartizanDeed(_s, _docId + 1);
                 return 0;
             }
             _st.running[_row.key] = _run;
@@ -341,6 +343,7 @@ namespace GameServerStandIn
                 _s.sendMes(_n);
                 _sendPassiveEffects(_s);
                 _researchDeed(_s, _run.docId + 1);
+                _bartizanDeed(_s, _run.docId + 1);
             }
             else if (_kind == TimerTypeEnum.Ordnance_ApparatusUp)
             {

@@ -5,7 +5,8 @@
 // client quotes it), or by speed-up items, each second of theirs a second's recovery; the durability goes out
 // after (100_026) with the timer. A wall a fight breaks (durability 0) sets the castle on fire for General's
 // MainCityFireTime (the CastleFire timer), unless quenched for FireExtinguishingNeedDiamonds diamonds (013_012);
-// its end is told (100_049).
+// its end is told (100_049). Its tower: a level of General's BartizanScienceIdList studied gives the wall the Actor of
+// BartizanActorIdList beside it (100_043 as the level is reached; in the wall's feature bytes at login).
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -107,6 +108,31 @@ namespace GameServerStandIn
                 _sendWall(_s.account, _b);
             if (_fireLeft(_s.account) > 0)
                 _sendFire(_s, _fireLeft(_s.account));
+        }
+
+        /// <summary>The wall's tower: the BartizanActorIdList Actor beside the last BartizanScienceIdList level studied; 0 before.</summary>
+        private int _towerOf(Account _a)
+        {
+            General _g = GeneralTable.Instance;
+            PlayerStudies _st = studiesOf(_a, TimerTypeEnum.Institute_Study);
+            int _tower = 0, _level;
+            for (int i = 0; i < _g.BartizanScienceIdListLength && i < _g.BartizanActorIdListLength; i++)
+                if (_st.levels.TryGetValue(_g.BartizanScienceIdList(i) / 100, out _level) && _level >= _g.BartizanScienceIdList(i) % 100)
+                    _tower = _g.BartizanActorIdList(i);
+            return _tower;
+        }
+
+        /// <summary>A science's level reached (its ScienceDoc row _docId): a bartizan's level gives the wall its tower (100_043).</summary>
+        private void _bartizanDeed(ServerSession _s, int _docId)
+        {
+            General _g = GeneralTable.Instance;
+            for (int i = 0; i < _g.BartizanScienceIdListLength && i < _g.BartizanActorIdListLength; i++)
+                if (_g.BartizanScienceIdList(i) == _docId)
+                {
+                    GC2GS_100_043_UnlockTowerNoticeRes _n = new GC2GS_100_043_UnlockTowerNoticeRes();
+                    _n.setTowerId(_towerOf(_s.account));
+                    _s.sendMes(_n);
+                }
         }
 
         /// <summary>When each burning castle's fire goes out, by owner uid, and its timer. Every access holds the lock on world.</summary>

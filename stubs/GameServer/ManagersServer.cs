@@ -135,12 +135,13 @@ namespace GameServerStandIn
 
         /// <summary>
         /// The wall's feature bytes: its durability now (CityWallServer.cs: whole, as the WallDoc row of its level
-        /// gives it, unless a fight damaged it) and it has no tower.
+        /// gives it, unless a fight damaged it) and its tower (CityWallServer.cs).
         /// </summary>
         private byte[] _wallFeature(Account _a, CityBuilding _b)
         {
             GC2GS_CityWall_Feature _f = new GC2GS_CityWall_Feature();
             _f.setWallBlood(_wallDurable(_a, _b));
+            _f.setTowerId(_towerOf(_a));
             ALProtocolBuf _buf = new ALProtocolBuf();
             _f.writeBuf(_buf);
             return _buf.toArray();

@@ -3,7 +3,9 @@
 // to its InsightEye's BuildingScout Capacity scouts at once (none without the building: the scout is refused, its
 // list unchanged). The scouted player is told (031_003, a spied entry) while it lasts; at its end both lists drop it
 // (031_006 with its whole value done, 031_003 likewise) and each player gets a war report (ScoutTerritory_Success,
-// ScoutTerritoryBeSpied). 031_001 lists a player's scouts and the scouts against it.
+// ScoutTerritoryBeSpied). 031_001 lists a player's scouts and the scouts against it. A scout is sped up (031_004) for a
+// march speed-up item (the client counts item 29): the rest of its way goes twice as fast from where it is, both players
+// told (031_004 with its value done and its new stage, 031_003); without the item or the scout, no answer.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -14,13 +16,16 @@ using UnityEngine;
 
 namespace GameServerStandIn
 {
-    /// <summary>A scout on its way: who sends it, whose city it scouts, where and until when.</summary>
+    /// <summary>A scout on its way: who sends it, whose city it scouts, where, its whole way and the part done (in seconds at
+    /// the march speed) before its stage, which runs from startTime until endTime, and its speed-ups.</summary>
     public class Scout
     {
         public long id;
         public long spyUid, targetUid;
         public Vector2 cell;
         public long startTime, endTime;
+        public long total, completed;
+        public int speedUps;
         public Timer timer;
     }
 
@@ -57,12 +62,13 @@ namespace GameServerStandIn
         {
             SpyInfo _i = new SpyInfo();
             _i.setId(_s.id);
-            _i.setTotalValue(_s.endTime - _s.startTime);
-            _i.setCompletedValue(_done ? _s.endTime - _s.startTime : 0);
+            _i.setTotalValue(_s.total);
+            _i.setCompletedValue(_done ? _s.total : _s.completed);
             _i.setStageStartTime(_s.startTime);
             _i.setStageEndTime(_s.endTime);
             _i.setX((int)_s.cell.x);
             _i.setY((int)_s.cell.y);
+            _i.setSpeedUpTimes(_s.speedUps);
             return _i;
         }
 
@@ -73,8 +79,8 @@ namespace GameServerStandIn
             SpiedInfo _i = new SpiedInfo();
             _i.setId(_s.id);
             _i.setRemainingTime(_done ? 0 : Math.Max(0, _s.endTime - _nowSeconds()));
-            _i.setTotalValue(_s.endTime - _s.startTime);
-            _i.setCompletedValue(_done ? _s.endTime - _s.startTime : 0);
+            _i.setTotalValue(_s.total);
+            _i.setCompletedValue(_done ? _s.total : _s.completed);
             _i.setX((int)_s.cell.x);
             _i.setY((int)_s.cell.y);
             _i.setSpyUid(_spy.uid);
@@ -135,7 +141,8 @@ namespace GameServerStandIn
                 if (_target == null || _target == s.account || scouts.FindAll(x => x.spyUid == s.account.uid).Count >= _scoutCapacity(s.account))
                     return;
                 Scout _s = new Scout { id = world.newId(), spyUid = s.account.uid, targetUid = _target.uid, cell = _cell, startTime = _nowSeconds() };
-                _s.endTime = _s.startTime + _scoutSeconds(s.account, _cell);
+                _s.total = _scoutSeconds(s.account, _cell);
+                _s.endTime = _s.startTime + _s.total;
                 scouts.Add(_s);
                 _s.timer = new Timer(_ => { lock (world) _scoutOver(_s); }, null, (_s.endTime - _s.startTime) * 1000, Timeout.Infinite);
                 GC2GS_031_002_DoSpyRes _r = new GC2GS_031_002_DoSpyRes();
@@ -144,6 +151,29 @@ namespace GameServerStandIn
                 GC2GS_031_003_SpiedInfoNotify _n = new GC2GS_031_003_SpiedInfoNotify();
                 _n.setSpiedInfo(_spiedInfo(_s, false));
                 _sessionOf(_target.uid)?.sendMes(_n);
+            });
+            on<GC2GS_031_004_SpeedUpSpy>((s, m) =>
+            {
+                Scout _s = scouts.Find(x => x.id == m.getSpyId() && x.spyUid == s.account.uid);
+                int _item = 0;
+                foreach (int _id in itemsOf(s.account).Keys)
+                    if (ItemTable.ContainsKey(_id) && ItemTable.ItemsByKey(_id).ItemType == EnumItemType.MarchSpeedUp)
+                        _item = _id;
+                if (_s == null || _item == 0 || !_useItem(s, _item))
+                    return;
+                long _now = _nowSeconds();
+                if (_s.endTime > _s.startTime)
+                    _s.completed += (_s.total - _s.completed) * Math.Min(_now - _s.startTime, _s.endTime - _s.startTime) / (_s.endTime - _s.startTime);
+                _s.endTime = _now + (Math.Max(0, _s.endTime - _now) + 1) / 2;
+                _s.startTime = _now;
+                _s.speedUps++;
+                _s.timer.Change((_s.endTime - _now) * 1000, Timeout.Infinite);
+                GC2GS_031_004_SpeedUpSpyRes _r = new GC2GS_031_004_SpeedUpSpyRes();
+                _r.setSpyInfo(_spyInfo(_s, false));
+                s.sendMes(_r);
+                GC2GS_031_003_SpiedInfoNotify _n = new GC2GS_031_003_SpiedInfoNotify();
+                _n.setSpiedInfo(_spiedInfo(_s, false));
+                _sessionOf(_s.targetUid)?.sendMes(_n);
             });
         }
 

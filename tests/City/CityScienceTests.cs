@@ -4,7 +4,7 @@
 // the free time, is finished by the window's free speed-up (015_002); the third at once (015_001 type 1, costing
 // nothing within the free time). The details show the science's levels, the third marked. The fourth's wood is lacking:
 // the research opens the wood's supply instead. The wall window's development button opens the research of General's
-// bartizan science.
+// bartizan science; its first level studied gives the wall its tower (100_043), which the wall window names.
 using System.Linq;
 using GameServerStandIn;
 using SLGGame;
@@ -92,18 +92,21 @@ namespace Tests.City
         }
 
         [Fact]
-        public void TheWallsDevelopmentButtonOpensTheBartizansResearch()
+        public void TheWallsDevelopmentButtonOpensTheBartizansResearchWhichGivesTheTower()
         {
             WindowTestKit.Press(TapBuilding(EnumBuildingType.CityWall).guardBtn);
             GUIWndBuildingWall wall = SLGBasicUIWnd<GUIWndBuildingWall, GUIMonoBuildingWall>.instance;
             Until(() => wall.isShow);
+            Assert.Equal("No tower yet", wall.wnd.levelTxt.text);
             WindowTestKit.Press(wall.wnd.developmentBtn);
             GUIWndScienceResearch research = SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance;
             Until(() => research.isShow);
             // not studied yet: its first level's 5% of the wall's durability
             Assert.Equal(("Bartizan", "0/5"), (research.wnd.icon.itemNameTxt.text, research.wnd.icon.progressTxt.text));
             Assert.Equal("Wall durability +<color=#3D301FFF>5.00%</color>", research.wnd.desc.nextDescTxt.text);
-            Assert.True(research.wnd.readyUpgradeInfo.upgradeBtn.activeSelf);
+            WindowTestKit.Press(research.wnd.readyUpgradeInfo.upgradeBtn);
+            Until(() => wall.wnd.levelTxt.text == "Arrow Tower");
+            Assert.Equal(1, Singleton<ScienceModel>.instance.GetScienceItemModelBySciencId(6011).Level);
         }
     }
 }

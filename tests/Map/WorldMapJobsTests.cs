@@ -59,7 +59,7 @@ namespace Tests.Map
                 // neighbours 12 cells apart (a march between them takes 12 s); a new player has a recall token, a march speed-up,
                 // a random and a chosen move
                 host.gameServer.citySpacing = 12;
-                host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 3901, 1 }, new[] { 4001, 1 }, new[] { 4002, 1 } };
+                host.gameServer.startingItems = new[] { new[] { 37, 1 }, new[] { 29, 1 }, new[] { 4001, 1 }, new[] { 4002, 1 } };
                 neighbour = host.world.createAccount("neighbour", "pw");
                 neighbourCity = host.gameServer.cityCellOf(neighbour);
                 host.gameServer.cityOf(neighbour);
@@ -352,7 +352,7 @@ namespace Tests.Map
             GUIWndItemUse use = GUIWndItemUse.instance;
             waitUntil(() => use.isShow);
             WindowTestKit.Press(use.wnd.GetComponentsInChildren<GUIMonoItemUseItem>().First(r => r.gameObject.activeInHierarchy && r.btnUse.activeSelf).btnUse);
-            waitUntil(() => path.MarchPathInfo.stageSpeed == 0.5f && ItemMgr.instance.GetItemCount(3901) == 0);
+            waitUntil(() => path.MarchPathInfo.stageSpeed == 0.5f && ItemMgr.instance.GetItemCount(29) == 0);
             lock (host.world) Assert.Equal(500, host.gameServer.marchesOf(lord).Single().getStageSpeed());
             use.hideWnd();
 
@@ -497,7 +497,7 @@ namespace Tests.Map
         }
 
         [Fact]
-        public void ANeighboursCityScoutedSendsItsReportAndTellsHim()
+        public void ANeighboursCityScoutedSpedUpSendsItsReportAndTellsHim()
         {
             // the neighbour's city: its scout button asks the scout's time (12 cells: 12 s); the scout window's button sends it
             WindowTestKit.Press(select(neighbourCity).btnInvestigation);
@@ -507,6 +507,19 @@ namespace Tests.Map
             waitUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 1);
             Assert.Equal(neighbourCity, InsightEyeMgr.instance.SpyInfoList.Values.Single().targetVec);
             lock (host.world) Assert.Equal((lord.uid, neighbour.uid), (host.gameServer.scouts.Single().spyUid, host.gameServer.scouts.Single().targetUid));
+
+            // the main window's queue lists it; its speed-up, confirmed, spends the march speed-up (29): the rest goes twice as fast
+            GUIMonoMain main = GUIWndMain.instance.wnd;
+            if (!main.queueRootGo.activeSelf)
+                WindowTestKit.Press(main.queueBtn);
+            GuiMonoQueueItem row = main.queueItemList[0];
+            waitUntil(() => row.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("Reconnaissaning2", neighbourCity.x, neighbourCity.y), row.contentTxt.text);
+            WindowTestKit.Press(row.speedBtn);
+            waitUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            waitUntil(() => InsightEyeMgr.instance.SpyInfoList.Values.Single().acceleCount == 1 && ItemMgr.instance.GetItemCount(29) == 0);
+            lock (host.world) Assert.True(host.gameServer.scouts.Single().endTime - host.gameServer.scouts.Single().startTime <= 6);
 
             // at its end: off the list, the scout's report comes; the scouted neighbour has his
             waitUntil(() => MailMgr.instance.mailInfoDic.Count == 1, 40);

@@ -10,7 +10,8 @@ public static partial class RefDataFiles
     /// <summary>
     /// Actor.bytes: heroes 9101 and 9104 (melee, a new player's: General's PlayerInitial) lead soldiers
     /// 9102; the monsters are hero 9101 and the archer 9105 at their levels; 9103 is the magic barracks' soldier, a witch;
-    /// 2011–2014 the barracks' dwarf, raider, wing and archer; 9106–9109 the ordnance's apparatuses (ArmyApparatus kinds 1–4).
+    /// 2011–2014 the barracks' dwarf, raider, wing and archer; 9106–9109 the ordnance's apparatuses (ArmyApparatus kinds 1–4);
+    /// 9110 the wall's tower.
     /// </summary>
     static byte[] BuildActor()
     {
@@ -66,7 +67,14 @@ public static partial class RefDataFiles
             Actor.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 9, 9105 + kind));
             return Actor.EndActor(b);
         }).ToArray();
-        ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, ActorRefData.CreateActorsVector(b, new[] { first, army, second, archer, magicArmy }.Concat(kinds).Concat(apparatuses).ToArray())));
+        // (citymisc) the wall's tower (General's BartizanActorIdList)
+        StringOffset towerName = b.CreateString("ActorName_9110");
+        Actor.StartActor(b);
+        Actor.AddId(b, 9110);
+        Actor.AddName(b, towerName);
+        Actor.AddActorType(b, EnumActorType.TOWER);
+        var tower = Actor.EndActor(b);
+        ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, ActorRefData.CreateActorsVector(b, new[] { first, army, second, archer, magicArmy }.Concat(kinds).Concat(apparatuses).Append(tower).ToArray())));
         return b.SizedByteArray();
     }
 

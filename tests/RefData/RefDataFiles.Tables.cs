@@ -61,9 +61,9 @@ public static partial class RefDataFiles
             // (heroes) the diamonds as item 1, as the altars' prices count them
             item(1, EnumItemType.Diamond, "Item_Diamond"),
             // (worldmap) the march tokens (the war token's row 1001, as 1 is the diamonds'), the recall token (37, which the march information asks
-            // for), a march speed-up, a random move (used from the backpack) and a chosen move
+            // for), a march speed-up (29, which the march's and the scout's speed-ups count), a random move (used from the backpack) and a chosen move
             item(1001, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
-            item(37, EnumItemType.None, "Item_RecallToken", true), item(3901, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
+            item(37, EnumItemType.None, "Item_RecallToken", true), item(29, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
             item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true, _buttons: new[] { EnumItemButton.Use }), item(4002, EnumItemType.SeniorMoveRoll, "Item_SeniorMoveRoll", true),
             // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
             item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),

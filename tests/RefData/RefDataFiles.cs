@@ -241,6 +241,8 @@ public static partial class RefDataFiles
         VectorOffset capitalRewardNum = General.CreateCapitalRewardNumVector(b, HegemonyCapitalRewardNum), capitalRewardId = General.CreateCapitalRewardIdVector(b, HegemonyCapitalRewardId);
         // (windows) the sciences the wall's development button opens (ScienceDoc ids), the first not studied to its top
         VectorOffset bartizanSciences = General.CreateBartizanScienceIdListVector(b, new[] { 601101 });
+        // (citymisc) the wall's tower each of those sciences' levels gives (Actor 9110), the towers by level the wall window ranks
+        VectorOffset bartizanActors = General.CreateBartizanActorIdListVector(b, new[] { 9110 }), towerLevel = General.CreateTowerLevelVector(b, new[] { 9110 });
         // (levels) the stars of a chapter's levels each of its three star boxes needs
         VectorOffset levelStarReward = General.CreateLevelStarRewardVector(b, new[] { 3, 9, 15 });
         // (buttons) the four emojis the chat's emoji panel lists (sprite sheet 8, 91 to 94)
@@ -455,10 +457,14 @@ public static partial class RefDataFiles
         General.AddQueueListIconCure(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
         General.AddQueueListIconSoldierPhysics(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 66));
         General.AddQueueListIconSoldierMagic(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 67));
+        // (citymisc) a scout's queue row
+        General.AddQueueListIconScout(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 68));
         // (hegemony) a capital's awards: NormalReward 1 for two members, NormalReward 2 for one (RefDataFiles.Hegemony.cs)
         General.AddCapitalRewardNum(b, capitalRewardNum);
         General.AddCapitalRewardId(b, capitalRewardId);
         General.AddBartizanScienceIdList(b, bartizanSciences);
+        General.AddBartizanActorIdList(b, bartizanActors);
+        General.AddTowerLevel(b, towerLevel);
         // (levels) a level's sweep: at most five fights at once; the chapters' star boxes (ChapterDoc.bytes)
         General.AddSweepLimit(b, 5);
         General.AddLevelStarReward(b, levelStarReward);

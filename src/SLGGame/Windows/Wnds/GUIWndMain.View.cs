@@ -34,7 +34,7 @@ namespace SLGGame
             _addViewMsgs(_refreshPlayerInfo, SlgMsgType.UPDATE_PLAYER_LEVELUP, SlgMsgType.UPDATE_CREATE_NAME, SlgMsgType.RECHANGE_HEADICON_CALLBACK, SlgMsgType.UPDATE_PLAYER_POWER);
             _addViewMsgs(_refreshQueue, SlgMsgType.TimerInSecond, SlgMsgType.UPGRADE_BUILDING_CALLBACK, SlgMsgType.CANCEL_UPGRADEBUILDING_CALLBACK, SlgMsgType.SPEED_BUILDING_CALLBACK,
                 SlgMsgType.UPGRADE_SCIENCE_CALLABCK, SlgMsgType.CANCEL_SCIENCE_CALLBACK, SlgMsgType.UPGRADE_APPARATUS_CALLBACK, SlgMsgType.CANCEL_APPARATUS_CALLBACK,
-                SlgMsgType.UPGRADE_ASTROLOGY_CALLABCK, SlgMsgType.CANCEL_ASTROLOGY_CALLABCK, SlgMsgType.UPDATE_ARMYQUEUE_CALLBACK, SlgMsgType.SPEED_RECRUITORCURE_CALLBACK);
+                SlgMsgType.UPGRADE_ASTROLOGY_CALLABCK, SlgMsgType.CANCEL_ASTROLOGY_CALLABCK, SlgMsgType.UPDATE_ARMYQUEUE_CALLBACK, SlgMsgType.SPEED_RECRUITORCURE_CALLBACK, SlgMsgType.UPDATE_SPYON);
             _addViewMsgs(_refreshMail, SlgMsgType.UPDATE_MAIL_UNREADNUM);
             _addViewMsgs(_onAddMail, SlgMsgType.ON_ADD_MAIL);
             _addViewMsgs(_refreshPushGuild, SlgMsgType.GUILD_UPDATE_PUSH);
@@ -141,6 +141,8 @@ namespace SLGGame
                 _setQueueItem(_t_apparatus.Id, QueueType.Apparatus, _t_apparatus.UpgradeTime, _t_apparatus.GetUpgradeProgress());
             foreach (AstrologyItemModel _t_astrology in Singleton<AstrologyModel>.instance.upgradeQueue)
                 _setQueueItem(_t_astrology.RefData.Id, QueueType.Astrology, _t_astrology.UpgradeTime, _t_astrology.GetUpgradeProgress());
+            foreach (SpyOnInfo _t_spy in Singleton<InsightEyeMgr>.instance.SpyInfoList.Values)
+                _setQueueItem(_t_spy.id, QueueType.Investigation, _t_spy.GetRemainTime(), _t_spy.GetProgress());
             foreach (BaseBuildingModel _t_building in _t_city.GetBuildingInfo())
             {
                 ArmyBuildingModel _t_army = _t_building as ArmyBuildingModel;
