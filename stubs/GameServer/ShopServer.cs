@@ -84,7 +84,8 @@ namespace GameServerStandIn
         /// <summary>
         /// A purchase: 1 unknown goods or count, 2 over the purchase limit, 3 a currency the stand-in
         /// does not keep, 4 not enough currency. The price is taken and the items given at once; goods
-        /// bought to be used at once give their effect instead (ItemEffectServer.cs).
+        /// bought to be used at once give their effect instead (ItemEffectServer.cs), unless the item does nothing used
+        /// alone (a march speed-up, bought from a scout's speed-up, is spent on the scout by 031_004): that one is given.
         /// </summary>
         private int _buyGoods(ServerSession _s, int _goodsId, int _count, bool _isUse, out int _times)
         {
@@ -117,10 +118,8 @@ namespace GameServerStandIn
                 _s.sendMes(_res);
             }
 
-            if (!_isUse)
+            if (!_isUse || !_applyItem(_s, _g.ItemId, _g.ItemNum * _count))
                 _give(_s, _g.ItemId, _g.ItemNum * _count);
-            else
-                _applyItem(_s, _g.ItemId, _g.ItemNum * _count);
             _times += _count;
             _purchases[_goodsId] = _times;
             return 0;

@@ -526,6 +526,26 @@ namespace Tests.Map
             Assert.Equal((int)SLGGame.RefData.EnumBattleReport.ScoutTerritory_Success, MailMgr.instance.mailInfoDic.Values.Single().reportId);
             Assert.Empty(InsightEyeMgr.instance.SpyInfoList);
             lock (host.world) Assert.Equal((int)SLGGame.RefData.EnumBattleReport.ScoutTerritoryBeSpied, host.gameServer.mailboxes[neighbour.uid].Values.Single().info.getReportId());
+
+            // a second scout, with no march speed-up left: its speed-up offers General's MarchSpeedUpGoodId (one for 20 diamonds);
+            // bought, the speed-up spends it
+            WindowTestKit.Press(select(neighbourCity).btnInvestigation);
+            waitUntil(() => scout.isShow);
+            WindowTestKit.Press(scout.wnd.btnSure);
+            waitUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 1 && row.gameObject.activeInHierarchy);
+            WindowTestKit.Press(row.speedBtn);
+            waitUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            GUIWndRechargeShopItemUse buy = SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance;
+            waitUntil(() => buy.isShow);
+            int diamonds = CurrencyMgr.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond);
+            WindowTestKit.Press(buy.wnd.btnBuy);
+            waitUntil(() => ItemMgr.instance.GetItemCount(29) == 1 && CurrencyMgr.instance.GetItemAllValue(SLGGame.RefData.EnumItemType.Diamond) == diamonds - 20);
+            WindowTestKit.Press(row.speedBtn);
+            waitUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            waitUntil(() => InsightEyeMgr.instance.SpyInfoList.Values.Single().acceleCount == 1 && ItemMgr.instance.GetItemCount(29) == 0);
+            Assert.Empty(faults);
         }
 
         [Fact]

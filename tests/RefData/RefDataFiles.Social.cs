@@ -31,7 +31,10 @@ public static partial class RefDataFiles
                 itemId: (int)EnumItemType.Wood, itemNum: 1000, currencyId: (int)EnumItemType.Diamond, price: 50, limitTimes: 1),
             // (worldmap) the recall token (item 37) on the diamond shop's warfare page, General's RecallTokenGoodId
             Shop.CreateShop(b, id: 37, nameOffset: b.CreateString("Shop_RecallToken"), shopType: EnumShopType.HeroShop, goodsType: EnumGoodsType.Warfare,
-                itemId: 37, itemNum: 1, currencyId: (int)EnumItemType.Diamond, price: 20, limitTimes: 0) };
+                itemId: 37, itemNum: 1, currencyId: (int)EnumItemType.Diamond, price: 20, limitTimes: 0),
+            // (worldmap) the march speed-up (item 29) on the same page, General's MarchSpeedUpGoodId
+            Shop.CreateShop(b, id: 29, nameOffset: b.CreateString("Shop_MarchSpeedUp"), shopType: EnumShopType.HeroShop, goodsType: EnumGoodsType.Warfare,
+                itemId: 29, itemNum: 1, currencyId: (int)EnumItemType.Diamond, price: 20, limitTimes: 0) };
         ShopRefData.FinishShopRefDataBuffer(b, ShopRefData.CreateShopRefData(b, ShopRefData.CreateShopsVector(b, rows)));
         return b.SizedByteArray();
     }

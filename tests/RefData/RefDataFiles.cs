@@ -341,6 +341,8 @@ public static partial class RefDataFiles
         General.AddPhysiquebuff(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 88));
         // (worldmap) the goods a recall without a recall token offers to buy (Shop's 37)
         General.AddRecallTokenGoodId(b, 37);
+        // (worldmap) the goods a scout's speed-up without a march speed-up offers to buy (Shop's 29)
+        General.AddMarchSpeedUpGoodId(b, 29);
         General.AddGuildNameMin(b, 3);
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);
