@@ -140,6 +140,8 @@ public class MainWindowButtonsTests : IDisposable
         WindowTestKit.Press(_kingWnd.wnd.btnAnnounce);
         WindowTestKit.RunUntil(() => GUIWndKingdomAnnouncement.instance.isShow);
         GUIMonoKingdomAnnouncement _ann = GUIWndKingdomAnnouncement.instance.wnd;
+        // the king reads the announcement the login brought before he taps translate
+        WindowTestKit.RunUntil(() => _ann.txtAnnounce.text == "Long live the king");
         WindowTestKit.Press(_ann.btnTranslate);
         WindowTestKit.RunUntil(() => _ann.txtTranslateTip.text == SLGLanguageSqlite.instance.GetLanguage("text_translated"));
         Assert.Equal("Long live the king", _ann.txtAnnounce.text);
