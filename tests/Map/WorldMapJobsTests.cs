@@ -36,6 +36,8 @@ namespace Tests.Map
         {
             EngineHost.Reset();
             StartChainTests._discardSceneWindows();
+            // an earlier test's city: its upgrades would head the main window's queue before the player's own
+            Singleton<CityBuildModel>.instance.ClearData();
             foreach (Type t in new[] { typeof(Singleton<WorldMapMgr>), typeof(Singleton<WorldMapResource>), typeof(Singleton<MarchingPathCacheMgr>),
                 typeof(Singleton<CharacterMgr>), typeof(Singleton<WCGInputListener>), typeof(Singleton<WorldMapCameraControl>), typeof(ALGameStageCore), typeof(WCGGStageMain) })
                 StartChainTests._fresh(t);
