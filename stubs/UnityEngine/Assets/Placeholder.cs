@@ -11,7 +11,9 @@
 // an enclosing object's names its path of fields from the component ({"parentGo": {"m_Father": "upgradeInfo.parentGo"}}: blank children bear
 // their field's name, so siblings may share it), and a list's row names it in its element ([{"m_Father": "parentGo", "icon": {…}}]).
 // An object of the prefab that no field links is named under "m_Children": a blank child of that name carrying its script's component
-// ("m_Script": class name) with its values ({"m_Children": {"ScrollView": {"m_Script": "SLGGame.EnhanceScrollView", "width": 400}}}).
+// ("m_Script": class name) with its values ({"m_Children": {"ScrollView": {"m_Script": "SLGGame.EnhanceScrollView", "width": 400}}}),
+// under the object whose values name it: the root, or a linked component ({"monoPushItem": {"m_Children": {…}}}), so a row template's
+// copies each have their own.
 // A field linking another object of the prefab names it by its path from the prefab's root ({"itemTog": {"m_Group": "itemGroup"}}).
 using System;
 using System.Collections;
