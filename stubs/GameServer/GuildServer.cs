@@ -1,5 +1,5 @@
 // Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
-// notices, apply mode and members with their jobs, and the answers to the guild requests GuildMgr
+// notices, apply mode and members with their jobs (a member's row with his castle's level and last login), and the answers to the guild requests GuildMgr
 // sends (create, join, own guild info and member list, leave (no join or application then for the
 // leaver's level's PlayerExp QuitGuildPunishment), apply mode, code, flag, language, member
 // job, kick, the members' requests for help and help given (a request goes once its job ends, 010_037), applications (the leaders' list of them)
@@ -69,6 +69,8 @@ namespace GameServerStandIn
         public readonly Dictionary<long, long> guildRejoinTimes = new Dictionary<long, long>();
         /// <summary>How often each player has helped today, by uid.</summary>
         public readonly Dictionary<long, int> helpTimesToday = new Dictionary<long, int>();
+        /// <summary>When each player last logged in (Unix seconds), by uid: a member row's last login.</summary>
+        public readonly Dictionary<long, long> lastLogins = new Dictionary<long, long>();
 
         private long _m_lHelpDay = -1;
 
@@ -137,7 +139,7 @@ namespace GameServerStandIn
             return _b;
         }
 
-        /// <summary>A player as a member or applicant row shows him.</summary>
+        /// <summary>A player as a member or applicant row shows him: his castle's level, his last login and his highest power among the rest.</summary>
         private GC2GS_MemberBasicInfo _memberBasic(Account _a)
         {
             GC2GS_MemberBasicInfo _basic = new GC2GS_MemberBasicInfo();
@@ -146,6 +148,13 @@ namespace GameServerStandIn
             _basic.setName(_a.name);
             _basic.setLevel(_a.level);
             _basic.setForce(growthOf(_a).power);
+            long _login;
+            lastLogins.TryGetValue(_a.uid, out _login);
+            _basic.setLastOnlineTime((int)_login);
+            CityBuilding _castle = cityOf(_a).buildings.Find(x => _buildingType(x) == EnumBuildingType.Castle);
+            _basic.setMainCityLevel(_castle != null ? _castle.level : 0);
+            // the power is the buildings' score, and a building only goes up, so the highest power is the power
+            _basic.setFightPower(growthOf(_a).power);
             return _basic;
         }
 
@@ -212,9 +221,10 @@ namespace GameServerStandIn
             return _i;
         }
 
-        /// <summary>The player's own guild, sent after the player info when the player is in one.</summary>
+        /// <summary>The player's own guild, sent after the player info when the player is in one; the login is kept for the member rows.</summary>
         private void _sendGuild(ServerSession _s)
         {
+            lastLogins[_s.account.uid] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             if (_guildOf(_s.account) != null)
                 _s.sendMes(_guildInfoRes(_s.account));
         }
