@@ -104,7 +104,8 @@ namespace SLGGame
         /// </summary>
         public void OpenWindow(EnumItemType _type, MarchInfo _marchInfo = null)
         {
-            _m_eType = _type;
+            // 主界面队列的行军项以 speedMarch 打开，行军信息以 MarchSpeedUp 打开：都是行军加速的道具(道具项只给 MarchSpeedUp 的道具加速行军)
+            _m_eType = _type == EnumItemType.speedMarch ? EnumItemType.MarchSpeedUp : _type;
             _m_MarchInfo = _marchInfo;
             showConfirm = false;
             if (isShow)

@@ -461,6 +461,8 @@ public static partial class RefDataFiles
         General.AddQueueListIconSoldierMagic(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 67));
         // (citymisc) a scout's queue row
         General.AddQueueListIconScout(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 68));
+        // (queue) a march's queue row
+        General.AddQueueListIconMarchAndReturn(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 69));
         // (hegemony) a capital's awards: NormalReward 1 for two members, NormalReward 2 for one (RefDataFiles.Hegemony.cs)
         General.AddCapitalRewardNum(b, capitalRewardNum);
         General.AddCapitalRewardId(b, capitalRewardId);

@@ -8,7 +8,7 @@ namespace SLGGame
 {
     /// <summary>
     /// 主界面的显示部分：资源栏(持有量；木石铁粮另有相对仓库容量的进度与满仓标记)、玩家信息(头像、等级、ID、战力)、
-    /// 队列(建筑升级、研究、武备、占星、招募与治疗，每秒刷新剩余时间)、联盟推送、邮件未读数与各功能的红点。
+    /// 队列(建筑升级、研究、武备、占星、侦察、行军、招募与治疗、城墙修复，每秒刷新剩余时间)、联盟推送、邮件未读数与各功能的红点。
     /// 显示时全部刷新，之后随各管理器发出的消息刷新
     /// </summary>
     public partial class GUIWndMain
@@ -34,7 +34,8 @@ namespace SLGGame
             _addViewMsgs(_refreshPlayerInfo, SlgMsgType.UPDATE_PLAYER_LEVELUP, SlgMsgType.UPDATE_CREATE_NAME, SlgMsgType.RECHANGE_HEADICON_CALLBACK, SlgMsgType.UPDATE_PLAYER_POWER);
             _addViewMsgs(_refreshQueue, SlgMsgType.TimerInSecond, SlgMsgType.UPGRADE_BUILDING_CALLBACK, SlgMsgType.CANCEL_UPGRADEBUILDING_CALLBACK, SlgMsgType.SPEED_BUILDING_CALLBACK,
                 SlgMsgType.UPGRADE_SCIENCE_CALLABCK, SlgMsgType.CANCEL_SCIENCE_CALLBACK, SlgMsgType.UPGRADE_APPARATUS_CALLBACK, SlgMsgType.CANCEL_APPARATUS_CALLBACK,
-                SlgMsgType.UPGRADE_ASTROLOGY_CALLABCK, SlgMsgType.CANCEL_ASTROLOGY_CALLABCK, SlgMsgType.UPDATE_ARMYQUEUE_CALLBACK, SlgMsgType.SPEED_RECRUITORCURE_CALLBACK, SlgMsgType.UPDATE_SPYON);
+                SlgMsgType.UPGRADE_ASTROLOGY_CALLABCK, SlgMsgType.CANCEL_ASTROLOGY_CALLABCK, SlgMsgType.UPDATE_ARMYQUEUE_CALLBACK, SlgMsgType.SPEED_RECRUITORCURE_CALLBACK, SlgMsgType.UPDATE_SPYON,
+                SlgMsgType.UPDATE_MARCH_START, SlgMsgType.UPDATE_MARCH_MYSTAGECHG, SlgMsgType.UPDATE_MARCH_MYSPEEDCHG, SlgMsgType.SPEED_WALLHP_CALLBACK, SlgMsgType.UPGRADE_WALLINFO_CALLBACK);
             _addViewMsgs(_refreshMail, SlgMsgType.UPDATE_MAIL_UNREADNUM);
             _addViewMsgs(_onAddMail, SlgMsgType.ON_ADD_MAIL);
             _addViewMsgs(_refreshPushGuild, SlgMsgType.GUILD_UPDATE_PUSH);
@@ -143,6 +144,8 @@ namespace SLGGame
                 _setQueueItem(_t_astrology.RefData.Id, QueueType.Astrology, _t_astrology.UpgradeTime, _t_astrology.GetUpgradeProgress());
             foreach (SpyOnInfo _t_spy in Singleton<InsightEyeMgr>.instance.SpyInfoList.Values)
                 _setQueueItem(_t_spy.id, QueueType.Investigation, _t_spy.GetRemainTime(), _t_spy.GetProgress());
+            foreach (MyWorldMarchInfo _t_march in Singleton<BattleTeamMgr>.instance.GetGetMyMarchList())
+                _setMarchQueueItem(_t_march.SeverMarchInfo);
             foreach (BaseBuildingModel _t_building in _t_city.GetBuildingInfo())
             {
                 ArmyBuildingModel _t_army = _t_building as ArmyBuildingModel;
@@ -154,12 +157,27 @@ namespace SLGGame
                     _setQueueItem(_t_army.BuildingUid, _t_army.RefData.BuildingType == EnumBuildingType.MagicBarracks ? QueueType.MagicRecruiting : QueueType.Recruiting,
                         _t_army.ManageTime, _t_army.GetManageProgress());
             }
+            WallBuidlingModel _t_wall = _t_city.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall) as WallBuidlingModel;
+            if (null != _t_wall && _t_wall.IsRecover)
+                _setQueueItem(_t_wall.BuildingUid, QueueType.WallHp, _t_wall.RecoverTime, _t_wall.GetRecoverProgress());
             for (int i = _m_iQueueCount; i < wnd.queueItemList.Length; i++)
                 ALUGUICommon.setGameObjEnable(wnd.queueItemList[i], false);
 
             ALUGUICommon.setLabelTxt(wnd.queueCountTxt, _m_iQueueCount);
             ALUGUICommon.setGameObjEnable(wnd.queueCountGo, _m_iQueueCount > 0);
             ALUGUICommon.setLabelTxt(wnd.txtUpgradeQueue, StringUtil.StringBuild(_t_city.upgradeQueue.Count, "/", Singleton<CharacterMgr>.instance.HoldUpgradeNum));
+        }
+
+        /// <summary>
+        /// 在路上(出征或返回)的队伍：本阶段的剩余时间与进度(队伍 id 为队列项的 id)
+        /// </summary>
+        private void _setMarchQueueItem(GC2GS.GC2GS_MyWorldMarchInfo _server)
+        {
+            if (null == _server || (_server.getStageType() != (int)MarchingStatus.Marching && _server.getStageType() != (int)MarchingStatus.BackCity))
+                return;
+            int _t_need = new MarchInfo(_server).GetNeetTime();
+            float _t_passed = Mathf.Clamp((float)TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(_server.getStageStartTm())), 0f, _t_need);
+            _setQueueItem(_server.getTeamId(), QueueType.Marching, _t_need - _t_passed, _t_need == 0 ? 1f : _t_passed / _t_need);
         }
 
         private void _setQueueItem(long _id, QueueType _type, float _time, float _progress)
