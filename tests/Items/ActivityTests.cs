@@ -85,8 +85,8 @@ public class ActivityTests : IDisposable
         WindowTestKit.RunUntil(() => _hunt.isShow && Singleton<ActivityMgr>.instance.huntingRank == 2);
         WindowTestKit.Press(_hunt.wnd.btnRank);
         GUIWndActivityRanking _ranking = SLGBasicUIWnd<GUIWndActivityRanking, GUIMonoActivityRanking>.instance;
-        WindowTestKit.RunUntil(() => _ranking.isShow);
-        // its ranking tab: both players, this one second (the rival's uid first at equal points)
+        WindowTestKit.RunUntil(() => _ranking.isShow && _ranking.wnd.togReward.isOn);
+        // the ranking's answer shows its reward tab; then its ranking tab: both players, this one second (the rival's uid first at equal points)
         _ranking.wnd.togRank.isOn = true;
         WindowTestKit.RunUntil(() => WindowTestKit.ShownCopies(_ranking.wnd.monoRankingGrid.itemTemplate).Count == 2);
     }
