@@ -315,8 +315,11 @@ namespace GameServerStandIn
                 else if (!_hasBarracks(s.account))
                     _r.setResultCode(2);
                 else
-                {
                     teamSettingOf(s.account, m.getTeamId()).autoSupply = m.getIsFill();
+                // the answer before the team's new data: the team edit's answer reads its mark as it was before the switch
+                s.sendMes(_r);
+                if (_r.getResultCode() == 0)
+                {
                     if (m.getIsFill())
                     {
                         _fill(s.account, _team);
@@ -324,7 +327,6 @@ namespace GameServerStandIn
                     }
                     _sendTeams(s, new[] { m.getTeamId() });
                 }
-                s.sendMes(_r);
             });
             on<GC2GS_008_010_TeamPutOnSkill>((s, m) =>
             {

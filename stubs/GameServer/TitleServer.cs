@@ -79,7 +79,9 @@ namespace GameServerStandIn
             {
                 _i.setUid(_a.uid);
                 _i.setName(_a.name);
+                _i.setIcon(_headIconOf(_a));
                 _i.setLevel(_a.level);
+                _i.setPower(growthOf(_a).power);
                 world.guilds.TryGetValue(_a.guildId, out _g);
             }
             else if (_t.guildId != 0)
