@@ -162,7 +162,8 @@ namespace GameServerStandIn
                         _turnHome(_a, _m);
                         break;
                     }
-                    _m.setExtraData2(_gathered(gatherSpeed, 0));
+                    // gathering: the load it gathers (the client's gather time is that over the speed)
+                    _m.setExtraData2(_gathered(gatherSpeed, Math.Min(_load(_a, _m.getTeamId()), resourcePoints[_target].store)));
                     _setStage(_a, _m, MarchingStatus.Collection, _target);
                     break;
                 case MarchTypeEnum.Garrison:
@@ -338,7 +339,7 @@ namespace GameServerStandIn
             return null;
         }
 
-        /// <summary>"speed;count", as the client reads a gathering march's extraData2.</summary>
+        /// <summary>"speed;count", as the client reads a march's extraData2: while it gathers, the count it gathers; after, what it carries.</summary>
         private static string _gathered(float _speed, float _count)
         {
             return string.Format(CultureInfo.InvariantCulture, "{0};{1}", _speed, _count);

@@ -210,7 +210,8 @@ public static partial class RefDataFiles
         VectorOffset playerInitial = b.EndVector();
         VectorOffset barracksSoldiers = General.CreateDefaultBarrackssoldiersVector(b, new[] { 9102 });
         VectorOffset barracksNum = General.CreateDefaultBarracksnumVector(b, new[] { 100 });
-        VectorOffset teamUnlock = General.CreateArrayUnlockLevelVector(b, new sbyte[] { 1, 1, 1, 1, 1 });
+        // (shortcut) the fourth team unlocks at lord level 3 (the fifth is the arena's)
+        VectorOffset teamUnlock = General.CreateArrayUnlockLevelVector(b, new sbyte[] { 1, 1, 1, 3, 1 });
         VectorOffset slotUnlock = General.CreateHeroUnlockLevelVector(b, new sbyte[] { 1, 1, 1, 1, 1, 1 });
         VectorOffset slotAttack = General.CreateHeroAttackTypeVector(b, new[] { 1, 1, 1, 2, 2, 2 });
         // (tables) The guild flag's frames, colours and icons (sprite sheet 10); a new guild's flag is the first of each.

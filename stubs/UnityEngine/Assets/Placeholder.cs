@@ -13,6 +13,8 @@
 // An object of the prefab that no field links is named under "m_Children": a blank child of that name carrying its script's component
 // ("m_Script": class name) with its values ({"m_Children": {"ScrollView": {"m_Script": "SLGGame.EnhanceScrollView", "width": 400}}}).
 // A field linking another object of the prefab names it by its path from the prefab's root ({"itemTog": {"m_Group": "itemGroup"}}).
+// A component's values may give its object's local position ("m_LocalPosition": {"x": -400, "y": 0, "z": 0}) and the other components
+// the object carries, each with its values ("m_Components": [{"m_Script": "DG.Tweening.DOTweenAnimation", "id": "1"}, …]).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -161,10 +163,14 @@ namespace UnityEngine
                 if (f == null && p.Name == "m_Children" && target == owner && p.Value.ValueKind == JsonValueKind.Object)
                     foreach (JsonProperty child in p.Value.EnumerateObject())
                     {
-                        string script = child.Value.TryGetProperty("m_Script", out JsonElement s) ? s.GetString() : null;
-                        Type type = script == null ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(script)).FirstOrDefault(t => t != null);
-                        if (type != null && typeof(Component).IsAssignableFrom(type) && Child(owner, child.Name, type) is Component c) Apply(child.Value, c, c);
+                        if (Script(child.Value) is Type type && Child(owner, child.Name, type) is Component c) Apply(child.Value, c, c);
                     }
+                // the component's object's own place, and the other components it carries (two of one class among them)
+                if (f == null && p.Name == "m_LocalPosition" && target == owner)
+                    owner.transform.localPosition = JsonUtility.FromJson<Vector3>(p.Value.GetRawText());
+                if (f == null && p.Name == "m_Components" && target == owner && p.Value.ValueKind == JsonValueKind.Array)
+                    foreach (JsonElement carried in p.Value.EnumerateArray())
+                        if (Script(carried) is Type type && Carry(owner.gameObject, type) is Component c) Apply(carried, c, c);
                 if (f == null) continue;
                 object current = f.GetValue(target);
                 if (Father(p.Value, target, owner) is Transform parent)
@@ -225,6 +231,14 @@ namespace UnityEngine
                             if (item != null) Fill(item, owner);
                 }
             }
+        }
+
+        /// <summary>The component class its values' "m_Script" names; null for none.</summary>
+        static Type Script(JsonElement values)
+        {
+            string script = values.TryGetProperty("m_Script", out JsonElement s) ? s.GetString() : null;
+            Type type = script == null ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(script)).FirstOrDefault(t => t != null);
+            return type != null && typeof(Component).IsAssignableFrom(type) ? type : null;
         }
 
         /// <summary>The object values' "m_Father" names: a field of target, else a path of fields from owner ("upgradeInfo.parentGo").</summary>
