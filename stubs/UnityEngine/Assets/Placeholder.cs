@@ -15,6 +15,8 @@
 // under the object whose values name it: the root, or a linked component ({"monoPushItem": {"m_Children": {…}}}), so a row template's
 // copies each have their own.
 // A field linking another object of the prefab names it by its path from the prefab's root ({"itemTog": {"m_Group": "itemGroup"}}).
+// A component's values may give its object's local position ("m_LocalPosition": {"x": -400, "y": 0, "z": 0}) and the other components
+// the object carries, each with its values ("m_Components": [{"m_Script": "DG.Tweening.DOTweenAnimation", "id": "1"}, …]).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -163,10 +165,14 @@ namespace UnityEngine
                 if (f == null && p.Name == "m_Children" && target == owner && p.Value.ValueKind == JsonValueKind.Object)
                     foreach (JsonProperty child in p.Value.EnumerateObject())
                     {
-                        string script = child.Value.TryGetProperty("m_Script", out JsonElement s) ? s.GetString() : null;
-                        Type type = script == null ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(script)).FirstOrDefault(t => t != null);
-                        if (type != null && typeof(Component).IsAssignableFrom(type) && Child(owner, child.Name, type) is Component c) Apply(child.Value, c, c);
+                        if (Script(child.Value) is Type type && Child(owner, child.Name, type) is Component c) Apply(child.Value, c, c);
                     }
+                // the component's object's own place, and the other components it carries (two of one class among them)
+                if (f == null && p.Name == "m_LocalPosition" && target == owner)
+                    owner.transform.localPosition = JsonUtility.FromJson<Vector3>(p.Value.GetRawText());
+                if (f == null && p.Name == "m_Components" && target == owner && p.Value.ValueKind == JsonValueKind.Array)
+                    foreach (JsonElement carried in p.Value.EnumerateArray())
+                        if (Script(carried) is Type type && Carry(owner.gameObject, type) is Component c) Apply(carried, c, c);
                 if (f == null) continue;
                 object current = f.GetValue(target);
                 if (Father(p.Value, target, owner) is Transform parent)
@@ -227,6 +233,14 @@ namespace UnityEngine
                             if (item != null) Fill(item, owner);
                 }
             }
+        }
+
+        /// <summary>The component class its values' "m_Script" names; null for none.</summary>
+        static Type Script(JsonElement values)
+        {
+            string script = values.TryGetProperty("m_Script", out JsonElement s) ? s.GetString() : null;
+            Type type = script == null ? null : AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(script)).FirstOrDefault(t => t != null);
+            return type != null && typeof(Component).IsAssignableFrom(type) ? type : null;
         }
 
         /// <summary>The object values' "m_Father" names: a field of target, else a path of fields from owner ("upgradeInfo.parentGo").</summary>
