@@ -51,11 +51,12 @@ namespace GarvaFen
                 return;
 
             _m_bIsShow = false;
+            //隐藏回调在对象隐藏前调用，回调中设置的开关仍由其组处理
+            _onHideWnd();
+
             GameObject _t_go = getGameObj();
             if (null != _t_go)
                 _t_go.SetActive(false);
-
-            _onHideWnd();
         }
 
         /// <summary>

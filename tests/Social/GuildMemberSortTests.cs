@@ -85,6 +85,8 @@ public class GuildMemberSortTests : IDisposable
         // The member page opens on its basic columns, sorted by job (president, vice president, member).
         _tap(_guild.wnd.togMember);
         WindowTestKit.RunUntil(() => _order() == "boss ann bob");
+        Assert.False(_page.goMoreInfo.activeSelf);
+        Assert.False(_tabs[1].goSelected.activeSelf);
         Assert.Equal(GuildMemberSortType.GuildJob, _tabs[0].armyType);
         Assert.True(_tabs[0].goSelected.activeSelf);
         Assert.True(_tabs[0].goDownArrow.activeSelf);
@@ -157,6 +159,14 @@ public class GuildMemberSortTests : IDisposable
         Assert.False(_city.togBuff.isOn);
         Assert.True(_city.goCity.activeSelf);
         Assert.False(_city.goBuff.activeSelf);
+        // Left on its visits' tab, the page opens again on its cities' tab alone.
+        _tap(_city.togCityVisit);
+        _tap(_w.togInfo);
+        _tap(_w.togCity);
+        Assert.True(_city.togCity.isOn);
+        Assert.False(_city.togCityVisit.isOn);
+        Assert.True(_city.goCity.activeSelf);
+        Assert.False(_city.goCityVisit.activeSelf);
 
         // The gifts: the normal ones lit at opening, the rare ones' tab and back.
         _tap(_w.togInfo);

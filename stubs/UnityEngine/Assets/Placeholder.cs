@@ -15,6 +15,7 @@
 // under the object whose values name it: the root, or a linked component ({"monoPushItem": {"m_Children": {…}}}), so a row template's
 // copies each have their own.
 // A field linking another object of the prefab names it by its path from the prefab's root ({"itemTog": {"m_Group": "itemGroup"}}).
+// An object the prefab holds inactive says so ({"goMoreInfo": {"m_IsActive": false}}).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -172,6 +173,7 @@ namespace UnityEngine
                 if (Father(p.Value, target, owner) is Transform parent)
                     // the linked object sits under another object the same script (or an enclosing one) links
                     TransformOf(current)?.SetParent(parent, false);
+                Activate(p.Value, current);
                 Type element = f.FieldType.IsArray ? f.FieldType.GetElementType()
                     : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) ? f.FieldType.GetGenericArguments()[0] : null;
                 if (current is Component linked && p.Value.ValueKind == JsonValueKind.Object)
@@ -209,6 +211,7 @@ namespace UnityEngine
                         if (f.FieldType.IsArray) list[i] = item; else list.Add(item);
                         if (item is Component c && p.Value[i].ValueKind == JsonValueKind.Object) Apply(p.Value[i], c, c);
                         if (Father(p.Value[i], target, owner) is Transform row) TransformOf(item)?.SetParent(row, false);
+                        Activate(p.Value[i], item);
                     }
                     for (int i = n; i < old.Count; i++)
                         if (old[i] is Component c) Object.DestroyImmediate(c.gameObject);
@@ -241,6 +244,13 @@ namespace UnityEngine
                 if (TransformOf(found) is Transform parent) return parent;
             }
             return null;
+        }
+
+        /// <summary>An object the prefab holds inactive (or active) names it in its values ({"goMoreInfo": {"m_IsActive": false}}).</summary>
+        static void Activate(JsonElement values, object linked)
+        {
+            if (values.ValueKind == JsonValueKind.Object && values.TryGetProperty("m_IsActive", out JsonElement active))
+                (linked is Component c ? c.gameObject : linked as GameObject)?.SetActive(active.GetBoolean());
         }
 
         /// <summary>The component class of that name (in the owner's assembly or the engine's).</summary>

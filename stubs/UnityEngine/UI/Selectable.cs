@@ -87,6 +87,8 @@ namespace UnityEngine.UI
         {
             base.OnEnable();
             if (m_Group != null) m_Group.RegisterToggle(this);
+            // a toggle turned on while it was inactive turns its group's others off as it comes back
+            if (m_Group != null && m_IsOn) m_Group.NotifyToggleOn(this);
         }
         protected override void OnDisable()
         {
