@@ -184,6 +184,11 @@ namespace SLGGame
             _m_vCurToggle = _type;
             LeaderBoardType _t_board = _boardTypeOf(_type);
 
+            // 先显示该榜的排名页签，再点亮其页签：页签在其组中
+            ALUGUICommon.setGameObjEnable(wnd.goPlayerToggle, _t_board == LeaderBoardType.Player);
+            ALUGUICommon.setGameObjEnable(wnd.goGuildToggle, _t_board == LeaderBoardType.Guild);
+            ALUGUICommon.setGameObjEnable(wnd.goArenaToggle, _t_board == LeaderBoardType.Arena);
+
             _m_bSetToggle = true;
             Toggle _t_boardToggle = _t_board == LeaderBoardType.Player ? wnd.tgPerson : (_t_board == LeaderBoardType.Guild ? wnd.tgGuild : wnd.tgArena);
             if (null != _t_boardToggle)
@@ -196,10 +201,6 @@ namespace SLGGame
                 _t_rankToggle.isOn = true;
             }
             _m_bSetToggle = false;
-
-            ALUGUICommon.setGameObjEnable(wnd.goPlayerToggle, _t_board == LeaderBoardType.Player);
-            ALUGUICommon.setGameObjEnable(wnd.goGuildToggle, _t_board == LeaderBoardType.Guild);
-            ALUGUICommon.setGameObjEnable(wnd.goArenaToggle, _t_board == LeaderBoardType.Arena);
 
             Singleton<LeaderBoardMgr>.instance.ReqRank(_type, () =>
             {
