@@ -83,6 +83,13 @@ public class LeaderboardTests : IDisposable
         Assert.Contains(_boss.name, _rows[1].txtName.text);
         Assert.Equal(2, Singleton<LeaderBoardMgr>.instance.GetOwnerRank(RankSystemType.PlayerFightPowerRank));
 
+        // A rank tab lit, the arena's board and back: the players' board shows its first rank tab alone lit.
+        _board.wnd.tgRank.isOn = true;
+        _board.wnd.tgArena.isOn = true;
+        _board.wnd.tgPerson.isOn = true;
+        Assert.True(_board.wnd.tgTopPower.isOn);
+        Assert.False(_board.wnd.tgRank.isOn);
+
         _board.wnd.tgGuild.isOn = true;
         WindowTestKit.RunUntil(() => Singleton<LeaderBoardMgr>.instance.GetGuildRankList(RankSystemType.GuildStrengthRank).Count == 2);
         _rows = WindowTestKit.ShownCopies(_template);
