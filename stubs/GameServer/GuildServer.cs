@@ -139,7 +139,7 @@ namespace GameServerStandIn
             return _b;
         }
 
-        /// <summary>A player as a member or applicant row shows him: his castle's level, his last login and his highest power among the rest.</summary>
+        /// <summary>A player as a member or applicant row shows him, with his castle's level, his last login and his highest power.</summary>
         private GC2GS_MemberBasicInfo _memberBasic(Account _a)
         {
             GC2GS_MemberBasicInfo _basic = new GC2GS_MemberBasicInfo();

@@ -87,7 +87,7 @@ namespace UnityEngine.UI
         {
             base.OnEnable();
             if (m_Group != null) m_Group.RegisterToggle(this);
-            // a toggle turned on while it was inactive turns its group's others off as it comes back
+            // a toggle that is on as it comes back (turned on while it was hidden, say) turns its group's others off
             if (m_Group != null && m_IsOn) m_Group.NotifyToggleOn(this);
         }
         protected override void OnDisable()
