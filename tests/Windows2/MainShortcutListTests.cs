@@ -4,12 +4,14 @@
 // the academy's row leads to a research started, the barracks' row to soldiers recruited, the visit's row to the world
 // map, where team 0 is sent to gather. The list then shows the team's march, the research and the recruiting, each with
 // its time; the team's go-to moves the map to where the team is on its way; gathering, its row shows the gathering's time.
+// Opened with soldiers recruiting, the list's times count down each second while it stays open.
 using System.Linq;
 using GameServerStandIn;
 using GarvaFen;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Tests.City
@@ -75,6 +77,19 @@ namespace Tests.City
             Assert.False(List.GetIsShow());
         }
 
+        /// <summary>The barracks' row, from the list closed: the barracks, where twenty soldiers are recruited.</summary>
+        static void Recruit()
+        {
+            GoTo(ShortcutEntryItmeType.Solider, 0);
+            GUIWndBarracks barracks = SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance;
+            Until(() => barracks.isShow);
+            barracks.wnd.readyManageInfo.inputField.text = "20";
+            barracks.wnd.readyManageInfo.inputField.onEndEdit.Invoke("20");
+            WindowTestKit.Press(barracks.wnd.readyManageInfo.doneBtn);
+            Until(() => barracks.wnd.managingInfo.parentGo.activeSelf);
+            barracks.hideWnd();
+        }
+
         [Fact]
         public void TheListOpensOverTheQueueItsRowsShowTheirJobsAndGoToThem()
         {
@@ -120,14 +135,7 @@ namespace Tests.City
             academy.hideWnd();
 
             // the barracks' row: the barracks, where twenty soldiers are recruited
-            GoTo(ShortcutEntryItmeType.Solider, 0);
-            GUIWndBarracks barracks = SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance;
-            Until(() => barracks.isShow);
-            barracks.wnd.readyManageInfo.inputField.text = "20";
-            barracks.wnd.readyManageInfo.inputField.onEndEdit.Invoke("20");
-            WindowTestKit.Press(barracks.wnd.readyManageInfo.doneBtn);
-            Until(() => barracks.wnd.managingInfo.parentGo.activeSelf);
-            barracks.hideWnd();
+            Recruit();
 
             // the visit's row: the world map (no world city near to visit, a tip says so); team 0 sent to gather beside the city
             GoTo(ShortcutEntryItmeType.Visit, 0);
@@ -170,6 +178,23 @@ namespace Tests.City
             Assert.Equal("Gathering", team.doingTxt.text);
             Assert.True(team.slider.value > 0f);
             Assert.Matches("^00:00:0[5-9]$", team.timeTxt.text);
+            Tap();
+        }
+
+        [Fact]
+        public void TheOpenListsTimesCountDownEachSecond()
+        {
+            // soldiers recruited, the list opened: the recruiting's time counts down while the list stays open
+            Recruit();
+            Tap();
+            Text time = Row(ShortcutEntryItmeType.Solider, 0).timeTxt;
+            string first = time.text;
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            Until(() => watch.ElapsedMilliseconds > 2000);
+            // the second's tick (the started game's timer task sends it; the test's login skips the launch that adds the task)
+            SlgMsgSend.SendMsg(SlgMsgType.TimerInSecond);
+            Assert.True(System.TimeSpan.Parse(time.text) < System.TimeSpan.Parse(first));
+            Assert.True(List.GetIsShow());
             Tap();
         }
     }

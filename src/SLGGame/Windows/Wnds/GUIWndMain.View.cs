@@ -8,7 +8,7 @@ namespace SLGGame
 {
     /// <summary>
     /// 主界面的显示部分：资源栏(持有量；木石铁粮另有相对仓库容量的进度与满仓标记)、玩家信息(头像、等级、ID、战力)、
-    /// 队列(建筑升级、研究、武备、占星、侦察、行军、招募与治疗、城墙修复，每秒刷新剩余时间)、联盟推送、邮件未读数与各功能的红点。
+    /// 队列(建筑升级、研究、武备、占星、侦察、行军、招募与治疗、城墙修复，每秒刷新剩余时间)、打开着的快捷方式列表(每秒刷新)、联盟推送、邮件未读数与各功能的红点。
     /// 显示时全部刷新，之后随各管理器发出的消息刷新
     /// </summary>
     public partial class GUIWndMain
@@ -36,6 +36,7 @@ namespace SLGGame
                 SlgMsgType.UPGRADE_SCIENCE_CALLABCK, SlgMsgType.CANCEL_SCIENCE_CALLBACK, SlgMsgType.UPGRADE_APPARATUS_CALLBACK, SlgMsgType.CANCEL_APPARATUS_CALLBACK,
                 SlgMsgType.UPGRADE_ASTROLOGY_CALLABCK, SlgMsgType.CANCEL_ASTROLOGY_CALLABCK, SlgMsgType.UPDATE_ARMYQUEUE_CALLBACK, SlgMsgType.SPEED_RECRUITORCURE_CALLBACK, SlgMsgType.UPDATE_SPYON,
                 SlgMsgType.UPDATE_MARCH_START, SlgMsgType.UPDATE_MARCH_MYSTAGECHG, SlgMsgType.UPDATE_MARCH_MYSPEEDCHG, SlgMsgType.SPEED_WALLHP_CALLBACK, SlgMsgType.UPGRADE_WALLINFO_CALLBACK);
+            _addViewMsgs(_refreshShortcutEntry, SlgMsgType.TimerInSecond);
             _addViewMsgs(_refreshMail, SlgMsgType.UPDATE_MAIL_UNREADNUM);
             _addViewMsgs(_onAddMail, SlgMsgType.ON_ADD_MAIL);
             _addViewMsgs(_refreshPushGuild, SlgMsgType.GUILD_UPDATE_PUSH);
@@ -187,6 +188,16 @@ namespace SLGGame
             GuiMonoQueueItem _t_item = wnd.queueItemList[_m_iQueueCount++];
             ALUGUICommon.setGameObjEnable(_t_item, true);
             _t_item.SetInfo(_id, _type, (int)_time, _progress);
+        }
+
+        /// <summary>
+        /// 快捷方式列表打开时刷新其各项(关闭时 DoUpdate 即返回)
+        /// </summary>
+        private void _refreshShortcutEntry(object _obj)
+        {
+            if (null == wnd || null == wnd.ShortcutEntry)
+                return;
+            wnd.ShortcutEntry.DoUpdate();
         }
         #endregion
 
