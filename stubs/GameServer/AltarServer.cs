@@ -1,13 +1,14 @@
 // Stand-in for the game server's altar (part heroes): each player's free draws and points. The normal altar draws
 // free General's NormalAltarFreeTimes single draws a day, else takes its AltarDoc row's basic reels (item 65); the
 // senior altar draws a single free when its free draw is due (General's FirstSeniorAltarCD seconds after the
-// player's first visit and after each free draw), else takes its row's senior reels (item 66), else its diamonds
+// player's first login and after each free draw), else takes its row's senior reels (item 66), else its diamonds
 // (free diamonds), and each card it draws adds 10 points; the activity altar's draw (028_015, ActivityServer.cs) is priced as the senior's, from its door's pool; a free draw's use is told (027_001) before its cards. A draw picks each card from the altar's pool (its
 // AltarDoc row's AltarLibraryList: AltarLibraryDoc rows, a library then a card): a hero the player lacks joins the
 // player's heroes (told as -1 of it, the heroes sent again), one the player has comes as its card (an item of the
-// hero's id). The altar's state (027_001) tells the free draws and points; the points reward (027_003) takes the
-// senior row's RewardPoint points for a card of the senior pool. A refused draw answers its result code only. A
-// hero's shards merge (006_003) into the hero, or its card when the player has it.
+// hero's id). The altar's state (027_001), told after the player info too, tells the free draws (the next normal one at
+// the next day's start when none is left today) and points; the points reward (027_003) takes the senior row's
+// RewardPoint points for a card of the senior pool. A refused draw answers its result code only. A hero's shards
+// merge (006_003) into the hero, or its card when the player has it.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -55,9 +56,10 @@ namespace GameServerStandIn
         {
             PlayerAltar _p = altarOf(_a);
             GC2GS_027_001_AltarInfoRes _r = new GC2GS_027_001_AltarInfoRes();
-            // a normal free draw is due now while some are left today
-            _r.setRemainNormalTimes(Math.Max(0, GeneralTable.Instance.NormalAltarFreeTimes - _p.normalFreeTaken));
-            _r.setNormalFreeTime(0);
+            // a normal free draw is due now while some are left today, else at the next day's start (when the count resets)
+            int _remain = Math.Max(0, GeneralTable.Instance.NormalAltarFreeTimes - _p.normalFreeTaken);
+            _r.setRemainNormalTimes(_remain);
+            _r.setNormalFreeTime(_remain > 0 ? 0 : _unixSeconds(_p.day.AddDays(1)));
             _r.setSeniorFreeTime(_unixSeconds(_p.seniorFreeAt));
             _r.setIntegral(_p.integral);
             return _r;

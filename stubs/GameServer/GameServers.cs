@@ -338,6 +338,7 @@ namespace GameServerStandIn
                 _sendBookmarks(s);
                 _sendWallGarrisons(_a.uid);
                 _sendDailyGiftTaken(s);
+                s.sendMes(_altarInfo(_a));
                 _scheduleDailyReset();
             });
             on<GC2GS_001_014_SetFirstBindSuc>((s, m) =>
