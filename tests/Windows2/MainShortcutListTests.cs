@@ -109,7 +109,7 @@ namespace Tests.City
                 (ShortcutEntryItmeType.Solider, 1, SLGBasicUIWnd<GUIWndMagicBarracks, GUIMonoMagicBarracks>.instance),
                 (ShortcutEntryItmeType.Apparatus, 0, SLGBasicUIWnd<GUIWndBuildingApparatus, GUIMonoBuildingApparatus>.instance),
                 (ShortcutEntryItmeType.Astrology, 0, SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance),
-                (ShortcutEntryItmeType.Altar, 1, GUIWndAltar.instance) };
+                (ShortcutEntryItmeType.Altar, 0, GUIWndAltar.instance) };
             foreach ((ShortcutEntryItmeType type, int index, _AALUGUIBasicWnd wnd) in windows)
             {
                 GoTo(type, index);
