@@ -32,6 +32,8 @@ namespace Tests.City
                     w.hideWnd();
                 w.discard();
             }
+            // the altar's effect calls back a second later, to the window discarded
+            StartChainTests._fresh(typeof(ALMonoTaskMgr));
             base.Dispose();
         }
 
