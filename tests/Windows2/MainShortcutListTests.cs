@@ -4,7 +4,10 @@
 // the academy's row leads to a research started, the barracks' row to soldiers recruited, the visit's row to the world
 // map, where team 0 is sent to gather. The list then shows the team's march, the research and the recruiting, each with
 // its time; the team's go-to moves the map to where the team is on its way; gathering, its row shows the gathering's time.
-// Opened with soldiers recruiting, the list's times count down each second while it stays open.
+// Opened with soldiers recruiting, the list's times count down each second while it stays open. Right after the login,
+// before any altar window, the altar's rows show the normal altar's free draw with its go-to and the time to the senior
+// altar's free draw; once the go-to's altar has drawn the free normal draw, the normal row counts down to the next day.
+using System;
 using System.Linq;
 using GameServerStandIn;
 using GarvaFen;
@@ -20,6 +23,8 @@ namespace Tests.City
     {
         public MainShortcutListTests() : base("shortcutlord", h =>
         {
+            // a client that has heard nothing of the altar yet
+            StartChainTests._fresh(typeof(Singleton<DrawCardMgr>));
             lock (h.world)
             {
                 Account a = h.world.createAccount("shortcutlord", "pw");
@@ -41,13 +46,15 @@ namespace Tests.City
                 GUIWndScienceTreeEconomics.instance, SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance,
                 SLGBasicUIWnd<GUIWndBarracks, GUIMonoBarracks>.instance, SLGBasicUIWnd<GUIWndMagicBarracks, GUIMonoMagicBarracks>.instance,
                 SLGBasicUIWnd<GUIWndBuildingApparatus, GUIMonoBuildingApparatus>.instance, SLGBasicUIWnd<GUIWndAstrologyTree, GUIMonoAstrologyTree>.instance,
-                GUIWndAltar.instance, GUIWndTeamExpedition.instance, GUIWndWorldMapSelect.instance,
+                GUIWndAltar.instance, SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance, GUIWndTeamExpedition.instance, GUIWndWorldMapSelect.instance,
                 SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndTipMessage.instance })
             {
                 if (w.isShow)
                     w.hideWnd();
                 w.discard();
             }
+            // the altar's effect calls back a second later, to the window discarded
+            StartChainTests._fresh(typeof(ALMonoTaskMgr));
             base.Dispose();
         }
 
@@ -195,6 +202,44 @@ namespace Tests.City
             SlgMsgSend.SendMsg(SlgMsgType.TimerInSecond);
             Assert.True(System.TimeSpan.Parse(time.text) < System.TimeSpan.Parse(first));
             Assert.True(List.GetIsShow());
+            Tap();
+        }
+
+        /// <summary>A row's time left, against the seconds from now to _at.</summary>
+        static void CountsDownTo(GuiMonoMainShortcutEntryItme _row, DateTime _at)
+        {
+            Assert.True(_row.donateTimesTxt.gameObject.activeSelf);
+            Assert.False(_row.goToBtn.activeSelf);
+            Assert.InRange(TimeSpan.Parse(_row.donateTimesTxt.text).TotalSeconds, (_at - DateTime.UtcNow).TotalSeconds - 3, (_at - DateTime.UtcNow).TotalSeconds + 1);
+        }
+
+        [Fact]
+        public void TheAltarRowsShowTheFreeDrawsFromTheLoginAndCountDownToTheNextDay()
+        {
+            GuiMonoMainShortcutEntryItme normal = Row(ShortcutEntryItmeType.Altar, 0);
+            Tap();
+            Assert.Equal("Free normal draws: 1", normal.donateTimesTxt.text);
+            Assert.True(normal.donateTimesTxt.gameObject.activeSelf && normal.goToBtn.activeSelf);
+            Assert.False(normal.unlockTxt.gameObject.activeSelf || normal.slider.gameObject.activeSelf);
+            DateTime senior;
+            lock (host.world)
+                senior = host.gameServer.altarOf(lord).seniorFreeAt;
+            CountsDownTo(Row(ShortcutEntryItmeType.Altar, 1), senior);
+            Tap();
+
+            // the go-to's altar: its free normal draw
+            GoTo(ShortcutEntryItmeType.Altar, 0);
+            Until(() => GUIWndAltar.instance.isShow && Singleton<DrawCardMgr>.instance.canContinueClick);
+            WindowTestKit.Press(GUIWndAltar.instance.wnd.btnOneNormalDraw);
+            Until(() => GUIWndAltar.instance.wnd.btnSkipEffect.activeInHierarchy);
+            WindowTestKit.Press(GUIWndAltar.instance.wnd.btnSkipEffect);
+            Until(() => Singleton<DrawCardMgr>.instance.canContinueClick && SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.isShow);
+            WindowTestKit.Press(SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance.wnd.btnSure);
+            GUIWndAltar.instance.hideWnd();
+            Assert.Equal(0, Singleton<DrawCardMgr>.instance.remainNormalTimes);
+
+            Tap();
+            CountsDownTo(normal, DateTime.UtcNow.Date.AddDays(1));
             Tap();
         }
     }
