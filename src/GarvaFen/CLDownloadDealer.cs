@@ -242,7 +242,7 @@ namespace GarvaFen
                 System.IO.File.Delete(this._m_tempFile);
             }
 
-            this.RetryDownload(0.2f);
+            _AALMonoMain.instance.StartCoroutine(this.RetryDownload(0.2f));
 
         }
 
@@ -253,11 +253,12 @@ namespace GarvaFen
             try {
                 // The manager is told first, and the error is classified afterwards. A network
                 // error wins over an HTTP error, and "unknow" is used only when error text exists
-                // and no type was set.
+                // and no type was set. When no request could be started there is none to ask,
+                // and only the error text counts.
                 _m_dmDownloadMgr.DealerDone(this);
-                if (_m_Request.isNetworkError) {
+                if (_m_Request != null && _m_Request.isNetworkError) {
                     _m_downloadErrorType = DownloadErrorType.disconnect;
-                } else if (_m_Request.isHttpError) {
+                } else if (_m_Request != null && _m_Request.isHttpError) {
                     _m_downloadErrorType = DownloadErrorType.http_error;
                 } else if (!string.IsNullOrEmpty(_m_error) && (_m_downloadErrorType == DownloadErrorType.none)) {
                     _m_downloadErrorType = DownloadErrorType.unknow;
@@ -347,10 +348,13 @@ namespace GarvaFen
             } catch (Exception e) {
                 UnityEngine.Debug.LogErrorFormat("开启下载{0}时出错 err:{0}", e.Message);
                 // A failure to start retries at once and synchronously, against the same budget
-                // and on the next server.
+                // and on the next server. Once the budget is spent, the error is the result.
                 if (_m_retryCount < _m_totalRetryCount) { 
                     _m_retryCount++;
                     _doDownload();
+                } else {
+                    _m_error = e.Message;
+                    this._onLoadDone(_m_error);
                 }
             }
 
