@@ -34,7 +34,7 @@ namespace GarvaFen
             }
         }
 
-        public void Dispose() {
+        public override void Dispose() {
             //Unity网络库中 日他娘的会里面有直接的dispose前音callback的错误
 
             base.Dispose();
