@@ -55,8 +55,8 @@ namespace GarvaFen
         /// </summary>
         public void init(Action _doneDelegate, Action<Type> _onFail)
         {
-            // Once init has run, later calls invoke their done callback at once and never load
-            // again.
+            // Once init has run without failing, later calls invoke their done callback at once and
+            // never load again.
             if (_m_bInit) {
                 _doneDelegate?.Invoke();
                 return;
@@ -81,6 +81,7 @@ namespace GarvaFen
         public void _onAssetLoaded(bool _isSuc, ALAssetBundleObj _assetObj)
         {
             if (!_isSuc) {                
+                _m_bInit = false;
                 // Passing typeof(T) lets one shared handler tell which table failed.
                 _m_dFailDelegate?.Invoke(typeof(T));
                 _reset();
@@ -95,6 +96,7 @@ namespace GarvaFen
             // An asset that loaded but holds no object of the expected type is treated as a failed
             // load.
             if (null == _so) {
+                _m_bInit = false;
                 _m_dFailDelegate?.Invoke(typeof(T));
                 _reset();
                 return;
