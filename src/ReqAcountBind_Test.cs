@@ -29,8 +29,8 @@ public class ReqAcountBind_Test : _IWCGSDKCallbackDealer
     {
         SDKLogger.LogErrorFormat("绑定失败 errCode:{0} res:{1}", _errCode, _res);
 
-        // Only failures are forwarded to the stored callback; onSuc just logs the parsed login
-        // type.
+        // Failures are forwarded to the stored callback here; onSuc logs the parsed login
+        // type and forwards successes.
         _m_callback.onFail(_errCode, _res);
     }
 
@@ -47,5 +47,7 @@ public class ReqAcountBind_Test : _IWCGSDKCallbackDealer
         {
             SDKLogger.LogError("-----sdk-登录解析数据失败");
         }
+
+        _m_callback.onSuc(_res);
     }
 }
