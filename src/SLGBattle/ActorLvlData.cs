@@ -20,10 +20,10 @@ namespace SLGBattle {
 			AttackSkillId = _data.AttackSkillId;
 			DeathSkillId = _data.DeathSkillId;
 			AttackGetAngerSkillId = _data.AttackGetAngerSkillId;
-			// The table value is scaled by 0.0001, so 10000 becomes 1.0. Size is then ceil(1.0 *
-			// 0.0001), which is 1, and a scale of 0 gives 0.
+			// The table value is scaled by 0.0001, so 10000 becomes 1.0. Size is then ceil(1.0),
+			// which is 1, and a scale of 0 gives 0.
 			ModelScale = _data.ModelScale * 0.0001f;
-			Size = (int)Math.Ceiling(ModelScale * 0.0001);
+			Size = (int)Math.Ceiling(ModelScale);
 			// Only the first active skill id is kept.
 			ActiveSkillId = _data.ActiveSkillId(0);
 			Model = _data.Model.Value;
