@@ -438,9 +438,9 @@ namespace SLGBattle
                 {
                     case EnumBuffEffectType.stun:
                         {
-                            // All three control effects return the actor to IDLE when the last
-                            // buff providing them ends.
-                            if (_entity.actorState.ActorState != ESLGActorState.IDLE)
+                            // All three control effects return the actor to IDLE once no buff
+                            // providing any of them remains.
+                            if (_entity.actorState.ActorState != ESLGActorState.IDLE && !HasControlBuff(_entity))
                             {
                                 _entity.ReplaceActorState(ESLGActorState.IDLE);
                             }
@@ -449,7 +449,7 @@ namespace SLGBattle
 
                     case EnumBuffEffectType.frozen:
                         {
-                            if (_entity.actorState.ActorState != ESLGActorState.IDLE)
+                            if (_entity.actorState.ActorState != ESLGActorState.IDLE && !HasControlBuff(_entity))
                             {
                                 _entity.ReplaceActorState(ESLGActorState.IDLE);
                             }
@@ -458,7 +458,7 @@ namespace SLGBattle
 
                     case EnumBuffEffectType.petrifaction:
                         {
-                            if (_entity.actorState.ActorState != ESLGActorState.IDLE)
+                            if (_entity.actorState.ActorState != ESLGActorState.IDLE && !HasControlBuff(_entity))
                             {
                                 _entity.ReplaceActorState(ESLGActorState.IDLE);
                             }
@@ -472,6 +472,17 @@ namespace SLGBattle
                         break;
                 }
             }
+        }
+
+        private bool HasControlBuff(LogicEntity _entity)
+        {
+            foreach (var _enumBuffInfo in _entity.buffManage.BuffDic)
+            {
+                var _type = BuffTable.BuffsByKey((int)_enumBuffInfo.Key).BuffEffectType;
+                if (_type == EnumBuffEffectType.stun || _type == EnumBuffEffectType.frozen || _type == EnumBuffEffectType.petrifaction)
+                    return true;
+            }
+            return false;
         }
         #endregion
     }
