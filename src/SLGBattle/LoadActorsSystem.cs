@@ -22,7 +22,7 @@ namespace SLGBattle
         /// </summary>
         public bool LoadLevelViewComplete()
         {
-            var loadLevelProgressComplete = _logic.loading.Progress.Equal(0.5f);
+            var loadLevelProgressComplete = _logic.loading.Progress > 0.5f || _logic.loading.Progress.Equal(0.5f);
             return loadLevelProgressComplete;
         }
 

@@ -21,8 +21,8 @@ namespace SLGBattle
 
         protected override void Execute(List<LogicEntity> entities)
         {
-            // 0.5 must stay exact, because BattleInitSystem.NeedLoadActors and LoadActorsSystem
-            // compare against it with Equal.
+            // 0.5 must stay exact, because BattleInitSystem.NeedLoadActors compares against it with
+            // Equal (LoadActorsSystem takes 0.5 or more).
             _logic.loadingEntity.loading.Progress = 0.5f;
         }
 
