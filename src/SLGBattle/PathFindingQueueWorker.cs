@@ -83,7 +83,7 @@ namespace SLGBattle
                         return;
                     for (int i = 0; i < _m_waitingList.Length; i++)
                     {
-                        if (ReferenceEquals(_m_actionList[i], action))
+                        if (ReferenceEquals(_m_waitingList[i], action))
                             return;
                     }
 
