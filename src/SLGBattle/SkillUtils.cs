@@ -811,12 +811,12 @@ namespace SLGBattle
 				return;
 			}
 			var effectObj = EffectTable.EffectsByKey(_effectID);
-			// _m_TargetInstanceList is shared scratch storage, and every call here clears it
-			// first. Any caller still holding it sees it overwritten, so the delayed path in
+			// Each call uses its own target list, because a nested trigger can re-enter here
+			// while an outer call is still iterating its targets. The delayed path in
 			// CreadSkillEffect copies it before storing.
-			_m_TargetInstanceList.Clear();
-			GetRangeActorList(_contexts, _caster, _target, effectObj, ref _m_TargetInstanceList);
-			CreadSkillEffect(_skllID, effectObj, _contexts, _caster, _target, _delayTime, _hurtType, _isCastSkill,_m_TargetInstanceList);
+			var targetInstanceList = new List<uint>();
+			GetRangeActorList(_contexts, _caster, _target, effectObj, ref targetInstanceList);
+			CreadSkillEffect(_skllID, effectObj, _contexts, _caster, _target, _delayTime, _hurtType, _isCastSkill, targetInstanceList);
 		}
 
 		public List<WCGEffectSerializeInfo> GetEffectSerializeInfo(long _effectID, string _effectStr)
