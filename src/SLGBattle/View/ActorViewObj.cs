@@ -938,11 +938,12 @@ namespace SLGBattle.View {
 
         /// <summary>
         /// Updates the wall's look from its health. It is called once at load and on every hp
-        /// change. Dead or non-BUILDING entities are ignored.
+        /// change. Dead or non-BUILDING entities are ignored, and so is every call while no 3D model
+        /// is there (not loaded yet, or a 2D model); the load's own call shows the current look.
         /// </summary>
         private void CityWallChg(LogicEntity _entity)
         {
-            if (_entity.isActorDead || _entity.actorInstance.ActorRef.ActorType != EnumActorType.BUILDING)
+            if (_mActorModel3D == null || _entity.isActorDead || _entity.actorInstance.ActorRef.ActorType != EnumActorType.BUILDING)
                 return;
             // Health ratio of the wall. A WallMaxHp of zero gives 0, which picks the most damaged
             // look. For example, Hp 500 of 1000 gives 0.5, which shows layer 2.
