@@ -150,6 +150,7 @@ namespace SLGBattle.View
         private List<int>               _m_EnemyHalo  = new List<int>();
         private List<int>               _m_MyHalo     = new List<int>();
         private bool                    _m_isAttackerIsMy = true;
+        private Dictionary<LogicEntity, int> _m_ArmyInitCount = new Dictionary<LogicEntity, int>();
         public bool                     _isServerRevert;
         
         public BattleReactiveUiViewSystem(Contexts _contexts)
@@ -332,8 +333,15 @@ namespace SLGBattle.View
 	            return;
             }
             
-            // The count is truncated, e.g. 10 soldiers at a loss of 0.3 gives 3.
-            var count = (int)( entity.subordinate.ArmySidList.Count * rate );
+            // The count is taken from the army size first seen for this leader and truncated,
+            // e.g. 10 soldiers at a loss of 0.3 gives 3.
+            int armyCount;
+            if ( !_m_ArmyInitCount.TryGetValue( entity, out armyCount ) )
+            {
+	            armyCount = entity.subordinate.ArmySidList.Count;
+	            _m_ArmyInitCount[entity] = armyCount;
+            }
+            var count = (int)( armyCount * rate );
 
             // Removes only indices above count, walking down to index 1, so indices 0..count stay.
             // With the numbers above, indices 4..9 are removed and 4 remain. Entries are removed
