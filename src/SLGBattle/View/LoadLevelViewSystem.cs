@@ -38,7 +38,7 @@ namespace SLGBattle.View
         {
             if (_view.hasLoadLevelProgressView)
             {
-                _view.loadLevelProgressView.Progress = progress;
+                _view.loadLevelProgressView.Progress = progress * 0.5f;
             }
         }
 
@@ -112,8 +112,9 @@ namespace SLGBattle.View
         {
             if (_view.hasLoadLevelProgressView)
             {
-                // Scene progress is shown as half the bar; once the load is done it is set to 1.
-                var _process = _view.loadLevelProgressView.Progress * 0.5f;
+                // Scene progress comes in halved (processNotice), half the bar; once the load is
+                // done it is set to 1.
+                var _process = _view.loadLevelProgressView.Progress;
 
                 if (_view.loadLevelProgressView.IsDone)
                 {
