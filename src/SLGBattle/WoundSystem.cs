@@ -60,7 +60,7 @@ namespace SLGBattle
                 {
                     //统计战斗数据
                     var dicSkillDamageAllInfo = _logicContext.skillDamageAllInfo.DicSkillDamageAllInfo;
-                    bool isCurSkill = wound.SkillID == attackEntity.actorInstance.Properties.ActiveSkillID;
+                    bool isCurSkill = attackEntity != null && wound.SkillID == attackEntity.actorInstance.Properties.ActiveSkillID;
 
                     //物理/魔法伤害，攻击方
                     if (wound.DmgType == BRIDAVEXDmgType.MAGIC || wound.DmgType == BRIDAVEXDmgType.PHYS)
@@ -96,7 +96,7 @@ namespace SLGBattle
                     {
                         dicSkillDamageAllInfo[wound.InjuredInstanceId].TotalBeHurt += wound.DamageValue;
 
-                        if (wound.DmgType == BRIDAVEXDmgType.MAGIC || (wound.DmgType == BRIDAVEXDmgType.HOLY && attackEntity.actorInstance.ActorRef.ActorType == SLGGame.RefData.EnumActorType.TOWER))
+                        if (wound.DmgType == BRIDAVEXDmgType.MAGIC || (wound.DmgType == BRIDAVEXDmgType.HOLY && attackActor.ActorType == SLGGame.RefData.EnumActorType.TOWER))
                         {
                             dicSkillDamageAllInfo[wound.InjuredInstanceId].TotalMagicBeHurt += wound.DamageValue;
                         }
@@ -106,7 +106,7 @@ namespace SLGBattle
                         var skillDamageInfo = new SkillDamageInfo();
                         skillDamageInfo.TotalBeHurt = wound.DamageValue;
 
-                        if (wound.DmgType == BRIDAVEXDmgType.MAGIC || (wound.DmgType == BRIDAVEXDmgType.HOLY && attackEntity.actorInstance.ActorRef.ActorType == SLGGame.RefData.EnumActorType.TOWER))
+                        if (wound.DmgType == BRIDAVEXDmgType.MAGIC || (wound.DmgType == BRIDAVEXDmgType.HOLY && attackActor.ActorType == SLGGame.RefData.EnumActorType.TOWER))
                         {
                             skillDamageInfo.TotalMagicBeHurt = wound.DamageValue;
                         }
