@@ -856,7 +856,7 @@ namespace SLGGame
             else
             {
                 // Same order as in OnClickJobChange: name and uid are read before hideWnd.
-                SLGBasicUIWnd<GUIWndEditMail, GUIMonoEditMail>.instance.OpenWindow(this.memberInfo.name, this.memberInfo.uid, 0);
+                SLGBasicUIWnd<GUIWndEditMail, GUIMonoEditMail>.instance.OpenWindow((this.basicInfo == null) ? this.memberInfo.name : this.basicInfo.name, (this.basicInfo == null) ? this.memberInfo.uid : this.basicInfo.uid, 0);
                 this.hideWnd();
             }
         }
