@@ -97,7 +97,7 @@ namespace SLGGame
                 mBaseURL = WCGSettingFunc.getGameResUpdateURL();
 
             // The order here is the download order: AddPath inserts a listed path at its index in
-            // this list instead of appending it.
+            // this list instead of appending it (at the end while the queue is shorter than that).
             priorityList.Add("external/actorui/actorui_2011.unity3d");
             priorityList.Add("external/actorui/actorui_2041.unity3d");
             priorityList.Add("external/audio/audio_40000.unity3d");
@@ -150,7 +150,7 @@ namespace SLGGame
                 int _index = priorityList.IndexOf(assetpath);
                 if (_index != -1)
                 {
-                    abList.Insert(_index, assetpath);
+                    abList.Insert(Math.Min(_index, abList.Count), assetpath);
                 }
                 else
                 {
