@@ -168,7 +168,8 @@ namespace SLGGame
             else
             {
                 unlockGo.SetActive(false);
-                unlockCloudGo.SetActive(false);
+                if (unlockCloudGo != null)
+                    unlockCloudGo.SetActive(false);
             }
         }
 
