@@ -74,7 +74,7 @@ namespace SLGGame
 			}
 
 			protected override _ATALObjCore<GameObject> _getObjCore() {
-				return WCGGModelResCore.instance;
+				return BubbleModelResCore.instance;
 			}
 
 			protected override _ATALObjResObj<GameObject> _createResObj() {
