@@ -93,6 +93,7 @@ namespace SLGGame
                 initTempItem = true;
                 GUIWndChatItem chatItem = new GUIWndChatItem(tempItem.GetComponent<GUIMonoChatItem>());
 
+                tempHeight = tempItem.GetComponent<RectTransform>().rect.height;
                 tempTextHeight = chatItem.GetPerredHeight();
             }
         }
