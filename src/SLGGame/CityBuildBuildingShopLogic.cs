@@ -57,7 +57,7 @@ namespace SLGGame
             {
                 // Scroll rate is reversed from list position: with 5 items and skipIndex 2,
                 // positional is 2 / 4 = 0.5 and the rate is 0.5; skipIndex 0 gives rate 1.
-                float positional = skipIndex * 1.0f / (totalCount - 1);
+                float positional = totalCount > 1 ? skipIndex * 1.0f / (totalCount - 1) : 0f;
                 moveToHorizontalRate(1 - positional);
             }
         }
@@ -208,7 +208,8 @@ namespace SLGGame
         }
         /// <summary>
         /// MainCityLevel compares RequireValue(0) with the level of building id 1. UnlockGround
-        /// checks the ground for the next copy: with 2 built, it reads RequireValue(2). Any other
+        /// checks the ground for the next copy: with 2 built, it reads RequireValue(2); with a copy
+        /// built on every listed ground, it counts as unlocked (the entry is at its max). Any other
         /// require type stays locked.
         /// </summary>
         private bool IsUnlock(BuildingInfo refData, int buyNum)
@@ -222,7 +223,8 @@ namespace SLGGame
                     break;
                 case EnumRequireType.UnlockGround:
                   
-                    isUnlock = Singleton<CityMapModel>.instance.GetMapInfoByMapId(refData.RequireValue(buyNum)).UnLockState ==
+                    isUnlock = buyNum >= refData.RequireValueLength ||
+                            Singleton<CityMapModel>.instance.GetMapInfoByMapId(refData.RequireValue(buyNum)).UnLockState ==
                             CityMapUnlockState.Unlock;
                     break;
             }
