@@ -620,7 +620,7 @@ namespace SLGGame
             // The casts truncate toward zero. Example: tileWidth 2, tileHeight 1, position.x=2,
             // y2=4 gives x=(int)(4-1)=3 and z=(int)(4+1)=5. No map origin is subtracted.
             float y1 = position.x;
-            float y2 = position.y / sinA;
+            float y2 = position.y / cosA;
             int x = (int)(y2 / tileHeight - y1 / tileWidth);
             int z = (int)(y2 / tileHeight + y1 / tileWidth);
             DLMapPos pos = new DLMapPos(x, z);
@@ -696,6 +696,10 @@ namespace SLGGame
                         mLoadMainCityExternalABCounter.addDoneStepCount();
                     }
                 }, null);
+            }
+            else
+            {
+                ExternalABLoaded();
             }
         }
 
