@@ -91,7 +91,7 @@ namespace SLGGame
                 return _m_fTargetValue + 0.5f * _m_fSecAccSpeed * dis * dis;
             }
             //结束前的变化的加速度
-            else if (_time - _m_fTotalTime < _m_fContractTime / 2)
+            else if (_time - _m_fTotalTime <= _m_fContractTime / 2 || 2 * _m_fTotalTime + _m_fContractTime - _time >= _time)
             {
                 if (_m_bIsMid)
                 {
