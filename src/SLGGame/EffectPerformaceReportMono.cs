@@ -378,7 +378,7 @@ namespace SLGGame
                     bitsPerPixel = 8;
                     break;
                 case TextureFormat.ETC_RGB4:
-                    bitsPerPixel = 8;
+                    bitsPerPixel = 4;
                     break;
                 case TextureFormat.ETC_RGB4_3DS:
                     bitsPerPixel = 4;
@@ -449,10 +449,11 @@ namespace SLGGame
             double temp = Bytes;
             for (int i = 1; i < _texture.mipmapCount; i++)
             {
-                // Each extra mip level adds a quarter of the base size, not a quarter of the
-                // previous level. Example: 1024x1024 RGBA32 gives 1024*1024/8/1024*32 = 4096 KB;
-                // with 11 mip levels that is 4096 + 10*1024 = 14336 KB.
-                Bytes = Bytes + temp / (2 * 2);
+                // Each extra mip level adds a quarter of the previous level. Example: 1024x1024
+                // RGBA32 gives 1024*1024/8/1024*32 = 4096 KB; with 11 mip levels that is about
+                // 5461 KB.
+                temp = temp / (2 * 2);
+                Bytes = Bytes + temp;
             }
 
             return Bytes;
