@@ -33,6 +33,6 @@ namespace SLGGame
         public Toggle togDecompose;
 
         public static string assetPath { get { return "ui/ui_game"; } }
-        public static string objName { get { return "Win_MaterialSynthesis "; } }
+        public static string objName { get { return "Win_MaterialSynthesis"; } }
     }
 }
