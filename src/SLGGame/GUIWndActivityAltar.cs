@@ -392,7 +392,8 @@ namespace SLGGame
         private void OnLightUpHero()
         {
             // A hero is lit when its door begins no later than the reference door, which is the
-            // draw door or else the next upcoming one. With no upcoming door, every hero is lit.
+            // draw door or else the next upcoming one. With no upcoming door, or a draw door with no
+            // altar in the list, every hero is lit.
             // For example, with the reference beginning on day 3, doors beginning on days 1 to 3
             // are lit and day 4 is dimmed.
             bool isLight = false;
@@ -410,8 +411,15 @@ namespace SLGGame
             }
             else
             {
-                ActivityAltar activityAltar = Singleton<ActivityMgr>.instance.activityAltarDic[Singleton<ActivityMgr>.instance.drawDoorType];
-                isLight = selectAltar.beginTime <= activityAltar.beginTime;
+                if (Singleton<ActivityMgr>.instance.activityAltarDic.ContainsKey(Singleton<ActivityMgr>.instance.drawDoorType))
+                {
+                    ActivityAltar activityAltar = Singleton<ActivityMgr>.instance.activityAltarDic[Singleton<ActivityMgr>.instance.drawDoorType];
+                    isLight = selectAltar.beginTime <= activityAltar.beginTime;
+                }
+                else
+                {
+                    isLight = true;
+                }
             }
 
             if (null == spineMono)
