@@ -370,17 +370,25 @@ namespace SLGGame
         #endregion
 
         /// <summary>
-        /// Only the score and the tier bars are redrawn here. Sources and stage reward items keep
-        /// what was set at show time.
+        /// Only the score and the tier bars are redrawn here, and only while the window shows that
+        /// activity. Sources and stage reward items keep what was set at show time.
         /// </summary>
         void OnRefreshInfernal(object _obj)
         {
+            if (activityData == null || activityData.activityType != EnumActivityType.Infernal)
+            {
+                return;
+            }
             curIngegral = ActivityMgr.instance.infernalIntegral;
             SetIntegralInfo();
         }
 
         void OnRefreshSingle(object _obj)
         {
+            if (activityData == null || activityData.activityType != EnumActivityType.Single)
+            {
+                return;
+            }
             curIngegral = ActivityMgr.instance.singleIntegral;
             SetIntegralInfo();
         }
