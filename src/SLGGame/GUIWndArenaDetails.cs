@@ -109,8 +109,8 @@ namespace SLGGame
 			}
 			else
 			{
-				// The caller's list is kept by reference, not copied.
-				_m_EnemyListServerData = _multiEnemyList;
+				// The caller's list is copied, so later showings leave it untouched.
+				_m_EnemyListServerData = new List<List<HeroServerData>>(_multiEnemyList);
 			}
 			_m_MyListServerData = _myList;
 			showWnd();
