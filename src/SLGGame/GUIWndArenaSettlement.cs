@@ -220,8 +220,6 @@ namespace SLGGame
             // displayed.
             var hasAward = ArenaMgr.instance.ItemReward != null && ArenaMgr.instance.ItemReward.Count > 0;
             ALUGUICommon.setGameObjEnable(wnd.goAward, hasAward);
-            ALUGUICommon.setGameObjEnable(wnd.eChangeGo, hasAward);
-            ALUGUICommon.setGameObjEnable(wnd.myChangeGo, hasAward);
             if (hasAward)
             {
                 ALUGUICommon.setLabelTxt(wnd.txtAwardNum, ArenaMgr.instance.ItemReward[0].getQuanity());
