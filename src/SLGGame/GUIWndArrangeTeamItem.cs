@@ -160,8 +160,8 @@ namespace SLGGame
 
         public void StageChange()
 		{
-			// The server march info can be null. Only the Collection and Marching/BackCity
-			// branches check for that before use.
+			// The server march info can be null. Each branch that reads it checks for that
+			// before use.
 			GC2GS.GC2GS_MyWorldMarchInfo severMarchInfo = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo(_teamIndex).SeverMarchInfo;
 
 			//驻防。行进，待命等功能,暂时与index相同
@@ -188,13 +188,13 @@ namespace SLGGame
 			// The countdown is cleared so that states without a timer don't keep a value left from
 			// an earlier state.
 			_countDown = 0;
+            ALUGUICommon.setGameObjEnable(wnd.goTargetName, false);
+            ALUGUICommon.setGameObjEnable(wnd.goTime, false);
+            ALUGUICommon.setGameObjEnable(wnd.goSetAuto, false);
+            ALUGUICommon.setGameObjEnable(wnd.goPosition, false);
+            ALUGUICommon.setGameObjEnable(wnd.sldGatherer, false);
 			if (!isFree)
 			{
-                ALUGUICommon.setGameObjEnable(wnd.goTargetName, false);
-                ALUGUICommon.setGameObjEnable(wnd.goTime, false);
-                ALUGUICommon.setGameObjEnable(wnd.goSetAuto, false);
-                ALUGUICommon.setGameObjEnable(wnd.goPosition, false);
-                ALUGUICommon.setGameObjEnable(wnd.sldGatherer, false);
 
                 ALUGUICommon.setLabelTxt(wnd.txtStatus, battleTeamInfo.GetMarchingStatusString());
                 switch (battleTeamInfo.MarchingStatu)
@@ -280,11 +280,10 @@ namespace SLGGame
                                 }
 
                                 _spendGatherTime = (int)TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(severMarchInfo.getStageStartTm()));
-                                // The total gather time is the team's full carrying weight divided
-                                // by the speed. For example, a weight of 1000 at 2.5 per second
-                                // gives 400 s. The shown total is still capped by the node's
-                                // remaining amount.
-                                _needGatherTime = (int)(battleTeamInfo.TotalWeight / _gatherSpeed);//采集总时间			
+                                // The total gather time is the capped gather amount divided
+                                // by the speed. For example, an amount of 1000 at 2.5 per second
+                                // gives 400 s.
+                                _needGatherTime = (int)(_m_GatherWeight / _gatherSpeed);//采集总时间			
 
                                 ALUGUICommon.setSliderScale(wnd.sldGatherer, (float)_spendGatherTime / (float)_needGatherTime);
                                 ALUGUICommon.setLabelTxt(wnd.txtGathererProgressCount, StringUtil.StringBuild(Mathf.FloorToInt(_gatherSpeed * _spendGatherTime), "/", _m_GatherWeight));
@@ -295,6 +294,8 @@ namespace SLGGame
                         }
                         break;
                     case MarchingStatus.DefendCity:
+                        if (severMarchInfo == null)
+                            break;
                         ALUGUICommon.setGameObjEnable(wnd.goPosition, true);
                         ALUGUICommon.setGameObjEnable(wnd.goTargetName, true);
                         Vector2 _defendCity = new Vector2(severMarchInfo.getTargetX(), severMarchInfo.getTargetY());
@@ -317,6 +318,8 @@ namespace SLGGame
                         ALUGUICommon.setLabelTxt(wnd.txtPosition, StringUtil.StringBuild("(", _defendCity.x, ",", _defendCity.y, ")"));
                         break;
                     case MarchingStatus.DefendFriend:
+                        if (severMarchInfo == null)
+                            break;
                         Vector2 _defendFriend = new Vector2(severMarchInfo.getTargetX(), severMarchInfo.getTargetY());
                         ALUGUICommon.setGameObjEnable(wnd.goPosition, true);
                         ALUGUICommon.setGameObjEnable(wnd.goPosition, true);
@@ -334,6 +337,8 @@ namespace SLGGame
                         ALUGUICommon.setGameObjEnable(wnd.goSetAuto, (battleTeamInfo.IsAutoBattleArmy));
                         break;
                     case MarchingStatus.Visiting:
+                        if (severMarchInfo == null)
+                            break;
                         ALUGUICommon.setGameObjEnable(wnd.goPosition, true);
                         ALUGUICommon.setGameObjEnable(wnd.goTargetName, true);
                         ALUGUICommon.setGameObjEnable(wnd.goTime, true);
