@@ -124,11 +124,11 @@ namespace SLGGame
             }
             else
             {
-                // Single-use types and one-unit stacks skip the batch window and send the whole
-                // count in a single request. Larger stacks let the batch window choose a quantity.
+                // Single-use types and one-unit stacks skip the batch window and send one unit
+                // in a single request. Larger stacks let the batch window choose a quantity.
                 if (this.itemInfo.count == 1 || this.isSingleUse(this.itemInfo.itemRef.ItemType))
                 {
-                    WCGGSClientListener.instance.sendMesByLog(GCWriter_006_001_ItemUse.make_006_001_ItemUse(this.itemInfo.itemRef.Id, this.itemInfo.count));
+                    WCGGSClientListener.instance.sendMesByLog(GCWriter_006_001_ItemUse.make_006_001_ItemUse(this.itemInfo.itemRef.Id, 1));
                     // The backpack view is told whether this use was a resource bundle. The flag
                     // is false for every other type.
                     GUIWndBackpackView.instance.isUseResBundle = this.itemInfo.itemRef.ItemType == EnumItemType.ResBundle;
