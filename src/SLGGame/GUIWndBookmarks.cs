@@ -121,8 +121,8 @@ namespace SLGGame
         {
             var num = Singleton<BookmarksMgr>.instance.GetBookmarksTypeList(BookmarksType.All).Count;
             General general = GeneralTable.Instance;
-            // Checked before the existing case, so at the limit neither add nor update is sent.
-            if (num >= general.BookMarksLimit)
+            // Checked only for a new position, so at the limit no add is sent but updates still are.
+            if (!isExist && num >= general.BookMarksLimit)
             {
                 GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("BookmarksLimit"));
                 return;
