@@ -240,7 +240,15 @@ namespace SLGGame
                     string  _requestUrl = "https://translation.googleapis.com/language/translate/v2?key={0}&q={1}&target={2}";
                     string _url = string.Format(_requestUrl, RefData.GeneralTable.Instance.GoogleTranslateKey, UnityEngine.WWW.EscapeURL(_text), 
                         Singleton<SettingMgr>.instance.GetTranslateTarget());
-                    GarvaFen.ChatTranslateDownloadDealer.InitDownload(RefreshTranslateText, _url);
+                    // A late answer is shown only while this row still shows the message it was asked for.
+                    ChatInfo _reqInfo = _m_vChatInfo;
+                    GarvaFen.ChatTranslateDownloadDealer.InitDownload((_res) =>
+                    {
+                        if (_reqInfo == _m_vChatInfo && _text.Equals(_m_vContent))
+                        {
+                            RefreshTranslateText(_res);
+                        }
+                    }, _url);
                 }
             }
         }
