@@ -249,8 +249,8 @@ namespace SLGGame
 		private void OnClickMakeSure(GameObject _go)
 		{
 		    
-			// Nothing happens until a check result has arrived.
-			if (nameCheck == null)
+			// Nothing happens until a successful check result has arrived.
+			if (nameCheck == null || nameCheck.checkRes != CheckNameResEnum.Sussess)
 			{
 				return;
 			}
