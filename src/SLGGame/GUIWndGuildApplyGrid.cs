@@ -67,6 +67,8 @@ namespace SLGGame
                 // Each dictionary key must equal its value's guildSid, otherwise this indexer
                 // throws KeyNotFoundException.
                 wnd.SetItem(_itemInfoList[guildInfo.guildSid]);
+                // Remove before add so a reused item keeps exactly one OnClick subscription.
+                wnd._m_dClickItemDelegate -= this.OnClick;
                 wnd._m_dClickItemDelegate += this.OnClick;
                 wnd.showWnd();
                 index++;
