@@ -110,7 +110,7 @@ namespace SLGGame
 			{
 				if (Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(EnumItemType.GoldS, GeneralTable.Instance.GuildReFlagCost))
 				{
-					string description = string.Format(SLGLanguageSqlite.instance.GetLanguage("GuildFlagChangeConfirm"), 300);
+					string description = string.Format(SLGLanguageSqlite.instance.GetLanguage("GuildFlagChangeConfirm"), GeneralTable.Instance.GuildReFlagCost);
 					SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(description, delegate
 					{
 						// Sent only on confirm; dismissing the dialog sends nothing and leaves the
