@@ -206,8 +206,11 @@ namespace SLGGame
             curIndex = heroIdList.FindIndex(delegate (int x) {
                 return x == heroRefId;
             });
+            // A hero missing from the list hides the left button; the right one pages to the list's
+            // first hero.
             if(curIndex == -1)
             {
+                ALUGUICommon.setGameObjEnable(wnd.btnLeft, false);
                 return;
             }
             // Example: in a three-hero list, index 0 shows only right, index 1 shows both, index 2
@@ -289,7 +292,7 @@ namespace SLGGame
                 // table order.
                 firstActiveSkillDescArgs[i]             = firstActiveSkillLvl.DescArgs(i).ToString();
             }
-            _m_wActiveSkill.SetData(firstActiveSkillLvl.Icon(0)!=null?firstActiveSkillLvl.Icon(0).Value.MainId:0,firstActiveSkillLvl.Icon(0).Value.SubId,
+            _m_wActiveSkill.SetData(firstActiveSkillLvl.Icon(0)!=null?firstActiveSkillLvl.Icon(0).Value.MainId:0,firstActiveSkillLvl.Icon(0)!=null?firstActiveSkillLvl.Icon(0).Value.SubId:0,
                 SLGLanguageSqlite.instance.GetLanguage(firstActiveSkillLvl.Name), string.Format(SLGLanguageSqlite.instance.GetLanguage(firstActiveSkillLvl.Desc), firstActiveSkillDescArgs), false, firstActiveSkillLvl.Level);
             #endregion
             #region ##皇帝技能##
