@@ -59,7 +59,11 @@ namespace SLGGame {
 			// hiding removes it. Both branches must stay paired.
 			if( !wnd.goDesc.activeSelf ) {
 				ALUGUICommon.setGameObjEnable( wnd.goDesc );
-				SetSLGGraphicRaycaster( new List<GameObject>() { wnd.imgIcon.gameObject }, wnd.goDesc );
+				List<GameObject> _raycastObjs = new List<GameObject>();
+				if( null != wnd.imgIcon ) {
+					_raycastObjs.Add( wnd.imgIcon.gameObject );
+				}
+				SetSLGGraphicRaycaster( _raycastObjs, wnd.goDesc );
 			} else {
 				ALUGUICommon.setGameObjDisable( wnd.goDesc );
 				DelSLGGraphicRaycaster();
