@@ -30,19 +30,24 @@ namespace SLGGame
                 if(_m_wRewardGridMultiple != null)
                 {
                     _m_wRewardGridMultiple.showWnd();
+                    _m_wRewardGridMultiple.SetItemList(_itemList, true, true);
                 }
-
-                _m_wRewardGridSingle.hideWnd();
-
-                _m_wRewardGridMultiple.SetItemList(_itemList, true, true);
-            }
-            else
-            {
-                _m_wRewardGridMultiple.hideWnd();
-                _m_wRewardGridSingle.showWnd();
 
                 if(_m_wRewardGridSingle != null)
                 {
+                    _m_wRewardGridSingle.hideWnd();
+                }
+            }
+            else
+            {
+                if(_m_wRewardGridMultiple != null)
+                {
+                    _m_wRewardGridMultiple.hideWnd();
+                }
+
+                if(_m_wRewardGridSingle != null)
+                {
+                    _m_wRewardGridSingle.showWnd();
                     _m_wRewardGridSingle.SetItemList(_itemList, true, true);
                 }
             }
