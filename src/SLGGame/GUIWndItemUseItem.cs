@@ -85,7 +85,12 @@ namespace SLGGame
 									}
 								}
 							});
-							ShopMgr.instance.BuyGoods (_m_vItemID, 1,false,true,false);
+							// Ext rows hold an item ref id, bought through the goods that sells it.
+							if (_m_vIsExt) {
+								ShopMgr.instance.OneKeyBuyGoods(_m_vItemID, false);
+							} else {
+								ShopMgr.instance.BuyGoods (_m_vItemID, 1,false,true,false);
+							}
 						}, () => {GUIWndItemUse.instance.showConfirm = false;}, true);
 					}
 				}
@@ -150,9 +155,10 @@ namespace SLGGame
 			}
 			ALUGUICommon.setLabelTxt (wnd.txtDes, SLGLanguageSqlite.instance.GetLanguage (_info.itemRef.Des));
 			ALUGUICommon.setLabelTxt (wnd.txtPrice, _info.itemRef.DiamondPrice);
-			_m_vIsExt = false;
-			// In this overload the stored id is the item ref id, and the price label comes from
-			// DiamondPrice.
+			_m_vPrice = _info.itemRef.DiamondPrice;
+			_m_vIsExt = true;
+			// In this overload the stored id is the item ref id, bought through the one-key
+			// purchase, and the price label and the stored price come from DiamondPrice.
 			_m_vItemID = _info.refId;
 			_m_vType = _info.itemRef.ItemType;
 		}

@@ -114,15 +114,15 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// 一键购买并使用：买一份卖这个道具的商品并立即使用
+        /// 一键购买并使用：买一份卖这个道具的商品并立即使用（_isUse 为 false 时只买不用）
         /// </summary>
-        public void OneKeyBuyGoods(int _itemRefId)
+        public void OneKeyBuyGoods(int _itemRefId, bool _isUse = true)
         {
             foreach (GoodsInfo _t_goods in _m_dicGoods.Values)
             {
                 if (_t_goods.itemRef.Id == _itemRefId)
                 {
-                    BuyGoods(_t_goods.goodsId, 1, true, true, false);
+                    BuyGoods(_t_goods.goodsId, 1, _isUse, true, false);
                     return;
                 }
             }
