@@ -194,7 +194,7 @@ namespace SLGGame
 
         /// <summary>
         /// A null PlayerKing means there is no king. That hides the icon and shows the "TitleEmpty"
-        /// text.
+        /// text; a king shows the icon again.
         /// </summary>
         private void RefreshKing()
         {
@@ -204,6 +204,7 @@ namespace SLGGame
                 if (null != _m_wIcon)
                 {
                     _m_wIcon.setTexture(_info.icon);
+                    _m_wIcon.showWnd();
                 }
                 // A guildId of 0 means no guild, and the label is left empty, name included.
                 // Otherwise guild code ABC and name Player1 give "[ABC] Player1".
