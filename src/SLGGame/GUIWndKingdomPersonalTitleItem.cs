@@ -114,7 +114,7 @@ namespace SLGGame {
             SlgMsgInt _msg = (SlgMsgInt)_obj;
             if (_msg.value == -1 || _msg.value == _m_vTitleID)
             {
-                RefreshPlayer(Singleton<PlayerTitleMgr>.instance.GetOwnTitlePlayer(_msg.value));
+                RefreshPlayer(Singleton<PlayerTitleMgr>.instance.GetOwnTitlePlayer(_m_vTitleID));
             }
         }
 
