@@ -133,7 +133,7 @@ namespace SLGGame
             }
             if ((_tMailInfo.rootMail != _tMailInfo.sId) && (_tMailInfo.rootMail != -1L))
             {
-                _tMailInfo = Singleton<MailMgr>.instance.mailInfoDic[_tMailInfo.rootMail];
+                _tMailInfo = Singleton<MailMgr>.instance.mailInfoDic.ContainsKey(_tMailInfo.rootMail) ? Singleton<MailMgr>.instance.mailInfoDic[_tMailInfo.rootMail] : null;
             }
             if (_tMailInfo == null)
             {
