@@ -335,7 +335,7 @@ namespace SLGGame
         }
         void UpdateBlind(System.Object _obj)
         {
-            ALUGUICommon.setGameObjEnable(wnd.goSetUpRedPoint, !CharacterMgr.instance.isFirstMonster);
+            ALUGUICommon.setGameObjEnable(wnd.goSetUpRedPoint, !CharacterMgr.instance.FirstBlind);
         }
         void UpdateTopPower(System.Object _obj)
         {
