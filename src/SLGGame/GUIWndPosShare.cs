@@ -392,6 +392,7 @@ namespace SLGGame
 
         private void RefreshShareInfo(Vector2 _pos, RadarSearchType _type)
         {
+            this._m_vShareMsg = String.Empty;
             String _serverInfo = Singleton<SettingMgr>.instance.showServer ? "K:" + Singleton<CharacterMgr>.instance.CurServerId + ", " : String.Empty;
 
             switch (_type)
