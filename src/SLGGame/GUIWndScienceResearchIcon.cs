@@ -67,7 +67,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.progressTxt, StringUtil.StringBuild(model.CurrentLevel, "/", model.MaxLevel));
             ALUGUICommon.setSliderScale(wnd.progressSlider, model.CurrentLevel * 1f / model.MaxLevel);
 
-            ALUGUICommon.setGameObjEnable(wnd.lockGo, model.IsUnLock);
+            ALUGUICommon.setGameObjEnable(wnd.lockGo, !model.IsUnLock);
             ALUGUICommon.setGameObjEnable(wnd.workingGo, model.IsWorlking);
             // The limit marker hides once the technology reaches its max level.
             ALUGUICommon.setGameObjEnable(wnd.limitGo, model.IsLimit && model.CurrentLevel < model.MaxLevel);
