@@ -180,6 +180,7 @@ namespace SLGGame
                     {
                         ItemReward item_new = new ItemReward(_m_vGoodsInfo);
                         item_new.count = 1;
+                        item_new.itemType = EnumItemType.Hero;
                         item.count -= 1;
                         list.Add(item_new);
                         list.Add(item);
