@@ -79,14 +79,22 @@ namespace SLGGame
 
         private void OnRefreshInfernal(object _obj)
         {
-            // Only the done mark is refreshed here; the current-points label keeps the value last
-            // passed in.
+            // Only the done mark is refreshed here, and only on a row of that activity's rewards;
+            // the current-points label keeps the value last passed in.
+            if (this.refData.ByteBuffer == null || this.refData.Id != Singleton<ActivityMgr>.instance.infernalRewardId)
+            {
+                return;
+            }
             this.curIntegral = Singleton<ActivityMgr>.instance.infernalIntegral;
             this.SetComplete();
         }
 
         private void OnRefreshSingle(object _obj)
         {
+            if (this.refData.ByteBuffer == null || this.refData.Id != Singleton<ActivityMgr>.instance.singleRewardId)
+            {
+                return;
+            }
             this.curIntegral = Singleton<ActivityMgr>.instance.singleIntegral;
             this.SetComplete();
         }
@@ -231,12 +239,11 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Compares against the stage Point in refData, so it needs the reward-stage SetData to
-        /// have run first.
+        /// Compares against the target set by the last SetData call, whichever overload ran.
         /// </summary>
         private void SetComplete()
         {
-            this.SetComplete(this.curIntegral >= this.refData.RewardList(this.stage).Value.Point);
+            this.SetComplete(this.curIntegral >= this.tarIntegral);
         }
 
         private void SetComplete(bool _isComplete)
