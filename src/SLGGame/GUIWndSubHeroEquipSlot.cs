@@ -101,7 +101,8 @@ namespace SLGGame
         private void Clear()
         {
             ALUGUICommon.setGameObjDisable(wnd.goItemExist);
-            item.resetWnd();
+            if (item != null)
+                item.resetWnd();
         }
     }
 }
