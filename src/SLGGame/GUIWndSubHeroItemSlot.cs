@@ -85,7 +85,10 @@ namespace SLGGame
 			// Hero id 0 marks an empty slot.
 			if (_heroId == 0)
 			{
-				item.hideWnd();
+				if (null != item)
+				{
+					item.hideWnd();
+				}
 				ALUGUICommon.setGameObjDisable(wnd.btnItemSign);
 				return;
 			}
@@ -110,7 +113,10 @@ namespace SLGGame
 		private void Clear()
 		{
 			ALUGUICommon.setGameObjDisable(wnd.btnItemSign);
-			item.resetWnd();
+			if (null != item)
+			{
+				item.resetWnd();
+			}
 		}
 		
 	}
