@@ -126,7 +126,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtCurTroops, StringUtil.StringBuild("+", GetAdditionValue(curRefData, RefData.EnumAttribute.troops)));
 
             // The top level is found by the missing next row in HeroStarTable, not by MaxStars. So
-            // the next-level labels can hide while Right is still shown.
+            // the next-level labels hide at the same level where Right is hidden.
             bool isStarLevelMax = !RefData.HeroStarTable.ContainsKey(TransitionUtil.GetHeroStarID(heroID, curStarLevel + 1));
             // This must run before the SetLabelTxt calls. SetLabelTxt only ever hides labels, so
             // this call is what turns them back on.
@@ -236,7 +236,7 @@ namespace SLGGame
         private void SetButtonState()
         {
             ALUGUICommon.setGameObjEnable(wnd.btnLeft, curStarLevel != 0);
-            ALUGUICommon.setGameObjEnable(wnd.btnRight, curStarLevel < DmConstant.MaxStars);
+            ALUGUICommon.setGameObjEnable(wnd.btnRight, curStarLevel < DmConstant.MaxStars && RefData.HeroStarTable.ContainsKey(TransitionUtil.GetHeroStarID(heroID, curStarLevel + 1)));
             // Unlike the skill panel, this shows the 0-based level against MaxStars.
             ALUGUICommon.setLabelTxt(wnd.txtCurIndex, curStarLevel);
             ALUGUICommon.setLabelTxt(wnd.txtTotalIndex, DmConstant.MaxStars);
