@@ -146,6 +146,7 @@ namespace SLGGame
 						_descName = StringUtil.StringBuild (_color, StringUtil.StringBuild ("Lv.", index), DmConstant.DmColorEnd);
 						_descValue = StringUtil.StringBuild (_color, string.Format (SLGLanguageSqlite.instance.GetLanguage(_item.stratoSkill.ScienceIntroduce),skillvalue), DmConstant.DmColorEnd);
 						_m_wSkillDescList[i].SetDesc (_descName, _descValue);
+						_m_wSkillDescList[i].showWnd ();
 				  }
 				
 			}
