@@ -51,6 +51,7 @@ namespace SLGGame
 			// Closing the detail panel also turns the hero preview back on.
 			if (null!=wndHeroSkillDetail&&wndHeroSkillDetail.isShow)
 				wndHeroSkillDetail.hideWnd ();
+			lastSkillId = 0;
 
 			SlgMsgSend.UnregisterMsg(SlgMsgType.SELECT_HERO_CHANGE,SelectHeroChange);
 		}
@@ -70,8 +71,8 @@ namespace SLGGame
 		    // The active skill is identified by its id at the hero's current star level. A passive
 		    // skill is identified by its own Id.
 		    int _selectId = _item.isActive?_item.actorLv.ActiveSkillId(heroData.StarLevel):_item.stratoSkill.Id;
-			// Tapping the same skill again closes the detail panel instead of reopening it.
-			bool _isOpen = lastSkillId != _selectId;
+			// Tapping the same skill again while its detail panel shows closes it; otherwise the panel opens.
+			bool _isOpen = lastSkillId != _selectId || !wndHeroSkillDetail.isShow;
 			if (_isOpen) {
 				//打开skillInfo
 				wndHeroSkillDetail.OpenSubWnd (_item,heroData);
