@@ -120,15 +120,15 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtSkillDesc, _desc);
             // The level label is the "Level1" text followed directly by the number.
             ALUGUICommon.setLabelTxt(wnd.txtSkillLevel, StringUtil.StringBuild(SLGLanguageSqlite.instance.GetLanguage("Level1"), _lv));
-            ALUGUICommon.setGameObjEnable(wnd.goUnlock, _isUnlock);
+            ALUGUICommon.setGameObjEnable(wnd.goUnlock, !_isUnlock);
             if (isUnlock)
             {
-                SLGGameCommonInfo.disgrayImage(_m_wIcon.image);
+                if (_m_wIcon != null) SLGGameCommonInfo.disgrayImage(_m_wIcon.image);
                 SLGGameCommonInfo.disgrayImage(wnd.imgFrame);
             }
             else
             {
-                SLGGameCommonInfo.grayImage(_m_wIcon.image);
+                if (_m_wIcon != null) SLGGameCommonInfo.grayImage(_m_wIcon.image);
                 SLGGameCommonInfo.grayImage(wnd.imgFrame); 
             }
         }
@@ -177,7 +177,7 @@ namespace SLGGame
             name = SLGLanguageSqlite.instance.GetLanguage(skillLevel.Name);
             desc =  SLGLanguageSqlite.instance.getLanguage(skillLevel.Desc, values);
             lv = skillLevel.Level;
-            SLGGameCommonInfo.disgrayImage(_m_wIcon.image);
+            if (_m_wIcon != null) SLGGameCommonInfo.disgrayImage(_m_wIcon.image);
             SLGGameCommonInfo.disgrayImage(wnd.imgFrame);
         }
 
@@ -238,12 +238,12 @@ namespace SLGGame
 
             if (isUnlock)
             {
-                SLGGameCommonInfo.disgrayImage(_m_wIcon.image);
+                if (_m_wIcon != null) SLGGameCommonInfo.disgrayImage(_m_wIcon.image);
                 SLGGameCommonInfo.disgrayImage(wnd.imgFrame);
             }
             else
             {
-                SLGGameCommonInfo.grayImage(_m_wIcon.image);
+                if (_m_wIcon != null) SLGGameCommonInfo.grayImage(_m_wIcon.image);
                 SLGGameCommonInfo.grayImage(wnd.imgFrame);
             }
         }
@@ -265,12 +265,12 @@ namespace SLGGame
 
             if (_isUnlock)
             {
-                SLGGameCommonInfo.disgrayImage(_m_wIcon.image);
+                if (_m_wIcon != null) SLGGameCommonInfo.disgrayImage(_m_wIcon.image);
                 SLGGameCommonInfo.disgrayImage(wnd.imgFrame);
             }
             else
             {
-                SLGGameCommonInfo.grayImage(_m_wIcon.image);
+                if (_m_wIcon != null) SLGGameCommonInfo.grayImage(_m_wIcon.image);
                 SLGGameCommonInfo.grayImage(wnd.imgFrame);
             }
         }
