@@ -79,12 +79,16 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Null or empty input returns at once, which leaves rows from an earlier call visible.
+        /// Null or empty input hides all rows from an earlier call and returns.
         /// </summary>
         public void SetItemList(List<Task> _itemInfoList, Action<GUIWndTaskListNewItem> _action = null)
         {
             if (_itemInfoList == null || _itemInfoList.Count == 0)
             {
+                for (int i = 0; i < _m_lItemWndList.Count; ++i)
+                {
+                    _m_lItemWndList[i].hideWnd();
+                }
                 return;
             }
             
