@@ -245,18 +245,18 @@ namespace SLGGame
             if (groundMapObjectData != null)
             {
                 var _cityID = (int) _objs;
-                // The cost is refreshed only when the changed city is the world city currently
-                // targeted.
+                // The cost, shown and checked on sending, is refreshed only when the changed city
+                // is the world city currently targeted.
                 if (groundMapObjectData.mapObjectElement == MapObjectElement.WorldCity
                     && _cityID == groundMapObjectData.relateId)
                 {
                     var _worldInfo  = Singleton<WorldMapCityMgr>.instance.WorldCityDic[groundMapObjectData.relateId];
                     var _cost = GeneralTable.Instance.AttackCityCostNum;
-                    _cost = GeneralTable.Instance.CityWallCost;
-                    ALUGUICommon.setLabelTxt(wnd.txtExpend,
-                        _worldInfo.ownGuildId != 0 && _worldInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId
+                    if (_worldInfo.wallRemainDurable > 0) _cost = GeneralTable.Instance.CityWallCost;
+                    _m_ExpendItemNum = _worldInfo.ownGuildId != 0 && _worldInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId
                             ? GeneralTable.Instance.DefenseCityCostNum
-                            : _cost);
+                            : _cost;
+                    ALUGUICommon.setLabelTxt(wnd.txtExpend, _m_ExpendItemNum);
                 }
             }
         }
@@ -974,7 +974,7 @@ namespace SLGGame
         void HideWndCallBack(int _teamID)
         {
             selectTeam = _teamID;
-            InitGroundMapInfo(ViewMarchingType.DefaultCallBack, Vector2.zero, _teamID);
+            InitGroundMapInfo(ViewMarchingType.DefaultCallBack, _m_WorldEndPos, _teamID);
             showWnd();
         }
 
@@ -1218,7 +1218,7 @@ namespace SLGGame
                     // A grid owned by the player's guild leads to a garrison request, and any
                     // other owner leads to an attack request. Each request is sent only if its
                     // check passes.
-                    if (_gridInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId)
+                    if (_gridInfo.ownGuildId != 0 && _gridInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId)
                     {
                         if (Singleton<WorldMapCityMgr>.instance.CheckWorldCityGarrison(_worldCity,
                             groundMapObjectData.gridID))

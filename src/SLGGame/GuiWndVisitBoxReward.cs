@@ -111,7 +111,7 @@ namespace SLGGame
         {
             // Passed to every slot's range so the count display depends on whether the viewer's
             // guild owns the city.
-            var isMyGuild = _m_WorldCityInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId;
+            var isMyGuild = _m_WorldCityInfo.ownGuildId != 0 && _m_WorldCityInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId;
             for (int i = 0; i < rewardList.Count; i++)
             {
                 if (i < _m_WorldCityInfo.refData.VisitRewardsLength)

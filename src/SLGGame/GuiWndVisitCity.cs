@@ -230,7 +230,7 @@ namespace SLGGame
                 RewardTable.RewardsByKey(worldCityInfo.refData.VisitRewards(worldCityInfo.refData.VisitRewardsLength - 1));
             var minRewardData =
                 RewardTable.RewardsByKey(worldCityInfo.refData.VisitRewards(0));
-            var isMyGuild = worldCityInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId;
+            var isMyGuild = worldCityInfo.ownGuildId != 0 && worldCityInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId;
             for (int i = 0; i < rewardList.Count; i++)
             {
                 if (i < selectReward.Count)
@@ -285,7 +285,7 @@ namespace SLGGame
                 wnd.teamNumTxt.setLabelTxt(data.getMyCurVisitTeamCount());
                 wnd.txtGuildName.setLabelTxt(Singleton<WorldMapCityMgr>.instance.GetBelongGuildString(worldCityInfo));
                 // The double reward marker is shown only when the viewer's guild owns the city.
-                wnd.goDoubleReward.setGameObjEnable(worldCityInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId);
+                wnd.goDoubleReward.setGameObjEnable(worldCityInfo.ownGuildId != 0 && worldCityInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId);
 
                 TransitionUtil.SetGuildFlagIcon(worldCityInfo.flagInfo, guildIcon);
 
