@@ -96,12 +96,12 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// This reuses the item windows made by InitializeList and never adds or removes any, so
+        /// This rebuilds the item windows through InitializeList for the new kind, so
         /// item i shows the army id at rank i of the new kind.
         /// </summary>
         public void RefreshList(EnumArmyKindType _type)
         {
-            GetBastArmyList(_type);
+            InitializeList(_type);
             for (int i = 0; i < _m_ItemList.Count; i++)
             {
                 _m_ItemList[i].Initialize(_m_ArmyIDList[i]);
