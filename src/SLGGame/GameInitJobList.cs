@@ -83,17 +83,19 @@ namespace SLGGame
             {
                 // Only one job starts per frame.
                 var job = this.m_TodoList.First();
+                bool initFailed = false;
                 if (job != null)
                 {
                     try
                     {
-                        // A job whose Init throws is logged and still moves to the running list.
-                        // From then on only its own Done decides when it finishes.
+                        // A job whose Init throws is logged and dropped. Any other job moves to the
+                        // running list, where only its own Done decides when it finishes.
                         job.Init();
                     }
                     catch (Exception e)
                     {
                         Debug.LogFormat("初始化游戏数据{0}出错 error:{1}", job.GetType().Name, e.Message);
+                        initFailed = true;
                     }
                     
                 }
@@ -101,7 +103,8 @@ namespace SLGGame
                 this.m_TodoList.RemoveAt(0);
                 // The newest job goes to the front. Done walks from the back, so the oldest job is
                 // polled first.
-                this.m_DoingList.Insert(0, job);
+                if (!initFailed)
+                    this.m_DoingList.Insert(0, job);
             }
 
             // 尝试执行
