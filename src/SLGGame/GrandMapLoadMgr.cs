@@ -12,6 +12,8 @@ namespace SLGGame
         /// entry 3 still holds the key of (3,1).
         /// </summary>
         private Dictionary<int, long> clearDic;
+        // The subId recorded in clearDic for each mainId.
+        private Dictionary<int, int> clearSubDic = new Dictionary<int, int>();
         private ALResObjListContainer _m_alResObjList = new ALResObjListContainer();
         private GrandMapIndex _m_grandMapId = new GrandMapIndex();
         public Dictionary<long, SOGrandMap> _m_dGrandMap = new Dictionary<long, SOGrandMap>();
@@ -38,7 +40,10 @@ namespace SLGGame
                 this.clearDic = new Dictionary<int, long>();
             long key = ALCommon.mergeInt(_mainId, _subId);
             if (!this.clearDic.ContainsKey(_mainId))
+            {
                 this.clearDic[_mainId] = key;
+                this.clearSubDic[_mainId] = _subId;
+            }
             // For a map that is already cached, the callback runs at once, inside this call.
             if (this._m_dGrandMap.ContainsKey(key) || this._m_grandMapId == null)
             {
@@ -155,8 +160,10 @@ namespace SLGGame
                             this._m_dGrandMap[current.Value] = (SOGrandMap)null;
                             this._m_dGrandMap.Remove(current.Value);
                             this._m_grandMapId.mainId = current.Key;
-                            // The use count is reduced with subId 0, whatever subId was loaded.
-                            this._m_grandMapId.subId = 0;
+                            // The use count is reduced with the subId that was recorded for this mainId.
+                            int subId;
+                            this.clearSubDic.TryGetValue(current.Key, out subId);
+                            this._m_grandMapId.subId = subId;
                             GrandMapResCore.instance.reduceUseCount((ALBasicResIndexInfo)this._m_grandMapId);
                         }
                     }
