@@ -832,8 +832,8 @@ namespace SLGGame
                             {
                                 ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) model6.ManageTime, false));
                                 int num9 = model6.GetCureingAllNum();
-                                // The label is rewritten only when the count changes.
-                                if (this.soliderCount != num9)
+                                // The label is rewritten when the row comes from another stage or the count changes.
+                                if (!this.sldContentIsRefresh || (this.soliderCount != num9))
                                 {
                                     ALUGUICommon.setLabelTxt(this.sldContentTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2", num9));
                                     this.soliderCount = num9;
@@ -845,7 +845,7 @@ namespace SLGGame
                             else
                             {
                                 int num10 = model6.GetWoundedAllNum();
-                                if (this.soliderCount != num10)
+                                if (this.sldContentIsRefresh || (this.soliderCount != num10))
                                 {
                                     ALUGUICommon.setLabelTxt(this.soliderTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2", num10));
                                     ALUGUICommon.setGameObjEnable(this.soliderTxt, true);
