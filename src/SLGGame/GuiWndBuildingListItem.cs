@@ -18,8 +18,8 @@ namespace SLGGame
         private BaseBuildingModel buildingInfo;
 
         /// <summary>
-        /// Full upgrade duration shown in needTimeTxt. It is assigned only when Level &gt; 0 or
-        /// when a level-0 building is upgrading; otherwise it keeps its last value.
+        /// Full upgrade duration shown in needTimeTxt. It is assigned on every SetItemInfo call,
+        /// from the upgrade row when Level &gt; 0 and from the model's own total time at level 0.
         /// </summary>
         private float upgradeTotalTime = 0;
 
@@ -112,6 +112,10 @@ namespace SLGGame
                 // Cost time of the current level's upgrade row, adjusted by the build-speed
                 // passive effect and rounded up, so 90.2 becomes 91.
                 upgradeTotalTime = Mathf.CeilToInt( MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.BulidSpeed,refData.CostTime) );
+            }
+            else
+            {
+                upgradeTotalTime = data.UpgradeTotalTime;
             }
                 
             
