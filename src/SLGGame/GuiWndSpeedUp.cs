@@ -102,6 +102,7 @@ namespace SLGGame
         {
             refurbishUiAciton = _refurbishUiAciton;
             speedOverAciton = _speedOverAciton;
+            isRefurbishUi = false;
             totalUpdateTime = 1.0f;
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE, _update);
             SlgMsgSend.RegisterMsg(SlgMsgType.SPEED_BUILDING_CALLBACK, _speedUpCallback);
