@@ -232,7 +232,7 @@ namespace SLGGame
                         wnd.itemDes.setLabelTxt(speedUpFreeDesOK);
                         wnd.freeetxtGo.setGameObjEnable();
                         wnd.freeLockGo.setGameObjDisable();
-                        wnd.freeBtn.setGameObjEnable();
+                        wnd.freeBtn.setGameObjEnable(!(currentInerface.winType == SpeedWinType.RecruitOrCureSpeed));
                     }
                 }
                 
