@@ -105,7 +105,8 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Row i shows reward entry VisitRewards(i). Slots past that entry's item count are hidden.
+        /// Row i shows reward entry VisitRewards(i). Slots past that entry's item count are hidden, and
+        /// every slot of a row past the city's entries.
         /// </summary>
         private void RefreshUi()
         {
@@ -138,6 +139,13 @@ namespace SLGGame
                         {
                             rewardList[i][j].hideWnd();
                         }
+                    }
+                }
+                else
+                {
+                    for (int j = 0; j < rewardList[i].Count; j++)
+                    {
+                        rewardList[i][j].hideWnd();
                     }
                 }
             }
