@@ -126,7 +126,10 @@ namespace SLGGame
 
         private void OnClickCheckBtn(UnityEngine.GameObject go)
         {
-            // With no visiting teams, only a tip is shown and no list request is sent.
+            // Before the visit info has come the tap does nothing. With no visiting teams, only a tip
+            // is shown and no list request is sent.
+            if (data == null)
+                return;
             if (data.getMyCurVisitTeamCount() == 0)
             {
                 GUIWndTipMessage.instance.showTextInfo(
