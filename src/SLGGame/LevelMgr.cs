@@ -158,9 +158,13 @@ namespace SLGGame
         {
             int levelId = 0;
             int sceneIndex = SceneProgress(_type);
+            if (sceneIndex < 0)
+            {
+                return levelId;
+            }
             ChapterDoc chapter = ChapterDocTable.ChapterDocs(sceneIndex);
             // Returns the id of the last open stage before the first closed one. The result is 0
-            // if the first stage is closed.
+            // if no chapter is open (returned above) or the first stage is closed.
             switch (_type)
             {
                 case EnumDungeonsType.Normal:
