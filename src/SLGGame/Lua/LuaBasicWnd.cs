@@ -181,7 +181,9 @@ namespace SLGGame.Lua {
                 lua_onAfterOpen = null;
 
 
-                _m_scriptEnv.Dispose();
+                if (_m_scriptEnv != null) {
+                    _m_scriptEnv.Dispose();
+                }
                 _m_scriptEnv = null;
             } finally {
                 // Reset even if teardown throws, so the next showWnd builds a fresh environment.
