@@ -133,7 +133,11 @@ namespace SLGGame.Lua {
         public SlgLuaLoader() {
 
             var aa = GarvaFen.ALSOGlobalSetting.Instance.isLuaLoadAB;
-            _loader = new LuaLoaderFromAB();
+            if (aa) {
+                _loader = new LuaLoaderFromAB();
+            } else {
+                _loader = new LuaLoaderInEditor();
+            }
             
         }
 
