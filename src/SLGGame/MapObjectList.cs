@@ -38,6 +38,7 @@ namespace SLGGame
         {
             // The first button is a "none" entry that sends 0.
             GameObject go2 = Object.Instantiate(go, root);
+            go2.SetActive(true);
             Button btn = go2.transform.GetComponent<Button>();
             Text txt = go2.transform.GetComponentInChildren<Text>();
             txt.text = SLGLanguageSqlite.instance.getLanguage("none");
