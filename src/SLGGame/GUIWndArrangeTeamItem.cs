@@ -1,6 +1,7 @@
 using GarvaFen;
 using SLGGame.RefData;
 using System;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using XLua;
@@ -273,10 +274,10 @@ namespace SLGGame
                                 string[] data = severMarchInfo.getExtraData2().Split(';');
                                 if (data.Length >= 2)
                                 {
-                                    _gatherSpeed = float.Parse(data[0]);
+                                    _gatherSpeed = float.Parse(data[0], CultureInfo.InvariantCulture);
                                     // The amount shown as the target can never exceed what the
                                     // team can carry.
-                                    _m_GatherWeight = Math.Min(battleTeamInfo.TotalWeight, float.Parse(data[1]));
+                                    _m_GatherWeight = Math.Min(battleTeamInfo.TotalWeight, float.Parse(data[1], CultureInfo.InvariantCulture));
                                 }
 
                                 _spendGatherTime = (int)TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(severMarchInfo.getStageStartTm()));

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using GarvaFen;
 using GC2GS;
 using SLGGame.RefData;
@@ -672,10 +673,10 @@ namespace SLGGame
                     string[] extData2Spl = mapMarchingInfo.getExtraData2().Split(';');
                     if (extData2Spl.Length >= 2)
                     {
-                        gatherSpeed = float.Parse(extData2Spl[0]);
+                        gatherSpeed = float.Parse(extData2Spl[0], CultureInfo.InvariantCulture);
                         // The shown count is capped at the team's carrying weight. For example, a
                         // weight of 800 with a server count of 950 shows 800.
-                        gatherCountData = Math.Min(_m_Teaminfo.TotalWeight, float.Parse(extData2Spl[1]));
+                        gatherCountData = Math.Min(_m_Teaminfo.TotalWeight, float.Parse(extData2Spl[1], CultureInfo.InvariantCulture));
                     }
                     ALUGUICommon.setLabelTxt(wnd.txtGatherCount, gatherCountData);
                     // This is the seconds elapsed since the collection stage began, and

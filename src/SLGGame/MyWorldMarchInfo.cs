@@ -3,6 +3,7 @@ using SLGGame.RefData;
 using GC2GS;
 using Google.Protobuf;
 using System;
+using System.Globalization;
 using UnityEngine;
 
 namespace SLGGame
@@ -50,9 +51,9 @@ namespace SLGGame
                     string[] exStr = SeverMarchInfo.getExtraData2().Split(';');
                     if (exStr.Length >= 2)
                     {
-                        GatherSpeed = float.Parse(exStr[0]);
+                        GatherSpeed = float.Parse(exStr[0], CultureInfo.InvariantCulture);
                         // The carry limit is capped by the team's own total weight.
-                        GatherWeight = Math.Min(teamInfo.TotalWeight, float.Parse(exStr[1]));
+                        GatherWeight = Math.Min(teamInfo.TotalWeight, float.Parse(exStr[1], CultureInfo.InvariantCulture));
                     }
                     break;
 
