@@ -312,8 +312,8 @@ namespace SLGGame
                 }
             }
 
-            // When no row contains the time, the first row is tried, then the last, each only if
-            // the unrounded upTime is below that row's MinValue. Otherwise the result is 0.
+            // When no row contains the time, the first row is tried if the unrounded upTime is below
+            // its MinValue, then the last if it is above its MaxValue. Otherwise the result is 0.
             if (TimePriceExchangeTable.Count > 0)
             {
                 TimePriceExchange _first = TimePriceExchangeTable.TimePriceExchanges(0);
@@ -326,7 +326,7 @@ namespace SLGGame
                 }
 
                 TimePriceExchange _last = TimePriceExchangeTable.TimePriceExchanges(TimePriceExchangeTable.Count - 1);
-                if (upTime < _last.MinValue)
+                if (upTime > _last.MaxValue)
                 {
                     float _val = (upTimeInt - _last.MinValue + 1) / 60.0f;
                     exchangeNumInt = Mathf.CeilToInt(_val * _last.Price +
