@@ -86,6 +86,8 @@ namespace SLGGame.RefData
                 return _m_FakeData;
             }
 
+            if (_m_RefData.ByteBuffer == null || _m_RefData.ActivityCycleDocsLength == 0)
+                return CLRefDataModule.EmptyRow<ActivityCycleDoc>();
             ActivityCycleDoc ? _struct = _m_RefData.ActivityCycleDocs(0);
             _m_FakeData = _struct.Value;
             return _struct.Value;

@@ -86,7 +86,16 @@ namespace SLGGame.RefData
                 return _m_FakeData;
             }
 
+            if (_m_RefData.ByteBuffer == null || _m_RefData.ActivityExchangeListDocsLength == 0)
+            {
+                return CLRefDataModule.EmptyRow<ActivityExchangeListDoc>();
+            }
+
             ActivityExchangeListDoc ? _struct = _m_RefData.ActivityExchangeListDocs(0);
+            if (!_struct.HasValue)
+            {
+                return CLRefDataModule.EmptyRow<ActivityExchangeListDoc>();
+            }
             _m_FakeData = _struct.Value;
             return _struct.Value;
         }

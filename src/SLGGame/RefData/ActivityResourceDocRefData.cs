@@ -129,6 +129,7 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// 第一个元素数据
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         static ActivityResourceDoc FakeData()
         {
@@ -136,7 +137,9 @@ namespace SLGGame.RefData
                 return _m_FakeData;
 
             // Caches entry 0 as the fallback. A default struct has a null ByteBuffer, which marks
-            // the cache as empty. .Value throws if the file has no entry vector.
+            // the cache as empty. Without entries the fallback is an empty row.
+            if (_m_RefData.ByteBuffer == null || _m_RefData.ActivityResourceDocsLength == 0)
+                return CLRefDataModule.EmptyRow<ActivityResourceDoc>();
             _m_FakeData = _m_RefData.ActivityResourceDocs(0).Value;
             return _m_FakeData;
         }

@@ -85,8 +85,8 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// The fallback is record 0, cached on first use. A default struct has a null ByteBuffer,
-        /// which marks the cache as empty. With no records, _fakeData has no value and .Value
-        /// throws InvalidOperationException.
+        /// which marks the cache as empty. With no records, it is an empty row whose fields read
+        /// as 0.
         /// </summary>
         private static ActivityTypeDoc FakeData()
         {
@@ -95,6 +95,8 @@ namespace SLGGame.RefData
                 return _m_FakeData;
             }
 
+			if (_m_RefData.ByteBuffer == null || _m_RefData.ActivityTypeDocsLength == 0)
+				return CLRefDataModule.EmptyRow<ActivityTypeDoc>();
 			ActivityTypeDoc? _fakeData = _m_RefData.ActivityTypeDocs(0);
             _m_FakeData = _fakeData.Value;
             return _fakeData.Value;

@@ -85,7 +85,7 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// The fallback is record 0, cached once set. A null ByteBuffer means nothing is cached
-        /// yet. If the file holds no records, .Value throws InvalidOperationException.
+        /// yet. If the file holds no records, it is an empty row whose fields read as 0.
         /// </summary>
         private static ActivityVisitDoc FakeData()
         {
@@ -94,6 +94,8 @@ namespace SLGGame.RefData
                 return _m_FakeData;
             }
 
+			if (_m_RefData.ByteBuffer == null || _m_RefData.ActivityVisitDocsLength == 0)
+				return CLRefDataModule.EmptyRow<ActivityVisitDoc>();
 			ActivityVisitDoc? _fakeData = _m_RefData.ActivityVisitDocs(0);
             _m_FakeData = _fakeData.Value;
             return _fakeData.Value;

@@ -231,12 +231,15 @@ namespace SLGGame.RefData
 
     /// <summary>
     /// Row 0 stands in for a missing row, as in the other tables.
+    /// With no rows loaded, it is an empty row whose fields read as 0.
     /// </summary>
     static ActorLvl FakeData()
     {
       if (_m_FakeData.ByteBuffer != null)
         return _m_FakeData;
 
+      if (_m_RefData.ByteBuffer == null || _m_RefData.ActorLvlsLength == 0)
+        return CLRefDataModule.EmptyRow<ActorLvl>();
       _m_FakeData = _m_RefData.ActorLvls(0).Value;
       return _m_FakeData;
     }

@@ -84,11 +84,14 @@ namespace SLGGame.RefData
         /// <summary>
         /// The first row is cached as the fallback on first use. Its non-null ByteBuffer marks the
         /// cache as filled.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static AudioHit FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null || _m_RefData.AudioHitsLength == 0)
+                return CLRefDataModule.EmptyRow<AudioHit>();
             var _data = _m_RefData.AudioHits(0);
             _m_FakeData = _data.Value;
             return _data.Value;

@@ -82,11 +82,14 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// Row 0 is read once and kept. Its non-null ByteBuffer shows the cache is filled.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static BlockedWords FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null || _m_RefData.BlockedWordssLength == 0)
+                return CLRefDataModule.EmptyRow<BlockedWords>();
             var _data = _m_RefData.BlockedWordss(0);
             _m_FakeData = _data.Value;
             return _data.Value;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Google.FlatBuffers;
 using UnityEngine;
 
 namespace SLGGame.RefData
@@ -71,6 +72,21 @@ namespace SLGGame.RefData
 
             Debug.LogWarningFormat("refdata {0} not found", _file);
             return null;
+        }
+
+        /// <summary>
+        /// A row of no fields, each of which reads as its default (0, false, null): the fallback of a
+        /// table that has no row 0, its file not loaded or holding no rows.
+        /// </summary>
+        public static T EmptyRow<T>() where T : struct, IFlatbufferObject
+        {
+            FlatBufferBuilder _t_builder = new FlatBufferBuilder(16);
+            _t_builder.StartTable(0);
+            _t_builder.Finish(_t_builder.EndTable());
+            ByteBuffer _t_bb = _t_builder.DataBuffer;
+            T _t_row = new T();
+            _t_row.__init(_t_bb.GetInt(_t_bb.Position) + _t_bb.Position, _t_bb);
+            return _t_row;
         }
     }
 }

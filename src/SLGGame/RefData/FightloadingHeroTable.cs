@@ -70,6 +70,8 @@ namespace SLGGame.RefData
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null || _m_RefData.FightloadingHerosLength == 0)
+                return CLRefDataModule.EmptyRow<FightloadingHero>();
             var tempData = _m_RefData.FightloadingHeros(0);
             _m_FakeData = tempData.Value;
             return tempData.Value;

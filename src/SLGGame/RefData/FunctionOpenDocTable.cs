@@ -67,11 +67,14 @@ namespace SLGGame.RefData
         /// <summary>
         /// Returns record 0 as the fallback and caches it. A null ByteBuffer on the cached struct
         /// means it has not been set yet.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static FunctionOpenDoc FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null || _m_RefData.FunctionOpenDocsLength == 0)
+                return CLRefDataModule.EmptyRow<FunctionOpenDoc>();
             var tempData = _m_RefData.FunctionOpenDocs(0);
             _m_FakeData = tempData.Value;
             return tempData.Value;

@@ -65,8 +65,8 @@ public class GrandMapHegemonyAreaTable:IRefData
     }
 
     /// <summary>
-    /// Fallback is the record at index 0, cached after its first use. It needs a loaded table with
-    /// at least one record; otherwise Value throws InvalidOperationException.
+    /// Fallback is the record at index 0, cached after its first use. Without a loaded record it
+    /// is an empty row whose fields read as 0.
     /// </summary>
     private static GrandMapHegemonyArea FakeData()
     {
@@ -76,6 +76,8 @@ public class GrandMapHegemonyAreaTable:IRefData
         }
         else
         {
+            if (_m_RefData.ByteBuffer == null || _m_RefData.GrandMapHegemonyAreasLength == 0)
+                return CLRefDataModule.EmptyRow<GrandMapHegemonyArea>();
             GrandMapHegemonyArea? _vbuff = _m_RefData.GrandMapHegemonyAreas(0);
             _m_FakeData = _vbuff.Value;
             return _vbuff.Value;

@@ -72,14 +72,16 @@ public class GrandMapMonsterGenerateTable : IRefData
 	}
 
 	/// <summary>
-	/// Returns row 0 and caches it. This needs at least one loaded row; on an empty or unloaded
-	/// table, item.Value throws.
+	/// Returns row 0 and caches it. On an empty or unloaded table it returns an empty row whose
+	/// fields read as 0.
 	/// </summary>
 	private static GrandMapMonsterGenerate FakeData()
 	{
 		if(_m_FakeData.ByteBuffer != null)
 			return _m_FakeData;
 		
+		if (_m_RefData.ByteBuffer == null || _m_RefData.GrandMapMonsterGeneratesLength == 0)
+			return CLRefDataModule.EmptyRow<GrandMapMonsterGenerate>();
 		var item = _m_RefData.GrandMapMonsterGenerates(0);
 		_m_FakeData = item.Value;
 		

@@ -63,8 +63,8 @@ public class GrandMapMonsterTable:IRefData
     }
 
     /// <summary>
-    /// Uses the first record as the fallback and caches it. With no loaded records, Value throws
-    /// InvalidOperationException.
+    /// Uses the first record as the fallback and caches it. With no loaded records, the fallback
+    /// is an empty row whose fields read as 0.
     /// </summary>
     private static GrandMapMonster FakeData()
     {
@@ -74,6 +74,8 @@ public class GrandMapMonsterTable:IRefData
         }
         else
         {
+            if (_m_RefData.ByteBuffer == null || _m_RefData.GrandMapMonstersLength == 0)
+                return CLRefDataModule.EmptyRow<GrandMapMonster>();
             GrandMapMonster? _vbuff = _m_RefData.GrandMapMonsters(0);
             _m_FakeData = _vbuff.Value;
             return _vbuff.Value;

@@ -72,14 +72,16 @@ public class GrandMapObjectTable : IRefData
 	}
 
 	/// <summary>
-	/// Fallback row for misses is row 0, cached after first use. An empty or unloaded table makes
-	/// item.Value throw here.
+	/// Fallback row for misses is row 0, cached after first use. An empty or unloaded table gives
+	/// an empty row whose fields read as 0.
 	/// </summary>
 	private static GrandMapObject FakeData()
 	{
 		if(_m_FakeData.ByteBuffer != null)
 			return _m_FakeData;
 		
+		if (_m_RefData.ByteBuffer == null || _m_RefData.GrandMapObjectsLength == 0)
+			return CLRefDataModule.EmptyRow<GrandMapObject>();
 		var item = _m_RefData.GrandMapObjects(0);
 		_m_FakeData = item.Value;
 		

@@ -119,12 +119,15 @@ namespace SLGGame.RefData
 
     /// <summary>
     /// Row 0 stands in for a missing row, as in the other tables.
+    /// With no rows loaded, it is an empty row whose fields read as 0.
     /// </summary>
     static GuildGift FakeData()
     {
       if (_m_FakeData.ByteBuffer != null)
         return _m_FakeData;
 
+      if (_m_RefData.ByteBuffer == null || _m_RefData.GuildGiftsLength == 0)
+        return CLRefDataModule.EmptyRow<GuildGift>();
       _m_FakeData = _m_RefData.GuildGifts(0).Value;
       return _m_FakeData;
     }

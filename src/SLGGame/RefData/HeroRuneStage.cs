@@ -137,12 +137,15 @@ namespace SLGGame.RefData
 
     /// <summary>
     /// Row 0 stands in for a missing row, as in the other tables.
+    /// With no rows loaded, it is an empty row whose fields read as 0.
     /// </summary>
     static HeroRuneStage FakeData()
     {
       if (_m_FakeData.ByteBuffer != null)
         return _m_FakeData;
 
+      if (_m_RefData.ByteBuffer == null || _m_RefData.HeroRuneStagesLength == 0)
+        return CLRefDataModule.EmptyRow<HeroRuneStage>();
       _m_FakeData = _m_RefData.HeroRuneStages(0).Value;
       return _m_FakeData;
     }

@@ -83,6 +83,8 @@ namespace SLGGame.RefData
             {
                 return _m_FakeData;
             }
+			if (_m_RefData.ByteBuffer == null || _m_RefData.MasterSkillDocsLength == 0)
+				return CLRefDataModule.EmptyRow<MasterSkillDoc>();
 			MasterSkillDoc? val = _m_RefData.MasterSkillDocs(0);
 			_m_FakeData = val.Value;
 			return val.Value;

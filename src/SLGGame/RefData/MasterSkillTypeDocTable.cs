@@ -83,6 +83,8 @@ namespace SLGGame.RefData
             {
                 return _m_FakeData;
             }
+			if (_m_RefData.ByteBuffer == null || _m_RefData.MasterSkillTypeDocsLength == 0)
+				return CLRefDataModule.EmptyRow<MasterSkillTypeDoc>();
 			MasterSkillTypeDoc? val = _m_RefData.MasterSkillTypeDocs(0);
 			_m_FakeData = val.Value;
 			return val.Value;

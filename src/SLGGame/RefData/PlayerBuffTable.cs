@@ -101,6 +101,7 @@ namespace SLGGame.RefData
         /// <summary>
         /// Placeholder is row 0 of the table, cached in _m_FakeData after the first call so later
         /// misses return that same row.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         static PlayerBuff FakeData()
         {
@@ -108,6 +109,8 @@ namespace SLGGame.RefData
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
 
+            if (_m_RefData.ByteBuffer == null || _m_RefData.PlayerBuffsLength == 0)
+                return CLRefDataModule.EmptyRow<PlayerBuff>();
             PlayerBuff? _data = _m_RefData.PlayerBuffs(0);
             _m_FakeData = _data.Value;
             return _data.Value;

@@ -272,11 +272,14 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// The first quest is read once and cached as the fallback for every miss.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static PubTaskDoc FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null || _m_RefData.PubTaskDocsLength == 0)
+                return CLRefDataModule.EmptyRow<PubTaskDoc>();
             var _refData = _m_RefData.PubTaskDocs(0);
             _m_FakeData = _refData.Value;
             return _m_FakeData;

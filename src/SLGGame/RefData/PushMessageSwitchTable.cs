@@ -63,13 +63,15 @@ namespace SLGGame.RefData
         }
 
         /// <summary>
-        /// The fallback is entry 0, cached on first use. It needs a loaded file with at least one
-        /// entry, otherwise .Value on the null result throws.
+        /// The fallback is entry 0, cached on first use. Without a loaded entry it is an empty row
+        /// whose fields read as 0.
         /// </summary>
         private static PushMessageSwitch FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null || _m_RefData.PushMessageSwitchsLength == 0)
+                return CLRefDataModule.EmptyRow<PushMessageSwitch>();
             var pushMessageSwitchRefData = _m_RefData.PushMessageSwitchs(0);
             _m_FakeData = pushMessageSwitchRefData.Value;
             return pushMessageSwitchRefData.Value;

@@ -91,6 +91,8 @@ namespace SLGGame.RefData
             {
                 // The first row is the fallback. It is cached after the first miss, so later
                 // misses skip the buffer read.
+                if (_m_RefData.ByteBuffer == null || _m_RefData.PushMessagesLength == 0)
+                    return CLRefDataModule.EmptyRow<PushMessage>();
                 var item = _m_RefData.PushMessages(0);
                 _m_FakeData = item.Value;
                 return item.Value;

@@ -62,13 +62,15 @@ namespace SLGGame.RefData
         }
 
         /// <summary>
-        /// Entry 0, cached, serves as the fallback. It needs at least one loaded entry, since
-        /// .Value on a null result throws.
+        /// Entry 0, cached, serves as the fallback. Without a loaded entry it is an empty row whose
+        /// fields read as 0.
         /// </summary>
         private static ResBundle FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null || _m_RefData.ResBundlesLength == 0)
+                return CLRefDataModule.EmptyRow<ResBundle>();
             var resBundleRefData = _m_RefData.ResBundles(0);
             _m_FakeData = resBundleRefData.Value;
             return resBundleRefData.Value;

@@ -200,12 +200,15 @@ namespace SLGGame.RefData
 
 		/// <summary>
 		/// The fallback is the table's first row, cached after the first use.
+		/// With no rows loaded, it is an empty row whose fields read as 0.
 		/// </summary>
 		private static ResourcePriceExchange FakeData()
 		{
 			if (_m_FakeData.ByteBuffer != null)
 			return _m_FakeData;
 
+			if (_m_RefData.ByteBuffer == null || _m_RefData.ResourcePriceExchangesLength == 0)
+				return CLRefDataModule.EmptyRow<ResourcePriceExchange>();
 			var _res = _m_RefData.ResourcePriceExchanges(0);
 			_m_FakeData = (ResourcePriceExchange)_res;
 			return (ResourcePriceExchange)_res;

@@ -204,12 +204,15 @@ namespace SLGGame.RefData
 
 		/// <summary>
 		/// The fallback is the first reward, cached once read.
+		/// With no rows loaded, it is an empty row whose fields read as 0.
 		/// </summary>
 		private static Reward FakeData()
 		{
 			if (_m_FakeData.ByteBuffer != null)
 			return _m_FakeData;
 
+			if (_m_RefData.ByteBuffer == null || _m_RefData.RewardsLength == 0)
+				return CLRefDataModule.EmptyRow<Reward>();
 			var _res = _m_RefData.Rewards(0);
 			_m_FakeData = (Reward)_res;
 			return (Reward)_res;

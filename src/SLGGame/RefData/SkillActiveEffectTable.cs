@@ -84,11 +84,14 @@ namespace SLGGame.RefData
 
 		/// <summary>
 		/// The fallback is row 0, read once and cached.
+		/// With no rows loaded, it is an empty row whose fields read as 0.
 		/// </summary>
 		static SkillActiveEffect FakeData()
 		{
 			if(_m_FakeData.ByteBuffer == null)
 			{
+				if (_m_RefData.ByteBuffer == null || _m_RefData.SkillActiveEffectsLength == 0)
+					return CLRefDataModule.EmptyRow<SkillActiveEffect>();
 				var data = _m_RefData.SkillActiveEffects(0);
 				_m_FakeData = (SkillActiveEffect)data;
 				return _m_FakeData;

@@ -81,6 +81,8 @@ namespace SLGGame.RefData
 			}
 			else
 			{
+				if (_m_RefData.ByteBuffer == null || _m_RefData.StratocracySkillsLength == 0)
+					return CLRefDataModule.EmptyRow<StratocracySkill>();
 				var data = _m_RefData.StratocracySkills(0);
 				_m_FakeData = data.Value;
 				return data.Value;

@@ -71,6 +71,7 @@ namespace SLGGame.RefData
 		/// <summary>
 		/// Caches row 0. A null buffer on the cached default struct means nothing has been cached
 		/// yet.
+		/// With no rows loaded, it is an empty row whose fields read as 0.
 		/// </summary>
 		static private TaskActivityBoxGroupDoc FakeData()
 		{
@@ -80,6 +81,8 @@ namespace SLGGame.RefData
 			}
 			else
 			{
+				if (_m_RefData.ByteBuffer == null || _m_RefData.TaskActivityBoxGroupDocsLength == 0)
+					return CLRefDataModule.EmptyRow<TaskActivityBoxGroupDoc>();
 				var data = _m_RefData.TaskActivityBoxGroupDocs(0);
 				_m_FakeData = data.Value;
 				return data.Value;

@@ -70,6 +70,7 @@ namespace SLGGame.RefData
 		/// <summary>
 		/// Row 0 is cached on first use. A default struct with a null buffer means the cache is
 		/// unset.
+		/// With no rows loaded, it is an empty row whose fields read as 0.
 		/// </summary>
 		static private TaskActivityBoxRewardDoc FakeData()
 		{
@@ -79,6 +80,8 @@ namespace SLGGame.RefData
 			}
 			else
 			{
+				if (_m_RefData.ByteBuffer == null || _m_RefData.TaskActivityBoxRewardDocsLength == 0)
+					return CLRefDataModule.EmptyRow<TaskActivityBoxRewardDoc>();
 				var data = _m_RefData.TaskActivityBoxRewardDocs(0);
 				_m_FakeData = data.Value;
 				return data.Value;

@@ -214,6 +214,8 @@ public struct TaskBaseDocRefData : IFlatbufferObject
 			if (_m_FakeData.ByteBuffer != null) {
 				return _m_FakeData;
 			}
+			if (_m_RefData.ByteBuffer == null || _m_RefData.TaskBaseDocsLength == 0)
+				return CLRefDataModule.EmptyRow<TaskBaseDoc>();
 			TaskBaseDoc? _data =  _m_RefData.TaskBaseDocs(0);
 			_m_FakeData = _data.Value;
 			return _data.Value;

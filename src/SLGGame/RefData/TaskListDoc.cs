@@ -245,6 +245,8 @@ public struct TaskListDocRefData : IFlatbufferObject
 			if (_m_FakeData.ByteBuffer != null) {
 				return _m_FakeData;
 			}
+			if (_m_RefData.ByteBuffer == null || _m_RefData.TaskListDocsLength == 0)
+				return CLRefDataModule.EmptyRow<TaskListDoc>();
 			TaskListDoc? _data =  _m_RefData.TaskListDocs(0);
 			_m_FakeData = _data.Value;
 			return _data.Value;

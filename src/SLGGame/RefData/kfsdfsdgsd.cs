@@ -188,12 +188,14 @@ public class BuffTable : SLGGame.RefData.IRefData
 
     /// <summary>
     /// Fallback row for every miss: row 0, cached on first use. A null ByteBuffer means the cache
-    /// is still empty. This needs the buffer to hold at least one row.
+    /// is still empty. Without a row the fallback is an empty row whose fields read as 0.
     /// </summary>
     static Buff FakeData()
     {
         if (_m_FakeData.ByteBuffer != null)
             return _m_FakeData;
+        if (_m_RefData.ByteBuffer == null || _m_RefData.BuffsLength == 0)
+            return CLRefDataModule.EmptyRow<Buff>();
         var data = _m_RefData.Buffs(0);
         _m_FakeData = data.Value;
         return data.Value;
@@ -454,6 +456,8 @@ public class BuffEffectTable : SLGGame.RefData.IRefData
     {
         if (_m_FakeData.ByteBuffer != null)
             return _m_FakeData;
+        if (_m_RefData.ByteBuffer == null || _m_RefData.BuffEffectsLength == 0)
+            return CLRefDataModule.EmptyRow<BuffEffect>();
         var data = _m_RefData.BuffEffects(0);
         _m_FakeData = data.Value;
         return data.Value;
@@ -675,6 +679,8 @@ public class BuffIconTable : SLGGame.RefData.IRefData
     {
         if (_m_FakeData.ByteBuffer != null)
             return _m_FakeData;
+        if (_m_RefData.ByteBuffer == null || _m_RefData.BuffIconsLength == 0)
+            return CLRefDataModule.EmptyRow<BuffIcon>();
         var data = _m_RefData.BuffIcons(0);
         _m_FakeData = data.Value;
         return data.Value;
