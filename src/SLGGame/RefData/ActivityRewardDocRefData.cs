@@ -246,6 +246,16 @@ namespace SLGGame.RefData
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
 
+            if (_m_RefData.ByteBuffer == null || _m_RefData.ActivityRewardDocsLength == 0)
+            {
+                // No rows to copy: hand back an empty row whose fields all read as 0.
+                FlatBufferBuilder builder = new FlatBufferBuilder(16);
+                ActivityRewardDoc.StartActivityRewardDoc(builder);
+                Offset<ActivityRewardDoc> emptyRow = ActivityRewardDoc.EndActivityRewardDoc(builder);
+                builder.Finish(emptyRow.Value);
+                return ActivityRewardDoc.GetRootAsActivityRewardDoc(builder.DataBuffer);
+            }
+
             // Filled on the first miss. A default struct has a null ByteBuffer, which means not
             // yet cached.
             _m_FakeData = _m_RefData.ActivityRewardDocs(0).Value;
