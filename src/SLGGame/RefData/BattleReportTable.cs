@@ -83,11 +83,14 @@ namespace SLGGame.RefData
         /// <summary>
         /// Caches row 0 on first call. A non-null ByteBuffer on the cached struct means it is
         /// already set.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static BattleReport FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (Count == 0)
+                return CLRefDataModule.EmptyRow<BattleReport>();
             var _data = _m_RefData.BattleReports(0);
             _m_FakeData = _data.Value;
             return _data.Value;
