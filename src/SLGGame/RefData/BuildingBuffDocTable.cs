@@ -75,11 +75,14 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// The first row is cached as the fallback on first use.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         static private BuildingBuffDoc FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null)
+                return CLRefDataModule.EmptyRow<BuildingBuffDoc>();
 
             var data = _m_RefData.BuildingBuffDocs(0);
             _m_FakeData = (BuildingBuffDoc)data;
