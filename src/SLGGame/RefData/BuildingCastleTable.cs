@@ -78,13 +78,19 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// The fallback is the first row, fetched once and then cached.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         static private BuildingCastle FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
 
+            if (_m_RefData.ByteBuffer == null || _m_RefData.BuildingCastlesLength == 0)
+                return CLRefDataModule.EmptyRow<BuildingCastle>();
+
             var data = _m_RefData.BuildingCastles(0);
+            if (!data.HasValue)
+                return CLRefDataModule.EmptyRow<BuildingCastle>();
             _m_FakeData = (BuildingCastle)data;
 
             return _m_FakeData;
