@@ -90,7 +90,15 @@ public class GiftBundleTable : IRefData
     {
       return _m_FakeData;
     }
+    if (_m_RefData.ByteBuffer == null || _m_RefData.GiftBundlesLength == 0)
+    {
+      return CLRefDataModule.EmptyRow<GiftBundle>();
+    }
     GiftBundle? ret = _m_RefData.GiftBundles(0);
+    if (!ret.HasValue)
+    {
+      return CLRefDataModule.EmptyRow<GiftBundle>();
+    }
     _m_FakeData = ret.Value;
     return ret.Value;
   }
