@@ -84,6 +84,7 @@ public class GiftDocTable : IRefData
   /// <summary>
   /// The placeholder is the entry at position 0, cached on first use. A null ByteBuffer means
   /// nothing is cached yet.
+  /// With no rows loaded, it is an empty row whose fields read as 0.
   /// </summary>
   static GiftDoc FakeData()
   {
@@ -91,7 +92,15 @@ public class GiftDocTable : IRefData
     {
       return _m_FakeData;
     }
+    if (_m_RefData.ByteBuffer == null || _m_RefData.GiftDocsLength == 0)
+    {
+      return CLRefDataModule.EmptyRow<GiftDoc>();
+    }
     GiftDoc? ret = _m_RefData.GiftDocs(0);
+    if (!ret.HasValue)
+    {
+      return CLRefDataModule.EmptyRow<GiftDoc>();
+    }
     _m_FakeData = ret.Value;
     return ret.Value;
   }
