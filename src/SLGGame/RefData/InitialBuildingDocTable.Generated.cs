@@ -74,17 +74,20 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// The fallback is the entry at index 0, cached after the first request.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static InitialBuildingDoc FakeData()
         {
-            if (_m_FakeData.ByteBuffer == null)
+            if (_m_FakeData.ByteBuffer == null && _m_RefData.ByteBuffer != null && _m_RefData.InitialBuildingDocsLength > 0)
             {
                 InitialBuildingDoc? data = _m_RefData.InitialBuildingDocs(0);
-                _m_FakeData = (InitialBuildingDoc)data;
-                return (InitialBuildingDoc)data;
+                if (data != null)
+                {
+                    _m_FakeData = (InitialBuildingDoc)data;
+                }
             }
 
-            return _m_FakeData;
+            return _m_FakeData.ByteBuffer != null ? _m_FakeData : CLRefDataModule.EmptyRow<InitialBuildingDoc>();
         }
 
         private static InitialBuildingDocTable _m_instace;
