@@ -74,11 +74,17 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// The fallback is the entry at index 0, cached after the first request.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static Item FakeData()
         {
             if (_m_FakeData.ByteBuffer == null)
             {
+                if (_m_RefData.ByteBuffer == null)
+                {
+                    return CLRefDataModule.EmptyRow<Item>();
+                }
+
                 Item? data = _m_RefData.Items(0);
                 _m_FakeData = (Item)data;
                 return (Item)data;
