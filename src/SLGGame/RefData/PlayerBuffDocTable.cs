@@ -100,12 +100,16 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// Any missing key or index returns row 0, cached in _m_FakeData after the first call.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         static PlayerBuffDoc FakeData()
         {
             // A default struct has a null ByteBuffer, so null means no placeholder is cached yet.
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+
+            if (_m_RefData.ByteBuffer == null || _m_RefData.PlayerBuffDocsLength == 0)
+                return CLRefDataModule.EmptyRow<PlayerBuffDoc>();
 
             PlayerBuffDoc? _data = _m_RefData.PlayerBuffDocs(0);
             _m_FakeData = _data.Value;
