@@ -73,11 +73,14 @@ namespace SLGGame.RefData
 
         /// <summary>
         /// The first row is read once and cached, and later misses reuse it.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static ProduceDoc FakeData()
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (_m_RefData.ByteBuffer == null)
+                return CLRefDataModule.EmptyRow<ProduceDoc>();
             var _refData = _m_RefData.ProduceDocs(0);
             _m_FakeData = _refData.Value;
             return _m_FakeData;
