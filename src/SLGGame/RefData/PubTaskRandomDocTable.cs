@@ -92,7 +92,9 @@ namespace SLGGame.RefData
             {
                 // Row 0 is cached as the fallback on first use. Every later failed lookup returns
                 // that same row.
+                if (_m_RefData.ByteBuffer == null || _m_RefData.PubTaskRandomDocsLength == 0) return CLRefDataModule.EmptyRow<PubTaskRandomDoc>();
                 var item = _m_RefData.PubTaskRandomDocs(0);
+                if (item == null) return CLRefDataModule.EmptyRow<PubTaskRandomDoc>();
                 _m_FakeData = item.Value;
                 return item.Value;
             }
