@@ -65,6 +65,8 @@ namespace SLGGame.RefData
         {
             if (_m_FakeData.ByteBuffer != null)
                 return _m_FakeData;
+            if (Count == 0)
+                return CLRefDataModule.EmptyRow<RecoverPotion>();
             var recoverPotionRefData = _m_RefData.RecoverPotions(0);
             _m_FakeData = recoverPotionRefData.Value;
             return recoverPotionRefData.Value;
