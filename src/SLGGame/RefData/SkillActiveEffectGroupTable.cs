@@ -84,17 +84,18 @@ namespace SLGGame.RefData
 
 		/// <summary>
 		/// The fallback is the first row, fetched on first use and then reused.
+		/// With no rows loaded, it is an empty row whose fields read as 0.
 		/// </summary>
 		static SkillActiveEffectGroup FakeData()
 		{
-			if(_m_FakeData.ByteBuffer == null)
+			if(_m_FakeData.ByteBuffer == null && _m_RefData.ByteBuffer != null)
 			{
 				var data = _m_RefData.SkillActiveEffectGroups(0);
 				_m_FakeData = (SkillActiveEffectGroup)data;
 				return _m_FakeData;
 			}
 
-			return _m_FakeData;
+			return _m_FakeData.ByteBuffer != null ? _m_FakeData : CLRefDataModule.EmptyRow<SkillActiveEffectGroup>();
 		}
 
 		/// <summary>
