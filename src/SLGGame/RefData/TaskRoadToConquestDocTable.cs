@@ -98,6 +98,11 @@ namespace SLGGame.RefData
                 return _m_FakeData;
             }
     
+            // Without loaded data there is no first row, so an empty row is returned.
+            if (_m_RefData.ByteBuffer == null) {
+                return CLRefDataModule.EmptyRow<TaskRoadToConquestDoc>();
+            }
+
             // The fallback is the first row of the file and is cached after the first use.
             TaskRoadToConquestDoc? data = _m_RefData.TaskRoadToConquestDocs(0);
     
