@@ -99,7 +99,15 @@ namespace SLGGame.RefData
             }
     
             // The fallback is the file's first row.
-            Terrain1? data = _m_RefData.Terrain1s(0);
+            Terrain1? data = null;
+            if (_m_RefData.ByteBuffer != null && _m_RefData.Terrain1sLength > 0)
+            {
+                data = _m_RefData.Terrain1s(0);
+            }
+            if (data == null)
+            {
+                return CLRefDataModule.EmptyRow<Terrain1>();
+            }
     
             _m_FakeData = data.Value;
             return data.Value;
