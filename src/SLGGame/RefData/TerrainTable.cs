@@ -99,7 +99,13 @@ namespace SLGGame.RefData
             }
     
             // The fallback is the file's first row.
+            if (_m_RefData.ByteBuffer == null) {
+                return CLRefDataModule.EmptyRow<Terrain>();
+            }
             Terrain? data = _m_RefData.Terrains(0);
+            if (data == null) {
+                return CLRefDataModule.EmptyRow<Terrain>();
+            }
     
             _m_FakeData = data.Value;
             return data.Value;
