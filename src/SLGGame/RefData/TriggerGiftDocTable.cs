@@ -86,6 +86,7 @@ namespace SLGGame.RefData
         /// <summary>
         /// Reads row 0 once and caches it. A null ByteBuffer on the default struct means nothing is
         /// cached yet.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static TriggerGiftDoc FakeData()
         {
@@ -93,9 +94,13 @@ namespace SLGGame.RefData
             {
                 return _m_FakeData;
             }
+            if(_m_RefData.ByteBuffer == null || _m_RefData.TriggerGiftDocsLength == 0)
+            {
+                return CLRefDataModule.EmptyRow<TriggerGiftDoc>();
+            }
             TriggerGiftDoc ? triggerGiftDoc = _m_RefData.TriggerGiftDocs(0);
-            _m_FakeData = (TriggerGiftDoc)triggerGiftDoc;
-            return (TriggerGiftDoc)triggerGiftDoc;
+            _m_FakeData = triggerGiftDoc.GetValueOrDefault();
+            return _m_FakeData;
             
         }
         [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
