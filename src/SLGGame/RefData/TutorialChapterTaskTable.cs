@@ -83,6 +83,7 @@ namespace SLGGame.RefData
         }
         /// <summary>
         /// Caches row 0 the first time it is needed and reuses it for every later miss.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static TutorialChapterTask FakeData()
         {
@@ -90,9 +91,13 @@ namespace SLGGame.RefData
             {
                 return _m_FakeData;
             }
+            if(_m_RefData.ByteBuffer == null || _m_RefData.TutorialChapterTasksLength == 0)
+            {
+                return CLRefDataModule.EmptyRow<TutorialChapterTask>();
+            }
             TutorialChapterTask ? tutorialChapterTask = _m_RefData.TutorialChapterTasks(0);
-            _m_FakeData = (TutorialChapterTask)tutorialChapterTask;
-            return (TutorialChapterTask)tutorialChapterTask;
+            _m_FakeData = tutorialChapterTask.GetValueOrDefault();
+            return _m_FakeData;
             
         }
         [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
