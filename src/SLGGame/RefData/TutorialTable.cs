@@ -83,6 +83,7 @@ namespace SLGGame.RefData
         }
         /// <summary>
         /// Caches row 0 on the first call. Every later miss returns that same row.
+        /// With no rows loaded, it is an empty row whose fields read as 0.
         /// </summary>
         private static Tutorial FakeData()
         {
@@ -90,7 +91,15 @@ namespace SLGGame.RefData
             {
                 return _m_FakeData;
             }
+            if(Count == 0)
+            {
+                return CLRefDataModule.EmptyRow<Tutorial>();
+            }
             Tutorial ? tutorial = _m_RefData.Tutorials(0);
+            if(null == tutorial)
+            {
+                return CLRefDataModule.EmptyRow<Tutorial>();
+            }
             _m_FakeData = (Tutorial)tutorial;
             return (Tutorial)tutorial;
             
