@@ -572,15 +572,15 @@ namespace SLGGame
                 }
             }
             // Fallback when no table-listed task is available: any unreceived main-line task,
-            // ordered by SortTask. Tasks outside the recommend table and in needRemoveTimeRefId
-            // can be chosen here.
+            // ordered by SortTask. Tasks outside the recommend table can be chosen here; tasks in
+            // needRemoveTimeRefId are left out.
             if (recommendTask == null)
             {
                 //推荐任务优先级排序
                 var taskList = new List<Task>();
                 foreach (var item in mainLineTaskDic.Values)
                 {
-                    if (item.state != TaskStatusType.Recieved)
+                    if (item.state != TaskStatusType.Recieved && !needRemoveTimeRefId.Contains(item.refId))
                         taskList.Add(item);
                 }
                 if (taskList.Count > 0)
@@ -680,7 +680,7 @@ namespace SLGGame
                     needRemoveTimeRefId.Clear();
                 }
             }
-            else
+            else if (recommendTask != null)
             {
                 needRemoveTimeRefId.Clear();
             }
@@ -689,6 +689,7 @@ namespace SLGGame
             if (recommendTask == null && needRemoveTimeRefId.Count > 0)
             {
                 recommendTask = mainLineTaskDic[needRemoveTimeRefId[0]];
+                needRemoveTimeRefId.Clear();
             }
         }
 
