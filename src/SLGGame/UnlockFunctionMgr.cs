@@ -798,6 +798,21 @@ namespace SLGGame{
                         }
                     }
                 }
+                else if (hasTask)
+                {
+                    // The target object is gone: drop the queue and restore the idle state.
+                    hasTask = false;
+                    Singleton<UnlockFunctionMgr>.instance.RefreshUnlockSfxState(false);
+                    SLGBasicUIWnd<GUIWndBtnUnLock, GUIMonoBtnUnLock>.instance.hideWnd();
+                    GarvaFen.ALUGUICommon.setGameObjEnable(SLGBasicUIWnd<GUIWndBlankMask, GUIMonoBlankMask>.instance.wnd.gameObject, false);
+                    if (hadHideTutorial)
+                    {
+                        Singleton<TutorialMgr>.instance.ShowTutorialWnd(false, true);
+                    }
+                    Singleton<UnlockFunctionMgr>.instance.unlockTypeList.Clear();
+                    Singleton<UnlockFunctionMgr>.instance.curUnlockIndex = -1;
+                    Singleton<UnlockFunctionMgr>.instance.isUnlocking = false;
+                }
             }
         }
 
