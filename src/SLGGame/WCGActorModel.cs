@@ -562,6 +562,7 @@ namespace SLGGame
 
             _m_tmpC = _spriteRender.color;
             _m_tmpC.a = _alpha;
+            _spriteRender.color = _m_tmpC;
         }
     }
 }
