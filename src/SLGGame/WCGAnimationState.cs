@@ -47,6 +47,7 @@ namespace SLGGame
 				// Frame index is play time over frame time, truncated. For example, 0.25 with
 				// FrameTime 0.1 gives frame 2.
 				_m_iNeedPlayFrame = (int)(_f_playTime / _AnimationClip.FrameTime);
+				_f_playTime -= _m_iNeedPlayFrame * _AnimationClip.FrameTime;
 			}
 			
 			get { return _f_playTime; }
