@@ -477,10 +477,10 @@ namespace SLGGame
 
 
         /// <summary>
-        /// Last applied state. It starts false, so a first call with false returns without touching
-        /// the mask.
+        /// Last applied state. It starts true, matching a rendering camera, so a first call with
+        /// true returns without touching the mask.
         /// </summary>
-        bool _m_oldValue;
+        bool _m_oldValue = true;
         public void SetMainCameraEnabled(bool _enable)
         {
             if(_m_oldValue == _enable)
