@@ -143,9 +143,9 @@ namespace SLGGame
             if (calculationTime <= 0)
             {
                 calculationTime = 1;
-                // This branch does not clamp: with a cap of 1000, a value of 990 and a speed of
-                // 30, the result is 1020, and the early return then stops further ticks.
-                CurrentDurable = CurrentDurable < wallDur ? CurrentDurable + realRecoverSpeed : wallDur;
+                // This branch clamps to the cap: with a cap of 1000, a value of 990 and a speed of
+                // 30, the result is 1000, and the early return then stops further ticks.
+                CurrentDurable = CurrentDurable < wallDur ? Mathf.Min(CurrentDurable + realRecoverSpeed, wallDur) : wallDur;
             }
             else
             {
@@ -169,6 +169,10 @@ namespace SLGGame
 
         private void _onCalculationOutPut(object _objs)
         {
+            if (refData.ByteBuffer == null)
+            {
+                return;
+            }
             realRecoverSpeed = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ReWallDur,refData.ReWallDur);
         }
 
