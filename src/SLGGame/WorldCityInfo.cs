@@ -173,6 +173,7 @@ namespace SLGGame
                 guildCode = _msg.getGuildCode();
                 guildName = _msg.getGuildName();
                 level = _msg.getCityLevel();
+                refDataLevel = RefData.GrandMapCityLevelInfoTable.GrandMapCityLevelInfosByKey(TransitionUtil.GetGrandMapCityLevelInfoID(refData.CityType, level));
                 wallRemainDurable = refDataLevel.Hp;
                 // Keeps the guild's occupied-city list in step with this city. The city is removed
                 // when the player's guild loses it and added when that guild newly takes it. A
