@@ -767,7 +767,11 @@ namespace SLGGame
             // message.
             if (_msg.getState() == 1)
             {
-                this.cityHegemonyDic[cityHegemonyID].state = CityHegemonyState.Opening;
+                CityHegemonyInfo cityHegemonyInfo;
+                if (this.cityHegemonyDic.TryGetValue(cityHegemonyID, out cityHegemonyInfo))
+                {
+                    cityHegemonyInfo.state = CityHegemonyState.Opening;
+                }
                 SlgMsgSend.SendMsg(SlgMsgType.UPDATE_WORLDCITY_HEGEMONY_OPEN, cityHegemonyID);
             }
         }
