@@ -971,19 +971,21 @@ namespace SLGGame
             int y = map_Height;
 
             int ba = int.Parse(belong);
+            bool allArea = ba == -1;
             int belen = 1;
             int total = 0;
-            // A value of -1 walks regions 1..Count of belongAreaDic, treating region ids as
-            // contiguous from 1; an id missing from the dictionary throws KeyNotFoundException.
+            // A value of -1 walks regions 1..n, where n counts the non-zero regions in
+            // belongAreaDic, treating region ids as contiguous from 1; an id missing from the
+            // dictionary throws KeyNotFoundException.
             // The belong field is left at the last region walked.
             if (ba == -1)
             {
-                belen = belongAreaDic.Count;
+                belen = belongAreaDic.Count - (belongAreaDic.ContainsKey(0) ? 1 : 0);
             }
             // 有指定区域
             for (int t = 1; t <= belen; t++)
             {
-                if (belen > 1)
+                if (allArea)
                 {
                     ba = t;
                     belong = string.Empty + t;
