@@ -25,6 +25,7 @@ namespace SLGGame
 
         bool isMiniMap = false;
         int oldFrame;
+        bool frameRaised = false;
         bool showTip = false;
         public WorldMapInputListener():base()
         {
@@ -96,16 +97,20 @@ namespace SLGGame
         /// <param name="_isMove"></param>
         private void RefreshFrame(bool _isMove)
         {
-            // Calls must alternate true and false. A second true in a row would save 60 as the
-            // rate to restore.
+            // The rate to restore is saved only on the first raise, and restored only once.
             if (_isMove)
             {
-                oldFrame = Application.targetFrameRate;
+                if (!frameRaised)
+                {
+                    oldFrame = Application.targetFrameRate;
+                    frameRaised = true;
+                }
                 Application.targetFrameRate = 60;
             }
-            else
+            else if (frameRaised)
             {
                 Application.targetFrameRate = oldFrame;
+                frameRaised = false;
             }
         }
 
@@ -234,10 +239,14 @@ namespace SLGGame
 
             if (GetRealPressCount() >= 2)
             {
+                RefreshFrame(false);
                 return;
             }
             if (doubleClick)
+            {
+                RefreshFrame(false);
                 return;
+            }
             // Only the main-map camera needs to finish a drag.
             if (!SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow)
             {
