@@ -64,6 +64,7 @@ namespace SLGGame
             obj.offset_Y = _obj.offset_Y;
             obj.mapElement = _obj.mapElement;
             obj.level = _obj.level;
+            obj.gridID = _obj.gridID;
             obj.relateId = _obj.relateId;
             return obj;
         }
