@@ -78,7 +78,7 @@ public class WCGGGUIAddSceneOutCombatTutorial : _ATWCGBasicAdditionUIScene<WCGGG
 
     private void _showTutorial(WCGBattleTutorialLevelInfo _info)
     {
-        if (_m_tCurTutorialInfo != null && _m_tCurTutorialInfo.tutorialResInfo != _info)
+        if (_m_tCurTutorialInfo != null)
         {
             _m_tCurTutorialInfo.discard();
         }
