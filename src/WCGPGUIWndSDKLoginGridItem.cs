@@ -68,9 +68,9 @@ public class WCGPGUIWndSDKLoginGridItem : _ATALBasicUISubWnd<WCGPGUIMonoSDKLogin
 
 	public void refreshItem(WCGSDKLoginPlatformInfo _loginInfo)
 	{
-		// Without the icon wrapper, the item is never filled, so its name and login type stay
-		// unset.
-		if(null == wnd || _m_wLoginIcon == null || _loginInfo == null)
+		// Without the icon wrapper, only the icon is skipped; name and login type are still
+		// set.
+		if(null == wnd || _loginInfo == null)
 		{
 			return;
 		}
