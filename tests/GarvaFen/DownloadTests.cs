@@ -228,6 +228,22 @@ public class DownloadTests
     }
 
     [Fact]
+    public void DealerThatCannotOpenItsTempFileReportsTheFailure()
+    {
+        EngineHost.Reset();
+        string dest = Path.Combine(Path.GetTempPath(), "garvafen-dl-" + Guid.NewGuid(), "ok.bin");
+        // A folder stands where the temp file goes, so no attempt can start.
+        Directory.CreateDirectory(dest + ".tmp");
+        var mgr = new UnityDownloadFileMgr();
+        var result = new ResultDelegate();
+        mgr.addDownloadDealer(new CLDownloadDealer(mgr, "http://127.0.0.1:9/ok.bin", dest, 10, result, "ok.bin"), 2);
+
+        Assert.Equal(1, result.calls);
+        Assert.False(string.IsNullOrEmpty(result.error));
+        Assert.False(mgr.IsDownloading());
+    }
+
+    [Fact]
     public void RangedDealerWritesTheBundleTheResourceServerAnswers()
     {
         StartMain();
