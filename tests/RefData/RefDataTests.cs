@@ -77,6 +77,16 @@ public class RefDataTests
     }
 
     [Fact]
+    public void ATableThatDoesNotShipAnswersALookupWithARowOfNoFields()
+    {
+        EngineHost.Boot();
+        CLRefDataModule.LoadRefData(() => CLRefDataModule.Init(null));
+        // no BuildingBuffDoc.bytes ships: the science and talent windows read its rows' values as 0
+        Assert.False(BuildingBuffDocTable.ContainsKey(101));
+        Assert.Equal(0, BuildingBuffDocTable.BuildingBuffDocsByKey(101).BuffValue);
+    }
+
+    [Fact]
     public void ShippedRefDataFilesAreBuiltFromTheirValues()
     {
         string src = null;
