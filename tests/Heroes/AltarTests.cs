@@ -17,6 +17,10 @@ public class AltarTests : HeroTestKit
     public void TheAltarDrawsAHeroThenItsCardsAndRefusesADrawNotPaidFor()
     {
         var (_a, _) = DrawTheArcherAndTenCards("altarlord");
+        // the normal draw's cards all shown, its result window ends on its final row, the reveal's blocker gone
+        GUIWndAltarAcquire _acquire = SLGBasicUIWnd<GUIWndAltarAcquire, GUIMonoAltarAcquire>.instance;
+        Assert.False(_acquire.wnd.btnCollider.activeSelf);
+        Assert.All(_acquire.wnd.goListShow, _go => Assert.True(_go.activeSelf));
         lock (host.world)
         {
             Assert.Contains(9105, host.gameServer.heroes[_a.uid].Keys);
