@@ -2,7 +2,7 @@
 // stand-in answers from the guilds it keeps, and the answers reach the GSSubDealer_010_* dealers,
 // which update GuildMgr only when the server accepted the request. From the main window: a guild
 // created on the no-guild window's create tab (its name and code checked by the server) is found on
-// the join tab by a second player, who joins it.
+// the join tab by a second player, who joins it; a name the check refused is not confirmed.
 using System;
 using System.Diagnostics;
 using GameServerStandIn;
@@ -122,6 +122,24 @@ namespace Tests.Dealers
             Assert.True(runFramesUntil(() => mgr.IsGuildMember() && mgr.memberList.Count == 2), "the joined guild did not reach GuildMgr");
             Assert.Equal("Falcons", mgr.guildInfo.guildName);
             lock (host.world) Assert.Equal(2, host.world.guilds[mgr.guildInfo.guildSid].jobs.Count);
+        }
+
+        [Fact]
+        public void ANameTheCheckRefusedIsNotConfirmed()
+        {
+            lock (host.world) host.world.createAccount("shortname", "pw");
+            login("shortname", 1313);
+            GUIMonoSubGuildCreate create = openNoGuildTab(true).wnd.subMonoCreate;
+            string before = create.txtGuildName.text;
+            WindowTestKit.Press(create.btnGuildName);
+            GUIWndGeneralTextInput input = GUIWndGeneralTextInput.instance;
+            Assert.True(runFramesUntil(() => input.isShow && input.wnd != null));
+            input.wnd.inputName.text = "a";
+            Assert.True(input.wnd.goIllegal.activeSelf);
+            // the confirm takes no name the check refused: the input stays open, the create tab keeps its name
+            WindowTestKit.Press(input.wnd.btnSure);
+            Assert.True(input.isShow);
+            Assert.Equal(before, create.txtGuildName.text);
         }
 
         [Fact]
