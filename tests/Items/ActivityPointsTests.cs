@@ -2,7 +2,8 @@
 // button lists the five activities that are not daily, the daily button the daily one, whose row opens its points;
 // the infernal challenge's row opens its points, which the castle's upgrade from its menu raises past its first tier
 // (its reward given), and its rank rewards. Each challenge's rule button shows its rule lines. Economics researched
-// at once in the institute raises the single challenge's points.
+// at once in the institute raises the single challenge's points; its open points show none of the castle upgrade's
+// infernal points.
 using System.Linq;
 using GameServerStandIn;
 using SLGGame;
@@ -95,6 +96,26 @@ public class ActivityPointsTests : CityStage
         GUIWndActivityLeaderBoard _board = SLGBasicUIWnd<GUIWndActivityLeaderBoard, GUIMonoActivityLeaderBoard>.instance;
         Until(() => _board.isShow);
         Assert.Equal(2, _board.wnd.goReward.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Length);
+    }
+
+    [Fact]
+    public void TheSingleChallengesPointsShowNoneOfTheInfernalChallengesPoints()
+    {
+        GUIWndMain _main = GUIWndMain.instance;
+        Until(() => Singleton<ActivityMgr>.instance.activityDic.Count == 6 && Singleton<ActivityMgr>.instance.infernalRewardId == 1);
+        WindowTestKit.Press(_main.wnd.btnActivityDaily);
+        GUIWndActivityResident _daily = SLGBasicUIWnd<GUIWndActivityResident, GUIMonoActivityResident>.instance;
+        Until(() => _daily.isShow);
+        WindowTestKit.Press(Assert.Single(WindowTestKit.ShownCopies(_daily.wnd.monoActivityContainer.itemTemplate)).btnActivity);
+        GUIWndActivityDetail _detail = SLGBasicUIWnd<GUIWndActivityDetail, GUIMonoActivityDetail>.instance;
+        Until(() => _detail.isShow && _detail.wnd.txtCurIntegral.text == "0");
+        // the castle's upgrade while it shows: the infernal challenge's points (200) rise, the single's stay
+        WindowTestKit.Press(TapBuilding(EnumBuildingType.Castle).updateBtn);
+        Until(() => GUIWndBuildingUpLevel.instance.isShow);
+        WindowTestKit.Press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+        Until(() => Singleton<ActivityMgr>.instance.infernalIntegral == 200);
+        Assert.True(_detail.isShow);
+        Assert.Equal("0", _detail.wnd.txtCurIntegral.text);
     }
 
     [Fact]
