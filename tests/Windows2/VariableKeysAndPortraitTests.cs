@@ -12,8 +12,8 @@ using Xunit;
 /// Texts the code reads through a key it keeps in a variable, and the portraits the title info carries, after
 /// a new player's login to the game server stand-in: the settings' account page (main window → portrait →
 /// settings → account) and its account change, with the platforms' tiles and the binding window, read words
-/// and show the platforms' icons; the king window and its personal titles show the king's portrait. None logs
-/// an error.
+/// and show the platforms' icons; the king window and its personal titles show the king's portrait, also one
+/// crowned while they show. None logs an error.
 /// </summary>
 public class VariableKeysAndPortraitTests : IDisposable
 {
@@ -139,6 +139,23 @@ public class VariableKeysAndPortraitTests : IDisposable
         GUIWndKingdomPersonalTitle _titles = GUIWndKingdomPersonalTitle.instance;
         WindowTestKit.RunUntil(() => _titles.isShow && _titles.wnd.imgIcon.sprite?.texture.name == _portrait);
         _noErrors();
+    }
+
+    [Fact]
+    public void AKingCrownedWhileThePersonalTitlesShowHasHisPortraitShown()
+    {
+        Account _king = BattleStageTests.FreshLogin(_m_host, "latecrown");
+        GUIWndMain _main = BattleStageTests.ShowMainWindow();
+        WindowTestKit.Press(_main.wnd.btnCapital);
+        WindowTestKit.RunUntil(() => GUIWndKing.instance.isShow);
+        WindowTestKit.Press(GUIWndKing.instance.wnd.btnPersonalTitle);
+        GUIWndKingdomPersonalTitle _titles = GUIWndKingdomPersonalTitle.instance;
+        // no king: no portrait
+        WindowTestKit.RunUntil(() => _titles.isShow && _titles.wnd.txtGuild.text == SLGLanguageSqlite.instance.getLanguage("TitleEmpty"));
+        Assert.False(_titles.wnd.imgIcon.gameObject.activeSelf);
+        _m_host.gameServer.crown(_king);
+        WindowTestKit.RunUntil(() => _titles.wnd.txtGuild.text == string.Empty);
+        Assert.True(_titles.wnd.imgIcon.gameObject.activeSelf);
     }
 }
 
