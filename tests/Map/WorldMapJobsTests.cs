@@ -83,7 +83,7 @@ namespace Tests.Map
                 BattleControllerMono.Instance.DestroyBattle();
             SLGBattleScene.instance.quitScene();
             foreach (_AALUGUIBasicWnd w in new _AALUGUIBasicWnd[] { GUIWndBattle.instance, WCGGGUIWndBlood.instance, GUIWndLoading.instance, GUIWndReplaySettlement.instance,
-                GUIWndTeamExpedition.instance, GUIWndMailBattleRecord.instance, SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance,
+                GUIWndTeamExpedition.instance, SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance, GUIWndMailBattleRecord.instance, SLGBasicUIWnd<GUIWndMailList, GUIMonoMailList>.instance,
                 SLGBasicUIWnd<GUIWndMarchInformation, GUIMonoMarchInformation>.instance, GUIWndItemUse.instance, GUIWndGeneralConfirm.instance,
                 SLGBasicUIWnd<GUIWndRechargeShopItemUse, GUIMonoRechargeShopItemUse>.instance,
                 SLGBasicUIWnd<GUIWndInvade, GUIMonoInvade>.instance, SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance,
@@ -330,6 +330,26 @@ namespace Tests.Map
         }
 
         [Fact]
+        public void AnExpeditionBackFromTheTeamEditSetsOutForItsTarget()
+        {
+            Vector2 point;
+            lock (host.world) point = CharacterMgr.instance.Pos + host.gameServer.resourceOffset;
+            WindowTestKit.Press(select(point).btnGather);
+            GUIWndTeamExpedition expedition = GUIWndTeamExpedition.instance;
+            WindowTestKit.RunUntil(() => expedition.isShow);
+            // its edit button: the team edit; closed, the expedition again, its battle button: team 0 gathers at the point
+            WindowTestKit.Press(expedition.wnd.btnEdit);
+            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            waitUntil(() => edit.isShow);
+            WindowTestKit.Press(edit.wnd.btnClosed);
+            waitUntil(() => expedition.isShow);
+            WindowTestKit.Press(expedition.wnd.btnBattle);
+            waitUntil(() => team0 == MarchingStatus.Marching && BattleTeamMgr.instance.GetMyMarchInfo(0).SeverMarchInfo != null);
+            GC2GS.GC2GS_MyWorldMarchInfo march = BattleTeamMgr.instance.GetMyMarchInfo(0).SeverMarchInfo;
+            Assert.Equal(point, new Vector2(march.getTargetX(), march.getTargetY()));
+        }
+
+        [Fact]
         public void AMarchSpedUpGoesTwiceAsFastAndARecalledOneTurnsBack()
         {
             // an attack on the neighbour's city, 12 cells away, at a cell each 4 s (a busy machine still sees it on its way)
@@ -566,6 +586,8 @@ namespace Tests.Map
             WindowTestKit.Press(select(corner).visitBtn);
             GuiWndVisitCity visit = GuiWndVisitCity.instance;
             waitUntil(() => visit.isShow && visit.wnd.teamNumTxt.text == "0");
+            // a city of no guild, a player of none: no double gifts of the city's own guild
+            Assert.False(visit.wnd.goDoubleReward.activeSelf);
             // the attributes its visits count marked (strength and charm), the teams of a side that may visit it at once
             Assert.Equal(new[] { true, true, false }, visit.wnd.buffImgArray.Take(3).Select(i => i.gameObject.activeSelf));
             Assert.Equal("0/10", visit.wnd.otherCountTxt.text);
