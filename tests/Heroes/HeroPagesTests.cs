@@ -80,6 +80,40 @@ public class HeroPagesTests : HeroTestKit
         NoFaults();
     }
 
+    [Fact]
+    public void ASkillsDetailsShowAgainAfterTheyCloseAndAPassivesShowEachLevel()
+    {
+        GUIWndHeroInfoNEW _info = OpenHeroInfo(Start("skilllord").main);
+        Tab(_info, HeroInfoTogType.Skill);
+        GUIMonoSubHeroSkillInfo _skills = _info.wnd.monoHeroSkillInfo;
+        GUIMonoSubHeroSkillDetail _detail = _skills.monoSkilldetail;
+        // the active skill tapped: its details, a row for each star's level; closed, tapped again: its details again
+        WindowTestKit.Press(_skills.monoActiveSkill.btnGo);
+        WindowTestKit.Press(_detail.btnClose);
+        Assert.False(_detail.gameObject.activeSelf);
+        WindowTestKit.Press(_skills.monoActiveSkill.btnGo);
+        Assert.True(_detail.gameObject.activeSelf);
+        Assert.Contains(_detail.monoSkillDescList, r => !r.gameObject.activeSelf);
+        // a passive skill tapped: a row for each of its levels
+        WindowTestKit.Press(_skills.monoPassiveSkill[0].btnGo);
+        Assert.All(_detail.monoSkillDescList, r => Assert.True(r.gameObject.activeSelf));
+        NoFaults();
+    }
+
+    [Fact]
+    public void TheStarGrowthsStepUpToTheLastStarOfTheTable()
+    {
+        GUIWndHeroInfoNEW _info = OpenHeroInfo(Start("growlord").main);
+        Tab(_info, HeroInfoTogType.UpgradeStar);
+        WindowTestKit.Press(_info.wnd.monoHeroUpgradeStar.btnStarGrows);
+        GUIMonoSubHeroPerStarGrows _grows = _info.wnd.monoHeroUpgradeStar.monoStarGrows;
+        // the right button while it shows: up to star 2, the table's last (HeroStar)
+        for (int i = 0; i < 8 && _grows.btnRight.activeSelf; i++)
+            WindowTestKit.Press(_grows.btnRight);
+        Assert.Equal("2", _grows.txtCurIndex.text);
+        NoFaults();
+    }
+
     public override void Dispose()
     {
         SLGBasicUIWnd<GUIWndHeroAttributeDetai, GUIMonoHeroAttributeDetai>.instance.discard();
