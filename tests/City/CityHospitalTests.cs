@@ -118,6 +118,29 @@ namespace Tests.City
         }
     }
 
+    public class CityHospitalShortcutTests : HospitalStage
+    {
+        public CityHospitalShortcutTests() : base("shortcutcurelord", 1000) { }
+
+        [Fact]
+        public void TheShortcutListsHospitalRowShowsTheWoundedThenAsManyCuring()
+        {
+            int wounded = WoundAndOpenTheHospital();
+            // the main window's shortcut list open: the hospital's row shows the wounded
+            GuiMonoMainShortcutEntry list = GUIWndMain.instance.wnd.ShortcutEntry;
+            WindowTestKit.Press(list.ShortcutEntryBtn);
+            GuiMonoMainShortcutEntryItme row = list.itemList.Single(r => r.type == ShortcutEntryItmeType.Hospital);
+            string count = SLGLanguageSqlite.instance.getLanguage("Treatmenting2", wounded);
+            Assert.Equal((true, count), (row.soliderTxt.gameObject.activeSelf, row.soliderTxt.text));
+            // all of them cured (10 minutes a soldier); the second's tick (the test's login skips the timer task): the row shows as many curing
+            lock (host.world) host.gameServer.cureSecPerSoldier = 600;
+            WindowTestKit.Press(GUIWndHospital.instance.wnd.readyManageFunction.doneBtn);
+            Until(() => GUIWndHospital.instance.wnd.managingInfo.parentGo.activeSelf);
+            SlgMsgSend.SendMsg(SlgMsgType.TimerInSecond);
+            Assert.Equal((true, count), (row.doingTxt.gameObject.activeSelf, row.sldContentTxt.text));
+        }
+    }
+
     public class CityHospitalCureAllTests : HospitalStage
     {
         public CityHospitalCureAllTests() : base("curealllord", 1000) { }
