@@ -103,6 +103,7 @@ namespace Tests.City
             Until(() => research.isShow);
             // not studied yet: its first level's 5% of the wall's durability
             Assert.Equal(("Bartizan", "0/5"), (research.wnd.icon.itemNameTxt.text, research.wnd.icon.progressTxt.text));
+            Assert.True(research.wnd.icon.lockGo.activeSelf);
             Assert.Equal("Wall durability +<color=#3D301FFF>5.00%</color>", research.wnd.desc.nextDescTxt.text);
             WindowTestKit.Press(research.wnd.readyUpgradeInfo.upgradeBtn);
             Until(() => wall.wnd.levelTxt.text == "Arrow Tower");

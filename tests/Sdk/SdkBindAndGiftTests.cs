@@ -110,6 +110,8 @@ public class SdkBindAndGiftTests : IDisposable
         Assert.True(_account.wnd.bindedGo.activeSelf);
         Assert.True(Singleton<SettingMgr>.instance.GetIsBind());
         Assert.Equal(AndroidDevice.deviceId, Singleton<SettingMgr>.instance.platAccountName[(int)BRIDAVEXAppLoginPlatformType.GOOGLE]);
+        // bound: the player info's settings red dot goes off
+        Assert.False(_detail.wnd.goSetUpRedPoint.activeSelf);
 
         foreach (GarvaFen._AALUGUIBasicWnd _w in new GarvaFen._AALUGUIBasicWnd[] { _account, _setUp, _detail, _main })
             _w.hideWnd();
