@@ -1,4 +1,4 @@
-// The gift requests the monthly card sends (part shop): the card's hero and the card's daily items.
+// The gift requests the monthly card sends: the card's hero and the card's daily items.
 namespace SLGGame
 {
     public static partial class Writer_030_GiftOp

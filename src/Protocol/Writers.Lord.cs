@@ -1,4 +1,4 @@
-// The lord requests (part shop): change the player's portrait.
+// The lord requests: change the player's portrait.
 namespace SLGGame
 {
     public static partial class Writer_013_MainCity

@@ -1,4 +1,4 @@
-// The push switch requests (part shop): load the player's push switches, set one switch.
+// The push switch requests: load the player's push switches, set one switch.
 namespace SLGGame
 {
     public static partial class GCWriter_029_001_JPushSwitchLoad

@@ -1,4 +1,4 @@
-// The shop requests (part shop): load every shop's goods, buy goods.
+// The shop requests: load every shop's goods, buy goods.
 namespace SLGGame
 {
     public static partial class Writer_021_ShopOp

@@ -1,4 +1,4 @@
-// The treasure forge requests (part shop): forge an artifact, cancel the forging, finish it in the free time.
+// The treasure forge requests: forge an artifact, cancel the forging, finish it in the free time.
 namespace SLGGame
 {
     public static partial class GCWriter_014_009_EquipForge

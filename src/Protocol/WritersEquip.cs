@@ -1,4 +1,4 @@
-// The equipment request writers (part heroes): each make_ builds one GC2GS.p014_EquipOp request from its arguments.
+// The equipment request writers: each make_ builds one GC2GS.p014_EquipOp request from its arguments.
 using System.Collections.Generic;
 
 namespace SLGGame

@@ -1,4 +1,4 @@
-// The guild request writers GuildMgr sends through (part dealers): each make_ builds one request message from its arguments.
+// The guild request writers GuildMgr sends through: each make_ builds one request message from its arguments.
 namespace SLGGame
 {
     public static partial class GCWriter_010_001_GuildCreate

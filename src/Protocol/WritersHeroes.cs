@@ -1,4 +1,4 @@
-// The request writers the hero, team and castle-appointment managers send through (part heroes): each make_ builds one request message from its arguments.
+// The request writers the hero, team and castle-appointment managers send through: each make_ builds one request message from its arguments.
 using System.Collections.Generic;
 
 namespace SLGGame

@@ -1,4 +1,4 @@
-// The request writers the managers send through (part managers): each make_ builds one request message from its arguments.
+// The request writers the managers send through: each make_ builds one request message from its arguments.
 namespace SLGGame
 {
     public static partial class GSWriter_001_PlayerOp

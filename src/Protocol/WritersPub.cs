@@ -1,4 +1,4 @@
-// The pub (tavern task) request writers (part heroes): each make_ builds one GC2GS.p022_PubOp request.
+// The pub (tavern task) request writers: each make_ builds one GC2GS.p022_PubOp request.
 namespace SLGGame
 {
     public static partial class GCWriter_022_001_PubTaskList

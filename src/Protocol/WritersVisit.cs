@@ -1,4 +1,4 @@
-// The city visit march request writer (part heroes): the visit team arrangement sends a team to visit a world city.
+// The city visit march request writer: the visit team arrangement sends a team to visit a world city.
 namespace SLGGame
 {
     public static partial class Writer_005_WorldMap

@@ -1,4 +1,4 @@
-// The world map's request writers (part worldmap): each make_ builds one request message from its arguments.
+// The world map's request writers: each make_ builds one request message from its arguments.
 namespace SLGGame
 {
     public static partial class Writer_005_WorldMap

@@ -1,4 +1,4 @@
-// Generated-style pushers (part social) that the bridges call for the social part's enums: each hands
+// Generated-style pushers that the bridges call for the mail's enums (MailBattleResult, ShareReportSourceType): each hands
 // the value to the translator like the others in WrapPusher.cs.
 using RealStatePtr = System.IntPtr;
 

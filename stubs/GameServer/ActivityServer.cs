@@ -1,4 +1,4 @@
-// Stand-in for the game server's activities (part items): the stand-in runs an activity of each
+// Stand-in for the game server's activities: the stand-in runs an activity of each
 // ActivityTypeDoc row for a week from the day it started (its own table's first row the activity's
 // definite row), pushes the summary after the player info (028_001) with what each player clicked
 // (028_006) and its state: the points activities' points and reward row (028_002 infernal, 028_003

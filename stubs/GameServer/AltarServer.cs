@@ -1,4 +1,4 @@
-// Stand-in for the game server's altar (part heroes): each player's free draws and points. The normal altar draws
+// Stand-in for the game server's altar: each player's free draws and points. The normal altar draws
 // free General's NormalAltarFreeTimes single draws a day, else takes its AltarDoc row's basic reels (item 65); the
 // senior altar draws a single free when its free draw is due (General's FirstSeniorAltarCD seconds after the
 // player's first login and after each free draw), else takes its row's senior reels (item 66), else its diamonds

@@ -1,4 +1,4 @@
-// Stand-in for the game server's arena (part social). Every player of the server stands in its
+// Stand-in for the game server's arena. Every player of the server stands in its
 // ranking, the ones not yet placed going to its end in the order they registered. A player has
 // General's Arena1ChallengeNum challenges a day (bought again for Arena1Price diamonds, 026_006);
 // his opponents are the four ranked just above him (below, for the first) (026_001). A challenge

@@ -1,4 +1,4 @@
-// Stand-in for the game server's bookmarks (part bookmarks): each player's bookmarks of world map positions,
+// Stand-in for the game server's bookmarks: each player's bookmarks of world map positions,
 // kept under an id of the server's own and sent after the player info at login (009_001). A bookmark is added
 // at a position the player has not bookmarked yet, up to General's BookMarksLimit (009_002), its name and type
 // changed (009_003) and deleted (009_004) by its id; each is answered with the bookmark kept (a deletion with its

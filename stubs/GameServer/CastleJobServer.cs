@@ -1,4 +1,4 @@
-// Stand-in for the game server's castle jobs (part city): each player's heroes in the castle's jobs (a job is a
+// Stand-in for the game server's castle jobs: each player's heroes in the castle's jobs (a job is a
 // CastleAppointDoc row, open from its castle level): a hero of the player joins an open job (004_011, taking the
 // place of the hero there), leaves it (004_012), or moves to another open job, the hero there taking its place
 // (004_014). Each is answered with its result; a refusal changes nothing.

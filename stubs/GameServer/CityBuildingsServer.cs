@@ -1,4 +1,4 @@
-// Stand-in for the game server's answers to the city's buildings (part city): a new building from the
+// Stand-in for the game server's answers to the city's buildings: a new building from the
 // shop (003_001: its BuildingInfo row buildable, not yet built as often as the row allows, the castle's
 // level it asks for, its cells free in an unlocked area, a free building queue and its cost; it stands at
 // level 0 and is built in its level 1 row's time, then levels as an upgrade does); each building's state

@@ -1,4 +1,4 @@
-// Stand-in for the game server's answers to the soldier buildings (part city): each player's soldiers
+// Stand-in for the game server's answers to the soldier buildings: each player's soldiers
 // (ready and wounded), recruiting in a barracks and curing in the hospital (the cost taken from the
 // player's resources by the SoliderDoc table's recruit and cure costs when it is loaded; the time is
 // a fixed number of seconds a soldier, as the client keeps no recruit or cure time), their timers

@@ -1,4 +1,4 @@
-// Stand-in for the game server's speed-ups and cancels of the city's queues (part city): a timer's speed-up
+// Stand-in for the game server's speed-ups and cancels of the city's queues: a timer's speed-up
 // is free while what is left is within the player's free time (its VIP level's vipFreeSpeedUpTime), else
 // paid in free diamonds by TimePriceExchange (as the client prices it: a building's, science's, astrology's,
 // apparatus's or pub task's time beyond the free time, the others' whole time left, a row's Price a minute

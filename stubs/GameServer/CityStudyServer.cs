@@ -1,4 +1,4 @@
-// Stand-in for the game server's studies of the city (part city): the institute's sciences (015_001-004,
+// Stand-in for the game server's studies of the city: the institute's sciences (015_001-004,
 // ScienceDoc: a row a level, its cost and time to the next, its required building levels and sciences, as
 // many at a time as the player's science queues) and the pet school's astrologies (017_001-003, AstrologyDoc:
 // a row a level, its cost; the client keeps no astrology time, so a level takes astrologySecPerLevel seconds a

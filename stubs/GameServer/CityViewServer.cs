@@ -1,4 +1,4 @@
-// Stand-in for the game server's view of a player's city (part social): another player's buildings
+// Stand-in for the game server's view of a player's city: another player's buildings
 // (013_009), and the castle's prosperity: its most is the sum of the buildings' BuildingUpgrade
 // Prosperity at their levels, so an upgrade raises it; the prosperity held comes back by General's
 // ProsperityRestoreSpeed an hour up to the most, or at once for ProsperityCostFix diamonds a point

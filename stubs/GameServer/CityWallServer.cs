@@ -1,4 +1,4 @@
-// Stand-in for the game server's city wall (part city): its durability, whole as the WallDoc row of its level
+// Stand-in for the game server's city wall: its durability, whole as the WallDoc row of its level
 // gives it until a fight damages it (damageWall: a won attack on the city, by the attackers left; nothing else
 // damages a wall), then recovering the row's ReWallDur a second back to whole (the timer CityWall_WallMHPStore says how
 // long). Its repair is sped up (019_002): with diamonds at once (a diamond a minute of the time left, as the

@@ -1,4 +1,4 @@
-// Stand-in for the game server's daily tasks and novice guide chapters (part items), kept with the
+// Stand-in for the game server's daily tasks and novice guide chapters, kept with the
 // player's tasks (TaskServer.cs). Daily tasks: the day's tasks are the TaskActivityBoxGroupDoc row
 // whose player level range holds the player's level (its task ids, Activity-tag TaskListDoc rows),
 // made anew with the activity value and the boxes on the first login of a day (UTC); a claimed daily

@@ -1,4 +1,4 @@
-// Stand-in for the game server's equipment (part heroes): each player's pieces of equipment and artifacts (an
+// Stand-in for the game server's equipment: each player's pieces of equipment and artifacts (an
 // Equip or Artifact item with its EquipInfo row; each piece has its sid, strengthen level, star and the hero
 // wearing it), sent at login (014_015) and, when one is gained or changed, as 014_005. A hero puts on pieces
 // (014_001): a piece worn by another hero is taken off it first, and the piece of the same slot (the artifact)

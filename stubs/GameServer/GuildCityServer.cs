@@ -1,4 +1,4 @@
-// Stand-in for the game server's guild cities (part social): a world city (WorldMapCityServer) becomes a guild's own
+// Stand-in for the game server's guild cities: a world city (WorldMapCityServer) becomes a guild's own
 // once that guild holds every one of its cells, taken by its members' attacks from the world map, and stays its own
 // until another guild holds them all or it is abandoned; the members online are told (010_046 a city gained, 010_048
 // one lost). The guild's cities (010_041, with the player's world city visits today), every world city's owner and

@@ -1,4 +1,4 @@
-// Stand-in for the game server's guild gifts and daily goals (part social). Gifts: each player's
+// Stand-in for the game server's guild gifts and daily goals. Gifts: each player's
 // normal and bought gifts. A pub task's end gives its PubTaskGuildReward to the guild of the player who
 // sent the heroes: every member gets each item as a normal gift (keeping General's GuildGiftLimit), the
 // members online the count of their gifts to get (010_082). Bought gifts come from a gift pack's GiftDoc

@@ -1,4 +1,4 @@
-// Stand-in for the game server's guild jobs (part social): the announcements (010_020 outside, 010_021
+// Stand-in for the game server's guild jobs: the announcements (010_020 outside, 010_021
 // inside, by the rights of GuildJurisdictionDoc), help to every other member's request at once
 // (010_035; each member helps a request once; each help gives General's GuildHelpRewardOnce of contribution, for the first
 // GuildHelpRewardLimit helps of the day), the donation (010_054: a GuildDonate row's cost taken, its

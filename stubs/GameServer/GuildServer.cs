@@ -1,4 +1,4 @@
-// Stand-in for the game server's guilds (part dealers): each guild's name, code, flag, language,
+// Stand-in for the game server's guilds: each guild's name, code, flag, language,
 // notices, apply mode and members with their jobs (a member's row with his castle's level and last login), and the answers to the guild requests GuildMgr
 // sends (create, join, own guild info and member list, leave (no join or application then for the
 // leaver's level's PlayerExp QuitGuildPunishment), apply mode, code, flag, language, member

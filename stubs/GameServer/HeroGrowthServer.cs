@@ -1,4 +1,4 @@
-// Stand-in for the game server's hero growth (part heroes): a hero levels up with the player's hero exp (the
+// Stand-in for the game server's hero growth: a hero levels up with the player's hero exp (the
 // ExpStive item: General's PlayerInitial gives a new player some; the player info (001_002) and the resources
 // notice tell it), up to the player's level by HeroExp (004_002); stars up to its next HeroStar row, taking that
 // row's StarCost (its cards, gold) (004_008); wears a rune of its rune stage in progress (HeroRuneStage id: role

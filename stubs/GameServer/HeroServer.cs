@@ -1,4 +1,4 @@
-// Stand-in for the game server's heroes and teams (part heroes). A new player starts with what the
+// Stand-in for the game server's heroes and teams. A new player starts with what the
 // General table gives a new player: the heroes among its initial items (a hero's item id is its
 // Actor id), the soldiers of its default barracks, and its teams (one for each unlock level of
 // ArrayUnlockLevel, each with a hero slot for each unlock level of HeroUnlockLevel), its heroes in

@@ -1,4 +1,4 @@
-// Stand-in for the game server's item effects (part items): what an item used (006_001) or bought
+// Stand-in for the game server's item effects: what an item used (006_001) or bought
 // and used at once (006_002) does, by its kind in the item table: a resource bundle (its ResBundle
 // row) gives its resource, an energy item (its RecoverPotion row) gives energy (100_014), a buff item
 // (its BuffEffect row) starts or lengthens each of its player buffs (PlayerBuff rows) by the row's

@@ -1,4 +1,4 @@
-// Stand-in for the game server's item sale (part social): 006_005 takes the items from the player and
+// Stand-in for the game server's item sale: 006_005 takes the items from the player and
 // pays their price (the item table's Price per item) in gold; the items left go back as 100_006 and
 // the gold as 100_005. A sale of more than the player has, or of an item not in the table, is ignored.
 using System.Collections.Generic;

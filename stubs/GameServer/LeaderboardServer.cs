@@ -1,4 +1,4 @@
-// Stand-in for the game server's leaderboards and strength scores (part social): the players' boards
+// Stand-in for the game server's leaderboards and strength scores: the players' boards
 // (007_004: fight power, military rank, strength) and the guilds' (007_005: strength, the members'
 // power together; force, the guild's prosperity), each the first leaderboardSize of the players or
 // guilds it holds, highest first, with the asker's (or his guild's) place; the strength scores

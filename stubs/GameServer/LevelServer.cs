@@ -1,9 +1,9 @@
-// Stand-in for the game server's answers to the level requests (part battle3): a won level's commit
+// Stand-in for the game server's answers to the level requests: a won level's commit
 // (a level of LevelDoc whose earlier levels the player passed, 1 to 3 stars, a team the player has)
 // records the level's best stars and attempts for the player and answers its rewards: LevelDoc's
 // FirstReward the first time it is passed, and each time the drop of its Reward row (RewardNum's
 // weights choose how many of RewardItem's items, their weights which ones, each between its min and
-// max), given to the player's resources or items as the other parts give them; each hero of the
+// max), given to the player's resources or items as the other stand-ins give them; each hero of the
 // team gets the rewards' team exp, levelling by HeroExp up to the player's level. Each fight recorded
 // takes the level's Energy (a fight the player hasn't the energy for is refused, 3), told as the energy
 // notice (100_014, with the seconds to its next point: RestoreServer.cs). A three-star level's sweep (016_002: 1 to General's SweepLimit times, the energy of
@@ -24,7 +24,7 @@ using SLGGame.RefData;
 
 namespace GameServerStandIn
 {
-    /// <summary>A hero of a player: its level and its exp toward the next; (heroes) its star, rune stage and the runes it wears of its next stage.</summary>
+    /// <summary>A hero of a player: its level and its exp toward the next; its star, rune stage and the runes it wears of its next stage.</summary>
     public class PlayerHero
     {
         public int level = 1;

@@ -1,4 +1,4 @@
-// Stand-in for the game server's answers to the lord's requests (part shop): talent upgrades (the
+// Stand-in for the game server's answers to the lord's requests: talent upgrades (the
 // level, the prerequisites of MasterSkillDoc's RequireId2 and its Cost in talent points or ruse
 // points, kept per player; the answer lists every learned talent), a talent tree reset (costs
 // General's CostReset in diamonds, gives the spent points back), each followed by the city's passive effects

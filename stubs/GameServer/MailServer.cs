@@ -1,4 +1,4 @@
-// Stand-in for the game server's mail (part social): each player's mailbox (system mails, war
+// Stand-in for the game server's mail: each player's mailbox (system mails, war
 // reports with their battle records when the host or a test delivers them, letters between players
 // and guild-wide letters), and the answers to the mail requests MailMgr and the mail windows send:
 // the mailbox (011_006, and after the player info at login), read, delete, collect and cancel,
@@ -129,7 +129,7 @@ namespace GameServerStandIn
             Dictionary<int, int> _kept = itemsOf(_s.account);
             foreach (GC2GS_ItemInfo _i in _all)
             {
-                // (heroes) equipment and artifacts come as pieces of equipment
+                // equipment and artifacts come as pieces of equipment
                 if (_isEquipItem(_i.getItemId()))
                 {
                     for (int n = 0; n < _i.getQuanity(); n++)
@@ -147,7 +147,7 @@ namespace GameServerStandIn
                     int _have;
                     _kept.TryGetValue(_i.getItemId(), out _have);
                     _kept[_i.getItemId()] = _have + _i.getQuanity();
-                    // (heroes) hero exp and talent points are told as the resources notice tells them
+                    // hero exp and talent points are told as the resources notice tells them
                     if (_isResItem(_i.getItemId()))
                         _res.getItemList().Add(_itemInfo(_i.getItemId(), _kept[_i.getItemId()]));
                     else

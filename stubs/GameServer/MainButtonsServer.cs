@@ -1,4 +1,4 @@
-// Stand-in for the game server's online and login rewards (part mainbuttons), what the main window's
+// Stand-in for the game server's online and login rewards, what the main window's
 // online reward and seven-day buttons show: each player's online reward stage and when it may be
 // claimed (the General table's OnlineRewardTime seconds after the login or the last claim), the days
 // the player has logged in (of seven) and which of them were claimed. Both go to the client after the

@@ -1,4 +1,4 @@
-// Stand-in for the game server's part of what the main window shows (part mainview): the player's
+// Stand-in for the game server's part of what the main window shows: the player's
 // portrait in the player info (the one the player last chose, else the first of MasterIconDoc when
 // the tables are loaded) and, after the login's player info, the guild it recommends to a player
 // outside any guild (010_076): the guild of the free apply mode with the most members.

@@ -1,4 +1,4 @@
-// Stand-in for the game server's answers to the managers' requests (part managers): each player's
+// Stand-in for the game server's answers to the managers' requests: each player's
 // city (its areas and buildings, building upgrades with their costs and times from the ref data
 // tables when they are loaded, as many at a time as the player's building queues), each player's items (sent after the city; a use takes them away and
 // gives their effect, ItemEffectServer.cs; a buy-and-use takes the item's diamond price from the

@@ -1,4 +1,4 @@
-// Stand-in for the game server's name check (part social): a player's name, a guild's name or a
+// Stand-in for the game server's name check: a player's name, a guild's name or a
 // guild's code (007_002, by the name type the client sends) is checked against the rules the client
 // applies to that type (its format, its length between the General table's limits, counting a
 // Chinese character as two) and against the names the stand-in holds (the other players' names, the

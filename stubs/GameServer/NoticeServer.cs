@@ -1,4 +1,4 @@
-// Stand-in for the game server's notices of the lord's growth (part notices): the player's exp from
+// Stand-in for the game server's notices of the lord's growth: the player's exp from
 // the buildings' upgrades (BuildingUpgrade's PlayerExp of the level reached) and the levels it makes
 // by PlayerExp's Exp, each level giving its PlayerUpgradeReward (a VipExp reward raises the VIP exp,
 // which levels by Vip's VipExp); the power, the sum of the buildings' BuildingUpgrade Score at their

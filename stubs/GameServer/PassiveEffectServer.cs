@@ -1,4 +1,4 @@
-// Stand-in for the game server's passive effects of the player's city (part power): the levels the account studied
+// Stand-in for the game server's passive effects of the player's city: the levels the account studied
 // name them: each science's level (ScienceDoc) and each talent's level (MasterSkillDoc) of SciencePlusType PassiveSkill,
 // through the PassiveSkillDoc row of the level's id (its effect type, value type and value; a share, in ten-thousandths,
 // goes out as a fraction, as MainCityModel keeps it). They go out whole (100_022) before the heroes at login, whose

@@ -1,4 +1,4 @@
-// Stand-in for the game server's pub tasks (part items): each player's tasks of the day (the day
+// Stand-in for the game server's pub tasks: each player's tasks of the day (the day
 // turning at General's PublicResetTime): a new day's list holds a task of each PubTaskDoc row General's
 // LowPubRefresh names, the tasks under way kept. The list (022_001); heroes sent on a task not begun
 // (022_002: enough heroes for its PubTaskNeedHeros, the player's, none on another task) start its

@@ -1,4 +1,4 @@
-// Stand-in for the game server's restore of the energy, the war tokens and the hunt tokens (part restore): each comes
+// Stand-in for the game server's restore of the energy, the war tokens and the hunt tokens: each comes
 // back a point at a time, one every energyRestoreSec / warTokenRestoreSec / huntTokenRestoreSec seconds, while the
 // account holds less than its cap, the one the client shows: the VIP row's VipEnergyLimit / VipWarTokenLimit /
 // VipHuntTokenLimit through the city's passive effects EnergyLimit / WarTokenLimit / HuntTokenLimit

@@ -1,4 +1,4 @@
-// Stand-in for the game server's answers to the shop's requests (part shop): the server's id and the
+// Stand-in for the game server's answers to the shop's requests: the server's id and the
 // gift list (every gift of the gift table when it is loaded; no monthly card is held, since billing
 // answers unpaid), the daily recharge reward once a day (whether it is taken today told at login, 100_060), the monthly card's hero, and the shops' goods, each a row of
 // the Shop table, bought with the player's resources or free diamonds and given as the other

@@ -1,4 +1,4 @@
-// Stand-in for the game server's tasks (part activity): each player's main-line tasks from the
+// Stand-in for the game server's tasks: each player's main-line tasks from the
 // TaskListDoc table (a new player starts with the head of each chain, the rows no other row names as
 // its next), their progress from what the stand-in keeps (a building's level from the player's city;
 // the challenges made in the arena; other kinds keep the progress they have), the whole list after the player info at login (024_001)

@@ -1,4 +1,4 @@
-// Stand-in for the game server's team soldiers and skills (part heroes): the soldiers a team's heroes lead are
+// Stand-in for the game server's team soldiers and skills: the soldiers a team's heroes lead are
 // set (004_003), each up to the hero's troops (its level's, its stars' added), from the barracks' ready soldiers
 // and what the team held; two slots of a team exchange their heroes with their soldiers (008_007, as the team
 // edit's drag sends them: from slot, to slot, team), each hero fitting its new slot; a team's auto-supply is

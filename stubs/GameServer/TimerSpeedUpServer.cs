@@ -1,4 +1,4 @@
-// Stand-in for the game server's timer speed-ups (part items): diamonds (023_001), free (023_002) and items
+// Stand-in for the game server's timer speed-ups: diamonds (023_001), free (023_002) and items
 // (023_003) for each timer the client sends them for: a pub task under way (the task's sid), a barracks'
 // recruit and the hospital's cure (the building's uid) and the forge (the artifact forged). Each goes by the
 // city queues' rule (_speedUp: free within the player's free time, else diamonds by TimePriceExchange, or

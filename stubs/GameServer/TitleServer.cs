@@ -1,4 +1,4 @@
-// Stand-in for the game server's kingdom titles (part social): who holds each title (a player or a
+// Stand-in for the game server's kingdom titles: who holds each title (a player or a
 // guild), when each title may be granted again, the king's announcement, and the answers to the
 // title requests PlayerTitleMgr sends (title info, announcement, grant to a player or a guild,
 // cancel a grant, search players by name). The stand-in runs no capital battle: the host or a test

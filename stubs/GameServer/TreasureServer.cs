@@ -1,4 +1,4 @@
-// Stand-in for the game server's answers to the treasure forge (part shop): a forge takes the
+// Stand-in for the game server's answers to the treasure forge: a forge takes the
 // artifact's ArtifactUpDoc materials and gold and runs its CostTime as the EquipForging timer; when
 // the time is up the artifact is given (as an item) with the forge success notice; a cancel stops
 // the forge (the costs are not given back); the free speed-up (014_013) finishes it at once while what

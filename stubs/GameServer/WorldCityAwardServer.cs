@@ -1,4 +1,4 @@
-// Stand-in for the game server's world city awards and hegemony (part hegemony). A city's first damage rank (005_040)
+// Stand-in for the game server's world city awards and hegemony. A city's first damage rank (005_040)
 // comes from the war reports of the fights on its cells: the guild of the earliest fight's attacker, and the players
 // ranked by the defending soldiers they beat (a defending team won over counts its level's ArmyPower); no fight here
 // damages a city's wall, so its wall ranking stays empty. A main city's (DmConstant.WorldCityMainList) awards: the

@@ -1,4 +1,4 @@
-// Stand-in for the game server's march stages (part worldmap): each march's stage ends on a timer. A march
+// Stand-in for the game server's march stages: each march's stage ends on a timer. A march
 // that reaches its target: against a monster or a player's city it fights there (see the fights below) and
 // turns home; to a resource point it gathers (Collection) until its load is full or the point empty, then
 // turns home carrying what it gathered; to a guild member's city it stays there (DefendFriend, on that

@@ -1,4 +1,4 @@
-// Stand-in for the game server's world cities (part worldmap): the cities of GrandMapCity, each kept here with
+// Stand-in for the game server's world cities: the cities of GrandMapCity, each kept here with
 // its state, level, owning guild and the guild holding each of its Occupy × Occupy cells (cell n at the city's
 // corner PosX, PosY less (n - 1) / Occupy in x, plus (n - 1) % Occupy in y, as WorldMapCityMgr lays them); a
 // city nobody holds is Normal at its DefaultLevel, its wall whole (at war, Battle, while a guild holds a cell apart from it). A team attacks a cell (005_024) or garrisons

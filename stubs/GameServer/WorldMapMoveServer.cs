@@ -1,4 +1,4 @@
-// Stand-in for the game server's city moves (part worldmap): a move to a chosen cell (005_002, for one SeniorMoveRoll
+// Stand-in for the game server's city moves: a move to a chosen cell (005_002, for one SeniorMoveRoll
 // item) or to a random free cell near the map centre (005_010, for one RandomMoveRoll item); both answer 005_002 with
 // the city's new cell. Refused (the city stays): 1 the cell off the map or taken (a city, monster, resource point or a
 // world city's cell), 2 no such item, 3 a team of the player's out on the map.

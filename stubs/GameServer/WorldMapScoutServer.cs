@@ -1,4 +1,4 @@
-// Stand-in for the game server's scouting (part worldmap): a player scouts a player's city (031_005 answers the
+// Stand-in for the game server's scouting: a player scouts a player's city (031_005 answers the
 // scout's seconds, the target city's InsightEye level and no shield; 031_002 sends the scout) at the march speed, up
 // to its InsightEye's BuildingScout Capacity scouts at once (none without the building: the scout is refused, its
 // list unchanged). The scouted player is told (031_003, a spied entry) while it lasts; at its end both lists drop it

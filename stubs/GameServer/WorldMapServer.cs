@@ -1,4 +1,4 @@
-// Stand-in for the game server's world map (part worldmap): each player's city cell on the map (handed out
+// Stand-in for the game server's world map: each player's city cell on the map (handed out
 // around the map centre as players first ask), a monster and a resource point put beside each new city (the
 // first GrandMapMonster row with its QueueNum teams; the first resource object of GrandMapObject with
 // resourcePointStore to gather), the world cities of GrandMapCity (their state, owner and cells kept here),

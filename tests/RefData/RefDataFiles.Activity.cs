@@ -1,4 +1,4 @@
-// The activities' tables (part items): the activities the stand-in runs, one of each type whose window the
+// The activities' tables: the activities the stand-in runs, one of each type whose window the
 // code holds (ActivityTypeDoc), each type's own rows, the points activities' reward and rank reward rows,
 // the festival exchange's rows and the festival shop's goods. The exchange window's rows show two pieces
 // each (ui/ui_game/Win_ActivityExchange.prefab); the points activities' rule lines (RuleDoc).

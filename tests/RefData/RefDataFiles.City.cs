@@ -1,4 +1,4 @@
-// The city's tables (issue 31): every building type the code serves, its upgrade levels and its own table, keyed as the
+// The city's tables: every building type the code serves, its upgrade levels and its own table, keyed as the
 // code keys them (a level's id: 10000 + building * 100 + level). Building 1 is the castle, 2 the wall, 3 the warehouse
 // (the resource buildings read the warehouse as building 3); the others are built from the shop's tabs: 0 the
 // resources, 1 the army, 2 the studies.
@@ -237,7 +237,7 @@ public static partial class RefDataFiles
         return b.SizedByteArray();
     }
 
-    /// <summary>AttributeIconDoc.bytes: the icon of the attribute the castle's jobs add; (heroes) the icons (sheet 9, 9400 +
+    /// <summary>AttributeIconDoc.bytes: the icon of the attribute the castle's jobs add; the icons (sheet 9, 9400 +
     /// attribute) of the attributes the equipment, runes and rune stages add (keyed by the attribute).</summary>
     static byte[] BuildAttributeIconDoc()
     {

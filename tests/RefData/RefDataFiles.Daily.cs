@@ -1,4 +1,4 @@
-// The daily tasks' and the novice guide chapters' tables (part items): their TaskListDoc rows (added to
+// The daily tasks' and the novice guide chapters' tables: their TaskListDoc rows (added to
 // TaskListDoc.bytes by DailyAndChapterTaskRows) and task kinds, the day's task group, the activity boxes
 // and the chapters. The task window's boxes are named in ui/ui_game/Win_TaskListNew.prefab.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The heroes' equipment tables (part heroes): the pieces of equipment and the artifact a new player gets, their
+// The heroes' equipment tables: the pieces of equipment and the artifact a new player gets, their
 // strengthening and resonance, the artifact's forge.
 using System.Linq;
 using Google.FlatBuffers;

@@ -1,4 +1,4 @@
-// The ref data files of the world city awards and hegemony part: a hegemony area and the capital it holds, with the
+// The ref data files of the world city awards and the hegemony: a hegemony area and the capital it holds, with the
 // capital's two sub-cities (world city 1 and village 2), its level, and the capital's awards (General).
 using System.Linq;
 using Google.FlatBuffers;

@@ -1,4 +1,4 @@
-// The heroes' and the battle's tables (part heroes): the heroes a new player gets and the soldiers they
+// The heroes' and the battle's tables: the heroes a new player gets and the soldiers they
 // lead, their levels and stars, the monsters and their teams, the skills, effects and buffs of a battle,
 // the team halos, and the first chapter's levels.
 using System.Linq;

@@ -1,4 +1,4 @@
-// The tables of the items' effects (part items): the resource bundles, the energy potion and the lord's
+// The tables of the items' effects: the resource bundles, the energy potion and the lord's
 // buff items (their Item rows are added to Item.bytes by ItemEffectRows), what each gives when used, and
 // the player buffs the buff items start. The buff window's rows name their items in
 // ui/ui_game/Win_PlayerBuff.prefab.

@@ -1,4 +1,4 @@
-// The social part's tables: the shops' goods, the gifts, the random names, the words no name may hold, the player's levels and
+// The social windows' tables: the shops' goods, the gifts, the random names, the words no name may hold, the player's levels and
 // the guild languages, each built with its table's generated builders from the values written here.
 using System.Linq;
 using Google.FlatBuffers;
@@ -29,10 +29,10 @@ public static partial class RefDataFiles
             guildGoods(3, "Shop_GuildWood", EnumItemType.Wood, 10), guildGoods(4, "Shop_GuildStone", EnumItemType.Stone, 20),
             Shop.CreateShop(b, id: 5, nameOffset: b.CreateString("Shop_Wood"), shopType: EnumShopType.Mystery, goodsType: EnumGoodsType.Resource,
                 itemId: (int)EnumItemType.Wood, itemNum: 1000, currencyId: (int)EnumItemType.Diamond, price: 50, limitTimes: 1),
-            // (worldmap) the recall token (item 37) on the diamond shop's warfare page, General's RecallTokenGoodId
+            // the recall token (item 37) on the diamond shop's warfare page, General's RecallTokenGoodId
             Shop.CreateShop(b, id: 37, nameOffset: b.CreateString("Shop_RecallToken"), shopType: EnumShopType.HeroShop, goodsType: EnumGoodsType.Warfare,
                 itemId: 37, itemNum: 1, currencyId: (int)EnumItemType.Diamond, price: 20, limitTimes: 0),
-            // (worldmap) the march speed-up (item 29) on the same page, General's MarchSpeedUpGoodId
+            // the march speed-up (item 29) on the same page, General's MarchSpeedUpGoodId
             Shop.CreateShop(b, id: 29, nameOffset: b.CreateString("Shop_MarchSpeedUp"), shopType: EnumShopType.HeroShop, goodsType: EnumGoodsType.Warfare,
                 itemId: 29, itemNum: 1, currencyId: (int)EnumItemType.Diamond, price: 20, limitTimes: 0) };
         ShopRefData.FinishShopRefDataBuffer(b, ShopRefData.CreateShopRefData(b, ShopRefData.CreateShopsVector(b, rows)));
@@ -90,7 +90,7 @@ public static partial class RefDataFiles
         var b = new FlatBufferBuilder(256);
         var levels = Enumerable.Range(1, 5).Select(level =>
         {
-            // (heroes) and a talent point of each tree (items 30 and 31), the lord's talents' source
+            // and a talent point of each tree (items 30 and 31), the lord's talents' source
             PlayerExp.StartPlayerUpgradeRewardVector(b, level > 1 ? 3 : 0);
             if (level > 1)
             {

@@ -1,4 +1,4 @@
-// The tables of the game's windows (issue 19, part tables): the items, and the rows
+// The tables of the game's windows: the items, and the rows
 // that the science, astrology, talent, altar, vip, guild, title, rank, unlock and audio windows read, each in
 // its plainest working form. Sprite sheets: 9 the items, 10 the guild flags, 12 the portraits, 13 the vip
 // badges, 14 the sciences, 15 the astrologies, 16 the talents, 17 the titles, 40/41 the ranks.
@@ -53,21 +53,21 @@ public static partial class RefDataFiles
             item((int)EnumItemType.Diamond, EnumItemType.Diamond, "Item_Diamond"), item((int)EnumItemType.Diamond_S, EnumItemType.Diamond_S, "Item_Diamond_S"),
             item((int)EnumItemType.RusePoint, EnumItemType.RusePoint, "Item_RusePoint"), item((int)EnumItemType.TalentPoint, EnumItemType.TalentPoint, "Item_TalentPoint"),
             item(65, EnumItemType.None, "Item_BasicAltarReel", true, _source: 1), item(66, EnumItemType.None, "Item_SeniorAltarReel", true, _source: 1),
-            // (social) gold as item 2, as the donation window and the items' prices count it (and the rune stage window prices with it); the guild
+            // gold as item 2, as the donation window and the items' prices count it (and the rune stage window prices with it); the guild
             // currency the donations give, the arena's medals
             item(2, EnumItemType.Gold, "Item_Gold"), item((int)EnumItemType.GuildCurrency, EnumItemType.GuildCurrency, "Item_GuildCurrency"), item((int)EnumItemType.Medal, EnumItemType.Medal, "Item_Medal"),
             item(101, EnumItemType.SpeedUp, "Item_SpeedUp_101", true), item(102, EnumItemType.SpeedUp, "Item_SpeedUp_102", true),
             item(103, EnumItemType.SpeedUp, "Item_SpeedUp_103", true), item(104, EnumItemType.SpeedUp, "Item_SpeedUp_104", true),
-            // (heroes) the diamonds as item 1, as the altars' prices count them
+            // the diamonds as item 1, as the altars' prices count them
             item(1, EnumItemType.Diamond, "Item_Diamond"),
-            // (worldmap) the march tokens (the war token's row 1001, as 1 is the diamonds'), the recall token (37, which the march information asks
+            // the march tokens (the war token's row 1001, as 1 is the diamonds'), the recall token (37, which the march information asks
             // for), a march speed-up (29, which the march's and the scout's speed-ups count), a random move (used from the backpack) and a chosen move
             item(1001, EnumItemType.WarToken, "Item_WarToken"), item((int)EnumItemType.HuntToken, EnumItemType.HuntToken, "Item_HuntToken"),
             item(37, EnumItemType.None, "Item_RecallToken", true), item(29, EnumItemType.MarchSpeedUp, "Item_MarchSpeedUp", true),
             item(4001, EnumItemType.RandomMoveRoll, "Item_RandomMoveRoll", true, _buttons: new[] { EnumItemButton.Use }), item(4002, EnumItemType.SeniorMoveRoll, "Item_SeniorMoveRoll", true),
-            // (heroes) the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
+            // the icons the talent trees show beside their points: 49 the military tree's, 50 the interior tree's
             item(49, EnumItemType.None, "Item_RusePoint"), item(50, EnumItemType.None, "Item_TalentPoint"),
-            // (heroes) the heroes' exp, the runes of the first rune stage, the heroes' cards
+            // the heroes' exp, the runes of the first rune stage, the heroes' cards
             // (a card's id is its hero's, its quality the hero's: blue ones none; a drawn hero already had comes as its card), the archer's shards (their compound button)
             item((int)EnumItemType.ExpStive, EnumItemType.ExpStive, "Item_ExpStive"),
             item(3801, EnumItemType.Rune, "Item_Rune_3801", true), item(3802, EnumItemType.Rune, "Item_Rune_3802", true),
@@ -75,7 +75,7 @@ public static partial class RefDataFiles
             item(3805, EnumItemType.Rune, "Item_Rune_3805", true),
             item(9101, EnumItemType.HeroCard, "ActorName_9101", true, EnumQuality.None), item(9104, EnumItemType.HeroCard, "ActorName_9104", true),
             item(9105, EnumItemType.HeroCard, "ActorName_9105", true, EnumQuality.None), item(19105, EnumItemType.HeroCardShard, "Item_Shard_9105", true, EnumQuality.None, _buttons: new[] { EnumItemButton.Compound }),
-            // (heroes) the pieces of equipment of the four slots (purple) and the artifact 4301 (orange)
+            // the pieces of equipment of the four slots (purple) and the artifact 4301 (orange)
             item(4101, EnumItemType.Equip, "Item_Equip_4101", true), item(4102, EnumItemType.Equip, "Item_Equip_4102", true),
             item(4103, EnumItemType.Equip, "Item_Equip_4103", true), item(4104, EnumItemType.Equip, "Item_Equip_4104", true),
             item(4301, EnumItemType.Artifact, "Item_Artifact_4301", true, EnumQuality.orange),
@@ -250,7 +250,7 @@ public static partial class RefDataFiles
             return Vip.CreateVip(b, id: level, iconOffset: icon, vipEnergyLimit: 60 + 10 * level, vipExp: 100 << level, vipHuntTokenLimit: 10 + level,
                 vipLv: level, vipMarchSpeedUpTimes: level + 1, vipNameOffset: b.CreateString("Vip" + level), vipPrivilegeTypeOffset: types,
                 vipPrivilegeValueOffset: values, vipWarTokenLimit: 20 + level,
-                // (heroes) the daily fights of a normal and of an elite level, which the level window checks
+                // the daily fights of a normal and of an elite level, which the level window checks
                 vipLevelTimeMax: 10, vipEliteLevelTimeMax: 5);
         }).ToArray();
         VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, VipRefData.CreateVipsVector(b, rows)));
@@ -259,7 +259,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// AltarDoc.bytes: the altar's draws, 1 normal (basic reels) and 2 senior (senior reels, else diamonds; the
-    /// points that open the altar's reward); (heroes) their pools, AltarLibraryDoc 1 and 2; 3 the activity altar's
+    /// points that open the altar's reward); their pools, AltarLibraryDoc 1 and 2; 3 the activity altar's
     /// pool (its door's AltarId; its draw is priced as the senior's), AltarLibraryDoc 2.
     /// </summary>
     static byte[] BuildAltarDoc()

@@ -1,4 +1,4 @@
-// The ref data files of the windows part: the city wall's table and its repair science (the wall windows read them).
+// The ref data files of the city wall's windows: the city wall's table and its repair science (the wall windows read them).
 using System.Linq;
 using Google.FlatBuffers;
 using SLGGame.RefData;

@@ -65,7 +65,7 @@ public static partial class RefDataFiles
 
     /// <summary>
     /// GrandMapCityLevelInfo.bytes: a village at level 1 (id city type × 100 + level): 2 defending teams, its wall, 3 garrison
-    /// teams a cell; (social) at level 2, for 100 of its guild's prosperity, 3 stronger teams, a stronger wall, 4 garrison teams.
+    /// teams a cell; at level 2, for 100 of its guild's prosperity, 3 stronger teams, a stronger wall, 4 garrison teams.
     /// </summary>
     static byte[] BuildGrandMapCityLevelInfo()
     {

@@ -191,11 +191,11 @@ public static partial class RefDataFiles
     static byte[] BuildGeneral()
     {
         var b = new FlatBufferBuilder(1024);
-        // (heroes) A new player's initial items (its heroes 9101 and 9104: a hero's item id is its actor id) and the
+        // A new player's initial items (its heroes 9101 and 9104: a hero's item id is its actor id) and the
         // soldiers in its barracks; the teams (their unlock levels) and each team's hero slots (their unlock levels
         // and attack types: three melee in front, three ranged behind).
-        // (heroes) and its other items: hero exp (item 25) and the five runes of the first rune stage (3801 to 3805).
-        // (heroes) and pieces of equipment: a head, a weapon and the artifact 4301; ten basic reels of the altar; the
+        // and its other items: hero exp (item 25) and the five runes of the first rune stage (3801 to 3805).
+        // and pieces of equipment: a head, a weapon and the artifact 4301; ten basic reels of the altar; the
         // archer's ten shards.
         General.StartPlayerInitialVector(b, 13);
         StructRewardItemlList.CreateStructRewardItemlList(b, 19105, 10);
@@ -214,13 +214,13 @@ public static partial class RefDataFiles
         VectorOffset teamUnlock = General.CreateArrayUnlockLevelVector(b, new sbyte[] { 1, 1, 1, 3, 1 });
         VectorOffset slotUnlock = General.CreateHeroUnlockLevelVector(b, new sbyte[] { 1, 1, 1, 1, 1, 1 });
         VectorOffset slotAttack = General.CreateHeroAttackTypeVector(b, new[] { 1, 1, 1, 2, 2, 2 });
-        // (tables) The guild flag's frames, colours and icons (sprite sheet 10); a new guild's flag is the first of each.
+        // The guild flag's frames, colours and icons (sprite sheet 10); a new guild's flag is the first of each.
         VectorOffset flagFrame = GuildFlagParts(b, 1), flagColor = GuildFlagParts(b, 11), flagIcon = GuildFlagParts(b, 21);
-        // (mainbuttons) The online rewards: the online seconds each stage waits (the first is due at login) and its reward (NormalReward.bytes).
+        // The online rewards: the online seconds each stage waits (the first is due at login) and its reward (NormalReward.bytes).
         VectorOffset onlineTime = General.CreateOnlineRewardTimeVector(b, new[] { 0, 1800 });
         VectorOffset onlineReward = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { 1, 2 });
         VectorOffset signVipExp = General.CreateSignVipExpVector(b, new[] { 10, 20, 30, 40, 50, 60, 70 });
-        // (heroes) the rune stage from which each of a hero's passives is unlocked
+        // the rune stage from which each of a hero's passives is unlocked
         VectorOffset passiveRanks = General.CreateStratocracySkillLimitByRankVector(b, new[] { 0, 1 });
         // (effects) a visit's chest tiers: the expected progress each starts at, in whole visits (100%), as the visit list's sliders count it
         VectorOffset visitPer = General.CreateVisitPerVector(b, new[] { 0, 1, 2, 3, 4 });
@@ -231,7 +231,7 @@ public static partial class RefDataFiles
         General.StartArenaFailRewardVector(b, 1);
         StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Medal, 5);
         VectorOffset arenaLoss = b.EndVector();
-        // (social) the prosperity's tiers (their lowest prosperity, the bonus they show, their bonus in all, to building
+        // the prosperity's tiers (their lowest prosperity, the bonus they show, their bonus in all, to building
         // and to research, in ten-thousandths) and the bonus lost below a share of the most (pairs: share, bonus lost)
         VectorOffset prosperityLimits = General.CreateProsperityLimitListVector(b, new[] { 10, 50, 100 });
         VectorOffset prosperityBonus = General.CreateProsperityLimitBonusListVector(b, new[] { 500, 1000, 2000 });
@@ -240,7 +240,7 @@ public static partial class RefDataFiles
         VectorOffset prosperityScience = General.CreateProsperityPerListVector(b, new[] { 200, 400, 1000 });
         VectorOffset prosperityPunishment = General.CreateProsperityPerPunishmentListVector(b, new[] { 5000, 1000, 10000, 500 });
         VectorOffset capitalRewardNum = General.CreateCapitalRewardNumVector(b, HegemonyCapitalRewardNum), capitalRewardId = General.CreateCapitalRewardIdVector(b, HegemonyCapitalRewardId);
-        // (windows) the sciences the wall's development button opens (ScienceDoc ids), the first not studied to its top
+        // the sciences the wall's development button opens (ScienceDoc ids), the first not studied to its top
         VectorOffset bartizanSciences = General.CreateBartizanScienceIdListVector(b, new[] { 601101 });
         // (citymisc) the wall's tower each of those sciences' levels gives (Actor 9110), the towers by level the wall window ranks
         VectorOffset bartizanActors = General.CreateBartizanActorIdListVector(b, new[] { 9110 }), towerLevel = General.CreateTowerLevelVector(b, new[] { 9110 });
@@ -258,53 +258,53 @@ public static partial class RefDataFiles
         General.AddArrayUnlockLevel(b, teamUnlock);
         General.AddHeroUnlockLevel(b, slotUnlock);
         General.AddHeroAttackType(b, slotAttack);
-        // (heroes) the heroes' highest star and rune stage, the rune stages that unlock their passives
+        // the heroes' highest star and rune stage, the rune stages that unlock their passives
         General.AddCurrentMaxHeroStar(b, 2);
         // (effects) the heroes' highest level, the player's (PlayerExp's last), which the manual's cards show
         General.AddCurrentMaxHeroLevel(b, 5);
-        // (heroes) the altar's free normal draws a day; the seconds to the senior altar's free draw (a new player's first, and after each)
+        // the altar's free normal draws a day; the seconds to the senior altar's free draw (a new player's first, and after each)
         General.AddNormalAltarFreeTimes(b, 1);
         General.AddFirstSeniorAltarCD(b, 86400);
         General.AddCurrentMaxHeroRank(b, 2);
         General.AddStratocracySkillLimitByRank(b, passiveRanks);
-        // (heroes) a hero's power: its base attributes' weighted sum, raised by PowerCalK × (PowerCalP + the shares' weighted sum)
+        // a hero's power: its base attributes' weighted sum, raised by PowerCalK × (PowerCalP + the shares' weighted sum)
         General.AddPowerCalK(b, 0.1f);
         General.AddPowerCalP(b, 1);
-        // (heroes) the badge of a hero's team: the first team's, the others' following it on the sheet
+        // the badge of a hero's team: the first team's, the others' following it on the sheet
         General.AddTeamIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 41));
-        // (heroes) the heroes' camp icons
+        // the heroes' camp icons
         General.AddActorCampTypeIconHistory(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 51));
         General.AddActorCampTypeIconMyth(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 52));
         General.AddActorCampTypeIconFantasy(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 53));
-        // (heroes) the frames of the soldiers a hero leads, of the green and blue qualities
+        // the frames of the soldiers a hero leads, of the green and blue qualities
         General.AddItemFrameGreen(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 17));
         General.AddItemFrameBlue(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 18));
-        // (heroes) the icons of a team's soldiers' attack, hp and defences, by their stars in the soldier switch
+        // the icons of a team's soldiers' attack, hp and defences, by their stars in the soldier switch
         General.AddSoldierPhyAtkIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 81));
         General.AddSoldierHPIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 82));
         General.AddSoldierPhyDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 83));
         General.AddSoldierMagDefIcon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 84));
-        // (city) the icons of the barracks' soldiers' kinds and of the magic barracks' soldiers, the witches
+        // the icons of the barracks' soldiers' kinds and of the magic barracks' soldiers, the witches
         General.AddDwarf(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 61));
         General.AddRaider(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 62));
         General.AddWing(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 63));
         General.AddArcher(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 64));
         General.AddWitch(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 65));
-        // (city) a castle whose wall fell burns half an hour, or until 10 diamonds quench it
+        // a castle whose wall fell burns half an hour, or until 10 diamonds quench it
         General.AddMainCityFireTime(b, 1800);
         General.AddFireExtinguishingNeedDiamonds(b, 10);
         // the VIP exp of the first to the seventh day logged in in a row (the seventh's from then on)
         General.AddSignVipExp(b, signVipExp);
-        // (items) the energy up to which an energy potion may be used
+        // the energy up to which an energy potion may be used
         General.AddEnergyBundleUseLimit(b, 200);
-        // (items) the activity the daily task window's bar is full at
+        // the activity the daily task window's bar is full at
         General.AddTaskMaxActivity(b, 100);
-        // (items) the pub's tasks: those a day and a basic reel draw, those a senior reel draws, a refresh's diamonds a task, the star condition's icon
+        // the pub's tasks: those a day and a basic reel draw, those a senior reel draws, a refresh's diamonds a task, the star condition's icon
         General.AddLowPubRefresh(b, lowPub);
         General.AddSeniorPubRefresh(b, seniorPub);
         General.AddPubRefreshCost(b, 20);
         General.AddPubStarCondition(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
-        // (items) the activities' rank icons and backgrounds, the rank rewards' backgrounds, the points sources' pictures (sprite sheet 9)
+        // the activities' rank icons and backgrounds, the rank rewards' backgrounds, the points sources' pictures (sprite sheet 9)
         General.AddRankIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
         General.AddRankIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
         General.AddRankIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
@@ -321,7 +321,7 @@ public static partial class RefDataFiles
         General.AddActivityResearchPicture(b, StructGuildFlag.CreateStructGuildFlag(b, 9, 1));
         General.AddWorldMapLoadRadius(b, 10);
         General.AddMarchInitialSpeed(b, 1f);
-        // (worldmap) the tokens a march pays: hunt tokens for a normal or elite monster, war tokens to gather, attack
+        // the tokens a march pays: hunt tokens for a normal or elite monster, war tokens to gather, attack
         // or help a city, attack a world city's wall or cell, garrison a cell; a world city visit's seconds and the visits a day
         General.AddNormalMonsterCostNum(b, 1);
         General.AddEliteMonsterCostNum(b, 2);
@@ -340,23 +340,23 @@ public static partial class RefDataFiles
         General.AddStrengthbuff(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 86));
         General.AddIntellectbuff(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 87));
         General.AddPhysiquebuff(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 88));
-        // (worldmap) the goods a recall without a recall token offers to buy (Shop's 37)
+        // the goods a recall without a recall token offers to buy (Shop's 37)
         General.AddRecallTokenGoodId(b, 37);
-        // (worldmap) the goods a scout's speed-up without a march speed-up offers to buy (Shop's 29)
+        // the goods a scout's speed-up without a march speed-up offers to buy (Shop's 29)
         General.AddMarchSpeedUpGoodId(b, 29);
         General.AddGuildNameMin(b, 3);
         General.AddGuildNameMax(b, 16);
         General.AddGuildCodeMin(b, 3);
         General.AddGuildCodeMax(b, 3);
-        // (social) the guild languages to choose from (GuildLanguage_1 and _2); the contribution each help gives, for
+        // the guild languages to choose from (GuildLanguage_1 and _2); the contribution each help gives, for
         // the day's first five; the gifts a member keeps
         General.AddGuildLanguageCount(b, 2);
         General.AddGuildHelpRewardOnce(b, 10);
         General.AddGuildHelpRewardLimit(b, 5);
         General.AddGuildGiftLimit(b, 20);
-        // (social) an abandoned guild city is let go an hour later
+        // an abandoned guild city is let go an hour later
         General.AddAbandonGuildCityCountDown(b, 3600);
-        // (social) the leaderboards' row backgrounds (the player's own, the first three, the rest) and the first three's icons
+        // the leaderboards' row backgrounds (the player's own, the first three, the rest) and the first three's icons
         General.AddRankBg0(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 70));
         General.AddRankBg1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 71));
         General.AddRankBg2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 72));
@@ -365,12 +365,12 @@ public static partial class RefDataFiles
         General.AddRankIcon1(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 75));
         General.AddRankIcon2(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 76));
         General.AddRankIcon3(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 77));
-        // (social) the arena: five challenges a day, bought again for 50 diamonds; the medals of a win and of a loss
+        // the arena: five challenges a day, bought again for 50 diamonds; the medals of a win and of a loss
         General.AddArena1ChallengeNum(b, 5);
         General.AddArena1Price(b, 50);
         General.AddArenaVictoryReward(b, arenaWin);
         General.AddArenaFailReward(b, arenaLoss);
-        // (social) the prosperity: its tiers, 60 restored an hour, 2 diamonds a point restored at once
+        // the prosperity: its tiers, 60 restored an hour, 2 diamonds a point restored at once
         General.AddProsperityLimitList(b, prosperityLimits);
         General.AddProsperityLimitBonusList(b, prosperityBonus);
         General.AddProsperityPerList(b, prosperityPer);
@@ -386,7 +386,7 @@ public static partial class RefDataFiles
         General.AddMailTitleLimit(b, 30);
         General.AddMailCharacterLimit(b, 500);
         General.AddBookMarksLimit(b, 50);
-        // (worldmap) the bookmark list's icons of a common, a friend's and an enemy's bookmark
+        // the bookmark list's icons of a common, a friend's and an enemy's bookmark
         General.AddBookMarksIconCommon(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 91));
         General.AddBookMarksIconFriend(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 92));
         General.AddBookMarksIconEnemy(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 93));
@@ -411,7 +411,7 @@ public static partial class RefDataFiles
         General.AddHeroFrameOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 14));
         General.AddHeroFrameRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 15));
         General.AddHeroFrameGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 16));
-        // (heroes) the white frame, background and shard frame of the cards of heroes below purple (green and blue ones)
+        // the white frame, background and shard frame of the cards of heroes below purple (green and blue ones)
         General.AddHeroFrameWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 19));
         General.AddHeroBgWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 20));
         General.AddItemFragmentWhite(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 27));
@@ -428,7 +428,7 @@ public static partial class RefDataFiles
         General.AddItemBgOrange(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 5));
         General.AddItemBgRed(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 7));
         General.AddItemBgGold(b, StructGuildFlag.CreateStructGuildFlag(b, 8, 9));
-        // (tables) The flag; the heroes' portrait and level backgrounds by quality; the background music of the city,
+        // The flag; the heroes' portrait and level backgrounds by quality; the background music of the city,
         // the world, the guild and the battles (Audio.bytes).
         General.AddGuildFlagFrame(b, flagFrame);
         General.AddGuildFlagColor(b, flagColor);
@@ -525,7 +525,7 @@ public static partial class RefDataFiles
         StructRewardItem.CreateStructRewardItem(b, (int)EnumItemType.Stone, 80, 120, 1);
         VectorOffset items = b.EndVector();
         Offset<Reward> first = Reward.CreateReward(b, id: 1, rewardNumOffset: num, rewardItemOffset: items);
-        // (worldmap) a beaten map monster's drop: 100 wood and 50 stone
+        // a beaten map monster's drop: 100 wood and 50 stone
         Reward.StartRewardNumVector(b, 1);
         StructRewardNum.CreateStructRewardNum(b, 2, 1);
         VectorOffset monsterNum = b.EndVector();
@@ -557,7 +557,7 @@ public static partial class RefDataFiles
         VectorOffset icon = b.EndVector();
         var upgrade = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.SingleBuildingUpgrade, taskType: EnumTaskType.SingleBuildingUpgrade,
             taskNameOffset: name, taskDesOffset: des, taskIconOffset: icon);
-        // (items) the daily tasks' kinds: a lord buff used, a pub task sent; (social) the arena challenge
+        // the daily tasks' kinds: a lord buff used, a pub task sent; the arena challenge
         var daily = new[] { EnumTaskType.EudallordBuff, EnumTaskType.PubTask }.Select(type => TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)type, taskType: type,
             taskNameOffset: b.CreateString("Task_" + type), taskDesOffset: b.CreateString("TaskDes_" + type), taskIconOffset: Icon(b, 9, 1)));
         var arena = TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.ArenaChallenge, taskType: EnumTaskType.ArenaChallenge,
@@ -585,7 +585,7 @@ public static partial class RefDataFiles
                 requireListOffset: require, taskRequireProgress: 2, nextTaskId: _next, RecommendPriority: 1, mainTaskType: EnumMainTaskType.Build,
                 rewardItemOffset: reward);
         }
-        // (social) 103, after 102: a challenge in the arena (one; 100 wood)
+        // 103, after 102: a challenge in the arena (one; 100 wood)
         VectorOffset arenaRequire = TaskListDoc.CreateRequireListVector(b, new[] { 1 });
         TaskListDoc.StartRewardItemVector(b, 1);
         StructRewardItemlList.CreateStructRewardItemlList(b, (int)EnumItemType.Wood, 100);

@@ -1,4 +1,4 @@
-// The game protocol's mail, translation, settings and chat-ban messages (part social): one mail as the server keeps it (GC2GS_MailInfo), the
+// The game protocol's mail, translation, settings and chat-ban messages: one mail as the server keeps it (GC2GS_MailInfo), the
 // answers of the mail requests in GC2GS.p011_MailOp, and the mail notices in GC2GS.p100_NoticeOp; ids,
 // fields, getters and setters, and their binary form (ALProtocolBuf).
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The team answers WCGGSMainDealer_008_CustomGameOp registers beside the managers' ones (part dealers): result code and team.
+// The team answers WCGGSMainDealer_008_CustomGameOp registers beside the managers' ones: result code and team.
 using ALBasicProtocolPack;
 
 namespace GC2GS.p008_TeamOp

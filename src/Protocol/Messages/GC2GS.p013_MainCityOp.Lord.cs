@@ -1,4 +1,4 @@
-// The lord answers in GC2GS.p013_MainCityOp (part shop): a talent upgraded, a talent tree reset, the player's portrait changed.
+// The lord answers in GC2GS.p013_MainCityOp: a talent upgraded, a talent tree reset, the player's portrait changed.
 using System.Collections.Generic;
 using ALBasicProtocolPack;
 

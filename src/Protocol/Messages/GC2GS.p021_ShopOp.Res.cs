@@ -1,4 +1,4 @@
-// The shop answers (part shop): every shop's goods, and a purchase.
+// The shop answers: every shop's goods, and a purchase.
 using System.Collections.Generic;
 using ALBasicProtocolPack;
 

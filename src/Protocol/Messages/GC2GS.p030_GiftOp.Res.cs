@@ -1,4 +1,4 @@
-// The gift answers GSMainDealer_030_GiftOp registers (part shop): the gift list, free items, the monthly card's hero, the monthly card's daily items and the daily recharge reward.
+// The gift answers GSMainDealer_030_GiftOp registers: the gift list, free items, the monthly card's hero, the monthly card's daily items and the daily recharge reward.
 using System.Collections.Generic;
 using ALBasicProtocolPack;
 

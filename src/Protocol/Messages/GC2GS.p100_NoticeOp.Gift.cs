@@ -1,4 +1,4 @@
-// The gift notices WCGSGMainDealer_100_NoticeOp registers (part shop): gift list, gift bought, trigger gifts, monthly cards, the built-in VIP level and the daily free gift.
+// The gift notices WCGSGMainDealer_100_NoticeOp registers: gift list, gift bought, trigger gifts, monthly cards, the built-in VIP level and the daily free gift.
 using System.Collections.Generic;
 using ALBasicProtocolPack;
 
