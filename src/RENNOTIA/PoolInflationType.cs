@@ -1,4 +1,4 @@
-namespace RENNOTIA
+namespace SG
 {
     public enum PoolInflationType
     {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace RENNOTIA
+namespace SG
 {
     /// <summary>
     /// The empty menu path hides this marker from Add Component, and only one is allowed per

@@ -491,7 +491,7 @@ namespace XLua
             PushAny(L, val);
         }
         
-        public void PushSGPoolInflationType(RealStatePtr L, RENNOTIA.PoolInflationType val)
+        public void PushSGPoolInflationType(RealStatePtr L, SG.PoolInflationType val)
         {
             PushAny(L, val);
         }

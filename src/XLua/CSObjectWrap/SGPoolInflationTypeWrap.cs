@@ -17,16 +17,16 @@ namespace XLua.CSObjectWrap
 		public static void __Register(System.IntPtr L)
         {
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-            Utils.BeginObjectRegister(typeof(RENNOTIA.PoolInflationType), L, translator, 0, 0, 0, 0, -1);
+            Utils.BeginObjectRegister(typeof(SG.PoolInflationType), L, translator, 0, 0, 0, 0, -1);
 			
-            Utils.EndObjectRegister(typeof(RENNOTIA.PoolInflationType), L, translator, null, null, null, null, null);
+            Utils.EndObjectRegister(typeof(SG.PoolInflationType), L, translator, null, null, null, null, null);
 			
             // The 3 is the two values plus __CastFrom.
-            Utils.BeginClassRegister(typeof(RENNOTIA.PoolInflationType), L, null, 3, 0, 0);
-            Utils.RegisterObject(L, translator, -4, "INCREMENT"	, RENNOTIA.PoolInflationType.INCREMENT);
-            Utils.RegisterObject(L, translator, -4, "DOUBLE"	, RENNOTIA.PoolInflationType.DOUBLE);
+            Utils.BeginClassRegister(typeof(SG.PoolInflationType), L, null, 3, 0, 0);
+            Utils.RegisterObject(L, translator, -4, "INCREMENT"	, SG.PoolInflationType.INCREMENT);
+            Utils.RegisterObject(L, translator, -4, "DOUBLE"	, SG.PoolInflationType.DOUBLE);
             Utils.RegisterFunc(L, -4, "__CastFrom", __CastFrom);
-            Utils.EndClassRegister(typeof(RENNOTIA.PoolInflationType), L, translator);
+            Utils.EndClassRegister(typeof(SG.PoolInflationType), L, translator);
             
 		}
 		
@@ -40,17 +40,17 @@ namespace XLua.CSObjectWrap
 			// casts, because C# enums are not range-checked.
 			if (lua_type == LuaTypes.LUA_TNUMBER)
             {
-                translator.PushSGPoolInflationType(L, (RENNOTIA.PoolInflationType)LuaDLL.Lua.xlua_tointeger(L, 1));
+                translator.PushSGPoolInflationType(L, (SG.PoolInflationType)LuaDLL.Lua.xlua_tointeger(L, 1));
             }
             else if(lua_type == LuaTypes.LUA_TSTRING)
             {
                 if(LuaDLL.Lua.xlua_is_eq_str(L, 1, "INCREMENT"))
                 {
-                    translator.PushSGPoolInflationType(L, RENNOTIA.PoolInflationType.INCREMENT);
+                    translator.PushSGPoolInflationType(L, SG.PoolInflationType.INCREMENT);
                 }
                 else if(LuaDLL.Lua.xlua_is_eq_str(L, 1, "DOUBLE"))
                 {
-                    translator.PushSGPoolInflationType(L, RENNOTIA.PoolInflationType.DOUBLE);
+                    translator.PushSGPoolInflationType(L, SG.PoolInflationType.DOUBLE);
                 }
 				else
 				{

@@ -590,7 +590,7 @@ namespace XLua.CSObjectWrap
 			translator.DelayWrapLoader(typeof(SLGGame.PosShareType), SLGGamePosShareTypeWrap.__Register);
 			// SG.PoolInflationType sits among SLGGame entries but belongs to its own namespace.
 			// Its wrap name follows that namespace, not the position in this list.
-			translator.DelayWrapLoader(typeof(RENNOTIA.PoolInflationType), SGPoolInflationTypeWrap.__Register);
+			translator.DelayWrapLoader(typeof(SG.PoolInflationType), SGPoolInflationTypeWrap.__Register);
 			translator.DelayWrapLoader(typeof(SLGGame.BuildingPropertyType), SLGGameBuildingPropertyTypeWrap.__Register);
 			translator.DelayWrapLoader(typeof(SLGGame.BuildingBubbleType), SLGGameBuildingBubbleTypeWrap.__Register);
 			translator.DelayWrapLoader(typeof(SLGGame.WallItemType), SLGGameWallItemTypeWrap.__Register);
