@@ -104,8 +104,8 @@ namespace SLGGame
                     this._m_wSptBg.setTexture(RefData.GeneralTable.Instance.RankRewardIcon4.Value.MainId, RefData.GeneralTable.Instance.RankRewardIcon4.Value.SubId);
                 }
             }
-            int num = 0;
-            int num2 = 0;
+            int diamondWorth = 0;
+            int pricelessCount = 0;
             GUIWndBackpackItem item = null;
             RefData.NormalReward reward = RefData.NormalRewardTable.NormalRewardsByKey(doc.NormalRewadId);
             ALUGUICommon.setGameObjEnable(base.wnd.goDiamond, this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId));
@@ -119,8 +119,8 @@ namespace SLGGame
                 {
                     // Same slot shift as the stage rows: a leading diamond puts reward i into slot
                     // i - 1.
-                    int num3 = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? i : (i - 1);
-                    if (num3 >= this._m_lItemWndList.Count)
+                    int itemSlot = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? i : (i - 1);
+                    if (itemSlot >= this._m_lItemWndList.Count)
                     {
                         item = this.addItemWnd();
                         if (item == null)
@@ -129,7 +129,7 @@ namespace SLGGame
                         }
                         this._m_lItemWndList.Add(item);
                     }
-                    item = this._m_lItemWndList[num3];
+                    item = this._m_lItemWndList[itemSlot];
                     ItemInfo cur = new ItemInfo(reward.Reward(i).Value.ItemId, reward.Reward(i).Value.ItemNum);
                     item.SetItemData(cur, false, true, 0, false, false, false);
                     item.showWnd();
@@ -138,23 +138,23 @@ namespace SLGGame
                 // price times quantity to the worth, e.g. 2 at price 50 add 100.
                 if (RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice == 0)
                 {
-                    num2 += reward.Reward(i).Value.ItemNum;
+                    pricelessCount += reward.Reward(i).Value.ItemNum;
                     continue;
                 }
                 if (RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice > 0)
                 {
-                    num += RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice * reward.Reward(i).Value.ItemNum;
+                    diamondWorth += RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice * reward.Reward(i).Value.ItemNum;
                 }
             }
             // Slots past the used count are hidden rather than destroyed, so the pool keeps its
             // largest size.
-            int num4 = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? reward.RewardLength : (reward.RewardLength - 1);
-            for (int j = num4; j < this._m_lItemWndList.Count; j++)
+            int usedSlots = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? reward.RewardLength : (reward.RewardLength - 1);
+            for (int j = usedSlots; j < this._m_lItemWndList.Count; j++)
             {
                 this._m_lItemWndList[j].hideWnd(false);
             }
-            ALUGUICommon.setLabelTxt(base.wnd.txtWorth, num);
-            ALUGUICommon.setLabelTxt(base.wnd.txtPriceless, num2);
+            ALUGUICommon.setLabelTxt(base.wnd.txtWorth, diamondWorth);
+            ALUGUICommon.setLabelTxt(base.wnd.txtPriceless, pricelessCount);
         }
     }
 }
