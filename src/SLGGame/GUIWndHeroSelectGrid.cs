@@ -161,30 +161,30 @@ namespace SLGGame
         /// </summary>
         private float GetHeroVisitRecommendVale(WorldCityInfo _cityInfo, int _heroID)
         {
-            float num = 0f;
+            float visitValue = 0f;
             BoHeroAttribute boHeroAttribute = BizHero.GetBoHeroAttribute(_heroID);
             for (int i = 0; i < _cityInfo.refData.VisitAbilityLength; i++)
             {
                 switch (_cityInfo.refData.VisitAbility(i))
                 {
                     case EnumAttribute.charm:
-                        num += boHeroAttribute.Charm;
+                        visitValue += boHeroAttribute.Charm;
                         break;
 
                     case EnumAttribute.intellect:
-                        num += boHeroAttribute.Intellect;
+                        visitValue += boHeroAttribute.Intellect;
                         break;
 
                     case EnumAttribute.physique:
-                        num += boHeroAttribute.Physique;
+                        visitValue += boHeroAttribute.Physique;
                         break;
 
                     case EnumAttribute.strength:
-                        num += boHeroAttribute.Strength;
+                        visitValue += boHeroAttribute.Strength;
                         break;
                 }
             }
-            return num;
+            return visitValue;
         }
 
 
@@ -255,8 +255,8 @@ namespace SLGGame
             _m_BattleHeroList.Clear();
             for (int i = 0; i < _boHeroList.Count; i++)
             {
-                bool flag = Singleton<BattleTeamMgr>.instance.IsHeroInArenaTeam(_boHeroList[i].hero_id);
-                if ((_boHeroList[i].Level == 1) && !flag)
+                bool inArena = Singleton<BattleTeamMgr>.instance.IsHeroInArenaTeam(_boHeroList[i].hero_id);
+                if ((_boHeroList[i].Level == 1) && !inArena)
                 {
                     _m_LevelOneHeroList.Add(_boHeroList[i]);
                 }
@@ -278,17 +278,17 @@ namespace SLGGame
                     return 1;
                 }
 
-                bool flag = Singleton<BattleTeamMgr>.instance.IsHeroInArenaTeam(_bo1.hero_id);
-                bool flag1 = Singleton<BattleTeamMgr>.instance.IsHeroInArenaTeam(_bo2.hero_id);
-                if (!flag && flag1)
+                bool firstInArena = Singleton<BattleTeamMgr>.instance.IsHeroInArenaTeam(_bo1.hero_id);
+                bool secondInArena = Singleton<BattleTeamMgr>.instance.IsHeroInArenaTeam(_bo2.hero_id);
+                if (!firstInArena && secondInArena)
                 {
                     return -1;
                 }
-                if (flag && !flag1)
+                if (firstInArena && !secondInArena)
                 {
                     return 1;
                 }
-                if (flag && flag1)
+                if (firstInArena && secondInArena)
                 {
                     if (_bo1.FightPower > _bo2.FightPower)
                     {
@@ -300,7 +300,7 @@ namespace SLGGame
                     }
                     return 0;
                 }
-                if (!flag && !flag1)
+                if (!firstInArena && !secondInArena)
                 {
                     if (_bo1.FightPower > _bo2.FightPower)
                     {
