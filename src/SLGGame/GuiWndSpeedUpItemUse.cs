@@ -118,11 +118,11 @@ namespace SLGGame
             this.maxNum = this.currentNum + 1 > this.itemInfo.count ? this.itemInfo.count : this.currentNum + 1;
             if (this.currentInterface.winType == SpeedWinType.RecruitOrCureSpeed || this.currentInterface.winType == SpeedWinType.WallRecoverSpeed)
             {
-                ALUGUICommon.setGameObjDisable((MaskableGraphic)this.wnd.freeDes);
+                ALUGUICommon.setGameObjDisable(this.wnd.freeDes);
             }
             else
             {
-                ALUGUICommon.setGameObjEnable((MaskableGraphic)this.wnd.freeDes);
+                ALUGUICommon.setGameObjEnable(this.wnd.freeDes);
                 this.setFreeDes();
             }
             this.item.SetItemData(this.itemInfo, true, true);
@@ -151,18 +151,18 @@ namespace SLGGame
         private int getCurrentNum()
         {
             float upgradeTime = this.currentInterface.GetUpgradeTime();
-            int num = 0;
+            int itemCount = 0;
             if (this.currentInterface.winType == SpeedWinType.RecruitOrCureSpeed || this.currentInterface.winType == SpeedWinType.WallRecoverSpeed)
             {
-                num = Mathf.CeilToInt(upgradeTime / (float)this.speedUpRefdata.Time);
-                num = num > this.itemInfo.count ? this.itemInfo.count : num;
+                itemCount = Mathf.CeilToInt(upgradeTime / (float)this.speedUpRefdata.Time);
+                itemCount = itemCount > this.itemInfo.count ? this.itemInfo.count : itemCount;
             }
             else if ((double)upgradeTime > (double)Singleton<CharacterMgr>.instance.FreeTime)
             {
-                num = Mathf.CeilToInt((upgradeTime - Singleton<CharacterMgr>.instance.FreeTime) / (float)this.speedUpRefdata.Time);
-                num = num > this.itemInfo.count ? this.itemInfo.count : num;
+                itemCount = Mathf.CeilToInt((upgradeTime - Singleton<CharacterMgr>.instance.FreeTime) / (float)this.speedUpRefdata.Time);
+                itemCount = itemCount > this.itemInfo.count ? this.itemInfo.count : itemCount;
             }
-            return num;
+            return itemCount;
         }
 
         private void setFreeDes()
@@ -173,39 +173,39 @@ namespace SLGGame
             if ((double)upgradeTime <= (double)Singleton<CharacterMgr>.instance.FreeTime && this.currentInterface.winType != SpeedWinType.RecruitOrCureSpeed && this.currentInterface.winType != SpeedWinType.WallRecoverSpeed)
             {
                 if (this.wnd.freeDes.color != DmConstant.DmColorResItemBase)
-                    ALUGUICommon.setUIObjColor((Graphic)this.wnd.freeDes, DmConstant.DmColorResItemBase);
+                    ALUGUICommon.setUIObjColor(this.wnd.freeDes, DmConstant.DmColorResItemBase);
                 ALUGUICommon.setLabelTxt(this.wnd.freeDes, SLGLanguageSqlite.instance.GetLanguage("SpeedUpUseItemTitle_2"));
                 this.hideWnd();
             }
             else
             {
-                int num = this.currentNum * this.speedUpRefdata.Time;
+                int itemSeconds = this.currentNum * this.speedUpRefdata.Time;
                 float _time = upgradeTime;
                 if (this.currentInterface.winType != SpeedWinType.RecruitOrCureSpeed && this.currentInterface.winType != SpeedWinType.WallRecoverSpeed)
                     _time -= Singleton<CharacterMgr>.instance.FreeTime;
                 // Seconds still left before free finish after spending the chosen items. It is
                 // negative when they overshoot.
-                this.closeFreeTime = _time - (float)num;
-                if ((double)num < (double)_time)
+                this.closeFreeTime = _time - (float)itemSeconds;
+                if ((double)itemSeconds < (double)_time)
                 {
                     if (this.wnd.freeDes.color != DmConstant.DmColorResItemBase)
-                        ALUGUICommon.setUIObjColor((Graphic)this.wnd.freeDes, DmConstant.DmColorResItemBase);
+                        ALUGUICommon.setUIObjColor(this.wnd.freeDes, DmConstant.DmColorResItemBase);
                     using (zstring.Block())
                         ALUGUICommon.setLabelTxt(this.wnd.freeDes, zstring.Format(SLGLanguageSqlite.instance.GetLanguage("SpeedUpUseItemTitle_1"), (zstring)TimeUtil.ConvertSecondsToStringByActivity((int)this.closeFreeTime, false)).Intern());
                 }
-                else if ((double)_time < (double)num && (double)num < (double)upgradeTime)
+                else if ((double)_time < (double)itemSeconds && (double)itemSeconds < (double)upgradeTime)
                 {
                     if (this.wnd.freeDes.color != DmConstant.DmColorResItemBase)
-                        ALUGUICommon.setUIObjColor((Graphic)this.wnd.freeDes, DmConstant.DmColorResItemBase);
+                        ALUGUICommon.setUIObjColor(this.wnd.freeDes, DmConstant.DmColorResItemBase);
                     ALUGUICommon.setLabelTxt(this.wnd.freeDes, SLGLanguageSqlite.instance.GetLanguage("SpeedUpUseItemTitle_2"));
                 }
                 else
                 {
                     // An exact match with either bound leaves the current label unchanged.
-                    if ((double)num <= (double)upgradeTime)
+                    if ((double)itemSeconds <= (double)upgradeTime)
                         return;
                     if (this.wnd.freeDes.color != DmConstant.DmColorRed)
-                        ALUGUICommon.setUIObjColor((Graphic)this.wnd.freeDes, DmConstant.DmColorRed);
+                        ALUGUICommon.setUIObjColor(this.wnd.freeDes, DmConstant.DmColorRed);
                     // The items exceed the whole remaining time. The warning is shown in red.
                     ALUGUICommon.setLabelTxt(this.wnd.freeDes, SLGLanguageSqlite.instance.GetLanguage("SpeedUpUseItemTitle_3"));
                 }
@@ -220,9 +220,9 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(this.wnd.upgradeTime, TimeUtil.ConvertSecondsToStringByActivity(_time, false));
             // Shown in red when the seconds saved exceed the time actually left.
             if ((double)_time > (double)upgradeTime)
-                ALUGUICommon.setUIObjColor((Graphic)this.wnd.upgradeTime, Color.red);
+                ALUGUICommon.setUIObjColor(this.wnd.upgradeTime, Color.red);
             else
-                ALUGUICommon.setUIObjColor((Graphic)this.wnd.upgradeTime, DmConstant.DmColorResItemBase);
+                ALUGUICommon.setUIObjColor(this.wnd.upgradeTime, DmConstant.DmColorResItemBase);
         }
 
         private void OnClickCloseBtn(GameObject _go)
