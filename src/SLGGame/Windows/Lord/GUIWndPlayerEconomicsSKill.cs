@@ -110,9 +110,9 @@ namespace SLGGame
             {
                 SLGGameCommonInfo.grayImage(wnd.resetEffect);
             }
-            var temp = ItemTable.ItemsByKey(50);
+            var treeItem = ItemTable.ItemsByKey(50);
             // Uses the first icon of item 50's entry in ItemTable.
-            icon.setTexture(temp.Icon(0).Value.MainId, temp.Icon(0).Value.SubId);
+            icon.setTexture(treeItem.Icon(0).Value.MainId, treeItem.Icon(0).Value.SubId);
 
         }
 
