@@ -137,7 +137,7 @@ namespace GameServerStandIn
                 return 3;
             PlayerAltar _p = altarOf(_s.account);
             int _reelPrice = _times == 1 ? _price.Value.Item1oncePrice : _price.Value.Item1tenTimesPrice;
-            int _reel = _type == EnumAltarType.Normal ? 65 : 66;
+            int _reel = _type == EnumAltarType.Normal ? SLGGame.DmConstant.BasicAltarReelId : SLGGame.DmConstant.SeniorAltarReelId;
             if (_type == EnumAltarType.Normal && _times == 1 && _p.normalFreeTaken < GeneralTable.Instance.NormalAltarFreeTimes)
             {
                 _p.normalFreeTaken++;
