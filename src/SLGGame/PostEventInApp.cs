@@ -164,29 +164,29 @@ namespace SLGGame
             {
                 this._m_common_data = new List<IMultipartFormSection>();
             }
-            string text = LoginUtils.GetMacAddress();
-            if (string.IsNullOrEmpty(text))
+            string mac = LoginUtils.GetMacAddress();
+            if (string.IsNullOrEmpty(mac))
             {
-                text = "null";
+                mac = "null";
             }
-            this._m_common_data.Add(new MultipartFormDataSection("mac", text));
-            string text2 = LoginUtils.GetIP();
-            if (string.IsNullOrEmpty(text2))
+            this._m_common_data.Add(new MultipartFormDataSection("mac", mac));
+            string ip = LoginUtils.GetIP();
+            if (string.IsNullOrEmpty(ip))
             {
-                text2 = "null";
+                ip = "null";
             }
-            this._m_common_data.Add(new MultipartFormDataSection("ip", text2));
+            this._m_common_data.Add(new MultipartFormDataSection("ip", ip));
             this._m_common_data.Add(new MultipartFormDataSection("udid", LoginUtils.GetUDID()));
             this._m_common_data.Add(new MultipartFormDataSection("os", LoginUtils.GetAndroidVersion()));
             this._m_common_data.Add(new MultipartFormDataSection("dev", LoginUtils.GetDeviceModel()));
             this._m_common_data.Add(new MultipartFormDataSection("runM", SystemInfo.systemMemorySize.ToString()));
             this._m_common_data.Add(new MultipartFormDataSection("loginTag", this.getClientVersion()));
-            string text3 = SDKUtils.GetSceenResolution();
-            if (string.IsNullOrEmpty(text3))
+            string screenResolution = SDKUtils.GetSceenResolution();
+            if (string.IsNullOrEmpty(screenResolution))
             {
-                text3 = "null";
+                screenResolution = "null";
             }
-            this._m_common_data.Add(new MultipartFormDataSection("devRes", text3));
+            this._m_common_data.Add(new MultipartFormDataSection("devRes", screenResolution));
             this._m_common_data.Add(new MultipartFormDataSection("cpuNum", SystemInfo.processorCount.ToString()));
             this._m_common_data.Add(new MultipartFormDataSection("cpuMaxF", SystemInfo.processorFrequency.ToString()));
         }
@@ -198,24 +198,24 @@ namespace SLGGame
         public List<IMultipartFormSection> makeData(string _uid, int _eventIndex, string _extraInfo)
         {
             List<IMultipartFormSection> list = new List<IMultipartFormSection>();
-            string text = WCGSingleton<WCGPHPConfigMgr>.instance.getServerID();
-            if (string.IsNullOrEmpty(text))
+            string serverId = WCGSingleton<WCGPHPConfigMgr>.instance.getServerID();
+            if (string.IsNullOrEmpty(serverId))
             {
-                text = "null";
+                serverId = "null";
             }
-            list.Add(new MultipartFormDataSection("serverID", text));
+            list.Add(new MultipartFormDataSection("serverID", serverId));
             if (string.IsNullOrEmpty(_uid))
             {
                 _uid = "null";
             }
             list.Add(new MultipartFormDataSection("uid", _uid));
             list.Add(new MultipartFormDataSection("eid", _eventIndex.ToString()));
-            string text2 = Singleton<AppsFlyerMgr>.instance.GetAFStatus();
-            if (string.IsNullOrEmpty(text2))
+            string afStatus = Singleton<AppsFlyerMgr>.instance.GetAFStatus();
+            if (string.IsNullOrEmpty(afStatus))
             {
-                text2 = "null";
+                afStatus = "null";
             }
-            list.Add(new MultipartFormDataSection("email", text2));
+            list.Add(new MultipartFormDataSection("email", afStatus));
             if (string.IsNullOrEmpty(_extraInfo))
             {
                 _extraInfo = "null";
@@ -224,12 +224,12 @@ namespace SLGGame
             list.Add(new MultipartFormDataSection("langType", ((int)Singleton<SettingMgr>.instance.Language).ToString()));
             list.Add(new MultipartFormDataSection("opTime", DateTime.Now.ToShortTimeString()));
             list.Add(new MultipartFormDataSection("platform", WCGSingleton<WCGPHPConfigMgr>.instance.getPlatformId().ToString()));
-            string text3 = Singleton<AppsFlyerMgr>.instance.GetAppsflyerId();
-            if (string.IsNullOrEmpty(text3))
+            string appsFlyerId = Singleton<AppsFlyerMgr>.instance.GetAppsflyerId();
+            if (string.IsNullOrEmpty(appsFlyerId))
             {
-                text3 = "null";
+                appsFlyerId = "null";
             }
-            list.Add(new MultipartFormDataSection("mark2", text3));
+            list.Add(new MultipartFormDataSection("mark2", appsFlyerId));
             // The same shared section objects are added to every new list.
             list.AddRange(this._m_common_data);
             return list;
