@@ -189,7 +189,7 @@ namespace SLGGame
         /// </summary>
         private int GetRecruitNum(RefData.SoliderDoc refData, int maxNum)
         {
-            int num = 0;
+            int affordable = 0;
 
             for (int i = 0; i < refData.CureCostLength; i++)
             {
@@ -204,15 +204,15 @@ namespace SLGGame
                 int result = ((maxTime == 0) ? 0 : (itemValue / maxTime));
 
                 // i == 0 seeds the minimum with the first entry.
-                if (result <= num || i == 0)
+                if (result <= affordable || i == 0)
                 {
-                    num = result;
+                    affordable = result;
                 }
             }
 
-            num = num > maxNum ? maxNum : num;
+            affordable = affordable > maxNum ? maxNum : affordable;
 
-            return num;
+            return affordable;
         }
 
         /// <summary>
