@@ -147,9 +147,9 @@ namespace SLGGame
             {
                 this.unlockDescWin.SetVisible(false);
             }
-            int num = !this.isIterior ? Singleton<LordModel>.instance.MilitaryNum : Singleton<LordModel>.instance.IteriorNum;
-            ALUGUICommon.setLabelTxt(base.wnd.lordNumTxt, num);
-            ALUGUICommon.setLabelTxt(base.wnd.needNumTxt, Singleton<ItemMgr>.instance.GetBasicNeedCount(num, this.needNum, false));
+            int talentPoints = !this.isIterior ? Singleton<LordModel>.instance.MilitaryNum : Singleton<LordModel>.instance.IteriorNum;
+            ALUGUICommon.setLabelTxt(base.wnd.lordNumTxt, talentPoints);
+            ALUGUICommon.setLabelTxt(base.wnd.needNumTxt, Singleton<ItemMgr>.instance.GetBasicNeedCount(talentPoints, this.needNum, false));
             ALUGUICommon.setGameObjEnable(base.wnd.unlockGo, !this.currentModel.IsUnLock() && (this.needNum <= 0));
             // Upgrade is offered only below the level cap and only with a positive cost. maxGo
             // covers the at-cap case, so the two never show together.
@@ -200,7 +200,7 @@ namespace SLGGame
 
         private float GetValue(EnumSciencePlusType type, int id, out bool isValue)
         {
-            float num = 0f;
+            float shownValue = 0f;
             switch (type)
             {
                 case EnumSciencePlusType.PassiveSkill:
@@ -208,21 +208,21 @@ namespace SLGGame
                     PassiveSkillDoc k = PassiveSkillDocTable.PassiveSkillDocsByKey(id);
                     // Percent-type rows store the value times 100, so a stored 1550 is shown as
                     // "15.50%". Value-type rows are shown unscaled and without a percent sign.
-                    num = (k.BuffValueType != EnumBuffValueType.Value) ? (k.Value / 100f) : k.Value;
+                    shownValue = (k.BuffValueType != EnumBuffValueType.Value) ? (k.Value / 100f) : k.Value;
                     isValue = k.BuffValueType == EnumBuffValueType.Value;
                     break;
                 }
                 case EnumSciencePlusType.BuildingBuff:
                 {
                     BuildingBuffDoc k = BuildingBuffDocTable.BuildingBuffDocsByKey(id);
-                    num = (k.BuffValueType != EnumBuffValueType.Value) ? (k.BuffValue / 100f) : k.BuffValue;
+                    shownValue = (k.BuffValueType != EnumBuffValueType.Value) ? (k.BuffValue / 100f) : k.BuffValue;
                     isValue = k.BuffValueType == EnumBuffValueType.Value;
                     break;
                 }
                 case EnumSciencePlusType.PlayerBuff:
                 {
                     PlayerBuffDoc k = PlayerBuffDocTable.PlayerBuffDocsByKey(id);
-                    num = (k.BuffValueType != EnumBuffValueType.Value) ? (k.BuffValue / 100f) : k.BuffValue;
+                    shownValue = (k.BuffValueType != EnumBuffValueType.Value) ? (k.BuffValue / 100f) : k.BuffValue;
                     isValue = k.BuffValueType == EnumBuffValueType.Value;
                     break;
                 }
@@ -231,7 +231,7 @@ namespace SLGGame
                     isValue = false;
                     break;
             }
-            return num;
+            return shownValue;
         }
 
         private void _onClickCloseBtn(GameObject go)
@@ -273,8 +273,8 @@ namespace SLGGame
             {
                 // The request sends 1 for domestic talents and 2 otherwise, along with the
                 // talent's RefData.Id.
-                int num = !this.isIterior ? 2 : 1;
-                WCGGSClientListener.instance.sendMesByLog(Writer_013_MainCity.make_013_003_UpTalent(this.currentModel.RefData.Id, num));
+                int talentType = !this.isIterior ? (int)EnumTalentType.Lord : (int)EnumTalentType.Economics;
+                WCGGSClientListener.instance.sendMesByLog(Writer_013_MainCity.make_013_003_UpTalent(this.currentModel.RefData.Id, talentType));
             }
         }
 
