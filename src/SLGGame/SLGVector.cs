@@ -2,7 +2,7 @@ namespace SLGGame
 {
     /// <summary>
     /// A point on the map plane in floats (x across, z along, as DLMapPos in whole cells): what the
-    /// map scripts hand back through the hotfix bridges (DelegateBridge.12/13).
+    /// map scripts hand back through the hotfix bridges (DelegateBridge.Imp871-905/Imp906-938).
     /// </summary>
     public class SLGVector
     {

@@ -1,5 +1,6 @@
 // Generated-style delegate bridges that the first commit calls but does not hold (the Imp numbers
-// missing from DelegateBridge*.cs): signatures from DelegateBridge.37.cs and the hotfix call sites.
+// missing from DelegateBridge*.cs): signatures from DelegateBridge.GetDelegateByType.cs and the
+// hotfix call sites.
 using System;
 using LuaAPI = XLua.LuaDLL.Lua;
 
