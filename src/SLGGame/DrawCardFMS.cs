@@ -14,7 +14,8 @@ namespace SLGGame
     {
         /// <summary>
         /// Flow: draw effect, then result view, then showHeroCard and transferReturn alternate once
-        /// per drawn item. Next comes transfer, which ends in integralChange (Senior) or over.
+        /// per drawn item. Next comes transfer, which ends in integralChange: its transition also
+        /// takes the over trigger that the draw types other than Senior set.
         /// </summary>
         protected DrawCardState playDrawEffecState;
         protected DrawCardState openDrawResultViewState;
@@ -284,8 +285,9 @@ namespace SLGGame
 
         private void TransferEnter(fsm.State _enter, fsm.State _Exit)
         {
-			// None shows the boxing integral change before ending. Only Senior goes through
-			// integralChange, and every other type ends directly.
+			// None shows the boxing integral change first. Senior sets the integral trigger and the
+			// others the over trigger, which the integral transition also takes, so every type
+			// ends in integralChange.
 			switch (drawType) {
                 case RefData.EnumAltarType.None:
                     {
