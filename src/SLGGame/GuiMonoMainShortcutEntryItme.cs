@@ -106,29 +106,29 @@ namespace SLGGame
                 case MarchingStatus.Marching:
                 case MarchingStatus.BackCity:
                 {
-                    GC2GS.GC2GS_MyWorldMarchInfo info2 = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo(this.index).SeverMarchInfo;
-                    MarchingStatus stageType = (MarchingStatus) info2.getStageType();
-                    Vector2 to = new Vector2((float) info2.getCityX(), (float) info2.getCityY());
-                    Vector2 vector3 = new Vector2((float) info2.getTargetX(), (float) info2.getTargetY());
+                    GC2GS.GC2GS_MyWorldMarchInfo severMarchInfo = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo(this.index).SeverMarchInfo;
+                    MarchingStatus stageType = (MarchingStatus) severMarchInfo.getStageType();
+                    Vector2 cityPos = new Vector2(severMarchInfo.getCityX(), severMarchInfo.getCityY());
+                    Vector2 targetPos = new Vector2(severMarchInfo.getTargetX(), severMarchInfo.getTargetY());
                     // An outbound stage (Marching) runs from the city to the target. Any other
                     // stage runs from the stage start point back to the city.
-                    Vector2 target = (stageType != MarchingStatus.Marching) ? to : vector3;
-                    Vector2 startPos = (stageType != MarchingStatus.Marching) ? new Vector2((float) info2.getStageStartX(), (float) info2.getStageStartY()) : to;
-                    float a = (float) TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(info2.getStageStartTm()));
+                    Vector2 target = (stageType != MarchingStatus.Marching) ? cityPos : targetPos;
+                    Vector2 startPos = (stageType != MarchingStatus.Marching) ? new Vector2(severMarchInfo.getStageStartX(), severMarchInfo.getStageStartY()) : cityPos;
+                    float elapsedSeconds = (float) TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(severMarchInfo.getStageStartTm()));
                     // Clamped so a client clock behind the stage start never places the estimate
                     // behind the start point.
-                    a = Mathf.Max(0f, a);
+                    elapsedSeconds = Mathf.Max(0f, elapsedSeconds);
                     // Unity returns a zero vector when start and target coincide, so the camera
                     // then stays on the start point.
                     Vector2 normalized = (target - startPos).normalized;
                     // Estimates where the march is now: the start point plus the unit direction
                     // times elapsed seconds times speed/1000. For example, a stage speed of 2500
                     // with 4 s elapsed moves the point 10 map units toward the target.
-                    startPos += (normalized * (a * (((float) info2.getStageSpeed()) / 1000f)));
+                    startPos += (normalized * (elapsedSeconds * (severMarchInfo.getStageSpeed() / 1000f)));
                     Singleton<WorldMapMgr>.instance.GoToCoordinate(startPos, false, true, false, 1);
                     // If the path object is already cached, its ship is selected now. Otherwise
                     // selection waits until the world map has loaded.
-                    GameObject item = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(info2.getUid(), info2.getTeamId());
+                    GameObject item = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(severMarchInfo.getUid(), severMarchInfo.getTeamId());
                     if (item != null)
                     {
                         MarchingPathMono component = item.GetComponent<MarchingPathMono>();
@@ -340,18 +340,18 @@ namespace SLGGame
                         }
                         else if ((Singleton<ApparatusModel>.instance.upgradeQueue != null) && (this.index < Singleton<ApparatusModel>.instance.upgradeQueue.Count))
                         {
-                            ApparatusItemModel model2 = Singleton<ApparatusModel>.instance.upgradeQueue[this.index];
-                            if (model2 != null)
+                            ApparatusItemModel apparatusItem = Singleton<ApparatusModel>.instance.upgradeQueue[this.index];
+                            if (apparatusItem != null)
                             {
-                                ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) model2.UpgradeTime, false));
-                                this.slider.value = model2.GetUpgradeProgress();
-                                if (!this.sldContentIsRefresh || (this.id != model2.RefData.Id))
+                                ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) apparatusItem.UpgradeTime, false));
+                                this.slider.value = apparatusItem.GetUpgradeProgress();
+                                if (!this.sldContentIsRefresh || (this.id != apparatusItem.RefData.Id))
                                 {
                                     this.sldContentIsRefresh = true;
-                                    this.id = model2.RefData.Id;
+                                    this.id = apparatusItem.RefData.Id;
                                     using (zstring.Block())
                                     {
-                                        ALUGUICommon.setLabelTxt(this.sldContentTxt, zstring.Concat((zstring) SLGLanguageSqlite.instance.GetLanguage(model2.RefData.Appname), (zstring) " ", (zstring) SLGLanguageSqlite.instance.getLanguage("Level", model2.RefData.AppLv + 1)).Intern());
+                                        ALUGUICommon.setLabelTxt(this.sldContentTxt, zstring.Concat((zstring) SLGLanguageSqlite.instance.GetLanguage(apparatusItem.RefData.Appname), (zstring) " ", (zstring) SLGLanguageSqlite.instance.getLanguage("Level", apparatusItem.RefData.AppLv + 1)).Intern());
                                     }
                                 }
                             }
@@ -371,18 +371,18 @@ namespace SLGGame
                         }
                         else if ((Singleton<AstrologyModel>.instance.upgradeQueue != null) && (this.index < Singleton<AstrologyModel>.instance.upgradeQueue.Count))
                         {
-                            AstrologyItemModel model3 = Singleton<AstrologyModel>.instance.upgradeQueue[this.index];
-                            if (model3 != null)
+                            AstrologyItemModel astrologyItem = Singleton<AstrologyModel>.instance.upgradeQueue[this.index];
+                            if (astrologyItem != null)
                             {
-                                ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) model3.UpgradeTime, false));
-                                this.slider.value = model3.GetUpgradeProgress();
-                                if (!this.sldContentIsRefresh || (this.id != model3.RefData.Id))
+                                ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) astrologyItem.UpgradeTime, false));
+                                this.slider.value = astrologyItem.GetUpgradeProgress();
+                                if (!this.sldContentIsRefresh || (this.id != astrologyItem.RefData.Id))
                                 {
                                     this.sldContentIsRefresh = true;
-                                    this.id = model3.RefData.Id;
+                                    this.id = astrologyItem.RefData.Id;
                                     using (zstring.Block())
                                     {
-                                        ALUGUICommon.setLabelTxt(this.sldContentTxt, zstring.Concat((zstring) SLGLanguageSqlite.instance.GetLanguage(model3.TypeRefData.AstrologyName), (zstring) " ", (zstring) SLGLanguageSqlite.instance.getLanguage("Level", model3.RefData.SkillLv + 1)).Intern());
+                                        ALUGUICommon.setLabelTxt(this.sldContentTxt, zstring.Concat((zstring) SLGLanguageSqlite.instance.GetLanguage(astrologyItem.TypeRefData.AstrologyName), (zstring) " ", (zstring) SLGLanguageSqlite.instance.getLanguage("Level", astrologyItem.RefData.SkillLv + 1)).Intern());
                                     }
                                 }
                             }
@@ -448,14 +448,14 @@ namespace SLGGame
                                 // list is null or too short, the row keeps its previous look.
                                 if ((getMyMarchList != null) && (this.index < getMyMarchList.Count))
                                 {
-                                    MyWorldMarchInfo info2 = getMyMarchList[this.index];
-                                    if ((info2 != null) && (info2.SeverMarchInfo != null))
+                                    MyWorldMarchInfo marchInfo = getMyMarchList[this.index];
+                                    if ((marchInfo != null) && (marchInfo.SeverMarchInfo != null))
                                     {
                                         // Seconds since the current stage started, clamped at 0 so
                                         // a client clock behind the server gives no negative
                                         // progress.
-                                        float num = (float) TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(info2.SeverMarchInfo.getStageStartTm()));
-                                        num = Mathf.Max(0f, num);
+                                        float elapsedSeconds = (float) TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(marchInfo.SeverMarchInfo.getStageStartTm()));
+                                        elapsedSeconds = Mathf.Max(0f, elapsedSeconds);
                                         switch (infody.MarchingStatu)
                                         {
                                             case MarchingStatus.Marching:
@@ -465,19 +465,19 @@ namespace SLGGame
                                                 // TotalTime of 120 with 30 s elapsed gives 90 s left
                                                 // and a slider of 0.25. Once time runs out, the time
                                                 // text keeps its last value.
-                                                int num3 = (int) (info2.TotalTime - num);
-                                                if (num3 >= 0)
+                                                int marchSecondsLeft = (int) (marchInfo.TotalTime - elapsedSeconds);
+                                                if (marchSecondsLeft >= 0)
                                                 {
-                                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity(num3, false));
+                                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity(marchSecondsLeft, false));
                                                     // A TotalTime of zero shows no progress instead of
                                                     // dividing by zero. Unity's Slider clamps the value
                                                     // to its own range.
-                                                    this.slider.value = (info2.TotalTime == 0f) ? 0f : (num / info2.TotalTime);
+                                                    this.slider.value = (marchInfo.TotalTime == 0f) ? 0f : (elapsedSeconds / marchInfo.TotalTime);
                                                 }
                                                 if (!this.sldContentIsRefresh)
                                                 {
                                                     this.sldContentIsRefresh = true;
-                                                    ALUGUICommon.setLabelTxt(this.sldContentTxt, SLGLanguageSqlite.instance.getLanguage("Reconnaissaning2", info2.SeverMarchInfo.getTargetX(), info2.SeverMarchInfo.getTargetY()));
+                                                    ALUGUICommon.setLabelTxt(this.sldContentTxt, SLGLanguageSqlite.instance.getLanguage("Reconnaissaning2", marchInfo.SeverMarchInfo.getTargetX(), marchInfo.SeverMarchInfo.getTargetY()));
                                                     ALUGUICommon.setLabelTxt(this.doingTxt, SLGLanguageSqlite.instance.GetLanguage("$Qqueue_March"));
                                                     this.SetUiStage(1);
                                                 }
@@ -488,7 +488,7 @@ namespace SLGGame
                                                 if (!this.sldContentIsRefresh)
                                                 {
                                                     this.sldContentIsRefresh = true;
-                                                    GroundMapObjectRef groundMapObjectRef = Singleton<WorldMapMgr>.instance.GetGroundMapObjectRef(info2.SeverMarchInfo.getTargetTypeId(), true);
+                                                    GroundMapObjectRef groundMapObjectRef = Singleton<WorldMapMgr>.instance.GetGroundMapObjectRef(marchInfo.SeverMarchInfo.getTargetTypeId(), true);
                                                     if (groundMapObjectRef != null)
                                                     {
                                                         GrandMapResource resource = SLGGame.RefData.GrandMapResourceTable.GrandMapResourcesByKey(groundMapObjectRef.relateId);
@@ -500,12 +500,12 @@ namespace SLGGame
                                                 // Gather time is weight divided by speed. For
                                                 // example, 600 / 2 gives 300 s; after 75 s the
                                                 // slider reads 0.25 and 225 s remain.
-                                                float gatherTime = info2.GatherWeight / info2.GatherSpeed;
-                                                this.slider.value = (gatherTime == 0f) ? 0f : (num / gatherTime);
-                                                int num5 = (int) (gatherTime - num);
-                                                if (num5 >= 0)
+                                                float gatherTime = marchInfo.GatherWeight / marchInfo.GatherSpeed;
+                                                this.slider.value = (gatherTime == 0f) ? 0f : (elapsedSeconds / gatherTime);
+                                                int gatherSecondsLeft = (int) (gatherTime - elapsedSeconds);
+                                                if (gatherSecondsLeft >= 0)
                                                 {
-                                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToFormatStringHMS(num5));
+                                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToFormatStringHMS(gatherSecondsLeft));
                                                 }
                                                 break;
                                             }
@@ -514,13 +514,13 @@ namespace SLGGame
                                                 if (!this.sldContentIsRefresh)
                                                 {
                                                     this.sldContentIsRefresh = true;
-                                                    WorldCityInfo info3 = null;
-                                                    Singleton<WorldMapCityMgr>.instance.WorldCityDic.TryGetValue((int) info2.SeverMarchInfo.getTargetId(), out info3);
-                                                    if (info3 != null)
+                                                    WorldCityInfo city = null;
+                                                    Singleton<WorldMapCityMgr>.instance.WorldCityDic.TryGetValue(marchInfo.SeverMarchInfo.getTargetId(), out city);
+                                                    if (city != null)
                                                     {
                                                         // The march's extra data fills the level slot after
                                                         // "Lv.".
-                                                        ALUGUICommon.setLabelTxt(this.sldContentTxt, StringUtil.StringBuild(new object[] { SLGLanguageSqlite.instance.GetLanguage(info3.refData.Name), "Lv.", info2.SeverMarchInfo.getExtraData() }));
+                                                        ALUGUICommon.setLabelTxt(this.sldContentTxt, StringUtil.StringBuild(new object[] { SLGLanguageSqlite.instance.GetLanguage(city.refData.Name), "Lv.", marchInfo.SeverMarchInfo.getExtraData() }));
                                                     }
                                                     ALUGUICommon.setLabelTxt(this.doingTxt, infody.GetMarchingStatusString());
                                                     this.SetUiStage(1);
@@ -528,11 +528,11 @@ namespace SLGGame
                                                 // Progress is measured against the fixed visit
                                                 // length from GeneralTable. For example, a length of
                                                 // 60 with 15 s elapsed gives 0.25 and 45 s left.
-                                                this.slider.value = num / ((float) SLGGame.RefData.GeneralTable.Instance.VisitTotalTime);
-                                                int num4 = (int) (((float) SLGGame.RefData.GeneralTable.Instance.VisitTotalTime) - num);
-                                                if (num4 >= 0)
+                                                this.slider.value = elapsedSeconds / SLGGame.RefData.GeneralTable.Instance.VisitTotalTime;
+                                                int visitSecondsLeft = (int) (SLGGame.RefData.GeneralTable.Instance.VisitTotalTime - elapsedSeconds);
+                                                if (visitSecondsLeft >= 0)
                                                 {
-                                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToFormatStringHMS(num4));
+                                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToFormatStringHMS(visitSecondsLeft));
                                                 }
                                                 break;
                                             }
@@ -580,29 +580,29 @@ namespace SLGGame
                             {
                                 // Index 1 reads the magic barracks and index 0 the barracks. Other
                                 // indexes change nothing.
-                                ArmyBuildingModel model5 = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.MagicBarracks) as ArmyBuildingModel;
-                                if (model5 != null)
+                                ArmyBuildingModel magicBarracks = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.MagicBarracks) as ArmyBuildingModel;
+                                if (magicBarracks != null)
                                 {
-                                    if (model5.recruiting == null)
+                                    if (magicBarracks.recruiting == null)
                                     {
                                         this.SetUiStage(2);
                                         break;
                                     }
-                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) model5.ManageTime, false));
+                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) magicBarracks.ManageTime, false));
                                     // Also rebuilt when the unit type or count changes during
                                     // recruiting, not only on a state change.
-                                    if ((!this.sldContentIsRefresh || (this.id != model5.recruiting.actorRefData.Id)) || (this.soliderCount != model5.recruiting.soliderNum))
+                                    if ((!this.sldContentIsRefresh || (this.id != magicBarracks.recruiting.actorRefData.Id)) || (this.soliderCount != magicBarracks.recruiting.soliderNum))
                                     {
                                         this.sldContentIsRefresh = true;
-                                        this.id = model5.recruiting.actorRefData.Id;
-                                        this.soliderCount = model5.recruiting.soliderNum;
+                                        this.id = magicBarracks.recruiting.actorRefData.Id;
+                                        this.soliderCount = magicBarracks.recruiting.soliderNum;
                                         using (zstring.Block())
                                         {
-                                            ALUGUICommon.setLabelTxt(this.sldContentTxt, zstring.Concat((zstring) SLGLanguageSqlite.instance.GetLanguage(model5.recruiting.actorRefData.Name), (zstring) " ", (zstring) model5.recruiting.soliderNum).Intern());
+                                            ALUGUICommon.setLabelTxt(this.sldContentTxt, zstring.Concat((zstring) SLGLanguageSqlite.instance.GetLanguage(magicBarracks.recruiting.actorRefData.Name), (zstring) " ", (zstring) magicBarracks.recruiting.soliderNum).Intern());
                                         }
                                     }
                                     // Progress comes from the building, not the recruit entry.
-                                    this.slider.value = model5.GetManageProgress();
+                                    this.slider.value = magicBarracks.GetManageProgress();
                                     this.SetUiStage(1);
                                     break;
                                 }
@@ -612,23 +612,23 @@ namespace SLGGame
                         }
                         else
                         {
-                            ArmyBuildingModel model4 = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Barracks) as ArmyBuildingModel;
-                            if (model4 != null)
+                            ArmyBuildingModel barracks = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Barracks) as ArmyBuildingModel;
+                            if (barracks != null)
                             {
-                                if (model4.recruiting != null)
+                                if (barracks.recruiting != null)
                                 {
-                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) model4.ManageTime, false));
-                                    if ((!this.sldContentIsRefresh || (this.id != model4.recruiting.actorRefData.Id)) || (this.soliderCount != model4.recruiting.soliderNum))
+                                    ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) barracks.ManageTime, false));
+                                    if ((!this.sldContentIsRefresh || (this.id != barracks.recruiting.actorRefData.Id)) || (this.soliderCount != barracks.recruiting.soliderNum))
                                     {
                                         this.sldContentIsRefresh = true;
-                                        this.id = model4.recruiting.actorRefData.Id;
-                                        this.soliderCount = model4.recruiting.soliderNum;
+                                        this.id = barracks.recruiting.actorRefData.Id;
+                                        this.soliderCount = barracks.recruiting.soliderNum;
                                         using (zstring.Block())
                                         {
-                                            ALUGUICommon.setLabelTxt(this.sldContentTxt, zstring.Concat((zstring) SLGLanguageSqlite.instance.GetLanguage(model4.recruiting.actorRefData.Name), (zstring) " ", (zstring) model4.recruiting.soliderNum).Intern());
+                                            ALUGUICommon.setLabelTxt(this.sldContentTxt, zstring.Concat((zstring) SLGLanguageSqlite.instance.GetLanguage(barracks.recruiting.actorRefData.Name), (zstring) " ", (zstring) barracks.recruiting.soliderNum).Intern());
                                         }
                                     }
-                                    this.slider.value = model4.GetManageProgress();
+                                    this.slider.value = barracks.GetManageProgress();
                                     this.SetUiStage(1);
                                 }
                                 else
@@ -729,8 +729,8 @@ namespace SLGGame
                         {
                             // Seconds left until the next free normal draw. Zero or less means the
                             // draw is due.
-                            int num6 = (int) TimeUtil.GetDeltaTimeInSeconds(Singleton<DrawCardMgr>.instance.normalFreeSecTime, TimeUtil.GetCurrentTimeByClient());
-                            if (num6 <= 0)
+                            int normalFreeSecondsLeft = (int) TimeUtil.GetDeltaTimeInSeconds(Singleton<DrawCardMgr>.instance.normalFreeSecTime, TimeUtil.GetCurrentTimeByClient());
+                            if (normalFreeSecondsLeft <= 0)
                             {
                                 int remainNormalTimes = Singleton<DrawCardMgr>.instance.remainNormalTimes;
                                 // If the free time has passed but no normal draws remain, nothing
@@ -752,7 +752,7 @@ namespace SLGGame
                             }
                             else
                             {
-                                ALUGUICommon.setLabelTxt(this.donateTimesTxt, TimeUtil.ConvertSecondsToStringByActivity(num6, false));
+                                ALUGUICommon.setLabelTxt(this.donateTimesTxt, TimeUtil.ConvertSecondsToStringByActivity(normalFreeSecondsLeft, false));
                                 ALUGUICommon.setGameObjEnable(this.donateTimesTxt, true);
                                 ALUGUICommon.setGameObjEnable(this.slider, false);
                                 ALUGUICommon.setGameObjEnable(this.unlockTxt, false);
@@ -764,8 +764,8 @@ namespace SLGGame
                         {
                             // The second draw kind works the same way, but without a
                             // remaining-count check.
-                            int num7 = (int) TimeUtil.GetDeltaTimeInSeconds(Singleton<DrawCardMgr>.instance.freeSecTime, TimeUtil.GetCurrentTimeByClient());
-                            if (num7 <= 0)
+                            int freeSecondsLeft = (int) TimeUtil.GetDeltaTimeInSeconds(Singleton<DrawCardMgr>.instance.freeSecTime, TimeUtil.GetCurrentTimeByClient());
+                            if (freeSecondsLeft <= 0)
                             {
                                 if (!this.sldContentIsRefresh)
                                 {
@@ -780,7 +780,7 @@ namespace SLGGame
                             }
                             else
                             {
-                                ALUGUICommon.setLabelTxt(this.donateTimesTxt, TimeUtil.ConvertSecondsToStringByActivity(num7, false));
+                                ALUGUICommon.setLabelTxt(this.donateTimesTxt, TimeUtil.ConvertSecondsToStringByActivity(freeSecondsLeft, false));
                                 ALUGUICommon.setGameObjEnable(this.donateTimesTxt, true);
                                 ALUGUICommon.setGameObjEnable(this.slider, false);
                                 ALUGUICommon.setGameObjEnable(this.unlockTxt, false);
@@ -794,9 +794,9 @@ namespace SLGGame
                     {
                         // Visits left today: the daily allowance minus today's count. For example,
                         // 5 per day with 2 used leaves 3.
-                        int num8 = SLGGame.RefData.GeneralTable.Instance.VisitDailyTime - Singleton<DailyRefreshMgr>.instance.GetDailyRefreshValue(DailyRefreshValueType.WorldCityVisit);
+                        int visitsLeft = SLGGame.RefData.GeneralTable.Instance.VisitDailyTime - Singleton<DailyRefreshMgr>.instance.GetDailyRefreshValue(DailyRefreshValueType.WorldCityVisit);
                         // Zero or fewer visits left shows doingTxt with no go button.
-                        if (num8 <= 0)
+                        if (visitsLeft <= 0)
                         {
                             ALUGUICommon.setGameObjEnable(this.donateTimesTxt, false);
                             ALUGUICommon.setGameObjEnable(this.slider, false);
@@ -807,49 +807,49 @@ namespace SLGGame
                         {
                             // The count label is rebuilt only when the remaining count differs
                             // from the last one seen.
-                            if (!this.sldContentIsRefresh || (this.oldTimes != num8))
+                            if (!this.sldContentIsRefresh || (this.oldTimes != visitsLeft))
                             {
                                 this.sldContentIsRefresh = true;
-                                ALUGUICommon.setLabelTxt(this.donateTimesTxt, SLGLanguageSqlite.instance.getLanguage("$Qqueue_Num_Visit", num8));
+                                ALUGUICommon.setLabelTxt(this.donateTimesTxt, SLGLanguageSqlite.instance.getLanguage("$Qqueue_Num_Visit", visitsLeft));
                             }
                             ALUGUICommon.setGameObjEnable(this.donateTimesTxt, true);
                             ALUGUICommon.setGameObjEnable(this.slider, false);
                             ALUGUICommon.setGameObjEnable(this.goToBtn, true);
                             ALUGUICommon.setGameObjEnable(this.doingTxt, false);
                         }
-                        this.oldTimes = num8;
+                        this.oldTimes = visitsLeft;
                         break;
                     }
                     case ShortcutEntryItmeType.Hospital:
                     {
-                        ArmyBuildingModel model6 = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Hospital) as ArmyBuildingModel;
+                        ArmyBuildingModel hospital = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Hospital) as ArmyBuildingModel;
                         // With no Hospital building, the row is locked.
-                        if (model6 != null)
+                        if (hospital != null)
                         {
                             // While curing, the row shows the count being cured with progress.
                             // Otherwise it shows idle with the wounded count in soliderTxt.
-                            if (model6.BuildingState == ArmyBuildingState.Cure)
+                            if (hospital.BuildingState == ArmyBuildingState.Cure)
                             {
-                                ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) model6.ManageTime, false));
-                                int num9 = model6.GetCureingAllNum();
+                                ALUGUICommon.setLabelTxt(this.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int) hospital.ManageTime, false));
+                                int curingCount = hospital.GetCureingAllNum();
                                 // The label is rewritten when the row comes from another stage or the count changes.
-                                if (!this.sldContentIsRefresh || (this.soliderCount != num9))
+                                if (!this.sldContentIsRefresh || (this.soliderCount != curingCount))
                                 {
-                                    ALUGUICommon.setLabelTxt(this.sldContentTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2", num9));
-                                    this.soliderCount = num9;
+                                    ALUGUICommon.setLabelTxt(this.sldContentTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2", curingCount));
+                                    this.soliderCount = curingCount;
                                 }
-                                this.slider.value = model6.GetManageProgress();
+                                this.slider.value = hospital.GetManageProgress();
                                 ALUGUICommon.setGameObjEnable(this.soliderTxt, false);
                                 this.SetUiStage(1);
                             }
                             else
                             {
-                                int num10 = model6.GetWoundedAllNum();
-                                if (this.sldContentIsRefresh || (this.soliderCount != num10))
+                                int woundedCount = hospital.GetWoundedAllNum();
+                                if (this.sldContentIsRefresh || (this.soliderCount != woundedCount))
                                 {
-                                    ALUGUICommon.setLabelTxt(this.soliderTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2", num10));
+                                    ALUGUICommon.setLabelTxt(this.soliderTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2", woundedCount));
                                     ALUGUICommon.setGameObjEnable(this.soliderTxt, true);
-                                    this.soliderCount = num10;
+                                    this.soliderCount = woundedCount;
                                 }
                                 this.SetUiStage(2);
                             }
