@@ -209,11 +209,11 @@ namespace SLGGame
 			}
 			// Trims the ends and folds each whitespace run between two word chars into one space.
 			// The field is rewritten only when this changed the text.
-			string text = _str.Trim();
-			text = Regex.Replace(text, "\\b\\s+\\b", " ");
-			if (!_str.Equals(text))
+			string tidiedName = _str.Trim();
+			tidiedName = Regex.Replace(tidiedName, "\\b\\s+\\b", " ");
+			if (!_str.Equals(tidiedName))
 			{
-				ALUGUICommon.setLabelTxt(this.wnd.inputName, text);
+				ALUGUICommon.setLabelTxt(this.wnd.inputName, tidiedName);
 			}
 		}
 
@@ -225,19 +225,19 @@ namespace SLGGame
 		public int GetStrByteLength(string _str)
 		{
 		    
-			int num = 0;
+			int length = 0;
 			for (int i = 0; i < _str.Length; i++)
 			{
 				if (_str[i] >= '一' && _str[i] <= '龥')
 				{
-					num += 2;
+					length += 2;
 				}
 				else
 				{
-					num++;
+					length++;
 				}
 			}
-			return num;
+			return length;
 		}
 
 		private void OnClickClose(GameObject _go)
@@ -432,10 +432,10 @@ namespace SLGGame
 		{
 		    
 			nameCheck = (SlgMsgNameCheck)_objs;
-			var flag = (nameCheck.checkRes == CheckNameResEnum.Sussess);
-			ALUGUICommon.setGameObjEnable(wnd.goLegal, flag);
-			ALUGUICommon.setGameObjEnable(wnd.goIllegal, !flag);
-			if (flag)
+			var nameLegal = (nameCheck.checkRes == CheckNameResEnum.Sussess);
+			ALUGUICommon.setGameObjEnable(wnd.goLegal, nameLegal);
+			ALUGUICommon.setGameObjEnable(wnd.goIllegal, !nameLegal);
+			if (nameLegal)
 			{
 				ALUGUICommon.setLabelTxt(wnd.txtTips, tips);
 				wnd.inputName.textComponent.color = origInputColor;
