@@ -59,8 +59,8 @@ namespace SLGGame {
 			ALUGUICommon.setLabelTxt (wnd.attributeNameTxt,SLGLanguageSqlite.instance.GetLanguage (soliderType.ToString ()));
 			// GetAttribute only reads soldier attributes, so hero or other types show 0 here even
 			// though GetIcon gives them an icon. The float is truncated toward zero.
-			int num = (int)GetAttribute (soliderType, refdata);
-			ALUGUICommon.setLabelTxt(wnd.attributeTxt, num);
+			int attributeValue = (int)GetAttribute (soliderType, refdata);
+			ALUGUICommon.setLabelTxt(wnd.attributeTxt, attributeValue);
 		}
 
 
@@ -144,29 +144,29 @@ namespace SLGGame {
 			return _m_Index;
 		}
 		private float GetAttribute(EnumAttribute soliderType, ActorLvl refdata){
-			float num = 0.0f;
+			float attributeValue = 0.0f;
 			switch (soliderType) {
 				
 			case EnumAttribute.soldierHp:
-				num = refdata.SoldierHp;
+				attributeValue = refdata.SoldierHp;
 				break;
 			case EnumAttribute.soldierPhyAtk:
-				num = refdata.SoldierPhyAtk;
+				attributeValue = refdata.SoldierPhyAtk;
 				break;
 			case EnumAttribute.soldierMagAtk:
-				num = refdata.SoldierGrowMagAtk;
+				attributeValue = refdata.SoldierGrowMagAtk;
 				break;
 			case EnumAttribute.soldierPhyDef:
-				num = refdata.SoldierPhyDef;
+				attributeValue = refdata.SoldierPhyDef;
 				break;
 			case EnumAttribute.soldierMagDef:
-				num = refdata.SoldierMagDef;
+				attributeValue = refdata.SoldierMagDef;
 				break;
 			case EnumAttribute.soldierWeight:
-				num = refdata.SoldierWeight;
+				attributeValue = refdata.SoldierWeight;
 				break;
 			}
-			return num;
+			return attributeValue;
 		}
 	}
 }
