@@ -424,12 +424,7 @@ namespace SLGGame {
 					rewardItemList.Add (itemWnd);
 				}
 				itemWnd = rewardItemList [i];
-				var temp = curTask.taskRef.RewardItem (i);
-				var tempValue1 = temp.Value;
-				int id = tempValue1.ItemId;
-				var temp1 = curTask.taskRef.RewardItem (i);
-				var tempValue2 = temp1.Value;
-				ItemInfo info = new ItemInfo (id, tempValue2.ItemNum);
+				ItemInfo info = new ItemInfo (curTask.taskRef.RewardItem (i).Value.ItemId, curTask.taskRef.RewardItem (i).Value.ItemNum);
 				itemWnd.SetItemData (info, false, true);
 				itemWnd.showWnd ();
 			}
@@ -462,11 +457,11 @@ namespace SLGGame {
 		/// 按推荐度排序
 		/// </summary>
 		public static int SortTask (Task _t1, Task _t2) {
-			int num = _t1.taskRef.RecommendPriority.CompareTo (_t2.taskRef.RecommendPriority);
-			if (num == 0) {
-				num = _t1.refId.CompareTo (_t2.refId);
+			int order = _t1.taskRef.RecommendPriority.CompareTo (_t2.taskRef.RecommendPriority);
+			if (order == 0) {
+				order = _t1.refId.CompareTo (_t2.refId);
 			}
-			return num;
+			return order;
 		}
 
 		/// <summary>
@@ -476,11 +471,11 @@ namespace SLGGame {
 		public static int SortTaskRefId (int _refId1, int _refId2) {
 			Task _t1 = Singleton<TaskNewMgr>.instance.mainLineTaskDic [_refId1];
 			Task _t2 = Singleton<TaskNewMgr>.instance.mainLineTaskDic [_refId2];
-			int num = _t1.taskRef.RecommendPriority.CompareTo (_t2.taskRef.RecommendPriority);
-			if (num == 0) {
-				num = _t1.refId.CompareTo (_t2.refId);
+			int order = _t1.taskRef.RecommendPriority.CompareTo (_t2.taskRef.RecommendPriority);
+			if (order == 0) {
+				order = _t1.refId.CompareTo (_t2.refId);
 			}
-			return num;
+			return order;
 		}
 
 		/// <summary>
