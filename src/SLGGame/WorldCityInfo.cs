@@ -299,28 +299,28 @@ namespace SLGGame
         /// </summary>
         public int GetNPCTeamPower()
         {
-            int num = 0;
+            int power = 0;
             if (npcTeamList != null)
             {
                 for (int i = 0; i < npcTeamList.Count; i++)
                 {
-                    num += npcTeamList[i].power;
+                    power += npcTeamList[i].power;
                 }
             }
-            return num;
+            return power;
         }
 
         public int GetPlayerTeamPower()
         {
-            int num = 0;
+            int power = 0;
             if (playerTeamList != null)
             {
                 for (int i = 0; i < playerTeamList.Count; i++)
                 {
-                    num += playerTeamList[i].power;
+                    power += playerTeamList[i].power;
                 }
             }
-            return num;
+            return power;
         }
     }
 
