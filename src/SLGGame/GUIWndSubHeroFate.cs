@@ -99,15 +99,15 @@ namespace SLGGame
 			ALUGUICommon.setLabelTxt(base.wnd.txtFateName, SLGLanguageSqlite.instance.GetLanguage(this.fateRef.FateName), 0);
 			// White only when every member is owned; a single missing hero greys the name.
 			base.wnd.txtFateName.color = (this.IsActivationFate(this.fateRef) ? Color.white : Color.grey);
-			string[] array = new string[this.fateRef.HeroIdLength];
+			string[] heroNames = new string[this.fateRef.HeroIdLength];
 			for (int j = 0; j < this.fateRef.HeroIdLength; j++)
 			{
 				Actor heroActor = ActorTable.ActorsByKey(this.fateRef.HeroId(j));
-				array[j] = SLGLanguageSqlite.instance.GetLanguage(heroActor.Name);
+				heroNames[j] = SLGLanguageSqlite.instance.GetLanguage(heroActor.Name);
 			}
 			// Member names are joined with the localized separator and put into the "FateOwer"
 			// format string.
-			ALUGUICommon.setLabelTxt(base.wnd.txtFateCondition, string.Format(SLGLanguageSqlite.instance.GetLanguage("FateOwer"), string.Join(SLGLanguageSqlite.instance.GetLanguage("NameSeparator"), array)), 0);
+			ALUGUICommon.setLabelTxt(base.wnd.txtFateCondition, string.Format(SLGLanguageSqlite.instance.GetLanguage("FateOwer"), string.Join(SLGLanguageSqlite.instance.GetLanguage("NameSeparator"), heroNames)), 0);
 			ALUGUICommon.setLabelTxt(base.wnd.txtFateBuff, TransitionUtil.GetScienceDesc(this.fateRef.ScienceValue, this.fateRef.SciencePlusType), 0);
 		}
 
@@ -171,16 +171,16 @@ namespace SLGGame
 		/// </summary>
 		private void SetCommonLineSegment()
 		{
-			bool flag = false;
+			bool anyHeroOwned = false;
 			for (int i = 0; i < this.fateRef.HeroIdLength; i++)
 			{
 				if (HeroModule.BizHero.IsHaveHero(this.fateRef.HeroId(i)))
 				{
-					flag = true;
+					anyHeroOwned = true;
 					break;
 				}
 			}
-			this.SetImageActive(base.wnd.imgCommon, flag);
+			this.SetImageActive(base.wnd.imgCommon, anyHeroOwned);
 		}
 
 		private void SetImageActive(Image _img, bool _isActive)
