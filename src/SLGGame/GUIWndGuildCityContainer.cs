@@ -65,10 +65,10 @@ namespace SLGGame
             if (_itemInfoList != null)
             {
                 GUIWndGuildCityItem item = null;
-                int num = 0;
+                int rowIndex = 0;
                 foreach (GuildCityInfo info in _itemInfoList.Values)
                 {
-                    if (num >= this._m_lItemWndList.Count)
+                    if (rowIndex >= this._m_lItemWndList.Count)
                     {
                         item = this.addItemWnd();
                         if (item == null)
@@ -77,11 +77,11 @@ namespace SLGGame
                         }
                         this._m_lItemWndList.Add(item);
                     }
-                    item = this._m_lItemWndList[num];
+                    item = this._m_lItemWndList[rowIndex];
                     item.SetData(info, Singleton<GuildMgr>.instance.occupyNewCityList);
                     item.showWnd();
-                    // num advances only for rows that were actually filled.
-                    num++;
+                    // rowIndex advances only for rows that were actually filled.
+                    rowIndex++;
                 }
                 for (int i = _itemInfoList.Count; i < this._m_lItemWndList.Count; i++)
                 {
