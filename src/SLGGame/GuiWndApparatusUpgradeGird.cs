@@ -69,9 +69,9 @@ namespace SLGGame
             int costTypeLength = upgradeRefData.RefData.CostTypeLength;
             // Example: 2 queued, 1 required building, 3 cost types gives 6 rows. Rows 0-1 are
             // queue entries, row 2 is building index 0, and rows 3-5 are cost indexes 0-2.
-            int num = (count + requireBuildingLength) + costTypeLength;
+            int rowCount = (count + requireBuildingLength) + costTypeLength;
             GuiWndApparatusUpgradeItem item = null;
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < rowCount; i++)
             {
                 item = this.addItemWnd();
                 // If a row cannot be created, that slot is skipped without shifting the index of
