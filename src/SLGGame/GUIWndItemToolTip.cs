@@ -193,16 +193,16 @@ public class GUIWndItemToolTip : SLGBasicUIWnd<GUIWndItemToolTip, GUIMonoItemToo
 	/// <param name="_itemRef">Item reference.</param>
 	private int GetCount(RefData.Item _itemRef)
 	{
-		var num = 0;
+		var count = 0;
 		if (Singleton<CurrencyMgr>.instance.IsCurrencyType(_itemRef.ItemType))
 		{
-			num = Singleton<CurrencyMgr>.instance.GetItemAllValue(_itemRef.ItemType);
+			count = Singleton<CurrencyMgr>.instance.GetItemAllValue(_itemRef.ItemType);
 		}
 		else
 		{
-			num = Singleton<ItemMgr>.instance.GetItemCount(_itemRef.Id);
+			count = Singleton<ItemMgr>.instance.GetItemCount(_itemRef.Id);
 		}
-		return num;
+		return count;
 	}
 
 	private GUIWndBackpackItem itemWnd;
