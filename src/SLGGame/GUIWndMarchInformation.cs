@@ -116,9 +116,9 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtPlayerPos, _info.targetX + "," + _info.targetY);
 
             // The guild tag line shows only with a non-empty guild code.
-            var b = !string.IsNullOrEmpty(_m_GuildCode);
-            ALUGUICommon.setGameObjEnable(wnd.goGuildInfo, b);
-            if (b)
+            var hasGuild = !string.IsNullOrEmpty(_m_GuildCode);
+            ALUGUICommon.setGameObjEnable(wnd.goGuildInfo, hasGuild);
+            if (hasGuild)
                 ALUGUICommon.setLabelTxt(wnd.txtGuildName, StringUtil.StringBuild("[", _m_GuildCode, "]"));
 
             var struCommonResource = MasterIconDocTable.MasterIconDocsByKey(_m_HeadId);
@@ -134,9 +134,9 @@ namespace SLGGame
                 if (Singleton<WorldMapResource>.instance.simulateStatus == MarchingStatus.BackCity
                     || Singleton<WorldMapResource>.instance.simulateStatus == MarchingStatus.Marching)
                 {
-                    var dic = Singleton<WorldMapResource>.instance.GetDistance(new Vector2(_info.targetX, _info.targetY), new Vector2(_info.cityX, _info.cityY));
+                    var distance = Singleton<WorldMapResource>.instance.GetDistance(new Vector2(_info.targetX, _info.targetY), new Vector2(_info.cityX, _info.cityY));
                     // Rounded up to whole seconds, e.g. distance 95 at speed 10 gives 10 s.
-                    _m_NeedTime = (int) Math.Ceiling(dic / Singleton<WorldMapResource>.instance.simulateMarch.stageSpeed);
+                    _m_NeedTime = (int) Math.Ceiling(distance / Singleton<WorldMapResource>.instance.simulateMarch.stageSpeed);
                     alreadyTime = (int) TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), Singleton<WorldMapResource>.instance.simulateTime);
                 }
             }
