@@ -94,7 +94,7 @@ namespace SLGGame
         {
             ALUGUICommon.setLabelTxt(this.wnd.myRankTxt, ArenaMgr.instance.Rank);
             // The value stays 0 when no reward row covers the current rank.
-            int num = 0;
+            int myReward = 0;
             for (int i = 0; i < Arena1RankRewardDocTable.Count; i++)
             {
                 Arena1RankRewardDoc arena1RankRewardDoc = Arena1RankRewardDocTable.Arena1RankRewardDocs(i);
@@ -102,11 +102,11 @@ namespace SLGGame
                 // rank 15 matches a row ranging from 11 to 20.
                 if (arena1RankRewardDoc.Arena1PlayerRanking(0) <= ArenaMgr.instance.Rank && arena1RankRewardDoc.Arena1PlayerRanking(1) >= ArenaMgr.instance.Rank)
                 {
-                    num = arena1RankRewardDoc.Arena1Reward;
+                    myReward = arena1RankRewardDoc.Arena1Reward;
                     break;
                 }
             }
-            ALUGUICommon.setLabelTxt(this.wnd.myRewardNumTxt, num);
+            ALUGUICommon.setLabelTxt(this.wnd.myRewardNumTxt, myReward);
             if (this.rewardGrid != null)
             {
                 this.rewardGrid.showWnd();
