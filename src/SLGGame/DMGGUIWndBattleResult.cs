@@ -240,12 +240,12 @@ namespace SLGGame
             else
             {
                 // _objs must be a boxed int; any other payload throws on this cast.
-                int num = (int) _objs;
+                int frameCount = (int) _objs;
                 // Plays at most once per distinct value: messages 5, 5, 6 give two sounds. Since
                 // _m_FrameCount starts at 0, a first message of 0 plays nothing.
-                if (num != this._m_FrameCount)
+                if (frameCount != this._m_FrameCount)
                 {
-                    this._m_FrameCount = num;
+                    this._m_FrameCount = frameCount;
                     Singleton<PlayAudioMgr>.instance.playOneShotClip(20040, null, Vector3.zero);
                 }
             }
