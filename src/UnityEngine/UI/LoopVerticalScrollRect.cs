@@ -11,16 +11,16 @@ namespace UnityEngine.UI
         /// </summary>
         protected override float GetSize(RectTransform item)
         {
-            float num = this.contentSpacing;
+            float size = this.contentSpacing;
             if (this.m_GridLayout != null)
             {
-                num += this.m_GridLayout.cellSize.y;
+                size += this.m_GridLayout.cellSize.y;
             }
             else
             {
-                num += LayoutUtility.GetPreferredHeight(item);
+                size += LayoutUtility.GetPreferredHeight(item);
             }
-            return num;
+            return size;
         }
 
         protected override float GetDimension(Vector2 vector)
@@ -53,65 +53,65 @@ namespace UnityEngine.UI
         /// </summary>
         protected override bool UpdateItems(Bounds viewBounds, Bounds contentBounds)
         {
-            bool flag = false;
+            bool changed = false;
             if (viewBounds.min.y < contentBounds.min.y)
             {
-                float num = this.NewItemAtEnd();
-                float num2 = num;
-                while (num > 0f && viewBounds.min.y < contentBounds.min.y - num2)
+                float added = this.NewItemAtEnd();
+                float addedTotal = added;
+                while (added > 0f && viewBounds.min.y < contentBounds.min.y - addedTotal)
                 {
-                    num = this.NewItemAtEnd();
-                    num2 += num;
+                    added = this.NewItemAtEnd();
+                    addedTotal += added;
                 }
-                if (num2 > 0f)
+                if (addedTotal > 0f)
                 {
-                    flag = true;
+                    changed = true;
                 }
             }
             else if (viewBounds.min.y > contentBounds.min.y + this.threshold)
             {
-                float num3 = this.DeleteItemAtEnd();
-                float num4 = num3;
-                while (num3 > 0f && viewBounds.min.y > contentBounds.min.y + this.threshold + num4)
+                float removed = this.DeleteItemAtEnd();
+                float removedTotal = removed;
+                while (removed > 0f && viewBounds.min.y > contentBounds.min.y + this.threshold + removedTotal)
                 {
-                    num3 = this.DeleteItemAtEnd();
-                    num4 += num3;
+                    removed = this.DeleteItemAtEnd();
+                    removedTotal += removed;
                 }
-                if (num4 > 0f)
+                if (removedTotal > 0f)
                 {
-                    flag = true;
+                    changed = true;
                 }
             }
             // The top edge mirrors the bottom, using NewItemAtStart and DeleteItemAtStart.
             if (viewBounds.max.y > contentBounds.max.y)
             {
-                float num5 = this.NewItemAtStart();
-                float num6 = num5;
-                while (num5 > 0f && viewBounds.max.y > contentBounds.max.y + num6)
+                float added = this.NewItemAtStart();
+                float addedTotal = added;
+                while (added > 0f && viewBounds.max.y > contentBounds.max.y + addedTotal)
                 {
-                    num5 = this.NewItemAtStart();
-                    num6 += num5;
+                    added = this.NewItemAtStart();
+                    addedTotal += added;
                 }
-                if (num6 > 0f)
+                if (addedTotal > 0f)
                 {
-                    flag = true;
+                    changed = true;
                 }
             }
             else if (viewBounds.max.y < contentBounds.max.y - this.threshold)
             {
-                float num7 = this.DeleteItemAtStart();
-                float num8 = num7;
-                while (num7 > 0f && viewBounds.max.y < contentBounds.max.y - this.threshold - num8)
+                float removed = this.DeleteItemAtStart();
+                float removedTotal = removed;
+                while (removed > 0f && viewBounds.max.y < contentBounds.max.y - this.threshold - removedTotal)
                 {
-                    num7 = this.DeleteItemAtStart();
-                    num8 += num7;
+                    removed = this.DeleteItemAtStart();
+                    removedTotal += removed;
                 }
-                if (num8 > 0f)
+                if (removedTotal > 0f)
                 {
-                    flag = true;
+                    changed = true;
                 }
             }
-            return flag;
+            return changed;
         }
     }
 }
