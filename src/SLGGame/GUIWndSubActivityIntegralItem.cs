@@ -106,8 +106,8 @@ namespace SLGGame
             this.curIntegral = _curIntegral;
             this.tarIntegral = _refData.RewardList(_stage).Value.Point;
             GUIWndBackpackItem item = null;
-            int num2 = 0;
-            int num3 = 0;
+            int diamondWorth = 0;
+            int pricelessCount = 0;
             this.SetComplete(this.curIntegral >= this.tarIntegral);
             ALUGUICommon.setLabelTxt(base.wnd.txtCurIntegral, Singleton<ItemMgr>.instance.GetBasicHaveCount(this.curIntegral, this.tarIntegral, 0, 0, 0));
             ALUGUICommon.setLabelTxt(base.wnd.txtTargetIntegral, this.tarIntegral);
@@ -123,10 +123,10 @@ namespace SLGGame
                 {
                     // A leading diamond moves every later reward down one slot: rewards [diamond,
                     // A, B] put A in slot 0 and B in slot 1.
-                    int num4 = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? i : (i - 1);
+                    int itemSlot = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? i : (i - 1);
                     // The pool only grows; a slot is created the first time its index is reached
                     // and reused afterwards.
-                    if (num4 >= this._m_lItemWndList.Count)
+                    if (itemSlot >= this._m_lItemWndList.Count)
                     {
                         item = this.addItemWnd();
                         if (item == null)
@@ -137,7 +137,7 @@ namespace SLGGame
                         }
                         this._m_lItemWndList.Add(item);
                     }
-                    item = this._m_lItemWndList[num4];
+                    item = this._m_lItemWndList[itemSlot];
                     ItemInfo cur = new ItemInfo(reward.Reward(i).Value.ItemId, reward.Reward(i).Value.ItemNum);
                     item.SetItemData(cur, false, true, 0, false, false, false);
                     item.showWnd();
@@ -147,23 +147,23 @@ namespace SLGGame
                 // reward is counted as well. A negative price adds to neither.
                 if (RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice == 0)
                 {
-                    num3 += reward.Reward(i).Value.ItemNum;
+                    pricelessCount += reward.Reward(i).Value.ItemNum;
                     continue;
                 }
                 if (RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice > 0)
                 {
-                    num2 += RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice * reward.Reward(i).Value.ItemNum;
+                    diamondWorth += RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice * reward.Reward(i).Value.ItemNum;
                 }
             }
             // Number of slots in use; every pooled slot from here on is hidden, e.g. 3 rewards led
             // by a diamond use slots 0 and 1 and hide from slot 2.
-            int num5 = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? reward.RewardLength : (reward.RewardLength - 1);
-            for (int j = num5; j < this._m_lItemWndList.Count; j++)
+            int usedSlots = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? reward.RewardLength : (reward.RewardLength - 1);
+            for (int j = usedSlots; j < this._m_lItemWndList.Count; j++)
             {
                 this._m_lItemWndList[j].hideWnd(false);
             }
-            ALUGUICommon.setLabelTxt(base.wnd.txtWorth, num2);
-            ALUGUICommon.setLabelTxt(base.wnd.txtPriceless, num3);
+            ALUGUICommon.setLabelTxt(base.wnd.txtWorth, diamondWorth);
+            ALUGUICommon.setLabelTxt(base.wnd.txtPriceless, pricelessCount);
             ALUGUICommon.setLabelTxt(base.wnd.txtTaskTips, SLGLanguageSqlite.instance.GetLanguage("$Activity03_Tips04", new object[0]));
         }
 
@@ -177,8 +177,8 @@ namespace SLGGame
             this.curIntegral = _curIntegral;
             this.tarIntegral = _refData.RequireNum(_stage);
             GUIWndBackpackItem item = null;
-            int num = 0;
-            int num2 = 0;
+            int diamondWorth = 0;
+            int pricelessCount = 0;
             this.SetComplete(this.curIntegral >= this.tarIntegral);
             ALUGUICommon.setLabelTxt(base.wnd.txtCurIntegral, Singleton<ItemMgr>.instance.GetBasicHaveCount(this.curIntegral, this.tarIntegral, 0, 0, 0));
             ALUGUICommon.setLabelTxt(base.wnd.txtTargetIntegral, this.tarIntegral);
@@ -192,8 +192,8 @@ namespace SLGGame
                 }
                 else
                 {
-                    int num3 = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? i : (i - 1);
-                    if (num3 >= this._m_lItemWndList.Count)
+                    int itemSlot = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? i : (i - 1);
+                    if (itemSlot >= this._m_lItemWndList.Count)
                     {
                         item = this.addItemWnd();
                         if (item == null)
@@ -202,28 +202,28 @@ namespace SLGGame
                         }
                         this._m_lItemWndList.Add(item);
                     }
-                    item = this._m_lItemWndList[num3];
+                    item = this._m_lItemWndList[itemSlot];
                     ItemInfo cur = new ItemInfo(reward.Reward(i).Value.ItemId, reward.Reward(i).Value.ItemNum);
                     item.SetItemData(cur, false, true, 0, false, false, false);
                     item.showWnd();
                 }
                 if (RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice == 0)
                 {
-                    num2 += reward.Reward(i).Value.ItemNum;
+                    pricelessCount += reward.Reward(i).Value.ItemNum;
                     continue;
                 }
                 if (RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice > 0)
                 {
-                    num += RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice * reward.Reward(i).Value.ItemNum;
+                    diamondWorth += RefData.ItemTable.ItemsByKey(reward.Reward(i).Value.ItemId).DiamondPrice * reward.Reward(i).Value.ItemNum;
                 }
             }
-            int num4 = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? reward.RewardLength : (reward.RewardLength - 1);
-            for (int j = num4; j < this._m_lItemWndList.Count; j++)
+            int usedSlots = !this.FirstRewardIsDiamond(reward.Reward(0).Value.ItemId) ? reward.RewardLength : (reward.RewardLength - 1);
+            for (int j = usedSlots; j < this._m_lItemWndList.Count; j++)
             {
                 this._m_lItemWndList[j].hideWnd(false);
             }
-            ALUGUICommon.setLabelTxt(base.wnd.txtWorth, num);
-            ALUGUICommon.setLabelTxt(base.wnd.txtPriceless, num2);
+            ALUGUICommon.setLabelTxt(base.wnd.txtWorth, diamondWorth);
+            ALUGUICommon.setLabelTxt(base.wnd.txtPriceless, pricelessCount);
             ALUGUICommon.setLabelTxt(base.wnd.txtTaskTips, SLGLanguageSqlite.instance.getLanguage(_refData.TaskDesc, new object[] { _refData.RequireStar(stage) }));
         }
 
