@@ -253,17 +253,17 @@ namespace SLGGame
             if (this.itemInfo.itemRef.ItemType == EnumItemType.RecoverPotion)
             {
                 RecoverPotion recoverPotion = SLGGame.RefData.RecoverPotionTable.RecoverPotionsByKey(this.itemInfo.itemRef.Id);
-                int num = 0;
+                int currentStock = 0;
                 // Only Energy and WarToken potions are limited. Any other RecoverPotionType passes
                 // with no check.
                 switch (recoverPotion.RecoverPotionType)
                 {
                     case EnumItemType.Energy:
                         {
-                            num = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Energy);
+                            currentStock = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Energy);
                             // Use is blocked once the current stock has already reached the
                             // configured limit, not when the use would go past it.
-                            if (num >= SLGGame.RefData.GeneralTable.Instance.EnergyBundleUseLimit)
+                            if (currentStock >= SLGGame.RefData.GeneralTable.Instance.EnergyBundleUseLimit)
                             {
                                 GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.getLanguage("CanUseEnergyBundle"));
                                 return false;
@@ -272,8 +272,8 @@ namespace SLGGame
                         }
                     case EnumItemType.WarToken:
                         {
-                            num = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.WarToken);
-                            if (num >= SLGGame.RefData.GeneralTable.Instance.WarTokenBundleUseLimit)
+                            currentStock = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.WarToken);
+                            if (currentStock >= SLGGame.RefData.GeneralTable.Instance.WarTokenBundleUseLimit)
                             {
                                 GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.getLanguage("CanUseEnergyBundle"));
                                 return false;
