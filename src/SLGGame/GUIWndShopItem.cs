@@ -259,7 +259,7 @@ namespace SLGGame
                 _m_wCurrency.setTexture(itemData.Icon(0).Value.MainId, itemData.Icon(0).Value.SubId);
             }
 
-            int num = 1;
+            int goodsAmount = 1;
             // A bundle shows its bundle quantity, and the displayed item is a fresh ItemInfo
             // carrying the shop count. The quantity badge appears only when the quantity is above
             // 1.
@@ -274,9 +274,9 @@ namespace SLGGame
                     _m_wItem.SetItemData(item, true, true);
                 }                
 
-                num = bundle.Quantity;
-                GarvaFen.ALUGUICommon.setGameObjEnable(wnd.goGoods, num > 1);
-                GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtGoods, StringUtil.UintConversionReal(num));
+                goodsAmount = bundle.Quantity;
+                GarvaFen.ALUGUICommon.setGameObjEnable(wnd.goGoods, goodsAmount > 1);
+                GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtGoods, StringUtil.UintConversionReal(goodsAmount));
             }
             else if (SpeedUpTable.ContainsKey(_info.itemRef.Id))
             {
@@ -286,11 +286,10 @@ namespace SLGGame
                 }
 
                 SpeedUp speed = SpeedUpTable.SpeedUpsByKey(_info.itemRef.Id);
-                // A speed-up shows its duration instead of a quantity. The cast to int drops any
-                // fraction.
-                num = (int)speed.Time;
-                GarvaFen.ALUGUICommon.setGameObjEnable(wnd.goGoods, num > 1);
-                GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtGoods, TimeUtil.GetFormatTime(num));
+                // A speed-up shows its duration instead of a quantity.
+                goodsAmount = speed.Time;
+                GarvaFen.ALUGUICommon.setGameObjEnable(wnd.goGoods, goodsAmount > 1);
+                GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtGoods, TimeUtil.GetFormatTime(goodsAmount));
             }
             else
             {
