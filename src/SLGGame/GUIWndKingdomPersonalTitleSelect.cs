@@ -205,12 +205,12 @@ namespace SLGGame
                 // rows tied on both keys may come out in any order.
                 infoList.Sort((x, y) =>
                 {
-                    int flag = x.guildJob.CompareTo(y.guildJob);
-                    if (flag == 0)
+                    int order = x.guildJob.CompareTo(y.guildJob);
+                    if (order == 0)
                     {
-                        flag = y.donate.CompareTo(x.donate);
+                        order = y.donate.CompareTo(x.donate);
                     }
-                    return flag;
+                    return order;
                 });
                 RefreshMemberGrid(infoList);
             }
