@@ -178,12 +178,12 @@ namespace SLGGame
             //目前先处理为差值修正，移动的航船如果出现线外马上投射回线上方块，若要平滑切换后续再进行
             float xDistance = clientStartPos.x - _m_ClientEndPos.x;
             float yDistance = clientStartPos.y - _m_ClientEndPos.y;
-            // Projects the ship onto the start-end line. num3 is the fraction along the line, so 0
+            // Projects the ship onto the start-end line. lineFraction is the fraction along the line, so 0
             // is the start and 1 is the end.
-            float num3 = ((_m_CurShowShip.transform.position.x - clientStartPos.x) * xDistance + (_m_CurShowShip.transform.position.y - clientStartPos.y) * yDistance);
-            num3 /= ((xDistance * xDistance) + (yDistance * yDistance));
-            float x = clientStartPos.x + (num3 * xDistance);
-            float y = clientStartPos.y + (num3 * yDistance);
+            float lineFraction = ((_m_CurShowShip.transform.position.x - clientStartPos.x) * xDistance + (_m_CurShowShip.transform.position.y - clientStartPos.y) * yDistance);
+            lineFraction /= ((xDistance * xDistance) + (yDistance * yDistance));
+            float x = clientStartPos.x + (lineFraction * xDistance);
+            float y = clientStartPos.y + (lineFraction * yDistance);
             // Writing back the projected point keeps a ship placed off the line on the line.
             _m_CurShowShip.transform.position = new Vector3(x, y, -10);
             _m_CurShowShip.InitInfo(clientStartPos, _m_CurMarchingPathType, this);
