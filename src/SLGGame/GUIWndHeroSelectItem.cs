@@ -121,10 +121,10 @@ namespace SLGGame
 		{
 			// IsHeroInBattleTeam gives -1 when the hero is in no team. For team 4 the current-team
 			// checks are skipped and the hero is placed directly.
-			int num = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_m_HeroID);
-			if (num != -1 && _m_TeamID != 4)
+			int currentTeamIndex = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_m_HeroID);
+			if (currentTeamIndex != -1 && _m_TeamID != 4)
 			{
-				BattleTeamInfo BattleTeamInfo = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(num);
+				BattleTeamInfo BattleTeamInfo = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(currentTeamIndex);
 				// The team the hero currently belongs to must be free from marching, not the
 				// target team.
 				if (!BattleTeamInfo.IsMarchingFree())
@@ -133,10 +133,10 @@ namespace SLGGame
 					return;
 				}
 				// Moving a hero from another team needs confirmation first. The prompt shows the
-				// team as num + 1, so team index 0 displays as 1.
-				if (num != _m_TeamID)
+				// team as currentTeamIndex + 1, so team index 0 displays as 1.
+				if (currentTeamIndex != _m_TeamID)
 				{
-					string info = SLGLanguageSqlite.instance.getLanguage("HeroReplacement", num + 1);
+					string info = SLGLanguageSqlite.instance.getLanguage("HeroReplacement", currentTeamIndex + 1);
 					GUIWndGeneralConfirm.instance.OpenShowInfoWnd(info, delegate
 					{
 						TeamIntoBattle();
