@@ -119,10 +119,10 @@ namespace SLGGame
 
         private void _onClickConfirm(GameObject _go)
         {
-            var num = Singleton<BookmarksMgr>.instance.GetBookmarksTypeList(BookmarksType.All).Count;
+            var bookmarkCount = Singleton<BookmarksMgr>.instance.GetBookmarksTypeList(BookmarksType.All).Count;
             General general = GeneralTable.Instance;
             // Checked only for a new position, so at the limit no add is sent but updates still are.
-            if (!isExist && num >= general.BookMarksLimit)
+            if (!isExist && bookmarkCount >= general.BookMarksLimit)
             {
                 GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("BookmarksLimit"));
                 return;
