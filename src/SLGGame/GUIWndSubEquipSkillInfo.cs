@@ -40,12 +40,12 @@ namespace SLGGame
 		public void SetData(int _starLevel, int _skillId)
 		{
 			RefData.SkillLevel skillLevel = RefData.SkillLevelTable.SkillLevelsByKey(_skillId);
-			string[] array = new string[skillLevel.DescArgsLength];
+			string[] descArgs = new string[skillLevel.DescArgsLength];
 			for (int i = 0; i < skillLevel.DescArgsLength; i++)
 			{
-				array[i] = skillLevel.DescArgs(i).ToString();
+				descArgs[i] = skillLevel.DescArgs(i).ToString();
 			}
-			ALUGUICommon.setLabelTxt(wnd.txtSkillDesc, string.Format(skillLevel.Desc, array));
+			ALUGUICommon.setLabelTxt(wnd.txtSkillDesc, string.Format(skillLevel.Desc, descArgs));
 			ALUGUICommon.setLabelTxt(wnd.txtSkillName, StringUtil.StringBuild(SLGLanguageSqlite.instance.GetLanguage(skillLevel.Name), SLGLanguageSqlite.instance.GetLanguage("Level1"), skillLevel.Level));
 			for (int j = 0; j < wnd.goStars.Count; j++)
 			{
