@@ -76,8 +76,8 @@ namespace SLGGame
             {
                 // Percent values are fractions. 0.15 prints as 15 percent in the current culture's
                 // "P" format, which uses two decimals.
-                string text = "+" + (_info.typeValue.type == EnumBuffValueType.Percent ? _info.typeValue.value.ToString("P") : _info.typeValue.value.ToString());
-                ALUGUICommon.setLabelTxt(wnd.txtSkillValue, text);
+                string valueText = "+" + (_info.typeValue.type == EnumBuffValueType.Percent ? _info.typeValue.value.ToString("P") : _info.typeValue.value.ToString());
+                ALUGUICommon.setLabelTxt(wnd.txtSkillValue, valueText);
                 SLGGameCommonInfo.disgrayImage(wnd.imgSkillIcon);
             }
             else
