@@ -25,7 +25,7 @@ namespace SLGGame
 	
 	    public void OnDrop(PointerEventData eventData)
 	    {
-	        int heroid = (int)(SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.DragHeroID);
+	        int heroid = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.DragHeroID;
 	
 	        // Zero is the cleared value, so nothing happens when no hero ID is set.
 	        if (heroid == 0)
@@ -39,19 +39,19 @@ namespace SLGGame
 	        // tip key is chosen by the slot's type.
 	        if ((int)actor.HeroAttackType != heroattackType)
 	        {
-	            string tipinfo = (int)heroattackType == 1 ? "ExchangeTips2" : "ExchangeTips1";
+	            string tipinfo = heroattackType == 1 ? "ExchangeTips2" : "ExchangeTips1";
 	            SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage(tipinfo));
 	            return;
 	        }
 	        
 	        BattleTeamInfo CurTeamInfo = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(team);
-	        int num = CurTeamInfo.GetHeroIDIndex(heroid);
+	        int heroSlot = CurTeamInfo.GetHeroIDIndex(heroid);
 	        // -1 means the hero is not in this team. Dropping a hero on its own slot does nothing.
 	        // Only a real move sends the exchange request and sets DragRefresh, which makes the
 	        // dragged slot hide on end drag.
-	        if (num != -1 && num != index)
+	        if (heroSlot != -1 && heroSlot != index)
 	        {
-	            Singleton<BattleTeamMgr>.instance.RequestTeamExchange(num, index, team);
+	            Singleton<BattleTeamMgr>.instance.RequestTeamExchange(heroSlot, index, team);
 	            SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.DragRefresh = true;
 	        }
 	        SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance.DragHeroID = 0;
