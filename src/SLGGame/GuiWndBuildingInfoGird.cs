@@ -106,15 +106,15 @@ namespace SLGGame
             {
                 // The rate is the share of rows above the current level. Level 5 of 20 gives 4 /
                 // 20 = 0.2. Level 20 of 20 gives 0.95, which is above 0.9, so it snaps to 1.
-                float num = (float)(info.Level - 1) / (float)count;
+                float rate = (float)(info.Level - 1) / count;
 
-                if (num > 0.9f)
+                if (rate > 0.9f)
                 {
                     moveToVerticalRate(1f);
                 }
                 else
                 {
-                    moveToVerticalRate((float)(info.Level - 1) / (float)count);
+                    moveToVerticalRate((float)(info.Level - 1) / count);
                 }
             }
         }
