@@ -19,10 +19,10 @@ namespace SLGBattle
             _camera.y = 0;
             var _position = Vector3.Cross(_camera, _direction);
             var angle = Vector3.Angle(_camera, _direction);
-            var flag = _position.y;
+            var side = _position.y;
             // The side decides who flips: on the positive side Attacker is flipped, on the
             // negative side Defender.
-            if (flag > 0)
+            if (side > 0)
             {
                 if (angle < 22.5f)
                 {
@@ -50,7 +50,7 @@ namespace SLGBattle
                     return BRIDAVEXAnimDirection.DOWN;
                 }
             }
-            else if (flag < 0)
+            else if (side < 0)
             {
                 if (angle < 22.5f)
                 {
