@@ -231,8 +231,8 @@ namespace SLGGame
             {
                 // True appends the reply to what the grid already shows; false replaces the grid's
                 // items. The payload must be SlgMsgBool or the cast throws.
-                bool flag = ((SlgMsgBool) _objs).value;
-                if (flag)
+                bool append = ((SlgMsgBool) _objs).value;
+                if (append)
                 {
                     this.UpdateItemList(Singleton<GuildMgr>.instance.guildJoinList);
                 }
@@ -410,7 +410,7 @@ namespace SLGGame
             }
             else
             {
-                int num = 0;
+                int guildJobTab = 0;
                 if (this.wndMemberGrid != null)
                 {
                     this.wndMemberGrid.showWnd();
@@ -428,11 +428,11 @@ namespace SLGGame
                 }
                 // Tab 0 exists only if a sort tab of that type was registered in _onWndInitDone.
                 // Otherwise curSelectTab stays null here.
-                if (this._m_lTabDic.ContainsKey(num))
+                if (this._m_lTabDic.ContainsKey(guildJobTab))
                 {
                     // This sorts and shows the memberList already held by GuildMgr straight away.
                     // The list requested below comes back through GetGuildMemberInfoCB.
-                    this.OnClickTab(this._m_lTabDic[num]);
+                    this.OnClickTab(this._m_lTabDic[guildJobTab]);
                 }
                 // Subscribed before the request is sent, and removed again in _onHideWnd.
                 Singleton<GuildMgr>.instance.GetGuildMemberInfoCB += new Action<Dictionary<long, GuildMemberInfo>>(this.SetItemList);
@@ -528,10 +528,10 @@ namespace SLGGame
                     ALUGUICommon.setGameObjEnable(base.wnd.goMoreInfo, base.wnd.togMoreInfo.isOn);
                     // The basic panel opens sorted by tab 0 and the more-info panel by tab 5.
                     // Either tab is selected only if one of that type was registered.
-                    int num = 0;
-                    if (this._m_lTabDic.ContainsKey(num))
+                    int guildJobTab = 0;
+                    if (this._m_lTabDic.ContainsKey(guildJobTab))
                     {
-                        this.OnClickTab(this._m_lTabDic[num]);
+                        this.OnClickTab(this._m_lTabDic[guildJobTab]);
                     }
                 }
             }
@@ -551,10 +551,10 @@ namespace SLGGame
                     this.isCurTogBasic = false;
                     ALUGUICommon.setGameObjEnable(base.wnd.goBasicInfo, base.wnd.togBasicInfo.isOn);
                     ALUGUICommon.setGameObjEnable(base.wnd.goMoreInfo, base.wnd.togMoreInfo.isOn);
-                    int num = 5;
-                    if (this._m_lTabDic.ContainsKey(num))
+                    int playerLevelTab = 5;
+                    if (this._m_lTabDic.ContainsKey(playerLevelTab))
                     {
-                        this.OnClickTab(this._m_lTabDic[num]);
+                        this.OnClickTab(this._m_lTabDic[playerLevelTab]);
                     }
                 }
             }
@@ -625,26 +625,26 @@ namespace SLGGame
                 // SetItemList; the comparator reads it on every comparison. Most columns sort high
                 // to low: with x.level 10 and y.level 20, y.CompareTo(x) is 1, so x goes after y.
                 this.guildMemberInfoList.Sort((x, y) => {
-                    int num;
+                    int order;
                     switch (this.curSelectTab.tabType)
                     {
                         case GuildMemberSortType.GuildJob:
                             // Job is the only column sorted low to high, putting smaller
                             // GuildJob values first. OpenViewInfo uses the same ordering: the
                             // viewer needs the smaller value to act on a member.
-                            num = x.guildJob.CompareTo(y.guildJob);
+                            order = x.guildJob.CompareTo(y.guildJob);
                             break;
 
                         case GuildMemberSortType.CastleLevel:
-                            num = y.castleLevel.CompareTo(x.castleLevel);
+                            order = y.castleLevel.CompareTo(x.castleLevel);
                             break;
 
                         case GuildMemberSortType.HistroyContribution:
-                            num = y.donate.CompareTo(x.donate);
+                            order = y.donate.CompareTo(x.donate);
                             break;
 
                         case GuildMemberSortType.TodayContribution:
-                            num = y.todayDonate.CompareTo(x.todayDonate);
+                            order = y.todayDonate.CompareTo(x.todayDonate);
                             break;
 
                         case GuildMemberSortType.RecentlyLogin:
@@ -652,49 +652,49 @@ namespace SLGGame
                             // Members whose lastOnlineTime is 0 map to -1 and so come before
                             // everyone else. The rest follow, newest first. Times 0, 100, 200 sort
                             // as 0, 200, 100.
-                            int num3 = (x.lastOnlineTime == 0) ? -1 : 1;
-                            int num4 = (y.lastOnlineTime == 0) ? -1 : 1;
-                            num = num3.CompareTo(num4);
-                            if (num == 0)
+                            int xOrder = (x.lastOnlineTime == 0) ? -1 : 1;
+                            int yOrder = (y.lastOnlineTime == 0) ? -1 : 1;
+                            order = xOrder.CompareTo(yOrder);
+                            if (order == 0)
                             {
-                                num = y.lastOnlineTime.CompareTo(x.lastOnlineTime);
+                                order = y.lastOnlineTime.CompareTo(x.lastOnlineTime);
                             }
                             break;
                         }
                         case GuildMemberSortType.PlayerLevel:
-                            num = y.level.CompareTo(x.level);
+                            order = y.level.CompareTo(x.level);
                             break;
 
                         case GuildMemberSortType.MilitaryRank:
-                            num = y.militaryRank.CompareTo(x.militaryRank);
+                            order = y.militaryRank.CompareTo(x.militaryRank);
                             break;
 
                         case GuildMemberSortType.Merit:
-                            num = y.merit.CompareTo(x.merit);
+                            order = y.merit.CompareTo(x.merit);
                             break;
 
                         case GuildMemberSortType.Strength:
-                            num = y.force.CompareTo(x.force);
+                            order = y.force.CompareTo(x.force);
                             break;
 
                         case GuildMemberSortType.PeakForce:
-                            num = y.peakForce.CompareTo(x.peakForce);
+                            order = y.peakForce.CompareTo(x.peakForce);
                             break;
 
                         default:
-                            num = 0;
+                            order = 0;
                             break;
                     }
                     // Ties, and the default case, fall back to force from high to low. List.Sort
                     // is not stable, so members equal on both keys keep no fixed order between
                     // refreshes.
-                    if (num == 0)
+                    if (order == 0)
                     {
-                        num = y.force.CompareTo(x.force);
+                        order = y.force.CompareTo(x.force);
                     }
                     // The up arrow negates the whole result, so it also reverses the force
                     // tie-break, not just the main column.
-                    return (this.curSelectTab.isUpArrow ? -num : num);
+                    return (this.curSelectTab.isUpArrow ? -order : order);
                 });
             }
         }
