@@ -35,42 +35,42 @@ namespace SLGGame
 		}
 		private void Show_Open()
 		{
-			int num = Screen.width - 150;
-			int num2 = 10;
+			int buttonX = Screen.width - 150;
+			int top = 10;
 			int width = 100;
 			// Height scales with screen height using integer division, e.g. 40 at 640 pixels and
 			// 80 at 1280.
-			int num3 = 40 * Screen.height / 640;
-			if (GUI.Button(new Rect((float)num, (float)num2, (float)width, (float)num3), "Close"))
+			int rowHeight = 40 * Screen.height / 640;
+			if (GUI.Button(new Rect(buttonX, top, width, rowHeight), "Close"))
 			{
 				isOpen = false;
 			}
-			num2 += num3;
+			top += rowHeight;
 			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
 			// The scroll view starts 200 left of the buttons and is 300 wide, so its right edge
 			// lines up with theirs at Screen.width - 50.
-			GUILayout.Space((float)(num - 200));
+			GUILayout.Space(buttonX - 200);
 			GUILayout.BeginVertical(new GUILayoutOption[0]);
-			GUILayout.Space((float)num2);
+			GUILayout.Space(top);
 			scrollValue = GUILayout.BeginScrollView(scrollValue, false, true, new GUILayoutOption[]
 			{
-				GUILayout.Width((float)(width + 200)),
-				GUILayout.Height((float)boxHeight)
+				GUILayout.Width(width + 200),
+				GUILayout.Height(boxHeight)
 			});
 			GUILayout.TextArea(recordString, new GUILayoutOption[0]);
 			GUILayout.EndScrollView();
 			GUILayout.EndVertical();
 			GUILayout.EndHorizontal();
-			num2 += boxHeight;
-			GUI.Label(new Rect((float)(num - 150), (float)num2, (float)width, (float)num3), "命令:");
-			cheatString = GUI.TextField(new Rect((float)(num - 100), (float)num2, (float)(width + 100), (float)num3), cheatString);
-			num2 += num3;
-			if (GUI.Button(new Rect((float)num, (float)num2, (float)width, (float)num3), "Send"))
+			top += boxHeight;
+			GUI.Label(new Rect(buttonX - 150, top, width, rowHeight), "命令:");
+			cheatString = GUI.TextField(new Rect(buttonX - 100, top, width + 100, rowHeight), cheatString);
+			top += rowHeight;
+			if (GUI.Button(new Rect(buttonX, top, width, rowHeight), "Send"))
 			{
 				SendCheatMessage(cheatString);
 			}
-			num2 += num3;
-			if (GUI.Button(new Rect((float)num, (float)num2, (float)width, (float)num3), "Clear"))
+			top += rowHeight;
+			if (GUI.Button(new Rect(buttonX, top, width, rowHeight), "Clear"))
 			{
 				recordString = string.Empty;
 			}
