@@ -105,23 +105,21 @@ namespace SLGGame
             // comes first, which is why the operands are swapped. Then lower HeroId. For example,
             // two unlocked portraits with qualities 5 and 3 give 5 first.
             this.infoList.Sort(delegate (PlayerHeadIconModel info1, PlayerHeadIconModel info2) {
-                int num = 0;
-                int num2 = info1.IsUnLock ? -1 : 1;
-                int num3 = info2.IsUnLock ? -1 : 1;
-                num = num2.CompareTo(num3);
-                if (num == 0)
+                int order = 0;
+                int lockOrder1 = info1.IsUnLock ? -1 : 1;
+                int lockOrder2 = info2.IsUnLock ? -1 : 1;
+                order = lockOrder1.CompareTo(lockOrder2);
+                if (order == 0)
                 {
                     RefData.Item item = RefData.ItemTable.ItemsByKey(info1.RefData.HeroId);
                     RefData.Item item2 = RefData.ItemTable.ItemsByKey(info2.RefData.HeroId);
-                    num = item2.Quality.CompareTo(item.Quality);
+                    order = item2.Quality.CompareTo(item.Quality);
                 }
-                if (num == 0)
+                if (order == 0)
                 {
-                    RefData.MasterIconDoc refData = info1.RefData;
-                    int heroId = refData.HeroId;
-                    num = heroId.CompareTo(info2.RefData.HeroId);
+                    order = info1.RefData.HeroId.CompareTo(info2.RefData.HeroId);
                 }
-                return num;
+                return order;
             });
         }
 
