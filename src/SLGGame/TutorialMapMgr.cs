@@ -238,24 +238,24 @@ namespace SLGGame
             // Nudging away from zero by 1e-6 makes the truncate-then-subtract steps below act as a
             // floor, even on exact multiples. Without it, x = -1.28 with width 1.28 truncates to
             // -1, has one width subtracted, and lands on -2.56 instead of -1.28.
-            float num = 0.000001f;
+            float nudge = 0.000001f;
 
             if (vec.x < 0)
             {
-                vec.x -= num;
+                vec.x -= nudge;
             }
             else
             {
-                vec.x += num;
+                vec.x += nudge;
             }
 
             if (vec.y < 0)
             {
-                vec.y -= num;
+                vec.y -= nudge;
             }
             else
             {
-                vec.y += num;
+                vec.y += nudge;
             }
 
 
