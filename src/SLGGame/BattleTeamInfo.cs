@@ -111,15 +111,15 @@ namespace SLGGame
 
     public int GetBattleTeamHeroCount()
     {
-        int num = 0;
+        int heroCount = 0;
         for (int i = 0; i < HeroList.Count; i++)
         {
             if (HeroList[i].HeroID != 0)
             {
-                num++;
+                heroCount++;
             }
         }
-        return num;
+        return heroCount;
     }
 
     /// <summary>
@@ -187,16 +187,16 @@ namespace SLGGame
     /// </summary>
     public int GetHeroIDIndex(int _heroID)
     {
-        int num = -1;
+        int index = -1;
         for (int i = 0; i < HeroList.Count; i++)
         {
             if (HeroList[i].HeroID == _heroID)
             {
-                num = i;
+                index = i;
                 break;
             }
         }
-        return num;
+        return index;
     }
 
     public void SetMarchingStatus(MarchingStatus _type)
