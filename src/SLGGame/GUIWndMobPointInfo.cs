@@ -52,11 +52,11 @@ namespace SLGGame
         {
             // Share of QueueNum that remains. A QueueNum of 0 shows 0 instead of dividing by zero.
             // For example, 30 of 120 gives 0.25, shown as 25 followed by "%".
-            float num = (_info.MonsterRef.QueueNum == 0) ? 0 : (_info.RemainNum / (float)_info.MonsterRef.QueueNum);
-            ALUGUICommon.setLabelTxt(wnd.txtHp, StringUtil.StringBuild(num * 100, "%"));
+            float remainShare = (_info.MonsterRef.QueueNum == 0) ? 0 : (_info.RemainNum / (float)_info.MonsterRef.QueueNum);
+            ALUGUICommon.setLabelTxt(wnd.txtHp, StringUtil.StringBuild(remainShare * 100, "%"));
             if (wnd.sldHpProgress != null)
             {
-                wnd.sldHpProgress.value = num;
+                wnd.sldHpProgress.value = remainShare;
             }
         }
 
@@ -81,11 +81,11 @@ namespace SLGGame
                 // Registers on every call that finds data. Only _onDiscard unregisters.
                 SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_MONSTER_REFRESH_TIME, RefreshMonsterTime);
 
-                float num = (info.MonsterRef.QueueNum == 0) ? 0 : (info.RemainNum / (float)info.MonsterRef.QueueNum);
-                ALUGUICommon.setLabelTxt(wnd.txtHp, StringUtil.StringBuild(num*100, "%"));
+                float remainShare = (info.MonsterRef.QueueNum == 0) ? 0 : (info.RemainNum / (float)info.MonsterRef.QueueNum);
+                ALUGUICommon.setLabelTxt(wnd.txtHp, StringUtil.StringBuild(remainShare*100, "%"));
                 if (wnd.sldHpProgress != null)
                 {
-                    wnd.sldHpProgress.value = num;
+                    wnd.sldHpProgress.value = remainShare;
                 }
                 ALUGUICommon.setLabelTxt(wnd.txtTime, TimeUtil.ConvertSecondsToFormatStringHMS(WorldMapMgr.instance.MonsterRefreshTime));
             }
