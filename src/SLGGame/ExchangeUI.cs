@@ -42,15 +42,15 @@ namespace SLGGame
             if (info.Level < info.RefData.MaxLevel)
             {
                 ALUGUICommon.setGameObjEnable(wnd.info.expGo, true);
-                int buildingUpgradeId = CityBuildModel.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level + 1);
-                BuildingUpgrade buildingUpgrade = BuildingUpgradeTable.BuildingUpgradesByKey(buildingUpgradeId);
-                BuildingUpgrade buildingUpgrade2 = BuildingUpgradeTable.BuildingUpgradesByKey(CityBuildModel.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level));
-                int num = buildingUpgrade.Prosperity - buildingUpgrade2.Prosperity;
-                ALUGUICommon.setLabelTxt(wnd.info.buildingExpTxt, buildingUpgrade.PlayerExp, true);
-                ALUGUICommon.setLabelTxt(wnd.info.prosperityTxt, num, true);
+                int nextUpgradeId = CityBuildModel.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level + 1);
+                BuildingUpgrade nextUpgrade = BuildingUpgradeTable.BuildingUpgradesByKey(nextUpgradeId);
+                BuildingUpgrade currentUpgrade = BuildingUpgradeTable.BuildingUpgradesByKey(CityBuildModel.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level));
+                int prosperityGain = nextUpgrade.Prosperity - currentUpgrade.Prosperity;
+                ALUGUICommon.setLabelTxt(wnd.info.buildingExpTxt, nextUpgrade.PlayerExp, true);
+                ALUGUICommon.setLabelTxt(wnd.info.prosperityTxt, prosperityGain, true);
                 ALUGUICommon.setGameObjEnable(wnd.info.strengthGo, true);
-                ALUGUICommon.setLabelTxt(wnd.info.strengthTxt, buildingUpgrade2.Score, true);
-                ALUGUICommon.setLabelTxt(wnd.info.strengthUpTxt, "+" + (buildingUpgrade.Score - buildingUpgrade2.Score).ToString(), true);
+                ALUGUICommon.setLabelTxt(wnd.info.strengthTxt, currentUpgrade.Score, true);
+                ALUGUICommon.setLabelTxt(wnd.info.strengthUpTxt, "+" + (nextUpgrade.Score - currentUpgrade.Score).ToString(), true);
             }
             else
             {
@@ -70,15 +70,15 @@ namespace SLGGame
             if (info.Level < info.RefData.MaxLevel)
             {
                 ALUGUICommon.setGameObjEnable(wnd.info.expGo, true);
-                int buildingUpgradeId = CityBuildModel.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level + 1);
-                BuildingUpgrade buildingUpgrade = BuildingUpgradeTable.BuildingUpgradesByKey(buildingUpgradeId);
-                BuildingUpgrade buildingUpgrade2 = BuildingUpgradeTable.BuildingUpgradesByKey(CityBuildModel.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level));
-                int num = buildingUpgrade.Prosperity - buildingUpgrade2.Prosperity;
-                ALUGUICommon.setLabelTxt(wnd.info.buildingExpTxt, buildingUpgrade.PlayerExp, true);
-                ALUGUICommon.setLabelTxt(wnd.info.prosperityTxt, num, true);
+                int nextUpgradeId = CityBuildModel.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level + 1);
+                BuildingUpgrade nextUpgrade = BuildingUpgradeTable.BuildingUpgradesByKey(nextUpgradeId);
+                BuildingUpgrade currentUpgrade = BuildingUpgradeTable.BuildingUpgradesByKey(CityBuildModel.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level));
+                int prosperityGain = nextUpgrade.Prosperity - currentUpgrade.Prosperity;
+                ALUGUICommon.setLabelTxt(wnd.info.buildingExpTxt, nextUpgrade.PlayerExp, true);
+                ALUGUICommon.setLabelTxt(wnd.info.prosperityTxt, prosperityGain, true);
                 ALUGUICommon.setGameObjEnable(wnd.info.strengthGo, true);
-                ALUGUICommon.setLabelTxt(wnd.info.strengthTxt, buildingUpgrade2.Score, true);
-                ALUGUICommon.setLabelTxt(wnd.info.strengthUpTxt, "+" + (buildingUpgrade.Score - buildingUpgrade2.Score).ToString(), true);
+                ALUGUICommon.setLabelTxt(wnd.info.strengthTxt, currentUpgrade.Score, true);
+                ALUGUICommon.setLabelTxt(wnd.info.strengthUpTxt, "+" + (nextUpgrade.Score - currentUpgrade.Score).ToString(), true);
             }
             else
             {
