@@ -152,8 +152,8 @@ namespace SLGGame
             // A scout is finished once completed reaches total. Finished scouts are removed, and
             // unfinished ones are added or refreshed. A finished id that is not in the list is
             // ignored, but listeners are still notified.
-            var flag = _info.getTotalValue() <= _info.getCompletedValue();
-            if (!flag && !SpyInfoList.ContainsKey(_info.getId()))
+            var finished = _info.getTotalValue() <= _info.getCompletedValue();
+            if (!finished && !SpyInfoList.ContainsKey(_info.getId()))
             {
                 var spy = new SpyOnInfo();
                 // This empty entry is filled by SetData just below.
@@ -161,7 +161,7 @@ namespace SLGGame
             }
             if (SpyInfoList.ContainsKey(_info.getId()))
             {
-                if (flag)
+                if (finished)
                 {
                     SpyInfoList.Remove(_info.getId());
                 }
@@ -180,15 +180,15 @@ namespace SLGGame
         {
             // Same pattern as UpdateSpyOnInfo, but an entry ends when its remaining time reaches
             // zero or less.
-            var flag = _info.getRemainingTime() <= 0;
-            if (!flag && !SpiedInfoList.ContainsKey(_info.getId()))
+            var ended = _info.getRemainingTime() <= 0;
+            if (!ended && !SpiedInfoList.ContainsKey(_info.getId()))
             {
                 var spied = new SpiedOnInfo();
                 SpiedInfoList[_info.getId()] = spied;
             }
             if (SpiedInfoList.ContainsKey(_info.getId()))
             {
-                if (flag)
+                if (ended)
                 {
                     SpiedInfoList.Remove(_info.getId());
                 }
