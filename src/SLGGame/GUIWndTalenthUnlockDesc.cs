@@ -47,16 +47,16 @@ namespace SLGGame
             }
             for (int i = 0; i < wnd.unlockDescTxt.Count; i++)
             {
-                UnityEngine.UI.Text text = wnd.unlockDescTxt[i];
+                UnityEngine.UI.Text descLabel = wnd.unlockDescTxt[i];
                 // Labels past the requirement count are hidden. Requirements past the label count
                 // are not shown.
                 if (i >= model.RefData.RequireId2Length)
                 {
-                    ALUGUICommon.setGameObjEnable(text, false);
+                    ALUGUICommon.setGameObjEnable(descLabel, false);
                 }
                 else
                 {
-                    ALUGUICommon.setGameObjEnable(text,true);
+                    ALUGUICommon.setGameObjEnable(descLabel,true);
                     MasterSkillDoc doc = MasterSkillDocTable.MasterSkillDocsByKey(model.RefData.RequireId2(i));
                     // Both table lookups are assumed to return a row. The type row is found
                     // through the skill doc's ScienceId.
@@ -64,7 +64,7 @@ namespace SLGGame
                     string msg = SLGLanguageSqlite.instance.GetLanguage(docType.ScienceName);
                     // The "RequireTalent" text takes the required level first, then the talent
                     // name.
-                    ALUGUICommon.setLabelTxt(text, SLGLanguageSqlite.instance.getLanguage("RequireTalent", doc.ScienceLv, msg));
+                    ALUGUICommon.setLabelTxt(descLabel, SLGLanguageSqlite.instance.getLanguage("RequireTalent", doc.ScienceLv, msg));
                 }
             }
         }
