@@ -237,8 +237,8 @@ namespace SLGGame
                 return false;
             }
             // The threshold rounds up: capacity 1000 gives 50 and capacity 30 gives 2.
-            int num = Mathf.CeilToInt(((float) this.capacity) * this.refurbishCondition);
-            return (this.reserves >= num);
+            int bubbleThreshold = Mathf.CeilToInt(this.capacity * this.refurbishCondition);
+            return (this.reserves >= bubbleThreshold);
         }
 
         public bool IsCanCollect()
