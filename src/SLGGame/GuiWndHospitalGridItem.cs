@@ -80,14 +80,14 @@ namespace SLGGame
             wnd.progressSlider.onValueChanged.AddListener(_updateSlider);
         }
 
-        public void setItemInfo(ArmyBuildingModel.RecruitOrCureModel _model, int num)
+        public void setItemInfo(ArmyBuildingModel.RecruitOrCureModel _model, int _cureNum)
         {
             if (null == wnd || _model == null)
             {
                 return;
             }
             this.model = _model;
-            currentNum = num;
+            currentNum = _cureNum;
 
             RefIcon.SetIcon(soliderIcon, model.actorRefData.Icon.Value.MainId, model.actorRefData.Icon.Value.SubId);
             RefIcon.SetSoliderQuality(soliderQuality, model.actorRefData.HeroQuality);
