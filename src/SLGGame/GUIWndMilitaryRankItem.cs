@@ -94,10 +94,10 @@ namespace SLGGame {
             GarvaFen.ALUGUICommon.setLabelTxt(base.wnd.titleTxt, SLGLanguageSqlite.instance.GetLanguage(document.RankName));
             // Each requirement shows as "have/need", with the have part coloured red while it is
             // below the need.
-            string str = this.GetCurrentValue(Singleton<CharacterMgr>.instance.PlayerLevel, document.PlayerLv);
-            GarvaFen.ALUGUICommon.setLabelTxt(base.wnd.levelRequireTxt, str);
-            str = this.GetCurrentValue(Singleton<CharacterMgr>.instance.Perform, document.Feats);
-            GarvaFen.ALUGUICommon.setLabelTxt(base.wnd.exploitTxt, str);
+            string requireText = this.GetCurrentValue(Singleton<CharacterMgr>.instance.PlayerLevel, document.PlayerLv);
+            GarvaFen.ALUGUICommon.setLabelTxt(base.wnd.levelRequireTxt, requireText);
+            requireText = this.GetCurrentValue(Singleton<CharacterMgr>.instance.Perform, document.Feats);
+            GarvaFen.ALUGUICommon.setLabelTxt(base.wnd.exploitTxt, requireText);
             // An Amount of zero shows a fixed language entry instead of a holder count.
             if (document.Amount == 0)
             {
@@ -105,8 +105,8 @@ namespace SLGGame {
             }
             else
             {
-                str = this.GetCurrentValue(Singleton<CharacterMgr>.instance.GetExploitRankCount(exploitId), document.Amount);
-                GarvaFen.ALUGUICommon.setLabelTxt(base.wnd.playerNumTxt, str);
+                requireText = this.GetCurrentValue(Singleton<CharacterMgr>.instance.GetExploitRankCount(exploitId), document.Amount);
+                GarvaFen.ALUGUICommon.setLabelTxt(base.wnd.playerNumTxt, requireText);
             }
             // Only the first icon entry of each icon list is used.
             this.icon.setTexture(document.MilitaryRankIconNumber(0).Value.MainId, document.MilitaryRankIconNumber(0).Value.SubId);
@@ -193,24 +193,24 @@ namespace SLGGame {
 
         private string GetStringAttrValue(SLGGame.RefData.EnumBuffValueType _attrType, float _value)
         {
-            string str = string.Empty;
+            string valueText = string.Empty;
             switch (_attrType)
             {
                 case SLGGame.RefData.EnumBuffValueType.Percent:
                     // Percent values are stored in hundredths. 1250 gives "12.5%" and 1000 gives
                     // "10%", because "0.##" drops trailing zeros.
-                    str = StringUtil.StringBuild(new object[] { (_value / 100f).ToString("0.##"), "%" });
+                    valueText = StringUtil.StringBuild(new object[] { (_value / 100f).ToString("0.##"), "%" });
                     break;
 
                 case SLGGame.RefData.EnumBuffValueType.Value:
-                    str = _value.ToString();
+                    valueText = _value.ToString();
                     break;
 
                 default:
-                    str = _value.ToString();
+                    valueText = _value.ToString();
                     break;
             }
-            return str;
+            return valueText;
         }
 
         /// <summary>
@@ -222,9 +222,9 @@ namespace SLGGame {
 
         private bool IsGet(SLGGame.RefData.MilitaryRankDoc refData)
         {
-            bool flag1 = Singleton<CharacterMgr>.instance.PlayerLevel >= refData.PlayerLv;
-            bool flag2 = Singleton<CharacterMgr>.instance.Perform >= refData.Feats;
-            return (flag1 && flag2);
+            bool levelReached = Singleton<CharacterMgr>.instance.PlayerLevel >= refData.PlayerLv;
+            bool featsReached = Singleton<CharacterMgr>.instance.Perform >= refData.Feats;
+            return (levelReached && featsReached);
         }
 
         private void _onClickCompassBtn(GameObject go)
