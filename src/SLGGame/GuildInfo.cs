@@ -447,15 +447,15 @@ namespace SLGGame
 		/// </summary>
 		public int GetUndonePubTaskNum()
 		{
-			int num = 0;
+			int undoneCount = 0;
 			foreach( var task in this.pubTaskDic )
 			{
 				if( task.Value.taskStatus == PubTaskStatusType.Init )
 				{
-					num++;
+					undoneCount++;
 				}
 			}
-			return num;
+			return undoneCount;
 		}
 	}
 
