@@ -57,12 +57,12 @@ namespace SLGGame
 		/// </summary>
 		public int GetTeamCanUseArm(int _armyID)
 		{
-			var num = 0;
+			var armyCount = 0;
 			if (_m_TeamCanUseArmy.ContainsKey(_armyID))
 			{
-				num = _m_TeamCanUseArmy[_armyID];
+				armyCount = _m_TeamCanUseArmy[_armyID];
 			}
-			return num;
+			return armyCount;
 		}
 
 		/// <summary>
