@@ -195,10 +195,10 @@ namespace SLGGame
             {
                 try
                 {
-                    int num = int.Parse(worldCityID);
-                    if (Singleton<WorldMapCityMgr>.instance.WorldCityDic.ContainsKey(num))
+                    int cityId = int.Parse(worldCityID);
+                    if (Singleton<WorldMapCityMgr>.instance.WorldCityDic.ContainsKey(cityId))
                     {
-                        WorldCityInfo tempCityInfo = Singleton<WorldMapCityMgr>.instance.WorldCityDic[num];
+                        WorldCityInfo tempCityInfo = Singleton<WorldMapCityMgr>.instance.WorldCityDic[cityId];
                         WorldMapMgr.instance.GoToCoordinate(new Vector2(tempCityInfo.refData.PosX, tempCityInfo.refData.PosY)
                             , false, false, true);
                     }
