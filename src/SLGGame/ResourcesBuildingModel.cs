@@ -48,9 +48,9 @@ namespace SLGGame
             this.isBubble = false;
             this.isFullBubble = false;
             int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(RefData.Id, base.Level);
-            BuildingResource resourcesByKey = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
-            this.capacity = resourcesByKey.Capacity;
-            this.ProductionSpeed = (float) resourcesByKey.ProductionSpeed;
+            BuildingResource resource = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
+            this.capacity = resource.Capacity;
+            this.ProductionSpeed = resource.ProductionSpeed;
             this.itemType = this.GetItemType();
             // Every instance registers its own callbacks when constructed.
             SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_RESOURCESOUTPUT_CALLBACK, new MsgCallBack( _onCalculationOutPut));
@@ -65,9 +65,9 @@ namespace SLGGame
             this.isBubble = false;
             this.isFullBubble = false;
             int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(RefData.Id, base.Level);
-            BuildingResource resourcesByKey = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
-            this.capacity = resourcesByKey.Capacity;
-            this.ProductionSpeed = (float) resourcesByKey.ProductionSpeed;
+            BuildingResource resource = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
+            this.capacity = resource.Capacity;
+            this.ProductionSpeed = resource.ProductionSpeed;
             this.itemType = this.GetItemType();
             SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_RESOURCESOUTPUT_CALLBACK, new MsgCallBack( _onCalculationOutPut));
             SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_BUILDING_CALLBACK, new MsgCallBack(onBuildingUpGrade));
@@ -84,9 +84,9 @@ namespace SLGGame
             this.isBubble = false;
             this.isFullBubble = false;
             int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(RefData.Id, base.Level);
-            BuildingResource resourcesByKey = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
-            this.capacity = resourcesByKey.Capacity;
-            this.ProductionSpeed = (float) resourcesByKey.ProductionSpeed;
+            BuildingResource resource = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
+            this.capacity = resource.Capacity;
+            this.ProductionSpeed = resource.ProductionSpeed;
         }
 
         public float Reserves
@@ -197,9 +197,9 @@ namespace SLGGame
             {
                 int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(RefData.Id, base.Level);
                 
-                BuildingResource resourcesByKey = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
-                this.capacity = resourcesByKey.Capacity;
-                this.ProductionSpeed = (float) resourcesByKey.ProductionSpeed;
+                BuildingResource resource = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
+                this.capacity = resource.Capacity;
+                this.ProductionSpeed = resource.ProductionSpeed;
                 this.lastLevel = base.Level;
             }
             // Capacity of 0 or less means never full and never a bubble.
