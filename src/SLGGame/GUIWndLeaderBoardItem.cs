@@ -493,7 +493,7 @@ namespace SLGGame
         /// </summary>
         private string UintConversionReal(long _count)
         {
-            float count = _count;
+            float value = _count;
             string result = string.Empty;
             float answer = 0;
             // Thresholds run from largest down, so each value takes the biggest unit it reaches.
@@ -501,22 +501,22 @@ namespace SLGGame
             // separator follows the current culture.
             if(_count >= 1000000000)
             {
-                answer = count / 1000000000f;
+                answer = value / 1000000000f;
                 result = StringUtil.StringBuild(answer.ToString("f2"), "B");
             }
             else if(_count >= 1000000)
             {
-                answer = count / 1000000f;
+                answer = value / 1000000f;
                 result = StringUtil.StringBuild(answer.ToString("f2"), "M");
             }
             else if(_count >= 1000)
             {
-                answer = count / 1000;
+                answer = value / 1000;
                 result = StringUtil.StringBuild(answer.ToString("f2"), "K");
             }
             else
             {
-                result = count.ToString();
+                result = value.ToString();
             }
 
             return result;
