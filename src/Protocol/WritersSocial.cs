@@ -1,4 +1,4 @@
-// The request writers the guild, mail, title, item and strength score managers send through: each make_ builds one request message from its arguments.
+// The guild, mail, title, item and strength score request writers: each make_ builds one request message from its arguments.
 namespace SLGGame
 {
     public static partial class Writer_013_MainCity

@@ -90,7 +90,8 @@ public static partial class RefDataFiles
         var b = new FlatBufferBuilder(256);
         var levels = Enumerable.Range(1, 5).Select(level =>
         {
-            // and a talent point of each tree (items 30 and 31), the lord's talents' source
+            // Each level above 1 gives a rune point, a talent point (items 30 and 31, the lord's talents' source)
+            // and 100 VIP exp.
             PlayerExp.StartPlayerUpgradeRewardVector(b, level > 1 ? 3 : 0);
             if (level > 1)
             {

@@ -193,10 +193,9 @@ public static partial class RefDataFiles
         var b = new FlatBufferBuilder(1024);
         // A new player's initial items (its heroes 9101 and 9104: a hero's item id is its actor id) and the
         // soldiers in its barracks; the teams (their unlock levels) and each team's hero slots (their unlock levels
-        // and attack types: three melee in front, three ranged behind).
-        // and its other items: hero exp (item 25) and the five runes of the first rune stage (3801 to 3805).
-        // and pieces of equipment: a head, a weapon and the artifact 4301; ten basic reels of the altar; the
-        // archer's ten shards.
+        // and attack types: three melee in front, three ranged behind); its other items: hero exp (item 25), the
+        // five runes of the first rune stage (3801 to 3805) and pieces of equipment: a head, a weapon and the
+        // artifact 4301; ten basic reels of the altar; the archer's ten shards.
         General.StartPlayerInitialVector(b, 13);
         StructRewardItemlList.CreateStructRewardItemlList(b, 19105, 10);
         StructRewardItemlList.CreateStructRewardItemlList(b, 65, 10);

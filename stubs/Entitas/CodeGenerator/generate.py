@@ -36,7 +36,7 @@ comps = []
 custom_indices = []
 usings = set()
 removed = set('src/' + x for x in re.findall(r'<Compile Remove="([^"]+)" />', open('src/Program.csproj').read()))
-# byte-identical copies (A.2.cs) never come in; the other files out of the build are split off
+# copies of a built file (A.2.cs, now only SkillEffectComponent.2.cs) never come in; the other files out of the build are split off
 never = set(f for f in removed if re.search(r'\.2\.cs$', f))
 waiting = set() if '--all' in sys.argv else removed - never
 files = [f for f in glob.glob(ROOT + '/**/*.cs', recursive=True) if f not in never and '/Generated/' not in f]
