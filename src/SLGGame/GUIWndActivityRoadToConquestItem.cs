@@ -62,11 +62,11 @@ namespace SLGGame
                 {
                     this.icon = new WCGGuiWndSprite(base.wnd.icon);
                 }
-                // The slot list exists only when the mono window provides reward slots. Each slot
-                // opens its own item detail when tapped.
+                // The slot list always exists; it holds slots only when the mono window provides
+                // them. Each slot opens its own item detail when tapped.
+                this.wndRewardItemList = new List<GUIWndBackpackItem>();
                 if (base.wnd.monoRewardItem != null)
                 {
-                    this.wndRewardItemList = new List<GUIWndBackpackItem>();
                     for (int i = 0; i < base.wnd.monoRewardItem.Count; i++)
                     {
                         GUIWndBackpackItem item = new GUIWndBackpackItem(base.wnd.monoRewardItem[i]);
