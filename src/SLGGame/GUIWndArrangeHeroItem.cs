@@ -47,11 +47,11 @@ namespace SLGGame
             // reaching that level unlocks it. This check runs even for an empty slot.
             var isLock = Singleton<CharacterMgr>.instance.PlayerLevel < unlockLevel;
             ALUGUICommon.setGameObjEnable(wnd.goLock, isLock);
+            // Stored for an empty slot too, so RefreshTroops and SetArmsData read this slot's
+            // entry, not a hero it showed before.
+            _localHeroInfo = _info;
             if (_info.HeroID != 0)
             {
-                // Stored only for a filled slot. RefreshTroops and SetArmsData read from this
-                // stored reference.
-                _localHeroInfo = _info;
                 var actor = ActorTable.ActorsByKey(_info.HeroID);
                 DataHero dataHero = BizHero.GetDataHero(_info.HeroID);
 
