@@ -205,7 +205,8 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// The 2..8 default limits apply to whichever mode is active.
+        /// The limits are orthographic sizes (2..8 by default); in field-of-view mode they are scaled
+        /// by DefFieldOfView / DefOrthographicSize, so the defaults allow about 6.7..26.7 degrees.
         /// </summary>
         public void setView(float _size, float _minSize = 2, float _maxSize = 8)
         {
@@ -215,7 +216,7 @@ namespace SLGGame
             }
             else
             {
-                setFieldOfView(_size, _minSize, _maxSize);
+                setFieldOfView(_size, _minSize * DefFieldOfView / DefOrthographicSize, _maxSize * DefFieldOfView / DefOrthographicSize);
             }
         }
 
@@ -227,7 +228,7 @@ namespace SLGGame
             }
             else
             {
-                ScaleFieldOfView(_scale, _minSize, _maxSize);
+                ScaleFieldOfView(_scale, _minSize * DefFieldOfView / DefOrthographicSize, _maxSize * DefFieldOfView / DefOrthographicSize);
             }
         }
 
@@ -330,7 +331,7 @@ namespace SLGGame
             _m_svFieldOfViewDefaultStateObj.setSize(_m_svFieldOfViewDefaultStateObj.fieldOfView + _deltaSize);
         }
 
-        public void setFieldOfView(float _size, float _minSize = 2, float _maxSize = 8)
+        public void setFieldOfView(float _size, float _minSize = 2 * DefFieldOfView / DefOrthographicSize, float _maxSize = 8 * DefFieldOfView / DefOrthographicSize)
         {
             if (controlCamera == null)
                 return;
@@ -347,7 +348,7 @@ namespace SLGGame
             _m_svFieldOfViewDefaultStateObj.setSize(_size);
         }
 
-        public void ScaleFieldOfView(float _scale, float _minSize = 2, float _maxSize = 8)
+        public void ScaleFieldOfView(float _scale, float _minSize = 2 * DefFieldOfView / DefOrthographicSize, float _maxSize = 8 * DefFieldOfView / DefOrthographicSize)
         {
             if (controlCamera == null)
                 return;

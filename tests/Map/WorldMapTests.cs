@@ -102,6 +102,29 @@ namespace Tests.Map
         }
 
         [Fact]
+        public void AMainCameraInFieldOfViewModeTakesTheAngleItsViewIsSetTo()
+        {
+            WCGGStageMain.instance.enterStage(SLGUIViewType.WORLDMAP);
+            WindowTestKit.RunUntil(() => WorldMapMgr.instance.isInit);
+            WCGCameraSettingInfo main = SLGGameCommonInfo.instance.obj.mainCameraSettingInfo;
+            try
+            {
+                // a perspective setting of 15 degrees, then the view set to the default field of view, 20 degrees
+                WCGCameraController.instance.setCamera(new WCGCameraSettingInfo { cameraPosition = main.cameraPosition, cameraFocusPosition = main.cameraFocusPosition,
+                    cameraFieldOfView = 15, orthographicSize = main.orthographicSize });
+                EngineHost.RunFrame();
+                Assert.Equal(15f, WCGCameraController.instance.controlCamera.fieldOfView);
+                WCGCameraController.instance.setView(20);
+                EngineHost.RunFrame();
+                Assert.Equal(20f, WCGCameraController.instance.controlCamera.fieldOfView);
+            }
+            finally
+            {
+                WCGCameraController.instance.setCamera(main);
+            }
+        }
+
+        [Fact]
         public void ATeamSentToAttackACastleShowsGoingFromTheCityToIt()
         {
             WorldMapMgr mgr = WorldMapMgr.instance;
