@@ -88,6 +88,16 @@ namespace SLGGame
 		{
 			if (containerIcon != null)
 			{
+				containerIcon.RefreshItemFrame(delegate(int mainID, int subID)
+				{
+					frameMainID = mainID;
+					frameSubID = subID;
+				});
+				containerIcon.RefreshItemColor(delegate(int mainID, int subID)
+				{
+					colorMainID = mainID;
+					colorSubID = subID;
+				});
 				containerIcon.RefreshItemIcon(delegate(int mainID, int subID)
 				{
 					iconMainID = mainID;

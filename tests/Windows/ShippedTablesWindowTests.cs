@@ -1,7 +1,7 @@
 // The windows that read the shipped tables of RefDataFiles.Tables.cs, opened after a login to the game server
 // stand-in as the game opens them: the backpack lists the items the player holds, the altar shows its draw prices,
 // the hero list keeps its manual locked, the science tree shows its sciences, the guild's donation, manage and flag
-// windows show the donations, the job's rights and the flag icons, the vip window compares the levels'
+// windows show the donations, the job's rights and the flag's parts, the vip window compares the levels'
 // privileges, the title window lists the kingdom's titles, the castle upgrades past level 2, and the city's music
 // and the windows' sounds come from their blank audio bundles.
 using System;
@@ -268,7 +268,7 @@ public class ShippedTablesWindowTests : IDisposable
     }
 
     [Fact]
-    public void ThePresidentsFlagButtonListsTheFlagIconsAndSetsTheChosenOne()
+    public void ThePresidentsFlagButtonListsTheFlagPartsAndSetsTheChosenOnes()
     {
         Guild _guild;
         GUIWndSubGuildInfo _info = _openGuildInfoAs(GuildJob.President, out _guild);
@@ -279,12 +279,13 @@ public class ShippedTablesWindowTests : IDisposable
         WindowTestKit.Press(_manage.wnd.btnChangeFlag);
         GUIWndGuildFlag _flag = GUIWndGuildFlag.instance;
         Assert.True(_runFramesUntil(() => _flag.isShow && _flag.wnd != null), "the flag button did not open the flag window");
-        // General's three flag icons, the first chosen
-        Assert.Equal(3, WindowTestKit.ShownCopies(_flag.wnd.containerIcon.itemTemplate).Count);
+        // General's three flag frames, colours and icons, the first of each chosen
+        Assert.Equal(9, WindowTestKit.ShownCopies(_flag.wnd.containerIcon.itemTemplate).Count);
         WindowTestKit.Press(_flag.wnd.btnSure);
         Assert.True(GUIWndGeneralConfirm.instance.isShow);
         WindowTestKit.Press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-        Assert.True(_runFramesUntil(() => { lock (_m_host.world) return _guild.flagInfo.EndsWith(";10:21"); }), "the chosen flag did not reach the guild");
+        Assert.True(_runFramesUntil(() => { lock (_m_host.world) return _guild.flagInfo != string.Empty; }), "the chosen flag did not reach the guild");
+        lock (_m_host.world) Assert.Equal("10:1;10:11;10:21", _guild.flagInfo);
         GUIWndGuildFlag.instance.discard();
         GUIWndGeneralConfirm.instance.discard();
         Assert.Empty(_m_errors);
