@@ -516,9 +516,8 @@ namespace SLGGame
                 
             }
             catch {
+                PermissionCallback(false);
             }
-            
-            PermissionCallback(false);
         }
 
         #endregion

@@ -192,6 +192,31 @@ public class SdkLoginTests : IDisposable
             Assert.Equal(BRIDAVEXAppLoginPlatformType.NONE, WCGSDKLocalSave.instance.LoginType);
         }
     }
+
+    [Fact]
+    public void PermissionRequestGoesOnWithTheDevicesGrant()
+    {
+        _setUpDevice();
+        var _refused = new List<string>();
+        Application.LogCallback _onLog = (_msg, _stack, _type) => { if (_type == LogType.Warning && _msg.Contains("SDK权限申请未通过")) _refused.Add(_msg); };
+        Application.logMessageReceived += _onLog;
+        try
+        {
+            int _done = 0;
+            WCGSingleton<WCGSDKMainId001ProtocolMgr>.instance.reqPermessions(() => _done++);
+            RunUntil(() => _done > 0);
+            for (int i = 0; i < 3; i++)
+                EngineHost.RunFrame();
+
+            // the device stand-in grants the permissions: the start goes on once, with no refusal reported
+            Assert.Equal(1, _done);
+            Assert.Empty(_refused);
+        }
+        finally
+        {
+            Application.logMessageReceived -= _onLog;
+        }
+    }
 }
 
 /// <summary>

@@ -132,6 +132,8 @@ public class StartChainTests
             typeof(ALGameStageCore), typeof(WCGPStageLogin), typeof(GStageTutorial), typeof(WCGGStageMain), typeof(Singleton<TutorialMgr>),
             typeof(Singleton<WCGOutCombatTutorialMgr>), typeof(Singleton<TutorialMapMgr>), typeof(Singleton<WorldMapMgr>), typeof(Singleton<CharacterMgr>) })
             _fresh(t);
+        // The main camera makes the object that takes the device's replies, as on a fresh start (an earlier boot's went with the reset).
+        typeof(SDKUtils).GetField("inited", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
         Singleton<CityMapModel>.instance.ClearData();
         Singleton<CityBuildModel>.instance.ClearData();
         RefDataFiles.Restore("Tutorial.bytes");
